@@ -1,0 +1,8 @@
+namespace Caching
+{
+    public class Record
+    {
+        private string key;
+        private int queryCount;
+    }
+}

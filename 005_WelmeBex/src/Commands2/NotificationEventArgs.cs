@@ -1,0 +1,15 @@
+using System;
+
+namespace Commands2 {
+    public partial class NotificationEventArgs : EventArgs {
+        private readonly String notes;
+
+        /// <summary>
+        /// Both values are stored as passed, including null.
+        /// </summary>
+        public NotificationEventArgs(XmlRecord resistance, String notes) {
+            cvp = resistance;
+            this.notes = notes;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+using WelmeBex.OBD2;
+namespace WelmeBex.Utilities.Fuel
+{
+    partial class DirectFuelRateCalculator : FuelRateCalculator
+    {
+    }
+}

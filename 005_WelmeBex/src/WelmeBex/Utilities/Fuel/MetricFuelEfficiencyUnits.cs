@@ -1,0 +1,22 @@
+using System.Resources;
+
+using WelmeBex.OBD2;
+using WelmeBex.OBD2.Vehicle;
+
+namespace WelmeBex.Utilities.Fuel
+{
+    /// <summary>
+    /// Represents the measuring units for Metric fuel efficiency.
+    /// </summary>
+    public enum MetricFuelEfficiencyUnits
+    {
+        /// <summary>
+        /// Value represents Kilometers-Per-Liter.
+        /// </summary>
+        KmPerLiter,
+        /// <summary>
+        /// Value represents Liters-Per-100-Kilometers.
+        /// </summary>
+        LitersPer100Km,
+    }
+}

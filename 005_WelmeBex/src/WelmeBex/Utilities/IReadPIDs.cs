@@ -1,0 +1,13 @@
+using System.Runtime.CompilerServices;
+using WelmeBex.OBD2;
+
+namespace WelmeBex.Utilities
+{
+	/// <summary>
+	/// Lists the OBD2 PIDs the implementer must have read for it.
+	/// </summary>
+	public interface IReadPIDs
+	{
+		PID[] RequiredPIDs { [MethodImpl(MethodImplOptions.NoInlining)] get; }
+	}
+}

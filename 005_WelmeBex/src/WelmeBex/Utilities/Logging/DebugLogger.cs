@@ -1,0 +1,287 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using WelmeBex.OBD2.Logging;
+using WelmeBex.Resources;
+using WelmeBex.WebServices;
+using WelmeBex.WebServices.RequestPackaging;
+using WelmeBex.WebServices.Reporting.Reports;
+using Newtonsoft.Json;
+using WelmeBex.WebServices.Reporting.Reports.Debug;
+using WelmeBex.Debug;
+
+#if __ANDROID__
+	using Android.Content.Res;
+	using Android.Locations;
+	using Android.Telephony;
+
+	using WelmeBex.Android;
+	using WelmeBex.AndroidUI;
+	using WelmeBex.Maps.Android;
+	#if FRED_G
+		using WelmeBex.FredG.Android;
+	#endif
+#endif
+using System.Runtime.CompilerServices;
+using System.Threading;
+
+namespace WelmeBex.Utilities.Logging
+{
+	public partial class DebugLogger
+	{
+		private static readonly int MaxStatusMessages = 100;
+		private List<StatusMessage> statusMessages;
+		private object statusMessageSyncLock;
+		private Queue<DebugMessage> debugMessages;
+		private object debugMessageSyncLock;
+		private Thread debugThread;
+		private bool shutdownRequested;
+		private DebugFile debugFile;
+		private string debugDirectory;
+		private MessageLog messageLog;
+
+		private string applicationName;
+		private string applicationVersion;
+		private string libraryVersion;
+		private static readonly string Platform;
+		
+		public DebugLogger(MessageLog messageLog, string debugDirectoryPath, string applicationName, string applicationVersion, string libraryVersion)
+		{
+			this.messageLog = messageLog;
+
+			this.applicationName = applicationName;
+			this.applicationVersion = applicationVersion;
+			this.libraryVersion = libraryVersion;
+
+			this.debugDirectory = debugDirectoryPath;
+
+			createDebugResources();
+		}		
+
+		public string DebugDirectory
+		{ 
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get { return debugDirectory; }
+		}
+
+		public bool IsFileLoggingEnabled
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				if (value == true)
+				{
+					lock(debugFile)
+					{
+						if (!debugFile.IsOpen)
+						{
+							debugFile.Open();
+						}
+
+						if (debugThread == null)
+						{
+							createDebugResources();
+						}
+
+						debugFile.WriteGeneralInformation(applicationName, applicationVersion, libraryVersion, Platform);
+
+						lock (statusMessages)
+						{
+							debugFile.WriteStatusMessages(statusMessages);
+						}
+
+						debugFile.WriteLicenseFeatures(WelmeBex.Authorization.License.CurrentLicense.Features);
+
+						debugFile.WritePreferences(CollectPreferences());
+
+						debugFile.WriteVehicles(CollectVehicles());
+					}
+				}
+				else
+				{
+					lock (debugFile)
+					{
+						destroyDebugResources(true);
+
+						debugFile.Close();
+					}
+				}
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void createDebugResources()
+		{
+			this.statusMessages = new List<StatusMessage>();
+			this.statusMessageSyncLock = new object();
+			this.debugMessages = new Queue<DebugMessage>();
+			this.debugMessageSyncLock = new object();
+			this.debugFile = new EncryptedDebugFile(Path.Combine(debugDirectory, applicationName));
+			this.shutdownRequested = false;
+
+			debugThread = new Thread(statusThreadRun);
+			debugThread.Start();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void destroyDebugResources(bool waitForThreads)
+		{
+			this.statusMessageSyncLock = null;
+			this.debugMessageSyncLock = null;
+
+			this.shutdownRequested = true;
+
+			if (waitForThreads && debugThread != null)
+			{
+				debugThread.Join(500);
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void Shutdown()
+		{
+			lock (debugFile)
+			{
+				destroyDebugResources(false);
+
+				debugFile.Close();
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void statusThreadRun()
+		{
+			while (!shutdownRequested)
+			{
+				List<StatusMessage> statusMessageTempList;
+
+				lock (statusMessageSyncLock)
+				{
+					statusMessageTempList = new List<StatusMessage>(statusMessages);
+					statusMessages.Clear();
+				}
+
+				lock (debugFile)
+				{
+					if (debugFile.IsOpen)
+					{
+						if (statusMessageTempList.Count > 0)
+						{
+							debugFile.WriteStatusMessages(statusMessageTempList);
+						}
+
+						Queue<DebugMessage> itemsToSave;
+
+						lock (debugMessageSyncLock)
+						{
+							itemsToSave = debugMessages;
+							debugMessages = new Queue<DebugMessage>();
+						}
+
+						if (itemsToSave.Count > 0)
+						{
+							debugFile.WriteData(itemsToSave);
+						}
+					}
+				}
+
+				Thread.Sleep(100);
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void AddDebugMessage(string message)
+		{
+			AddDebugMessage(new DebugMessage(message));
+		}
+
+		#region Debug Messages
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void AddDebugMessage(DebugMessage message)
+		{
+			lock (debugMessageSyncLock)
+			{
+				debugMessages.Enqueue(message);
+
+				if (debugMessages.Count > 100)
+				{
+					debugMessages.Dequeue();
+				}
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void AddDebugException(Exception ex)
+		{
+			AddDebugMessage(new DebugException(ex));
+		}
+
+		#endregion
+
+		#region Status Messages
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void AddStatusMessage(StatusMessage message)
+		{
+			lock (statusMessageSyncLock)
+			{
+				statusMessages.Add(message);
+
+				if (statusMessages.Count > MaxStatusMessages)
+				{
+					statusMessages.RemoveAt(0);
+				}
+			}
+
+			OnNewStatusMessageAdded(new EventArgs());
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void ClearStatusMessages()
+		{
+			lock (statusMessageSyncLock)
+			{
+				statusMessages.Clear();
+			}
+		}
+		#endregion
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void createDebugFile()
+		{
+			
+		}
+
+		public static string DebugFileExtension
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get { return EncryptedDebugFile.FileNameExtension; }
+		}
+
+		[method: MethodImpl(MethodImplOptions.NoInlining)]
+		public event EventHandler NewStatusMessageAdded;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected void OnNewStatusMessageAdded(EventArgs e)
+		{
+			EventHandler eventHandler = NewStatusMessageAdded;
+			if (eventHandler != null)
+			{
+				eventHandler(this, e);
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void MessageLog_DebugMessageAvailable(object sender, DebugMessageLogEventArgs e)
+		{
+			this.AddDebugMessage(e.Message);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void MessageLog_DebugExceptionAvailable(object sender, DebugMessageLogExceptionEventArgs e)
+		{
+			this.AddDebugException(e.Exception);
+		}
+	}
+}

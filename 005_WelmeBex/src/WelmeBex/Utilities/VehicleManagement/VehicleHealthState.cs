@@ -1,0 +1,111 @@
+using WelmeBex.Environment;
+using SQLite;
+using System;
+using System.Runtime.CompilerServices;
+
+namespace WelmeBex.Utilities.VehicleManagement;
+
+/// <summary>
+/// One-to-one snapshot of a vehicle's health: warning lamp state, confirmed trouble code count and
+/// optional readings.
+/// </summary>
+public class VehicleHealthState : VehicleChildOneToOne
+{
+	private bool isMILOn;
+
+	private int numberOfConfirmedTroubleCodes;
+
+	/// <summary>
+	/// Nullable, so a missing reading stays null and is not stored as zero. The same holds for the
+	/// other double? readings below.
+	/// </summary>
+	private double? fuelLevelPercentage;
+
+	private double? hybridBatteryRemaining;
+
+	private double? distanceTraveledWithMILOn;
+
+	private double? timeRunWithMILOn;
+
+	/// <summary>
+	/// Null when no snapshot time has been recorded.
+	/// </summary>
+	[Preserve(Conditional = true)]
+	public DateTime? Time
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		set
+		{
+		}
+	}
+
+	[Preserve(Conditional = true)]
+	public bool IsMILOn
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		set
+		{
+		}
+	}
+
+	[Preserve(Conditional = true)]
+	public int NumberOfConfirmedTroubleCodes
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		set
+		{
+		}
+	}
+
+	[Preserve(Conditional = true)]
+	public double? FuelLevelPercentage
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		set
+		{
+		}
+	}
+
+	[Preserve(Conditional = true)]
+	public double? HybridBatteryRemaining
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		set
+		{
+		}
+	}
+
+	[Preserve(Conditional = true)]
+	public double? DistanceTraveledWithMILOn
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		set
+		{
+		}
+	}
+
+	[Preserve(Conditional = true)]
+	public double? TimeRunWithMILOn
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		set
+		{
+		}
+	}
+
+	/// <summary>
+	/// The parameterless constructor below exists for SQLite-net and JSON, which build the object
+	/// first and fill the properties afterwards.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public VehicleHealthState(Vehicle parent)
+		: base()
+	{
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public VehicleHealthState()
+		: base()
+	{
+	}
+}

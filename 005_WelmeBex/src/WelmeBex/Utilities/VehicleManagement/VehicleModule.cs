@@ -1,0 +1,55 @@
+using Newtonsoft.Json;
+using WelmeBex.Environment;
+using SQLite;
+using System.Runtime.CompilerServices;
+
+namespace WelmeBex.Utilities.VehicleManagement;
+
+/// <summary>
+/// One-to-many child of a vehicle: a vehicle can list many modules, each with an address, a
+/// protocol and a name.
+/// </summary>
+public class VehicleModule : VehicleChildOneToMany
+{
+	private int address;
+
+	private int protocol;
+
+	private string name;
+
+	[Preserve(Conditional = true)]
+	public int Address
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		set
+		{
+		}
+	}
+
+	[Preserve(Conditional = true)]
+	public int Protocol
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		set
+		{
+		}
+	}
+
+	[Preserve(Conditional = true)]
+	public string Name
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		set
+		{
+		}
+	}
+
+	/// <summary>
+	/// Parameterless constructor required by SQLite-net and JSON.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public VehicleModule()
+		: base()
+	{
+	}
+}

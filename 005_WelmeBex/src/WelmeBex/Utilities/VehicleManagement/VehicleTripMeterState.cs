@@ -1,0 +1,175 @@
+using Newtonsoft.Json;
+using WelmeBex.Environment;
+using WelmeBex.Utilities.Fuel;
+using SQLite;
+using System.Runtime.CompilerServices;
+
+namespace WelmeBex.Utilities.VehicleManagement;
+
+/// <summary>
+/// One-to-one child of a vehicle that holds a running total plus three trip meters (0, 1, 2), each
+/// with its own distance and fuel pair.
+/// </summary>
+public class VehicleTripMeterState : VehicleChildOneToOne
+{
+	private double totalDistance;
+
+	private double totalFuel;
+
+	private double trip0TotalDistance;
+
+	private double trip0TotalFuel;
+
+	private double trip1TotalDistance;
+
+	private double trip1TotalFuel;
+
+	private double trip2TotalDistance;
+
+	private double trip2TotalFuel;
+
+	private TripMeterContainer tripMeters;
+
+	/// <summary>
+	/// Kept out of the SQLite table and the JSON output, so it is never stored. Only the scalar
+	/// totals below are persisted.
+	/// </summary>
+	[SQLite.Ignore]
+	[JsonIgnore]
+	public TripMeterContainer TripMeters
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private set
+		{
+		}
+	}
+
+	/// <summary>
+	/// Conditional Preserve keeps this setter from being linked away whenever the type survives,
+	/// because SQLite-net and JSON reach it only through reflection.
+	/// </summary>
+	[Preserve(Conditional = true)]
+	public double TotalDistance
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		set
+		{
+		}
+	}
+
+	[Preserve(Conditional = true)]
+	public double TotalFuel
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		set
+		{
+		}
+	}
+
+	[Preserve(Conditional = true)]
+	public double Trip0TotalDistance
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		set
+		{
+		}
+	}
+
+	[Preserve(Conditional = true)]
+	public double Trip0TotalFuel
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		set
+		{
+		}
+	}
+
+	[Preserve(Conditional = true)]
+	public double Trip1TotalDistance
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		set
+		{
+		}
+	}
+
+	[Preserve(Conditional = true)]
+	public double Trip1TotalFuel
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		set
+		{
+		}
+	}
+
+	[Preserve(Conditional = true)]
+	public double Trip2TotalDistance
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		set
+		{
+		}
+	}
+
+	[Preserve(Conditional = true)]
+	public double Trip2TotalFuel
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		set
+		{
+		}
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public VehicleTripMeterState(Vehicle parent)
+		: base()
+	{
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public VehicleTripMeterState()
+		: base()
+	{
+	}
+
+	/// <summary>
+	/// Clears the overall total. The per-trip totals have their own setters below.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public void ResetTotal()
+	{
+	}
+
+	/// <summary>
+	/// The trip setters are private, so trip totals change only from inside this class.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	private void SetTrip0TotalDistance(double v)
+	{
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	private void SetTrip0TotalFuel(double v)
+	{
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	private void SetTrip1TotalDistance(double v)
+	{
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	private void SetTrip1TotalFuel(double v)
+	{
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	private void SetTrip2TotalDistance(double v)
+	{
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	private void SetTrip2TotalFuel(double v)
+	{
+	}
+}

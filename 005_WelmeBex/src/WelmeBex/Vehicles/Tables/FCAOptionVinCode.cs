@@ -1,0 +1,77 @@
+using System;
+using NineRays.Obfuscator;
+using SQLite;
+
+namespace WelmeBex.Vehicles.Tables
+{
+	/// <summary>
+	/// FCA option vin code.
+	/// IMPORTANT: all numeric types are integers, all string types are "TEXT"
+	/// </summary>
+	[Preserve(AllMembers = true)]
+	public class FCAOptionVinCode
+	{
+
+		//===================================================== Class Attribute Properties
+
+
+
+		// sqlite attribute annotations
+
+		[PrimaryKey]
+		[AutoIncrement]
+		public int Id
+		{
+			set { id = value; }
+		}
+
+		[Indexed]
+		public int VehicleYear
+		{
+			set { vehicleYear = value; }
+		}
+
+		/// <summary>
+		/// Together with the year, model and family code, these indexed columns narrow an option
+		/// code to one build.
+		/// </summary>
+		[Indexed]
+		public int VehicleModelId
+		{
+			set { vehicleModelId = value; }
+		}
+
+		[Indexed]
+		public string FamilyCode
+		{
+			set { familyCode = value; }
+		}
+
+		[Indexed]
+		public string OptionVinCode
+		{
+			set { optionVinCode = value; }
+		}
+
+		// vehicle build table foreign key
+		[Preserve(Conditional = true)]
+		public int VehicleBuildId
+		{
+			// Points to the VehicleBuild row that supplies the option and enhanced diagnostics
+			// data.
+			set { vehicleBuildId = value; }
+		}
+
+		#region Fields 
+
+		int id;	
+		int vehicleYear;	
+		int vehicleModelId;	
+		string familyCode;	
+		string optionVinCode;	
+		int vehicleBuildId;
+
+		#endregion
+
+	}
+}

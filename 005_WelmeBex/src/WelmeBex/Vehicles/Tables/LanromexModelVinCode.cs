@@ -1,0 +1,77 @@
+using System;
+using NineRays.Obfuscator;
+using SQLite;
+
+namespace WelmeBex.Vehicles.Tables
+{
+	/// <summary>
+	/// lanromex model vin code.
+	/// IMPORTANT: all numeric types are integers, all string types are "TEXT"
+	/// </summary>
+	[Preserve(AllMembers = true)]
+	public class LanromexModelVinCode
+	{
+
+		//===================================================== Class Attribute Properties
+
+
+
+		// sqlite attribute annotations
+
+		[PrimaryKey]
+		[AutoIncrement]
+		public int Id
+		{
+			set { id = value; }
+		}
+
+		[Indexed]
+		public int VehicleYear
+		{
+			set { vehicleYear = value; }
+		}
+
+		// vehicle make table foreign key
+		[Preserve(Conditional = true)]
+		public int VehicleMakeId
+		{
+			set { vehicleMakeId = value; }
+		}
+
+		/// <summary>
+		/// Indexed for lookup by the model code taken from the VIN.
+		/// </summary>
+		[Indexed]
+		public string ModelVinCode
+		{
+			set { modelVinCode = value; }
+		}
+
+		// vehicle model table foreign key
+		[Preserve(Conditional = true)]
+		public int VehicleModelId
+		{
+			set { vehicleModelId = value; }
+		}
+
+		// vehicle option table foreign key
+		[Preserve(Conditional = true)]
+		public int VehicleOptionId
+		{
+			// Refers to the VehicleOption table.
+			set { vehicleOptionId = value; }
+		}
+
+		#region Fields 
+
+		int id;	
+		int vehicleYear;	
+		int vehicleMakeId;	
+		string modelVinCode;	
+		int vehicleModelId;	
+		int vehicleOptionId;
+
+		#endregion
+
+	}
+}

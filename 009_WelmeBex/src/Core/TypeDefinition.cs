@@ -1,0 +1,7 @@
+using System.Threading.Tasks;
+
+namespace Core
+{
+    // Event handler delegate for generic parameters
+    public delegate Task AsyncEventHandler2<T>(object sender, T e);
+}

@@ -1,0 +1,29 @@
+using System.Globalization;
+
+using System.Runtime.CompilerServices;
+using System.Xml;
+
+namespace WelmeBex.Core.Xml
+{
+    public static class XmlHelper
+    {
+        /// <summary>
+        /// Attribute names shared by readers and writers; changing them breaks existing files.
+        /// </summary>
+        private const string CultureAttributeName = "culture";
+        private const string VersionAttributeName = "version";
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void WriteCultureInfoAttribute(XmlWriter writer, CultureInfo cultureInfo)
+        {
+            // Writes the culture name, which is an empty string for the invariant culture.
+            writer.WriteAttributeString(CultureAttributeName, cultureInfo.Name);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void WriteVersionAttribute(XmlWriter writer, string version)
+        {
+            writer.WriteAttributeString(VersionAttributeName, version);
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using WelmeBex.Resources.General;
+
+namespace Localization
+{
+    /// <summary>
+    /// Each member carries a resource key that GeneralResourcefulDescription looks up, so renaming
+    /// a key changes the displayed text, not the member.
+    /// </summary>
+    public enum UnitSystem
+    {
+        [GeneralResourcefulDescription("MetricText")] Metric,
+
+        [GeneralResourcefulDescription("EnglishText")]
+        English
+    }
+}

@@ -1,0 +1,9 @@
+namespace App.Interface
+{
+    public class ChartView : Series.BaseControl
+    {
+        public ChartView()
+        {
+        }
+    }
+}

@@ -1,0 +1,6 @@
+using System.Windows.Forms;
+
+namespace App.Interface
+{
+    public delegate void KeyPressHandler(Keys keys);
+}

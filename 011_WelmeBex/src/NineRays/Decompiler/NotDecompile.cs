@@ -1,0 +1,9 @@
+namespace NineRays.Decompiler
+{
+	internal class NotDecompile : global::System.Attribute
+	{
+		public NotDecompile()
+		{
+		}
+	}
+}

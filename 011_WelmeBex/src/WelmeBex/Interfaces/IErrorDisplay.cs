@@ -1,0 +1,11 @@
+using System;
+
+namespace WelmeBex.Interfaces
+{
+    public interface IErrorDisplay
+    {
+        void DisplayError(Exception ex);
+
+        void ClearError();
+    }
+}

@@ -1,0 +1,16 @@
+#nullable disable
+namespace App.Telemetry
+{
+  [TableMapping(ResourceKeys.ResourceSlot.Slot21)]
+  public partial class CountInfo
+  {
+    /// <summary>
+    /// Id, name and description row. ToString returns only Name.
+    /// </summary>
+    private int id;
+    private string name;
+    private string description;
+
+    public override string ToString() => Name;
+  }
+}

@@ -1,0 +1,12 @@
+namespace App.Telemetry
+{
+  [TableMapping(ResourceKeys.ResourceSlot.Slot41)]
+  public class DetailRecord
+  {
+    /// <summary>
+    /// Id and text pair mapped through resource slot 41.
+    /// </summary>
+    private int id;
+    private string text;
+  }
+}

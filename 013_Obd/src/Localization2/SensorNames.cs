@@ -1,0 +1,8 @@
+namespace Localization2
+{
+    public static class SensorNames
+    {
+        public const string MassAirFlowRateKey = "MassAirFlowRate";
+        public const string IntakeManifoldPressureKey = "IntakeManifoldPressure";
+    }
+}

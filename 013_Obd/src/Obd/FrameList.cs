@@ -1,0 +1,8 @@
+using System.Collections.Generic;
+
+namespace Obd
+{
+    internal class FrameList : List<FrameCounter>
+    {
+    }
+}

@@ -1,0 +1,29 @@
+using App.StringDecoding;
+
+namespace Obd
+{
+    public static class Labels
+    {
+        public static readonly string ProtocolLabel;
+        internal static readonly string UnitLabel;
+        public static readonly string VoltageLabel;
+        public static readonly string TemperatureLabel;
+        public static readonly string NoDataLabel;
+        public static readonly string NotConnectedLabel;
+
+        /// <summary>
+        /// All labels are decoded once, when the class is first used.
+        /// </summary>
+        static Labels()
+        {
+            // These run in the static constructor; if any decode throws, every later use of Labels
+            // throws TypeInitializationException.
+            ProtocolLabel = StringDecoder.DecodeAt61254Len6();
+            UnitLabel = StringDecoder.DecodeAt50868Len6();
+            VoltageLabel = StringDecoder.DecodeAt54676Len6();
+            TemperatureLabel = StringDecoder.DecodeAt5806Len6();
+            NoDataLabel = StringDecoder.DecodeNoDataLabel();
+            NotConnectedLabel = StringDecoder.DecodeNotConnectedLabel();
+        }
+    }
+}

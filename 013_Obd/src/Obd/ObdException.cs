@@ -1,0 +1,18 @@
+using App.StringDecoding;
+
+namespace Obd
+{
+    public class ObdException : ObdBaseException
+    {
+        /// <summary>
+        /// The default message is decoded at construction.
+        /// </summary>
+        public ObdException() : base(StringDecoder.DecodeObdErrorMessage())
+        {
+        }
+
+        public ObdException(string message) : base(message)
+        {
+        }
+    }
+}

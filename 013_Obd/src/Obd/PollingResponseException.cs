@@ -1,0 +1,21 @@
+using App.StringDecoding;
+
+namespace Obd
+{
+    public class PollingResponseException : ResponseException
+    {
+        /// <summary>
+        /// The polling message is decoded at construction.
+        /// </summary>
+        internal PollingResponseException() : this(StringDecoder.DecodePollingMessage())
+        {
+        }
+
+        /// <summary>
+        /// The kind is always Polling, whatever the message.
+        /// </summary>
+        internal PollingResponseException(string message) : base(message, ResponseKind.Polling)
+        {
+        }
+    }
+}

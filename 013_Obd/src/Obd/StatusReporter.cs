@@ -1,0 +1,23 @@
+using System;
+
+using Units;
+
+namespace Obd
+{
+	/// <summary>
+	/// Unit options start at UnitOptions.Default until changed.
+	/// </summary>
+	public class StatusReporter : HostWrapper, IReadingSource
+	{
+		#region Constructors
+		internal StatusReporter(ChatSession owner) : base(owner)
+		{
+		}
+		#endregion
+
+		#region Fields
+		private EventHandler<ProtocolEventArgs> protocolChanged;
+		private UnitOptions unitOptions = UnitOptions.Default;
+		#endregion
+	}
+}

@@ -1,0 +1,13 @@
+namespace Obd
+{
+    /// <summary>
+    /// A host-bound handler created for the session. It only forwards the session to its base
+    /// class.
+    /// </summary>
+    public class StorageHandler : HostWrapper
+    {
+        internal StorageHandler(ChatSession session) : base(session)
+        {
+        }
+    }
+}

@@ -1,0 +1,146 @@
+namespace Units
+{
+    public enum MeasurementUnit
+    {
+        [WelmeBex.Resources.General.GeneralResourcefulDescription("NoneText")]
+        None,
+        [WelmeBex.Resources.General.GeneralResourcefulDescription("OtherText")]
+        Other,
+        [WelmeBex.Resources.General.GeneralResourcefulDescription("SpeedText")]
+        Speed,
+        [WelmeBex.Resources.General.GeneralResourcefulDescription("DistanceText")]
+        Distance,
+        [WelmeBex.Resources.General.GeneralResourcefulDescription("AccelerationText")]
+        Acceleration,
+        [WelmeBex.Resources.General.GeneralResourcefulDescription("TemperatureText")]
+        Temperature,
+        [WelmeBex.Resources.General.GeneralResourcefulDescription("PressureText")]
+        Pressure,
+        [WelmeBex.Resources.General.GeneralResourcefulDescription("VaporPressureText")]
+        VaporPressure,
+        [WelmeBex.Resources.General.GeneralResourcefulDescription("FluidPressureText")]
+        FluidPressure,
+        [WelmeBex.Resources.General.GeneralResourcefulDescription("BoostText")]
+        Boost,
+        [WelmeBex.Resources.General.GeneralResourcefulDescription("FluidVolumeText")]
+        FluidVolume,
+        [WelmeBex.Resources.General.GeneralResourcefulDescription("FuelEconomyText")]
+        FuelEconomy,
+        [WelmeBex.Resources.General.GeneralResourcefulDescription("FuelRateText")]
+        FuelRate,
+        [WelmeBex.Resources.General.GeneralResourcefulDescription("AirflowText")]
+        Airflow,
+        TimingAngle,
+        Percentage,
+        RPM,
+        Ratio,
+        Quantity,
+        Volts,
+        Microamps,
+        Milliamps,
+        Amps,
+        MilliampsPerSecond,
+        Seconds,
+        Minutes,
+        RotationRate,
+        Angle,
+        Resistance,
+        SmallResistance,
+        ElectricCharge,
+        SmallSpeed,
+        Frequency,
+        [WelmeBex.Resources.General.GeneralResourcefulDescription("MassText")]
+        Mass,
+        SmallMass,
+        [WelmeBex.Resources.General.GeneralResourcefulDescription("ElectricPowerText")]
+        ElectricPower,
+        [WelmeBex.Resources.General.GeneralResourcefulDescription("TorqueText")]
+        Torque,
+        SmallVolume,
+        SmallDistance,
+        MicroDistance,
+        [WelmeBex.Resources.General.GeneralResourcefulDescription("RevsPerDistanceText")]
+        RevsPerDistance,
+        [WelmeBex.Resources.General.GeneralResourcefulDescription("PowerText")]
+        Power,
+        [WelmeBex.Resources.General.GeneralResourcefulDescription("ForceText")]
+        Force,
+        Illuminance,
+        PartsPerMillion,
+        Days,
+        Hours,
+        Milliseconds,
+        Microseconds,
+        Millivolts,
+        [WelmeBex.Resources.General.GeneralResourcefulDescription("AltitudeText")]
+        Altitude,
+        MagneticField,
+        MassPerRev,
+        VolumePerStroke,
+        LargePressure,
+        LargePressureRate,
+        FrequencykHz,
+        EnergykWh,
+        EnergykJ,
+        VolumetricFlowRate,
+        SmallFluidVolume,
+        NormalAirflow,
+        Irradiance,
+        AmpSeconds,
+        [WelmeBex.Resources.General.GeneralResourcefulDescription("ShortDistanceText")]
+        ShortDistance,
+        Years,
+        Decibels,
+        DecibelHertz,
+        Pixels,
+        RevsPerSecondSquared,
+        [WelmeBex.Resources.General.GeneralResourcefulDescription("SpeedPerRPMText")]
+        SpeedPerRPM,
+        [WelmeBex.Resources.General.GeneralResourcefulDescription("InverseShortDistanceText")]
+        InverseShortDistance,
+        [WelmeBex.Resources.General.GeneralResourcefulDescription("ElectricEnergyEconomyCaption")]
+        EnergyEconomyDistancePerkWh,
+        MagneticFluxMicroWebers,
+        MassPerCp,
+        MassPerStroke,
+        PositiveKineticEnergy,
+        AngularAcceleration,
+        SmallPressureRate,
+        Months,
+        [WelmeBex.Resources.General.GeneralResourcefulDescription("TemperatureRateCaption")]
+        TemperatureRate,
+        VoltsPerSecond,
+        CapacitancepF,
+        CapacitanceuF,
+        RPMRate,
+        [System.ComponentModel.Description("RPM/Speed")]
+        RPMPerSpeed,
+        Density,
+        [System.ComponentModel.Description("CO2 Rate")]
+        CO2Rate,
+        [System.ComponentModel.Description("Mass flow")]
+        Massflow,
+        [System.ComponentModel.Description("Large Mass flow")]
+        LargeMassflow,
+        [System.ComponentModel.Description("Short Mass flow")]
+        ShortMassflow,
+        [System.ComponentModel.Description("Mass Concentration")]
+        MassConcentration,
+
+        ResistancekOhms,
+        CumulativeEnergyPerSecond,
+        CumulativeCurrentmAhPerSecond,
+        CumulativeCurrentAhPerSecond,
+        ElectricChargeAh,
+        EnergyWhPerDistance,
+        FrequencyMHz,
+        [System.ComponentModel.Description("kWh/Distance")]
+        EnergykWhPerDistance,
+        MonetaryAmount,
+    }
+}
+namespace Units
+{
+    public delegate double UnitConverter(double value);
+    internal delegate string TextProvider();
+}

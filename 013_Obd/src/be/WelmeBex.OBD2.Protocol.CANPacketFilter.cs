@@ -1,0 +1,11 @@
+namespace be;
+
+/// <summary>
+/// Carries no state; only its type is significant.
+/// </summary>
+internal class MarkerRecord
+{
+	public MarkerRecord()
+	{
+	}
+}

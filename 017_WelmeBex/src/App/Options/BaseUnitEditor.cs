@@ -1,0 +1,167 @@
+using System;
+using System.ComponentModel;
+using System.Drawing.Design;
+using System.Windows.Forms;
+using System.Windows.Forms.Design;
+
+using App.Text;
+
+namespace App.Options
+{
+    /// <summary>
+    /// Property-grid editor for a ColorZones value. It edits the passed object in place and hands
+    /// the same instance back, so the grid sees no new reference.
+    /// </summary>
+    public class FuelDisplayEditor : UITypeEditor
+    {
+        /// <summary>
+        /// Edits value of object.
+        /// </summary>
+        /// <param name="context">An <see cref="T:System.ComponentModel.ITypeDescriptorContext"/> that can be used to gain additional context information.</param>
+        /// <param name="provider">An <see cref="T:System.IServiceProvider"/> that this editor can use to obtain services.</param>
+        /// <param name="value">The object to edit.</param>
+        /// <returns>The new value of the object. If the value of the object has not changed, this should return the same object it was passed.</returns>
+        public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
+        {
+            // Ensure values are valid:
+            if (provider != null && provider.GetService(typeof(IWindowsFormsEditorService)) != null && value is ColorZones && value != null)
+            {
+                // Get zones value:
+                ColorZones bu = value as ColorZones;
+
+                // Create form:
+                using (ConfigurationStore.WarningForm fDialog = new ConfigurationStore.WarningForm())
+                {
+                    // Panel control:
+                    ColorZonePanel up = new ColorZonePanel();
+
+                    // Apply values:
+                    up.MaxValue = bu.MaxValue;
+                    // Only MaxValue, SourcePath and UnitType go through the dialog; any other
+                    // state on the zones object is left untouched.
+                    up.SourcePath = bu.SourcePath;
+                    up.UnitType = bu.UnitType;
+
+                    // Add to form:
+                    fDialog.SetContent(up);
+
+                    // Show dialog:
+                    if (fDialog.ShowDialog() == DialogResult.OK)
+                    {
+                        // Get new values from dialog:
+                        bu.MaxValue = up.MaxValue;
+                        // Values are copied back only on OK; cancelling leaves the original object
+                        // exactly as it was.
+                        bu.SourcePath = up.SourcePath;
+                        bu.UnitType = up.UnitType;
+                    }
+                }
+            }
+
+            // Return value:
+            return value;
+        }
+
+        // Indicates editing style to property grid
+        public override System.Drawing.Design.UITypeEditorEditStyle GetEditStyle(ITypeDescriptorContext context)
+        {
+            // Modal makes the grid show an ellipsis button that calls EditValue.
+            return (UITypeEditorEditStyle.Modal);
+        }
+    }
+
+    /// <summary>
+    /// Converter that lets the property grid show a ColorZones as a single line of text. Conversion
+    /// from any other type is not offered.
+    /// </summary>
+    class AlTypeConverter : TypeConverter
+    {
+        // Constructors
+
+        public AlTypeConverter()
+        {
+        }
+
+        // Overrides
+
+        /// <summary>
+        /// Says which classes this type converter is able to convert from.
+        /// </summary>
+        /// <param name="context"></param>
+        /// <param name="sourceType"></param>
+        /// <returns></returns>
+        public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
+        {
+            return (sourceType == typeof(ColorZones));
+        }
+
+        /// <summary>
+        ///  Says which classes this type converter can convert to.
+        /// </summary>
+        /// <param name="context"></param>
+        /// <param name="destinationType"></param>
+        /// <returns></returns>
+        public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+        {
+            return (destinationType == typeof(ColorZones) || destinationType == typeof(string));
+        }
+
+        /// <summary>
+        /// Required override. Converts a variable of source type to a ColorZones object.
+        /// </summary>
+        /// <param name="context"></param>
+        /// <param name="culture"></param>
+        /// <param name="value"></param>
+        /// <returns></returns>
+        public override object ConvertFrom(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value)
+        {
+            // A ColorZones is passed through as the same instance; anything else gives null.
+            if (value is ColorZones)
+            {
+                return value as ColorZones;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Converts a ColorZones object (source) to a variable of destination type.
+        /// </summary>
+        /// <param name="context"></param>
+        /// <param name="culture"></param>
+        /// <param name="value"></param>
+        /// <param name="destinationType"></param>
+        /// <returns></returns>
+        public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destinationType)
+        {
+            // Same-type conversion returns the value unchanged.
+            if (destinationType == typeof(ColorZones))
+            {
+                return value;
+            }
+            else if (destinationType == typeof(string))
+            {
+                // 'value' is of type ColorZones:
+                if (value is ColorZones)
+                {
+                    // Source is null:
+                    if ((value as ColorZones).Source == null)
+                    {
+                        // Display no source text:
+                        return StringDecoder.DecodeNoSourceText();
+                    }
+                    else
+                    {
+                        // Display file name:
+                        return System.IO.Path.GetFileName((value as ColorZones).SourcePath);
+                    }
+                }
+                else
+                {
+                    // Non-ColorZones input yields the boolean false rather than a string.
+                    return false;
+                }
+            }
+            return false;
+        }
+    }
+}

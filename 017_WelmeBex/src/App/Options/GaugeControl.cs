@@ -1,0 +1,177 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Xml;
+using System.Globalization;
+using WelmeBex.Controls;
+using WelmeBex.Resources.General;
+using System.Drawing.Design;
+using System.Drawing.Drawing2D;
+using System.ComponentModel;
+using App.Text;
+using SelectionResults;
+
+namespace App.Options
+{
+    /// <summary>
+    /// Screen element that shows a picture; its only saved state is the picture held in the
+    /// color-zone face, so cloning and XML copy just that plus the size.
+    /// </summary>
+    internal class GaugeControl : EditableControl, IReportExporter, IImageReceiver, IDataConsumer, IDisposable, IItemSource
+    {
+        private ColorZones _Image;
+
+        private LayoutPropertyBase _Settings;
+
+        private IContainer components;
+
+        private List<ChildItem> _Buttonsarr = new List<ChildItem>();
+
+        public GaugeControl()
+        {
+            this.InitializeComponent();
+            this.DoubleBuffered = true;
+            this.BackColor = Color.Transparent;
+            // The face is bound to this control so it can draw onto it; it is created after
+            // InitializeComponent so the size set there is already in place.
+            this._Image = new ColorZones((Control)this, true);
+        }
+
+        public ColorZones Face { get { return this._Image; } }
+
+        public IReportExporter Clone()
+        {
+            GaugeControl clone = new GaugeControl();
+
+            // CopyState does not carry the size, so it is copied separately afterwards.
+            FormSerializer.CopyState(this, clone);
+
+            clone.Size = this.Size;
+
+            return clone;
+        }
+
+        /// <summary>
+        /// Gets the name of the control
+        /// </summary>
+        public virtual string TypeName { get { return global::f.B.cZAS; } }
+
+        public virtual string DisplayTypeName { get { return this.TypeName; } }
+
+        public virtual IListItem ValueSource
+        {
+            get
+            {
+                return null;
+            }
+            set
+            {
+            }
+        }
+
+        public virtual void Consume(IHostContext context)
+        {
+        }
+
+        /// <summary>
+        /// Function to write XML from current control info.
+        /// </summary>
+        public virtual void WriteXml(XmlWriter writer, CultureInfo ci)
+        {
+            // The face writes its own content inside this wrapper element; ReadReport looks for
+            // the same element name, so the two must stay matched.
+            writer.WriteStartElement((string)StringDecoder.exf());
+            _Image.WriteXml(writer, ci);
+            writer.WriteEndElement();
+        }
+
+        /// <summary>
+        /// Function to read from XML.
+        /// </summary>
+        public virtual void ReadReport(XmlNode xDoc, CultureInfo ci)
+        {
+            // Only direct children are scanned and unknown elements are ignored; if the wrapper
+            // appears twice, the last one read wins.
+            foreach (XmlNode xmlNode1 in xDoc)
+            {
+                if (xmlNode1.Name == (string)StringDecoder.exf())
+                {
+                    _Image.ReadXml(xmlNode1);
+                }
+            }
+        }
+
+        public Control AsControl { get { return this; } }
+
+        /// <summary>
+        /// Created on first use and then reused, so the property grid always edits the same
+        /// descriptor instance.
+        /// </summary>
+        public virtual LayoutPropertyBase Descriptor
+        {
+            get
+            {
+                if (this._Settings == null)
+                {
+                    this._Settings = new GaugeImageDescriptor(this);
+                }
+                return this._Settings;
+            }
+        }
+
+        public void Receive(s c)
+        {
+        }
+
+        public List<ChildItem> Items2 { get { return this._Buttonsarr; } }
+
+        /// <summary>
+        /// The child is recorded in the item list and its control is also hosted here, so the two
+        /// lists grow together.
+        /// </summary>
+        public void AddChild(IReportExporter child)
+        {
+            this._Buttonsarr.Add(new ChildItem(child));
+            base.Controls.Add(child.OwnerControl);
+        }
+
+        #region IDisposable Members
+
+        /// <summary>
+        /// The face is released before the component itself, because it was created by and bound to
+        /// this control.
+        /// </summary>
+        public void Dispose()
+        {
+            this._Image.Dispose();
+
+            ((System.ComponentModel.Component)this).Dispose();
+        }
+
+        #endregion IDisposable Members
+
+        #region Methods
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Name = (string)StringDecoder.exe();
+            this.Size = new System.Drawing.Size(260, 195);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,527 @@
+namespace App.Options
+{
+	using System;
+	using System.ComponentModel;
+	using System.Drawing;
+	using System.Globalization;
+	using System.Windows.Forms;
+	using System.Xml;
+	using App.Text;
+	using Localization;
+
+	/// <summary> 
+	/// An inherited Gauge Control with extra properties.
+	/// </summary>
+	internal partial class GaugePanel
+	:
+		global::WelmeBex.Controls.Gauge,
+		IReportExporter,
+		IImageReceiver,
+		IDataConsumer,
+		global::System.IDisposable
+	{
+
+		/// <summary>
+		/// The host this item is being displayed on.
+		/// </summary>
+		private IHostContext _parentScreen;
+
+		/// <summary>
+		/// Receives errors that are not otherwise handled.
+		/// </summary>
+		private IErrorNotifier errorNotifier;
+
+		/// <summary>
+		/// The color zones of the gauge.
+		/// </summary>
+		private ColorZones badWiringCheckAction;
+
+		/// <summary>
+		/// The editable properties shown at design time.
+		/// </summary>
+		private LayoutPropertyBase proxy;
+
+		/// <summary>
+		/// The designer components.
+		/// </summary>
+		private IContainer components;
+
+		/// <summary>
+		/// Initializes a new instance of the GaugePanel class.
+		/// </summary>
+		public GaugePanel()
+			: this(false)
+		{
+		}
+
+		/// <summary>
+		/// Initializes a new instance of the GaugePanel class.
+		/// </summary>
+		/// <param name="designTime">True if the control is in design time mode.</param>
+		public GaugePanel(bool designTime) : base(designTime)
+		{
+			// Starts from the default pid so the gauge has a definition before a layout is read.
+			pidDefinition = new SelectionResults.PidItem((PidModel.EditablePid)PidModel.EditablePid.GetDefaults().DefaultPid);
+			InitializeComponent();
+			// The color zones are created after layout and are tied to this gauge; Dispose
+			// releases them.
+			badWiringCheckAction = new ColorZones(this, false);
+		}
+
+		/// <summary>
+		/// Handles exceptions that are not otherwise handled.
+		/// </summary>
+		/// <param name="ex">The offending exception.</param>
+		private void DisplayError(Exception ex)
+		{
+			this.errorNotifier.DisplayError(ex);
+		}
+
+		/// <summary>
+		/// Updates the displayed label as a part of a pid change notification.
+		/// </summary>
+		/// <param name="ExtraShortPIDName">The PID name to display on the control.</param>
+		private void UpdateNameDisplay(string ExtraShortPIDName)
+		{
+			// When the multiplier is 1 the name alone is shown; otherwise the multiplier is added
+			// so the reader knows the shown value is scaled.
+			if (DigitalDisplayMultiplier == 1)
+			{
+				DisplayName = ExtraShortPIDName;
+			}
+			else
+			{
+				this.DisplayName = string.Format(StringDecoder.LabelFormat(), ExtraShortPIDName, DigitalDisplayMultiplier);
+			}
+		}
+
+		/// <summary>
+		/// Updates the displayed label according to the pid definition.
+		/// </summary>
+		private void UpdateNameDisplay()
+		{
+			// Needs the host from Consume; called before it, this throws on the null host.
+			UpdateNameDisplay(pidDefinition.GetDisplayName(this._parentScreen.Definitions.GetCurrent().GetStringTableName()));
+		}
+
+		/// <summary>
+		/// Creates a copy of the control
+		/// </summary>
+		/// <returns>The copy of this control.</returns>
+		public IReportExporter Clone()
+		{
+			global::System.Windows.Forms.Control ret = new GaugePanel();
+			FormSerializer.CopyState(this, ret as IReportExporter);
+			// Size is copied separately because it is not among the saved settings.
+			ret.Size = this.Size;
+			return ret as IReportExporter;
+		}
+
+		/// <summary>
+		/// Refreshes the displayed name.
+		/// </summary>
+		internal void RefreshDisplay()
+		{
+			UpdateNameDisplay();
+		}
+
+		/// <summary>
+		/// Represents the PID being displayed.
+		/// </summary>
+		public SelectionResults.IListItem Value
+		{
+			set
+			{
+				// The definition is stored even without a host; the name and the requests are only
+				// updated once the host is known.
+				pidDefinition = value;
+
+				if (_parentScreen != null)
+				{
+					UpdateNameDisplay();
+					// Asks the communications to rebuild their requests so the newly chosen pid is
+					// polled.
+					_parentScreen.Communications.SetupRequests();
+				}
+			}
+
+			get
+			{
+				return pidDefinition;
+			}
+		}
+
+		/// <summary>
+		/// Represents the color zones of the gauge.
+		/// </summary>
+		public ColorZones Zones
+		{
+			get
+			{
+				// The zones object is the one created in the constructor; it is never replaced.
+				return badWiringCheckAction;
+			}
+		}
+
+		/// <summary>
+		/// Handles a new value from the communications.
+		/// </summary>
+		/// <param name="sender">The sender of the event.</param>
+		/// <param name="e">The event contents.</param>
+		private void oOBDLink_NewValue(object sender, DataFeed.DataChangedArgs e)
+		{
+			try
+			{
+				var pidItem = pidDefinition as SelectionResults.PidItem;
+				if (pidItem != null)
+				{
+					DataFeed.DataChangedArgs.ChangeInfo t = e.GetChange();
+					if (t.GetDefinition().Matches(pidItem.GetDefinition()))
+					{
+						// Dividing by the multiplier scales the shown value: with a multiplier of
+						// 1000, a reading of 3500 shows as 3.5. A multiplier of 0 gives an
+						// infinite or undefined value.
+						CurrentValue = t.GetValue() / DigitalDisplayMultiplier;
+						// The caption takes the name carried with the change rather than the one
+						// built from the string table.
+						UpdateNameDisplay(t.GetName());
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				// Errors are passed to the host's notifier so a bad value does not escape into the
+				// communications event.
+				DisplayError(ex);
+			}
+		}
+
+		/// <summary>
+		/// Handles a change of the definition source.
+		/// </summary>
+		/// <param name="sender">The sender of the event.</param>
+		/// <param name="e">The event contents.</param>
+		private void Definitions_SourceChanged(object sender, Changes.SourceChangedArgs e)
+		{
+			try
+			{
+				UpdateNameDisplay();
+			}
+			catch (Exception ex)
+			{
+				DisplayError(ex);
+			}
+		}
+
+		/// <summary>
+		/// Information about the control.
+		/// </summary>
+		public string TitleLabel
+		{
+			get
+			{
+				return Texts.GaugeDescription;
+			}
+		}
+
+		/// <summary>
+		/// Describes the result of creating a copy of this control.
+		/// </summary>
+		public string DisplayText
+		{
+			get
+			{
+				// Joins the gauge description and the pid text with the pair format.
+				return string.Format(StringDecoder.PairFormat(), TitleLabel, pidDefinition.ToString());
+			}
+		}
+
+		/// <summary>
+		/// Establish communications with the host.
+		/// </summary>
+		/// <param name="host">The host that the item will be displayed on.</param>
+		public void Consume(IHostContext host)
+		{
+			// The notifier is set first because the handlers report errors through it.
+			this.errorNotifier = host.ErrorNotifier;
+			this._parentScreen = host;
+
+			// Sets the name before the handlers start; this needs the host just stored.
+			UpdateNameDisplay();
+			this._parentScreen.Definitions.GetCurrent().AddSourceChanged(new EventHandler<Changes.SourceChangedArgs>(Definitions_SourceChanged));
+			this._parentScreen.Communications.AddDataChanged(new EventHandler<DataFeed.DataChangedArgs>(oOBDLink_NewValue));
+		}
+
+		/// <summary>
+		/// Gets the Windows Forms control that represents the control at design time.
+		/// </summary>
+		public Control AsControl
+		{
+			get { return this; }
+		}
+
+		/// <summary>
+		/// Clean up the event codes.
+		/// </summary>
+		public void Dispose()
+		{
+			// Each call builds a new delegate for the same method on this instance; delegates
+			// compare equal by target and method, so these match the ones added in Consume. This
+			// throws if Consume was never called.
+			this._parentScreen.Definitions.GetCurrent().RemoveSourceChanged(new EventHandler<Changes.SourceChangedArgs>(Definitions_SourceChanged));
+			this._parentScreen.Communications.RemoveDataChanged(new EventHandler<DataFeed.DataChangedArgs>(oOBDLink_NewValue));
+			// The zones are disposed before the base gauge.
+			badWiringCheckAction.Dispose();
+			base.Dispose();
+		}
+
+		/// <summary>
+		/// Write the information this control uses to save itself out.
+		/// </summary>
+		/// <param name="writer">An XMLTextWriter to write to.</param>
+		/// <param name="cultureToUse">The culture info for cross language data exchange.</param>
+		public void WriteReport(XmlWriter writer, CultureInfo cultureToUse)
+		{
+			writer.WriteStartElement(StringDecoder.DatabaseElement());
+			// The pid definition is written first, and ReadReport restores it after all other
+			// settings.
+			SelectionResults.IListItem.Save(pidDefinition, writer, cultureToUse);
+			writer.WriteEndElement();
+
+			writer.WriteStartElement(StringDecoder.MinElement());
+			writer.WriteString(MinValue.ToString(cultureToUse));
+			writer.WriteEndElement();
+			writer.WriteStartElement(StringDecoder.MaxElement());
+			writer.WriteString(MaxValue.ToString(cultureToUse));
+			writer.WriteEndElement();
+			writer.WriteStartElement(StringDecoder.RedLineElement());
+			writer.WriteString(RedLineStartValue.ToString(cultureToUse));
+			writer.WriteEndElement();
+			writer.WriteStartElement(StringDecoder.MultiplierElement());
+			writer.WriteString(DigitalDisplayMultiplier.ToString(cultureToUse));
+			writer.WriteEndElement();
+			writer.WriteStartElement(StringDecoder.DecimalsElement());
+			writer.WriteString(NumberOfDecimalsDisplay.ToString(cultureToUse));
+			writer.WriteEndElement();
+			writer.WriteStartElement(StringDecoder.TicksElement());
+			writer.WriteString(NumberOfTicks.ToString(cultureToUse));
+			writer.WriteEndElement();
+			writer.WriteStartElement(StringDecoder.MinorTicksElement());
+			writer.WriteString(NumberOfMinorTicks.ToString(cultureToUse));
+			writer.WriteEndElement();
+			writer.WriteStartElement(StringDecoder.FontElement());
+			writer.WriteString(FormSerializer.FontToString(this.Font, cultureToUse));
+			writer.WriteEndElement();
+			writer.WriteStartElement(StringDecoder.NumberFontElement());
+			writer.WriteString(FormSerializer.FontToString(NumberFont, cultureToUse));
+			writer.WriteEndElement();
+			writer.WriteStartElement(StringDecoder.StartAngleElement());
+			writer.WriteString(StartAngle.ToString(cultureToUse));
+			writer.WriteEndElement();
+			writer.WriteStartElement(StringDecoder.SweepAngleElement());
+			writer.WriteString(SweepAngle.ToString(cultureToUse));
+			writer.WriteEndElement();
+			writer.WriteStartElement(StringDecoder.BottomLabelElement());
+			writer.WriteString(BottomLabel);
+			writer.WriteEndElement();
+			writer.WriteStartElement(StringDecoder.BorderWidthElement());
+			writer.WriteString(BorderWidth.ToString(cultureToUse));
+			writer.WriteEndElement();
+			writer.WriteStartElement(StringDecoder.TickLengthElement());
+			writer.WriteString(TickLength.ToString(cultureToUse));
+			writer.WriteEndElement();
+			writer.WriteStartElement(StringDecoder.ZonesElement());
+			// The zones write their own child elements inside this element.
+			badWiringCheckAction.WriteXml(writer, cultureToUse);
+			writer.WriteEndElement();
+			writer.WriteStartElement(StringDecoder.ShowTicksElement());
+			// Booleans are written as True or False and read back with bool.Parse.
+			writer.WriteString(ShowTicks.ToString(cultureToUse));
+			writer.WriteEndElement();
+			writer.WriteStartElement(StringDecoder.ShowValueElement());
+			writer.WriteString(ShowValue.ToString(cultureToUse));
+			writer.WriteEndElement();
+			writer.WriteStartElement(StringDecoder.ShowNameElement());
+			writer.WriteString(ShowName.ToString(cultureToUse));
+			writer.WriteEndElement();
+			writer.WriteStartElement(StringDecoder.SquareElement());
+			writer.WriteString(Square.ToString(cultureToUse));
+			writer.WriteEndElement();
+			writer.WriteStartElement(StringDecoder.RefreshIntervalElement());
+			writer.WriteString(RefreshInterval.ToString(cultureToUse));
+			writer.WriteEndElement();
+		}
+
+		/// <summary>
+		/// Read the xml node to recreate a control.
+		/// </summary>
+		/// <param name="thisNode">An XML Node.</param>
+		/// <param name="cultureToUse">The culture info to restore with.</param>
+		public void ReadReport(XmlNode thisNode, CultureInfo cultureToUse)
+		{
+			// Unknown elements are ignored, and the database element is restored after this loop.
+			foreach (XmlNode theNode in thisNode)
+			{
+				string nodeName = theNode.Name;
+				if (nodeName == StringDecoder.MinElement())
+				{
+					// Min and max are parsed as whole numbers, so a saved value with a fraction
+					// throws here.
+					MinValue = Int32.Parse(theNode.InnerText, cultureToUse);
+				}
+				else if (nodeName == StringDecoder.MaxElement())
+				{
+					MaxValue = Int32.Parse(theNode.InnerText, cultureToUse);
+				}
+				else if (nodeName == StringDecoder.RedLineElement())
+				{
+					RedLineStartValue = Single.Parse(theNode.InnerText, cultureToUse);
+				}
+				else if (nodeName == StringDecoder.MultiplierElement())
+				{
+					// Read before the pid is set, so the restored name shows the right multiplier.
+					DigitalDisplayMultiplier = Double.Parse(theNode.InnerText, cultureToUse);
+				}
+				else if (nodeName == StringDecoder.DecimalsElement())
+				{
+					NumberOfDecimalsDisplay = Int32.Parse(theNode.InnerText, cultureToUse);
+				}
+				else if (nodeName == StringDecoder.TicksElement())
+				{
+					NumberOfTicks = Int32.Parse(theNode.InnerText, cultureToUse);
+				}
+				else if (nodeName == StringDecoder.MinorTicksElement())
+				{
+					NumberOfMinorTicks = Int32.Parse(theNode.InnerText, cultureToUse);
+				}
+				else if (nodeName == StringDecoder.FontElement())
+				{
+					this.Font = FormSerializer.FontFromString(theNode.InnerText, cultureToUse);
+				}
+				else if (nodeName == StringDecoder.NumberFontElement())
+				{
+					NumberFont = FormSerializer.FontFromString(theNode.InnerText, cultureToUse);
+				}
+				else if (nodeName == StringDecoder.StartAngleElement())
+				{
+					StartAngle = Single.Parse(theNode.InnerText, cultureToUse);
+				}
+				else if (nodeName == StringDecoder.SweepAngleElement())
+				{
+					SweepAngle = Single.Parse(theNode.InnerText, cultureToUse);
+				}
+				else if (nodeName == StringDecoder.BottomLabelElement())
+				{
+					BottomLabel = theNode.InnerText;
+				}
+				else if (nodeName == StringDecoder.BorderWidthElement())
+				{
+					BorderWidth = Int32.Parse(theNode.InnerText, cultureToUse);
+				}
+				else if (nodeName == StringDecoder.TickLengthElement())
+				{
+					TickLength = Int32.Parse(theNode.InnerText, cultureToUse);
+				}
+				else if (nodeName == StringDecoder.ZonesElement())
+				{
+					// The zones read their own children from the zones element.
+					badWiringCheckAction.ReadXml(theNode);
+				}
+				else if (nodeName == StringDecoder.ShowTicksElement())
+				{
+					ShowTicks = bool.Parse(theNode.InnerText);
+				}
+				else if (nodeName == StringDecoder.ShowValueElement())
+				{
+					ShowValue = bool.Parse(theNode.InnerText);
+				}
+				else if (nodeName == StringDecoder.ShowNameElement())
+				{
+					ShowName = bool.Parse(theNode.InnerText);
+				}
+				else if (nodeName == StringDecoder.SquareElement())
+				{
+					Square = bool.Parse(theNode.InnerText);
+				}
+				else if (nodeName == StringDecoder.RefreshIntervalElement())
+				{
+					RefreshInterval = Int32.Parse(theNode.InnerText, cultureToUse);
+				}
+			}
+
+			// A stored editable pid takes priority; a computed value is not looked for here.
+			if (thisNode[StringDecoder.DecodeText111()] != null)
+			{
+				Value = new SelectionResults.PidItem(PidModel.EditablePid.Load(thisNode[StringDecoder.DecodeText111()], cultureToUse));
+			}
+			else
+			{
+				// Setting Value refreshes the name and the requests when the host is already
+				// known.
+				Value = SelectionResults.IListItem.Restore(thisNode[StringDecoder.DatabaseElement()], cultureToUse);
+			}
+
+			// Falls back to the default pid so the gauge never holds a null definition.
+			if (Value == null)
+			{
+				// Make sure there is a valid PID
+				Value = new SelectionResults.PidItem((PidModel.EditablePid)PidModel.EditablePid.GetDefaults().DefaultPid);
+			}
+		}
+
+		/// <summary>
+		/// Gets the editable properties shown at design time.
+		/// </summary>
+		public LayoutPropertyBase Proxy
+		{
+			get
+			{
+				if (proxy == null)
+				{
+					// Created on first use and kept, so the property grid always edits through the
+					// same proxy.
+					proxy = new GaugeProperties(this);
+				}
+
+				return proxy;
+			}
+		}
+
+		/// <summary>
+		/// Applies the received style to the gauge.
+		/// </summary>
+		/// <param name="style">The style to apply.</param>
+		public void Receive(StyleSet style)
+		{
+			// The gauge style is applied through a helper rather than by the gauge itself.
+			GaugeStyler.Apply(this, style.GaugeStyle);
+		}
+
+		/// <summary>
+		/// Cleans up any resources being used.
+		/// </summary>
+		/// <param name="disposing">True if managed resources should be disposed.</param>
+		protected override void Dispose(bool disposing)
+		{
+			// Frees the designer components only on an explicit dispose.
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+
+			base.Dispose(disposing);
+		}
+
+		/// <summary>
+		/// Lays out the control.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			SuspendLayout();
+			AutoScaleDimensions = new SizeF(10f, 23f);
+			AutoScaleMode = AutoScaleMode.Font;
+			Size = new Size(280, 280);
+			ResumeLayout(false);
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App.Options
+{
+	/// <summary>
+	/// Accepts image data.
+	/// </summary>
+	public interface IImageReceiver
+	{
+		void Receive(ImageData image);
+	}
+}

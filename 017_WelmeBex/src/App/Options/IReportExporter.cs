@@ -1,0 +1,31 @@
+using System;
+using System.Globalization;
+using System.Windows.Forms;
+using System.Xml;
+
+namespace App.Options
+{
+	/// <summary>
+	/// A report exporter stores its settings as XML with an explicit culture, so numbers round-trip
+	/// the same way under any culture.
+	/// </summary>
+	public interface IReportExporter : IImageReceiver, IDataConsumer, IDisposable
+	{
+		void WriteReport(XmlWriter xmlWriter, CultureInfo culture);
+
+		void ReadReport(XmlNode xmlSettings, CultureInfo culture);
+
+		Control OwnerControl { get; }
+
+		string Title { get; }
+
+		string Description { get; }
+
+		LayoutPropertyBase View { get; }
+
+		/// <summary>
+		/// Returns an independent instance of this exporter.
+		/// </summary>
+		IReportExporter Clone();
+	}
+}

@@ -1,0 +1,2905 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Standard.Licensing.Validation;
+using App.Text;
+using App.Updates;
+using Client;
+using DeviceListResources;
+using Licensing;
+using Security;
+using Strings = WelmeBex.Resources.General.Strings;
+
+namespace App.Options {
+    public partial class MainForm : Form, IErrorNotifier, WelmeBex.Interfaces.IErrorDisplay, Marshalling.DownloadRequest, WelmeBex.Plugin.IPluginHost, WelmeBex.Interfaces.IColorTheme, WelmeBex.Interfaces.IWindowManager, WelmeBex.Resources.IApplyResources, IRedrawable, Reporting.INotificationSink, Infrastructure.IGraphHost, WelmeBex.PIDPlugin.IPIDPluginContext, WelmeBex.PIDPlugin.IErrorHandler {
+        /// <summary>
+        /// Cached after the first read. This assumes the assembly carries an
+        /// AssemblyTitleAttribute.
+        /// </summary>
+        public static string AppTitle {
+            get {
+                if (string.IsNullOrEmpty(title)) {
+                    var asmTitle = (AssemblyTitleAttribute[])Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyTitleAttribute), true);
+                    title = asmTitle[0].Title;
+                }
+
+                return title;
+            }
+        }
+
+        public static string AppCaption {
+            get {
+                return string.Format((string)StringDecoder.DecodeText773(), AppTitle);
+            }
+        }
+
+        public static Form MainFormReference {
+            get {
+                return mainForm;
+            }
+        }
+
+        public static IHostContext ConfigurationHolder {
+            get {
+                return configurationHolder;
+            }
+        }
+
+        internal static bool IsLicenseChecked {
+            get {
+                return licenseChecked;
+            }
+
+            private set {
+                licenseChecked = value;
+            }
+        }
+
+        /// <summary>
+        /// Skips the first argument. Any later argument equal to the decoded option, ignoring case
+        /// and leading or trailing dashes, deletes the preferences file. Errors are ignored so
+        /// startup continues.
+        /// </summary>
+        private void ResetPreferencesIfRequested(string[] args) {
+            try {
+                if (args != null && args.Length > 1) {
+                    for (int index = 1; index < args.Length; index++) {
+                        if (args[index].ToLower().Trim('-') == (string)StringDecoder.DecodeText771()) {
+                            string path = PreferencesFilePath;
+                            if (File.Exists(path))
+                                File.Delete(path);
+                        }
+                    }
+                }
+            }
+            catch {
+            }
+        }
+
+        /// <summary>
+        /// Each failed signature check creates a TrialExpiry. Once betaTimeBomb is set,
+        /// tmrDevice_Tick shows a notice and then closes the form after the expiry.
+        /// </summary>
+        private void CheckForBetaTimeBomb() {
+            if (StrongNameVerifier.IsSignatureInvalid) {
+                betaTimeBomb = new TrialExpiry();
+            }
+            else {
+                // Loads the referenced licensing assembly by name first, so that the AppDomain
+                // scan below can find it even if nothing has touched it yet.
+                AssemblyName reference = Assembly.GetExecutingAssembly().GetReferencedAssemblies()
+                    .Where(name => name.FullName.Equals(licensingAssemblyName, StringComparison.OrdinalIgnoreCase))
+                    .FirstOrDefault();
+                if (reference != null)
+                    Assembly.Load(reference);
+                Assembly[] assemblies = AppDomain.CurrentDomain.GetAssemblies();
+                Assembly licensingAssembly = assemblies
+                    .Where(assembly => assembly.FullName.Equals(licensingAssemblyName, StringComparison.OrdinalIgnoreCase))
+                    .FirstOrDefault();
+                // A missing licensing assembly is treated the same as one with the wrong signer.
+                if (licensingAssembly == null || StrongNameVerifier.IsUnsignedBy(licensingAssembly, licensingPublicKeyToken)) {
+                    betaTimeBomb = new TrialExpiry();
+                }
+                else {
+                    // This matches on the file name of the loaded assembly location, so it checks
+                    // what was actually loaded from disk, not just the assembly identity.
+                    Assembly licensingFile = assemblies
+                        .Where(assembly => Path.GetFileName(assembly.Location).Equals(licensingFileName, StringComparison.OrdinalIgnoreCase))
+                        .FirstOrDefault();
+                    if (licensingFile == null || StrongNameVerifier.IsUnsignedBy(licensingFile, StrongNameVerifier.PublicKeyToken))
+                        betaTimeBomb = new TrialExpiry();
+                }
+            }
+            // Marks the licence as checked whenever a timer was armed, so later code does not wait
+            // for a normal validation.
+            if (betaTimeBomb != null)
+                IsLicenseChecked = true;
+        }
+
+        /// <summary>
+        /// The same PageNames keys are used for the link tags, pageControls and pageMenuItems, and
+        /// SwitchPageAsync depends on this. Exit has a link but no page.
+        /// </summary>
+        private void InitializeViewsAndPages() {
+            navLinkBar.AddLink(Strings.SettingsText, PageNames.Settings, (Image)ImageResources.Bitmap159);
+            navLinkBar.AddLink(Strings.DiagnosticsText, PageNames.Diagnostics, (Image)ImageResources.Bitmap052);
+            navLinkBar.AddLink(Strings.MonitorsText, PageNames.Monitors, (Image)ImageResources.Bitmap096);
+            navLinkBar.AddLink(Strings.DashboardsText, PageNames.Dashboards, (Image)ImageResources.Bitmap031);
+            navLinkBar.AddLink(Strings.LogsText, PageNames.Logs, (Image)ImageResources.Bitmap094);
+            navLinkBar.AddLink(Strings.ExitText, PageNames.Exit, (Image)ImageResources.Bitmap068, true);
+            navLinkBar.LinkClicked += new EventHandler<NavLinkEventArgs>(navLinkBar_LinkClicked);
+            navLinkBar.Font = Font;
+            settingsPage = new SettingsPage(host);
+            diagnosticsPage = new DiagnosticsPage(host);
+            readinessPage = new ReadinessPage(host);
+            dashboardsPage = new DashboardsPage(host);
+            logsPage = new LogsPage(host);
+            pageControls.Add(PageNames.Settings, settingsPage);
+            pageControls.Add(PageNames.Diagnostics, diagnosticsPage);
+            pageControls.Add(PageNames.Monitors, readinessPage);
+            pageControls.Add(PageNames.Dashboards, dashboardsPage);
+            pageControls.Add(PageNames.Logs, logsPage);
+            // Pages are added hidden with layout suspended. SwitchPageAsync later shows exactly
+            // one of them.
+            pnlPageContainer.SuspendLayout();
+            SetupControlUI(settingsPage);
+            SetupControlUI(diagnosticsPage);
+            SetupControlUI(readinessPage);
+            SetupControlUI(dashboardsPage);
+            SetupControlUI(logsPage);
+            pnlPageContainer.ResumeLayout();
+            pageMenuItems.Add(PageNames.Settings, mnuDesktop);
+            pageMenuItems.Add(PageNames.Diagnostics, mnuDiagnostics);
+            pageMenuItems.Add(PageNames.Monitors, mnuMonitors);
+            pageMenuItems.Add(PageNames.Dashboards, mnuDashboards);
+            pageMenuItems.Add(PageNames.Logs, mnuLogs);
+            mnuCustomize.Visible = false;
+        }
+
+        private void ShowConfirmation(Prompts.ConfirmationRequest request) {
+            Marshalling.TaskRunner.RunOnUiThread(new Action(() => {
+                try {
+                    bool accepted = MessageBox.Show(this, request.GetMessage(), request.GetCaption(), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes;
+                    request.SetResult(accepted);
+                }
+                catch (Exception ex) {
+                    DisplayExceptionStatus(ex);
+                }
+            }));
+        }
+
+        public void ApplyResourceStrings() {
+            mnuFile.Text = Strings.FileText;
+            mnuView.Text = Strings.ViewText;
+            mnuWindow.Text = Strings.WindowText;
+            mnuConnection.Text = Strings.ConnectionText;
+            mnuTools.Text = Strings.ToolsText;
+            mnuHelp.Text = Strings.HelpText;
+            mnuDesktop.Text = Strings.SettingsText;
+            mnuDiagnostics.Text = Strings.DiagnosticsText;
+            mnuMonitors.Text = Strings.MonitorsText;
+            mnuDashboards.Text = Strings.DashboardsText;
+            mnuLogs.Text = Strings.LogsText;
+            mnuCustomize.Text = Strings.CustomizeText;
+            mnuExit.Text = Strings.ExitText;
+            mnuStatusBar.Text = Strings.StatusBarText;
+            mnuListView.Text = Strings.ListViewText;
+            mnuConnect.Text = Strings.ConnectText;
+            mnuDisconnect.Text = Strings.DisconnectText;
+            mnuVehicleManager.Text = Strings.VehicleManagerCaption;
+            mnuCalibrateSensor.Text = Strings.SensorCalibrationText;
+            mnuPreferences.Text = Strings.PreferencesText;
+            mnuUserDefinedSensors.Text = Strings.UserDefinedPIDsText;
+            mnuPIDInspector.Text = Strings.PIDInspectorText;
+            mnuPowerSaveSettings.Text = Strings.PowerSaveSettingsText;
+            mnuPluginManager.Text = Strings.PluginManagerText;
+            mnuSkinEditor.Text = Strings.SkinEditorText;
+            mnuContents.Text = Strings.ContentsText;
+            mnuLicense.Text = Strings.LicenseText;
+            mnuCheckForUpdates.Text = Strings.UpdatesText;
+            mnuDebugLogEnabled.Text = Strings.EnabledText;
+            mnuPrivacyPolicy.Text = Strings.PrivacyPolicyText;
+            mnuLicenseAgreement.Text = Strings.LicenseAgreementText;
+            mnuSaveDebugLog.Text = Strings.SaveDebugLogCaption;
+            mnuDebugLog.Text = (string)StringDecoder.DecodeText770();
+        }
+
+        public void Redraw() {
+            navLinkBar.SetLinkText(Strings.SettingsText, PageNames.Settings);
+            navLinkBar.SetLinkText(Strings.DiagnosticsText, PageNames.Diagnostics);
+            navLinkBar.SetLinkText(Strings.MonitorsText, PageNames.Monitors);
+            navLinkBar.SetLinkText(Strings.DashboardsText, PageNames.Dashboards);
+            navLinkBar.SetLinkText(Strings.LogsText, PageNames.Logs);
+            navLinkBar.SetLinkText(Strings.ExitText, PageNames.Exit);
+            RecurseApplyResources(this);
+        }
+
+        /// <summary>
+        /// Walks the whole control tree depth-first, so nested controls also get their resource
+        /// strings.
+        /// </summary>
+        private void RecurseApplyResources(Control control) {
+            WelmeBex.Resources.IApplyResources applyResources = control as WelmeBex.Resources.IApplyResources;
+            if (applyResources != null)
+                applyResources.ApplyResourceStrings();
+            foreach (Control child in control.Controls)
+                RecurseApplyResources(child);
+        }
+
+        /// <summary>
+        /// Sets the flag first so OnClosing skips the close prompt.
+        /// </summary>
+        public static void CloseMainForm() {
+            ((MainForm)mainForm).isAppAutomaticallyClosing = true;
+            mainForm.Close();
+        }
+
+        private void ApplyColorScheme(ColorScheme scheme) {
+            navLinkBar.Receive(scheme);
+            dashboardsPage.Receive(scheme);
+            logsPage.Receive(scheme);
+            settingsPage.Receive(scheme);
+            diagnosticsPage.Receive(scheme);
+            readinessPage.Receive(scheme);
+            RaiseStateChanged(new LicenseTierEventArgs(scheme));
+        }
+
+        /// <summary>
+        /// Errors raised after the application starts exiting are dropped, so nothing is written to
+        /// a closing window.
+        /// </summary>
+        private void DisplayExceptionStatus(Exception exception) {
+            if (isClosing)
+                return;
+            Changes.UpdateRequiredException updateRequired = exception as Changes.UpdateRequiredException;
+            if (updateRequired != null) {
+                ShowUpdateRequired(updateRequired);
+                return;
+            }
+            // Device, timeout and communication errors are only logged; they never reach the
+            // status bar. Other errors are also logged with their full exception.
+            if (exception is Changes.DeviceException || exception is TimeoutException || exception is Changes.CommunicationException) {
+                host?.Logger.AddMessage(new Reporting.LogEntry(Reporting.LogLevel.Error, exception.Message));
+                return;
+            }
+            if (host != null) {
+                host.Logger.AddMessage(new Reporting.LogEntry(Reporting.LogLevel.Error, exception.Message));
+                host.Logger.LogException(exception);
+            }
+            string message = exception.Message;
+            // Strips two fixed substrings from the message before showing it. An empty message
+            // leaves ErrorText to fall back to FatalError.
+            if (!string.IsNullOrEmpty(message))
+                message = message.Replace((string)StringDecoder.DecodeText768(), string.Empty).Replace((string)StringDecoder.DecodeText769(), string.Empty);
+            ErrorText = message;
+        }
+
+        /// <summary>
+        /// Ignore severity suppresses the dialog. isShowingUpdateRequired keeps repeated exceptions
+        /// from stacking dialogs while one is open.
+        /// </summary>
+        private void ShowUpdateRequired(Changes.UpdateRequiredException exception) {
+            if (exception.GetSeverity() == Updating.UpdatePolicy.Ignore)
+                return;
+            Marshalling.TaskRunner.RunOnUiThread(new Func<Task>(async () => {
+                if (isShowingUpdateRequired)
+                    return;
+                isShowingUpdateRequired = true;
+                try {
+                    try {
+                        using (var childForm = new ConfigurationStore.WarningForm(false)) {
+                            childForm.StartPosition = FormStartPosition.CenterParent;
+                            childForm.Owner = this;
+                            var childControl = new UpdateRequiredControl(StateFlag.Second, exception.Message, ((Changes.IDetailedException)exception).GetDetails(), exception.HelpLink);
+                            childForm.SetContent(childControl);
+                            childForm.ShowDialog(this);
+                            ClearErrorText();
+                            // The user's choice decides between showing the progress form and
+                            // starting a scan. The error text is cleared first because the dialog
+                            // has already handled the error.
+                            if (childControl.Choice == ChannelKind.Third)
+                                DocumentLoader.Instance.ShowProgressForm(this, true, false, null);
+                            else
+                                await DocumentLoader.Instance.BeginScan();
+                        }
+                    }
+                    catch (Exception ex) {
+                        DisplayExceptionStatus(ex);
+                    }
+                }
+                finally {
+                    // Reset in finally so a failing dialog or scan does not block every later
+                    // update prompt.
+                    isShowingUpdateRequired = false;
+                }
+            }));
+        }
+
+        private void InvokeOnUiThread(Action action) {
+            Marshalling.TaskRunner.RunOnUiThread(new Action(() => {
+                try {
+                    action();
+                }
+                catch (Exception ex) {
+                    DisplayExceptionStatus(ex);
+                }
+            }));
+        }
+
+        /// <summary>
+        /// Inside the configured Start to End window the Day theme is used. The colour scheme is
+        /// reapplied only when the mode actually changes.
+        /// </summary>
+        private void UpdateThemeForTime(DateTime now) {
+            if (preferences != null && preferences.Preferences.NightMode.Enabled) {
+                ThemeMode mode;
+                if (now.TimeOfDay >= preferences.Preferences.NightMode.Start.TimeOfDay && now.TimeOfDay < preferences.Preferences.NightMode.End.TimeOfDay)
+                    mode = ThemeMode.Day;
+                else
+                    mode = ThemeMode.Night;
+                if (mode != preferences.Preferences.Theme) {
+                    preferences.Preferences.Theme = mode;
+                    ApplyColorScheme(ColorTheme);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Ensures the download folder exists and returns a file path inside it.
+        /// </summary>
+        private static string EnsureUpdateDownloadPath() {
+            string downloadPath = Path.Combine(AppDataDirectory, (string)StringDecoder.DecodeText222());
+            Infrastructure.DirectoryHelper.EnsureDirectory(downloadPath);
+            return Path.Combine(downloadPath, (string)StringDecoder.DecodeText270());
+        }
+
+        private void LoadPreferences() {
+            preferences = new PollingModel(PreferencesFilePath, LegacyPreferencesFilePath);
+        }
+
+        public void ClearError() {
+            ClearErrorText();
+        }
+
+        private void ClearErrorText() {
+            InvokeOnUiThread(new Action(ResetErrorText));
+        }
+
+        public void DisplayError(Exception ex) {
+            DisplayExceptionStatus(ex);
+        }
+
+        /// <summary>
+        /// Pauses the data logger while licence dialogs are shown and restores its previous state
+        /// afterwards. When there is no logger, nothing is paused or restored.
+        /// </summary>
+        private void RunLicenseAndSettingsValidation() {
+            try {
+                isValidating = true;
+                bool hasLogger = dataLogger != null;
+                bool wasEnabled = true;
+                if (hasLogger) {
+                    wasEnabled = dataLogger.IsEnabled();
+                    dataLogger.SetEnabled(false);
+                }
+                if (!((UpdateClient)SyncClient.IsValid).IsValid) {
+                    LicenseLoadResult licenseValidationStatus = ((UpdateClient)SyncClient.IsValid).Current;
+                    // All failure messages and their resolutions are collected into one dialog,
+                    // each entry followed by a blank line. With no failures listed, only the
+                    // licence page is shown.
+                    if (licenseValidationStatus != null && licenseValidationStatus.Failures.Any()) {
+                        StringBuilder stringBuilder = new StringBuilder();
+                        foreach (IValidationFailure failure in licenseValidationStatus.Failures) {
+                            stringBuilder.Append(failure.Message);
+                            stringBuilder.Append((string)StringDecoder.DecodeText767());
+                            stringBuilder.AppendLine(failure.HowToResolve);
+                            stringBuilder.AppendLine();
+                        }
+                        MessageBox.Show(this, stringBuilder.ToString(), Strings.InvalidLicenseFileCaption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    }
+                    HelpActions.ShowLicense(this, host);
+                }
+                if (hasLogger)
+                    dataLogger.SetEnabled(wasEnabled);
+            }
+            finally {
+                // Set in finally so that a failed validation also waits a full validationInterval
+                // before the timer retries.
+                lastValidation = DateTime.Now;
+                isValidating = false;
+            }
+        }
+
+        /// <summary>
+        /// The content panel's bottom padding follows the status bar height, so the pages are not
+        /// covered by the bar when it is visible.
+        /// </summary>
+        private bool StatusBarVisible {
+            get {
+                return sbLabelBar.Visible;
+            }
+            set {
+                sbLabelBar.Visible = value;
+                if (value)
+                    tscTopContainer.ContentPanel.Padding = new Padding(0, 0, 0, sbLabelBar.Height);
+                else
+                    tscTopContainer.ContentPanel.Padding = new Padding(0);
+            }
+        }
+
+        /// <summary>
+        /// Width 0 of column 0 means the navigation bar is hidden. The width before hiding is kept
+        /// in lastNavBarWidth and restored when it is shown again.
+        /// </summary>
+        private bool ListViewVisible {
+            get {
+                return tlpMainContent.ColumnStyles[0].Width != 0f;
+            }
+            set {
+                if (value) {
+                    tlpMainContent.ColumnStyles[0].Width = lastNavBarWidth;
+                }
+                else {
+                    lastNavBarWidth = tlpMainContent.ColumnStyles[0].Width;
+                    tlpMainContent.ColumnStyles[0].Width = 0f;
+                }
+            }
+        }
+
+        public void ToggleWindowMode(Infrastructure.WindowElement onWindowMode) {
+            switch (onWindowMode) {
+                case Infrastructure.WindowElement.ListView:
+                    ListViewVisible = !ListViewVisible;
+                    break;
+                case Infrastructure.WindowElement.StatusBar:
+                    StatusBarVisible = !StatusBarVisible;
+                    break;
+            }
+        }
+
+        public void SetWindowMode(Infrastructure.WindowElement windowMode, bool isOn) {
+            switch (windowMode) {
+                case Infrastructure.WindowElement.ListView:
+                    ListViewVisible = isOn;
+                    break;
+                case Infrastructure.WindowElement.StatusBar:
+                    StatusBarVisible = isOn;
+                    break;
+            }
+        }
+
+        public Form TopLevelForm {
+            get {
+                return this;
+            }
+        }
+
+        public void ChangeDashboard(bool goForward) {
+            dashboardsPage.ShowNextDashboard(goForward);
+        }
+
+        /// <summary>
+        /// Licensed-only tools and logging follow the licence state. The plugin manager also stays
+        /// hidden when there are no plugins of either kind.
+        /// </summary>
+        private void UpdateOnLicenseChanged() {
+            bool isLicensed = SyncClient.IsValid.Current.IsValid;
+            mnuCalibrateSensor.Visible = isLicensed;
+            mnuUserDefinedSensors.Visible = isLicensed;
+            mnuPluginManager.Visible = isLicensed;
+            toolStripSeparator13.Visible = isLicensed;
+            if (pluginCollection == null || pluginCollection.Plugins.Count == 0 && !global::F.MonitorRegistry.HasPlugins)
+                mnuPluginManager.Visible = false;
+            Restrictions.FeatureGate.IsRestricted = !isLicensed;
+            if (isLicensed) {
+                VehicleLog.Start(appPaths.LogsPath);
+                host?.Services.EnableFeature(Changes.FeatureKind.Logging);
+            }
+            else {
+                VehicleLog.Stop();
+                host?.Services.DisableFeature(Changes.FeatureKind.Logging);
+            }
+            if (host != null) {
+                if (isLicensed) {
+                    // Sensor calibration is created once and kept while licensed. It is dropped
+                    // when the licence is lost, which also turns off the simulator.
+                    if (sensorCalibration == null) {
+                        sensorCalibration = new SensorCalibrationControl();
+                        sensorCalibration.Initialize(host);
+                        return;
+                    }
+                }
+                else {
+                    sensorCalibration = null;
+                    host.Services.GetSimulator().SetActive(false);
+                }
+            }
+        }
+
+        private void SetupControlUI(Control control) {
+            control.Dock = DockStyle.Fill;
+            control.Visible = false;
+            pnlPageContainer.Controls.Add(control);
+        }
+
+        /// <summary>
+        /// Choosing the page that is already visible only reactivates it. Otherwise the old page is
+        /// hidden and deactivated before the new one is shown and activated, and only then is the
+        /// new page reset.
+        /// </summary>
+        private async Task SwitchPageAsync(string destinationPageName) {
+            if (pageControls.ContainsKey(destinationPageName)) {
+                Control control = pageControls[destinationPageName];
+                Control visibleControl = null;
+                // Only one page is expected to be visible at a time, so the first visible control
+                // counts as the current page.
+                foreach (Control candidate in pnlPageContainer.Controls) {
+                    if (candidate.Visible) {
+                        visibleControl = candidate;
+                        break;
+                    }
+                }
+                if (control == visibleControl) {
+                    WelmeBex.Interfaces.IPage page = control as WelmeBex.Interfaces.IPage;
+                    if (page != null)
+                        await page.SetPageReactivatedAsync();
+                }
+                else {
+                    if (visibleControl != null) {
+                        visibleControl.Visible = false;
+                        WelmeBex.Interfaces.IPage previousPage = visibleControl as WelmeBex.Interfaces.IPage;
+                        if (previousPage != null)
+                            await previousPage.SetPageActiveAsync(false);
+                    }
+                    control.Visible = true;
+                    // The page is stored as LastPage so OnLoad can reopen it. The Window menu
+                    // check marks are kept in step with the page keys.
+                    preferences.Window.LastPage = destinationPageName;
+                    foreach (KeyValuePair<string, ToolStripMenuItem> keyValuePair in pageMenuItems)
+                        keyValuePair.Value.Checked = keyValuePair.Key.Equals(destinationPageName);
+                    WelmeBex.Interfaces.IPage nextPage = control as WelmeBex.Interfaces.IPage;
+                    if (nextPage != null)
+                        await nextPage.SetPageActiveAsync(true);
+                    IResettable resettable = control as IResettable;
+                    if (resettable != null)
+                        resettable.Reset();
+                }
+            }
+            else if (destinationPageName == PageNames.Exit) {
+                Close();
+            }
+        }
+
+        private void UpdateVehicleName() {
+            if (host != null) {
+                ConfigurationStore.UploadBatch vehicle = host.VehicleManager.GetCurrentVehicle();
+                if (vehicle != null) {
+                    string name = vehicle.GetName();
+                    if (string.IsNullOrWhiteSpace(name))
+                        name = vehicle.GetDescription();
+                    statusBar.VehicleName = name;
+                    return;
+                }
+                statusBar.VehicleName = string.Empty;
+            }
+        }
+
+        private void UpdateDebugLogging() {
+            bool enabled = host.DataSource.Settings.DebugLogging;
+            mnuDebugLogEnabled.Checked = enabled;
+            host.Logger.SetDebugLogging(enabled);
+            mnuSaveDebugLog.Enabled = enabled;
+            statusBar.DebugLogging = enabled;
+        }
+
+        /// <summary>
+        /// Checks for updates only when the licence is valid, auto-checking is on, and at least 7
+        /// whole days have passed. TimeSpan.Days truncates, so 6 days 23 hours counts as 6 and
+        /// skips the check.
+        /// </summary>
+        private async Task CheckLicenseAsync() {
+            if (((UpdateClient)SyncClient.IsValid).IsValid && preferences.Preferences.AutoUpdateCheck && (DateTime.UtcNow - preferences.Preferences.LastUpdateCheck).Days >= 7) {
+                try {
+                    Downloader result = await UpdateChecker.CheckForUpdatesAsync(false);
+                    // The check time is recorded only when no update was found. While an update is
+                    // available, the notice comes back on every start until the user updates.
+                    if (!result.IsUpdateAvailable) {
+                        preferences.Preferences.LastUpdateCheck = DateTime.UtcNow;
+                    }
+                    else {
+                        string message = string.Format(Strings.UpdateCheckNewVersionAvailableReason, result.LatestVersion);
+                        statusBar.ShowNotification(Strings.UpdateAvailableText, message, new Action(ShowUpdateCheck));
+                    }
+                }
+                catch (Exception ex) {
+                    host.Logger.LogException(ex);
+                }
+            }
+        }
+
+        private string PreferencesFilePath {
+            get {
+                return Path.Combine(AppDataDirectory, (string)StringDecoder.DecodeText766());
+            }
+        }
+
+        private string LegacyPreferencesFilePath {
+            get {
+                return Path.Combine(AppDataDirectory, (string)StringDecoder.DecodeText765());
+            }
+        }
+
+        /// <summary>
+        /// Cached after the first call. The folder under CommonApplicationData is created if it is
+        /// missing.
+        /// </summary>
+        public static string AppDataDirectory {
+            get {
+                if (string.IsNullOrEmpty(appDataDirectory)) {
+                    string folderRoot = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), AppTitle);
+                    Infrastructure.DirectoryHelper.EnsureDirectory(folderRoot);
+                    appDataDirectory = folderRoot;
+                }
+                return appDataDirectory;
+            }
+        }
+
+        /// <summary>
+        /// Not cached; the folder is ensured on every access.
+        /// </summary>
+        private static string DefaultUpdateHostRootDataPath {
+            get {
+                string folderPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), companyFolderName);
+                Infrastructure.DirectoryHelper.EnsureDirectory(folderPath);
+                return folderPath;
+            }
+        }
+
+        public static string UserDocumentsDirectory {
+            get {
+                if (string.IsNullOrEmpty(userDocumentsDirectory)) {
+                    string folderPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), AppTitle);
+                    DirectoryInfo directoryInfo = new DirectoryInfo(folderPath);
+                    if (!directoryInfo.Exists)
+                        directoryInfo.Create();
+                    userDocumentsDirectory = folderPath;
+                }
+                return userDocumentsDirectory;
+            }
+        }
+
+        /// <summary>
+        /// Only changes are marshalled to the UI thread. Setting the same state again does nothing.
+        /// </summary>
+        public Changes.ConnectionState ConnectionStateValue {
+            set {
+                if (connectionState != value) {
+                    connectionState = value;
+                    InvokeOnUiThread(() => statusBar.ConnectionState = value);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Ready is shown as empty text, which hides the status panel. The panel is only rewritten
+        /// when the text actually changes.
+        /// </summary>
+        public string StatusText {
+            set {
+                InvokeOnUiThread(() => {
+                    string text = value;
+                    if (text.Equals(Strings.ReadyText))
+                        text = string.Empty;
+                    if (!statusBar.StatusText.Equals(text))
+                        statusBar.StatusText = text;
+                });
+            }
+        }
+
+        private void SetPlaybackText(string fileName) {
+            if (string.IsNullOrEmpty(fileName)) {
+                StatusText = Strings.PlayingBackDataText;
+                return;
+            }
+            StatusText = Strings.PlayingBackDataText + (string)StringDecoder.DecodeText760() + fileName;
+        }
+
+        /// <summary>
+        /// An empty value falls back to FatalError, so a fatal error stays visible after every
+        /// ClearError.
+        /// </summary>
+        private string ErrorText {
+            set {
+                InvokeOnUiThread(() => {
+                    string text = value;
+                    if (string.IsNullOrEmpty(text))
+                        text = FatalError;
+                    statusBar.ErrorText = text;
+                });
+            }
+        }
+
+        /// <summary>
+        /// Shares RateText with VoltageValue, so whichever was set last is shown. While
+        /// disconnected, RateText is cleared and the rate panel is hidden.
+        /// </summary>
+        public int ConnectionTime {
+            set {
+                InvokeOnUiThread(() => {
+                    if (scanTool.GetDevice().IsConnected()) {
+                        statusBar.RateText = string.Format((string)StringDecoder.DecodeText1470(), value);
+                        return;
+                    }
+                    statusBar.RateText = null;
+                });
+            }
+        }
+
+        public double VoltageValue {
+            set {
+                InvokeOnUiThread(() => {
+                    if (scanTool.GetDevice().IsConnected()) {
+                        statusBar.RateText = string.Format((string)StringDecoder.DecodeText1469(), value);
+                        return;
+                    }
+                    statusBar.RateText = null;
+                });
+            }
+        }
+
+        /// <summary>
+        /// Setting this calls ClearError, which writes an empty ErrorText. That makes the status
+        /// bar show the new fatal error at once.
+        /// </summary>
+        private string FatalError {
+            get {
+                return fatalError;
+            }
+            set {
+                fatalError = value;
+                ClearError();
+            }
+        }
+
+        /// <summary>
+        /// When initialization failed, the form closes straight away. Otherwise the last page is
+        /// restored, falling back to Settings if its key no longer exists, for example a plugin
+        /// page that is no longer installed.
+        /// </summary>
+        protected override async void OnLoad(EventArgs e) {
+            try {
+                tmrDevice.Enabled = true;
+                if (isInitialized) {
+                    if (!pageControls.ContainsKey(preferences.Window.LastPage))
+                        preferences.Window.LastPage = PageNames.Settings;
+                    await SwitchPageAsync(preferences.Window.LastPage);
+                    navLinkBar.SelectLink(preferences.Window.LastPage);
+                    if (preferences.Preferences.DownloadDocumentsOnStart && ((UpdateClient)SyncClient.IsValid).IsValid)
+                        DocumentLoader.Instance.ShowProgressForm(this, false, false, null);
+                    DialogHelper.ShowDisclaimer(this, preferences);
+                    DialogHelper.ShowUsagePrompt(this, preferences);
+                    // base.OnLoad runs after the disclaimer and usage prompts have been shown.
+                    base.OnLoad(e);
+                    if (preferences.Window.SaveFormState) {
+                        SuspendLayout();
+                        Size = preferences.Window.Size;
+                        Location = preferences.Window.Location;
+                        // A saved minimized state is restored as Normal, so the window never
+                        // starts hidden in the taskbar.
+                        if (preferences.Window.WindowState == FormWindowState.Minimized)
+                            WindowState = FormWindowState.Normal;
+                        else
+                            WindowState = preferences.Window.WindowState;
+                        ResumeLayout();
+                    }
+                    else {
+                        preferences.Window.Size = Size;
+                        preferences.Window.Location = Location;
+                    }
+                    if (betaTimeBomb == null)
+                        CheckForBetaTimeBomb();
+                    Visible = true;
+                    // Once loading ends, size and location changes are saved, and an update notice
+                    // held back during loading is shown now.
+                    isFormLoading = false;
+                    if (pendingUpdateNotice != null) {
+                        pendingUpdateNotice();
+                        pendingUpdateNotice = null;
+                    }
+                    await CheckLicenseAsync();
+                }
+                else {
+                    Close();
+                }
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        /// <summary>
+        /// Without initialization, closing goes straight through. Otherwise a close prompt may
+        /// cancel the close, and the nav bar is then reselected to the current page, because
+        /// clicking Exit had moved the selection.
+        /// </summary>
+        protected override void OnClosing(CancelEventArgs e) {
+            if (!isInitialized) {
+                base.OnClosing(e);
+                return;
+            }
+            bool flag = true;
+            // Closing through CloseMainForm sets isAppAutomaticallyClosing and skips this prompt.
+            if (preferences.Preferences.ShowClosePrompt && !isAppAutomaticallyClosing) {
+                using (var childForm = new ConfigurationStore.WarningForm(false)) {
+                    ClosePromptControl closeFormPrompt = new ClosePromptControl();
+                    childForm.SetContent(closeFormPrompt);
+                    if (childForm.ShowDialog(this) == DialogResult.No)
+                        flag = false;
+                    preferences.Preferences.ShowClosePrompt = closeFormPrompt.ShouldShowClosePrompt;
+                }
+            }
+            if (!flag) {
+                e.Cancel = true;
+                navLinkBar.SelectLink(preferences.Window.LastPage);
+                return;
+            }
+            // Shutdown order: stop the logger, disconnect the device, stop background work and the
+            // logger host, then save page state and preferences. Each step that may throw on a
+            // half-broken device is wrapped, so the remaining steps still run.
+            base.OnClosing(e);
+            dataLogger.SetEnabled(false);
+            dataLogger.Stop();
+            dataLogger.Close();
+            try {
+                if (scanTool.GetDevice().IsConnected())
+                    scanTool.GetConnection().Disconnect();
+            }
+            catch {
+            }
+            try {
+                host.BackgroundTasks.Shutdown();
+            }
+            catch {
+            }
+            try {
+                host.Logger.Shutdown();
+            }
+            catch {
+            }
+            logsPage.SaveState();
+            preferences.Window.WindowState = WindowState;
+            // SaveFormState is forced on, so the next start restores the size and location saved
+            // here.
+            preferences.Window.SaveFormState = true;
+            preferences.Save();
+            dataLogger.PrepareUpdate(EnsureUpdateDownloadPath());
+            // Monitor plugins are uninitialized only when the licence is valid.
+            if (SyncClient.IsValid.Current.IsValid)
+                UninitializeMonitors();
+            try {
+                RaisePageActivated(EventArgs.Empty);
+            }
+            catch {
+            }
+            Visible = false;
+        }
+
+        /// <summary>
+        /// Only the Normal window state is recorded, so the maximized or minimized size does not
+        /// overwrite the restore size.
+        /// </summary>
+        protected override void OnSizeChanged(EventArgs e) {
+            if (!isFormLoading && WindowState == FormWindowState.Normal && preferences != null)
+                preferences.Window.Size = Size;
+
+            base.OnSizeChanged(e);
+        }
+
+        protected override void OnLocationChanged(EventArgs e) {
+            if (!isFormLoading && WindowState == FormWindowState.Normal)
+                preferences.Window.Location = Location;
+            base.OnLocationChanged(e);
+        }
+
+        protected override void WndProc(ref Message aMessage) {
+            try {
+                base.WndProc(ref aMessage);
+                messageFilter.ProcessMessage(aMessage);
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        /// <summary>
+        /// During playback every value change only refreshes the remaining time. Battery voltage is
+        /// matched by reference to the shared definition object, not by value.
+        /// </summary>
+        private void HandlePidValueChanged(object sender, Infrastructure.DataChangedArgs e) {
+            try {
+                if (dataLogger.GetPlayback().IsPlaying()) {
+                    InvokeOnUiThread(new Action(UpdatePlaybackTime));
+                }
+                else if (ReferenceEquals(e.GetValue().GetPid(), PidModel.EditablePid.GetDefinitions().BatteryVoltage)) {
+                    string text = string.Format((string)StringDecoder.DecodeText764(), e.GetValue().GetFormattedValue());
+                    Marshalling.TaskRunner.RunOnUiThread(new Action(() => {
+                        try {
+                            statusBar.VoltageText = text;
+                        }
+                        catch (Exception ex) {
+                            DisplayExceptionStatus(ex);
+                        }
+                    }));
+                }
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        /// <summary>
+        /// The running average restarts whenever logging is off or the device is disconnected, so
+        /// stale timings do not carry into a new session.
+        /// </summary>
+        private void HandleResponseTiming(object sender, Infrastructure.TimingEventArgs e) {
+            try {
+                if (!dataLogger.IsEnabled() || !scanTool.GetDevice().IsConnected())
+                    responseTimeAverage.Reset();
+                double average = responseTimeAverage.Add(e.GetElapsed().TotalMilliseconds);
+                // statusThrottle limits how often the status bar is written. The preference
+                // chooses between the rounded average response time in ms (for example 12.6
+                // becomes 13) and the voltage rounded to 0.1.
+                if (statusThrottle.ShouldUpdate()) {
+                    if (preferences.Preferences.RateDisplay == RateDisplayMode.ResponseTime)
+                        ConnectionTime = (int)Math.Round(average);
+                    else
+                        VoltageValue = Math.Round(e.GetVoltage(), 1);
+                }
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        private void HandlePlaybackStateChanged(object sender, Infrastructure.PlaybackStateEventArgs e) {
+            InvokeOnUiThread(() => {
+                try {
+                    if (e.IsPlaying()) {
+                        SetPlaybackText(e.GetFileName());
+                    }
+                    else {
+                        StatusText = Strings.ReadyText;
+                        ConnectionTime = 0;
+                    }
+                    statusBar.PlaybackVisible = e.IsPlaying();
+                    UpdateDeviceButtons();
+                }
+                catch (Exception ex) {
+                    DisplayExceptionStatus(ex);
+                }
+            });
+        }
+
+        /// <summary>
+        /// The dialog is skipped when the saved accepted version parses and matches the required
+        /// one, unless AlwaysShow is set.
+        /// </summary>
+        private async Task HandleDisclaimerRequiredAsync(object sender, Changes.DisclaimerEventArgs e) {
+            try {
+                Changes.DisclaimerVersion acceptedVersion;
+                if (!preferences.Disclaimer.AlwaysShow && !string.IsNullOrEmpty(preferences.Disclaimer.AcceptedVersion) && Changes.DisclaimerVersion.TryParse(preferences.Disclaimer.AcceptedVersion, out acceptedVersion) && e.GetRequiredVersion().Matches(acceptedVersion))
+                    return;
+                await Marshalling.TaskRunner.RunOnUiThread(new Action(() => {
+                    try {
+                        using (var childForm = new ConfigurationStore.WarningForm(false)) {
+                            DisclaimerControl childControl = new DisclaimerControl(preferences, scanTool, e);
+                            childForm.SetContent(childControl);
+                            childForm.ShowDialog(this);
+                            // The current version is stored as accepted as soon as the dialog
+                            // closes.
+                            preferences.Disclaimer.AcceptedVersion = e.GetCurrentVersion().ToString();
+                            childControl.Save();
+                        }
+                    }
+                    catch (Exception ex) {
+                        DisplayExceptionStatus(ex);
+                    }
+                }));
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        /// <summary>
+        /// Entering or leaving power save is logged. Leaving it clears the rate panel, and the
+        /// voltage panel is shown only while power save is active.
+        /// </summary>
+        private async Task HandlePowerSaveChangedAsync(object sender, Changes.ChangeEventArgs e) {
+            try {
+                if (e.IsActive())
+                    host.Logger.AddMessage(new Reporting.LogEntry(Reporting.LogLevel.Info, (string)StringDecoder.DecodeText1467()));
+                else
+                    host.Logger.AddMessage(new Reporting.LogEntry(Reporting.LogLevel.Info, (string)StringDecoder.DecodeText1468()));
+                await Marshalling.TaskRunner.RunOnUiThread(new Action(() => {
+                    UpdateDeviceButtons();
+                    mnuPowerSaveSettings.Enabled = scanTool.GetDevice().IsConnected();
+                    if (!e.IsActive())
+                        statusBar.RateText = null;
+                    statusBar.VoltageVisible = e.IsActive();
+                }));
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        private async void HandleMessageReceived(object sender, Changes.MessageEventArgs e) {
+            try {
+                LogInfo(e.GetMessage());
+                await Marshalling.TaskRunner.RunOnUiThread(new Func<DialogResult>(() => MessageBox.Show(this, e.GetMessage(), e.GetCaption(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk)));
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        private void mnuExitClicked(object sender, EventArgs e) {
+            try {
+                Close();
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        private void mnuViewOpening(object sender, EventArgs e) {
+            try {
+                mnuStatusBar.Checked = StatusBarVisible;
+                mnuListView.Checked = ListViewVisible;
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        private void ToggleStatusBar(object sender, EventArgs e) {
+            try {
+                ToggleWindowMode(Infrastructure.WindowElement.StatusBar);
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        private void ToggleNavLinkBarView(object sender, EventArgs e) {
+            try {
+                ToggleWindowMode(Infrastructure.WindowElement.ListView);
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        private async void OnSettingsClickAsync(object sender, EventArgs e) {
+            try {
+                await SwitchPageAsync(PageNames.Settings);
+                navLinkBar.SelectLink(PageNames.Settings);
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        private async void mnuDiagnostics_Click(object sender, EventArgs e) {
+            try {
+                await SwitchPageAsync(PageNames.Diagnostics);
+                navLinkBar.SelectLink(PageNames.Diagnostics);
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        private async void mnuMonitors_Click(object sender, EventArgs e) {
+            try {
+                await SwitchPageAsync(PageNames.Monitors);
+                navLinkBar.SelectLink(PageNames.Monitors);
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        private async void mnuDashboards_Click(object sender, EventArgs e) {
+            try {
+                await SwitchPageAsync(PageNames.Dashboards);
+                navLinkBar.SelectLink(PageNames.Dashboards);
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        private async void mnuLogs_Click(object sender, EventArgs e) {
+            try {
+                await SwitchPageAsync(PageNames.Logs);
+                navLinkBar.SelectLink(PageNames.Logs);
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        private async void mnuCustomizeClicked(object sender, EventArgs e) {
+            try {
+                await SwitchPageAsync(PageNames.Customize);
+                navLinkBar.SelectLink(PageNames.Customize);
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        private void mnuVehicleManagerClicked(object sender, EventArgs e) {
+            try {
+                ClearError();
+                if (host.VehicleManager != null) {
+                    host.VehicleManager.ShowManager();
+                    UpdateVehicleName();
+                }
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        /// <summary>
+        /// The same sensorCalibration control is shown every time, so it is released from the
+        /// dialog before the dialog is disposed.
+        /// </summary>
+        private void ToolsCalibrateSensorsClicked(object sender, EventArgs e) {
+            try {
+                ClearError();
+                if (!SyncClient.IsValid.Current.IsValid)
+                    return;
+                using (var childForm = new ConfigurationStore.WarningForm(ConfigurationStore.DialogButtons.Close)) {
+                    childForm.SetContent(sensorCalibration);
+                    childForm.ShowDialog(this);
+                    childForm.ReleaseContent();
+                }
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        private void mnuUserDefinePIDClicked(object sender, EventArgs e) {
+            try {
+                ClearError();
+                if (!SyncClient.IsValid.Current.IsValid)
+                    return;
+                using (var childForm = new ConfigurationStore.WarningForm(ConfigurationStore.DialogButtons.Close)) {
+                    UserPidsControl childControl = new UserPidsControl(host);
+                    childForm.SetContent(childControl);
+                    childForm.ShowDialog(this);
+                }
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        private void mnuPreferencesClicked(object sender, EventArgs e) {
+            try {
+                ClearError();
+                using (var childForm = new ConfigurationStore.WarningForm(ConfigurationStore.DialogButtons.OkCancel)) {
+                    PreferencesControl childControl = new PreferencesControl(host);
+                    childForm.SetContent(childControl);
+                    if (childForm.ShowDialog(this) == DialogResult.OK) {
+                        // The theme is read before saving so the colour scheme is reapplied only
+                        // if the preferences changed it.
+                        ThemeMode theme = preferences.Preferences.Theme;
+                        childControl.SaveSettings();
+                        if (theme != preferences.Preferences.Theme)
+                            ApplyColorScheme(ColorTheme);
+                    }
+                }
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        private void mnuPowerSaveSettingsClicked(object sender, EventArgs e) {
+            try {
+                ClearError();
+                using (var childForm = new ConfigurationStore.WarningForm()) {
+                    PowerSaveControl childControl = new PowerSaveControl();
+                    childForm.SetContent(childControl);
+                    childControl.Initialize(host);
+                    if (childForm.ShowDialog() == DialogResult.OK)
+                        childControl.Save();
+                }
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        private void mnuPluginManager_Click(object sender, EventArgs e) {
+            try {
+                ClearError();
+                using (var childForm = new ConfigurationStore.WarningForm()) {
+                    global::F.MonitorSettingsControl childControl = new global::F.MonitorSettingsControl();
+                    childControl.Initialize(host, pluginCollection);
+                    childForm.SetContent(childControl);
+                    if (childForm.ShowDialog() == DialogResult.OK)
+                        childControl.Save();
+                }
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        private void toolsPidInspectorClicked(object sender, EventArgs e) {
+            try {
+                using (var childForm = new ConfigurationStore.WarningForm(ConfigurationStore.DialogButtons.Close)) {
+                    PidView childControl = new PidView();
+                    childControl.AttachHost(host);
+                    childForm.SetContent(childControl);
+                    childForm.ShowDialog(this);
+                }
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        /// <summary>
+        /// The skin editor is modeless and only one may be open. The flag is cleared from the
+        /// form's Disposed event.
+        /// </summary>
+        private void mnuSkinEditor_Click(object sender, EventArgs e) {
+            try {
+                ClearError();
+                if (!isSkinEditorOpen) {
+                    var childForm = new ConfigurationStore.WarningForm(false);
+                    SkinEditorControl childControl = new SkinEditorControl();
+                    childForm.SetContent(childControl);
+                    childControl.ThemeChanged += new EventHandler(HandleSkinThemeChanged);
+                    childForm.Disposed += new EventHandler(HandleSkinEditorDisposed);
+                    childForm.StartPosition = FormStartPosition.Manual;
+                    // Centred over this form by hand, because a modeless form shown with Show does
+                    // not honour CenterParent.
+                    childForm.Location = PointToScreen(new Point((Width - childForm.Width) / 2, (Height - childForm.Height) / 2));
+                    childForm.Show(this);
+                    isSkinEditorOpen = true;
+                }
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        private void mnuContentsClicked(object sender, EventArgs e) {
+            try {
+                ClearError();
+                HelpActions.ShowContents();
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        private void mnuLicenseClicked(object sender, EventArgs e) {
+            try {
+                ClearError();
+                HelpActions.ShowLicense(this, host);
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        private void mnuCheckForUpdatesClicked(object sender, EventArgs e) {
+            try {
+                ClearError();
+                HelpActions.CheckForUpdates(this, host);
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        /// <summary>
+        /// CheckOnClick toggles the item before this runs, so Checked already holds the new value.
+        /// </summary>
+        private void mnuDebugLogEnabledChanged(object sender, EventArgs e) {
+            try {
+                ClearError();
+                host.DataSource.Settings.DebugLogging = mnuDebugLogEnabled.Checked;
+                UpdateDebugLogging();
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        /// <summary>
+        /// Only active, usable features are listed. The cached state and installed version are read
+        /// only for valid features, and the version is read only when the feature is cached;
+        /// otherwise it stays empty.
+        /// </summary>
+        private void SaveDebugLogClicked(object sender, EventArgs e) {
+            try {
+                ClearError();
+                using (SaveFileDialog saveDialog = new SaveFileDialog()) {
+                    saveDialog.InitialDirectory = host.ApplicationName;
+                    saveDialog.DefaultExt = Reporting.LogFile.Extension();
+                    saveDialog.Filter = string.Format((string)StringDecoder.DecodeText762(), Reporting.LogFile.Extension());
+                    saveDialog.FileName = string.Format((string)StringDecoder.DecodeText763(), AppTitle, Infrastructure.DirectoryHelper.FormatTimestamp(DateTime.Now), Reporting.LogFile.Extension());
+                    if (saveDialog.ShowDialog() == DialogResult.OK) {
+                        IEnumerable<Marshalling.VehicleIdentity> identities = host.VehicleManager.GetAll().Select(CreateVehicleIdentity);
+                        List<Marshalling.FeatureTag> addInformation = new List<Marshalling.FeatureTag>();
+                        LicenseLoadResult license = ((UpdateClient)SyncClient.IsValid).Current;
+                        if (license != null) {
+                            foreach (LicenseInfo feature in license.Features) {
+                                if (feature.Active && feature.IsUsable) {
+                                    Marshalling.FeatureTag tag = new Marshalling.FeatureTag();
+                                    tag.SetName(feature.Key);
+                                    tag.SetActive(true);
+                                    tag.SetCached(false);
+                                    tag.SetVersion(string.Empty);
+                                    if (feature.Valid) {
+                                        tag.SetCached(DocumentDownloader.IsCached(feature));
+                                        if (tag.IsCached())
+                                            tag.SetVersion(DocumentDownloader.ReadInstalledVersion(feature));
+                                    }
+                                    addInformation.Add(tag);
+                                }
+                            }
+                        }
+                        host.Logger.SaveLog(saveDialog.FileName, false, (IEnumerable<Marshalling.LogFilter>)null, (Dictionary<string, string>)null, identities, addInformation);
+                    }
+                }
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        private static Marshalling.VehicleIdentity CreateVehicleIdentity(ConfigurationStore.UploadBatch vehicle) {
+            Marshalling.VehicleIdentity identity = new Marshalling.VehicleIdentity();
+            identity.SetMake(vehicle.GetMake());
+            identity.SetModel(vehicle.GetModel());
+            identity.SetYear(vehicle.GetYear());
+            identity.SetVin(vehicle.GetVin());
+            identity.SetEngine(vehicle.GetEngine());
+            identity.SetProtocol(WelmeBex.Resources.EnumResourceExtensions.GetDescription((Enum)vehicle.GetProtocol()));
+            return identity;
+        }
+
+        private void mnuLicenseAgreementClicked(object sender, EventArgs e) {
+            try {
+                ClearError();
+                LicenseAgreementControl childControl = new LicenseAgreementControl();
+                using (var childForm = new ConfigurationStore.WarningForm(ConfigurationStore.DialogButtons.Close)) {
+                    childForm.SetContent(childControl);
+                    childForm.ShowDialog();
+                }
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        private void mnuPrivacyPolicy_Click(object sender, EventArgs e) {
+            try {
+                ClearError();
+                Process.Start(new ProcessStartInfo(privacyPolicyUrl));
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        /// <summary>
+        /// Connect is disabled during playback and while searching or initializing. Only one of
+        /// Connect and Disconnect is enabled at a time.
+        /// </summary>
+        private void UpdateDeviceButtons() {
+            switch (scanTool.GetDevice().GetState()) {
+                case Changes.ConnectionState.Disconnected:
+                    mnuConnect.Enabled = !dataLogger.GetPlayback().IsPlaying();
+                    mnuDisconnect.Enabled = false;
+                    break;
+                case Changes.ConnectionState.Searching:
+                case Changes.ConnectionState.Initializing:
+                    mnuConnect.Enabled = false;
+                    mnuDisconnect.Enabled = false;
+                    break;
+                case Changes.ConnectionState.Connected:
+                    mnuConnect.Enabled = false;
+                    mnuDisconnect.Enabled = true;
+                    break;
+            }
+            mnuPIDInspector.Enabled = scanTool.GetDevice().IsConnected();
+        }
+
+        /// <summary>
+        /// A cancelled connection attempt is not an error and leaves the status bar alone.
+        /// </summary>
+        private void mnuConnectClicked(object sender, EventArgs e) {
+            try {
+                ClearError();
+                DocumentLoader.Instance.ShowProgressForm(this, false, false, null);
+            }
+            catch (OperationCanceledException) {
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        /// <summary>
+        /// The disconnect item is disabled in finally, even when the scan throws.
+        /// </summary>
+        private async void mnuDisconnectClicked(object sender, EventArgs e) {
+            try {
+                ClearError();
+                host.GaugeLayout.Record((string)StringDecoder.DecodeText365());
+                try {
+                    await DocumentLoader.Instance.BeginScan();
+                }
+                finally {
+                    mnuDisconnect.Enabled = false;
+                }
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        private void HandleVehicleListChanged(object sender, EventArgs e) {
+            Marshalling.TaskRunner.RunOnUiThread(new Action(RefreshVehicleName));
+        }
+
+        /// <summary>
+        /// During loading the notice is held back and shown from OnLoad once the form is visible.
+        /// Only the latest notice is kept.
+        /// </summary>
+        private void HandleUpdateNotice(object sender, DiagnosticsResult.UpdateNotice e) {
+            Action showNotice = () => Marshalling.TaskRunner.RunOnUiThread(new Action(() => {
+                try {
+                    MessageBox.Show(this, e.GetMessage(), Strings.UpdateRequiredText, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                }
+                catch (Exception ex) {
+                    DisplayExceptionStatus(ex);
+                }
+            }));
+            if (isFormLoading) {
+                pendingUpdateNotice = showNotice;
+                return;
+            }
+            showNotice();
+        }
+
+        private void HandleVehicleSelectionRequested(object sender, EventArgs e) {
+            try {
+                ClearError();
+                if (host.VehicleManager != null) {
+                    host.VehicleManager.ShowManager();
+                    UpdateVehicleName();
+                }
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        private async void OnVehicleChanged(object sender, EventArgs e) {
+            try {
+                host.VehicleManager.Reload();
+                host.VehicleManager.RestoreSelection();
+                await Marshalling.TaskRunner.RunOnUiThread(new Action(UpdateOnLicenseChanged));
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        private void HandleReactivationRequired(object sender, EventArgs e) {
+            Marshalling.TaskRunner.RunOnUiThread(new Action(ShowReactivationNotice));
+        }
+
+        private async void navLinkBar_LinkClicked(object sender, NavLinkEventArgs e) {
+            try {
+                ClearErrorText();
+                await SwitchPageAsync(e.Tag);
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        private DateTime GetNow() {
+            return DateTime.Now;
+        }
+
+        private void ShowTopLevelFormClosing() {
+            Close();
+            Thread.CurrentThread.Abort();
+        }
+
+        /// <summary>
+        /// Runs once a second (tmrDevice.Interval is 1000 ms). The timer is only enabled in OnLoad.
+        /// The order here matters: the expiry check and licence revalidation come before the status
+        /// text and splash handling.
+        /// </summary>
+        private void tmrDevice_Tick(object sender, EventArgs e) {
+            try {
+                if (betaTimeBomb != null) {
+                    if (!betaTimeBomb.Activated) {
+                        host.Logger.ShowNotification(tamperNotice, Marshalling.NotificationKind.Info);
+                        betaTimeBomb.Activated = true;
+                    }
+                    IsLicenseChecked = true;
+                    // Once the expiry has passed, this closes the form on the next tick.
+                    if (GetNow() > betaTimeBomb.Expiry)
+                        ShowTopLevelFormClosing();
+                }
+                // Revalidates only after the form is initialized, while the licence is invalid,
+                // when no validation is already running, and at most once per validationInterval
+                // (10 minutes).
+                if (isInitialized && !((UpdateClient)SyncClient.IsValid).IsValid && !isValidating && GetNow() - lastValidation > validationInterval)
+                    RunLicenseAndSettingsValidation();
+                // Status priority: recording while connected comes first, then playback, then
+                // vehicle loading, and otherwise Ready. The Ready text is mapped to an empty
+                // status by StatusText.
+                if (logsPage.Recorder.IsRecording && scanTool.GetDevice().IsConnected())
+                    StatusText = Strings.RecordingDataText;
+                else if (dataLogger != null && dataLogger.GetPlayback().IsPlaying())
+                    SetPlaybackText(dataLogger.GetPlayback().GetFileName());
+                else if (host.VehicleManager.IsLoading())
+                    StatusText = Strings.LoadingVehicleDataText;
+                else
+                    StatusText = Strings.ReadyText;
+                // The splash is created only once per loading period. When loading ends it is
+                // hidden, disposed and cleared, so the next load creates a fresh one.
+                if (host.VehicleManager.IsLoading()) {
+                    if (splashForm == null) {
+                        string text = string.Format((string)StringDecoder.DecodeText761(), host.VehicleManager.GetCurrentVehicle().GetName());
+                        splashForm = new Markers.LoadingSplash(text).Create();
+                        splashForm.StartPosition = FormStartPosition.CenterParent;
+                        splashForm.ShowDialog(this);
+                    }
+                }
+                else if (splashForm != null) {
+                    splashForm.Hide();
+                    splashForm.Dispose();
+                    splashForm = null;
+                }
+                // Re-evaluated every tick, so the night-mode theme switches within about a second
+                // of the configured boundary.
+                UpdateThemeForTime(GetNow());
+                statusBar.SimulationActive = scanTool.GetSimulator().IsActive();
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        private void HandleUnhandledError(object sender, Dispatching.UnhandledErrorEventArgs e) {
+            DisplayExceptionStatus(e.GetException());
+        }
+
+        public ColorScheme ColorTheme {
+            get {
+                return ThemeManager.GetScheme(preferences.Preferences.Theme);
+            }
+        }
+
+        public void SetControlColorTheme(Control control) {
+            ThemeManager.Apply(control, ColorTheme, false);
+        }
+
+        public void RecurseControlColorTheme(Control control) {
+            ThemeManager.ApplyRecursive(control, ColorTheme);
+        }
+
+        public event EventHandler<EventArgs> ThemeChanged;
+
+        protected void RaiseStateChanged(LicenseTierEventArgs e) {
+            EventHandler<EventArgs> handler = ThemeChanged;
+            if (handler != null)
+                handler(this, e);
+        }
+
+        public bool HasPendingRequests {
+            get {
+                return host?.Logger.HasPendingRequests() ?? false;
+            }
+        }
+
+        public void LogInfo(string message) {
+            host?.Logger.AddMessage(new Reporting.LogEntry(Reporting.LogLevel.Info, message));
+        }
+
+        public void ShowNotification(Marshalling.Notification notification) {
+            host?.Logger.ShowNotification(notification);
+        }
+
+        public void ShowNotification(string message, Marshalling.NotificationKind kind = Marshalling.NotificationKind.Info) {
+            host?.Logger.ShowNotification(message, kind);
+        }
+
+        public void ReportError(Exception exception) {
+            DisplayError(exception);
+        }
+
+        /// <summary>
+        /// Update-required and licence exceptions go through the full error display. Others only
+        /// produce an info notification, when context is given, and are logged.
+        /// </summary>
+        public void ReportException(Exception exception, string context = null) {
+            if (exception is Changes.UpdateRequiredException || exception is Changes.LicenseException) {
+                ReportError(exception);
+                return;
+            }
+            if (!string.IsNullOrEmpty(context))
+                ShowNotification(context + (string)StringDecoder.DecodeText760() + exception.Message, Marshalling.NotificationKind.Info);
+            host?.Logger.LogException(exception);
+        }
+
+        public bool CanExportData {
+            get {
+                return (preferences.Export.Format == ExportFormat.All || preferences.Export.Format == ExportFormat.Csv) && preferences.Export.Enabled;
+            }
+        }
+
+        public bool AlwaysTrue {
+            get {
+                return true;
+            }
+        }
+
+        public string LicenseFilePath {
+            get {
+                ConfigurationStore.UploadBatch vehicle = host?.VehicleManager.GetCurrentVehicle();
+                if (vehicle == null)
+                    return preferences.Export.Folder;
+                return Infrastructure.DirectoryHelper.EnsureDirectory(Path.Combine(preferences.Export.Folder, vehicle.GetFolderName()));
+            }
+        }
+
+        public int LogEnabledIndex {
+            get {
+                return (int)preferences.Export.LogLevel;
+            }
+        }
+
+        public Reporting.PriorityLevel LastCheckTime {
+            get {
+                return preferences.Export.Priority;
+            }
+        }
+
+        public Reporting.ReportMode ReservedDefault {
+            get {
+                return Reporting.ReportMode.None;
+            }
+        }
+
+        /// <summary>
+        /// Null when the device cannot read voltage.
+        /// </summary>
+        public PidModel.EditablePid[] ErrorPolicyList {
+            get {
+                if (scanTool.GetDevice().SupportsVoltage())
+                    return new PidModel.EditablePid[] { PidModel.EditablePid.GetDefinitions().BatteryVoltage };
+                return null;
+            }
+        }
+
+        public event EventHandler Refreshed;
+
+        protected void RaiseRefreshed(EventArgs e) {
+            EventHandler handler = Refreshed;
+            if (handler != null)
+                handler(this, e);
+        }
+
+        protected override void Dispose(bool disposing) {
+            if (disposing && components != null) {
+                components.Dispose();
+            }
+
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent() {
+            components = new System.ComponentModel.Container();
+            statusPanel01 = new global::d.StatusPanel(global::d.Priority.Second);
+            statusPanel02 = new global::d.StatusPanel(global::d.Priority.Second);
+            statusPanel03 = new global::d.StatusPanel(global::d.Priority.First);
+            statusPanel04 = new global::d.StatusPanel(global::d.Priority.Second);
+            statusPanel05 = new global::d.StatusPanel(global::d.Priority.First);
+            statusPanel06 = new global::d.StatusPanel(global::d.Priority.First);
+            statusPanel07 = new global::d.StatusPanel(global::d.Priority.First);
+            statusPanel08 = new global::d.StatusPanel(global::d.Priority.First);
+            statusPanel09 = new global::d.StatusPanel(global::d.Priority.First);
+            statusPanel10 = new global::d.StatusPanel(global::d.Priority.Fourth);
+            statusPanel11 = new global::d.StatusPanel(global::d.Priority.Third);
+            statusPanel12 = new global::d.StatusPanel(global::d.Priority.Second);
+            tlpMainContent = new System.Windows.Forms.TableLayoutPanel();
+            pnlPageContainer = new System.Windows.Forms.Panel();
+            navLinkBar = new NavigationBar();
+            tmrDevice = new System.Windows.Forms.Timer(components);
+            mnuMainMenu = new System.Windows.Forms.MenuStrip();
+            mnuFile = new System.Windows.Forms.ToolStripMenuItem();
+            mnuExit = new System.Windows.Forms.ToolStripMenuItem();
+            mnuView = new System.Windows.Forms.ToolStripMenuItem();
+            mnuStatusBar = new System.Windows.Forms.ToolStripMenuItem();
+            mnuListView = new System.Windows.Forms.ToolStripMenuItem();
+            mnuWindow = new System.Windows.Forms.ToolStripMenuItem();
+            mnuDesktop = new System.Windows.Forms.ToolStripMenuItem();
+            mnuDiagnostics = new System.Windows.Forms.ToolStripMenuItem();
+            mnuMonitors = new System.Windows.Forms.ToolStripMenuItem();
+            mnuDashboards = new System.Windows.Forms.ToolStripMenuItem();
+            mnuLogs = new System.Windows.Forms.ToolStripMenuItem();
+            mnuConnection = new System.Windows.Forms.ToolStripMenuItem();
+            mnuConnect = new System.Windows.Forms.ToolStripMenuItem();
+            mnuDisconnect = new System.Windows.Forms.ToolStripMenuItem();
+            mnuTools = new System.Windows.Forms.ToolStripMenuItem();
+            mnuVehicleManager = new System.Windows.Forms.ToolStripMenuItem();
+            mnuCalibrateSensor = new System.Windows.Forms.ToolStripMenuItem();
+            mnuUserDefinedSensors = new System.Windows.Forms.ToolStripMenuItem();
+            mnuPluginManager = new System.Windows.Forms.ToolStripMenuItem();
+            toolStripSeparator13 = new System.Windows.Forms.ToolStripSeparator();
+            mnuPIDInspector = new System.Windows.Forms.ToolStripMenuItem();
+            mnuPowerSaveSettings = new System.Windows.Forms.ToolStripMenuItem();
+            toolStripSeparator6 = new System.Windows.Forms.ToolStripSeparator();
+            mnuPreferences = new System.Windows.Forms.ToolStripMenuItem();
+            mnuHelp = new System.Windows.Forms.ToolStripMenuItem();
+            mnuContents = new System.Windows.Forms.ToolStripMenuItem();
+            mnuPrivacyPolicy = new System.Windows.Forms.ToolStripMenuItem();
+            mnuLicense = new System.Windows.Forms.ToolStripMenuItem();
+            mnuLicenseAgreement = new System.Windows.Forms.ToolStripMenuItem();
+            toolStripSeparator9 = new System.Windows.Forms.ToolStripSeparator();
+            mnuDebugLog = new System.Windows.Forms.ToolStripMenuItem();
+            mnuDebugLogEnabled = new System.Windows.Forms.ToolStripMenuItem();
+            mnuSaveDebugLog = new System.Windows.Forms.ToolStripMenuItem();
+            toolStripSeparator16 = new System.Windows.Forms.ToolStripSeparator();
+            mnuCheckForUpdates = new System.Windows.Forms.ToolStripMenuItem();
+            tscTopContainer = new System.Windows.Forms.ToolStripContainer();
+            sbLabelBar = new global::d.StatusPanelBar();
+            mnuSkinEditor = new System.Windows.Forms.ToolStripMenuItem();
+            mnuCustomize = new System.Windows.Forms.ToolStripMenuItem();
+            tlpMainContent.SuspendLayout();
+            mnuMainMenu.SuspendLayout();
+            tscTopContainer.ContentPanel.SuspendLayout();
+            tscTopContainer.TopToolStripPanel.SuspendLayout();
+            tscTopContainer.SuspendLayout();
+            SuspendLayout();
+            // 
+            // tlpMainContent
+            // 
+            tlpMainContent.CellBorderStyle = System.Windows.Forms.TableLayoutPanelCellBorderStyle.Single;
+            tlpMainContent.ColumnCount = 2;
+            tlpMainContent.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 84F));
+            tlpMainContent.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            tlpMainContent.Controls.Add(pnlPageContainer, 1, 0);
+            tlpMainContent.Controls.Add(navLinkBar, 0, 0);
+            tlpMainContent.Dock = System.Windows.Forms.DockStyle.Fill;
+            tlpMainContent.Location = new System.Drawing.Point(0, 0);
+            tlpMainContent.Margin = new System.Windows.Forms.Padding(2);
+            tlpMainContent.Name = (string)StringDecoder.DecodeText067();
+            tlpMainContent.RowCount = 1;
+            tlpMainContent.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            tlpMainContent.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 434F));
+            tlpMainContent.Size = new System.Drawing.Size(763, 435);
+            tlpMainContent.TabIndex = 1;
+            // 
+            // pnlPageContainer
+            // 
+            pnlPageContainer.Dock = System.Windows.Forms.DockStyle.Fill;
+            pnlPageContainer.Location = new System.Drawing.Point(86, 1);
+            pnlPageContainer.Margin = new System.Windows.Forms.Padding(0);
+            pnlPageContainer.Name = (string)StringDecoder.DecodeText690();
+            pnlPageContainer.Size = new System.Drawing.Size(676, 433);
+            pnlPageContainer.TabIndex = 2;
+            // 
+            // navLinkBar
+            // 
+            navLinkBar.Dock = System.Windows.Forms.DockStyle.Fill;
+            navLinkBar.LayoutMode = LayoutOption.First;
+            navLinkBar.Location = new System.Drawing.Point(3, 3);
+            navLinkBar.Margin = new System.Windows.Forms.Padding(2);
+            navLinkBar.Name = (string)StringDecoder.DecodeText691();
+            navLinkBar.Size = new System.Drawing.Size(80, 429);
+            navLinkBar.TabIndex = 3;
+            // 
+            // tmrDevice
+            // 
+            tmrDevice.Enabled = false;
+            tmrDevice.Interval = 1000;
+            tmrDevice.Tick += new System.EventHandler(tmrDevice_Tick);
+            // 
+            // mnuMainMenu
+            // 
+            mnuMainMenu.Dock = System.Windows.Forms.DockStyle.None;
+            mnuMainMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { mnuFile, mnuView, mnuWindow, mnuConnection, mnuTools, mnuHelp });
+            mnuMainMenu.Location = new System.Drawing.Point(0, 0);
+            mnuMainMenu.Name = (string)StringDecoder.DecodeText692();
+            mnuMainMenu.Size = new System.Drawing.Size(763, 24);
+            mnuMainMenu.TabIndex = 0;
+            // 
+            // mnuFile
+            // 
+            mnuFile.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { mnuExit });
+            mnuFile.Name = (string)StringDecoder.DecodeText693();
+            mnuFile.Size = new System.Drawing.Size(37, 20);
+            mnuFile.Text = (string)StringDecoder.DecodeText694();
+            // 
+            // mnuExit
+            // 
+            mnuExit.Image = (System.Drawing.Image)ImageResources.Bitmap067;
+            mnuExit.Name = (string)StringDecoder.DecodeText695();
+            mnuExit.Size = new System.Drawing.Size(92, 22);
+            mnuExit.Text = (string)StringDecoder.DecodeText696();
+            mnuExit.Click += new System.EventHandler(mnuExitClicked);
+            // 
+            // mnuView
+            // 
+            mnuView.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { mnuStatusBar, mnuListView });
+            mnuView.Name = (string)StringDecoder.DecodeText697();
+            mnuView.Size = new System.Drawing.Size(44, 20);
+            mnuView.Text = (string)StringDecoder.DecodeText698();
+            mnuView.DropDownOpening += new System.EventHandler(mnuViewOpening);
+            // 
+            // mnuStatusBar
+            // 
+            mnuStatusBar.Name = (string)StringDecoder.DecodeText699();
+            mnuStatusBar.Size = new System.Drawing.Size(131, 22);
+            mnuStatusBar.Text = (string)StringDecoder.DecodeText700();
+            mnuStatusBar.Click += new System.EventHandler(ToggleStatusBar);
+            // 
+            // mnuListView
+            // 
+            mnuListView.Name = (string)StringDecoder.DecodeText701();
+            mnuListView.Size = new System.Drawing.Size(131, 22);
+            mnuListView.Text = (string)StringDecoder.DecodeText702();
+            mnuListView.Click += new System.EventHandler(ToggleNavLinkBarView);
+            // 
+            // mnuWindow
+            // 
+            mnuWindow.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { mnuDesktop, mnuDiagnostics, mnuMonitors, mnuDashboards, mnuLogs, mnuCustomize });
+            mnuWindow.Name = (string)StringDecoder.DecodeText703();
+            mnuWindow.Size = new System.Drawing.Size(63, 20);
+            mnuWindow.Text = (string)StringDecoder.DecodeText704();
+            // 
+            // mnuDesktop
+            // 
+            mnuDesktop.Image = (System.Drawing.Image)ImageResources.Bitmap158;
+            mnuDesktop.Name = (string)StringDecoder.DecodeText705();
+            mnuDesktop.Size = new System.Drawing.Size(135, 22);
+            mnuDesktop.Text = (string)StringDecoder.DecodeText706();
+            mnuDesktop.Click += new System.EventHandler(OnSettingsClickAsync);
+            // 
+            // mnuDiagnostics
+            // 
+            mnuDiagnostics.Image = (System.Drawing.Image)ImageResources.Bitmap051;
+            mnuDiagnostics.Name = (string)StringDecoder.DecodeText707();
+            mnuDiagnostics.Size = new System.Drawing.Size(135, 22);
+            mnuDiagnostics.Text = (string)StringDecoder.DecodeText708();
+            mnuDiagnostics.Click += new System.EventHandler(mnuDiagnostics_Click);
+            // 
+            // mnuMonitors
+            // 
+            mnuMonitors.Image = (System.Drawing.Image)ImageResources.Bitmap095;
+            mnuMonitors.Name = (string)StringDecoder.DecodeText709();
+            mnuMonitors.Size = new System.Drawing.Size(135, 22);
+            mnuMonitors.Text = (string)StringDecoder.DecodeText710();
+            mnuMonitors.Click += new System.EventHandler(mnuMonitors_Click);
+            // 
+            // mnuDashboards
+            // 
+            mnuDashboards.Image = (System.Drawing.Image)ImageResources.Bitmap030;
+            mnuDashboards.Name = (string)StringDecoder.DecodeText711();
+            mnuDashboards.Size = new System.Drawing.Size(135, 22);
+            mnuDashboards.Text = (string)StringDecoder.DecodeText712();
+            mnuDashboards.Click += new System.EventHandler(mnuDashboards_Click);
+            // 
+            // mnuLogs
+            // 
+            mnuLogs.Image = (System.Drawing.Image)ImageResources.Bitmap093;
+            mnuLogs.Name = (string)StringDecoder.DecodeText713();
+            mnuLogs.Size = new System.Drawing.Size(135, 22);
+            mnuLogs.Text = (string)StringDecoder.DecodeText714();
+            mnuLogs.Click += new System.EventHandler(mnuLogs_Click);
+            // 
+            // mnuConnection
+            // 
+            mnuConnection.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { mnuConnect, mnuDisconnect });
+            mnuConnection.Name = (string)StringDecoder.DecodeText715();
+            mnuConnection.Size = new System.Drawing.Size(81, 20);
+            mnuConnection.Text = (string)StringDecoder.DecodeText716();
+            // 
+            // mnuConnect
+            // 
+            mnuConnect.Image = (System.Drawing.Image)ImageResources.Bitmap021;
+            mnuConnect.Name = (string)StringDecoder.DecodeText717();
+            mnuConnect.Size = new System.Drawing.Size(133, 22);
+            mnuConnect.Text = (string)StringDecoder.DecodeText718();
+            mnuConnect.Click += new System.EventHandler(mnuConnectClicked);
+            // 
+            // mnuDisconnect
+            // 
+            mnuDisconnect.Image = (System.Drawing.Image)ImageResources.Bitmap053;
+            mnuDisconnect.Name = (string)StringDecoder.DecodeText719();
+            mnuDisconnect.Size = new System.Drawing.Size(133, 22);
+            mnuDisconnect.Text = (string)StringDecoder.DecodeText720();
+            mnuDisconnect.Click += new System.EventHandler(mnuDisconnectClicked);
+            // 
+            // mnuTools
+            // 
+            mnuTools.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { mnuVehicleManager, mnuCalibrateSensor, mnuUserDefinedSensors, mnuPluginManager, toolStripSeparator13, mnuPIDInspector, mnuPowerSaveSettings, toolStripSeparator6, mnuSkinEditor, mnuPreferences });
+            mnuTools.Name = (string)StringDecoder.DecodeText721();
+            mnuTools.Size = new System.Drawing.Size(47, 20);
+            mnuTools.Text = (string)StringDecoder.DecodeText722();
+            // 
+            // mnuVehicleManager
+            // 
+            mnuVehicleManager.Name = (string)StringDecoder.DecodeText723();
+            mnuVehicleManager.Size = new System.Drawing.Size(179, 22);
+            mnuVehicleManager.Text = (string)StringDecoder.DecodeText724();
+            mnuVehicleManager.Click += new System.EventHandler(mnuVehicleManagerClicked);
+            // 
+            // mnuCalibrateSensor
+            // 
+            mnuCalibrateSensor.Name = (string)StringDecoder.DecodeText725();
+            mnuCalibrateSensor.Size = new System.Drawing.Size(179, 22);
+            mnuCalibrateSensor.Text = (string)StringDecoder.DecodeText726();
+            mnuCalibrateSensor.Click += new System.EventHandler(ToolsCalibrateSensorsClicked);
+            // 
+            // mnuUserDefinedSensors
+            // 
+            mnuUserDefinedSensors.Name = (string)StringDecoder.DecodeText727();
+            mnuUserDefinedSensors.Size = new System.Drawing.Size(179, 22);
+            mnuUserDefinedSensors.Text = (string)StringDecoder.DecodeText728();
+            mnuUserDefinedSensors.Click += new System.EventHandler(mnuUserDefinePIDClicked);
+            // 
+            // mnuPluginManager
+            // 
+            mnuPluginManager.Image = (System.Drawing.Image)ImageResources.Bitmap126;
+            mnuPluginManager.Name = (string)StringDecoder.DecodeText729();
+            mnuPluginManager.Size = new System.Drawing.Size(179, 22);
+            mnuPluginManager.Text = (string)StringDecoder.DecodeText730();
+            mnuPluginManager.Click += new System.EventHandler(mnuPluginManager_Click);
+            // 
+            // toolStripSeparator13
+            // 
+            toolStripSeparator13.Name = (string)StringDecoder.DecodeText731();
+            toolStripSeparator13.Size = new System.Drawing.Size(176, 6);
+            // 
+            // mnuPIDInspector
+            // 
+            mnuPIDInspector.Enabled = false;
+            mnuPIDInspector.Image = (System.Drawing.Image)ImageResources.Bitmap121;
+            mnuPIDInspector.Name = (string)StringDecoder.DecodeText732();
+            mnuPIDInspector.Size = new System.Drawing.Size(179, 22);
+            mnuPIDInspector.Text = (string)StringDecoder.DecodeText733();
+            mnuPIDInspector.Click += new System.EventHandler(toolsPidInspectorClicked);
+            // 
+            // mnuPowerSaveSettings
+            // 
+            mnuPowerSaveSettings.Enabled = false;
+            mnuPowerSaveSettings.Image = (System.Drawing.Image)ImageResources.Bitmap130;
+            mnuPowerSaveSettings.Name = (string)StringDecoder.DecodeText734();
+            mnuPowerSaveSettings.Size = new System.Drawing.Size(179, 22);
+            mnuPowerSaveSettings.Text = (string)StringDecoder.DecodeText735();
+            mnuPowerSaveSettings.Click += new System.EventHandler(mnuPowerSaveSettingsClicked);
+            // 
+            // toolStripSeparator6
+            // 
+            toolStripSeparator6.Name = (string)StringDecoder.DecodeText736();
+            toolStripSeparator6.Size = new System.Drawing.Size(176, 6);
+            // 
+            // mnuPreferences
+            // 
+            mnuPreferences.Image = (System.Drawing.Image)ImageResources.Bitmap132;
+            mnuPreferences.Name = (string)StringDecoder.DecodeText737();
+            mnuPreferences.Size = new System.Drawing.Size(179, 22);
+            mnuPreferences.Text = (string)StringDecoder.DecodeText738();
+            mnuPreferences.Click += new System.EventHandler(mnuPreferencesClicked);
+            // 
+            // mnuHelp
+            // 
+            mnuHelp.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { mnuContents, mnuLicense, mnuLicenseAgreement, mnuPrivacyPolicy, toolStripSeparator9, mnuDebugLog, toolStripSeparator16, mnuCheckForUpdates });
+            mnuHelp.Name = (string)StringDecoder.DecodeText739();
+            mnuHelp.Size = new System.Drawing.Size(44, 20);
+            mnuHelp.Text = (string)StringDecoder.DecodeText740();
+            // 
+            // mnuContents
+            // 
+            mnuContents.Image = (System.Drawing.Image)ImageResources.Bitmap080;
+            mnuContents.Name = (string)StringDecoder.DecodeText741();
+            mnuContents.Size = new System.Drawing.Size(175, 22);
+            mnuContents.Text = (string)StringDecoder.DecodeText742();
+            mnuContents.Click += new System.EventHandler(mnuContentsClicked);
+            // 
+            // mnuLicense
+            // 
+            mnuLicense.Image = (System.Drawing.Image)ImageResources.Bitmap089;
+            mnuLicense.Name = (string)StringDecoder.DecodeText743();
+            mnuLicense.Size = new System.Drawing.Size(175, 22);
+            mnuLicense.Text = (string)StringDecoder.DecodeText744();
+            mnuLicense.Click += new System.EventHandler(mnuLicenseClicked);
+            // 
+            // mnuLicenseAgreement
+            // 
+            mnuLicenseAgreement.Image = (System.Drawing.Image)ImageResources.Bitmap091;
+            mnuLicenseAgreement.Name = (string)StringDecoder.DecodeText745();
+            mnuLicenseAgreement.Size = new System.Drawing.Size(175, 22);
+            mnuLicenseAgreement.Text = (string)StringDecoder.DecodeText746();
+            mnuLicenseAgreement.Click += new System.EventHandler(mnuLicenseAgreementClicked);
+            // 
+            // mnuPrivacyPolicy
+            // 
+            mnuPrivacyPolicy.Size = new System.Drawing.Size(175, 22);
+            mnuPrivacyPolicy.Text = (string)StringDecoder.DecodeText747();
+            mnuPrivacyPolicy.Click += new System.EventHandler(mnuPrivacyPolicy_Click);
+            // 
+            // toolStripSeparator9
+            // 
+            toolStripSeparator9.Name = (string)StringDecoder.DecodeText079();
+            toolStripSeparator9.Size = new System.Drawing.Size(172, 6);
+            // 
+            // mnuDebugLog
+            // 
+            mnuDebugLog.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { mnuDebugLogEnabled, mnuSaveDebugLog });
+            mnuDebugLog.Image = (System.Drawing.Image)ImageResources.Bitmap047;
+            mnuDebugLog.Name = (string)StringDecoder.DecodeText748();
+            mnuDebugLog.Size = new System.Drawing.Size(175, 22);
+            mnuDebugLog.Text = (string)StringDecoder.DecodeText749();
+            // 
+            // mnuDebugLogEnabled
+            // 
+            mnuDebugLogEnabled.CheckOnClick = true;
+            mnuDebugLogEnabled.Name = (string)StringDecoder.DecodeText750();
+            mnuDebugLogEnabled.Size = new System.Drawing.Size(121, 22);
+            mnuDebugLogEnabled.Text = (string)StringDecoder.DecodeText245();
+            mnuDebugLogEnabled.CheckedChanged += new System.EventHandler(mnuDebugLogEnabledChanged);
+            // 
+            // mnuSaveDebugLog
+            // 
+            mnuSaveDebugLog.Image = (System.Drawing.Image)ImageResources.Bitmap150;
+            mnuSaveDebugLog.Name = (string)StringDecoder.DecodeText751();
+            mnuSaveDebugLog.Size = new System.Drawing.Size(121, 22);
+            mnuSaveDebugLog.Text = (string)StringDecoder.DecodeText752();
+            mnuSaveDebugLog.Click += new System.EventHandler(SaveDebugLogClicked);
+            // 
+            // toolStripSeparator16
+            // 
+            toolStripSeparator16.Name = (string)StringDecoder.DecodeText323();
+            toolStripSeparator16.Size = new System.Drawing.Size(172, 6);
+            // 
+            // mnuCheckForUpdates
+            // 
+            mnuCheckForUpdates.Image = (System.Drawing.Image)ImageResources.Bitmap015;
+            mnuCheckForUpdates.Name = (string)StringDecoder.DecodeText753();
+            mnuCheckForUpdates.Size = new System.Drawing.Size(175, 22);
+            mnuCheckForUpdates.Text = (string)StringDecoder.DecodeText754();
+            mnuCheckForUpdates.Click += new System.EventHandler(mnuCheckForUpdatesClicked);
+            // 
+            // tscTopContainer
+            // 
+            tscTopContainer.ContentPanel.Controls.Add(tlpMainContent);
+            tscTopContainer.ContentPanel.Padding = new System.Windows.Forms.Padding(0, 0, 0, 23);
+            tscTopContainer.ContentPanel.Size = new System.Drawing.Size(763, 458);
+            tscTopContainer.Dock = System.Windows.Forms.DockStyle.Fill;
+            tscTopContainer.Location = new System.Drawing.Point(0, 0);
+            tscTopContainer.Name = (string)StringDecoder.DecodeText069();
+            tscTopContainer.Size = new System.Drawing.Size(763, 482);
+            tscTopContainer.TabIndex = 0;
+            tscTopContainer.TopToolStripPanel.Controls.Add(mnuMainMenu);
+            // 
+            // sbLabelBar
+            // 
+            sbLabelBar.Location = new System.Drawing.Point(0, 459);
+            sbLabelBar.Dock = System.Windows.Forms.DockStyle.Bottom;
+            statusPanel01.SizeScope = global::d.Scope.First;
+            statusPanel01.Width = 90;
+            statusPanel02.SizeScope = global::d.Scope.First;
+            statusPanel02.Width = 75;
+            statusPanel03.SizeScope = global::d.Scope.First;
+            statusPanel03.Visible = false;
+            statusPanel03.Width = 90;
+            statusPanel04.SizeScope = global::d.Scope.First;
+            statusPanel04.Visible = false;
+            statusPanel05.SizeScope = global::d.Scope.Second;
+            statusPanel06.SizeScope = global::d.Scope.First;
+            statusPanel06.Visible = false;
+            statusPanel07.SizeScope = global::d.Scope.First;
+            statusPanel07.Visible = false;
+            statusPanel08.Width = 85;
+            statusPanel09.SizeScope = global::d.Scope.First;
+            statusPanel09.Visible = false;
+            statusPanel10.SizeScope = global::d.Scope.First;
+            statusPanel11.Width = 40;
+            statusPanel12.Width = 40;
+            sbLabelBar.AddPanels(new global::d.StatusPanel[] { statusPanel01, statusPanel02, statusPanel03, statusPanel04, statusPanel05, statusPanel07, statusPanel08, statusPanel09, statusPanel06, statusPanel10, statusPanel11, statusPanel12 });
+            sbLabelBar.Size = new System.Drawing.Size(763, 23);
+            sbLabelBar.TabIndex = 1;
+            // 
+            // mnuSkinEditor
+            // 
+            mnuSkinEditor.Name = (string)StringDecoder.DecodeText755();
+            mnuSkinEditor.Size = new System.Drawing.Size(179, 22);
+            mnuSkinEditor.Text = (string)StringDecoder.DecodeText756();
+            mnuSkinEditor.Click += new System.EventHandler(mnuSkinEditor_Click);
+            // 
+            // mnuCustomize
+            // 
+            mnuCustomize.Image = (System.Drawing.Image)ImageResources.Bitmap028;
+            mnuCustomize.Name = (string)StringDecoder.DecodeText757();
+            mnuCustomize.Size = new System.Drawing.Size(180, 22);
+            mnuCustomize.Text = (string)StringDecoder.DecodeText758();
+            mnuCustomize.Click += new System.EventHandler(mnuCustomizeClicked);
+            // 
+            // MainForm
+            // 
+            AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            ClientSize = new System.Drawing.Size(763, 482);
+            Controls.Add(sbLabelBar);
+            Controls.Add(tscTopContainer);
+            MainMenuStrip = mnuMainMenu;
+            Margin = new System.Windows.Forms.Padding(2);
+            Name = (string)StringDecoder.DecodeText759();
+            StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            tlpMainContent.ResumeLayout(false);
+            mnuMainMenu.ResumeLayout(false);
+            mnuMainMenu.PerformLayout();
+            tscTopContainer.ContentPanel.ResumeLayout(false);
+            tscTopContainer.TopToolStripPanel.ResumeLayout(false);
+            tscTopContainer.TopToolStripPanel.PerformLayout();
+            tscTopContainer.ResumeLayout(false);
+            tscTopContainer.PerformLayout();
+            ResumeLayout(false);
+        }
+
+        public WelmeBex.Interfaces.IPluginContext Context { get; private set; }
+
+        private string pluginDataPath {
+            get {
+                return Path.Combine(Application.StartupPath, (string)StringDecoder.DecodeText689());
+            }
+        }
+
+        private void SetupPluginContext() {
+            Context = new PluginContext(host.DataSource, host.ErrorNotifier, host.Services, host.DeviceManager, host.ApplicationName, host.ApplicationVersion, host.PluginSettings, host.ColorTheme, host.WindowManager);
+        }
+
+        /// <summary>
+        /// The plugin name is the key in pageControls and pageMenuItems, so a second page with the
+        /// same name makes Dictionary.Add throw.
+        /// </summary>
+        public void AddPage(WelmeBex.Plugin.IPlugin plugin, string name, Image image, Control control) {
+            if (control != null) {
+                string pluginName = plugin.PluginName;
+                navLinkBar.AddLink(name, pluginName, image);
+                pageControls.Add(pluginName, control);
+                SetupControlUI(control);
+                ToolStripMenuItem toolStripMenuItem = new ToolStripMenuItem(name, image, new EventHandler(OnPluginMenuAsync));
+                toolStripMenuItem.Image = image;
+                toolStripMenuItem.Tag = pluginName;
+                mnuWindow.DropDownItems.Add(toolStripMenuItem);
+                pageMenuItems.Add(pluginName, toolStripMenuItem);
+            }
+        }
+
+        private async void OnPluginMenuAsync(object sender, EventArgs e) {
+            try {
+                string pageName = (string)((ToolStripMenuItem)sender).Tag;
+                await SwitchPageAsync(pageName);
+                navLinkBar.SelectLink(pageName);
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        /// <summary>
+        /// Plugins add their pages through AddPage during Initialize. If links were added and
+        /// LayoutMode is above 4, the layout is switched to Third. Any failure is shown in a
+        /// message box, and startup continues.
+        /// </summary>
+        private void LoadPages() {
+            try {
+                int linkCount = navLinkBar.LinkCount;
+                pluginCollection = new PluginCollection(global::c.PluginDescriptor.DiscoverPlugins(Application.StartupPath, pluginFolderName));
+                foreach (global::c.PluginDescriptor plugin in pluginCollection.Plugins)
+                    plugin.Plugin.Initialize((WelmeBex.Plugin.IPluginHost)this);
+                if (navLinkBar.LinkCount > linkCount && (int)navLinkBar.LayoutMode > 4)
+                    navLinkBar.LayoutMode = LayoutOption.Third;
+            }
+            catch (Exception ex) {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Monitor plugins are discovered under pluginDataPath, the StartupPath subfolder.
+        /// PluginDataFolder is a different folder under AppDataDirectory.
+        /// </summary>
+        private void InitializeMonitors() {
+            try {
+                global::F.MonitorRegistry.Initialize(host, global::F.MonitorPlugin.Discover(pluginDataPath));
+                global::F.MonitorRegistry.InitializePlugins(this);
+            }
+            catch (Exception ex) {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Each plugin is uninitialized separately, so one failure does not stop the rest.
+        /// </summary>
+        private void UninitializeMonitors() {
+            if (global::F.MonitorRegistry.Plugins == null)
+                return;
+            foreach (global::F.MonitorPlugin monitor in global::F.MonitorRegistry.Plugins) {
+                try {
+                    monitor.Plugin.UnInitialize();
+                }
+                catch {
+                }
+            }
+        }
+
+        public void DisplayException(Exception ex) {
+            DisplayError(ex);
+        }
+
+        public event EventHandler PageActivated;
+
+        protected void RaisePageActivated(EventArgs e) {
+            EventHandler handler = PageActivated;
+            if (handler != null)
+                handler(this, e);
+        }
+
+        public WelmeBex.PIDPlugin.IErrorHandler ErrorHandlerSelf {
+            get {
+                return this;
+            }
+        }
+
+        public string PluginDataFolder {
+            get {
+                if (string.IsNullOrEmpty(pluginDataFolder)) {
+                    string folderPath = Path.Combine(AppDataDirectory, (string)StringDecoder.DecodeText689());
+                    Infrastructure.DirectoryHelper.EnsureDirectory(folderPath);
+                    pluginDataFolder = folderPath;
+                }
+                return pluginDataFolder;
+            }
+        }
+
+        static MainForm() {
+            title = null;
+            mainForm = null;
+            configurationHolder = null;
+            productVersion = Assembly.GetExecutingAssembly().GetName().Version;
+            privacyPolicyUrl = (string)StringDecoder.DecodeText682();
+            companyFolderName = (string)StringDecoder.DecodeText683();
+            editionName = (string)StringDecoder.DecodeText684();
+            // 10 minutes between automatic licence revalidations.
+            validationInterval = new TimeSpan(0, 10, 0);
+            licensingAssemblyName = (string)StringDecoder.DecodeText685();
+            licensingPublicKeyToken = new byte[] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
+            licensingFileName = (string)StringDecoder.DecodeText686();
+            tamperNotice = (string)StringDecoder.DecodeText687();
+            pluginFolderName = (string)StringDecoder.DecodeText688();
+        }
+
+        private void HandleApplicationExiting(object sender, EventArgs e) {
+            isClosing = true;
+        }
+
+        private void ResetErrorText() {
+            ErrorText = string.Empty;
+        }
+
+        private void ShowUpdateCheck() {
+            HelpActions.CheckForUpdates(this, host);
+        }
+
+        /// <summary>
+        /// Above 60 seconds the remaining time is split into parts. For example, 3725 s is shown as
+        /// 1 h 2 m 5 s and 90 s as 1 m 30 s. At 60 s or less it is shown as whole seconds, so 42.6
+        /// becomes 43. The cast to int drops any fractional seconds above a minute.
+        /// </summary>
+        private void UpdatePlaybackTime() {
+            double remainingSeconds = dataLogger.GetPlayback().GetRemainingSeconds();
+            if (remainingSeconds > 60d) {
+                TimeSpan remaining = new TimeSpan(0, 0, (int)remainingSeconds);
+                if (remaining.Hours > 0) {
+                    statusBar.PlaybackText = string.Format((string)StringDecoder.DecodeText679(), remaining.Hours, remaining.Minutes, remaining.Seconds);
+                    return;
+                }
+                statusBar.PlaybackText = string.Format((string)StringDecoder.DecodeText680(), remaining.Minutes, remaining.Seconds);
+                return;
+            }
+            statusBar.PlaybackText = string.Format((string)StringDecoder.DecodeText681(), Math.Round(remainingSeconds));
+        }
+
+        private void HandleSkinThemeChanged(object sender, EventArgs e) {
+            try {
+                ApplyColorScheme(ColorTheme);
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        private void HandleSkinEditorDisposed(object sender, EventArgs e) {
+            isSkinEditorOpen = false;
+        }
+
+        private void RefreshVehicleName() {
+            try {
+                UpdateVehicleName();
+            }
+            catch (Exception ex) {
+                DisplayExceptionStatus(ex);
+            }
+        }
+
+        /// <summary>
+        /// A value of zero or fewer days means reactivation is needed now. Otherwise the message
+        /// states the days left.
+        /// </summary>
+        private void ShowReactivationNotice() {
+            try {
+                int daysRemaining = ((UpdateClient)SyncClient.IsValid).Current.DaysRemaining;
+                string message = daysRemaining <= 0 ? Strings.ReactivationRequiredNowInstructionMessage : string.Format(Strings.ReactivationRequiredSoonClickHereFormatMessage, daysRemaining);
+                statusBar.ShowNotification(Strings.ActivationRequiredText, message, new Action(ShowReactivationDialog));
+            }
+            catch {
+            }
+        }
+
+        private void ShowReactivationDialog() {
+            App.Activation.ReactivationDialog.Show(this);
+        }
+
+        private static class PageNames {
+            public static readonly string Settings;
+            public static readonly string Diagnostics;
+            public static readonly string Monitors;
+            public static readonly string Dashboards;
+            public static readonly string Logs;
+            public static readonly string Customize;
+            public static readonly string Exit;
+
+            static PageNames() {
+                Settings = (string)StringDecoder.DecodeText1477();
+                Diagnostics = (string)StringDecoder.DecodeText1478();
+                Monitors = (string)StringDecoder.DecodeText1479();
+                Dashboards = (string)StringDecoder.DecodeText1165();
+                Logs = (string)StringDecoder.DecodeText1480();
+                Customize = (string)StringDecoder.DecodeText1481();
+                Exit = (string)StringDecoder.DecodeText1482();
+            }
+        }
+
+        private class AppPaths : Hosting.IApplicationPaths, Changes.IPathProvider {
+            private static readonly string exportFolderName;
+
+            public string RootPath {
+                get {
+                    return MainForm.AppDataDirectory;
+                }
+            }
+
+            public string UserDataPath {
+                get {
+                    return RootPath;
+                }
+            }
+
+            public string ConfigPath {
+                get {
+                    return RootPath;
+                }
+            }
+
+            public string ReportsPath {
+                get {
+                    return Path.Combine(RootPath, (string)StringDecoder.DecodeText1476());
+                }
+            }
+
+            public string CachePath {
+                get {
+                    return Path.Combine(RootPath, (string)StringDecoder.DecodeText1475());
+                }
+            }
+
+            public string LogsPath {
+                get {
+                    string folderPath = Path.Combine(RootPath, (string)StringDecoder.DecodeText1474());
+                    Infrastructure.DirectoryHelper.EnsureDirectory(folderPath);
+                    return folderPath;
+                }
+            }
+
+            public string SharedPath {
+                get {
+                    return MainForm.DefaultUpdateHostRootDataPath;
+                }
+            }
+
+            /// <summary>
+            /// A configured export folder that exists wins. Otherwise a fallback folder is created
+            /// and stored back as the configured folder. A creation failure is reported, but the
+            /// path is still returned.
+            /// </summary>
+            public string ExportPath {
+                get {
+                    IHostContext holder = MainForm.ConfigurationHolder;
+                    if (!string.IsNullOrEmpty(holder.DataSource.Paths.ExportFolder) && Directory.Exists(holder.DataSource.Paths.ExportFolder))
+                        return holder.DataSource.Paths.ExportFolder;
+                    string folderPath = Path.Combine(holder.ApplicationName, exportFolderName);
+                    try {
+                        Infrastructure.DirectoryHelper.EnsureDirectory(folderPath);
+                    }
+                    catch (Exception ex) {
+                        holder.ErrorNotifier.DisplayError(ex);
+                    }
+                    holder.DataSource.Paths.ExportFolder = folderPath;
+                    return folderPath;
+                }
+            }
+
+            public string DefinitionsPath {
+                get {
+                    return DefinitionsStore.Directory;
+                }
+            }
+
+            public string DocumentsPath {
+                get {
+                    return ReportsPath;
+                }
+            }
+
+            public string TempPath {
+                get {
+                    return Path.GetTempPath();
+                }
+            }
+
+            public bool IsLicensed {
+                get {
+                    return SyncClient.IsValid.Current.IsValid;
+                }
+            }
+
+            public string PluginsPath {
+                get {
+                    return Path.Combine(MainForm.ConfigurationHolder.ApplicationName, (string)StringDecoder.DecodeText1473());
+                }
+            }
+
+            static AppPaths() {
+                exportFolderName = (string)StringDecoder.DecodeText1472();
+            }
+        }
+
+        private class PluginHostInfo : Hosting.IApplicationInfo {
+            public string AppName {
+                get {
+                    return MainForm.AppTitle;
+                }
+            }
+
+            public string Version {
+                get {
+                    return MainForm.productVersion.ToString();
+                }
+            }
+
+            public string Edition {
+                get {
+                    return MainForm.editionName;
+                }
+            }
+
+            public string CompanyName {
+                get {
+                    return Infrastructure.AssemblyInfo.GetCompany(Assembly.GetExecutingAssembly());
+                }
+            }
+
+            /// <summary>
+            /// The company name up to the first comma, trimmed.
+            /// </summary>
+            public string CompanyShortName {
+                get {
+                    return CompanyName.Split(new char[] { ',' })[0]?.Trim();
+                }
+            }
+
+            public string Copyright {
+                get {
+                    return Infrastructure.AssemblyInfo.GetCopyright(Assembly.GetExecutingAssembly());
+                }
+            }
+        }
+
+        private class DefaultLicenseOptions : Infrastructure.ILicenseOptions {
+            public bool IsEnabled {
+                get {
+                    return true;
+                }
+            }
+
+            public int Level {
+                get {
+                    return 0;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Reports enabled only when both the analytics setting and consent are on. Tracking calls
+        /// do nothing.
+        /// </summary>
+        internal class NullAnalytics : Hosting.IAnalytics {
+            private readonly PollingModel preferences;
+
+            public NullAnalytics(PollingModel preferences) {
+                this.preferences = preferences;
+            }
+
+            public bool IsEnabled {
+                get {
+                    return preferences.Preferences.AnalyticsEnabled && preferences.Preferences.AnalyticsConsent;
+                }
+            }
+
+            public void Flush() {
+            }
+
+            public void TrackVehicle(AxisScalingType.EventKind kind, ConfigurationStore.UploadBatch vehicle) {
+            }
+
+            public void TrackEvent(string name, IDictionary<string, string> properties = null) {
+            }
+
+            public void TrackPage(string name) {
+            }
+        }
+
+        /// <summary>
+        /// Timer that closes the main window a random time after it is created.
+        /// CheckForBetaTimeBomb creates it when a signature check fails, and tmrDevice_Tick
+        /// enforces it.
+        /// </summary>
+        private class TrialExpiry {
+            private readonly DateTime expiry;
+            private bool activated;
+
+            internal TrialExpiry() {
+                // Random.Next excludes its upper bound, so the delay is 240 to 599 seconds. For
+                // example, 300 gives an expiry five minutes after construction. The seed is the
+                // current millisecond (0 to 999), so only 1000 distinct delays are possible.
+                int seconds = new Random(DateTime.Now.Millisecond).Next(240, 600);
+                expiry = DateTime.Now.AddSeconds(seconds);
+            }
+
+            internal DateTime Expiry {
+                get {
+                    return expiry;
+                }
+            }
+
+            /// <summary>
+            /// Set once by tmrDevice_Tick after the notice has been shown, so the notice appears
+            /// only once per TrialExpiry.
+            /// </summary>
+            internal bool Activated {
+                get {
+                    return activated;
+                }
+                set {
+                    activated = value;
+                }
+            }
+        }
+
+        private class StatusBarController {
+            private readonly global::d.StatusPanelBar bar;
+            private readonly Dictionary<string, global::d.StatusPanel> panels;
+            private readonly StatusIndicator interfaceIndicator;
+            private readonly StatusIndicator ecuIndicator;
+            private readonly UserControl notificationIcon;
+            private readonly Label vehicleLabel;
+            private Action notificationAction;
+            private Changes.ConnectionState connectionState;
+            private bool simulationActive;
+            private bool debugLogging;
+            private bool voltageVisible;
+
+            public StatusBarController(global::d.StatusPanelBar bar, Dictionary<string, global::d.StatusPanel> panels) {
+                interfaceIndicator = new StatusIndicator();
+                ecuIndicator = new StatusIndicator();
+                this.bar = bar;
+                this.panels = panels;
+                this.panels[StatusBarNames.Interface].SetContent(interfaceIndicator);
+                this.panels[StatusBarNames.Ecu].SetContent(ecuIndicator);
+                interfaceIndicator.Caption = Strings.InterfaceText;
+                ecuIndicator.Caption = Strings.ECUText;
+                this.panels[StatusBarNames.DebugLog].Visible = false;
+                this.panels[StatusBarNames.Rate].Visible = false;
+                notificationIcon = new UserControl {
+                    BackgroundImage = (Image)ImageResources.Bitmap084,
+                    BackgroundImageLayout = ImageLayout.Center,
+                    BackColor = Color.Transparent,
+                    Width = 24
+                };
+                notificationIcon.Click += new EventHandler(notificationIcon_Click);
+                this.panels[StatusBarNames.Notification].SetContent(notificationIcon);
+                this.panels[StatusBarNames.Notification].Visible = false;
+                vehicleLabel = new Label {
+                    AutoSize = true,
+                    BackColor = Color.Transparent,
+                    Dock = DockStyle.Fill,
+                    Visible = true,
+                    TextAlign = ContentAlignment.MiddleCenter,
+                    Padding = new Padding(0, 2, 0, 0),
+                    Margin = new Padding(0)
+                };
+                this.panels[StatusBarNames.Vehicle].SetContent(vehicleLabel);
+                vehicleLabel.Click += new EventHandler(vehicleLabel_Click);
+            }
+
+            /// <summary>
+            /// Initializing keeps the ECU indicator as it is, unless it comes right after
+            /// Connected, in which case the ECU is shown as down. Only real changes trigger a
+            /// refresh.
+            /// </summary>
+            public Changes.ConnectionState ConnectionState {
+                set {
+                    if (connectionState != value) {
+                        switch (value) {
+                            case Changes.ConnectionState.Disconnected:
+                                interfaceIndicator.State = ProductEdition.First;
+                                ecuIndicator.State = ProductEdition.First;
+                                break;
+                            case Changes.ConnectionState.Searching:
+                                interfaceIndicator.State = ProductEdition.Second;
+                                ecuIndicator.State = ProductEdition.Second;
+                                break;
+                            case Changes.ConnectionState.Initializing:
+                                interfaceIndicator.State = ProductEdition.Third;
+                                if (connectionState == Changes.ConnectionState.Connected)
+                                    ecuIndicator.State = ProductEdition.First;
+                                break;
+                            case Changes.ConnectionState.Connected:
+                                interfaceIndicator.State = ProductEdition.Third;
+                                ecuIndicator.State = ProductEdition.Third;
+                                break;
+                        }
+                        connectionState = value;
+                        ecuIndicator.Refresh();
+                        interfaceIndicator.Refresh();
+                    }
+                }
+            }
+
+            /// <summary>
+            /// Empty text hides the status panel.
+            /// </summary>
+            public string StatusText {
+                get {
+                    return panels[StatusBarNames.Status].Text;
+                }
+                set {
+                    panels[StatusBarNames.Status].Text = value;
+                    if (string.IsNullOrEmpty(value)) {
+                        panels[StatusBarNames.Status].Visible = false;
+                        return;
+                    }
+                    panels[StatusBarNames.Status].Visible = true;
+                }
+            }
+
+            public string ErrorText {
+                get {
+                    return panels[StatusBarNames.Error].Text;
+                }
+                set {
+                    panels[StatusBarNames.Error].Text = value;
+                }
+            }
+
+            public string RateText {
+                set {
+                    panels[StatusBarNames.Rate].Text = value;
+                    panels[StatusBarNames.Rate].Visible = !string.IsNullOrEmpty(value);
+                }
+            }
+
+            /// <summary>
+            /// The panel width follows the label's AutoSize width plus 2 pixels.
+            /// </summary>
+            public string VehicleName {
+                set {
+                    vehicleLabel.Text = value;
+                    panels[StatusBarNames.Vehicle].Width = vehicleLabel.Width + 2;
+                    panels[StatusBarNames.Vehicle].Visible = true;
+                }
+            }
+
+            public bool PlaybackVisible {
+                set {
+                    panels[StatusBarNames.Playback].Visible = value;
+                }
+            }
+
+            public string PlaybackText {
+                set {
+                    panels[StatusBarNames.Playback].Text = value;
+                }
+            }
+
+            public bool SimulationActive {
+                set {
+                    if (simulationActive != value) {
+                        simulationActive = value;
+                        if (value) {
+                            panels[StatusBarNames.Simulation].Text = (string)StringDecoder.DecodeText1471();
+                            panels[StatusBarNames.Simulation].Visible = true;
+                            return;
+                        }
+                        panels[StatusBarNames.Simulation].Text = string.Empty;
+                        panels[StatusBarNames.Simulation].Visible = false;
+                    }
+                }
+            }
+
+            public bool DebugLogging {
+                set {
+                    if (debugLogging != value) {
+                        debugLogging = value;
+                        if (value) {
+                            panels[StatusBarNames.DebugLog].SetContent(new UserControl {
+                                BackgroundImage = (Image)ImageResources.Bitmap047,
+                                BackgroundImageLayout = ImageLayout.Center,
+                                BackColor = Color.Transparent,
+                                Width = 24
+                            });
+                            panels[StatusBarNames.DebugLog].Visible = true;
+                            return;
+                        }
+                        panels[StatusBarNames.DebugLog].SetContent(null);
+                        panels[StatusBarNames.DebugLog].Visible = false;
+                    }
+                }
+            }
+
+            internal bool VoltageVisible {
+                set {
+                    if (voltageVisible != value) {
+                        voltageVisible = value;
+                        if (value) {
+                            panels[StatusBarNames.Voltage].Visible = true;
+                            return;
+                        }
+                        panels[StatusBarNames.Voltage].Text = string.Empty;
+                        panels[StatusBarNames.Voltage].Visible = false;
+                    }
+                }
+            }
+
+            internal string VoltageText {
+                set {
+                    panels[StatusBarNames.Voltage].Text = value;
+                }
+            }
+
+            /// <summary>
+            /// The tooltip is shown 40 pixels above the icon for 8000 ms. bar.Update runs first so
+            /// the icon has been laid out before the tooltip is placed.
+            /// </summary>
+            public void ShowNotification(string title, string message, Action action) {
+                notificationAction = action;
+                panels[StatusBarNames.Notification].Visible = true;
+                Control icon = panels[StatusBarNames.Notification].Content;
+                bar.Update();
+                ToolTip toolTip = new ToolTip {
+                    ToolTipTitle = title,
+                    ToolTipIcon = ToolTipIcon.Info
+                };
+                toolTip.SetToolTip(icon, message);
+                toolTip.Show(message, icon, 0, -40, 8000);
+            }
+
+            private void HideNotification() {
+                notificationAction = null;
+                panels[StatusBarNames.Notification].Visible = false;
+            }
+
+            /// <summary>
+            /// The action is read before HideNotification clears it. Errors from the action are
+            /// swallowed.
+            /// </summary>
+            private void notificationIcon_Click(object sender, EventArgs e) {
+                try {
+                    Action action = notificationAction;
+                    HideNotification();
+                    if (action != null)
+                        action();
+                }
+                catch {
+                }
+            }
+
+            private void vehicleLabel_Click(object sender, EventArgs e) {
+                OnVehicleClicked(EventArgs.Empty);
+            }
+
+            internal event EventHandler VehicleClicked;
+
+            private void OnVehicleClicked(EventArgs e) {
+                EventHandler handler = VehicleClicked;
+                if (handler != null)
+                    handler(this, e);
+            }
+
+            internal static class StatusBarNames {
+                public static readonly string Interface;
+                public static readonly string Ecu;
+                public static readonly string Status;
+                public static readonly string Error;
+                public static readonly string Vehicle;
+                public static readonly string Simulation;
+                public static readonly string Playback;
+                public static readonly string Rate;
+                public static readonly string Notification;
+                public static readonly string DebugLog;
+                public static readonly string Voltage;
+
+                static StatusBarNames() {
+                    Interface = (string)StringDecoder.DecodeText1431();
+                    Ecu = (string)StringDecoder.DecodeText1432();
+                    Status = (string)StringDecoder.DecodeText1433();
+                    Error = (string)StringDecoder.DecodeText1434();
+                    Vehicle = (string)StringDecoder.DecodeText1435();
+                    Simulation = (string)StringDecoder.DecodeText1436();
+                    Playback = (string)StringDecoder.DecodeText1437();
+                    Rate = (string)StringDecoder.DecodeText1438();
+                    Notification = (string)StringDecoder.DecodeText1439();
+                    DebugLog = (string)StringDecoder.DecodeText1440();
+                    Voltage = (string)StringDecoder.DecodeText1441();
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,246 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Xml;
+using System.Windows.Forms;
+using System.Globalization;
+using WelmeBex.Controls;
+using App.Localization;
+using App.Text;
+
+namespace App.Options
+{
+	/// <summary>
+	/// Property-grid view over the numeric readout. Display-only and decimal settings go through
+	/// the editor's TextAlign and TypeName members, which hold those flags here.
+	/// </summary>
+	public class NumericEditorPropertyView : ReadingPropertyView
+	{
+		private NumericValueEditor m_cControl;
+
+		internal NumericEditorPropertyView(NumericValueEditor cControl) : base(cControl)
+		{
+			m_cControl = cControl;
+		}
+
+		#region Browsable Properties
+		[LocalizedDisplayName("DisplayName_Font"), LocalizedDescription("Description_Font"),
+		LocalizedCategory("Category_Appearance")]
+		public Font TitleFont
+		{
+			get { return m_cControl.Font; }
+			set 
+			{ 
+				m_cControl.Font = value;
+				m_cControl.Invalidate();
+			}
+		}
+		[LocalizedCategory("Category_Appearance"),
+		LocalizedDisplayName("DisplayName_TextAlign"), LocalizedDescription("Description_TextAlign")]
+		public ContentAlignment TextAlignment
+		{
+			// The cast reaches the base label's real alignment, because the editor hides TextAlign
+			// with a bool member.
+			get { return ((LabelControl)m_cControl).TextAlign; }
+			set { ((LabelControl)m_cControl).TextAlign = value;	}
+		}
+		[LocalizedDisplayName("DisplayName_TextColor"), LocalizedDescription("Description_TextColor"),
+		LocalizedCategory("Category_Appearance")]
+		public Color TextColor
+		{
+			get { return m_cControl.ForeColor; }
+			set { m_cControl.ForeColor = value; m_cControl.Invalidate(); }
+		}
+		[LocalizedDisplayName("DisplayName_DisplayValueOnly"), LocalizedDescription("Description_DisplayValueOnly"),
+		LocalizedCategory("Category_Appearance")]
+		public bool ShowValueOnlyFlag
+		{
+			// This goes to the editor's bool TextAlign, which stores the display-value-only flag.
+			get { return m_cControl.TextAlign; }
+			set { m_cControl.TextAlign = value; }
+		}
+		[LocalizedDisplayName("DisplayName_NumberOfDecimalsDisplay"), LocalizedDescription("Description_NumberOfDecimalsDisplay"),
+		LocalizedCategory("Category_Data")]
+		public int DecimalPlacesDisplay 
+		{
+			// This goes to the editor's int TypeName, which stores the decimal count.
+			get { return m_cControl.TypeName; }
+			set 
+			{ 
+				if (value < 0)
+					throw new Exception(Resources.GaugeUtil_DecimalError);
+
+				m_cControl.TypeName = value; 
+			}
+		}
+		#endregion
+	}
+
+	internal partial class NumericValueEditor : LabelControl, IReportExporter, IImageReceiver, IDataConsumer, IDisposable
+	{
+		private IHostContext		m_cHost;
+		private IErrorNotifier		m_cErrorNotifier;
+
+		private bool				m_bDisplayValueOnly;
+		private int					m_iNumDecimals;
+		private LayoutPropertyBase	m_cProperties;
+		private IContainer			components;
+
+		/// <summary>
+		/// Hides the base member; it holds the display-value-only flag, not an alignment.
+		/// </summary>
+		public new bool TextAlign
+		{
+			get { return m_bDisplayValueOnly; }
+			set { m_bDisplayValueOnly = value; }
+		}
+		/// <summary>
+		/// Hides the base member; it holds the number of decimals shown.
+		/// </summary>
+		public new int TypeName
+		{
+			get { return m_iNumDecimals; }
+			set { m_iNumDecimals = value; }
+		}
+
+		private void PIDFrameReceived(object sender, DataFeed.DataChangedArgs e)
+		{
+			try
+			{
+				// Only updates for the bound reading are handled; any other selection type ignores
+				// all updates.
+				if (m_wPrm is SelectionResults.PidItem && e.GetChange().GetId().IsSameAs(((SelectionResults.PidItem)m_wPrm).GetId()))
+				{
+					// The text update is passed to the task runner, and errors raised there are
+					// reported separately because the outer catch cannot see them.
+					Marshalling.TaskRunner.Run(new Action(() =>
+					{
+						try
+						{
+							// For example, 12.3456 with two decimals shows "12.35"; otherwise the
+							// change's full text is shown.
+							if (m_bDisplayValueOnly)
+								SetText(Math.Round(e.GetChange().GetValue(), m_iNumDecimals).ToString());
+							else
+								SetText(e.GetChange().ToString());
+						}
+						catch (Exception ex)
+						{
+							Error(ex);
+						}
+					}));
+				}
+			}
+			catch (Exception ex)
+			{
+				Error(ex);
+			}
+		}
+
+		public IReportExporter Clone()
+		{
+			NumericValueEditor tune = new NumericValueEditor();
+
+			FormSerializer.CopyState(this, tune);
+			tune.Size = this.Size;
+
+			return tune;
+		}
+
+		private void Error(Exception ex)
+		{
+			m_cErrorNotifier.DisplayError(ex);
+		}
+
+		public override string DisplayTypeName { get { return Resources.GaugeUtil_TouchTune; } }
+		public override string ValueSource 
+		{ 
+			get 
+			{ 
+				// The cast reads the base label's TypeName, not the hidden decimal count.
+				return String.Format(StringDecoder.DisplayStringFormat(), 
+										((LabelControl)this).TypeName, m_wPrm.ToString());
+			}
+		}
+
+		public override SelectionResults.IListItem AsControl 
+		{
+			get { return m_wPrm; }
+			set 
+			{	
+				m_wPrm = value; 
+				// At design time the selection's name is shown as a placeholder; at run time the
+				// text is cleared until data arrives.
+				if (EditableControl.DesignTime)
+					SetText(m_wPrm.ToString());
+				else
+					SetText(String.Empty);
+				// Asking for an update at once fills in the new reading without waiting for the
+				// next change.
+				if (m_cHost != null)
+					m_cHost.DataEvents.ForceUpdate();
+			}
+		}
+
+		public override void Consume(IHostContext host)
+		{
+			m_cErrorNotifier = host.ErrorNotifier;
+			m_cHost = host;
+			m_cHost.DataEvents.AddHandler(new EventHandler<DataFeed.DataChangedArgs>(PIDFrameReceived));
+		}
+
+		/// <summary>
+		/// Consume must be called first, because the handler is removed through m_cHost.
+		/// </summary>
+		public new void Dispose()
+		{
+			m_cHost.DataEvents.RemoveHandler(new EventHandler<DataFeed.DataChangedArgs>(PIDFrameReceived));
+			base.Dispose();
+		}
+
+		#region Serialize
+
+		public override void Serialize(XmlWriter wsr, CultureInfo ci)
+		{
+			base.Serialize(wsr, ci);
+
+			wsr.WriteStartElement(StringDecoder.PidParameterElement());
+			SelectionResults.IListItem.Serialize(m_wPrm, wsr, ci);
+			wsr.WriteEndElement();
+
+			wsr.WriteStartElement(StringDecoder.DisplayValueOnlyElement());
+			// Values are written with the given culture, so loading must use the same culture.
+			wsr.WriteString(m_bDisplayValueOnly.ToString(ci)); 
+			wsr.WriteEndElement();
+
+			wsr.WriteStartElement(StringDecoder.DecimalsDisplayElement());
+			wsr.WriteString(m_iNumDecimals.ToString(ci)); 
+			wsr.WriteEndElement();
+		}
+
+		#endregion
+
+		public override LayoutPropertyBase Descriptor
+		{
+			get
+			{
+				if (m_cProperties == null)
+					m_cProperties = new NumericEditorPropertyView(this);
+				return m_cProperties;
+			}
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+				components.Dispose();
+			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent()
+		{
+			components = new System.ComponentModel.Container();
+			this.AutoScaleMode = AutoScaleMode.Font;
+		}
+	}
+}

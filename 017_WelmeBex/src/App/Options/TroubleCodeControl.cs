@@ -1,0 +1,1267 @@
+using System;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using System.Xml;
+using App.Text;
+using DeviceListResources;
+using WelmeBex.Resources;
+using WelmeBex.Resources.General;
+
+namespace App.Options
+{
+    public partial class TroubleCodeControl : UserControl, IImageReceiver, IApplyResources
+    {
+        /// <summary>
+        /// The DocType attribute to embed in XML trouble code reports.
+        /// </summary>
+        private static readonly string ExportAppName = StringDecoder.DecodeText246();
+        /// <summary>
+        /// The default extension that trouble code report files should have.
+        /// </summary>
+        private static readonly string DefaultExtension = StringDecoder.DecodeText902();
+        /// <summary>
+        /// The filter that trouble code report files should conform to.
+        /// </summary>
+        private static readonly string FileDialogFilter =
+            string.Format(StringDecoder.DecodeText903(), DefaultExtension);
+
+        /// <summary>
+        /// The keys of the images shown beside the trouble codes of each type.
+        /// </summary>
+        private static class ImageKeys
+        {
+            /// <summary>
+            /// The image key for trouble codes of unknown type.
+            /// </summary>
+            public static readonly string Default;
+            /// <summary>
+            /// The image key for current trouble codes.
+            /// </summary>
+            public static readonly string Current;
+            /// <summary>
+            /// The image key for pending trouble codes.
+            /// </summary>
+            public static readonly string Pending;
+            /// <summary>
+            /// The image key for historical trouble codes.
+            /// </summary>
+            public static readonly string Historical;
+            /// <summary>
+            /// The image key for permanent trouble codes.
+            /// </summary>
+            public static readonly string Permanent;
+            /// <summary>
+            /// The image key for warnings.
+            /// </summary>
+            public static readonly string Warning;
+
+            /// <summary>
+            /// Initializes the fields of this class.
+            /// </summary>
+            static ImageKeys()
+            {
+                // The image keys use the same decoded strings as the group names, so each type's
+                // image key equals its group name.
+                Default = StringDecoder.DecodeText1483();
+                Current = StringDecoder.DecodeText1484();
+                Pending = StringDecoder.DecodeText1485();
+                Historical = StringDecoder.DecodeText1486();
+                Permanent = StringDecoder.DecodeText1487();
+                Warning = StringDecoder.DecodeText1488();
+            }
+        } // ImageKeys
+
+        /// <summary>
+        /// The names of the list item groups.
+        /// </summary>
+        private static class GroupKeys
+        {
+            /// <summary>
+            /// The name of the group that contains trouble codes of unknown type.
+            /// </summary>
+            public static readonly string Default;
+            /// <summary>
+            /// The name of the group that contains current trouble codes.
+            /// </summary>
+            public static readonly string Current;
+            /// <summary>
+            /// The name of the group that contains pending trouble codes.
+            /// </summary>
+            public static readonly string Pending;
+            /// <summary>
+            /// The name of the group that contains historical trouble codes.
+            /// </summary>
+            public static readonly string Historical;
+            /// <summary>
+            /// The name of the group that contains permanent trouble codes.
+            /// </summary>
+            public static readonly string Permanent;
+            /// <summary>
+            /// The name of the group that contains warnings.
+            /// </summary>
+            public static readonly string Warning;
+
+            /// <summary>
+            /// Initializes the fields of this class.
+            /// </summary>
+            static GroupKeys()
+            {
+                // These must stay equal to the names used when the groups are created, or
+                // AddCodeItem's lookup fails.
+                Default = StringDecoder.DecodeText1483();
+                Current = StringDecoder.DecodeText1484();
+                Pending = StringDecoder.DecodeText1485();
+                Historical = StringDecoder.DecodeText1486();
+                Permanent = StringDecoder.DecodeText1487();
+                Warning = StringDecoder.DecodeText1488();
+            }
+        } // GroupKeys
+
+        /// <summary>
+        /// The object used to display and clear errors.
+        /// </summary>
+        private IErrorNotifier errorDisplay;
+        /// <summary>
+        /// The context this control is bound to.
+        /// </summary>
+        private IHostContext vehicleSession;
+        private bool hasPendingRead;
+        /// <summary>
+        /// The connection state seen the last time it changed.
+        /// </summary>
+        private bool lastConnectionState;
+        /// <summary>
+        /// The object that animates the status image while an operation is running.
+        /// </summary>
+        private AnimationTimer busyIndicator;
+        private System.ComponentModel.IContainer components;
+        private ToolStripContainer toolStripContainer;
+        private ToolStrip mainToolStrip;
+        private ToolStripButton refreshButton;
+        private ToolStripButton saveButton;
+        private ToolStripButton clearButton;
+        private ToolStripSeparator secondSeparator;
+        private ToolStripSeparator firstSeparator;
+        private TableLayoutPanel codesLayout;
+        private Label codesLabel;
+        /// <summary>
+        /// The element responsible for displaying the list of trouble codes visible 
+        /// within this control.
+        /// </summary>
+        private PidListView codesListView;
+        private ImageList statusImages;
+        private CodeDetailsPanel messagePanel;
+        private Label detailsLabel;
+        private ToolStripButton openButton;
+        private ToolStripButton exportButton;
+        private Label additionalInfoLabel;
+        private Splitter splitter;
+        private TableLayoutPanel additionalLayout;
+        private PidListView additionalInfoListView;
+        private ColumnHeader descriptionColumn;
+        private ColumnHeader valueColumn;
+        private Panel contentPanel;
+        private ToolStripSeparator thirdSeparator;
+        private ToolStripLabel statusLabel;
+
+        /// <summary>
+        /// Initializes a new instance of this class.
+        /// </summary>
+        public TroubleCodeControl() : base()
+        {
+            // This is set before anything else so IsSessionChanged sees the "never read" value
+            // until a read records a real version.
+            this.lastVersion = -1;
+            this.InitializeComponents();
+            this.ApplyResourceStrings();
+            this.codesListView.Items.Clear();
+            // Groups appear in the order added: unknown, current, warning, pending, historical,
+            // permanent.
+            this.codesListView.Groups.Add(new ListViewGroup(GroupKeys.Default,
+                EnumResourceExtensions.GetDescription(AxisScalingType.TroubleCodeType.Unknown)));
+            this.codesListView.Groups.Add(new ListViewGroup(GroupKeys.Current,
+                EnumResourceExtensions.GetDescription(AxisScalingType.TroubleCodeType.Current)));
+            this.codesListView.Groups.Add(new ListViewGroup(GroupKeys.Warning,
+                EnumResourceExtensions.GetDescription(AxisScalingType.TroubleCodeType.Warning)));
+            this.codesListView.Groups.Add(new ListViewGroup(GroupKeys.Pending,
+                EnumResourceExtensions.GetDescription(AxisScalingType.TroubleCodeType.Pending)));
+            this.codesListView.Groups.Add(new ListViewGroup(GroupKeys.Historical,
+                EnumResourceExtensions.GetDescription(AxisScalingType.TroubleCodeType.Historical)));
+            this.codesListView.Groups.Add(new ListViewGroup(GroupKeys.Permanent,
+                EnumResourceExtensions.GetDescription(AxisScalingType.TroubleCodeType.Permanent)));
+            this.statusImages.Images.Add(ImageKeys.Default, ImageResources.Bitmap107);
+            this.statusImages.Images.Add(ImageKeys.Current, ImageResources.Bitmap178);
+            // Warnings reuse the image for current codes, so in the list the two are told apart
+            // only by their group.
+            this.statusImages.Images.Add(ImageKeys.Warning, ImageResources.Bitmap178);
+            this.statusImages.Images.Add(ImageKeys.Pending, ImageResources.Bitmap118);
+            this.statusImages.Images.Add(ImageKeys.Historical, ImageResources.Bitmap119);
+            this.statusImages.Images.Add(ImageKeys.Permanent, ImageResources.Bitmap082);
+            // This runs before busyIndicator is assigned. The null path only touches the label and
+            // its image.
+            this.SetStatusMessage(null);
+            // The timer writes each animation frame to the status label through SetStatusImage.
+            this.busyIndicator =
+                AnimationTimer.Create(new ImageHandler(this.SetStatusImage));
+        }
+
+        /// <summary>
+        /// The version of the connection's session seen the last time the trouble 
+        /// codes were read.
+        /// </summary>
+        private int lastVersion;
+
+        public void Receive(ImageSet set)
+        {
+            ImageApplier.Apply(this, set);
+        }
+
+        /// <summary>
+        /// Binds this control to the specified context.
+        /// </summary>
+        /// <param name="set">
+        /// The context to use to configure this control.</param>
+        public void BindSession(IHostContext set)
+        {
+            this.vehicleSession = set;
+            // Every handler that shows or clears errors uses this notifier, so BindSession must
+            // run before any button can be clicked.
+            this.errorDisplay = this.vehicleSession.ErrorNotifier;
+            this.connection =
+                this.vehicleSession.Connection;
+            // Subscribe to the session change event of the connection.
+            this.connection.GetChannel().AddSessionChangedHandler(
+                new Dispatching.AsyncEventHandler<Changes.ChangeEventArgs>(this.OnSessionChangedAsync));
+            // The initial button state follows the connection state at bind time. Later changes go
+            // through UpdateConnectionState.
+            this.SetButtonsEnabled(this.connection.GetChannel().IsConnected());
+        }
+
+        public void ApplyResourceStrings()
+        {
+            // Apply strings to the labels.
+            this.detailsLabel.Text = Strings.DetailsText;
+            this.codesLabel.Text = Strings.CodesText;
+            this.additionalInfoLabel.Text =
+                Strings.AdditionalInformationText;
+
+            // Apply strings to column headers.
+            this.descriptionColumn.Text = Strings.DescriptionText;
+            this.valueColumn.Text = Strings.ValueText;
+
+            // Apply strings to tool strip item labels.
+            this.saveButton.Text = Strings.SaveText;
+            this.openButton.Text = Strings.OpenText;
+            this.exportButton.Text = Strings.ExportText;
+            this.refreshButton.Text = Strings.RefreshText;
+            // Apply tool tip strings to tool strip items.
+            this.refreshButton.ToolTipText =
+                Strings.RefreshCodesText;
+            // Apply strings to tool strip item labels.
+            this.clearButton.Text = Strings.ClearTroubleCodesText;
+        }
+
+        /// <summary>
+        /// Handles the receipt of the specified error.
+        /// </summary>
+        /// <param name="e">The error to handle.</param>
+        private void ShowError(Exception e)
+        {
+            this.errorDisplay.DisplayError(e);
+        }
+
+        /// <summary>
+        /// Reads the trouble codes again, choosing how to read them from the state of 
+        /// the connection.
+        /// </summary>
+        private async Task ReloadCodesAsync()
+        {
+            // If the channel is ready, the codes are read. If it is not ready, they are read only
+            // when PromptBeforeRead is set and the user confirms. Otherwise ClearCodesAsync runs.
+            bool readDirectly = !this.vehicleSession.Connection.GetChannel().IsReady();
+            if (readDirectly)
+            {
+                readDirectly = !this.vehicleSession.DataSource.Settings.PromptBeforeRead ||
+                    !await this.vehicleSession.Connection.GetChannel().ConfirmAsync();
+            } // if
+
+            if (readDirectly)
+            {
+                await this.ClearCodesAsync();
+            } // if
+            else
+            {
+                await TaskRunner.Run(new Func<Task>(this.ReadCodesAsync));
+            } // else
+        }
+
+        /// <summary>
+        /// Prompts the user for the types of trouble codes to read.
+        /// </summary>
+        /// <param name="troubleCode">
+        /// The read options to update with the user's choice.</param>
+        /// <exception cref="OperationCanceledException">
+        /// The user cancelled the selection.</exception>
+        private void SelectCodeTypes(AxisScalingType.VehicleCheckResult troubleCode)
+        {
+            // Prompt the user for the sets of trouble codes to display.
+            string troubleCodesResName = Strings.CurrentCodesText;
+            string historicalTcResName =
+                Strings.HistoricalCodesText;
+            // Only current codes are checked at first. The historical option starts unchecked.
+            var selectorControl = new Markers.CheckListSelector
+                (
+                new string[] { troubleCodesResName,
+                        historicalTcResName
+                }, // items
+                Strings.SelectCodeTypesCaption, // Caption
+                new string[] { troubleCodesResName }); // CheckedItems
+            using (var inputDlg = new ConfigurationStore.WarningForm(true))
+            {
+                inputDlg.SetContent(selectorControl);
+                if (inputDlg.ShowDialog(this) == DialogResult.OK)
+                {
+                    // Obtain the selected set of trouble codes.
+                    var selectedItems =
+                        selectorControl.GetSelectedItems();
+                    // OK with nothing checked is treated like a cancel and falls through to the
+                    // OperationCanceledException.
+                    if (selectedItems.Length > 0)
+                    {
+                        troubleCode.SetReadCurrent(
+                            selectedItems.Contains(troubleCodesResName));
+                        troubleCode.SetReadHistorical(
+                            selectedItems.Contains(historicalTcResName));
+                        return;
+                    } // if
+                } // if
+            } // using
+
+            // The requested operation was cancelled.
+            throw new OperationCanceledException();
+        }
+
+        /// <summary>
+        /// Displays the specified trouble code within this control.
+        /// </summary>
+        /// <param name="troubleCode">
+        /// The trouble code to display.</param>
+        private void AddCodeItem(AxisScalingType.TroubleCode troubleCode)
+        {
+            string GroupID;
+
+            // Determine the appropriate group for this trouble code.
+            switch (troubleCode.GetCodeType())
+            {
+                case AxisScalingType.TroubleCodeType.Current:
+                    GroupID = GroupKeys.Current;
+                    break;
+                case AxisScalingType.TroubleCodeType.Pending:
+                    GroupID = GroupKeys.Pending;
+                    break;
+                case AxisScalingType.TroubleCodeType.Historical:
+                    GroupID = GroupKeys.Historical;
+                    break;
+                case AxisScalingType.TroubleCodeType.Permanent:
+                    GroupID = GroupKeys.Permanent;
+                    break;
+                case AxisScalingType.TroubleCodeType.Warning:
+                    GroupID = GroupKeys.Warning;
+                    break;
+                default:
+                    GroupID = GroupKeys.Default;
+                    break;
+            } // switch
+
+            // Create a list item to represent the trouble code in the display.
+            var li = new ListViewItem(troubleCode.GetText(), this.GetStatusImageKey(troubleCode.GetCodeType()));
+            this.codesListView.Items.Add(li);
+            // The item must already be in Items before it joins the group. GroupID must name a
+            // group added in the constructor, otherwise the lookup returns null and this line
+            // throws.
+            this.codesListView.Groups[GroupID].Items.Add(li);
+        }
+
+        /// <summary>
+        /// Saves the active trouble code report to the specified file.
+        /// </summary>
+        /// <param name="fileName">
+        /// The file to save the active trouble code report to.</param>
+        /// <exception cref="InvalidOperationException">
+        /// No trouble codes have been retrieved.</exception>
+        private void SaveReport(string fileName)
+        {
+            // Validate and prepare to access the specified file.
+            var troubleCodeReport = this.currentReport ??
+                throw new InvalidOperationException(Strings.TroubleCodesNotRetrievedErrorMessage);
+
+            // FileMode.Create overwrites an existing file. The report is checked for null before
+            // this, so a missing report leaves any existing file untouched.
+            using (FileStream fileStream = new FileStream(fileName, FileMode.Create))
+            {
+                using (StreamWriter writer = new StreamWriter(fileStream))
+                {
+                    // The lower-cased extension selects the format. A match uses the report
+                    // builder's text output, and any other extension uses the fixed layout below.
+                    if (Path.GetExtension(fileName).ToLower().Equals(StringDecoder.DecodeText665()))
+                    {
+                        var controller =
+                            TextReports.ReportBuilder.Create(troubleCodeReport);
+                        writer.Write(controller.ToText(false));
+                    } // if
+                    else
+                    {
+                        writer.WriteLine(StringDecoder.DecodeText666());
+                        writer.WriteLine(string.Format(StringDecoder.DecodeText667(), Strings.TroubleCodeReportText));
+                        writer.WriteLine(StringDecoder.DecodeText666());
+                        writer.WriteLine(string.Format(StringDecoder.DecodeText788(),
+                            Strings.DateText, DateTime.Now));
+                        writer.WriteLine(string.Format(StringDecoder.DecodeText788(),
+                            EnumResourceExtensions.GetDescription(
+                                AxisScalingType.TroubleCodeType.Current),
+                            troubleCodeReport.GetCurrentCount()));
+                        writer.WriteLine(string.Format(StringDecoder.DecodeText788(),
+                            EnumResourceExtensions.GetDescription(
+                                AxisScalingType.TroubleCodeType.Pending),
+                            troubleCodeReport.GetPendingCount()));
+                        writer.WriteLine(string.Format(StringDecoder.DecodeText788(),
+                            EnumResourceExtensions.GetDescription(
+                                AxisScalingType.TroubleCodeType.Historical),
+                            troubleCodeReport.GetHistoricalCount()));
+                        writer.WriteLine(StringDecoder.DecodeText666());
+                        writer.WriteLine();
+                        // With zero codes, only the header and counts are written, with no column
+                        // heading or rows.
+                        if (troubleCodeReport.GetCodeCount() > 0)
+                        {
+                            writer.WriteLine(string.Format(StringDecoder.DecodeText919(),
+                                Strings.CodeText, Strings.TypeText,
+                                Strings.StatusText, Strings.DescriptionText));
+                            writer.WriteLine(StringDecoder.DecodeText920());
+                            foreach (var infoItem in troubleCodeReport.GetCodes())
+                            {
+                                writer.WriteLine(StringDecoder.DecodeText921(),
+                                    infoItem.GetText(),
+                                    infoItem.GetCategory().ToString().PadRight(10),
+                                    infoItem.GetCodeType(), infoItem.GetDescription());
+                            } // foreach
+                        } // if
+                    } // else
+                } // using
+            } // using
+        }
+
+        /// <summary>
+        /// Saves the current trouble code report to the specified file path.
+        /// </summary>
+        /// <param name="fileName">The file path to save the report to as XML.
+        /// </param>
+        private void ExportXml(string fileName)
+        {
+            var troubleCodeInfo = this.currentReport;
+            if (troubleCodeInfo != null)
+            {
+                using (FileStream fileStream = new FileStream(fileName, FileMode.Create))
+                {
+                    // Write the specified info to the file as XML.
+                    XmlTextWriter writer =
+                        new XmlTextWriter(fileStream, Encoding.UTF8);
+                    writer.Formatting = Formatting.Indented;
+                    writer.Indentation = 2;
+                    writer.Namespaces = false;
+                    writer.WriteStartDocument();
+                    CultureInfo ci = CultureInfo.InvariantCulture;
+                    writer.WriteStartElement(StringDecoder.DecodeText459());
+                    writer.WriteAttributeString(
+                        StringDecoder.DecodeText242(), ci.Name);
+                    writer.WriteAttributeString(StringDecoder.DecodeText243(),
+                        ExportAppName);
+                    // Values are written with the invariant culture so the file reads back the
+                    // same on machines with other regional settings.
+                    troubleCodeInfo.WriteXml(writer, ci);
+                    writer.WriteEndElement();
+                    // Closing the XML writer flushes its buffer before the enclosing using
+                    // disposes the stream.
+                    writer.Close();
+                } // using
+            } // if
+        }
+
+        /// <summary>
+        /// Reads and parses the XML at the specified file path into a trouble code 
+        /// report.
+        /// </summary>
+        /// <param name="filePath">
+        /// The file to load trouble code information from in XML form.</param>
+        /// <returns>
+        /// The trouble code report that was loaded from the file.</returns>
+        private AxisScalingType.TroubleCodeReport LoadXmlReport(string filePath)
+        {
+            // Assume failure.
+            AxisScalingType.TroubleCodeReport rv = null;
+
+            using (FileStream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read))
+            {
+                XmlDocument xmlDoc = new XmlDocument();
+                // With no resolver, DTDs and external entities named in the file are not fetched
+                // while loading.
+                xmlDoc.XmlResolver = null;
+                xmlDoc.Load(fileStream);
+                XmlElement rootElem =
+                    xmlDoc[StringDecoder.DecodeText459()];
+                // A document whose root element has another name yields null rather than an
+                // exception.
+                if (rootElem != null)
+                {
+                    // The culture comes from the attribute that ExportXml writes. ExportXml always
+                    // writes the invariant culture name, so numbers are parsed the way they were
+                    // written.
+                    CultureInfo ci = ConfigurationStore.XmlHelper.GetCulture(rootElem);
+                    using (var toolManagerContext = this.connection.CreateDefinitionContext())
+                    {
+                        rv = AxisScalingType.TroubleCodeReport.ReadXml(
+                            toolManagerContext, rootElem, ci);
+                    } // using
+                } // if
+            } // using
+
+            // Return the resulting object graph.
+            return rv;
+        }
+
+        /// <summary>
+        /// Applies this control's appropriate button settings depending on the 
+        /// specified connection status.
+        /// </summary>
+        /// <param name="isEngaged">
+        /// Whether the connection is established.</param>
+        private void SetButtonsEnabled(bool isEngaged)
+        {
+            this.refreshButton.Enabled = isEngaged;
+            this.clearButton.Enabled = isEngaged;
+            // Opening a saved report is only allowed while disconnected, so a loaded file never
+            // replaces codes read live.
+            this.openButton.Enabled = !isEngaged;
+        }
+
+        /// <summary>
+        /// Gets the image key associated with the specified trouble code type.
+        /// </summary>
+        /// <param name="typeEnum">
+        /// The trouble code type.</param>
+        /// <returns>
+        /// The image key associated with the specified trouble code type.
+        /// </returns>
+        private string GetStatusImageKey(AxisScalingType.TroubleCodeType typeEnum)
+        {
+            string rv;
+
+            switch (typeEnum)
+            {
+                case AxisScalingType.TroubleCodeType.Current:
+                    rv = ImageKeys.Current;
+                    break;
+                case AxisScalingType.TroubleCodeType.Pending:
+                    rv = ImageKeys.Pending;
+                    break;
+                case AxisScalingType.TroubleCodeType.Historical:
+                    rv = ImageKeys.Historical;
+                    break;
+                case AxisScalingType.TroubleCodeType.Permanent:
+                    rv = ImageKeys.Permanent;
+                    break;
+                case AxisScalingType.TroubleCodeType.Warning:
+                    rv = ImageKeys.Warning;
+                    break;
+                default:
+                    rv = ImageKeys.Default;
+                    break;
+            } // switch
+
+            // Return the resulting value.
+            return rv;
+        }
+
+        /// <summary>
+        /// Clears and re-populates the trouble code display as well as the additional 
+        /// information display from the current trouble code report.
+        /// </summary>
+        /// <param name="troubleCodeInfo">
+        /// The read options used to obtain the report, or <c>null</c>.</param>
+        private void DisplayCodes(AxisScalingType.VehicleCheckResult troubleCodeInfo)
+        {
+            // Clear the displays.
+            this.codesListView.Items.Clear();
+            this.messagePanel.ClearDetails();
+
+            // A null report, a null code array and an empty array are all shown as the single
+            // NoCodes placeholder.
+            if (this.currentReport != null && this.currentReport.GetCodes() != null &&
+                this.currentReport.GetCodes().Length != 0)
+            {
+                // We at least have some trouble codes to display.
+                foreach (AxisScalingType.TroubleCode troubleCode
+                    in this.currentReport.GetCodes())
+                {
+                    // Display this trouble code.
+                    this.AddCodeItem(troubleCode);
+                } // foreach
+            }
+            else
+            {
+                // Display a no error message.
+                this.AddCodeItem(AxisScalingType.TroubleCode.NoCodes);
+                // The historical-only message applies only when the read asked for historical
+                // codes alone, not current codes and not all modules. When opening a file,
+                // troubleCodeInfo is null, so the general message is used.
+                if (troubleCodeInfo != null && troubleCodeInfo.GetReadHistorical() &&
+                    !troubleCodeInfo.GetReadCurrent() && !troubleCodeInfo.GetReadAllModules())
+                {
+                    // Display the "no historical codes" message.
+                    this.messagePanel.Message = Strings.NoHistoricalTroubleCodesAvailableMessage;
+                }
+                else
+                {
+                    // Display the "no codes at all" message.
+                    this.messagePanel.Message = Strings.NoTroubleCodesAvailableMessage;
+                } // else
+            } // else
+
+            if (this.codesListView.Items.Count > 0)
+            {
+                // Selecting the first item raises SelectedIndexChanged, which fills the details
+                // panel through OnCodeSelectionChanged.
+                this.codesListView.Items[0].Selected = true;
+            } // if
+
+            // Fill the additional information display.
+            this.additionalInfoListView.BeginUpdate();
+            // BeginUpdate/EndUpdate is paired in try/finally so redrawing resumes even if a
+            // formatter throws part way through.
+            try
+            {
+                this.additionalInfoListView.Items.Clear();
+                // Without MIL status the additional list stays empty after the clear above.
+                if (this.currentReport != null && this.currentReport.GetMilStatus() != null)
+                {
+                    AxisScalingType.MilStatus milStatus = this.currentReport.GetMilStatus();
+                    ListViewItem item = new ListViewItem(Strings.MILStatusText);
+                    item.SubItems.Add(milStatus.GetStateText());
+                    this.additionalInfoListView.Items.Add(item);
+                    // The distance row is added only when the vehicle supplied a distance value.
+                    if (milStatus.GetMilDistance() != null)
+                    {
+                        item = new ListViewItem(
+                            PidModel.EditablePid.GetStandardPids().MilDistance.GetDescription());
+                        item.SubItems.Add(milStatus.GetMilDistance().GetText());
+                        this.additionalInfoListView.Items.Add(item);
+                    } // if
+                    foreach (Monitors.MonitorGroup group in milStatus.GetMonitorGroups())
+                    {
+                        foreach (Monitors.ChangeInfo result in group.GetResults())
+                        {
+                            item = new ListViewItem(result.GetDefinition().GetDescription());
+                            item.SubItems.Add(Changes.ChangeFormatter.Format(result, true,
+                                ValueFormatting.UnitSystem.Default));
+                            this.additionalInfoListView.Items.Add(item);
+                        } // foreach
+                    } // foreach
+                } // if
+            }
+            finally
+            {
+                this.additionalInfoListView.EndUpdate();
+            } // finally
+
+            // Save and export stay disabled for a report with zero codes. This includes a file
+            // opened with no codes and a failed load that returns null.
+            this.saveButton.Enabled =
+                this.currentReport != null && this.currentReport.GetCodeCount() > 0;
+            this.exportButton.Enabled = this.saveButton.Enabled;
+        }
+
+        /// <summary>
+        /// Sets the text of the status label to the specified value.
+        /// </summary>
+        /// <param name="message">
+        /// The message to display to the user.</param>
+        private void SetStatusMessage(string message)
+        {
+            // The update is queued through TaskRunner and not awaited, so this returns before the
+            // label changes. A failure is shown through ShowError instead of reaching the caller.
+            TaskRunner.Run(new Action(() =>
+            {
+                try
+                {
+                    // A null or empty message hides the label and clears its image too.
+                    if (string.IsNullOrEmpty(message))
+                    {
+                        // Hide the status display area.
+                        this.statusLabel.Visible = false;
+                        this.SetStatusImage(null);
+                    } // if
+                    else
+                    {
+                        // Show the status display area.
+                        this.statusLabel.Visible = true;
+                        // Set the text of the status display.
+                        this.statusLabel.Text = message;
+                        this.statusLabel.ToolTipText = message;
+                    } // else
+                }
+                catch (Exception e)
+                {
+                    // Report the error.
+                    this.ShowError(e);
+                } // catch
+            }));
+        }
+
+        /// <summary>
+        /// Updates the status image with the specified image.
+        /// </summary>
+        /// <param name="commandImage">
+        /// The image to show.</param>
+        private void SetStatusImage(Image commandImage)
+        {
+            this.statusLabel.Image = commandImage;
+        }
+
+        /// <summary>
+        /// Handles a change of the connection state and reads the trouble codes again 
+        /// when the connection is established for a changed session.
+        /// </summary>
+        /// <param name="connected">
+        /// Whether the connection is established.</param>
+        internal async Task HandleConnectionChangeAsync(bool connected)
+        {
+            // Repeated notifications with an unchanged state return here, so one connect or
+            // disconnect triggers at most one reload.
+            if (this.lastConnectionState == connected)
+            {
+                return;
+            } // if
+            this.lastConnectionState = connected;
+            // The codes are read again only when the channel reports connected, the session
+            // version differs from the one last read, and the read options are not manual-only.
+            if (this.connection.GetChannel().IsConnected() && this.lastConnectionState &&
+                this.IsSessionChanged && !this.connection.GetSettings().GetReadOptions().IsManualReadOnly())
+            {
+                await this.ReloadCodesAsync();
+            } // if
+        }
+
+        /// <summary>
+        /// Gets the directory the file dialogs start in.
+        /// </summary>
+        private string CodesDirectory
+        {
+            get
+            {
+                // The file dialogs start in the folder given by the session's ApplicationName.
+                return this.vehicleSession.ApplicationName;
+            }
+        }
+
+        /// <summary>
+        /// Gets whether the connection's session changed since the trouble codes were 
+        /// last read.
+        /// </summary>
+        private bool IsSessionChanged
+        {
+            get
+            {
+                // lastVersion starts at -1, so the first check after binding counts as changed
+                // unless the channel itself reports -1.
+                return this.lastVersion != this.connection.GetChannel().GetVersion();
+            }
+        }
+
+        private void OnCodeSelectionChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                // MultiSelect is off, so at most one index is selected. With no report loaded, the
+                // details panel is left as it is.
+                if (this.codesListView.SelectedIndices.Count == 1 && this.currentReport != null)
+                {
+                    AxisScalingType.TroubleCode troubleCode;
+                    // With no codes the only list item is the NoCodes placeholder, so it is shown
+                    // instead of indexing an empty array.
+                    if (this.currentReport.GetCodeCount() == 0)
+                    {
+                        troubleCode = AxisScalingType.TroubleCode.NoCodes;
+                    } // if
+                    else
+                    {
+                        // The selected index is used directly as an index into GetCodes(). This
+                        // relies on DisplayCodes adding exactly one list item per code, in array
+                        // order, with no placeholder when codes exist.
+                        troubleCode = this.currentReport.GetCodes()[this.codesListView.SelectedIndices[0]];
+                    } // else
+                    this.messagePanel.ShowCode(troubleCode);
+                } // if
+            }
+            catch (Exception ex)
+            {
+                this.ShowError(ex);
+            } // catch
+        }
+
+        /// <summary>
+        /// Refreshes the trouble codes.
+        /// </summary>
+        private async void OnRefreshClicked(object sender, EventArgs e)
+        {
+            try
+            {
+                this.errorDisplay.ClearError();
+                await this.ReloadCodesAsync();
+            }
+            catch (Exception ex)
+            {
+                // Attempt to handle the error.
+                this.ShowError(ex);
+            } // catch
+        }
+
+        private void OnExportXmlClicked(object sender, EventArgs e)
+        {
+            try
+            {
+                this.errorDisplay.ClearError();
+                using (SaveFileDialog dialog = new SaveFileDialog())
+                {
+                    dialog.InitialDirectory = this.CodesDirectory;
+                    dialog.FileName = StringDecoder.DecodeText918();
+                    dialog.DefaultExt = DefaultExtension;
+                    dialog.Filter = FileDialogFilter;
+                    if (dialog.ShowDialog(this) == DialogResult.OK)
+                    {
+                        this.ExportXml(dialog.FileName);
+                    } // if
+                } // using
+            }
+            catch (Exception ex)
+            {
+                this.ShowError(ex);
+            } // catch
+        }
+
+        private void OnOpenClicked(object sender, EventArgs e)
+        {
+            try
+            {
+                this.vehicleSession.ErrorNotifier.ClearError();
+                using (OpenFileDialog dialog = new OpenFileDialog())
+                {
+                    dialog.InitialDirectory = this.CodesDirectory;
+                    dialog.FileName = StringDecoder.DecodeText918();
+                    dialog.DefaultExt = DefaultExtension;
+                    dialog.Filter = FileDialogFilter;
+                    if (dialog.ShowDialog(this) == DialogResult.OK)
+                    {
+                        this.currentReport = this.LoadXmlReport(dialog.FileName);
+                        this.DisplayCodes(null);
+                    } // if
+                } // using
+            }
+            catch (Exception ex)
+            {
+                this.ShowError(ex);
+            } // catch
+        }
+
+        private void OnSaveClicked(object sender, EventArgs e)
+        {
+            try
+            {
+                this.errorDisplay.ClearError();
+                using (SaveFileDialog dialog = new SaveFileDialog())
+                {
+                    dialog.FileName = StringDecoder.DecodeText918();
+                    dialog.Filter = StringDecoder.DecodeText561();
+                    // An empty file name from the dialog is skipped even when it returns OK.
+                    if (dialog.ShowDialog(this) == DialogResult.OK && !string.IsNullOrEmpty(dialog.FileName))
+                    {
+                        this.SaveReport(dialog.FileName);
+                    } // if
+                } // using
+            }
+            catch (Exception ex)
+            {
+                this.ShowError(ex);
+            } // catch
+        }
+
+        /// <summary>
+        /// Asks the vehicle to clear its trouble codes and, on success, reads the 
+        /// trouble codes again.
+        /// </summary>
+        private async void OnClearClicked(object sender, EventArgs e)
+        {
+            try
+            {
+                // Clear any error condition that may be in place.
+                this.errorDisplay.ClearError();
+
+                // Clear the trouble codes.
+                this.refreshButton.Enabled = false;
+                this.clearButton.Enabled = false;
+                this.SetStatusMessage(Strings.ClearingTroubleCodesCaption);
+                this.SetStatusImage(null);
+                this.busyIndicator.Running = true;
+                // The busy animation and status text cover the whole confirm-and-clear call.
+                var res = await AsyncDialogs.ConfirmClearCodesAsync(this, this.vehicleSession);
+
+                // The buttons are re-enabled whether or not the clear succeeded. Only a successful
+                // clear leads to a reload.
+                this.busyIndicator.Running = false;
+                this.SetStatusMessage(null);
+                this.refreshButton.Enabled = true;
+                this.clearButton.Enabled = true;
+                if (res)
+                {
+                    // Read the trouble codes.
+                    await this.ReloadCodesAsync();
+                } // if
+            }
+            catch (Exception ex)
+            {
+                // Attempt to handle the error.
+                this.ShowError(ex);
+            } // catch
+        }
+
+        private void OnReadCodesClicked(object sender, EventArgs e)
+        {
+            try
+            {
+                this.UpdateConnectionState();
+            }
+            catch (Exception ex)
+            {
+                // Attempt to handle the error.
+                this.ShowError(ex);
+            } // catch
+        }
+
+        /// <summary>
+        /// Updates the buttons to match the state of the connection.
+        /// </summary>
+        public void UpdateConnectionState()
+        {
+            this.SetButtonsEnabled(this.connection.GetChannel().IsConnected());
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            // components owns statusImages, so the images are released here.
+            if (disposing && this.components != null)
+            {
+                this.components.Dispose();
+            } // if
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponents()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.toolStripContainer = new ToolStripContainer();
+            this.contentPanel = new Panel();
+            this.codesLayout = new Markers.BufferedTableLayoutPanel();
+            this.detailsLabel = new Label();
+            this.messagePanel = new CodeDetailsPanel();
+            this.codesLabel = new Label();
+            this.codesListView = new PidListView();
+            this.statusImages = new ImageList(this.components);
+            this.splitter = new Splitter();
+            this.additionalLayout = new Markers.BufferedTableLayoutPanel();
+            this.additionalInfoLabel = new Label();
+            this.additionalInfoListView = new PidListView();
+            this.descriptionColumn = new ColumnHeader();
+            this.valueColumn = new ColumnHeader();
+            this.mainToolStrip = new ToolStrip();
+            this.saveButton = new ToolStripButton();
+            this.openButton = new ToolStripButton();
+            this.exportButton = new ToolStripButton();
+            this.firstSeparator = new ToolStripSeparator();
+            this.refreshButton = new ToolStripButton();
+            this.secondSeparator = new ToolStripSeparator();
+            this.clearButton = new ToolStripButton();
+            this.thirdSeparator = new ToolStripSeparator();
+            this.statusLabel = new ToolStripLabel();
+            // Layout is suspended while children are added and resumed at the end, so the control
+            // is arranged once.
+            this.toolStripContainer.ContentPanel.SuspendLayout();
+            this.toolStripContainer.TopToolStripPanel.SuspendLayout();
+            this.toolStripContainer.SuspendLayout();
+            this.contentPanel.SuspendLayout();
+            this.codesLayout.SuspendLayout();
+            this.additionalLayout.SuspendLayout();
+            this.mainToolStrip.SuspendLayout();
+            this.SuspendLayout();
+            // toolStripContainer
+            this.toolStripContainer.ContentPanel.Controls.Add(this.contentPanel);
+            this.toolStripContainer.ContentPanel.Controls.Add(this.splitter);
+            this.toolStripContainer.ContentPanel.Controls.Add(this.additionalLayout);
+            this.toolStripContainer.ContentPanel.Size = new Size(743, 340);
+            this.toolStripContainer.Dock = DockStyle.Fill;
+            this.toolStripContainer.Location = new Point(0, 0);
+            this.toolStripContainer.Name = StringDecoder.DecodeText069();
+            this.toolStripContainer.Size = new Size(743, 379);
+            this.toolStripContainer.TabIndex = 9;
+            this.toolStripContainer.TopToolStripPanel.Controls.Add(this.mainToolStrip);
+            // contentPanel
+            this.contentPanel.Controls.Add(this.codesLayout);
+            this.contentPanel.Dock = DockStyle.Fill;
+            this.contentPanel.Location = new Point(0, 0);
+            this.contentPanel.Margin = new Padding(0);
+            this.contentPanel.Name = StringDecoder.DecodeText904();
+            this.contentPanel.Size = new Size(743, 190);
+            this.contentPanel.TabIndex = 11;
+            // codesLayout
+            this.codesLayout.CellBorderStyle = TableLayoutPanelCellBorderStyle.Single;
+            this.codesLayout.ColumnCount = 2;
+            // The fixed 136-pixel first column matches the width of the codes list and its label.
+            this.codesLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 136F));
+            this.codesLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+            this.codesLayout.Controls.Add(this.detailsLabel, 1, 0);
+            this.codesLayout.Controls.Add(this.messagePanel, 1, 1);
+            this.codesLayout.Controls.Add(this.codesLabel, 0, 0);
+            this.codesLayout.Controls.Add(this.codesListView, 0, 1);
+            this.codesLayout.Dock = DockStyle.Fill;
+            this.codesLayout.Location = new Point(0, 0);
+            this.codesLayout.Name = StringDecoder.DecodeText905();
+            this.codesLayout.Padding = new Padding(0, 3, 0, 0);
+            this.codesLayout.RowCount = 2;
+            this.codesLayout.RowStyles.Add(new RowStyle(SizeType.Absolute, 22F));
+            this.codesLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+            this.codesLayout.Size = new Size(743, 190);
+            this.codesLayout.TabIndex = 8;
+            // detailsLabel
+            this.detailsLabel.TextAlign = ContentAlignment.MiddleCenter;
+            this.detailsLabel.AutoSize = true;
+            this.detailsLabel.Dock = DockStyle.Fill;
+            this.detailsLabel.Font = new Font(StringDecoder.DecodeText026(), 9.75F);
+            this.detailsLabel.ImeMode = ImeMode.NoControl;
+            this.detailsLabel.Location = new Point(138, 4);
+            this.detailsLabel.Margin = new Padding(0);
+            this.detailsLabel.Name = StringDecoder.DecodeText906();
+            this.detailsLabel.Size = new Size(604, 22);
+            this.detailsLabel.TabIndex = 10;
+            this.detailsLabel.Text = StringDecoder.DecodeText907();
+            // messagePanel
+            this.messagePanel.BorderStyle = BorderStyle.FixedSingle;
+            this.messagePanel.Dock = DockStyle.Fill;
+            this.messagePanel.Location = new Point(138, 27);
+            this.messagePanel.Margin = new Padding(0);
+            this.messagePanel.Name = StringDecoder.DecodeText908();
+            this.messagePanel.Size = new Size(604, 162);
+            this.messagePanel.TabIndex = 9;
+            // codesLabel
+            this.codesLabel.TextAlign = ContentAlignment.MiddleCenter;
+            this.codesLabel.AutoSize = true;
+            this.codesLabel.Dock = DockStyle.Fill;
+            this.codesLabel.Font = new Font(StringDecoder.DecodeText026(), 9.75F);
+            this.codesLabel.ImeMode = ImeMode.NoControl;
+            this.codesLabel.Location = new Point(1, 4);
+            this.codesLabel.Margin = new Padding(0);
+            this.codesLabel.Name = StringDecoder.DecodeText909();
+            this.codesLabel.Size = new Size(136, 22);
+            this.codesLabel.TabIndex = 8;
+            this.codesLabel.Text = StringDecoder.DecodeText910();
+            // codesListView
+            this.codesListView.AutoArrange = false;
+            this.codesListView.Dock = DockStyle.Fill;
+            this.codesListView.Font = new Font(StringDecoder.DecodeText026(), 9.75F);
+            this.codesListView.GridLines = true;
+            this.codesListView.HeaderStyle = ColumnHeaderStyle.Nonclickable;
+            // The selection stays highlighted after focus moves to the details panel.
+            this.codesListView.HideSelection = false;
+            this.codesListView.Location = new Point(1, 27);
+            this.codesListView.Margin = new Padding(0);
+            // A single selection keeps SelectedIndices to at most one entry, which
+            // OnCodeSelectionChanged relies on.
+            this.codesListView.MultiSelect = false;
+            this.codesListView.Name = StringDecoder.DecodeText911();
+            this.codesListView.Size = new Size(136, 162);
+            this.codesListView.SmallImageList = this.statusImages;
+            this.codesListView.TabIndex = 9;
+            this.codesListView.UseCompatibleStateImageBehavior = false;
+            // Small-icon view shows the codes in their groups with the 20×20 status images.
+            this.codesListView.View = View.SmallIcon;
+            this.codesListView.SelectedIndexChanged += new EventHandler(this.OnCodeSelectionChanged);
+            // statusImages
+            this.statusImages.ColorDepth = ColorDepth.Depth32Bit;
+            // Images added to this list are scaled to 20×20 with 32-bit colour, so alpha
+            // transparency is kept.
+            this.statusImages.ImageSize = new Size(20, 20);
+            this.statusImages.TransparentColor = Color.Transparent;
+            // splitter
+            this.splitter.BackColor = SystemColors.Control;
+            this.splitter.Dock = DockStyle.Bottom;
+            this.splitter.Location = new Point(0, 190);
+            this.splitter.Size = new Size(743, 10);
+            this.splitter.TabIndex = 10;
+            // additionalLayout
+            this.additionalLayout.CellBorderStyle = TableLayoutPanelCellBorderStyle.Inset;
+            this.additionalLayout.ColumnCount = 1;
+            this.additionalLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+            this.additionalLayout.Controls.Add(this.additionalInfoLabel, 0, 0);
+            this.additionalLayout.Controls.Add(this.additionalInfoListView, 0, 1);
+            this.additionalLayout.Dock = DockStyle.Bottom;
+            this.additionalLayout.Location = new Point(0, 200);
+            this.additionalLayout.Name = StringDecoder.DecodeText912();
+            this.additionalLayout.RowCount = 2;
+            this.additionalLayout.RowStyles.Add(new RowStyle(SizeType.Absolute, 22F));
+            this.additionalLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+            this.additionalLayout.Size = new Size(743, 140);
+            this.additionalLayout.TabIndex = 9;
+            // additionalInfoLabel
+            this.additionalInfoLabel.TextAlign = ContentAlignment.MiddleCenter;
+            this.additionalLayout.SetColumnSpan(this.additionalInfoLabel, 2);
+            this.additionalInfoLabel.Dock = DockStyle.Fill;
+            this.additionalInfoLabel.Font = new Font(StringDecoder.DecodeText026(), 9.75F);
+            this.additionalInfoLabel.ImeMode = ImeMode.NoControl;
+            this.additionalInfoLabel.Location = new Point(2, 2);
+            this.additionalInfoLabel.Margin = new Padding(0);
+            this.additionalInfoLabel.Name = StringDecoder.DecodeText913();
+            this.additionalInfoLabel.Size = new Size(739, 22);
+            this.additionalInfoLabel.TabIndex = 11;
+            this.additionalInfoLabel.Text = StringDecoder.DecodeText914();
+            // additionalInfoListView
+            this.additionalInfoListView.Columns.AddRange(new ColumnHeader[] { this.descriptionColumn, this.valueColumn });
+            this.additionalInfoListView.Dock = DockStyle.Fill;
+            this.additionalInfoListView.Location = new Point(2, 27);
+            this.additionalInfoListView.Margin = new Padding(0, 1, 0, 0);
+            this.additionalInfoListView.Name = StringDecoder.DecodeText915();
+            this.additionalInfoListView.Size = new Size(739, 111);
+            this.additionalInfoListView.TabIndex = 12;
+            this.additionalInfoListView.UseCompatibleStateImageBehavior = false;
+            this.additionalInfoListView.View = View.Details;
+            // descriptionColumn
+            this.descriptionColumn.Text = StringDecoder.DecodeText113();
+            this.descriptionColumn.Width = 461;
+            // valueColumn
+            this.valueColumn.Text = StringDecoder.DecodeText344();
+            this.valueColumn.Width = 259;
+            // mainToolStrip
+            this.mainToolStrip.Dock = DockStyle.None;
+            this.mainToolStrip.ImageScalingSize = new Size(32, 32);
+            this.mainToolStrip.Items.AddRange(new ToolStripItem[] {
+                this.saveButton,
+                this.openButton,
+                this.exportButton,
+                this.firstSeparator,
+                this.refreshButton,
+                this.secondSeparator,
+                this.clearButton,
+                this.thirdSeparator,
+                this.statusLabel });
+            this.mainToolStrip.Location = new Point(0, 0);
+            this.mainToolStrip.Name = StringDecoder.DecodeText071();
+            this.mainToolStrip.Size = new Size(743, 39);
+            this.mainToolStrip.Stretch = true;
+            this.mainToolStrip.TabIndex = 0;
+            // saveButton
+            this.saveButton.Enabled = false;
+            this.saveButton.Image = ImageResources.Bitmap152;
+            this.saveButton.ImageTransparentColor = Color.Magenta;
+            this.saveButton.Name = StringDecoder.DecodeText258();
+            this.saveButton.Size = new Size(67, 36);
+            this.saveButton.Text = StringDecoder.DecodeText259();
+            // The button labelled save runs the XML export handler, and the button labelled export
+            // (below) runs the file-filter save handler.
+            this.saveButton.Click += new EventHandler(this.OnExportXmlClicked);
+            // openButton
+            this.openButton.Image = ImageResources.Bitmap113;
+            this.openButton.ImageTransparentColor = Color.Magenta;
+            this.openButton.Name = StringDecoder.DecodeText533();
+            this.openButton.Size = new Size(72, 36);
+            this.openButton.Text = StringDecoder.DecodeText261();
+            this.openButton.Click += new EventHandler(this.OnOpenClicked);
+            // exportButton
+            this.exportButton.Enabled = false;
+            this.exportButton.Image = ImageResources.Bitmap070;
+            this.exportButton.ImageTransparentColor = Color.Magenta;
+            this.exportButton.Name = StringDecoder.DecodeText534();
+            this.exportButton.Size = new Size(76, 36);
+            this.exportButton.Text = StringDecoder.DecodeText083();
+            this.exportButton.Click += new EventHandler(this.OnSaveClicked);
+            // firstSeparator
+            this.firstSeparator.Name = StringDecoder.DecodeText079();
+            this.firstSeparator.Size = new Size(6, 39);
+            // refreshButton
+            this.refreshButton.Enabled = false;
+            this.refreshButton.Image = ImageResources.Bitmap145;
+            this.refreshButton.ImageTransparentColor = Color.Magenta;
+            this.refreshButton.Name = StringDecoder.DecodeText372();
+            this.refreshButton.Size = new Size(82, 36);
+            this.refreshButton.Text = StringDecoder.DecodeText373();
+            this.refreshButton.ToolTipText = StringDecoder.DecodeText916();
+            this.refreshButton.Click += new EventHandler(this.OnRefreshClicked);
+            // secondSeparator
+            this.secondSeparator.Name = StringDecoder.DecodeText076();
+            this.secondSeparator.Size = new Size(6, 39);
+            // clearButton
+            this.clearButton.Enabled = false;
+            this.clearButton.Image = ImageResources.Bitmap017;
+            this.clearButton.ImageTransparentColor = Color.Magenta;
+            this.clearButton.Name = StringDecoder.DecodeText798();
+            this.clearButton.Size = new Size(149, 36);
+            this.clearButton.Text = StringDecoder.DecodeText655();
+            this.clearButton.Click += new EventHandler(this.OnClearClicked);
+            // thirdSeparator
+            this.thirdSeparator.Name = StringDecoder.DecodeText538();
+            this.thirdSeparator.Size = new Size(6, 39);
+            // statusLabel
+            this.statusLabel.Font = new Font(StringDecoder.DecodeText535(), 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.statusLabel.Name = StringDecoder.DecodeText539();
+            this.statusLabel.Size = new Size(0, 36);
+            // TroubleCodeControl
+            this.Controls.Add(this.toolStripContainer);
+            this.Name = StringDecoder.DecodeText917();
+            this.Size = new Size(743, 379);
+            this.toolStripContainer.ContentPanel.ResumeLayout(false);
+            this.toolStripContainer.TopToolStripPanel.ResumeLayout(false);
+            this.toolStripContainer.TopToolStripPanel.PerformLayout();
+            this.toolStripContainer.ResumeLayout(false);
+            this.toolStripContainer.PerformLayout();
+            this.contentPanel.ResumeLayout(false);
+            this.codesLayout.ResumeLayout(false);
+            this.codesLayout.PerformLayout();
+            this.additionalLayout.ResumeLayout(false);
+            this.mainToolStrip.ResumeLayout(false);
+            this.mainToolStrip.PerformLayout();
+            this.ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// Disables the affected buttons and shows that the trouble codes are being 
+        /// read.
+        /// </summary>
+        private void BeginReadingCodes()
+        {
+            // Disable all affected controls.
+            this.refreshButton.Enabled = false;
+            this.clearButton.Enabled = false;
+            // Save stays off while reading. DisplayCodes turns it back on when the new report has
+            // codes.
+            this.saveButton.Enabled = false;
+
+            // Report progress visually.
+            this.SetStatusMessage(Strings.ReadingTroubleCodesText);
+            this.SetStatusImage(null);
+
+            // busyIndicator is created at the end of the constructor, so this must not run before
+            // construction finishes.
+            this.busyIndicator.Running = true;
+        }
+    }
+}

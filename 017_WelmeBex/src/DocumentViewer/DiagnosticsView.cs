@@ -1,0 +1,647 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using App.Options;
+using App.Text;
+using Changes;
+using DeviceListResources;
+using Dispatching;
+using Marshalling;
+using WelmeBex.Resources;
+using WelmeBex.Resources.General;
+
+namespace DocumentViewer
+{
+    public partial class DiagnosticsView : System.Windows.Forms.UserControl, WelmeBex.Resources.IApplyResources
+    {
+        #region Constants
+
+        private static readonly string DefaultExtension = StringDecoder.DecodeText1623();
+        private static readonly string FileFilter = string.Format(StringDecoder.DecodeText1624(), (object)DiagnosticsView.DefaultExtension);
+
+        #endregion
+
+        private int lastVersion = -1;
+        private IHostContext context;
+        private bool canStore;
+        private bool isBusy;
+        private bool pendingRefresh;
+        private readonly AnimationTimer progress;
+        private string lastDirectory;
+        private static string tempFilePath;
+        private VehicleCheckResult currentDocument;
+
+        private System.ComponentModel.IContainer components;
+        private System.Windows.Forms.ToolStripContainer toolStripContainer;
+        private System.Windows.Forms.ToolStrip toolStrip;
+        private System.Windows.Forms.ToolStripButton saveButton;
+        private System.Windows.Forms.ToolStripButton refreshButton;
+        private System.Windows.Forms.WebBrowser browser;
+        private System.Windows.Forms.ToolStripSeparator separatorAfterRefresh;
+        private System.Windows.Forms.ToolStripLabel statusLabel;
+        private System.Windows.Forms.ToolStripButton openButton;
+        private System.Windows.Forms.ToolStripButton exportButton;
+        private System.Windows.Forms.ToolStripSeparator separatorAfterPrint;
+        private System.Windows.Forms.ToolStripButton printButton;
+        private System.Windows.Forms.ToolStripSeparator separatorAfterExport;
+        private System.Windows.Forms.ToolStripButton printPreviewButton;
+        private System.Windows.Forms.ToolStripButton storeButton;
+        private System.Windows.Forms.ToolStripButton loadButton;
+        private System.Windows.Forms.ToolStripSeparator separatorAfterLoad;
+
+        private static string TempFilePath
+        {
+            get
+            {
+                // The path is built on first use and then shared by all instances, since the field
+                // is static; every view writes to and exports the same temporary file.
+                if (string.IsNullOrEmpty(tempFilePath))
+                {
+                    tempFilePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), StringDecoder.DecodeText1633());
+                }
+
+                return tempFilePath;
+            }
+        }
+
+        private VehicleCheckResult CurrentDocument
+        {
+            get
+            {
+                return currentDocument;
+            }
+            set
+            {
+                currentDocument = value;
+                // The button update goes through the dispatcher because the document can be set
+                // from a background continuation.
+                TaskRunner.Dispatch(new System.Action(RefreshButtonStates));
+            }
+        }
+
+        private bool IsVersionChanged
+        {
+            get
+            {
+                return lastVersion != context.Services.GetSession().GetVersion();
+            }
+        }
+
+        private string DefaultDirectory
+        {
+            get
+            {
+                return context.ApplicationName;
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.toolStripContainer = new System.Windows.Forms.ToolStripContainer();
+            this.browser = new System.Windows.Forms.WebBrowser();
+            this.toolStrip = new System.Windows.Forms.ToolStrip();
+            this.saveButton = new System.Windows.Forms.ToolStripButton();
+            this.openButton = new System.Windows.Forms.ToolStripButton();
+            this.exportButton = new System.Windows.Forms.ToolStripButton();
+            this.separatorAfterExport = new System.Windows.Forms.ToolStripSeparator();
+            this.printPreviewButton = new System.Windows.Forms.ToolStripButton();
+            this.printButton = new System.Windows.Forms.ToolStripButton();
+            this.separatorAfterPrint = new System.Windows.Forms.ToolStripSeparator();
+            this.storeButton = new System.Windows.Forms.ToolStripButton();
+            this.loadButton = new System.Windows.Forms.ToolStripButton();
+            this.separatorAfterLoad = new System.Windows.Forms.ToolStripSeparator();
+            this.refreshButton = new System.Windows.Forms.ToolStripButton();
+            this.separatorAfterRefresh = new System.Windows.Forms.ToolStripSeparator();
+            this.statusLabel = new System.Windows.Forms.ToolStripLabel();
+            this.toolStripContainer.ContentPanel.SuspendLayout();
+            this.toolStripContainer.TopToolStripPanel.SuspendLayout();
+            this.toolStripContainer.SuspendLayout();
+            this.toolStrip.SuspendLayout();
+            this.SuspendLayout();
+
+            this.toolStripContainer.ContentPanel.Controls.Add(this.browser);
+            this.toolStripContainer.ContentPanel.Size = new System.Drawing.Size(764, 282);
+            this.toolStripContainer.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.toolStripContainer.Location = new System.Drawing.Point(0, 0);
+            this.toolStripContainer.Name = StringDecoder.DecodeText069();
+            this.toolStripContainer.Size = new System.Drawing.Size(764, 321);
+            this.toolStripContainer.TabIndex = 0;
+            this.toolStripContainer.TopToolStripPanel.Controls.Add(this.toolStrip);
+
+            this.browser.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.browser.Location = new System.Drawing.Point(0, 0);
+            this.browser.MinimumSize = new System.Drawing.Size(20, 20);
+            this.browser.Name = StringDecoder.DecodeText922();
+            this.browser.Size = new System.Drawing.Size(764, 282);
+            this.browser.TabIndex = 0;
+
+            this.toolStrip.Dock = System.Windows.Forms.DockStyle.None;
+            this.toolStrip.ImageScalingSize = new System.Drawing.Size(32, 32);
+            this.toolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[]
+            {
+                this.saveButton,
+                this.openButton,
+                this.exportButton,
+                this.separatorAfterExport,
+                this.printPreviewButton,
+                this.printButton,
+                this.separatorAfterPrint,
+                this.storeButton,
+                this.loadButton,
+                this.separatorAfterLoad,
+                this.refreshButton,
+                this.separatorAfterRefresh,
+                this.statusLabel
+            });
+            this.toolStrip.Location = new System.Drawing.Point(0, 0);
+            this.toolStrip.Name = StringDecoder.DecodeText071();
+            this.toolStrip.Size = new System.Drawing.Size(764, 39);
+            this.toolStrip.Stretch = true;
+            this.toolStrip.TabIndex = 0;
+
+            this.saveButton.Enabled = false;
+            this.saveButton.Image = ImageResources.Bitmap152;
+            this.saveButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.saveButton.Name = StringDecoder.DecodeText258();
+            this.saveButton.Size = new System.Drawing.Size(67, 36);
+            this.saveButton.Text = StringDecoder.DecodeText259();
+            this.saveButton.Click += new System.EventHandler(this.OnSaveClick);
+
+            this.openButton.Image = ImageResources.Bitmap113;
+            this.openButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.openButton.Name = StringDecoder.DecodeText533();
+            this.openButton.Size = new System.Drawing.Size(72, 36);
+            this.openButton.Text = StringDecoder.DecodeText261();
+            this.openButton.Click += new System.EventHandler(this.OnOpenClick);
+
+            this.exportButton.Enabled = false;
+            this.exportButton.Image = ImageResources.Bitmap070;
+            this.exportButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.exportButton.Name = StringDecoder.DecodeText534();
+            this.exportButton.Size = new System.Drawing.Size(76, 36);
+            this.exportButton.Text = StringDecoder.DecodeText083();
+            this.exportButton.Click += new System.EventHandler(this.OnExportClick);
+
+            this.separatorAfterExport.Name = StringDecoder.DecodeText323();
+            this.separatorAfterExport.Size = new System.Drawing.Size(6, 39);
+
+            this.printPreviewButton.Enabled = false;
+            this.printPreviewButton.Image = ImageResources.Bitmap136;
+            this.printPreviewButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.printPreviewButton.Name = StringDecoder.DecodeText1625();
+            this.printPreviewButton.Size = new System.Drawing.Size(112, 36);
+            this.printPreviewButton.Text = StringDecoder.DecodeText1626();
+            this.printPreviewButton.Click += new System.EventHandler(this.OnPrintPreviewClick);
+
+            this.printButton.Enabled = false;
+            this.printButton.Image = ImageResources.Bitmap135;
+            this.printButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.printButton.Name = StringDecoder.DecodeText1627();
+            this.printButton.Size = new System.Drawing.Size(68, 36);
+            this.printButton.Text = StringDecoder.DecodeText1628();
+            this.printButton.Click += new System.EventHandler(this.OnPrintClick);
+
+            this.separatorAfterPrint.Name = StringDecoder.DecodeText079();
+            this.separatorAfterPrint.Size = new System.Drawing.Size(6, 39);
+
+            this.storeButton.Enabled = false;
+            this.storeButton.Image = ImageResources.Bitmap165;
+            this.storeButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.storeButton.Name = StringDecoder.DecodeText1629();
+            this.storeButton.Size = new System.Drawing.Size(70, 36);
+            this.storeButton.Text = StringDecoder.DecodeText1630();
+            this.storeButton.Click += new System.EventHandler(this.OnStoreClick);
+
+            this.loadButton.Enabled = false;
+            this.loadButton.Image = ImageResources.Bitmap092;
+            this.loadButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.loadButton.Name = StringDecoder.DecodeText1631();
+            this.loadButton.Size = new System.Drawing.Size(69, 36);
+            this.loadButton.Text = StringDecoder.DecodeText1052();
+            this.loadButton.Click += new System.EventHandler(this.OnLoadClick);
+
+            this.separatorAfterLoad.Name = StringDecoder.DecodeText660();
+            this.separatorAfterLoad.Size = new System.Drawing.Size(6, 39);
+
+            this.refreshButton.Enabled = false;
+            this.refreshButton.Image = ImageResources.Bitmap145;
+            this.refreshButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.refreshButton.Name = StringDecoder.DecodeText372();
+            this.refreshButton.Size = new System.Drawing.Size(82, 36);
+            this.refreshButton.Text = StringDecoder.DecodeText373();
+            this.refreshButton.Click += new System.EventHandler(this.OnRefreshClick);
+
+            this.separatorAfterRefresh.Name = StringDecoder.DecodeText076();
+            this.separatorAfterRefresh.Size = new System.Drawing.Size(6, 39);
+
+            this.statusLabel.Font = new System.Drawing.Font(StringDecoder.DecodeText535(), 9f, System.Drawing.FontStyle.Bold);
+            this.statusLabel.Name = StringDecoder.DecodeText539();
+            this.statusLabel.Size = new System.Drawing.Size(0, 36);
+
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.toolStripContainer);
+            this.Margin = new System.Windows.Forms.Padding(2);
+            this.Name = StringDecoder.DecodeText1632();
+            this.Size = new System.Drawing.Size(764, 321);
+            this.toolStripContainer.ContentPanel.ResumeLayout(false);
+            this.toolStripContainer.TopToolStripPanel.ResumeLayout(false);
+            this.toolStripContainer.TopToolStripPanel.PerformLayout();
+            this.toolStripContainer.ResumeLayout(false);
+            this.toolStripContainer.PerformLayout();
+            this.toolStrip.ResumeLayout(false);
+            this.toolStrip.PerformLayout();
+            this.ResumeLayout(false);
+        }
+
+        #region Initialization
+
+        private bool initialized;
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="DiagnosticsView" /> class.
+        /// </summary>
+        public DiagnosticsView()
+        {
+            this.InitializeComponent();
+            this.ApplyResourceStrings();
+            this.progress = AnimationTimer.Create(new ImageHandler(this.SetStatusImage));
+        }
+        public void Attach(IHostContext host)
+        {
+            // The flag makes Attach run only once, so handlers are never registered twice on the
+            // session or the vehicle list.
+            if (!initialized)
+            {
+                initialized = true;
+                // The handle is created before the handlers are added, so dispatched updates can
+                // reach this control before it is first shown.
+                this.CreateHandle();
+                context = host;
+                context.Services.GetSession().AddDocumentChangedHandler(new AsyncEventHandler<ChangeEventArgs>(this.OnDocumentChanged));
+                context.Vehicles.AddSelectionChangedHandler(new EventHandler<DiagnosticsResult.SelectionChangedEventArgs>(this.OnStateChanged));
+                // The refresh button starts out reflecting the connection state at attach time.
+                refreshButton.Enabled = context.Services.GetSession().IsConnected();
+                UpdateButtonStates();
+            }
+
+        }
+
+        internal async System.Threading.Tasks.Task ScheduleRefreshAsync(bool force)
+        {
+            // A repeated call with the same flag returns at once, so only a change of the flag can
+            // start a reload; setting it true twice reads the vehicle at most once.
+            if (pendingRefresh == force)
+            {
+                return;
+            }
+
+            pendingRefresh = force;
+            // A reload starts only when the session is connected, the flag has just become true,
+            // the session version differs from lastVersion and no other read is running; otherwise
+            // only the flag is kept.
+            if (context.Services.GetSession().IsConnected() && pendingRefresh && IsVersionChanged && !isBusy)
+            {
+                await SaveIfNeededAsync();
+            }
+        }
+
+        private async System.Threading.Tasks.Task SaveIfNeededAsync()
+        {
+            bool reload = !context.Services.GetSession().IsUnavailable();
+            if (reload)
+            {
+                // When the setting asks for a warning, the reload goes ahead only if
+                // CancelReadAsync returns false; with the setting off, the reload always goes
+                // ahead.
+                reload = !context.DataSource.Settings.WarnBeforeReading || !await context.Services.GetSession().CancelReadAsync();
+            }
+
+            if (reload)
+            {
+                await ReloadAsync();
+            }
+            else
+            {
+                // A skipped reload resets the view on the dispatcher instead, so an unavailable
+                // session or a declined warning leaves no stale report on screen.
+                await TaskRunner.Dispatch(new System.Func<System.Threading.Tasks.Task>(ResetViewAsync));
+            }
+        }
+
+        private async System.Threading.Tasks.Task<T> RunOffThreadAsync<T>(System.Func<T> work)
+        {
+            try
+            {
+                // ConfigureAwait(false) lets the continuation run off the UI thread, so nothing
+                // after the await may touch controls directly.
+                return await System.Threading.Tasks.Task.Run<T>(work).ConfigureAwait(false);
+            }
+            catch (ConnectionException)
+            {
+                // Connection and cancellation errors always reach the caller, so the calling flow
+                // can stop instead of going on with an empty result.
+                throw;
+            }
+            catch (CancelledException)
+            {
+                throw;
+            }
+            catch (System.Exception ex)
+            {
+                // Other failures are shown and swallowed only while the session is still
+                // connected, and the caller then gets default(T), which is null for reference
+                // types, so callers must expect it; once the connection is lost the exception is
+                // rethrown.
+                if (!context.Services.GetSession().IsConnected())
+                {
+                    throw;
+                }
+
+                context.ErrorNotifier.DisplayError(ex);
+            }
+
+            return default(T);
+        }
+
+        private System.Threading.Tasks.Task SetDocumentAsync(VehicleCheckResult document, bool storable)
+        {
+            // canStore is set before CurrentDocument, because the setter queues
+            // RefreshButtonStates, which reads canStore to decide whether the store button is
+            // enabled.
+            canStore = storable;
+            CurrentDocument = document;
+            return StoreDocumentAsync(document);
+        }
+
+        private void ShowError(System.Exception error)
+        {
+            context.ErrorNotifier.DisplayError(error);
+        }
+
+        private void CopyTempFileTo(string fileName)
+        {
+            // Export copies the temporary file, not the document, and overwrites any existing
+            // target. If no temporary file has been written yet, the copy throws and the click
+            // handler reports it.
+            System.IO.File.Copy(TempFilePath, fileName, true);
+        }
+
+        private void WriteDocumentTo(string fileName)
+        {
+            VehicleCheckResult document = CurrentDocument;
+            // With no document shown, nothing is written, and the chosen file is neither created
+            // nor truncated.
+            if (document != null)
+            {
+                using (System.IO.FileStream stream = new System.IO.FileStream(fileName, System.IO.FileMode.Create))
+                {
+                    document.Save(stream);
+                }
+            }
+
+        }
+
+        private void SetStatusText(string text)
+        {
+            TaskRunner.Dispatch(() =>
+            {
+                try
+                {
+                    // A null or empty text hides the label and clears its image, so a finished
+                    // operation leaves no spinner behind.
+                    if (string.IsNullOrEmpty(text))
+                    {
+                        statusLabel.Visible = false;
+                        SetStatusImage(null);
+                    }
+                    else
+                    {
+                        statusLabel.Visible = true;
+                        statusLabel.Text = text;
+                        statusLabel.ToolTipText = text;
+                    }
+                }
+                catch (System.Exception ex)
+                {
+                    ShowError(ex);
+                }
+
+            });
+        }
+
+        private void SetStatusImage(System.Drawing.Image image)
+        {
+            statusLabel.Image = image;
+        }
+
+        #endregion
+
+        #region ApplyResourceStrings
+
+        public void ApplyResourceStrings()
+        {
+            saveButton.Text = Strings.SaveText;
+            openButton.Text = Strings.OpenText;
+            exportButton.Text = Strings.ExportText;
+            printPreviewButton.Text = Strings.PrintPreviewText;
+            printButton.Text = Strings.PrintText;
+            storeButton.Text = Strings.StoreText;
+            loadButton.Text = Strings.LoadText;
+            refreshButton.Text = Strings.RefreshText;
+        }
+
+        #endregion
+
+        private void UpdateButtonStates()
+        {
+            bool hasSelection = context.Vehicles.GetSelected() != null;
+            VehicleCheckResult document = CurrentDocument;
+
+            // Storing is offered only for a document that may be stored and whose vehicle id
+            // matches the selected vehicle, so a report is never written into another vehicle's
+            // record. The id is boxed to object, so Equals compares by value.
+            storeButton.Enabled = hasSelection && document != null && canStore && ((object)document.GetVehicleId()).Equals(context.Vehicles.GetSelected().GetId());
+            // Loading needs only a selected vehicle; it does not depend on a document being shown.
+            loadButton.Enabled = hasSelection;
+        }
+
+        private async void OnRefreshClick(object sender, System.EventArgs e)
+        {
+            try
+            {
+                context.ErrorNotifier.ClearError();
+                await this.SaveIfNeededAsync();
+            }
+
+            catch (System.Exception ex)
+            {
+                this.ShowError(ex);
+            }
+
+        }
+
+        private void OnSaveClick(object sender, System.EventArgs e)
+        {
+            try
+            {
+                this.context.ErrorNotifier.ClearError();
+                using (System.Windows.Forms.SaveFileDialog dialog = new System.Windows.Forms.SaveFileDialog())
+                {
+                    if (string.IsNullOrEmpty(this.lastDirectory))
+                    {
+                        this.lastDirectory = this.DefaultDirectory;
+                    }
+
+                    dialog.InitialDirectory = this.lastDirectory;
+                    dialog.FileName = StringDecoder.DecodeText982();
+                    dialog.DefaultExt = DiagnosticsView.DefaultExtension;
+                    dialog.Filter = DiagnosticsView.FileFilter;
+                    if (dialog.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
+                    {
+                        this.WriteDocumentTo(dialog.FileName);
+                        // The folder is remembered only after a successful write, so a failed save
+                        // keeps the previous starting folder.
+                        this.lastDirectory = System.IO.Path.GetDirectoryName(dialog.FileName);
+                    }
+
+                }
+
+            }
+
+            catch (System.Exception ex)
+            {
+                this.ShowError(ex);
+            }
+
+        }
+
+        private void OnExportClick(object sender, System.EventArgs e)
+        {
+            try
+            {
+                this.context.ErrorNotifier.ClearError();
+                using (System.Windows.Forms.SaveFileDialog dialog = new System.Windows.Forms.SaveFileDialog())
+                {
+                    dialog.FileName = StringDecoder.DecodeText982();
+                    dialog.Filter = StringDecoder.DecodeText561();
+                    if (dialog.ShowDialog(this) == System.Windows.Forms.DialogResult.OK && !string.IsNullOrEmpty(dialog.FileName))
+                    {
+                        this.CopyTempFileTo(dialog.FileName);
+                    }
+
+                }
+
+            }
+
+            catch (System.Exception ex)
+            {
+                this.ShowError(ex);
+            }
+
+        }
+
+        private void OnPrintClick(object sender, System.EventArgs e)
+        {
+            try
+            {
+                this.context.ErrorNotifier.ClearError();
+                this.browser.ShowPrintDialog();
+            }
+
+            catch (System.Exception ex)
+            {
+                this.ShowError(ex);
+            }
+
+        }
+
+        private void OnPrintPreviewClick(object sender, System.EventArgs e)
+        {
+            try
+            {
+                this.context.ErrorNotifier.ClearError();
+                this.browser.ShowPrintPreviewDialog();
+            }
+
+            catch (System.Exception ex)
+            {
+                this.ShowError(ex);
+                return;
+            }
+
+        }
+
+        private async void OnStoreClick(object sender, System.EventArgs e)
+        {
+            try
+            {
+                this.context.ErrorNotifier.ClearError();
+                VehicleCheckResult document = this.CurrentDocument;
+                // With no document there is nothing to store, so no success or failure message is
+                // shown.
+                if (document == null)
+                {
+                    return;
+                }
+
+                if (await this.TryStoreAsync(document, string.Format(StringDecoder.DecodeText1455(), (object)DiagnosticsView.DefaultExtension)))
+                {
+                    System.Windows.Forms.MessageBox.Show(this, WelmeBex.Resources.General.Strings.StoreDataSuccessText, WelmeBex.Resources.General.Strings.StoreDataCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                }
+                else
+                {
+                    System.Windows.Forms.MessageBox.Show(this, WelmeBex.Resources.General.Strings.StoreDataFailedText, WelmeBex.Resources.General.Strings.StoreDataCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                }
+            }
+
+            catch (System.Exception ex)
+            {
+                this.ShowError(ex);
+            }
+        }
+
+        private void OnStateChanged(object sender, System.EventArgs e)
+        {
+            TaskRunner.Dispatch(new System.Action(this.UpdateButtonStatesSafely));
+        }
+
+        private void RefreshButtonStates()
+        {
+            // Save, export, print and print preview all follow one rule: they are enabled exactly
+            // when a document is shown.
+            this.saveButton.Enabled = this.currentDocument != null;
+            this.exportButton.Enabled = this.saveButton.Enabled;
+            this.printButton.Enabled = this.saveButton.Enabled;
+            this.printPreviewButton.Enabled = this.saveButton.Enabled;
+            this.UpdateButtonStates();
+        }
+
+        private void UpdateButtonStatesSafely()
+        {
+            try
+            {
+                this.UpdateButtonStates();
+            }
+
+            catch (System.Exception ex)
+            {
+                this.ShowError(ex);
+            }
+
+        }
+
+
+    }
+}

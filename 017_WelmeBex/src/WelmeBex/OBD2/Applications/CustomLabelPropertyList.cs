@@ -1,0 +1,91 @@
+/*
+ * Lets a property grid edit a CustomLabel's text, font, alignment and colour, forwarding each
+ * property to the label held in m_ParentLabel.
+ */
+using System.Drawing;
+
+namespace WelmeBex.OBD2.Applications
+{
+  public class CustomLabelPropertyList : PropertyList
+  {
+    private CustomLabel m_ParentLabel;
+
+    internal CustomLabelPropertyList(CustomLabel ParentLabel) : base(ParentLabel)
+    {
+      m_ParentLabel = ParentLabel;
+    }
+
+    #region Appearance
+
+    [DisplayNameLocalized("DisplayName_Text")]
+    [DescriptionLocalized("Description_Text")]
+    [CategoryLocalized("Category_Appearance")]
+    public string Text
+    {
+      get
+      {
+        return m_ParentLabel.Text;
+      }
+      set
+      {
+        // Text is set through the label's SetText, while the getter reads Text directly.
+        m_ParentLabel.SetText(value);
+      }
+    }
+
+    [DisplayNameLocalized("DisplayName_Font")]
+    [DescriptionLocalized("Description_Font")]
+    [CategoryLocalized("Category_Appearance")]
+    public Font Font
+    {
+      get
+      {
+        return m_ParentLabel.Font;
+      }
+      set
+      {
+        // The location is captured before the font changes and written back afterwards. Any move
+        // the font change causes is undone, so the label stays where it was on the dashboard.
+        Point Loc = m_ParentLabel.Location;
+        m_ParentLabel.Font = value;
+        m_ParentLabel.Location = Loc;
+        m_ParentLabel.Invalidate();
+      }
+    }
+
+    [DisplayNameLocalized("DisplayName_TextAlign")]
+    [DescriptionLocalized("Description_TextAlign")]
+    [CategoryLocalized("Category_Appearance")]
+    public ContentAlignment TextAlign
+    {
+      get
+      {
+        return m_ParentLabel.TextAlign;
+      }
+      set
+      {
+        m_ParentLabel.TextAlign = value;
+      }
+    }
+
+    [DisplayNameLocalized("DisplayName_TextColor")]
+    [DescriptionLocalized("Description_TextColor")]
+    [CategoryLocalized("Category_Appearance")]
+    public Color TextColor
+    {
+      get
+      {
+        // The grid's TextColor is the label's ForeColor; the setter redraws the label after
+        // assigning it.
+        return m_ParentLabel.ForeColor;
+      }
+      set
+      {
+        m_ParentLabel.ForeColor = value;
+        m_ParentLabel.Invalidate();
+      }
+    }
+    #endregion
+
+  }
+}

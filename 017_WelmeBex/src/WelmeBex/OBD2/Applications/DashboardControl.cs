@@ -1,0 +1,616 @@
+/*
+ * Wraps one dashboard gauge with a saved position and size, writes it to XML and rebuilds it from
+ * XML; it also provides a digital readout that shows rounded values with themed colors and a fixed
+ * number of decimals, and a property-grid entry for choosing the logged reading a gauge shows. On
+ * load, FromXml reads a DashboardControl element, TypeToDashboardItem builds the matching item
+ * from its type tag and lets the item read its own settings from the same element, and the four
+ * geometry attributes go into fields. Those fields reach the screen only when ApplySizeLocation
+ * copies them onto the item's control. ToXml works the other way: it writes the type tag and reads
+ * the geometry from the live control. Initialize passes a context on to the wrapped item when
+ * there is one.
+ */
+using System;
+using System.Text;
+using System.Windows.Forms;
+using System.Drawing.Design;
+using System.Xml;
+using System.Globalization;
+using System.ComponentModel;
+using System.Drawing;
+using Utilities = WelmeBex.Utilities;
+
+using WelmeBex.Common;
+using WelmeBex.Controls;
+using WelmeBex.Interfaces;
+
+
+namespace WelmeBex.OBD2.Applications
+{
+    #region DashboardControl
+    /// <summary>
+    /// Holds a dashboard item together with the geometry to give its control; the geometry fields
+    /// and the control's own bounds are kept apart until ApplySizeLocation joins them.
+    /// </summary>
+    public class DashboardControl : IInitialize
+    {
+        #region Member Variables ==================================================
+        /// <summary>
+        /// May be null when FromXml meets an unknown type tag, because TypeToDashboardItem then
+        /// returns null and the constructor does not check.
+        /// </summary>
+        private IDashboardItem dashboardItem;
+        private int x;
+        private int y;
+        /// <summary>
+        /// The 100 by 100 default applies only to instances built directly; FromXml overwrites all
+        /// four fields.
+        /// </summary>
+        private int width = 100;
+        private int height = 100;
+        #endregion
+
+        #region Properties ========================================================
+        public IDashboardItem DashBoardItem { get { return dashboardItem; } }
+
+        /// <summary>
+        /// These only store numbers; the control does not move or resize until ApplySizeLocation is
+        /// called.
+        /// </summary>
+        public int X { get { return x; } set { x = value; } }
+        public int Y { get { return y; } set { y = value; } }
+        public int Width { get { return width; } set { width = value; } }
+        public int Height { get { return height; } set { height = value; } }
+        #endregion
+
+
+        #region Constructor =======================================================
+        public DashboardControl(IDashboardItem dashboardItem)
+        {
+            this.dashboardItem = dashboardItem;
+        }
+        #endregion
+
+
+        #region Method ApplySizeLocation ==========================================
+        /// <summary>
+        /// Needs a non-null item whose Control is set; otherwise the first line throws
+        /// NullReferenceException.
+        /// </summary>
+        public void ApplySizeLocation()
+        {
+            dashboardItem.Control.Location = new Point(x, y);
+            dashboardItem.Control.Width = width;
+            dashboardItem.Control.Height = height;
+        }
+        #endregion
+        #region Method ToXml ======================================================
+        /// <summary>
+        /// Serializes this control to the passed in XmlWriter
+        /// </summary>
+        /// <param name="writer">Target XmlWriter for serialization</param>
+        /// <param name="cultureInfo">Provides culture-specific
+        /// information about the format of this object</param>
+        public void ToXml(XmlWriter writer, CultureInfo cultureInfo)
+        {
+            writer.WriteStartElement(Strings.GsDashboardControl);
+
+            // DashboardItemToType returns an empty string for an item type it does not list, so
+            // such an item is saved with an empty tag.
+            writer.WriteAttributeString(Strings.GsType, DashboardControl.DashboardItemToType(dashboardItem));
+
+            // Geometry is read from the live control, not from the x, y, width and height fields,
+            // so a move or resize done on screen is what gets saved.
+            writer.WriteAttributeString(Strings.GsLocationX, dashboardItem.Control.Location.X.ToString());
+            writer.WriteAttributeString(Strings.GsLocationY, dashboardItem.Control.Location.Y.ToString());
+
+            writer.WriteAttributeString(Strings.GsWidth, dashboardItem.Control.Width.ToString());
+            writer.WriteAttributeString(Strings.GsHeight, dashboardItem.Control.Height.ToString());
+
+            writer.WriteEndElement();
+        }
+        #endregion
+        #region Method FromXml ====================================================
+        /// <summary>
+        /// Deserializes this control from the passed in XmlNode
+        /// </summary>
+        /// <param name="parentNode">Target XmlNode for deserialization</param>
+        /// <param name="cultureInfo">Provides culture-specific
+        /// information about the format of this object</param>
+        public static DashboardControl FromXml(XmlNode parentNode,
+            CultureInfo cultureInfo)
+        {
+            DashboardControl result = null;
+
+            // Every matching child overwrites result, so with several DashboardControl elements
+            // the last one wins; with none, the method returns null.
+            foreach (XmlNode childNode in parentNode)
+            {
+                switch (childNode.Name)
+                {
+                    case Strings.GsDashboardControl:
+                        // A missing attribute makes the indexer return null and .Value throw
+                        // NullReferenceException; non-numeric text makes int.Parse throw
+                        // FormatException.
+                        string controlType =
+                            childNode.Attributes[Strings.GsType].Value;
+
+                        // The item may be null here for an unknown tag, and the wrapper is still
+                        // created around it.
+                        result = new DashboardControl(
+                            DashboardControl.TypeToDashboardItem(
+                            controlType, childNode, cultureInfo));
+
+                        // The fields are set directly, so the caller must call ApplySizeLocation
+                        // afterwards to place the control.
+                        result.x = int.Parse(
+                            childNode.Attributes[Strings.GsLocationX].Value);
+                        result.y = int.Parse(
+                            childNode.Attributes[Strings.GsLocationY].Value);
+                        result.width =
+                            int.Parse(childNode.Attributes[Strings.GsWidth].Value);
+                        result.height =
+                            int.Parse(childNode.Attributes[Strings.GsHeight].Value);
+                        break;
+                }
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Builds a fresh item for the tag and has it read its own settings from the same element;
+        /// any tag not listed falls to default and yields null.
+        /// </summary>
+        private static IDashboardItem TypeToDashboardItem(string controlType,
+            XmlNode childNode, CultureInfo cultureInfo)
+        {
+            IDashboardItem dashboardItem = null;
+            switch (controlType)
+            {
+                case Strings.DStringCircularReading:
+                    dashboardItem = new DashboardCircularGauge();
+                    dashboardItem.FromXml(childNode, cultureInfo);
+                    break;
+
+                // Two tags load as a digital display, but DashboardItemToType always saves
+                // DStringDigitalDisplay, so a display loaded under DStringDisplay is saved again
+                // under the other tag.
+                case Strings.DStringDigitalDisplay:
+                case Strings.DStringDisplay:
+                    dashboardItem = new DashboardDigitalDisplay();
+                    dashboardItem.FromXml(childNode, cultureInfo);
+                    break;
+
+                case Strings.DStringIndicator:
+                    dashboardItem = new DashboardIndicator();
+                    dashboardItem.FromXml(childNode, cultureInfo);
+                    break;
+
+                case Strings.DStringNamedBar:
+                    dashboardItem = new DashboardNamedBar();
+                    dashboardItem.FromXml(childNode, cultureInfo);
+                    break;
+
+                case Strings.DStringRadialGuage:
+                    dashboardItem = new DashboardRadialGauge();
+                    dashboardItem.FromXml(childNode, cultureInfo);
+                    break;
+
+                case Strings.DStringStrip:
+                    dashboardItem = new DashboardStrip();
+                    dashboardItem.FromXml(childNode, cultureInfo);
+                    break;
+
+                case Strings.DStringThermometer:
+                    dashboardItem = new DashboardThermometer();
+                    dashboardItem.FromXml(childNode, cultureInfo);
+                    break;
+
+                case Strings.DStringVerticalBar:
+                    dashboardItem = new DashboardVerticalBar();
+                    dashboardItem.FromXml(childNode, cultureInfo);
+                    break;
+
+                case Strings.DStringCombo:
+                    dashboardItem = new DashboardCombo();
+                    dashboardItem.FromXml(childNode, cultureInfo);
+                    break;
+
+                default:
+                    break;
+            }
+            return dashboardItem;
+        }
+
+
+        /// <summary>
+        /// The first matching is check wins, so if one item class derived from another listed after
+        /// it, the earlier check would decide its tag; null or unlisted items give an empty string.
+        /// </summary>
+        private static string DashboardItemToType(IDashboardItem dashboardItem)
+        {
+            string result = string.Empty;
+            if (dashboardItem is DashboardCircularGauge)
+                result = Strings.DStringCircularReading;
+            else if (dashboardItem is DashboardDigitalDisplay)
+                result = Strings.DStringDigitalDisplay;
+            else if (dashboardItem is DashboardIndicator)
+                result = Strings.DStringIndicator;
+            else if (dashboardItem is DashboardVerticalBar)
+                result = Strings.DStringVerticalBar;
+            else if (dashboardItem is DashboardThermometer)
+                result = Strings.DStringThermometer;
+            else if (dashboardItem is DashboardStrip)
+                result = Strings.DStringStrip;
+            else if (dashboardItem is DashboardRadialGauge)
+                result = Strings.DStringRadialGuage;
+            else if (dashboardItem is DashboardNamedBar)
+                result = Strings.DStringNamedBar;
+            else if (dashboardItem is DashboardCombo)
+                result = Strings.DStringCombo;
+            
+            return result;
+        }
+        #endregion
+        #region IInitialize Members ===============================================
+
+        /// <summary>
+        /// The null check covers wrappers built around an unknown type tag.
+        /// </summary>
+        public void Initialize(IContext context)
+        {
+            if (dashboardItem != null)
+                dashboardItem.Initialize(context);
+        }
+
+        #endregion
+    }
+    #endregion
+
+    #region DigitalDisplay
+    /// <summary>
+    /// Label that shows the current reading as its Text and the reading's name as its title, on
+    /// gradient backgrounds taken from the base RoundedLabel.
+    /// </summary>
+    public class DigitalDisplay : RoundedLabel
+    {
+        #region Member Variables ==================================================
+
+        /// <summary>
+        /// Text shown after the decimal count changes; it starts as Strings.C00 and is rebuilt only
+        /// by the NumberOfDecimalsDisplay setter.
+        /// </summary>
+        private string zeroPlaceHolder;
+
+        /// <summary>
+        /// Snapshot of the base gradient colors taken in the constructor before any theme is
+        /// applied, so callers can read the original colors back.
+        /// </summary>
+        private Color defaultDisplayBackColor1;
+        private Color defaultDisplayBackColor2;
+
+        #region Value Display
+        private string displayName;
+
+        /// <summary>
+        /// This is the value that's being displayed
+        /// </summary>
+        private double dataValue;
+
+        /// <summary>
+        /// How many decimal digits to display
+        /// </summary>
+        private int numberOfDecimalsDisplay;
+        #endregion
+        #endregion
+
+        #region Constructor =======================================================
+        public DigitalDisplay()
+        {
+            zeroPlaceHolder = Strings.C00;
+            displayName = string.Empty;
+            // Set through the field, so the setter's change check later ignores an assignment of 1
+            // and the starting placeholder stays Strings.C00.
+            numberOfDecimalsDisplay = 1;
+            InitializeComponent();
+            // Captured after InitializeComponent but before any theme or caller changes them.
+            defaultDisplayBackColor1 = BackColor1;
+            defaultDisplayBackColor2 = BackColor2;
+            // The value uses a 27.75 point bold font named by Strings.DigitalDisplayRegular; the
+            // title uses the same family at 12 points.
+            this.Font = new Font(Strings.DigitalDisplayRegular,
+                27.75f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+            TitleFont = new Font(this.Font.FontFamily, 12.0f);
+            TitleGradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
+        }
+        #endregion
+
+        #region Properties ========================================================
+
+        #region Theme
+        /// <summary>
+        /// Exposes the starting color for the gradient of the value labe (Title)
+        /// </summary>
+        public Color DisplayNameBackColor1
+        {
+            get { return TitleBackColor1; }
+
+            set
+            {
+                // The theme setters make their assignment through ThreadHelper.SyncExecute with
+                // this control; ValueForeColor is the only one that assigns directly.
+                ThreadHelper.SyncExecute(this, new MethodInvoker(
+                    delegate { TitleBackColor1 = value; }));
+            }
+        }
+
+        /// <summary>
+        /// Exposes the ending color for the gradient of the value label (Title)
+        /// </summary>
+        public Color DisplayNameBackColor2
+        {
+            get { return TitleBackColor2; }
+
+            set
+            {
+                ThreadHelper.SyncExecute(this, new MethodInvoker(
+                    delegate { TitleBackColor2 = value; }));
+            }
+        }
+
+        /// <summary>
+        /// Exposes the foreground color for the Title
+        /// </summary>
+        public Color DisplayNameForeColor
+        {
+            get { return TitleColor; }
+
+            set
+            {
+                ThreadHelper.SyncExecute(this, new MethodInvoker(
+                    delegate { TitleColor = value; }));
+            }
+        }
+
+        /// <summary>
+        /// Exposes the foreground color for the Value
+        /// </summary>
+        public Color ValueForeColor
+        {
+            get { return ForeColor; }
+
+            set
+            {
+                // Assigned directly, unlike the other color setters here.
+                ForeColor = value;
+            }
+        }
+
+        /// <summary>
+        /// Exposes the single uniform background color
+        /// </summary>
+        public Color DisplayBackColor
+        {
+            get { return BackColor; }
+
+            set
+            {
+                ThreadHelper.SyncExecute(this, new MethodInvoker(
+                    delegate { BackColor = value; }));
+            }
+        }
+
+        /// <summary>
+        /// Exposes the starting color for the gradient of the display label (Value)
+        /// </summary>
+        public Color DisplayBackColor1
+        {
+            get { return BackColor1; }
+
+            set
+            {
+                ThreadHelper.SyncExecute(this, new MethodInvoker(
+                    delegate { BackColor1 = value; }));
+            }
+        }
+
+        /// <summary>
+        /// Exposes the ending color for the gradient of the display label (Value)
+        /// </summary>
+        public Color DisplayBackColor2
+        {
+            get { return BackColor2; }
+
+            set
+            {
+                ThreadHelper.SyncExecute(this, new MethodInvoker(
+                    delegate { BackColor2 = value; }));
+            }
+        }
+
+
+        /// <summary>
+        /// This is the default BackColor1 for this type of display
+        /// </summary>
+        public Color DefaultDisplayBackColor1
+        {
+            // Read-only: it returns only what the constructor captured.
+            get
+            {
+                return defaultDisplayBackColor1;
+            }
+        }
+
+        /// <summary>
+        /// This is the default BackColor2 for this type of display
+        /// </summary>
+        public Color DefaultDisplayBackColor2
+        {
+            get
+            {
+                return defaultDisplayBackColor2;
+            }
+        }
+        #endregion
+
+        #region Value Display
+        /// <summary>
+        /// Write-only; the value is rounded to NumberOfDecimalsDisplay digits with Math.Round's
+        /// default to-even mode, so with 1 decimal 12.345 gives 12.3 and 2.25 gives 2.2. Math.Round
+        /// throws ArgumentOutOfRangeException when the digit count is below 0 or above 15.
+        /// </summary>
+        public double DataValue
+        {
+            set
+            {
+                dataValue = Math.Round(value, NumberOfDecimalsDisplay);
+                // Default ToString drops trailing zeros, so 12.0 shows as 12, not as the
+                // placeholder's width; the string is built before the delegate so the delegate
+                // shows this exact text.
+                string newValue = dataValue.ToString();
+
+                ThreadHelper.SyncExecute(this, new MethodInvoker(
+                    delegate
+                    {
+                        Text = newValue;
+                        // Refresh repaints at once instead of waiting for the next paint message.
+                        Refresh();
+                    }));
+            }
+        }
+
+        /// <summary>
+        /// Reads and writes the base title text.
+        /// </summary>
+        public string DisplayName
+        {
+            get { return TitleText; }
+            set { TitleText = value; }
+        }
+
+        public int NumberOfDecimalsDisplay
+        {
+            get { return numberOfDecimalsDisplay; }
+
+            set
+            {
+                // Acts only on a real change; the rebuilt placeholder then replaces whatever
+                // reading is showing until the next DataValue assignment.
+                if (numberOfDecimalsDisplay != value)
+                {
+                    numberOfDecimalsDisplay = value;
+                    // establish the default place holder
+                    StringBuilder zeroBuilder = new StringBuilder();
+                    // The placeholder is one C0, then CPeriod only when decimals are above zero,
+                    // then one C0 per decimal: 0 gives a single C0, and 2 gives C0, CPeriod, C0,
+                    // C0. A negative count skips both, leaving a single C0.
+                    zeroBuilder.Append(Strings.C0);
+                    if (numberOfDecimalsDisplay > 0)
+                        zeroBuilder.Append(Strings.CPeriod);
+
+                    // now add the other 0s
+                    for (int i = 0; i < numberOfDecimalsDisplay; i++)
+                        zeroBuilder.Append(Strings.C0);
+
+                    zeroPlaceHolder = zeroBuilder.ToString();
+                    ThreadHelper.SyncExecute(this, new System.Windows.Forms.MethodInvoker(delegate
+                    {
+                        Text = zeroPlaceHolder;
+                        Refresh();
+                    }));
+                }
+            }
+        }
+        #endregion
+        #endregion
+
+        #region Method SetTheme ===================================================
+        /// <summary>
+        /// Applies the theme through the property setters above, so the threading of each
+        /// assignment follows its setter; the border colors are set directly.
+        /// </summary>
+        public void SetTheme(DigitalDisplayTheme theme)
+        {
+            ValueForeColor = theme.ForeColor;
+
+            DisplayBackColor1 = theme.BackColor;
+            DisplayBackColor2 = theme.BackColor2;
+
+            DisplayNameForeColor = theme.Label.ForeColor;
+
+            DisplayNameBackColor1 = theme.Label.BackColor;
+            DisplayNameBackColor2 = theme.Label.BackColor2;
+
+            BorderColor1 = theme.BorderColor1;
+            BorderColor2 = theme.BorderColor2;
+        }
+        #endregion
+        #region Method ClearDisplay ===============================================
+        /// <summary>
+        /// Clears only the text, directly and without Refresh; the stored dataValue is kept.
+        /// </summary>
+        public void ClearDisplay()
+        {
+            Text = string.Empty;
+        }
+        #endregion
+
+        #region Member Method - Dispose ===========================================
+        /// <summary>
+        /// disposes of any resources this particular object is claiming
+        /// </summary>
+        /// <param name="disposing">Whether we're disposing </param>
+        protected override void Dispose(bool disposing)
+        {
+            // Disposes the designer container when one exists, then lets the base release its own
+            // resources.
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+        #endregion
+        #region Member Method - Initialize Component ==============================
+        /// <summary>
+        /// This method initializes any UI Controls in this object
+        /// </summary>
+        private void InitializeComponent()
+        {
+        }
+        #endregion
+
+        System.ComponentModel.IContainer components = null;
+    }
+    #endregion
+
+    #region LoggableItemPropertyList
+    /// <summary>
+    /// Property-grid wrapper that exposes which logged reading a dashboard item shows; the value is
+    /// read from and written to the base class's tempProperties.
+    /// </summary>
+    public class LoggableItemPropertyList : PropertyList
+    {
+        public LoggableItemPropertyList(IDashboardItem dashboardItem)
+            : base(dashboardItem)
+        { }
+
+        #region Property LoggableItem =============================================
+        /// <summary>
+        /// The converter turns the item into grid text, the editor provides the picker, and the
+        /// property appears as Item under the OBD-II category with a localized description looked
+        /// up by Description_PID.
+        /// </summary>
+        [TypeConverter(typeof(LoggableItemConverter))]
+        [Editor(typeof(LoggableItemEditor), typeof(UITypeEditor))]
+        [DisplayName("Item")]
+        [LocalizedDescription("Description_PID")]
+        [Category("OBD-II")]
+        public WelmeBex.Utilities.LoggableItem LoggableItem
+        {
+            get { return tempProperties.LoggableItem; }
+            set { tempProperties.LoggableItem = value; }
+        }
+        #endregion
+    }
+    #endregion
+}

@@ -1,0 +1,54 @@
+/*
+ * Wraps a dashboard item so that a property grid can edit the position and size of its control.
+ * Every read and write goes straight to the item's Control, and the attributes supply the keys for
+ * the localized category, name and description.
+ */
+using System.Drawing;
+using System.Drawing.Design;
+
+namespace WelmeBex.OBD2.Applications
+{
+   public class PropertyList
+   {
+      /// <summary>
+      /// Derived lists keep this reference and add their own properties alongside Location and
+      /// Size.
+      /// </summary>
+      protected global::WelmeBex.OBD2.Applications.IDashboardItem _dashboardItem;
+
+      public PropertyList(global::WelmeBex.OBD2.Applications.IDashboardItem dashboardItem)
+      {
+         _dashboardItem = dashboardItem;
+      }
+
+      [LocalizedCategory( "Category_Layout")]
+      [L10NDescription( "Description_Location" )]
+      [LocalizedDisplayName( "DisplayName_Location" )]
+      public Point Location
+      {
+         get
+         {
+            return _dashboardItem.Control.Location;
+         }
+         set
+         {
+            _dashboardItem.Control.Location = value;
+         }
+      }
+
+      [LocalizedCategory( "Category_Layout")]
+      [LocalizedDisplayName( "DisplayName_Size" )]
+      [L10NDescription( "Description_Size" )]
+      public Size Size
+      {
+         get
+         {
+            return _dashboardItem.Control.Size;
+         }
+         set
+         {
+            _dashboardItem.Control.Size = value;
+         }
+      }
+   }
+}
