@@ -38,8 +38,9 @@ namespace ProcessLauncher
                         foreach (Process p in processes)
                         {
                             // Waits one process at a time with no timeout; the loop ends once the
-                            // last one exits.
-                            p.WaitForExit();
+                            // last one exits. HasExited is polled, as Mono's WaitForExit returns at
+                            // once for a process it did not start.
+                            while (!p.HasExited) System.Threading.Thread.Sleep(100);
                         }
                     }
                 }

@@ -3,8 +3,10 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.IO;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml;
 using WelmeBex.Core;
 using WelmeBex.Utilities;
 using WelmeBex.Utilities.Smoothing;
@@ -79,6 +81,11 @@ namespace WelmeBex.Controls
         private Color _borderColor1 = Color.FromArgb(240, 245, 240);
         private Color _borderColor2 = Color.FromArgb(96, 97, 96);
         private Color _redLineColor = Color.Red;
+        /// <summary>
+        /// Empty means the red zone is one colour; else it blends from this colour at its start to
+        /// RedLineColor at MaxValue.
+        /// </summary>
+        private Color _redLineColorLow = Color.Empty;
         private int _decimalsDisplayed = 0;
         private string _formatShownValue = null;
         /// <summary>
@@ -94,6 +101,7 @@ namespace WelmeBex.Controls
         private bool _showValue = true;
         private bool _showDisplayName = true;
         private bool _square = true;
+        private bool _init;
 
         // Some Threading Stuff.
         private Thread _gaugeRefresher;
@@ -415,6 +423,19 @@ namespace WelmeBex.Controls
             }
         }
 
+        public Color RedLineColorLow
+        {
+            get { return _redLineColorLow; }
+            set
+            {
+                if (_redLineColorLow != value)
+                {
+                    _redLineColorLow = value;
+                    RefreshAll();
+                }
+            }
+        }
+
         public int NumberOfDecimalsDisplay
         {
             get { return _decimalsDisplayed; }
@@ -675,6 +696,33 @@ namespace WelmeBex.Controls
 
         #region Drawing Methods
 
+        /// <summary>
+        /// Applies a preset (*.rgp): an XML document whose root holds one element per property,
+        /// named as the property and holding its invariant text, e.g. &lt;MaxValue&gt;8000&lt;/MaxValue&gt;.
+        /// Elements that name no settable property are skipped.
+        /// </summary>
+        public void LoadPreset(Stream stream)
+        {
+            XmlDocument preset = new XmlDocument();
+            preset.Load(stream);
+            PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(this);
+            foreach (XmlNode node in preset.DocumentElement.ChildNodes)
+            {
+                PropertyDescriptor property = properties[node.Name];
+                if (property != null && !property.IsReadOnly)
+                    property.SetValue(this, property.Converter.ConvertFromInvariantString(node.InnerText));
+            }
+        }
+
+        /// <summary>
+        /// Marks the cached background bitmap for a rebuild and repaints.
+        /// </summary>
+        private void RefreshAll()
+        {
+            _init = true;
+            Invalidate();
+        }
+
         public void RefreshGauge()
         {
             // Without a format string the readout is rounded to NumberOfDecimalsDisplay; e.g.
@@ -778,8 +826,9 @@ namespace WelmeBex.Controls
                                     if (rect.Width > 0 && rect.Height > 0)
                                         path.AddArc(rect, (maxAngle + 90), -angleSweep);
                                 }
-                                using (Pen redPen = new Pen(RedLineColor, 1))
-                                    g.FillPath(redPen.Brush, path);
+                                using (Brush redBrush = _redLineColorLow.IsEmpty ? (Brush)new SolidBrush(RedLineColor)
+                                    : new LinearGradientBrush(firstPoint, lastPoint, _redLineColorLow, RedLineColor))
+                                    g.FillPath(redBrush, path);
                                 rectFull_inner.Inflate(recess, recess);
                             }
                         }

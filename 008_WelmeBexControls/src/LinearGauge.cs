@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using WelmeBex.Core.Debugging;
+using WelmeBex.Core;
 
 namespace WelmeBex.Controls
 {
@@ -288,7 +288,7 @@ namespace WelmeBex.Controls
             rc.Inflate(-1, -1);
             using (GraphicsPath path = new GraphicsPath())
             {
-                AddRoundedRect(path, rc, 1f);
+                AddRoundedRectangle(path, rc, 1f);
                 using (LinearGradientBrush b = new LinearGradientBrush(rc, _BackGroundColor1, _BackGroundColor2,
                     LinearGradientMode.Vertical))
                     using (Pen p = new Pen(b))
@@ -622,7 +622,7 @@ namespace WelmeBex.Controls
             }
             catch (Exception ex)
             {
-                OnErrorOccurred(this, new WelmeBexDebuggingExceptionEventArgs(ex));
+                OnErrorOccurred(this, new ExceptionEventArgs(ex));
             }
         }
 
@@ -636,7 +636,7 @@ namespace WelmeBex.Controls
             }
             catch (Exception ex)
             {
-                OnErrorOccurred(this, new WelmeBexDebuggingExceptionEventArgs(ex));
+                OnErrorOccurred(this, new ExceptionEventArgs(ex));
             }
         }
 
@@ -651,7 +651,7 @@ namespace WelmeBex.Controls
             }
             catch (Exception ex)
             {
-                OnErrorOccurred(this, new WelmeBexDebuggingExceptionEventArgs(ex));
+                OnErrorOccurred(this, new ExceptionEventArgs(ex));
             }
         }
 
@@ -659,13 +659,13 @@ namespace WelmeBex.Controls
         /// Static, so one event serves every gauge, with the failing gauge as sender. Subscribers
         /// stay referenced until they unsubscribe.
         /// </summary>
-        public static event EventHandler<WelmeBexDebuggingExceptionEventArgs> ErrorOccurred;
+        public static event EventHandler<ExceptionEventArgs> ErrorOccurred;
 
-        protected static void OnErrorOccurred(object sender, WelmeBexDebuggingExceptionEventArgs e)
+        protected static void OnErrorOccurred(object sender, ExceptionEventArgs e)
         {
             // Copied to a local so that an unsubscribe between the null check and the call cannot
             // leave a null delegate.
-            EventHandler<WelmeBexDebuggingExceptionEventArgs> h = ErrorOccurred;
+            EventHandler<ExceptionEventArgs> h = ErrorOccurred;
             if (h != null)
                 h(sender, e);
         }

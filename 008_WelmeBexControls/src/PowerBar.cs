@@ -17,12 +17,12 @@ namespace WelmeBex.Controls
         /// Static, so one handler receives paint and cross-thread errors from every PowerBar
         /// instance. Nothing is raised when no handler is attached.
         /// </summary>
-        public static event EventHandler<Utilities.Web.UnexpectedExceptionEventArgs> ErrorOccurred;
-        protected static void OnErrorOccurred(object sender, Utilities.Web.UnexpectedExceptionEventArgs e)
+        public static event EventHandler<Core.ExceptionEventArgs> ErrorOccurred;
+        protected static void OnErrorOccurred(object sender, Core.ExceptionEventArgs e)
         {
             // Copying to a local first means a handler removed on another thread between the null
             // check and the call cannot cause a null reference.
-            EventHandler<Utilities.Web.UnexpectedExceptionEventArgs> handler = ErrorOccurred;
+            EventHandler<Core.ExceptionEventArgs> handler = ErrorOccurred;
             if (handler != null) handler(sender, e);
         }
 
@@ -395,7 +395,7 @@ namespace WelmeBex.Controls
                 {
                     // Exceptions thrown inside del are reported through ErrorOccurred rather than
                     // passed back to the calling worker thread.
-                    try { base.Invoke((MethodInvoker)delegate { try { del(); } catch (Exception ex) { OnErrorOccurred(this, new Utilities.Web.UnexpectedExceptionEventArgs(ex)); } }); }
+                    try { base.Invoke((MethodInvoker)delegate { try { del(); } catch (Exception ex) { OnErrorOccurred(this, new Core.ExceptionEventArgs(ex)); } }); }
                     catch (ObjectDisposedException) { } // ignore -- may be called after parent form was closed on another thread
                 }
                 else
@@ -408,6 +408,14 @@ namespace WelmeBex.Controls
         /// holding LabelText. With false, it only redraws the outer border so the border sits on
         /// top of the fill bar.
         /// </summary>
+        /// <summary>
+        /// The label is drawn on every paint, so repainting is all a new label text needs.
+        /// </summary>
+        private void InvalidateBitmap()
+        {
+            Invalidate();
+        }
+
         private void DrawLabel(Graphics g, bool drawLabelText)
         {
             RectangleF gaugeRect = DisplayRectangle;
@@ -415,7 +423,7 @@ namespace WelmeBex.Controls
             float widthFractionOfHeight = 0.525f;
             using (GraphicsPath gaugePath = new GraphicsPath())
             {
-                GetPath(gaugePath, gaugeRect, gaugeRect, widthFractionOfHeight, 0.8f);
+                AddRoundedRectangle(gaugePath, gaugeRect, gaugeRect, widthFractionOfHeight, 0.8f);
                 if (drawLabelText) // then it is the background for the gauge bar
                 {
                     using (LinearGradientBrush brush = new LinearGradientBrush(gaugeRect, backColor1, backColor2, backGradientMode))
@@ -430,7 +438,7 @@ namespace WelmeBex.Controls
                         gaugeRect.Inflate(0f, -0.425f * gaugeRect.Height);
                         // Moves the band to the top edge, into the arc region.
                         gaugeRect.Y = 0;
-                        GetPath(innerPath, gaugeRect, originalRect, widthFractionOfHeight, arcHeightFraction);
+                        AddRoundedRectangle(innerPath, gaugeRect, originalRect, widthFractionOfHeight, arcHeightFraction);
                         using (LinearGradientBrush brush = new LinearGradientBrush(gaugeRect, labelBackColor1, labelBackColor2, backGradientMode))
                             g.FillPath(brush, innerPath);
                         using (Pen pen = new Pen(this.labelForeColor))
@@ -481,7 +489,7 @@ namespace WelmeBex.Controls
                 using (GraphicsPath path = new GraphicsPath())
                 {
                     float widthFractionOfHeight = 0.1f;
-                    GetPath(path, rect, clippedRect, widthFractionOfHeight, 0.8f);
+                    AddRoundedRectangle(path, rect, clippedRect, widthFractionOfHeight, 0.8f);
                     using (LinearGradientBrush brush = new LinearGradientBrush(ClientRectangle, foreColor1, foreColor2, foreGradientMode))
                         g.FillPath(brush, path);
                 }
@@ -512,7 +520,7 @@ namespace WelmeBex.Controls
             }
             catch (System.Exception ex)
             {
-                OnErrorOccurred(this, new Utilities.Web.UnexpectedExceptionEventArgs(ex));
+                OnErrorOccurred(this, new Core.ExceptionEventArgs(ex));
             }
         }
 
@@ -529,7 +537,7 @@ namespace WelmeBex.Controls
             }
             catch (System.Exception ex)
             {
-                OnErrorOccurred(this, new Utilities.Web.UnexpectedExceptionEventArgs(ex));
+                OnErrorOccurred(this, new Core.ExceptionEventArgs(ex));
             }
         }
 
@@ -542,7 +550,7 @@ namespace WelmeBex.Controls
             }
             catch (System.Exception ex)
             {
-                OnErrorOccurred(this, new Utilities.Web.UnexpectedExceptionEventArgs(ex));
+                OnErrorOccurred(this, new Core.ExceptionEventArgs(ex));
             }
         }
 

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using WelmeBex.Utilities.Web;
+using WelmeBex.Core;
 
 namespace WelmeBex.Controls
 {
@@ -14,10 +14,10 @@ namespace WelmeBex.Controls
     /// </summary>
     public class RoundedLabel : EditableControl
     {
-        public static event EventHandler<UnexpectedExceptionEventArgs> ErrorOccurred;
-        protected static void OnErrorOccurred(object sender, UnexpectedExceptionEventArgs e)
+        public static event EventHandler<ExceptionEventArgs> ErrorOccurred;
+        protected static void OnErrorOccurred(object sender, ExceptionEventArgs e)
         {
-            EventHandler<UnexpectedExceptionEventArgs> handler = ErrorOccurred;
+            EventHandler<ExceptionEventArgs> handler = ErrorOccurred;
             if (handler != null) handler(sender, e);
         }
 
@@ -33,6 +33,7 @@ namespace WelmeBex.Controls
         const int rectangularBorderWidth = 4;
 
         private Bitmap bitmap = null;
+        private bool bitmapHasChanged;
 
         private int borderWidth = rectangularBorderWidth;
         private Color borderColor1 = Color.Gray;
@@ -297,7 +298,7 @@ namespace WelmeBex.Controls
             }
             catch (System.Exception ex)
             {
-                OnErrorOccurred(this, new Utilities.Web.UnexpectedExceptionEventArgs(ex));
+                OnErrorOccurred(this, new ExceptionEventArgs(ex));
             }
         }
 
@@ -314,7 +315,7 @@ namespace WelmeBex.Controls
             }
             catch (System.Exception ex)
             {
-                OnErrorOccurred(this, new Utilities.Web.UnexpectedExceptionEventArgs(ex));
+                OnErrorOccurred(this, new ExceptionEventArgs(ex));
             }
         }
 
@@ -335,7 +336,7 @@ namespace WelmeBex.Controls
             }
             catch (System.Exception ex)
             {
-                OnErrorOccurred(this, new Utilities.Web.UnexpectedExceptionEventArgs(ex));
+                OnErrorOccurred(this, new ExceptionEventArgs(ex));
             }
         }
 
@@ -350,8 +351,17 @@ namespace WelmeBex.Controls
             }
             catch (System.Exception ex)
             {
-                OnErrorOccurred(this, new Utilities.Web.UnexpectedExceptionEventArgs(ex));
+                OnErrorOccurred(this, new ExceptionEventArgs(ex));
             }
+        }
+
+        /// <summary>
+        /// Marks the cached background for a rebuild and repaints.
+        /// </summary>
+        private void InvalidateBitmap()
+        {
+            bitmapHasChanged = true;
+            Invalidate();
         }
 
         private void DrawBitmap(Graphics g)
@@ -442,7 +452,7 @@ namespace WelmeBex.Controls
                 if (!borderMode && borderWidth > 0)
                     rect.Inflate(-borderWidth / 3, -borderWidth / 3); // shrink the interior if a border is drawn
 
-                GetPath(path, rect, widthFractionOfHeight);
+                AddRoundedRectangle(path, rect, widthFractionOfHeight);
 
                 if (borderMode)
                 {

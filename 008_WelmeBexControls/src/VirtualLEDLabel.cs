@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using WelmeBex.Utilities.Web;
 
 namespace WelmeBex.Controls
 {

@@ -1,3 +1,5 @@
+using WelmeBex.SqlCipher.SQLite.Extensions;
+
 namespace SQLite
 {
     public class SQLiteConnectionBuilder
@@ -125,7 +127,7 @@ namespace SQLite
         {
             if (useSqlCipher3Compatibility)
             {
-                connection.SetSqlCipher3Compatibility();
+                connection.SetSQLCipher3Compatibility();
             }
 
             if (useWriteAheadLogging)

@@ -1,9 +1,10 @@
 using System;
+using Telemetry;
 
 namespace Logging
 {
     /// <summary>Defines a mechanism for logging exceptions and messages.</summary>
-    public interface ILogger
+    internal interface ILogger
     {
         /// <summary>Returns true if logging is enabled.</summary>
         bool IsEnabled { get; }

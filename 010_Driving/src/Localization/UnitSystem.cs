@@ -1,6 +1,6 @@
 using WelmeBex.Resources.General;
 
-namespace Localization
+namespace WelmeBex.OBD2
 {
     /// <summary>
     /// Each member carries a resource key that GeneralResourcefulDescription looks up, so renaming
@@ -11,6 +11,11 @@ namespace Localization
         [GeneralResourcefulDescription("MetricText")] Metric,
 
         [GeneralResourcefulDescription("EnglishText")]
-        English
+        English,
+
+        /// <summary>
+        /// The base units (meter, kilogram, second) in which values are stored and converted.
+        /// </summary>
+        MKS
     }
 }

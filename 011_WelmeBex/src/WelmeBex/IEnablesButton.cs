@@ -10,7 +10,7 @@ namespace WelmeBex
         /// <summary>
         /// Triggers when the button state changes
         /// </summary>
-        event EventHandler<Dialogs.o> SetButtonState;
+        event EventHandler<SetButtonStateEventArgs> SetButtonState;
 
         /// <summary>
         /// Flag... true if the button can be enabled

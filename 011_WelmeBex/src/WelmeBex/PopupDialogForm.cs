@@ -49,6 +49,12 @@ namespace WelmeBex
             this.flowLayoutPanel.Controls.Clear();
             this.flowLayoutPanel.Controls.Add(control);
 
+            // Buttons the control provides (e.g. a reset button) come before Cancel and OK.
+            IProvideButtons buttonProvider = control as IProvideButtons;
+            Button[] providedButtons = buttonProvider != null ? buttonProvider.GetButtons() : null;
+            if (providedButtons != null)
+                this.flowLayoutPanel.Controls.AddRange(providedButtons);
+
             switch (dialogButtons_)
             {
                 case DialogButtons.None:
@@ -83,6 +89,23 @@ namespace WelmeBex
             }
 
             this.Text = control.Text;
+
+            // A control with display options gives the title and icon; one that enables the
+            // button decides, now and on each change, whether OK can be pressed.
+            IHasDisplayOptions displayOptions = control as IHasDisplayOptions;
+            if (displayOptions != null)
+            {
+                SetTitleText(displayOptions.TitleText);
+                SetIcon(displayOptions.Icon);
+            }
+
+            IEnablesButton enablesButton = control as IEnablesButton;
+            if (enablesButton != null)
+            {
+                this.buttonOK.Enabled = enablesButton.ButtonEnabled;
+                enablesButton.SetButtonState += buttonOK_SetButtonState;
+            }
+
             this.flowLayoutPanel.Enabled = true;
         }
 

@@ -1,5 +1,5 @@
 #nullable enable
-namespace Diagnostics
+namespace WelmeBex.OBD2.Definitions
 {
     /// <summary>
     /// Gets or sets the enumeration for two states.

@@ -1,10 +1,10 @@
 #nullable enable
-namespace Diagnostics
+namespace WelmeBex.OBD2
 {
     /// <summary>
     /// Gets or sets the enumeration for OBD Protocols.
     /// </summary>
-    public enum ObdProtocol
+    public enum CommunicationProtocol
     {
         /// <summary>
         /// Searches for the protocol automatically.

@@ -1,5 +1,5 @@
 #nullable enable
-namespace Telemetry
+namespace WelmeBex.OBD2
 {
     /// <summary>
     /// Gets or sets the enumeration for OBD Fuel types.

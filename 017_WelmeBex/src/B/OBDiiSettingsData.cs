@@ -1,5 +1,6 @@
 using App.Text;
 using Licensing;
+using Standard.Licensing;
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;

@@ -7,6 +7,8 @@ using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using System.Xml.Serialization;
+using B;
+using Standard.Licensing;
 
 using App.Options;
 using App.Text;
@@ -16,7 +18,7 @@ using Licensing;
 namespace Client {
 	internal sealed class SyncClient : UpdateClient, IDownloadProvider {
 		#region Properties
-		new internal static string Http { get; set; } = (string)StringDecoder.fwt();
+		internal static string ServiceRoot { get; set; } = (string)StringDecoder.fwt();
 		#endregion Properties
 
 		#region Fields
@@ -39,7 +41,7 @@ namespace Client {
 		#endregion Events
 
 		#region Properties
-		protected override HttpClient IsTrialState => Licensing.B.j();
+		protected override HttpClient Http => HttpClientProvider.GetClient();
 		new internal static SyncClient IsValid { get; } = new SyncClient();
 		/// <summary>
 		/// Changed is raised only when the active rules actually differ.
@@ -105,7 +107,7 @@ namespace Client {
 
 		internal async Task<LicenseSignature> PostAsync(string title, string section, Customer settings) {
 			var report = new Plugins { Title = title, Section = section, Settings = settings, Level = Revision };
-			string requestUrl = string.Concat(Http, requestPath);
+			string requestUrl = string.Concat(ServiceRoot, requestPath);
 			using (var req = new HttpRequestMessage(HttpMethod.Post, requestUrl)) {
 				using (var mem = new MemoryStream()) {
 					LicenseSigner.WriteXml(mem, report);
@@ -167,7 +169,7 @@ namespace Client {
 			return url;
 		}
 
-		protected override void Bevmap(Exception error) {
+		protected override void LogError(Exception error) {
 		}
 
 		private void OnChanged(EventArgs e) {
@@ -198,6 +200,17 @@ namespace Client {
 
 			internal bool IsEnabled { get; }
 			internal LicenseInfo[] Rules { get; }
+			/// <summary>
+			/// The licensed program: the same flag as IsEnabled.
+			/// </summary>
+			internal bool IsValid => IsEnabled;
+			/// <summary>
+			/// The licensed program's full feature set (user PIDs, module headers, more curves).
+			/// </summary>
+			internal bool Http => IsEnabled;
+			internal bool AdvancedGraphing => HasRule(nameof(AdvancedGraphing));
+			internal bool is_diag_editor_enabled => HasRule(nameof(is_diag_editor_enabled));
+			private bool HasRule(string key) => Rules.Any(r => r.Key == key);
 			internal bool HasSameRules(RuleSet other) {
 				// Sets of different length are never equal. Two empty sets are equal.
 				if (Rules.Length != other.Rules.Length)

@@ -168,9 +168,9 @@ namespace DataMapEditing
         }
 
         /// <inheritdoc/>
-        public void Receive(App.Options.ImageSet images)
+        public void Receive(WelmeBex.OBD2.Applications.ColorTheme images)
         {
-            App.Options.ImageSetApplier.Apply(toolStripContainer.TopToolStripPanel, images, false);
+            WelmeBex.OBD2.Applications.Themer.SetControlColorTheme(toolStripContainer.TopToolStripPanel, images);
 
             // Set after the image set is applied, so the text colour stays black whatever the
             // applier changed.
@@ -209,7 +209,7 @@ namespace DataMapEditing
 
         private Task OnConnectionStateChanged(object sender, Changes.ChangeEventArgs args)
         {
-            Marshalling.TaskRunner.BeginInvoke(new System.Action(() =>
+            Marshalling.TaskRunner.RunOnUiThread(new System.Action(() =>
             {
                 try
                 {
@@ -228,7 +228,7 @@ namespace DataMapEditing
 
         private void OnRecordingStateChanged(object sender, GraphHosting.RecordingStateEventArgs e)
         {
-            Marshalling.TaskRunner.BeginInvoke(new System.Action(() =>
+            Marshalling.TaskRunner.RunOnUiThread(new System.Action(() =>
             {
                 try
                 {
@@ -263,14 +263,14 @@ namespace DataMapEditing
                 DataMapPanel panel = GetPanel(selectedTab);
                 if (panel != null)
                 {
-                    using (ConfigurationStore.WarningForm dialog = new ConfigurationStore.WarningForm())
+                    using (WelmeBex.PopupDialogForm dialog = new WelmeBex.PopupDialogForm())
                     {
                         DataMapSettingsControl settings = new DataMapSettingsControl();
                         // The dialog edits a clone, so cancelling leaves the live profile
                         // untouched.
                         settings.Bind(hostContext, panel.Profile.Clone());
 
-                        dialog.SetContent(settings);
+                        dialog.SetUserControl(settings);
 
                         if (dialog.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                         {
@@ -323,12 +323,12 @@ namespace DataMapEditing
                 // cannot overwrite another map.
                 ChartProfileStore.EnsureUniqueName(profile);
 
-                using (ConfigurationStore.WarningForm dialog = new ConfigurationStore.WarningForm())
+                using (WelmeBex.PopupDialogForm dialog = new WelmeBex.PopupDialogForm())
                 {
                     DataMapSettingsControl settings = new DataMapSettingsControl();
                     settings.Bind(hostContext, profile);
 
-                    dialog.SetContent(settings);
+                    dialog.SetUserControl(settings);
 
                     if (dialog.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                     {
@@ -462,7 +462,7 @@ namespace DataMapEditing
                 PidModel.EditablePid[] result = null;
                 // Invoke blocks until the UI thread has run the lambda, so result is assigned
                 // before it is returned. Exceptions are reported inside, leaving result null.
-                Marshalling.TaskRunner.Invoke(new System.Action(() =>
+                Marshalling.TaskRunner.RunOnUiThread(new System.Action(() =>
                 {
                     try
                     {

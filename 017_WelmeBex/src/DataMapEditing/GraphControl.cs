@@ -112,7 +112,7 @@ namespace DataMapEditing
 
                 host = context;
 
-                // Forces a window handle now so that TaskRunner.Invoke calls from the handlers
+                // Forces a window handle now so that TaskRunner.RunOnUiThread calls from the handlers
                 // below can marshal to the UI thread before the control is shown.
                 this.CreateHandle();
 
@@ -214,9 +214,9 @@ namespace DataMapEditing
             restoreButton.Text = WelmeBex.Resources.General.Strings.RestoreText;
         }
 
-        public void Receive(ImageMessage message)
+        public void Receive(WelmeBex.OBD2.Applications.ColorTheme message)
         {
-            ImageRouter.Deliver(this, message);
+            WelmeBex.OBD2.Applications.Themer.RecurseControlColorTheme(this, message);
         }
 
         private void ApplySettings()
@@ -426,7 +426,7 @@ namespace DataMapEditing
                     // on screen and empty, so captured data already plotted is not wiped.
                     if ((ActiveWorkbook == workingDocument) && (!workingDocument.HasCapturedData()))
                     {
-                        TaskRunner.Invoke(ShowDefaultWorkbook);
+                        TaskRunner.RunOnUiThread(ShowDefaultWorkbook);
                     }
                 }
             }
@@ -438,7 +438,7 @@ namespace DataMapEditing
         /// </summary>
         private Task OnConnectionChanged(object sender, ChangeEventArgs e)
         {
-            TaskRunner.Invoke(() =>
+            TaskRunner.RunOnUiThread(() =>
             {
                 try
                 {
@@ -496,7 +496,7 @@ namespace DataMapEditing
                 // state actually changed the document.
                 if ((workingDocument.IsRunning()) && (workingDocument.ApplyState(e)))
                 {
-                    await TaskRunner.Invoke(AddEnabledCurves);
+                    await TaskRunner.RunOnUiThread(AddEnabledCurves);
                 }
             }
             catch (Exception ex)
@@ -507,7 +507,7 @@ namespace DataMapEditing
 
         private void OnAccountChanged(object sender, EventArgs e)
         {
-            TaskRunner.Invoke(RefreshStorageButtons);
+            TaskRunner.RunOnUiThread(RefreshStorageButtons);
         }
 
         private void OnDefaultsChanged(object sender, EventArgs e)
@@ -524,7 +524,7 @@ namespace DataMapEditing
 
         private void OnTestModeChanged(object sender, TestModeEventArgs e)
         {
-            TaskRunner.Invoke(() =>
+            TaskRunner.RunOnUiThread(() =>
             {
                 try
                 {
@@ -661,13 +661,13 @@ namespace DataMapEditing
         {
             try
             {
-                using (var form = new WarningForm())
+                using (var form = new WelmeBex.PopupDialogForm())
                 {
                     var settingsControl = new GraphSettingsControl();
                     // The dialog edits clones, so cancelling leaves the live curve set and display
                     // settings unchanged.
                     settingsControl.Initialize(host, workingDocument.GetCurveSet().Clone(), displaySettings.Clone());
-                    form.SetContent(settingsControl);
+                    form.SetUserControl(settingsControl);
 
                     if (form.ShowDialog(this) == DialogResult.OK)
                     {
@@ -782,11 +782,11 @@ namespace DataMapEditing
                 var workbook = workingDocument;
                 if (workbook != null)
                 {
-                    using (var form = new WarningForm())
+                    using (var form = new WelmeBex.PopupDialogForm())
                     {
                         var nameControl = new NameEntryControl();
                         nameControl.SetDefaultName(StringDecoder.DecodeDefaultStoreName());
-                        form.SetContent(nameControl);
+                        form.SetUserControl(nameControl);
 
                         if (form.ShowDialog(this) == DialogResult.OK)
                         {
@@ -822,11 +822,11 @@ namespace DataMapEditing
                 {
                     var items = await host.Cloud.GetStorage().ListItemsAsync(batch, BatchMarkers.GraphGroup);
 
-                    using (var form = new WarningForm())
+                    using (var form = new WelmeBex.PopupDialogForm())
                     {
                         var browser = new StoredItemBrowser();
                         browser.Initialize(host.ErrorNotifier, batch, items, ImageResources.Bitmap078);
-                        form.SetContent(browser);
+                        form.SetUserControl(browser);
 
                         if (form.ShowDialog(this) == DialogResult.OK)
                         {
@@ -858,7 +858,7 @@ namespace DataMapEditing
             try
             {
                 RaiseDataChanged(EventArgs.Empty);
-                await TaskRunner.Invoke(RefreshAfterModeChange);
+                await TaskRunner.RunOnUiThread(RefreshAfterModeChange);
             }
             catch (Exception ex)
             {
@@ -1117,7 +1117,7 @@ namespace DataMapEditing
 
         private void OnLicenseChanged(object sender, EventArgs e)
         {
-            TaskRunner.Invoke(ApplySettings);
+            TaskRunner.RunOnUiThread(ApplySettings);
         }
 
         private void ShowDefaultWorkbook()

@@ -514,7 +514,7 @@ namespace DataMapEditing
             }
             // The rebuild goes through TaskRunner and its errors are shown to the user instead of
             // being thrown to the caller.
-            TaskRunner.Invoke(RebuildValidMids);
+            TaskRunner.RunOnUiThread(RebuildValidMids);
         }
 
         /// <summary>
@@ -525,7 +525,7 @@ namespace DataMapEditing
         {
             if (SyncClient.IsValid.Current.Http)
             {
-                TaskRunner.Invoke(RefreshUserPids);
+                TaskRunner.RunOnUiThread(RefreshUserPids);
             }
         }
 

@@ -114,7 +114,7 @@ namespace DeviceList
         {
             // Runs on the UI thread because the scan result arrives from the thread pool and the
             // grid and binding source may only be touched there.
-            TaskRunner.Dispatch(() =>
+            TaskRunner.RunOnUiThread(() =>
             {
 
                 try
@@ -189,7 +189,7 @@ namespace DeviceList
         /// receive the image settings for the control
         /// </summary>
         /// <param name="Image">the image settings</param>
-        public void Receive(ImageSettings Image)
+        public void Receive(WelmeBex.OBD2.Applications.ColorTheme Image)
         {
             CurrentImage = Image;
 
@@ -224,7 +224,7 @@ namespace DeviceList
                     OnBusyChanged(new BusyChangedEventArgs(value));
                     // The busy flag and the event change on the calling thread, which may be the
                     // thread pool, while the display update is handed to the UI thread.
-                    TaskRunner.Dispatch(() => UpdateBusyDisplay());
+                    TaskRunner.RunOnUiThread(() => UpdateBusyDisplay());
                 }
             }
         }

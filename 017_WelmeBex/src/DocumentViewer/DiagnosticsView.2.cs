@@ -31,7 +31,7 @@ namespace DocumentViewer {
                     // read throws.
                     isBusy = true;
 
-                    await Marshalling.TaskRunner.Run(new Action(session.loadContext.ShowLoadingState)).ConfigureAwait(false);
+                    await Marshalling.TaskRunner.RunOnUiThread(new Action(session.loadContext.ShowLoadingState)).ConfigureAwait(false);
                     // The connection is prepared before any mode is read.
                     await context.Controller.GetConnection().PrepareAsync().ConfigureAwait(false);
 
@@ -130,7 +130,7 @@ namespace DocumentViewer {
             finally {
                 isBusy = false;
                 // The load context always runs, whether a document was built or not.
-                await Marshalling.TaskRunner.Run(new Func<Task>(loadContext.ExecuteAsync));
+                await Marshalling.TaskRunner.RunOnUiThread(new Func<Task>(loadContext.ExecuteAsync));
             }
         }
     }

@@ -27,10 +27,10 @@ namespace DocumentViewer {
 
                     // The picker is shown inside a warning form, and the record is opened only
                     // when the dialog returns OK.
-                    using (ConfigurationStore.WarningForm warningForm = new ConfigurationStore.WarningForm()) {
+                    using (WelmeBex.PopupDialogForm warningForm = new WelmeBex.PopupDialogForm()) {
                         Pickers.RecordPicker picker = new Pickers.RecordPicker();
                         picker.Initialize((IErrorDisplay)context.ErrorDisplay, vehicle, records, DeviceListResources.ImageResources.Bitmap050);
-                        warningForm.SetContent(picker);
+                        warningForm.SetUserControl(picker);
 
                         if (warningForm.ShowDialog(this) == DialogResult.OK) {
                             using (Stream stream = await context.DataStore.GetClient().OpenRecordAsync(picker.GetSelectedRecord())) {

@@ -18,8 +18,8 @@ namespace DocumentViewer {
             confirmation.SetMessage(Strings.FunctionsAffectingVehicleOperationWarning);
             confirmation.SetVehicleNoteVisible(!context.Controller.GetConnection().IsVerifiedVehicle());
 
-            using (ConfigurationStore.WarningForm warningForm = new ConfigurationStore.WarningForm(false)) {
-                warningForm.SetContent(confirmation);
+            using (WelmeBex.PopupDialogForm warningForm = new WelmeBex.PopupDialogForm(false)) {
+                warningForm.SetUserControl(confirmation);
                 // The choice is saved and the view reloaded only when the user answers Yes.
                 if (warningForm.ShowDialog(this) == DialogResult.Yes) {
                     context.Settings.Vehicle.OperationWarning = confirmation.GetChoice();
@@ -38,7 +38,7 @@ namespace DocumentViewer {
             updater.document = document;
 
             try {
-                await Marshalling.TaskRunner.Run(new Action(updater.UpdateButtons));
+                await Marshalling.TaskRunner.RunOnUiThread(new Action(updater.UpdateButtons));
 
                 if (updater.document.HasData()) {
                     if (pendingRefresh) {

@@ -77,7 +77,7 @@ namespace DocumentViewer
                 currentDocument = value;
                 // The button update goes through the dispatcher because the document can be set
                 // from a background continuation.
-                TaskRunner.Dispatch(new System.Action(RefreshButtonStates));
+                TaskRunner.RunOnUiThread(new System.Action(RefreshButtonStates));
             }
         }
 
@@ -336,7 +336,7 @@ namespace DocumentViewer
             {
                 // A skipped reload resets the view on the dispatcher instead, so an unavailable
                 // session or a declined warning leaves no stale report on screen.
-                await TaskRunner.Dispatch(new System.Func<System.Threading.Tasks.Task>(ResetViewAsync));
+                await TaskRunner.RunOnUiThread(new System.Func<System.Threading.Tasks.Task>(ResetViewAsync));
             }
         }
 
@@ -415,7 +415,7 @@ namespace DocumentViewer
 
         private void SetStatusText(string text)
         {
-            TaskRunner.Dispatch(() =>
+            TaskRunner.RunOnUiThread(() =>
             {
                 try
                 {
@@ -614,7 +614,7 @@ namespace DocumentViewer
 
         private void OnStateChanged(object sender, System.EventArgs e)
         {
-            TaskRunner.Dispatch(new System.Action(this.UpdateButtonStatesSafely));
+            TaskRunner.RunOnUiThread(new System.Action(this.UpdateButtonStatesSafely));
         }
 
         private void RefreshButtonStates()

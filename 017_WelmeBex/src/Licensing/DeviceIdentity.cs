@@ -26,7 +26,7 @@ namespace Licensing
 		/// </summary>
 		private string MacAddress => GetMACAddress(Environment.GetEnvironmentVariable(environmentVariableName)).ToLowerInvariant();
 
-		internal override PlatformType Platform => PlatformType.WindowsDesktop;
+		internal override PlatformType Source => PlatformType.WindowsDesktop;
 
 		static DeviceIdentity()
 		{

@@ -4,6 +4,7 @@ using System;
 using System.IO;
 using System.Text;
 using System.Xml;
+using WelmeBex.Core.Xml;
 
 namespace Licensing
 {

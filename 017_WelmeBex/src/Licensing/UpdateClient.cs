@@ -8,6 +8,7 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using App.Text;
+using Standard.Licensing;
 
 namespace Licensing
 {

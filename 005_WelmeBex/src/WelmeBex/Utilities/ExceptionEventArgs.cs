@@ -1,4 +1,12 @@
+/*
+ * Event data wrapping an Exception so an error can reach handlers through the EventArgs pattern;
+ * the reference is fixed at construction.
+ */
+#region Using Directives
+
 using System;
+
+#endregion
 
 namespace WelmeBex.Utilities
 {
@@ -7,8 +15,28 @@ namespace WelmeBex.Utilities
 	/// </summary>
 	public class ExceptionEventArgs : EventArgs
 	{
-	    public ExceptionEventArgs(Exception exception)
-	    {
-	    }
+		#region Fields
+		
+		private Exception m_exception;
+		
+		#endregion
+		
+		#region Construction
+		
+		public ExceptionEventArgs(Exception exception)
+		{
+			m_exception = exception;
+		}
+		
+		#endregion
+		
+		#region Properties
+		
+		public Exception Exception
+		{
+			get { return m_exception; }
+		}
+		
+		#endregion
 	}
 }

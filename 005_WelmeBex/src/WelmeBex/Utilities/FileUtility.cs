@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Security.AccessControl;
+using System.Security.Principal;
 
 namespace WelmeBex.Utilities
 {
@@ -19,6 +21,30 @@ namespace WelmeBex.Utilities
                     throw new Exception( "Unable to create directory: " + directory );
                 }
             }
+        }
+
+        /// <summary>
+        /// The absolute form of a path, with environment variables such as %APPDATA% expanded and
+        /// a relative path taken from the current directory.
+        /// </summary>
+        public static string ResolvePath( string path )
+        {
+            return Path.GetFullPath( Environment.ExpandEnvironmentVariables( path ) );
+        }
+
+        /// <summary>
+        /// Lets every member of Users read and write in the folder and everything it will hold.
+        /// Windows access lists only; elsewhere the file system's own modes stay as they are.
+        /// </summary>
+        public static void SetFolderPermissions( DirectoryInfo directory )
+        {
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+                return;
+            DirectorySecurity security = directory.GetAccessControl();
+            security.AddAccessRule( new FileSystemAccessRule( new SecurityIdentifier( WellKnownSidType.BuiltinUsersSid, null ),
+                FileSystemRights.Modify, InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit,
+                PropagationFlags.None, AccessControlType.Allow ) );
+            directory.SetAccessControl( security );
         }
     }
 }

@@ -7,6 +7,9 @@ using System;
 
 namespace WelmeBex.Utilities
 {
+	/// <summary>
+	/// Reports how fast PIDs are being read, both current and averaged.
+	/// </summary>
 	public class PIDMonitorTimingEventArgs : EventArgs
 	{
 		#region Fields

@@ -8,6 +8,9 @@ using WelmeBex.OBD2;
 
 namespace WelmeBex.Utilities
 {
+	/// <summary>
+	/// Raised when a PID's polling priority changes.
+	/// </summary>
 	public class PIDPriorityChangedEventArgs : EventArgs
 	{
 		#region Fields

@@ -38,6 +38,24 @@ namespace WelmeBex.Utilities
 			RecordedData = recordedData;
 		}
 		
+		/// <summary>
+		/// Carries both the new and the previous playback state, so a handler can react to the
+		/// transition.
+		/// </summary>
+		public RecordedDataPlayBackEventArgs(Boolean playbackRunning, PlaybackState playbackState,
+				PlaybackState lastPlaybackState, String fileName, VehicleIdentifier vehicleIdentifier)
+		{
+			m_playbackRunning = playbackRunning;
+			
+			PlaybackState = playbackState;
+			
+			LastPlaybackState = lastPlaybackState;
+			
+			FileName = fileName;
+			
+			VehicleIdentifier = vehicleIdentifier;
+		}
+		
 		#endregion
 		
 		#region Properties
@@ -65,6 +83,18 @@ namespace WelmeBex.Utilities
 		}
 		
 		public RecordedData RecordedData
+		{
+			get;
+			private set;
+		}
+		
+		public String FileName
+		{
+			get;
+			private set;
+		}
+		
+		public VehicleIdentifier VehicleIdentifier
 		{
 			get;
 			private set;

@@ -1,3 +1,5 @@
+using WelmeBex.OBD2;
+
 namespace WelmeBex.Utilities
 {
     /// <summary>
@@ -10,9 +12,17 @@ namespace WelmeBex.Utilities
         private string metricUnits;
         private string englishUnits;
 
-        public double ValueMetric { set; private get; }
+        public double ValueMetric { set; get; }
 
-        public double ValueEnglish { set; private get; }
+        public double ValueEnglish { set; get; }
+
+        /// <summary>
+        /// The metric side is the SI one (kg, m) for every pair in use.
+        /// </summary>
+        public double ValueMKS
+        {
+            get { return ValueMetric; }
+        }
 
         public UnitedDouble( double metricToEnglishScale, string metricUnits, string englishUnits )
         {
@@ -26,18 +36,38 @@ namespace WelmeBex.Utilities
         /// makes the English branch divide by zero, which gives infinity or NaN. Any other units
         /// value changes nothing.
         /// </summary>
-        public void SetValue( SimpleUnitSystem units, double value )
+        public void SetValue( UnitSystem units, double value )
         {
-            if (units == SimpleUnitSystem.English)
+            if (units == UnitSystem.English)
             {
                 ValueEnglish = value;
-                ValueMetric = value / this.metricToEnglishScale;
+                ValueMetric = ConvertToMetric( value );
             }
-            else if (units == SimpleUnitSystem.Metric)
+            else if (units == UnitSystem.Metric)
             {
-                ValueEnglish = value * this.metricToEnglishScale;
+                ValueEnglish = ConvertToEnglish( value );
                 ValueMetric = value;
             }
+        }
+
+        public virtual double ConvertToEnglish( double value )
+        {
+            return value * this.metricToEnglishScale;
+        }
+
+        public virtual double ConvertToMetric( double value )
+        {
+            return value / this.metricToEnglishScale;
+        }
+
+        public double GetValue( UnitSystem units )
+        {
+            return units == UnitSystem.English ? ValueEnglish : ValueMetric;
+        }
+
+        public string GetUnits( UnitSystem units )
+        {
+            return units == UnitSystem.English ? this.englishUnits : this.metricUnits;
         }
     }
 }

@@ -93,7 +93,7 @@ namespace WelmeBex.Core
             // Linked by hand so that either the timeout or the caller's token cancels the token
             // passed to the task.
             using var cts = new CancellationTokenSource(timeout);
-            await using var cancellationRegistration = cancellationToken.Register(cts.Cancel);
+            using var cancellationRegistration = cancellationToken.Register(cts.Cancel);
 
             try
             {
@@ -103,6 +103,23 @@ namespace WelmeBex.Core
             {
                 throw new TimeoutException();
             }
+        }
+
+        /// <summary>
+        /// Waits for the task until it completes, the timeout passes (TimeoutException) or the
+        /// token is cancelled (OperationCanceledException); the task itself keeps running.
+        /// </summary>
+        private static async Task WaitAsync(this Task task, TimeSpan timeout, CancellationToken cancellationToken = default)
+        {
+            using var delayCancellation = CancellationTokenSource.CreateLinkedTokenSource(cancellationToken);
+            if (await Task.WhenAny(task, Task.Delay(timeout, delayCancellation.Token)).ConfigureAwait(false) != task)
+            {
+                cancellationToken.ThrowIfCancellationRequested();
+                throw new TimeoutException();
+            }
+
+            delayCancellation.Cancel();
+            await task.ConfigureAwait(false);
         }
     }
 }

@@ -1,6 +1,6 @@
 /*
  * Shows a read-only warning text beside a warning icon, with an OK button that closes the hosting
- * dialog with an OK result and a "don't show again" checkbox. The host sets the message and
+ * dialog with a Yes result (the user agrees, as its callers test) and a "don't show again" checkbox. The host sets the message and
  * checkbox visibility before showing the control, then reads DisplayNextTime after it closes.
  */
 using System;
@@ -22,7 +22,7 @@ namespace WelmeBex.Controls
 		public DisclaimerDisplay()
 		{
 			InitializeComponent();
-			iconPictureBox.Image = Resources.Warning32x32;
+			iconPictureBox.Image = Interfaces.Properties.Resources.Warning32x32;
 		}
 
 		#region IHasDisplayOptions Members
@@ -45,11 +45,11 @@ namespace WelmeBex.Controls
 		}
 		public string TitleText
 		{
-			get { return Resources.WarningCaption; }
+			get { return Interfaces.Properties.Resources.WarningCaption; }
 		}
 		public Icon Icon
 		{
-			get { return Resources.Warning; }
+			get { return Interfaces.Properties.Resources.Warning; }
 		}
 
 		#endregion
@@ -93,7 +93,7 @@ namespace WelmeBex.Controls
 			// 
 			// okButton
 			// 
-			okButton.DialogResult = DialogResult.OK;
+			okButton.DialogResult = DialogResult.Yes;
 			resources.ApplyResources(okButton, "okButton");
 			okButton.Name = "okButton";
 			okButton.UseVisualStyleBackColor = true;

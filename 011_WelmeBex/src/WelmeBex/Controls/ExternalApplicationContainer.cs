@@ -10,6 +10,7 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using WelmeBex.Interfaces;
 using WelmeBex.Common;
@@ -351,6 +352,23 @@ namespace WelmeBex.Controls
 		public void PageReactivated()
 		{
 		}
+
+		public bool IsPageActive
+		{
+			get { return PageActive; }
+		}
+
+		public Task SetPageActiveAsync(bool isActive)
+		{
+			PageActive = isActive;
+			return Task.CompletedTask;
+		}
+
+		public Task SetPageReactivatedAsync()
+		{
+			PageReactivated();
+			return Task.CompletedTask;
+		}
 		#endregion
 
 		private void SendKeysToApp(Keys keys)
@@ -360,7 +378,7 @@ namespace WelmeBex.Controls
 				// The whole Keys value, including any modifier bits, is sent unchanged as the
 				// WM_KEYDOWN wParam with an lParam of 0.
 				int iAscii = (int)keys;
-				WinApi.SendMessageA(m_hExtWnd, (int)WinApi.WindowsMessages.WM_KEYDOWN, iAscii, 0);
+				WinApi.SendMessageA(m_hExtWnd, (int)WinApi.Ex.WmKeydown.WM_KEYDOWN, iAscii, 0);
 			}
 		}
 

@@ -36,7 +36,7 @@ namespace WelmeBex.Interfaces
         {
             if (!_shownErrorList.Contains(control))
             {
-                _errorProvider.SetError(control, Resources.InvalidValueText);
+                _errorProvider.SetError(control, Properties.Resources.InvalidValueText);
                 _shownErrorList.Add(control);
             }
         }

@@ -40,7 +40,7 @@ namespace WelmeBex.Interfaces
                     // Title, filter and starting folder are set only here, when the dialog is
                     // first made; later edits reuse them.
                     _openFileDialog = new OpenFileDialog();
-                    _openFileDialog.Title = Resources.SelectFileText;
+                    _openFileDialog.Title = Properties.Resources.SelectFileText;
                     _openFileDialog.CheckPathExists = true;
 
                     if (attrib != null)
@@ -49,7 +49,7 @@ namespace WelmeBex.Interfaces
                     }
                     else
                     {
-                        _openFileDialog.Filter = String.Format("{0} (*.*)|*.*", Resources.AllFilesText);
+                        _openFileDialog.Filter = String.Format("{0} (*.*)|*.*", Properties.Resources.AllFilesText);
                     }
 
                     if (value != null && value.ToString() != String.Empty)

@@ -136,6 +136,11 @@ namespace WelmeBex.Plugin
             return Path.Combine(appDataDir, PluginSettingsFileName);
         }
 
+        private void Write(XmlWriter writer, CultureInfo culture)
+        {
+            writer.WriteElementString("IsEnabled", _isEnabled.ToString(culture));
+        }
+
         private void Read(XmlNode node, CultureInfo culture)
         {
             // Requires an IsEnabled child whose text is true or false in any letter case, with

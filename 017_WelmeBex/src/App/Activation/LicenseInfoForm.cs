@@ -74,7 +74,7 @@ namespace App.Activation
             // refresh.
             listView.Clear();
             // With no licence loaded the list stays empty and downloading is hidden.
-            if (SyncClient.IsValid.Current == null)
+            if (((UpdateClient)SyncClient.IsValid).Current == null)
             {
                 downloadButton.Visible = false;
                 return;
@@ -82,7 +82,7 @@ namespace App.Activation
 
             // Download is offered only when at least one add-on is valid, which matches the filter
             // in OnDownloadClick.
-            downloadButton.Visible = SyncClient.IsValid.Current.Features.Any(x => x.Valid);
+            downloadButton.Visible = ((UpdateClient)SyncClient.IsValid).Current.Features.Any(x => x.Valid);
             downloadSeparator.Visible = downloadButton.Visible;
             listView.Columns.Add(FieldColumnText, 200);
             listView.Columns.Add(ValueColumnText, 300);
@@ -91,13 +91,13 @@ namespace App.Activation
             ListViewItem l = new ListViewItem(new string[]
             {
                 Strings.LicenseTypeCaption,
-                SyncClient.IsValid.Current.Edition.ToString()
+                ((UpdateClient)SyncClient.IsValid).Current.Edition.ToString()
             });
             listView.Items.Add(l);
             listViewGroup.Items.Add(l);
-            if (SyncClient.IsValid.Current.Edition == LicenseType2.Trial)
+            if (((UpdateClient)SyncClient.IsValid).Current.Edition == LicenseType2.Trial)
             {
-                DateTime d = SyncClient.IsValid.Current.ExpirationDate.ToLocalTime();
+                DateTime d = ((UpdateClient)SyncClient.IsValid).Current.ExpirationDate.ToLocalTime();
                 l = new ListViewItem(new string[]
                 {
                     Strings.ExpiresOnCaption,
@@ -125,36 +125,36 @@ namespace App.Activation
             l = new ListViewItem(new string[]
             {
                 Strings.ActivationCodeText,
-                ProductKeys.AddDashesEvery(SyncClient.IsValid.Current.ProductId, 6)
+                ProductKeys.AddDashesEvery(((UpdateClient)SyncClient.IsValid).Current.ProductId, 6)
             });
             listView.Items.Add(l);
             listViewGroup.Items.Add(l);
             l = new ListViewItem(new string[]
             {
                 Strings.NameText,
-                SyncClient.IsValid.Current.Customer.Name
+                ((UpdateClient)SyncClient.IsValid).Current.Customer.Name
             });
             listView.Items.Add(l);
             listViewGroup.Items.Add(l);
             l = new ListViewItem(new string[]
             {
                 Strings.CompanyText,
-                SyncClient.IsValid.Current.Customer.Company
+                ((UpdateClient)SyncClient.IsValid).Current.Customer.Company
             });
             listView.Items.Add(l);
             listViewGroup.Items.Add(l);
             l = new ListViewItem(new string[]
             {
                 Strings.EmailText,
-                SyncClient.IsValid.Current.Customer.Email
+                ((UpdateClient)SyncClient.IsValid).Current.Customer.Email
             });
             listView.Items.Add(l);
             listViewGroup.Items.Add(l);
-            if (SyncClient.IsValid.Current.Features.Any())
+            if (((UpdateClient)SyncClient.IsValid).Current.Features.Any())
             {
                 ListViewGroup listViewGroup2 = new ListViewGroup(PluginsGroupText);
                 listView.Groups.Add(listViewGroup2);
-                foreach (LicenseInfo plugin in SyncClient.IsValid.Current.Features)
+                foreach (LicenseInfo plugin in ((UpdateClient)SyncClient.IsValid).Current.Features)
                 {
                     // A blank row goes in before every add-on except the first, to separate the
                     // entries within the group.
@@ -230,9 +230,9 @@ namespace App.Activation
             // The first item's name is shown before the loop starts; the loop only updates the
             // message for later items, hence the index > 0 check there.
             progress.SetMessage(DownloadingText + (string)StringDecoder.DecodeText767() + k[0].Owner);
-            using (WarningForm dialog = new WarningForm(DialogButtons.Cancel))
+            using (WelmeBex.PopupDialogForm dialog = new WelmeBex.PopupDialogForm(WelmeBex.DialogButtons.Cancel))
             {
-                dialog.SetContent(progress);
+                dialog.SetUserControl(progress);
                 // Background work is paused for the whole download and always resumed in the
                 // finally block, even if the download or the list refresh throws.
                 MainForm.ConfigurationHolder.BackgroundWork.Pause();
@@ -266,7 +266,7 @@ namespace App.Activation
             }
         }
 
-        private async Task DownloadItemsAsync(LicenseInfo[] items, ProgressPanel progress, WarningForm dialog, CancellationTokenSource cancellation)
+        private async Task DownloadItemsAsync(LicenseInfo[] items, ProgressPanel progress, WelmeBex.PopupDialogForm dialog, CancellationTokenSource cancellation)
         {
             try
             {
@@ -286,7 +286,7 @@ namespace App.Activation
                     if (index > 0)
                     {
                         string message = DownloadingText + (string)StringDecoder.DecodeText767() + item.Owner;
-                        await TaskRunner.InvokeAsync<string>(() =>
+                        await TaskRunner.RunOnUiThread<string>(() =>
                         {
                             progress.SetMessage(message);
                             return message;
@@ -325,7 +325,7 @@ namespace App.Activation
                 // Closing the dialog from the worker is what returns ShowDialog with a result
                 // other than Cancel; this runs after a normal finish and after a cancelled loop
                 // alike.
-                await TaskRunner.InvokeAsync(new Action(dialog.Close));
+                await TaskRunner.RunOnUiThread(new Action(dialog.Close));
             }
             catch (Exception ex3)
             {
@@ -351,7 +351,7 @@ namespace App.Activation
         {
             // Progress callbacks arrive on a download thread; the update is marshalled to the UI
             // thread and not awaited, and any error from a closed panel is ignored.
-            TaskRunner.InvokeAsync(delegate
+            TaskRunner.RunOnUiThread(delegate
             {
                 try
                 {
@@ -393,7 +393,7 @@ namespace App.Activation
 
         private void OnRefreshClick(object k, EventArgs l)
         {
-            LicenseLoadResult license = SyncClient.IsValid.Current;
+            LicenseLoadResult license = ((UpdateClient)SyncClient.IsValid).Current;
             if (license != null)
             {
                 refreshButton.Enabled = false;
@@ -429,7 +429,7 @@ namespace App.Activation
                     return;
                 }
 
-                LicenseInfo[] plugins = SyncClient.IsValid.Current.Features.Where(x => x.Valid).ToArray();
+                LicenseInfo[] plugins = ((UpdateClient)SyncClient.IsValid).Current.Features.Where(x => x.Valid).ToArray();
                 if (plugins.Length == 0)
                 {
                     return;
@@ -482,9 +482,9 @@ namespace App.Activation
             try
             {
                 CreditsPage page = new CreditsPage();
-                using (WarningForm dialog = new WarningForm(DialogButtons.Close))
+                using (WelmeBex.PopupDialogForm dialog = new WelmeBex.PopupDialogForm(WelmeBex.DialogButtons.OK))
                 {
-                    dialog.SetContent(page);
+                    dialog.SetUserControl(page);
                     dialog.ShowDialog(this);
                 }
             }
@@ -673,7 +673,7 @@ namespace App.Activation
         }
         /// <summary>
         /// Runs on a worker thread as a continuation, so all UI work is marshalled through
-        /// TaskRunner.InvokeAsync.
+        /// TaskRunner.RunOnUiThread.
         /// </summary>
         private void OnRefreshCompleted(Task<VersionInfo> x)
         {
@@ -691,7 +691,7 @@ namespace App.Activation
                         MessageBox.Show(this, text, Strings.ErrorText, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         // If the refresh left no valid licence, this dialog is closed and the
                         // activation dialog is shown in its place.
-                        if (!SyncClient.IsValid.IsValid)
+                        if (!((UpdateClient)SyncClient.IsValid).IsValid)
                         {
                             Close();
                             Hide();
@@ -721,7 +721,7 @@ namespace App.Activation
                     downloadButton.Enabled = true;
                 }
             };
-            TaskRunner.InvokeAsync(method);
+            TaskRunner.RunOnUiThread(method);
         }
     }
 }

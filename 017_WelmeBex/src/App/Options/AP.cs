@@ -208,7 +208,7 @@ namespace App.Options
 		/// Passes the received style on to the sub panel.
 		/// </summary>
 		/// <param name="style">The style to apply.</param>
-		public void Receive(StyleSet style)
+		public void Receive(WelmeBex.OBD2.Applications.ColorTheme style)
 		{
 			// The style goes to the sub panel because the container draws nothing of its own.
 			dataLabel.Receive(style);

@@ -21,9 +21,9 @@ namespace App.Options
             {
                 var editor = new DiagnosticsResult.SettingsEditor();
                 editor.Load(deviceInfo.Device, lsews);
-                using (var dialog = new ConfigurationStore.WarningForm(true))
+                using (var dialog = new WelmeBex.PopupDialogForm(true))
                 {
-                    dialog.SetContent(editor);
+                    dialog.SetUserControl(editor);
                     if (dialog.ShowDialog(owner) == DialogResult.OK)
                     {
                         var t = editor.GetConfiguration();

@@ -30,7 +30,7 @@ namespace App.Options
                 ColorZones bu = value as ColorZones;
 
                 // Create form:
-                using (ConfigurationStore.WarningForm fDialog = new ConfigurationStore.WarningForm())
+                using (WelmeBex.PopupDialogForm fDialog = new WelmeBex.PopupDialogForm())
                 {
                     // Panel control:
                     ColorZonePanel up = new ColorZonePanel();

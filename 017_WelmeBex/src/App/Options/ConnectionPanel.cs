@@ -161,7 +161,7 @@ namespace App.Options
 				this.report = value;
 				// The report can be assigned off the UI thread, so the button update is marshalled
 				// through TaskRunner.
-				TaskRunner.Invoke(new Action(this.UpdateButtonStates));
+				TaskRunner.RunOnUiThread(new Action(this.UpdateButtonStates));
 			}
 		}
 
@@ -195,9 +195,9 @@ namespace App.Options
 			}
 		}
 
-		public void Receive(ImageMessage message)
+		public void Receive(WelmeBex.OBD2.Applications.ColorTheme message)
 		{
-			ImageRouting.Apply(this, message);
+			WelmeBex.OBD2.Applications.Themer.RecurseControlColorTheme(this, message);
 		}
 
 		/// <summary>
@@ -269,7 +269,7 @@ namespace App.Options
 			}
 			else
 			{
-				await TaskRunner.Invoke(new Func<Task>(this.ReloadAsync));
+				await TaskRunner.RunOnUiThread(new Func<Task>(this.ReloadAsync));
 			}
 		}
 

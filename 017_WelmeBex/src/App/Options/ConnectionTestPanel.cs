@@ -484,7 +484,7 @@ namespace App.Options
                 selector.RemoveCustomTab();
                 selector.RemoveAdapterTab();
                 selector.RemoveSystemTab();
-                using (var pidPicker = new WarningForm())
+                using (var pidPicker = new WelmeBex.PopupDialogForm())
                 {
                     pidPicker.AddCustomControl(selector);
                     // Picking an item closes the dialog with OK. A picker closed any other way

@@ -638,7 +638,7 @@ namespace App.Options
 		private void Player_StateChanged( object sender, PlaybackStateEventArgs e )
 		{
 			// Player state changes can arrive off the UI thread, so button updates are dispatched.
-			TaskRunner.Dispatch( () =>
+			TaskRunner.RunOnUiThread( () =>
 			{
 				try
 				{
@@ -674,7 +674,7 @@ namespace App.Options
 
 			// Enabling play must happen on the UI thread, since this handler can be raised from a
 			// connection thread.
-			TaskRunner.Dispatch( () =>
+			TaskRunner.RunOnUiThread( () =>
 			{
 				try
 				{
@@ -690,7 +690,7 @@ namespace App.Options
 
 		private void CustomItems_Changed( object sender, EventArgs e )
 		{
-			TaskRunner.Dispatch( RebuildCustomTab );
+			TaskRunner.RunOnUiThread( RebuildCustomTab );
 		}
 
 		private void BrowseButton_Click( object sender, EventArgs e )

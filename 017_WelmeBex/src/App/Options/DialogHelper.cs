@@ -15,12 +15,12 @@ namespace App.Options
         {
             if (model.cZA.cZf != DisclaimerVersion)
             {
-                using (ConfigurationStore.WarningForm form = new ConfigurationStore.WarningForm(false))
+                using (WelmeBex.PopupDialogForm form = new WelmeBex.PopupDialogForm(false))
                 {
                     __nf299791cddd3d6664f667084.DisclaimerPanel panel = new __nf299791cddd3d6664f667084.DisclaimerPanel();
                     panel.__n4d7b3ef7300acf70c892d832(Strings.DisclaimerWarningMessage);
                     panel.__nee9040f65c341855e070ff43(true);
-                    form.__n4bf5122f344554c53bde2ebb(panel);
+                    form.SetUserControl(panel);
                     form.ShowDialog(owner);
                     if (!panel.__n37421fb83261f3ac6e20752a())
                     {

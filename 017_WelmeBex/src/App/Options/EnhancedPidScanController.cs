@@ -43,14 +43,14 @@ namespace App.Options
 
         public void ShowEnhancedScanDialog()
         {
-            using (WarningForm form = new WarningForm(DialogKind.VehicleSelection))
+            using (WelmeBex.PopupDialogForm form = new WelmeBex.PopupDialogForm(DialogKind.VehicleSelection))
             {
                 VehicleSelectionControl control = new VehicleSelectionControl();
                 control.Initialize(errorNotifier, configurationName, GetDefinitionSource(), VehicleManager, MonitorService, this, ScanWithCallback);
                 control.ActiveVehicleChanged += OnActiveVehicleChanged;
                 try
                 {
-                    form.SetContent(control);
+                    form.SetUserControl(control);
                     if (form.ShowDialog(owner) == DialogResult.OK)
                     {
                         // With no open connection the vehicle picked in the dialog is selected;
@@ -109,9 +109,9 @@ namespace App.Options
         /// </summary>
         private void RunScan(bool rescan, EnhancedPidScanRequest[] requests, Action? onCompleted)
         {
-            using WarningForm form = new WarningForm(DialogKind.ScanProgress);
+            using WelmeBex.PopupDialogForm form = new WelmeBex.PopupDialogForm(DialogKind.ScanProgress);
             ScanProgressControl progressControl = new ScanProgressControl();
-            form.SetContent(progressControl);
+            form.SetUserControl(progressControl);
             var cancellation = new CancellationTokenSource();
             Task.Run(() =>
             {
@@ -132,7 +132,7 @@ namespace App.Options
                     // TaskRunner because the worker task must not touch the form directly. Each
                     // step swallows its own exceptions so a failure closing the form still lets
                     // onCompleted run.
-                    TaskRunner.InvokeAsync(() =>
+                    TaskRunner.RunOnUiThread(() =>
                     {
                         try
                         {
@@ -189,7 +189,7 @@ namespace App.Options
                     await PendingUploads.WaitAsync().ConfigureAwait(false);
                     await Task.Delay(250).ConfigureAwait(false);
 
-                    await TaskRunner.InvokeAsync(() =>
+                    await TaskRunner.RunOnUiThread(() =>
                     {
                         // One batch object is reused, so each save carries the fields of the
                         // current result. The name is set only when the result has one; otherwise
@@ -242,7 +242,7 @@ namespace App.Options
         /// </summary>
         protected override void RefreshVehicleList(EnhancedPidScanRequest[] requests)
         {
-            TaskRunner.InvokeAsync(() =>
+            TaskRunner.RunOnUiThread(() =>
             {
                 try
                 {
@@ -261,7 +261,7 @@ namespace App.Options
         /// </summary>
         protected override void OnEngineRunning()
         {
-            TaskRunner.InvokeAsync(() =>
+            TaskRunner.RunOnUiThread(() =>
             {
                 try
                 {

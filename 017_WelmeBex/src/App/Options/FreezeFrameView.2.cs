@@ -34,7 +34,7 @@ namespace App.Options
             {
                 var loadState = new FrameLoadState();
                 loadState.owner = this;
-                await TaskRunner.RunOnUiThreadAsync(BeginReadingData);
+                await TaskRunner.RunOnUiThread(BeginReadingData);
                 // Cleared before reading so a failed read leaves no earlier frame for FinishLoad
                 // to use.
                 loadState.data = null;
@@ -47,12 +47,12 @@ namespace App.Options
                     if (!HasFreezeFrameCodes(loadState.data))
                         loadState.data = null;
                     FreezeFrame = loadState.data;
-                    await TaskRunner.RunOnUiThreadAsync(loadState.PopulateGridFromData);
+                    await TaskRunner.RunOnUiThread(loadState.PopulateGridFromData);
                 }
                 finally
                 {
                     // FinishLoad runs on the UI thread even when the read or grid fill throws.
-                    await TaskRunner.RunOnUiThreadAsync(loadState.FinishLoad);
+                    await TaskRunner.RunOnUiThread(loadState.FinishLoad);
                 }
             }
             finally
@@ -69,7 +69,7 @@ namespace App.Options
             updater.setting = setting;
             try
             {
-                await TaskRunner.RunOnUiThreadAsync(updater.UpdateButtonStates);
+                await TaskRunner.RunOnUiThread(updater.UpdateButtonStates);
                 // Refreshes only when the setting is enabled and auto refresh is on; errors are
                 // shown instead of thrown.
                 if (updater.setting.IsEnabled() && autoRefreshEnabled)

@@ -143,7 +143,7 @@ namespace App.Options
 				this._freezeFrameData = value;
 				// UpdateButtonStates is dispatched through TaskRunner rather than called directly,
 				// so this setter can also be used off the UI thread.
-				TaskRunner.Invoke(new Action(this.UpdateButtonStates));
+				TaskRunner.RunOnUiThread(new Action(this.UpdateButtonStates));
 			}
 		}
 
@@ -191,12 +191,12 @@ namespace App.Options
 		/// Applies the given color scheme.
 		/// </summary>
 		/// <param name="scheme">An <b>IColorScheme</b>.</param>
-		public void Receive(IColorScheme scheme)
+		public void Receive(WelmeBex.OBD2.Applications.ColorTheme scheme)
 		{
-			this.BackColor = ((ColorSchemeBase) scheme).MiddleColor;
+			this.BackColor = scheme.BackColor;
 			foreach(Control control in this.Controls)
 			{
-				ThemeSettingHelper.ThemeControl(control, scheme, false);
+				WelmeBex.OBD2.Applications.Themer.SetControlColorTheme(control, scheme);
 			}
 		}
 

@@ -120,7 +120,7 @@ namespace App.Options
             }
         }
 
-        public void Receive(s c)
+        public void Receive(WelmeBex.OBD2.Applications.ColorTheme c)
         {
         }
 

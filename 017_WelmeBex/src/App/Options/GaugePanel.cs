@@ -491,7 +491,7 @@ namespace App.Options
 		/// Applies the received style to the gauge.
 		/// </summary>
 		/// <param name="style">The style to apply.</param>
-		public void Receive(StyleSet style)
+		public void Receive(WelmeBex.OBD2.Applications.ColorTheme style)
 		{
 			// The gauge style is applied through a helper rather than by the gauge itself.
 			GaugeStyler.Apply(this, style.GaugeStyle);

@@ -240,7 +240,7 @@ namespace App.Options
 			}
 		}
 
-		public void Receive(ImagePackage package)
+		public void Receive(WelmeBex.OBD2.Applications.ColorTheme package)
 		{
 			ImageHelper.Apply(this, package.Background);
 		}

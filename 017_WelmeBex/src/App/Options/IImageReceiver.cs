@@ -1,10 +1,10 @@
 namespace App.Options
 {
 	/// <summary>
-	/// Accepts image data.
+	/// Accepts the colour theme the main window applies to its pages and their controls.
 	/// </summary>
 	public interface IImageReceiver
 	{
-		void Receive(ImageData image);
+		void Receive(WelmeBex.OBD2.Applications.ColorTheme image);
 	}
 }

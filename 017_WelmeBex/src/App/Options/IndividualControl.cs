@@ -166,7 +166,7 @@ namespace App.Options
 			}
 		}
 
-		public void Receive(ImagePackage package)
+		public void Receive(WelmeBex.OBD2.Applications.ColorTheme package)
 		{
 			fText.Receive(package);
 		}

@@ -290,7 +290,7 @@ namespace App.Options
             }
         }
 
-        public void Receive(s c)
+        public void Receive(WelmeBex.OBD2.Applications.ColorTheme c)
         {
             R.SB(this, c.cZb);
         }

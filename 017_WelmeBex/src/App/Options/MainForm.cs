@@ -296,11 +296,11 @@ namespace App.Options {
                 isShowingUpdateRequired = true;
                 try {
                     try {
-                        using (var childForm = new ConfigurationStore.WarningForm(false)) {
+                        using (var childForm = new WelmeBex.PopupDialogForm(false)) {
                             childForm.StartPosition = FormStartPosition.CenterParent;
                             childForm.Owner = this;
                             var childControl = new UpdateRequiredControl(StateFlag.Second, exception.Message, ((Changes.IDetailedException)exception).GetDetails(), exception.HelpLink);
-                            childForm.SetContent(childControl);
+                            childForm.SetUserControl(childControl);
                             childForm.ShowDialog(this);
                             ClearErrorText();
                             // The user's choice decides between showing the progress form and
@@ -839,9 +839,9 @@ namespace App.Options {
             bool flag = true;
             // Closing through CloseMainForm sets isAppAutomaticallyClosing and skips this prompt.
             if (preferences.Preferences.ShowClosePrompt && !isAppAutomaticallyClosing) {
-                using (var childForm = new ConfigurationStore.WarningForm(false)) {
+                using (var childForm = new WelmeBex.PopupDialogForm(false)) {
                     ClosePromptControl closeFormPrompt = new ClosePromptControl();
-                    childForm.SetContent(closeFormPrompt);
+                    childForm.SetUserControl(closeFormPrompt);
                     if (childForm.ShowDialog(this) == DialogResult.No)
                         flag = false;
                     preferences.Preferences.ShowClosePrompt = closeFormPrompt.ShouldShowClosePrompt;
@@ -1000,9 +1000,9 @@ namespace App.Options {
                     return;
                 await Marshalling.TaskRunner.RunOnUiThread(new Action(() => {
                     try {
-                        using (var childForm = new ConfigurationStore.WarningForm(false)) {
+                        using (var childForm = new WelmeBex.PopupDialogForm(false)) {
                             DisclaimerControl childControl = new DisclaimerControl(preferences, scanTool, e);
-                            childForm.SetContent(childControl);
+                            childForm.SetUserControl(childControl);
                             childForm.ShowDialog(this);
                             // The current version is stored as accepted as soon as the dialog
                             // closes.
@@ -1172,10 +1172,10 @@ namespace App.Options {
                 ClearError();
                 if (!SyncClient.IsValid.Current.IsValid)
                     return;
-                using (var childForm = new ConfigurationStore.WarningForm(ConfigurationStore.DialogButtons.Close)) {
-                    childForm.SetContent(sensorCalibration);
+                using (var childForm = new WelmeBex.PopupDialogForm(WelmeBex.DialogButtons.OK)) {
+                    childForm.SetUserControl(sensorCalibration);
                     childForm.ShowDialog(this);
-                    childForm.ReleaseContent();
+                    childForm.RemoveUserControl();
                 }
             }
             catch (Exception ex) {
@@ -1188,9 +1188,9 @@ namespace App.Options {
                 ClearError();
                 if (!SyncClient.IsValid.Current.IsValid)
                     return;
-                using (var childForm = new ConfigurationStore.WarningForm(ConfigurationStore.DialogButtons.Close)) {
+                using (var childForm = new WelmeBex.PopupDialogForm(WelmeBex.DialogButtons.OK)) {
                     UserPidsControl childControl = new UserPidsControl(host);
-                    childForm.SetContent(childControl);
+                    childForm.SetUserControl(childControl);
                     childForm.ShowDialog(this);
                 }
             }
@@ -1202,9 +1202,9 @@ namespace App.Options {
         private void mnuPreferencesClicked(object sender, EventArgs e) {
             try {
                 ClearError();
-                using (var childForm = new ConfigurationStore.WarningForm(ConfigurationStore.DialogButtons.OkCancel)) {
+                using (var childForm = new WelmeBex.PopupDialogForm(WelmeBex.DialogButtons.OKCancel)) {
                     PreferencesControl childControl = new PreferencesControl(host);
-                    childForm.SetContent(childControl);
+                    childForm.SetUserControl(childControl);
                     if (childForm.ShowDialog(this) == DialogResult.OK) {
                         // The theme is read before saving so the colour scheme is reapplied only
                         // if the preferences changed it.
@@ -1223,9 +1223,9 @@ namespace App.Options {
         private void mnuPowerSaveSettingsClicked(object sender, EventArgs e) {
             try {
                 ClearError();
-                using (var childForm = new ConfigurationStore.WarningForm()) {
+                using (var childForm = new WelmeBex.PopupDialogForm()) {
                     PowerSaveControl childControl = new PowerSaveControl();
-                    childForm.SetContent(childControl);
+                    childForm.SetUserControl(childControl);
                     childControl.Initialize(host);
                     if (childForm.ShowDialog() == DialogResult.OK)
                         childControl.Save();
@@ -1239,10 +1239,10 @@ namespace App.Options {
         private void mnuPluginManager_Click(object sender, EventArgs e) {
             try {
                 ClearError();
-                using (var childForm = new ConfigurationStore.WarningForm()) {
+                using (var childForm = new WelmeBex.PopupDialogForm()) {
                     global::F.MonitorSettingsControl childControl = new global::F.MonitorSettingsControl();
                     childControl.Initialize(host, pluginCollection);
-                    childForm.SetContent(childControl);
+                    childForm.SetUserControl(childControl);
                     if (childForm.ShowDialog() == DialogResult.OK)
                         childControl.Save();
                 }
@@ -1254,10 +1254,10 @@ namespace App.Options {
 
         private void toolsPidInspectorClicked(object sender, EventArgs e) {
             try {
-                using (var childForm = new ConfigurationStore.WarningForm(ConfigurationStore.DialogButtons.Close)) {
+                using (var childForm = new WelmeBex.PopupDialogForm(WelmeBex.DialogButtons.OK)) {
                     PidView childControl = new PidView();
                     childControl.AttachHost(host);
-                    childForm.SetContent(childControl);
+                    childForm.SetUserControl(childControl);
                     childForm.ShowDialog(this);
                 }
             }
@@ -1274,9 +1274,9 @@ namespace App.Options {
             try {
                 ClearError();
                 if (!isSkinEditorOpen) {
-                    var childForm = new ConfigurationStore.WarningForm(false);
+                    var childForm = new WelmeBex.PopupDialogForm(false);
                     SkinEditorControl childControl = new SkinEditorControl();
-                    childForm.SetContent(childControl);
+                    childForm.SetUserControl(childControl);
                     childControl.ThemeChanged += new EventHandler(HandleSkinThemeChanged);
                     childForm.Disposed += new EventHandler(HandleSkinEditorDisposed);
                     childForm.StartPosition = FormStartPosition.Manual;
@@ -1394,8 +1394,8 @@ namespace App.Options {
             try {
                 ClearError();
                 LicenseAgreementControl childControl = new LicenseAgreementControl();
-                using (var childForm = new ConfigurationStore.WarningForm(ConfigurationStore.DialogButtons.Close)) {
-                    childForm.SetContent(childControl);
+                using (var childForm = new WelmeBex.PopupDialogForm(WelmeBex.DialogButtons.OK)) {
+                    childForm.SetUserControl(childControl);
                     childForm.ShowDialog();
                 }
             }

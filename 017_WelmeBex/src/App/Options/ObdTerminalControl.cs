@@ -111,9 +111,9 @@ namespace App.Options
             lblOrWarning.Text = Strings.RawObdCommandWarning;
         }
 
-        public void Receive(Theme theme)
+        public void Receive(WelmeBex.OBD2.Applications.ColorTheme theme)
         {
-            this.ApplyColorScheme(theme);
+            WelmeBex.OBD2.Applications.Themer.RecurseControlColorTheme(this, theme);
 
             // Need to reset these back the way they were so the text boxes look correct.
             rtbResponse.BackColor = Color.Black;

@@ -84,10 +84,10 @@ namespace App.Options
 
         #region Public methods
 
-        public void Receive(s scheme)
+        public void Receive(WelmeBex.OBD2.Applications.ColorTheme scheme)
         {
-            this.BackColor = ((ColorSchemeBase)scheme).MiddleColor;
-            R.sz(this, scheme);
+            this.BackColor = scheme.BackColor;
+            WelmeBex.OBD2.Applications.Themer.RecurseControlColorTheme(this, scheme);
         }
 
         /// <summary>
@@ -747,11 +747,11 @@ namespace App.Options
         {
             try
             {
-                using (var warningForm = new ConfigurationStore.WarningForm())
+                using (var warningForm = new WelmeBex.PopupDialogForm())
                 {
                     var settingsForm = new SettingsForm();
                     settingsForm.Is(_host, _viewSettings.dx());
-                    warningForm.__n4bf5122f344554c53bde2ebb(settingsForm);
+                    warningForm.SetUserControl(settingsForm);
                     if (warningForm.ShowDialog(this) == DialogResult.OK)
                     {
                         // Order matters here: the new settings are applied first, listeners are

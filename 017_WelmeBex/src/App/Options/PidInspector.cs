@@ -137,14 +137,14 @@ namespace App.Options
             {
                 // The event may arrive off the UI thread, so the reload is marshalled. A
                 // disconnect leaves the last list on screen.
-                TaskRunner.InvokeOnUiThread(new Action(ReloadSupportedList));
+                TaskRunner.RunOnUiThread(new Action(ReloadSupportedList));
             }
             return Task.CompletedTask;
         }
 
         private void PIDListManager_PIDListUpdated(object sender, EventArgs args)
         {
-            TaskRunner.InvokeOnUiThread(new Action(ReloadMonitoredList));
+            TaskRunner.RunOnUiThread(new Action(ReloadMonitoredList));
         }
 
         private void OnDisposed(Object sender, EventArgs args)

@@ -78,11 +78,11 @@ namespace App.Options
                     return;
 
                 ReadinessValue info = await GetMonitorStatusAsync();
-                using (WarningForm dlg = new WarningForm())
+                using (WelmeBex.PopupDialogForm dlg = new WelmeBex.PopupDialogForm())
                 {
                     VehicleSourceSelector selector = new VehicleSourceSelector();
                     selector.Vehicle = info;
-                    dlg.SetContent(selector);
+                    dlg.SetUserControl(selector);
 
                     if (dlg.ShowDialog(this) == DialogResult.Cancel)
                     {
@@ -121,7 +121,7 @@ namespace App.Options
                                 2);
                         }
 
-                        using (WarningForm dlgEV = new WarningForm())
+                        using (WelmeBex.PopupDialogForm dlgEV = new WelmeBex.PopupDialogForm())
                         {
                             dlgEV.SetContent(editor);
                             // The store is changed and saved only when the editor is confirmed
@@ -230,11 +230,11 @@ namespace App.Options
                     // controls goes through TaskRunner.
                     readinessData = await Task.Run<ReadinessStatus>(dataProvider.GetReader().ReadReadiness);
 
-                    await TaskRunner.Run(LoadStatusAsync);
+                    await TaskRunner.RunOnUiThread(LoadStatusAsync);
                 }
                 catch
                 {
-                    await TaskRunner.Run(ClearDisplay);
+                    await TaskRunner.RunOnUiThread(ClearDisplay);
                     throw;
                 }
             }
@@ -253,7 +253,7 @@ namespace App.Options
 
             try
             {
-                await TaskRunner.Run(updater.UpdateButtons);
+                await TaskRunner.RunOnUiThread(updater.UpdateButtons);
 
                 // A status read follows only when the connection is up and the last availability
                 // check succeeded.

@@ -438,10 +438,10 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
         {
             streamWriter.Write(pDFDoc.ToStr(false));
         }
-        using ConfigurationStore.WarningForm form = new ConfigurationStore.WarningForm(ConfigurationStore.FormButtons.Close);
+        using WelmeBex.PopupDialogForm form = new WelmeBex.PopupDialogForm(WelmeBex.DialogButtons.OK);
         ReportBrowser obj = new ReportBrowser();
         obj.Navigate(path);
-        form.AddContent(obj);
+        form.SetUserControl(obj);
         form.ShowDialog(this);
     }
 
@@ -659,9 +659,9 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
         }
     }
 
-    public void Receive(ImageProvider images)
+    public void Receive(WelmeBex.OBD2.Applications.ColorTheme images)
     {
-        ImageApplier.Apply(this, images);
+        WelmeBex.OBD2.Applications.Themer.RecurseControlColorTheme(this, images);
         // The MIL colour is taken again after images are applied, because the colour copies the
         // stored-codes label's background.
         UpdateMilBackColor();
@@ -1113,7 +1113,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
     {
         // The change event may fire off the UI thread, so the update is handed to TaskRunner
         // instead of running inline.
-        TaskRunner.Run(UpdateEditVisibility);
+        TaskRunner.RunOnUiThread(UpdateEditVisibility);
     }
 
     /// <summary>

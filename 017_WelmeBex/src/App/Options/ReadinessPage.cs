@@ -53,9 +53,9 @@ namespace App.Options
             _tabPageMisc.Text = General.Strings.VehicleInformationText;
         }
 
-        public void Receive(ImageUpdate update)
+        public void Receive(WelmeBex.OBD2.Applications.ColorTheme update)
         {
-            ImageUpdater.Apply(this, update);
+            WelmeBex.OBD2.Applications.Themer.RecurseControlColorTheme(this, update);
         }
 
         private void HandleError(Exception ex)

@@ -402,7 +402,7 @@ namespace App.Options
 		/// Applies the received style to the label.
 		/// </summary>
 		/// <param name="style">The style to apply.</param>
-		public void Receive(StyleSet style)
+		public void Receive(WelmeBex.OBD2.Applications.ColorTheme style)
 		{
 			ApplyTheme(style.LabelStyle);
 		}

@@ -113,7 +113,7 @@ namespace App.Options
 				{
 					// The text update is passed to the task runner, and errors raised there are
 					// reported separately because the outer catch cannot see them.
-					Marshalling.TaskRunner.Run(new Action(() =>
+					Marshalling.TaskRunner.RunOnUiThread(new Action(() =>
 					{
 						try
 						{

@@ -123,10 +123,10 @@ namespace App.Options
         /// <summary>
         /// Sets backcolor and forecolor.
         /// </summary>
-        public void Receive(ControlTheme theme)
+        public void Receive(WelmeBex.OBD2.Applications.ColorTheme theme)
         {
             // set base theme:
-            Theme.SetTheme(this, theme);
+            WelmeBex.OBD2.Applications.Themer.SetControlColorTheme(this, theme);
 
             // set panel color:
             tableLayoutPanel1.BackColor = Color.Transparent;
@@ -208,7 +208,7 @@ namespace App.Options
 		private void	OnSettingsChanged(object Sender, Changes.SourceChangedArgs e)
 		{
 			// Settings events are moved onto the UI thread before touching the gauges.
-			Marshalling.TaskRunner.RunOnUi(new Action(() =>
+			Marshalling.TaskRunner.RunOnUiThread(new Action(() =>
 			{
 				try
 				{
@@ -248,7 +248,7 @@ namespace App.Options
 
 		private void	OnConnectionChanged(object Sender, EventArgs e)
 		{
-			Marshalling.TaskRunner.RunOnUi(new Action(RefreshTrip));
+			Marshalling.TaskRunner.RunOnUiThread(new Action(RefreshTrip));
 		}
 
 		private void ultraLabel1_Click(object sender, EventArgs e)

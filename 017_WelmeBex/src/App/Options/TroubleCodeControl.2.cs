@@ -16,8 +16,8 @@ public partial class TroubleCodeControl: UserControl,IImageReceiver,WelmeBex.Res
             // Confirmation is disabled on a simulated protocol, so the clear can only proceed
             // against a real connection.
             confirmation.SetConfirmationEnabled(!vehicleSession.ConnectionManager.GetProtocol().IsSimulated());
-            using (WarningForm warningForm = new WarningForm(false)) {
-                warningForm.SetContent(confirmation);
+            using (WelmeBex.PopupDialogForm warningForm = new WelmeBex.PopupDialogForm(false)) {
+                warningForm.SetUserControl(confirmation);
                 if (warningForm.ShowDialog(this) == DialogResult.Yes) {
                     // The "don't show again" choice is saved only when the user confirms with Yes.
                     vehicleSession.Settings.General.SkipOperationWarning = confirmation.IsDontShowAgainChecked();
@@ -29,7 +29,7 @@ public partial class TroubleCodeControl: UserControl,IImageReceiver,WelmeBex.Res
         private async Task<VehicleCheckResult> FetchCodesAsync() {
             List<VehicleModule> modules = await Task.Run(() => LoadModules());
             if (modules == null) return null;
-            return await TaskRunner.Run(() => SelectModulesAndRead(modules));
+            return await TaskRunner.RunOnUiThread(() => SelectModulesAndRead(modules));
         }
 
         private async Task ReadCodesAsync() {
@@ -43,7 +43,7 @@ public partial class TroubleCodeControl: UserControl,IImageReceiver,WelmeBex.Res
                         VehicleCheckResult checkResult = await FetchCodesAsync();
                         try {
                             try {
-                                await TaskRunner.Run(BeginReadingCodes);
+                                await TaskRunner.RunOnUiThread(BeginReadingCodes);
                                 // Cleared before reading so a failed or skipped read leaves no
                                 // stale codes from the previous pass.
                                 moduleCodes = null;
@@ -64,7 +64,7 @@ public partial class TroubleCodeControl: UserControl,IImageReceiver,WelmeBex.Res
                             // CompleteRead runs even when reading threw, so the panel always
                             // leaves its reading state; checkResult may be null here if no modules
                             // were loaded.
-                            await TaskRunner.Run(() => CompleteRead(checkResult));
+                            await TaskRunner.RunOnUiThread(() => CompleteRead(checkResult));
                         }
                     } catch (OperationCanceledException) {
                     }
@@ -77,7 +77,7 @@ public partial class TroubleCodeControl: UserControl,IImageReceiver,WelmeBex.Res
 
         private async Task OnConnectionChangedAsync(ConnectionInfo connection) {
                 try {
-                    await TaskRunner.Run(() => UpdateButtonsFromConnection(connection));
+                    await TaskRunner.RunOnUiThread(() => UpdateButtonsFromConnection(connection));
                     // Codes are reloaded only on a reconnect while the adapter is idle, so a
                     // reload never competes with work already in progress.
                     if (connection.IsConnected() && lastConnectionState && !connectionManager.GetAdapter().GetState().IsBusy()) {
@@ -97,7 +97,7 @@ public partial class TroubleCodeControl: UserControl,IImageReceiver,WelmeBex.Res
                         if (source.IsReady() && source.GetStatus() == LoadStatus.None) {
                             activePids = vehicleSession.ConnectionManager.GetPidManager().GetActivePids();
                             pidValues = new Dictionary<EditablePid, NamedValue>();
-                            await TaskRunner.Run(PopulateValues);
+                            await TaskRunner.RunOnUiThread(PopulateValues);
                         }
                     }
                     catch (Exception exception) {
@@ -109,7 +109,7 @@ public partial class TroubleCodeControl: UserControl,IImageReceiver,WelmeBex.Res
             try {
                 if (source.HasChanged()) {
                     activePids = vehicleSession.ConnectionManager.GetPidManager().GetActivePids();
-                    await TaskRunner.Run(RefreshValues);
+                    await TaskRunner.RunOnUiThread(RefreshValues);
                 }
             } catch (Exception exception) {
                 ShowError(exception);

@@ -216,9 +216,9 @@ namespace App.Options
         /// </summary>
         private int lastVersion;
 
-        public void Receive(ImageSet set)
+        public void Receive(WelmeBex.OBD2.Applications.ColorTheme set)
         {
-            ImageApplier.Apply(this, set);
+            WelmeBex.OBD2.Applications.Themer.RecurseControlColorTheme(this, set);
         }
 
         /// <summary>
@@ -296,7 +296,7 @@ namespace App.Options
             } // if
             else
             {
-                await TaskRunner.Run(new Func<Task>(this.ReadCodesAsync));
+                await TaskRunner.RunOnUiThread(new Func<Task>(this.ReadCodesAsync));
             } // else
         }
 
@@ -321,7 +321,7 @@ namespace App.Options
                 }, // items
                 Strings.SelectCodeTypesCaption, // Caption
                 new string[] { troubleCodesResName }); // CheckedItems
-            using (var inputDlg = new ConfigurationStore.WarningForm(true))
+            using (var inputDlg = new WelmeBex.PopupDialogForm(true))
             {
                 inputDlg.SetContent(selectorControl);
                 if (inputDlg.ShowDialog(this) == DialogResult.OK)
@@ -694,7 +694,7 @@ namespace App.Options
         {
             // The update is queued through TaskRunner and not awaited, so this returns before the
             // label changes. A failure is shown through ShowError instead of reaching the caller.
-            TaskRunner.Run(new Action(() =>
+            TaskRunner.RunOnUiThread(new Action(() =>
             {
                 try
                 {

@@ -91,9 +91,9 @@ namespace App.Updates
                 this.services.GaugeLayout.SetStatus(string.Format(StringDecoder.ScanNetworkStatusFormat(), WelmeBex.Resources.EnumResourceExtensions.GetDescription(network.GetProtocol()), (currentAdapter != null) ? currentAdapter.GetName() : StringDecoder.NoAdapterName()));
             }
             // Centre on the owning form when one is found, otherwise on the screen.
-            WarningForm progressDialog = new WarningForm(false)
+            WelmeBex.PopupDialogForm progressDialog = new WelmeBex.PopupDialogForm(false)
             {
-                Owner = WarningForm.FindOwnerForm(owner)
+                Owner = WelmeBex.PopupDialogForm.FindOwningForm(owner)
             };
             if (progressDialog.Owner != null)
             {
@@ -166,14 +166,14 @@ namespace App.Updates
         /// Replaces the progress content with an error report in the same dialog, then disposes the
         /// progress form that is no longer shown.
         /// </summary>
-        private void InvokeOnUiThread(Control owner, ScanFailure failure, WarningForm dialog, ScanProgressForm progressForm)
+        private void InvokeOnUiThread(Control owner, ScanFailure failure, WelmeBex.PopupDialogForm dialog, ScanProgressForm progressForm)
         {
-            TaskRunner.Invoke(delegate ()
+            TaskRunner.RunOnUiThread(delegate ()
             {
                 try
                 {
                     ErrorReport report = new ErrorReport(StateFlag.First, failure.Message, failure.GetDetails(), failure.HelpLink);
-                    dialog.SetContent(report);
+                    dialog.SetUserControl(report);
                     progressForm.Dispose();
                     // The handler acts only when the user closed the dialog; a programmatic close
                     // leaves the connection as it is.
@@ -214,7 +214,7 @@ namespace App.Updates
 
         private void CloseProgressForm(ScanProgressForm progressForm)
         {
-            TaskRunner.Invoke(delegate ()
+            TaskRunner.RunOnUiThread(delegate ()
             {
                 try
                 {
@@ -269,7 +269,7 @@ namespace App.Updates
                                 this.CloseProgressForm(progressForm);
                                 // Message boxes must be shown on the UI thread, and the progress
                                 // form is closed first so the message is not hidden behind it.
-                                await TaskRunner.Invoke(delegate ()
+                                await TaskRunner.RunOnUiThread(delegate ()
                                 {
                                     if (result == null || !result.Succeeded())
                                     {
@@ -346,11 +346,11 @@ namespace App.Updates
                 {
                     throw new OperationCanceledException();
                 }
-                using (WarningForm dialog = new WarningForm(true))
+                using (WelmeBex.PopupDialogForm dialog = new WelmeBex.PopupDialogForm(true))
                 {
                     NetworkPicker picker = new NetworkPicker();
                     picker.Initialize(this.services.Adapter.GetCurrent(), profile, DialogResult.Abort, () => this.ConfirmRescan(owner, profile, currentAdapter, true));
-                    dialog.SetContent(picker);
+                    dialog.SetUserControl(picker);
                     DialogResult dialogResult = dialog.ShowDialog(owner);
                     if (DialogResult.OK == dialogResult)
                     {

@@ -20,6 +20,9 @@ namespace WelmeBex.Utilities.Fuel
 
 		#region Construction
 		
+		/// <summary>
+		/// Raised when the fuel calculator produces a new value.
+		/// </summary>
 		public FuelCalculatorEventArgs(double newValue)
 		{
 			m_newValue = newValue;

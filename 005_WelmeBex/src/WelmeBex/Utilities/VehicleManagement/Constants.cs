@@ -1,4 +1,3 @@
-using WelmeBex.Fuel;
 using System.Runtime.CompilerServices;
 
 namespace WelmeBex.Utilities.VehicleManagement;

@@ -106,5 +106,10 @@ namespace WelmeBex.Utilities.VehicleManagement {
         Ratio = double.Parse(xmlNode["Ratio"].InnerText, cultureInfo)
       };
     }
+
+    internal void ToXml(XmlWriter writer, CultureInfo cultureInfo) {
+      writer.WriteElementString("Number", ((int)this.Number).ToString(cultureInfo));
+      writer.WriteElementString("Ratio", this.Ratio.ToString("R", cultureInfo));
+    }
   }
 }

@@ -1,5 +1,8 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
+using System.Globalization;
+using System.IO;
+using System.Xml;
 using WelmeBex.OBD2;
 using WelmeBex.OBD2.Enhanced;
 using WelmeBex.Utilities.Fuel;
@@ -15,6 +18,100 @@ namespace WelmeBex.Utilities.VehicleManagement
 		private VehicleTripMeterState tripMeterState;
 		private VehicleHealthState healthState;
 		private VehiclePreferences preferences;
+
+		/// <summary>
+		/// Placeholders for a build part that is not known; IsFullBuildSet does not count them.
+		/// </summary>
+		public const string YearUnknown = "YearUnknown";
+		public const string MakeUnknown = "MakeUnknown";
+		public const string ModelUnknown = "ModelUnknown";
+
+		public Vehicle()
+		{
+			General = new VehicleGeneral(this);
+			OwnerInformation = new OwnerInformation(this);
+			Transmission = VehicleTransmission.GetDefault();
+			Wheel = VehicleWheel.GetDefault();
+			Dimensions = VehicleDimensions.GetDefaults();
+		}
+
+		[Ignore]
+		[JsonIgnore]
+		public string VehicleId { get { return Id; } }
+
+		[Ignore]
+		[JsonIgnore]
+		public VehicleGeneral General { get; private set; }
+
+		[Ignore]
+		[JsonIgnore]
+		public OwnerInformation OwnerInformation { get; set; }
+
+		[Ignore]
+		[JsonIgnore]
+		public VehicleTransmission Transmission { get; set; }
+
+		[Ignore]
+		[JsonIgnore]
+		public VehicleWheel Wheel { get; set; }
+
+		[Ignore]
+		[JsonIgnore]
+		public VehicleDimensions Dimensions { get; set; }
+
+		/// <summary>
+		/// The description parts above in one XML column, written in the invariant culture.
+		/// </summary>
+		[Preserve(Conditional = true)]
+		[JsonIgnore]
+		public string Description
+		{
+			get
+			{
+				StringWriter text = new StringWriter(CultureInfo.InvariantCulture);
+				using (XmlWriter writer = XmlWriter.Create(text))
+				{
+					CultureInfo culture = CultureInfo.InvariantCulture;
+					writer.WriteStartElement("Vehicle");
+					writer.WriteStartElement("General"); General.ToXml(writer, culture); writer.WriteEndElement();
+					writer.WriteStartElement("OwnerInformation"); OwnerInformation.ToXml(writer, culture); writer.WriteEndElement();
+					writer.WriteStartElement("Transmission"); Transmission.ToXml(writer, culture); writer.WriteEndElement();
+					writer.WriteStartElement("Wheel"); Wheel.ToXml(writer, culture); writer.WriteEndElement();
+					writer.WriteStartElement("Dimensions"); Dimensions.ToXml(writer, culture); writer.WriteEndElement();
+					writer.WriteEndElement();
+				}
+				return text.ToString();
+			}
+			set
+			{
+				if (string.IsNullOrEmpty(value))
+					return;
+
+				XmlDocument document = new XmlDocument();
+				document.LoadXml(value);
+				XmlElement root = document.DocumentElement;
+				CultureInfo culture = CultureInfo.InvariantCulture;
+				General.FromXml(root["General"], culture);
+				OwnerInformation = OwnerInformation.FromXml(root["OwnerInformation"], culture, this);
+				Transmission = VehicleTransmission.FromXml(root["Transmission"], culture);
+				Wheel = VehicleWheel.FromXml(root["Wheel"], culture);
+				Dimensions = VehicleDimensions.FromXml(root["Dimensions"], culture);
+			}
+		}
+
+		/// <summary>
+		/// Copies the general part into the build columns, which the vehicle is looked up by.
+		/// </summary>
+		public void BeforeSave()
+		{
+			SetIdIfNull();
+			Vin = General.VIN;
+			Year = General.Year;
+			Make = General.Make;
+			Model = General.Model;
+			Type = General.Type;
+			Notes = General.Notes;
+		}
 
 		[Preserve(Conditional = true)]
 		public string Name { get; set; }

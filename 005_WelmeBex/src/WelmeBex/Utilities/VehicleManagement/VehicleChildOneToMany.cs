@@ -8,7 +8,7 @@ namespace WelmeBex.Utilities.VehicleManagement
 	/// <summary>
 	/// Base for records with many rows per vehicle.
 	/// </summary>
-	public abstract class VehicleChildOneToMany : GlobalDataObject
+	public abstract class VehicleChildOneToMany : GlobalDataObject, IVehicleItem
 	{
 		[SuppressMessage("Microsoft.Usage", "CA2214:DoNotCallOverridableMethodsInConstructors")]
 		public VehicleChildOneToMany(Vehicle parentVehicle)
@@ -27,7 +27,7 @@ namespace WelmeBex.Utilities.VehicleManagement
 		[Preserve(Conditional = true)]
 		[Obfuscation(Exclude = true)]
 		[JsonIgnore]
-		public int LocalId { get; internal set; }
+		public int LocalId { get; set; }
 
 		/// <summary>
 		/// Links to the vehicle's table key and is left out of JSON, where VehicleId links the
@@ -36,7 +36,7 @@ namespace WelmeBex.Utilities.VehicleManagement
 		[Preserve(Conditional = true)]
 		[Obfuscation(Exclude = true)]
 		[JsonIgnore]
-		public int VehicleLocalId { get; internal set; }
+		public int VehicleLocalId { get; set; }
 
 		[Preserve(Conditional = true)]
 		[Obfuscation(Exclude = true)]

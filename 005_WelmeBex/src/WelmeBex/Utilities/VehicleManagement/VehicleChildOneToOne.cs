@@ -8,7 +8,7 @@ namespace WelmeBex.Utilities.VehicleManagement
 	/// <summary>
 	/// Base for records with exactly one row per vehicle, keyed through the unique VehicleId.
 	/// </summary>
-	public abstract class VehicleChildOneToOne : GlobalDataObject
+	public abstract class VehicleChildOneToOne : GlobalDataObject, IVehicleItem
 	{
 		[SuppressMessage("Microsoft.Usage", "CA2214:DoNotCallOverridableMethodsInConstructors")]
 		public VehicleChildOneToOne(Vehicle parentVehicle)
@@ -27,7 +27,7 @@ namespace WelmeBex.Utilities.VehicleManagement
 		[Preserve(Conditional = true)]
 		[Obfuscation(Exclude = true)]
 		[JsonIgnore]
-		public int LocalId { get; internal set; }
+		public int LocalId { get; set; }
 
 		[Unique]
 		[Preserve(Conditional = true)]
@@ -39,13 +39,14 @@ namespace WelmeBex.Utilities.VehicleManagement
 		internal Vehicle Parent { get; private set; }
 
 		/// <summary>
-		/// Keeps Parent and VehicleId in step; the parent must be non-null and should already have
-		/// its Id.
+		/// Keeps Parent, VehicleId and the key (the vehicle's own key) in step; the parent must be
+		/// non-null and should already have its Id.
 		/// </summary>
 		internal void SetParent(Vehicle parentVehicle)
 		{
 			Parent = parentVehicle;
 			VehicleId = parentVehicle.Id;
+			LocalId = parentVehicle.LocalId;
 		}
 	}
 }

@@ -103,12 +103,12 @@ namespace WelmeBex.Utilities.VehicleManagement
 			VehicleDimensions res = new VehicleDimensions();
 			{
 				// Dimensions
-				res.Mass.SetValue(UnitSystem.MKS, double.Parse(xmlNode["MassKg"].InnerText, cultureInfo));
+				res.Mass.SetValue(UnitSystem.Metric, double.Parse(xmlNode["MassKg"].InnerText, cultureInfo));
 				// Values are parsed with the culture passed in, which must match the one used to
 				// write them or the decimal separator can be misread; a missing element throws
 				// NullReferenceException.
-				res.Height.SetValue(UnitSystem.MKS, double.Parse(xmlNode["HeightMeters"].InnerText, cultureInfo));
-				res.Width.SetValue(UnitSystem.MKS, double.Parse(xmlNode["WidthMeters"].InnerText, cultureInfo));
+				res.Height.SetValue(UnitSystem.Metric, double.Parse(xmlNode["HeightMeters"].InnerText, cultureInfo));
+				res.Width.SetValue(UnitSystem.Metric, double.Parse(xmlNode["WidthMeters"].InnerText, cultureInfo));
 			}
 
 			return res;

@@ -1,4 +1,3 @@
-using WelmeBex.Environment;
 using SQLite;
 using System;
 using System.Runtime.CompilerServices;
@@ -11,6 +10,8 @@ namespace WelmeBex.Utilities.VehicleManagement;
 /// </summary>
 public class VehicleHealthState : VehicleChildOneToOne
 {
+	private DateTime? time;
+
 	private bool isMILOn;
 
 	private int numberOfConfirmedTroubleCodes;
@@ -34,8 +35,11 @@ public class VehicleHealthState : VehicleChildOneToOne
 	public DateTime? Time
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		get { return time; }
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		set
 		{
+			time = value;
 		}
 	}
 
@@ -43,8 +47,11 @@ public class VehicleHealthState : VehicleChildOneToOne
 	public bool IsMILOn
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		get { return isMILOn; }
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		set
 		{
+			isMILOn = value;
 		}
 	}
 
@@ -52,8 +59,11 @@ public class VehicleHealthState : VehicleChildOneToOne
 	public int NumberOfConfirmedTroubleCodes
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		get { return numberOfConfirmedTroubleCodes; }
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		set
 		{
+			numberOfConfirmedTroubleCodes = value;
 		}
 	}
 
@@ -61,8 +71,11 @@ public class VehicleHealthState : VehicleChildOneToOne
 	public double? FuelLevelPercentage
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		get { return fuelLevelPercentage; }
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		set
 		{
+			fuelLevelPercentage = value;
 		}
 	}
 
@@ -70,8 +83,11 @@ public class VehicleHealthState : VehicleChildOneToOne
 	public double? HybridBatteryRemaining
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		get { return hybridBatteryRemaining; }
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		set
 		{
+			hybridBatteryRemaining = value;
 		}
 	}
 
@@ -79,8 +95,11 @@ public class VehicleHealthState : VehicleChildOneToOne
 	public double? DistanceTraveledWithMILOn
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		get { return distanceTraveledWithMILOn; }
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		set
 		{
+			distanceTraveledWithMILOn = value;
 		}
 	}
 
@@ -88,8 +107,11 @@ public class VehicleHealthState : VehicleChildOneToOne
 	public double? TimeRunWithMILOn
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		get { return timeRunWithMILOn; }
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		set
 		{
+			timeRunWithMILOn = value;
 		}
 	}
 
@@ -99,7 +121,7 @@ public class VehicleHealthState : VehicleChildOneToOne
 	/// </summary>
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public VehicleHealthState(Vehicle parent)
-		: base()
+		: base(parent)
 	{
 	}
 

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using WelmeBex.Environment;
 using SQLite;
 using System.Runtime.CompilerServices;
 
@@ -21,8 +20,11 @@ public class VehicleModule : VehicleChildOneToMany
 	public int Address
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		get { return address; }
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		set
 		{
+			address = value;
 		}
 	}
 
@@ -30,8 +32,11 @@ public class VehicleModule : VehicleChildOneToMany
 	public int Protocol
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		get { return protocol; }
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		set
 		{
+			protocol = value;
 		}
 	}
 
@@ -39,8 +44,11 @@ public class VehicleModule : VehicleChildOneToMany
 	public string Name
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		get { return name; }
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		set
 		{
+			name = value;
 		}
 	}
 

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using WelmeBex.Environment;
 using SQLite;
 using System.Runtime.CompilerServices;
 
@@ -18,8 +17,11 @@ public class VehiclePid : VehicleChildOneToMany
 	public int PidType
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		get { return pidType; }
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		set
 		{
+			pidType = value;
 		}
 	}
 
@@ -27,8 +29,11 @@ public class VehiclePid : VehicleChildOneToMany
 	public string UniqueId
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		get { return uniqueId; }
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		set
 		{
+			uniqueId = value;
 		}
 	}
 

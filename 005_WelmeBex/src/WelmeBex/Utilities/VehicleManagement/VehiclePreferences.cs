@@ -1,6 +1,4 @@
 using Newtonsoft.Json;
-using WelmeBex.Environment;
-using WelmeBex.Fuel;
 using SQLite;
 using System.Runtime.CompilerServices;
 
@@ -21,14 +19,17 @@ public class VehiclePreferences : VehicleChildOneToOne
 	public bool WasRepromptedForVin
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		get { return wasRepromptedForVin; }
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		set
 		{
+			wasRepromptedForVin = value;
 		}
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public VehiclePreferences(Vehicle parent)
-		: base()
+		: base(parent)
 	{
 	}
 

@@ -60,6 +60,10 @@ namespace WelmeBex.Utilities.VehicleManagement {
       return gear.Ratio * this.FinalDrive.Ratio;
     }
 
+    public Gear GetGear(GearNumber gearNumber) {
+      return this.gears.Find(gear => gear.Number == gearNumber);
+    }
+
     public static VehicleTransmission GetDefault() {
       return new VehicleTransmission();
     }
@@ -79,6 +83,17 @@ namespace WelmeBex.Utilities.VehicleManagement {
       foreach (XmlNode xmlGearNode in xmlNode["Gears"].SelectNodes("Gear"))
         transmission.gears.Add(Gear.FromXml(xmlGearNode, cultureInfo));
       return transmission;
+    }
+
+    internal void ToXml(XmlWriter writer, CultureInfo cultureInfo) {
+      writer.WriteElementString("TransmissionType", this.TransmissionType.ToString());
+      writer.WriteElementString("PowerTrainType", this.PowerTrainType.ToString());
+      writer.WriteStartElement("FinalDriveGear"); this.FinalDrive.ToXml(writer, cultureInfo); writer.WriteEndElement();
+      writer.WriteStartElement("Gears");
+      foreach (Gear gear in this.gears) {
+        writer.WriteStartElement("Gear"); gear.ToXml(writer, cultureInfo); writer.WriteEndElement();
+      }
+      writer.WriteEndElement();
     }
   }
 }

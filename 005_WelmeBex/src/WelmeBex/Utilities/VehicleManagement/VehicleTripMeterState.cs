@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using WelmeBex.Environment;
 using WelmeBex.Utilities.Fuel;
 using SQLite;
 using System.Runtime.CompilerServices;
@@ -39,8 +38,11 @@ public class VehicleTripMeterState : VehicleChildOneToOne
 	public TripMeterContainer TripMeters
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		get { return tripMeters; }
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		private set
 		{
+			tripMeters = value;
 		}
 	}
 
@@ -52,8 +54,11 @@ public class VehicleTripMeterState : VehicleChildOneToOne
 	public double TotalDistance
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		get { return totalDistance; }
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		set
 		{
+			totalDistance = value;
 		}
 	}
 
@@ -61,8 +66,11 @@ public class VehicleTripMeterState : VehicleChildOneToOne
 	public double TotalFuel
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		get { return totalFuel; }
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		set
 		{
+			totalFuel = value;
 		}
 	}
 
@@ -70,8 +78,11 @@ public class VehicleTripMeterState : VehicleChildOneToOne
 	public double Trip0TotalDistance
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		get { return trip0TotalDistance; }
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		set
 		{
+			trip0TotalDistance = value;
 		}
 	}
 
@@ -79,8 +90,11 @@ public class VehicleTripMeterState : VehicleChildOneToOne
 	public double Trip0TotalFuel
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		get { return trip0TotalFuel; }
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		set
 		{
+			trip0TotalFuel = value;
 		}
 	}
 
@@ -88,8 +102,11 @@ public class VehicleTripMeterState : VehicleChildOneToOne
 	public double Trip1TotalDistance
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		get { return trip1TotalDistance; }
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		set
 		{
+			trip1TotalDistance = value;
 		}
 	}
 
@@ -97,8 +114,11 @@ public class VehicleTripMeterState : VehicleChildOneToOne
 	public double Trip1TotalFuel
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		get { return trip1TotalFuel; }
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		set
 		{
+			trip1TotalFuel = value;
 		}
 	}
 
@@ -106,8 +126,11 @@ public class VehicleTripMeterState : VehicleChildOneToOne
 	public double Trip2TotalDistance
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		get { return trip2TotalDistance; }
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		set
 		{
+			trip2TotalDistance = value;
 		}
 	}
 
@@ -115,14 +138,17 @@ public class VehicleTripMeterState : VehicleChildOneToOne
 	public double Trip2TotalFuel
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		get { return trip2TotalFuel; }
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		set
 		{
+			trip2TotalFuel = value;
 		}
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public VehicleTripMeterState(Vehicle parent)
-		: base()
+		: base(parent)
 	{
 	}
 

@@ -103,5 +103,11 @@ namespace WelmeBex.Utilities.VehicleManagement {
       wheel.ApplySpecs();
       return wheel;
     }
+
+    public void ToXml(XmlWriter writer, CultureInfo cultureInfo) {
+      writer.WriteElementString("WidthMM", this.widthMM.ToString("R", cultureInfo));
+      writer.WriteElementString("Ratio", this.ratio.ToString("R", cultureInfo));
+      writer.WriteElementString("RimDiameterInches", this.rimDiameterInches.ToString("R", cultureInfo));
+    }
   }
 }

@@ -251,5 +251,8 @@ namespace WelmeBex.Core.Graphics
             [MethodImpl(MethodImplOptions.NoInlining)]
             get => new Color(0, 0, 0, 0);
         }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool Equals(Color other) => A == other.A && R == other.R && G == other.G && B == other.B;
     }
 }

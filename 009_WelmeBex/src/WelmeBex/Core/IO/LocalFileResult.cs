@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Runtime.CompilerServices;
+using System.Threading.Tasks;
 
 namespace WelmeBex.Core.IO
 {
@@ -48,5 +49,8 @@ namespace WelmeBex.Core.IO
             [MethodImpl(MethodImplOptions.NoInlining)]
             get => fullPath;
         }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Task<Stream> OpenReadAsync() => Task.FromResult<Stream>(File.OpenRead(fullPath));
     }
 }

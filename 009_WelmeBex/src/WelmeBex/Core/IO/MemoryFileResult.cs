@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Runtime.CompilerServices;
+using System.Threading.Tasks;
 
 namespace WelmeBex.Core.IO
 {
@@ -30,5 +32,8 @@ namespace WelmeBex.Core.IO
             [MethodImpl(MethodImplOptions.NoInlining)]
             get => fileName;
         }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Task<Stream> OpenReadAsync() => Task.FromResult<Stream>(new MemoryStream(fileBytes, false));
     }
 }

@@ -25,5 +25,13 @@ namespace WelmeBex.Core.Xml
         {
             writer.WriteAttributeString(VersionAttributeName, version);
         }
+
+        /// <summary>
+        /// Writes one element holding the value as text; a null value gives an empty element.
+        /// </summary>
+        public static void WriteElement(XmlWriter writer, string name, string value)
+        {
+            writer.WriteElementString(name, value ?? string.Empty);
+        }
     }
 }

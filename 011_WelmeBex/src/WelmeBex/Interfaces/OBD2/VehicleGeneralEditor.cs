@@ -81,8 +81,8 @@ namespace WelmeBex.Interfaces.OBD2
 			fuelTypeComboBox.Items.Clear();
 			// The order matters: index 0 means petrol and index 1 means diesel, both in Initialize
 			// and in the selection handler.
-			fuelTypeComboBox.Items.Add(WelmeBex.OBD2.Utilities.GetDescription(FuelType.GasOrPetrol));
-			fuelTypeComboBox.Items.Add(WelmeBex.OBD2.Utilities.GetDescription(FuelType.Diesel));
+			fuelTypeComboBox.Items.Add(WelmeBex.Resources.ResourceUtilities.GetDescription(FuelType.Gasoline));
+			fuelTypeComboBox.Items.Add(WelmeBex.Resources.ResourceUtilities.GetDescription(FuelType.Diesel));
 			// This raises SelectedIndexChanged before any vehicle is set, which is why that
 			// handler checks for null.
 			fuelTypeComboBox.SelectedIndex = 0;
@@ -237,7 +237,7 @@ namespace WelmeBex.Interfaces.OBD2
 					}
 					else
 					{
-						_vehicleGeneral.FuelType = FuelType.GasOrPetrol;
+						_vehicleGeneral.FuelType = FuelType.Gasoline;
 					}
 				}
 			}

@@ -175,8 +175,8 @@ namespace WelmeBex.Interfaces.OBD2
                     if (isNewVehicle && VehicleDatabase.Exists(vehicle.General.VIN))
                     {
                         MessageBox.Show(owningWindow,
-                            Resources.DuplicateVehicleErrorText,
-                            Resources.ErrorAddingVehicleCaption,
+                            Properties.Resources.DuplicateVehicleErrorText,
+                            Properties.Resources.ErrorAddingVehicleCaption,
                             MessageBoxButtons.OK,
                             MessageBoxIcon.Error);
                     }
@@ -328,8 +328,8 @@ namespace WelmeBex.Interfaces.OBD2
                 // example, with 3 rows selected it asks about 3 vehicles before deleting any.
                 if (0 < dataGridView.SelectedRows.Count &&
                     DialogResult.Yes == MessageBox.Show(
-                        this, String.Format(Resources.ConfirmVehicleDeleteText, dataGridView.SelectedRows.Count),
-                        Resources.ConfirmVehicleDeleteCaption,
+                        this, String.Format(Properties.Resources.ConfirmVehicleDeleteText, dataGridView.SelectedRows.Count),
+                        Properties.Resources.ConfirmVehicleDeleteCaption,
                         MessageBoxButtons.YesNo,
                         MessageBoxIcon.Question))
                 {
@@ -379,7 +379,7 @@ namespace WelmeBex.Interfaces.OBD2
 
         public string TitleText
         {
-            get { return Resources.VehicleManagerCaption; }
+            get { return Properties.Resources.VehicleManagerCaption; }
         }
 
         /// <summary>
@@ -517,7 +517,7 @@ namespace WelmeBex.Interfaces.OBD2
             toolStrip.Name = "toolStrip";
             toolStrip.Stretch = true;
 
-            addVehicleToolStripButton.Image = Resources.Add16x16;
+            addVehicleToolStripButton.Image = Properties.Resources.Add16x16;
             resources.ApplyResources(addVehicleToolStripButton, "addVehicleToolStripButton");
             addVehicleToolStripButton.Name = "addVehicleToolStripButton";
             addVehicleToolStripButton.Click += new EventHandler(HandleAddVehicleToolStripButtonClick);
@@ -525,7 +525,7 @@ namespace WelmeBex.Interfaces.OBD2
             toolStripSeparator1.Name = "toolStripSeparator1";
             resources.ApplyResources(toolStripSeparator1, "toolStripSeparator1");
 
-            deleteVehicleToolStripButton.Image = Resources.Delete16x16;
+            deleteVehicleToolStripButton.Image = Properties.Resources.Delete16x16;
             resources.ApplyResources(deleteVehicleToolStripButton, "deleteVehicleToolStripButton");
             deleteVehicleToolStripButton.Name = "deleteVehicleToolStripButton";
             deleteVehicleToolStripButton.Click += new EventHandler(HandleDeleteVehicleToolStripButtonClick);
@@ -533,12 +533,12 @@ namespace WelmeBex.Interfaces.OBD2
             toolStripSeparator2.Name = "toolStripSeparator2";
             resources.ApplyResources(toolStripSeparator2, "toolStripSeparator2");
 
-            exportDatabaseToolStripButton.Image = Resources.Export16x16;
+            exportDatabaseToolStripButton.Image = Properties.Resources.Export16x16;
             resources.ApplyResources(exportDatabaseToolStripButton, "exportDatabaseToolStripButton");
             exportDatabaseToolStripButton.Name = "exportDatabaseToolStripButton";
             exportDatabaseToolStripButton.Click += new EventHandler(HandleExportDatabaseToolStripButtonClick);
 
-            importDatabaseToolStripButton.Image = Resources.Import16x16;
+            importDatabaseToolStripButton.Image = Properties.Resources.Import16x16;
             resources.ApplyResources(importDatabaseToolStripButton, "importDatabaseToolStripButton");
             importDatabaseToolStripButton.Name = "importDatabaseToolStripButton";
             importDatabaseToolStripButton.Click += new EventHandler(HandleImportDatabaseToolStripButtonClick);

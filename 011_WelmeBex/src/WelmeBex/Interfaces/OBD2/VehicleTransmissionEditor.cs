@@ -108,7 +108,7 @@ namespace WelmeBex.Interfaces.OBD2
              // transmissionTypes[i]; the change handler relies on this.
              for (int i = 0; i < transmissionTypes.Length; i++)
                 {
-                tranmissionTypeComboBox.Items.Add(WelmeBex.OBD2.Utilities.GetDescription(transmissionTypes[i]));
+                tranmissionTypeComboBox.Items.Add(WelmeBex.Resources.ResourceUtilities.GetDescription(transmissionTypes[i]));
                 // Selecting inside the loop works because transmissionTypes is already assigned;
                 // the handler it raises writes back the same value.
                 if (transmissionTypes[i] == transmission.TransmissionType) { tranmissionTypeComboBox.SelectedIndex = i; }
@@ -122,7 +122,7 @@ namespace WelmeBex.Interfaces.OBD2
                 // powertrainTypeComboBox_SelectedIndexChanged.
                 for (int i = 0; i < powerTrainTypes.Length; i++)
                 {
-                powertrainTypeComboBox.Items.Add(WelmeBex.OBD2.Utilities.GetDescription(powerTrainTypes[i]));
+                powertrainTypeComboBox.Items.Add(WelmeBex.Resources.ResourceUtilities.GetDescription(powerTrainTypes[i]));
                 if (powerTrainTypes[i] == transmission.PowerTrainType) { powertrainTypeComboBox.SelectedIndex = i; }
                 }
 
@@ -208,7 +208,7 @@ namespace WelmeBex.Interfaces.OBD2
                   else { gear =(Gear) transmission.Gears[i]; }
 
                   Label label = new Label();
-                  label.Text = WelmeBex.OBD2.Utilities.GetDescription(gear.Number);
+                  label.Text = WelmeBex.Resources.ResourceUtilities.GetDescription(gear.Number);
                   label.Dock = DockStyle.Fill;
                   label.TextAlign = ContentAlignment.MiddleRight;
                   label.AutoSize = true;

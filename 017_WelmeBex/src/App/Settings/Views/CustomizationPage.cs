@@ -163,9 +163,9 @@ namespace App.Settings.Views
         /// <see cref="ApplicationStyle"/>.
         /// </summary>
         /// <param name="applicationStyle">Application styling to use.</param>
-        public void Receive(ApplicationStyle applicationStyle)
+        public void Receive(WelmeBex.OBD2.Applications.ColorTheme applicationStyle)
         {
-            ThemeHelper.ApplyStyle(this, applicationStyle);
+            WelmeBex.OBD2.Applications.Themer.RecurseControlColorTheme(this, applicationStyle);
 
             // Windows GDI causes artifacts in background color when using partially transparent colors with hierarchy of
             // parent controls. Since the background of the customization panels' hierarchy is partially transparent -
@@ -509,9 +509,9 @@ namespace App.Settings.Views
 
             confirmation.SetButtonCaptions(WelmeBex.Resources.General.Strings.YesIAgreeCaption, WelmeBex.Resources.General.Strings.IDoNotAgreeCaption);
 
-            using (var warningForm = new ConfigurationStore.WarningForm(false))
+            using (var warningForm = new WelmeBex.PopupDialogForm(false))
             {
-                warningForm.SetContent(confirmation);
+                warningForm.SetUserControl(confirmation);
 
                 var result = warningForm.ShowDialog(this);
 
@@ -643,8 +643,8 @@ namespace App.Settings.Views
             try
             {
                 // Module change notifications are forwarded through
-                // Marshalling.TaskRunner.InvokeAsync before any control is touched.
-                await Marshalling.TaskRunner.InvokeAsync(CheckWarningAndRefreshAsync);
+                // Marshalling.TaskRunner.RunOnUiThread before any control is touched.
+                await Marshalling.TaskRunner.RunOnUiThread(CheckWarningAndRefreshAsync);
             }
             catch (Exception exception)
             {

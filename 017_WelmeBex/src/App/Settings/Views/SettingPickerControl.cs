@@ -184,7 +184,7 @@ namespace App.Settings.Views
         /// <summary>
         ///     Sets all labels to black and the error label to dark red.
         /// </summary>
-        public void Receive(s escapes)
+        public void Receive(WelmeBex.OBD2.Applications.ColorTheme escapes)
         {
             // This walks the whole control tree, so the error label turns black as well until the
             // next line sets it back.

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using WelmeBex.Common;
 using WelmeBex.OBD2.Applications.Properties;
 using WelmeBex.Utilities;
+using WelmeBex.Interfaces;
 
 namespace WelmeBex.OBD2.Applications {
 	public class AboutPage : UserControl, ISupportColorThemes {
@@ -65,7 +66,7 @@ namespace WelmeBex.OBD2.Applications {
 				}
 			} catch { }
 
-			lProductName.Text = MainForm.ApplicationName;
+			lProductName.Text = App.Options.MainForm.AppTitle;
 			lCopyright.Text = Copyright;
 			lCompany.Text = Company;
 			lWebsite.Text = WelmeBex.Utilities.Properties.NonTranslatableText.WebsiteUrl;
@@ -86,9 +87,9 @@ namespace WelmeBex.OBD2.Applications {
 		/// </summary>
 		public void Initialize(IContext context) {
 			this.context = context;
-			lCredits.Text = Localization.GetAboutPageCredits(context.Preferences.General.Culture);
+			lCredits.Text = WelmeBex.Common.Localization.GetAboutPageCredits(context.Preferences.General.Culture);
 
-			string url = Localization.GetAboutPageCreditsLink(context.Preferences.General.Culture);
+			string url = WelmeBex.Common.Localization.GetAboutPageCreditsLink(context.Preferences.General.Culture);
 			// If there is no link for the text, then don't make it a link.
 			if (String.IsNullOrEmpty(url)) {
 				linkLabel1.Visible = false;
@@ -157,7 +158,7 @@ namespace WelmeBex.OBD2.Applications {
 
 		// This method checks for updates if open the website for updates. This is called when the check for updates button is clicked or under tools.
 		public static void CheckForUpdates(IWin32Window owner, IContext context) {
-			string UpdateURL = Localization.GetUpdateLink(context.Preferences.General.Culture);
+			string UpdateURL = WelmeBex.Common.Localization.GetUpdateLink(context.Preferences.General.Culture);
 
 			// If the updateURL is not populated then run the embedded update checker.
 			if (!String.IsNullOrEmpty(UpdateURL)) {

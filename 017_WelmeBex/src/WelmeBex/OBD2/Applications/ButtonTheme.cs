@@ -7,6 +7,7 @@
 using System.Drawing;
 using System.Xml;
 using System.Globalization;
+using App.Options;
 
 namespace WelmeBex.OBD2.Applications
 {
@@ -49,12 +50,12 @@ namespace WelmeBex.OBD2.Applications
         public void ToXml(XmlWriter writer, CultureInfo cultureInfo)
         {
             writer.WriteStartElement(GradientThemeNodeName.ForeColor);
-            writer.WriteAttributeString(GradientThemeNodeName.ColorType, ColorThemeNodeType.Color.ToString());
+            writer.WriteAttributeString(GradientThemeNodeName.ColorType, HighlightTarget.Color.ToString());
             writer.WriteString(GradientTheme.ColorToString(mForeColor));
             writer.WriteEndElement();
 
             writer.WriteStartElement(GradientThemeNodeName.BackColor);
-            writer.WriteAttributeString(GradientThemeNodeName.ColorType, ColorThemeNodeType.Color.ToString());
+            writer.WriteAttributeString(GradientThemeNodeName.ColorType, HighlightTarget.Color.ToString());
             writer.WriteString(GradientTheme.ColorToString(mBackColor));
             writer.WriteEndElement();
         }

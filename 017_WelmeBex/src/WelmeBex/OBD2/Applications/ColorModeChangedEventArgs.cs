@@ -3,19 +3,20 @@
  * and never changed.
  */
 using System;
+using App.Options;
 
 namespace WelmeBex.OBD2.Applications
 {
     public class ColorModeChangedEventArgs : EventArgs
     {
-        private ColorMode colorMode;
+        private ThemeMode colorMode;
 
-        public ColorModeChangedEventArgs(ColorMode colorMode)
+        public ColorModeChangedEventArgs(ThemeMode colorMode)
         {
             this.colorMode = colorMode;
         }
 
-        public ColorMode ColorMode
+        public ThemeMode ColorMode
         {
             get { return colorMode; }
         }

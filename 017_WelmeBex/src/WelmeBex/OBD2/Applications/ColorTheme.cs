@@ -10,6 +10,7 @@
 using System.Drawing;
 using System.Xml;
 using System.Globalization;
+using App.Options;
 
 namespace WelmeBex.OBD2.Applications
 {
@@ -173,37 +174,37 @@ namespace WelmeBex.OBD2.Applications
             // Each control theme is wrapped in its own element tagged with the Control node type,
             // and the theme writes its color elements inside that wrapper. LoadFromXml passes only
             // that wrapper element, not the whole node, to the matching theme's reader.
-            writer.WriteAttributeString(ColorTheme.TypeAttributeName, ColorThemeNodeType.Control.ToString());
+            writer.WriteAttributeString(ColorTheme.TypeAttributeName, HighlightTarget.Control.ToString());
             this.m_digitalDisplayTheme.ToXml(writer, cultureInfo);
             writer.WriteEndElement();
 
             // write out Gauge configuration
             writer.WriteStartElement(ColorTheme.GaugeNodeName);
-            writer.WriteAttributeString(ColorTheme.TypeAttributeName, ColorThemeNodeType.Control.ToString());
+            writer.WriteAttributeString(ColorTheme.TypeAttributeName, HighlightTarget.Control.ToString());
             this.m_gaugeTheme.ToXml(writer, cultureInfo);
             writer.WriteEndElement();
 
             // write out Log configuration
             writer.WriteStartElement(ColorTheme.LogNodeName);
-            writer.WriteAttributeString(ColorTheme.TypeAttributeName, ColorThemeNodeType.Control.ToString());
+            writer.WriteAttributeString(ColorTheme.TypeAttributeName, HighlightTarget.Control.ToString());
             this.m_logTheme.ToXml(writer, cultureInfo);
             writer.WriteEndElement();
 
             // write out PowerBar configuration
             writer.WriteStartElement(ColorTheme.PowerBarNodeName);
-            writer.WriteAttributeString(ColorTheme.TypeAttributeName, ColorThemeNodeType.Control.ToString());
+            writer.WriteAttributeString(ColorTheme.TypeAttributeName, HighlightTarget.Control.ToString());
             this.m_powerBarTheme.ToXml(writer, cultureInfo);
             writer.WriteEndElement();
 
             // write out Grid configuration
             writer.WriteStartElement(ColorTheme.GridNodeName);
-            writer.WriteAttributeString(ColorTheme.TypeAttributeName, ColorThemeNodeType.Control.ToString());
+            writer.WriteAttributeString(ColorTheme.TypeAttributeName, HighlightTarget.Control.ToString());
             this.m_gridTheme.ToXml(writer, cultureInfo);
             writer.WriteEndElement();
 
             // write out Button configuration
             writer.WriteStartElement(ColorTheme.ButtonNodeName);
-            writer.WriteAttributeString(ColorTheme.TypeAttributeName, ColorThemeNodeType.Control.ToString());
+            writer.WriteAttributeString(ColorTheme.TypeAttributeName, HighlightTarget.Control.ToString());
             // ButtonTheme and ToolStripTheme are read back through a static FromXml that returns a
             // new instance. The other themes are created empty and then filled in place.
             this.m_buttonTheme.ToXml(writer, cultureInfo);
@@ -211,13 +212,13 @@ namespace WelmeBex.OBD2.Applications
 
             // write out ToolStrip configuration
             writer.WriteStartElement(ColorTheme.ToolStripNodeName);
-            writer.WriteAttributeString(ColorTheme.TypeAttributeName, ColorThemeNodeType.Control.ToString());
+            writer.WriteAttributeString(ColorTheme.TypeAttributeName, HighlightTarget.Control.ToString());
             this.m_toolStripTheme.ToXml(writer, cultureInfo);
             writer.WriteEndElement();
 
             // write out ListView configuration
             writer.WriteStartElement(ColorTheme.ListViewNodeName);
-            writer.WriteAttributeString(ColorTheme.TypeAttributeName, ColorThemeNodeType.Control.ToString());
+            writer.WriteAttributeString(ColorTheme.TypeAttributeName, HighlightTarget.Control.ToString());
             this.m_listViewTheme.ToXml(writer, cultureInfo);
             writer.WriteEndElement();
         }

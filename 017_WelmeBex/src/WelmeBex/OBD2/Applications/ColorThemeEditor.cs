@@ -16,9 +16,10 @@ using System.Windows.Forms;
 using System.Xml;
 
 using Infragistics.Win.UltraWinEditors;
-using WelmeBex.OBD2.Applications.Properties;
+using App.Options;
 
 namespace WelmeBex.OBD2.Applications {
+    using WelmeBex.OBD2.Applications.Properties;
     public class ColorThemeEditor : UserControl, IHasDisplayOptions {
         /// <summary>
         /// Tree node tags and picker tags point at nodes inside this document, so every edit
@@ -116,8 +117,8 @@ namespace WelmeBex.OBD2.Applications {
         /// </summary>
         private void LoadSkinTreeNodes(XmlNodeList nodes, TreeNode parentNode) {
             foreach (XmlNode _Node in nodes) {
-                ColorThemeNodeType _ColorThemeNodeType = GetColorThemeNodeType(_Node);
-                if (_ColorThemeNodeType == ColorThemeNodeType.Control) {
+                HighlightTarget _ColorThemeNodeType = GetColorThemeNodeType(_Node);
+                if (_ColorThemeNodeType == HighlightTarget.Control) {
                     TreeNode _NewTreeNode = new TreeNode(_Node.Name);
                     _NewTreeNode.Tag = _Node;
                     if (parentNode == null) {
@@ -136,15 +137,15 @@ namespace WelmeBex.OBD2.Applications {
         /// is case-sensitive and throws on an unknown name; for example, Type="Control" maps to
         /// Control. The exception reaches the calling handler, which shows it.
         /// </summary>
-        private static ColorThemeNodeType GetColorThemeNodeType(XmlNode node) {
+        private static HighlightTarget GetColorThemeNodeType(XmlNode node) {
             if (node.Attributes == null) {
-                return ColorThemeNodeType.None;
+                return HighlightTarget.None;
             }
             XmlAttribute _TypeAttributeNode = node.Attributes["Type"];
             if (_TypeAttributeNode == null) {
-                return ColorThemeNodeType.None;
+                return HighlightTarget.None;
             }
-            return (ColorThemeNodeType)Enum.Parse(typeof(ColorThemeNodeType), _TypeAttributeNode.InnerText);
+            return (HighlightTarget)Enum.Parse(typeof(HighlightTarget), _TypeAttributeNode.InnerText);
         }
 
         private void NotifyError(Exception ex) {
@@ -213,8 +214,8 @@ namespace WelmeBex.OBD2.Applications {
                 // Only direct Color children get rows; nested Control children appear as their own
                 // tree nodes.
                 foreach (XmlNode _childNode in _XmlNode.ChildNodes) {
-                    ColorThemeNodeType _ColorThemeNodeType = GetColorThemeNodeType(_childNode);
-                    if (_ColorThemeNodeType != ColorThemeNodeType.Color) {
+                    HighlightTarget _ColorThemeNodeType = GetColorThemeNodeType(_childNode);
+                    if (_ColorThemeNodeType != HighlightTarget.Color) {
                         continue;
                     }
 
@@ -295,7 +296,7 @@ namespace WelmeBex.OBD2.Applications {
                 if (_result == DialogResult.Yes) {
                     // The theme's display name must match a ColorMode name exactly, otherwise
                     // Enum.Parse throws and the error is shown.
-                    ColorMode _CurrentColorMode = (ColorMode)Enum.Parse(typeof(ColorMode), themeFilesComboBox.SelectedItem.ToString());
+                    ThemeMode _CurrentColorMode = (ThemeMode)Enum.Parse(typeof(ThemeMode), themeFilesComboBox.SelectedItem.ToString());
                     Themer.ResetTheme(_CurrentColorMode);
                     // Reloading the same path discards in-memory edits and clears the modified
                     // flag.

@@ -8,10 +8,10 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using WelmeBex.OBD2;
-using WelmeBex.OBD2.Applications.Properties;
 
 namespace WelmeBex.OBD2.Applications
 {
+	using WelmeBex.OBD2.Applications.Properties;
 	public partial class ConnectionErrorDisplay : UserControl, IHasDisplayOptions
 	{
 		ConnectionErrorType errorType;

@@ -11,12 +11,13 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using WelmeBex.OBD2.Applications.Properties;
 using WelmeBex.PIDPlugin;
 using WelmeBex.Utilities;
+using WelmeBex.Interfaces;
 
 namespace WelmeBex.OBD2.Applications
 {
+   using WelmeBex.OBD2.Applications.Properties;
    public class CustomDashboardSelector : UserControl, IHasDisplayOptions
    {
       /// <summary>

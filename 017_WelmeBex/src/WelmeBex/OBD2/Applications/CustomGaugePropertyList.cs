@@ -10,11 +10,11 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using WelmeBex.Controls;
-using WelmeBex.OBD2.Applications.Properties;
 using WelmeBex.Interfaces;
 
 namespace WelmeBex.OBD2.Applications
 {
+  using WelmeBex.OBD2.Applications.Properties;
   public class CustomGaugePropertyList : LoggableItemPropertyList
   {
     private Gauge m_ParentGauge;

@@ -15,10 +15,10 @@ using System.Windows.Forms;
 using WelmeBex.Controls;
 using WelmeBex.IO;
 using WelmeBex.Interfaces;
-using WelmeBex.OBD2.Applications.Properties;
 
 namespace WelmeBex.OBD2.Applications
 {
+    using WelmeBex.OBD2.Applications.Properties;
     public partial class DashboardEditor : UserControl, IHasDisplayOptions
     {
         #region Static stuff
@@ -36,7 +36,7 @@ namespace WelmeBex.OBD2.Applications
             // existing.
             get
             {
-                var directory = Path.Combine(MainForm.MyDocumentsPath, Resources.AppDirectoryName);
+                var directory = Path.Combine(App.Options.MainForm.UserDocumentsDirectory, Resources.AppDirectoryName);
                 if (!Directory.Exists(directory))
                 {
                     Directory.CreateDirectory(directory);
@@ -118,7 +118,7 @@ namespace WelmeBex.OBD2.Applications
         /// Taken from the context in AttachToLayout. The toolbar handlers call ClearError on it, so
         /// the editor must be attached before use.
         /// </summary>
-        private IStatusDisplay _display;
+        private IErrorDisplay _display;
         /// <summary>
         /// Told first about every replacement layout, in NewDash.
         /// </summary>

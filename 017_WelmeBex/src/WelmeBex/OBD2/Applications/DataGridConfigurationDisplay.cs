@@ -15,6 +15,7 @@ using System.Windows.Forms;
 using WelmeBex.OBD2.Applications.Diagnostics;
 
 using WelmeBex.Utilities;
+using WelmeBex.Interfaces;
 
 namespace WelmeBex.OBD2.Applications
 {

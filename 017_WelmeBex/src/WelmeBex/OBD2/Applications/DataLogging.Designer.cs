@@ -5,10 +5,10 @@ using System.Windows.Forms;
 using Infragistics.Win.Misc;
 
 using WelmeBex.OBD2.Applications.Logs;
-using WelmeBex.OBD2.Applications.Properties;
 
 namespace WelmeBex.OBD2.Applications
 {
+	using WelmeBex.OBD2.Applications.Properties;
 	public partial class DataLogging
 	{
 		private System.ComponentModel.IContainer components = null;

@@ -29,7 +29,7 @@ namespace WelmeBex.OBD2.Applications
 	public partial class DataLogging : UserControl, IReadPIDs
 	{
 		private IContext context;
-		private IStatusDisplay statusDisplay;
+		private IErrorDisplay statusDisplay;
 		private ScanTool scanTool;
 		private PIDMonitor pidMonitor;
 		private FuelCalculator fuelCalc;

@@ -13,6 +13,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using WelmeBex.Common;
 using WelmeBex.OBD2;
+using WelmeBex.Interfaces;
 
 namespace WelmeBex.OBD2.Applications
 {
@@ -22,7 +23,7 @@ namespace WelmeBex.OBD2.Applications
 	public class DeviceInfoPage : UserControl
 	{
 		ScanTool _scanTool;
-		IStatusDisplay _statusDisplay;
+		IErrorDisplay _statusDisplay;
 		/// <summary>
 		/// Set once the grid has been filled for the current connection and cleared on disconnect,
 		/// so repeated connect events do not re-read the device.

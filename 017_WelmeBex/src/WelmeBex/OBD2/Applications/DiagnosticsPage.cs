@@ -29,7 +29,7 @@ namespace WelmeBex.OBD2.Applications
 		Preferences m_preferences;
 		/// <summary>
 		/// Status display for writing out critical error messages</summary>
-		IStatusDisplay m_errorDisplay;
+		IErrorDisplay m_errorDisplay;
 		/// <summary>
 		/// Full path name of user's MyDocumentsPath folder</summary>
 		string myDocumentsPath;

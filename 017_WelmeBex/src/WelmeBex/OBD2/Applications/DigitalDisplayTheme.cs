@@ -9,6 +9,7 @@
 using System.Drawing;
 using System.Xml;
 using System.Globalization;
+using App.Options;
 
 namespace WelmeBex.OBD2.Applications
 {
@@ -115,7 +116,7 @@ namespace WelmeBex.OBD2.Applications
             // The label's three colors go inside a Label wrapper tagged as a Control, so its
             // ForeColor, BackColor and BackColor2 elements do not collide with this theme's own
             // elements of the same names.
-            writer.WriteAttributeString(ColorTheme.TypeAttributeName, ColorThemeNodeType.Control.ToString());
+            writer.WriteAttributeString(ColorTheme.TypeAttributeName, HighlightTarget.Control.ToString());
             this.labelTheme.ToXml(writer, cultureInfo);
             writer.WriteEndElement();
 
@@ -123,12 +124,12 @@ namespace WelmeBex.OBD2.Applications
             writer.WriteStartElement(ColorTheme.BorderColor1NodeName);
             // The border colors are written after the label, but FromXml finds them by name, so
             // their position does not matter.
-            writer.WriteAttributeString(ColorTheme.TypeAttributeName, ColorThemeNodeType.Color.ToString());
+            writer.WriteAttributeString(ColorTheme.TypeAttributeName, HighlightTarget.Color.ToString());
             writer.WriteString(ColorTheme.ColorToString(this.borderColor1));
             writer.WriteEndElement();
 
             writer.WriteStartElement(ColorTheme.BorderColor2NodeName);
-            writer.WriteAttributeString(ColorTheme.TypeAttributeName, ColorThemeNodeType.Color.ToString());
+            writer.WriteAttributeString(ColorTheme.TypeAttributeName, HighlightTarget.Color.ToString());
             writer.WriteString(ColorTheme.ColorToString(this.borderColor2));
             writer.WriteEndElement();
 

@@ -10,12 +10,12 @@ using System.Threading;
 using System.Windows.Forms;
 
 using WelmeBex.OBD2.Applications;
-using WelmeBex.OBD2.Applications.Properties;
 using WelmeBex.Utilities;
 using WelmeBex.Common;
 
 namespace WelmeBex.OBD2.Applications
 {
+	using WelmeBex.OBD2.Applications.Properties;
 	/// <summary>
 	/// Allow selection of ECUs.
 	/// </summary>

@@ -21,7 +21,6 @@ using System.Xml;
 using WelmeBex.Common;
 using WelmeBex.Interfaces;
 using WelmeBex.OBD2;
-using WelmeBex.OBD2.Applications.Properties;
 using WelmeBex.Utilities.Html;
 using Infragistics.Win;
 using System.IO;
@@ -31,6 +30,7 @@ using Infragistics.Win.UltraWinToolTip;
 
 namespace WelmeBex.OBD2.Applications
 {
+   using WelmeBex.OBD2.Applications.Properties;
    #region EmissionsReadiness class
 
    /// <summary>

@@ -40,7 +40,7 @@ namespace WelmeBex.OBD2.Applications
 
         private bool _connected;
 
-        private IStatusDisplay _statusDisplay;
+        private IErrorDisplay _statusDisplay;
         private ScanTool _scanTool;
         private PIDMonitor _pidMonitor;
         private IContext _context;

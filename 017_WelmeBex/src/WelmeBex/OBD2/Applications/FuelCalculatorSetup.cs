@@ -279,12 +279,12 @@ namespace WelmeBex.OBD2.Applications
 					FuelCalculator.MetricFuelEfficiencyUnits = MetricFuelEfficiencyUnits.LPer100km;
 				}
 
-				// Switching to Imperial and back to Metric leaves the unit system unchanged but
+				// Switching to English and back to Metric leaves the unit system unchanged but
 				// passes through two changes. This only happens when the unit system is already
 				// Metric.
 				if (_context.ScanTool.UnitSystem == UnitSystem.Metric)
 				{
-					_context.ScanTool.UnitSystem = UnitSystem.Imperial;
+					_context.ScanTool.UnitSystem = UnitSystem.English;
 
 					_context.ScanTool.UnitSystem = UnitSystem.Metric;
 				}

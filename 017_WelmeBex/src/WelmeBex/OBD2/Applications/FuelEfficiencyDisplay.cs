@@ -13,19 +13,19 @@ using System.Windows.Forms;
 using WelmeBex.Common;
 using WelmeBex.Controls;
 using WelmeBex.Interfaces;
-using WelmeBex.OBD2.Applications.Properties;
 using WelmeBex.Utilities;
 using WelmeBex.Utilities.Fuel;
 
 namespace WelmeBex.OBD2.Applications
 {
+    using WelmeBex.OBD2.Applications.Properties;
     public class FuelEfficiencyDisplay : UserControl, ISupportColorThemes
     {
         /// <summary>
         /// Set in Initialize. Every event handler reports caught exceptions here, and the handlers
         /// are attached only after it is set.
         /// </summary>
-        private IStatusDisplay statusDisplay;
+        private IErrorDisplay statusDisplay;
         /// <summary>
         /// Null until SetColorMode runs. While it is null, status changes update the label texts
         /// but leave the loop label's colours as they are.
@@ -35,7 +35,7 @@ namespace WelmeBex.OBD2.Applications
         /// <summary>
         /// Stays US until Initialize reads the scan tool's unit system.
         /// </summary>
-        private UnitSystem unitSystem = UnitSystem.US;
+        private UnitSystem unitSystem = UnitSystem.English;
         /// <summary>
         /// The three sav_ fields hold the last values as received, before conversion, so
         /// SetUnitSystem can convert them again for a new unit system.

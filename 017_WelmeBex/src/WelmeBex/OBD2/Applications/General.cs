@@ -12,6 +12,7 @@ using System.Globalization;
 using WelmeBex.OBD2.Applications;
 using WelmeBex.Utilities;
 using WelmeBex.Controls;
+using App.Options;
 
 namespace WelmeBex.OBD2.Applications
 {
@@ -24,13 +25,13 @@ namespace WelmeBex.OBD2.Applications
         /// </summary>
         private bool _connectOnStartup = false;
         private UnitSystem _unitSystem = UnitSystem.English;
-        private ColorMode _colorMode = ColorMode.Day;
+        private ThemeMode _colorMode = ThemeMode.Day;
         private ColorModeSwitching _colorModeSwitching = new ColorModeSwitching();
         private int _updateRateMSec = 0;
         private bool _enablePolling = false;
         private bool _enableKeepAlive = true;
         private bool _attemptReadingUnsupportedPids = false;
-        private PIDTimingMode _pidTimingMode = PIDTimingMode.Auto;
+        private PIDTimingMode _pidTimingMode = PIDTimingMode.UpdateTime;
         private bool _sendModeResponses = false;
         private bool _showWarningMessage = true;
         private bool _enableDeviceTracking = false;
@@ -43,8 +44,8 @@ namespace WelmeBex.OBD2.Applications
         /// also sets expected responses off, day mode, warnings shown, device traffic off,
         /// automatic PID timing, prompt on exit and the thread's current culture.
         /// </summary>
-        internal General() : this(false, UnitSystem.English, 0, true, false, ColorMode.Day,
-            true, false, PIDTimingMode.Auto, true, CultureInfo.CurrentCulture)
+        internal General() : this(false, UnitSystem.English, 0, true, false, ThemeMode.Day,
+            true, false, PIDTimingMode.UpdateTime, true, CultureInfo.CurrentCulture)
         {
         }
 
@@ -53,7 +54,7 @@ namespace WelmeBex.OBD2.Applications
         /// not parameters and always start as true.
         /// </summary>
         private General(bool connectOnStartup, UnitSystem unitSystem, int updateRateMSec, bool enablePolling,
-            bool sendModeResponses, ColorMode colorMode, bool showWarningMessage, bool enableDeviceTracking,
+            bool sendModeResponses, ThemeMode colorMode, bool showWarningMessage, bool enableDeviceTracking,
             PIDTimingMode pidTimingMode, bool promptOnExit, CultureInfo culture)
         {
             _connectOnStartup = connectOnStartup;
@@ -86,7 +87,7 @@ namespace WelmeBex.OBD2.Applications
             set { _unitSystem = value; }
         }
 
-        public ColorMode ColorMode
+        public ThemeMode ColorMode
         {
             get { return _colorMode; }
             set { _colorMode = value; }
@@ -239,7 +240,7 @@ namespace WelmeBex.OBD2.Applications
                         break;
 
                     case XmlStrings.ColorMode:
-                        general._colorMode = (ColorMode)Enum.Parse(typeof(ColorMode), node.InnerText);
+                        general._colorMode = (ThemeMode)Enum.Parse(typeof(ThemeMode), node.InnerText);
                         break;
 
                     case XmlStrings.ColorModeSwitching:

@@ -11,10 +11,11 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using WelmeBex.Interfaces;
-using WelmeBex.OBD2.Applications.Properties;
+using App.Options;
 
 namespace WelmeBex.OBD2.Applications
 {
+	using WelmeBex.OBD2.Applications.Properties;
 	public class GeneralSetup : UserControl
 	{
 		/// <summary>
@@ -23,7 +24,7 @@ namespace WelmeBex.OBD2.Applications
 		/// </summary>
 		bool _dialogOpen;
 		ScanTool _scanTool;
-		IStatusDisplay _display;
+		IErrorDisplay _display;
 		IContext _context;
 		Preferences _preferences;
 		EventHandler<ColorModeChangedEventArgs> _colorModeChanged;
@@ -75,8 +76,8 @@ namespace WelmeBex.OBD2.Applications
 
 			// When the mode is Night, unchecking the day button fires its CheckedChanged handler,
 			// which stores Night again and raises ColorModeChanged.
-			_dayRadioButton.Checked = _preferences.General.ColorMode == ColorMode.Day;
-			_nightRadioButton.Checked = _preferences.General.ColorMode == ColorMode.Night;
+			_dayRadioButton.Checked = _preferences.General.ColorMode == ThemeMode.Day;
+			_nightRadioButton.Checked = _preferences.General.ColorMode == ThemeMode.Night;
 		}
 		void DisplayError(Exception e)
 		{
@@ -92,14 +93,14 @@ namespace WelmeBex.OBD2.Applications
 		/// Any mode other than Day or Night is ignored. Choosing Night unchecks the day button, so
 		/// persistence and the event come from the day button's handler.
 		/// </summary>
-		public void SwitchColorMode(ColorMode mode)
+		public void SwitchColorMode(ThemeMode mode)
 		{
 			switch (mode)
 			{
-				case ColorMode.Day:
+				case ThemeMode.Day:
 					_dayRadioButton.Checked = true;
 					break;
-				case ColorMode.Night:
+				case ThemeMode.Night:
 					_nightRadioButton.Checked = true;
 					break;
 			}
@@ -138,7 +139,7 @@ namespace WelmeBex.OBD2.Applications
 			{
 				if (_preferences != null)
 				{
-					_preferences.General.ColorMode = _dayRadioButton.Checked ? ColorMode.Day : ColorMode.Night;
+					_preferences.General.ColorMode = _dayRadioButton.Checked ? ThemeMode.Day : ThemeMode.Night;
 					OnColorModeChanged(new ColorModeChangedEventArgs(_preferences.General.ColorMode));
 				}
 			}

@@ -10,6 +10,7 @@ using System;
 using System.Drawing;
 using System.Xml;
 using System.Globalization;
+using App.Options;
 
 namespace WelmeBex.OBD2.Applications
 {
@@ -60,6 +61,7 @@ namespace WelmeBex.OBD2.Applications
         public Color ForeColor
         {
             get { return this.foreColor; }
+            protected set { this.foreColor = value; }
         }
 
         /// <summary>
@@ -69,6 +71,7 @@ namespace WelmeBex.OBD2.Applications
         public Color BackColor
         {
             get { return this.backColor; }
+            protected set { this.backColor = value; }
         }
 
         /// <summary>
@@ -78,6 +81,7 @@ namespace WelmeBex.OBD2.Applications
         public Color BackColor2
         {
             get { return this.backColor2; }
+            protected set { this.backColor2 = value; }
         }
 
 
@@ -163,17 +167,17 @@ namespace WelmeBex.OBD2.Applications
             // surrounding element. ColorTheme.ColorToString resolves to this class's static method
             // through inheritance.
             writer.WriteStartElement(ColorTheme.ForeColorNodeName);
-            writer.WriteAttributeString(ColorTheme.TypeAttributeName, ColorThemeNodeType.Color.ToString());
+            writer.WriteAttributeString(ColorTheme.TypeAttributeName, HighlightTarget.Color.ToString());
             writer.WriteString(ColorTheme.ColorToString(this.foreColor));
             writer.WriteEndElement();
 
             writer.WriteStartElement(ColorTheme.BackColorNodeName);
-            writer.WriteAttributeString(ColorTheme.TypeAttributeName, ColorThemeNodeType.Color.ToString());
+            writer.WriteAttributeString(ColorTheme.TypeAttributeName, HighlightTarget.Color.ToString());
             writer.WriteString(ColorTheme.ColorToString(this.backColor));
             writer.WriteEndElement();
 
             writer.WriteStartElement(ColorTheme.BackColor2NodeName);
-            writer.WriteAttributeString(ColorTheme.TypeAttributeName, ColorThemeNodeType.Color.ToString());
+            writer.WriteAttributeString(ColorTheme.TypeAttributeName, HighlightTarget.Color.ToString());
             writer.WriteString(ColorTheme.ColorToString(this.backColor2));
             writer.WriteEndElement();
         }

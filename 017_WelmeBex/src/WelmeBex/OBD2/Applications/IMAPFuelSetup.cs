@@ -7,6 +7,7 @@
 using System;
 using System.Windows.Forms;
 using WelmeBex.Utilities.Fuel;
+using WelmeBex.Interfaces;
 
 namespace WelmeBex.OBD2.Applications {
     public partial class IMAPFuelSetup : UserControl {

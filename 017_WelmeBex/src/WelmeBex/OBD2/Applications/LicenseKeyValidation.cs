@@ -241,7 +241,7 @@ namespace WelmeBex.OBD2.Applications
 								// if they might have purchased a license, thank them
 								MessageBox.Show
 								(	this
-								,	string.Format( Properties.Resources.PurchasedThankYouMessage, MainForm.ApplicationName, Utilities.Properties.NonTranslatableText.WebsiteUrl )
+								,	string.Format( Properties.Resources.PurchasedThankYouMessage, App.Options.MainForm.AppTitle, Utilities.Properties.NonTranslatableText.WebsiteUrl )
 								,	Properties.Resources.ThankYouCaption
 								);
 							}
@@ -250,7 +250,7 @@ namespace WelmeBex.OBD2.Applications
 								// they may be evaluating full version
 								MessageBox.Show
 								(	this
-								,	string.Format( Properties.Resources.EvaluatingThankYouMessage, MainForm.ApplicationName )
+								,	string.Format( Properties.Resources.EvaluatingThankYouMessage, App.Options.MainForm.AppTitle )
 								,	Properties.Resources.ThankYouCaption
 								);
 							}

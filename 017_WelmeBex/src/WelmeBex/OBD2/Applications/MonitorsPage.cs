@@ -21,7 +21,7 @@ namespace WelmeBex.OBD2.Applications
 
     private Preferences preferences;
 
-    private IStatusDisplay statusDisplay;
+    private IErrorDisplay statusDisplay;
 
     private string MyDocumentsPath;
 

@@ -15,7 +15,7 @@ namespace WelmeBex.OBD2.Applications
     using System.Windows.Forms;
     using WelmeBex.Controls;
     using WelmeBex.Interfaces;
-    using WelmeBex.Interfaces.Controls;
+    using WelmeBex.Controls;
     using System;
     using System.ComponentModel;
     using System.Drawing;
@@ -54,7 +54,7 @@ namespace WelmeBex.OBD2.Applications
         /// <summary>
         /// Displays status and errors.
         /// </summary>
-        private IStatusDisplay statusDisplay;
+        private IErrorDisplay statusDisplay;
 
         /// <summary>
         /// See ScanTool.
@@ -282,7 +282,7 @@ namespace WelmeBex.OBD2.Applications
             {
                 try
                 {
-                    WarningDisplay warningDisplay = new WarningDisplay();
+                    DisclaimerDisplay warningDisplay = new DisclaimerDisplay();
                     warningDisplay.WarningMessage = Properties.Resources.FunctionsAffectingVehicleOperationWarning;
                     warningDisplay.ShowDisplayNextTimeCheckBox = true;
                     using (PopupDialogForm popup = new PopupDialogForm(false))

@@ -17,7 +17,6 @@ using System.Windows.Forms;
 using System.Xml;
 using WelmeBex.Controls;
 using WelmeBex.OBD2;
-using WelmeBex.OBD2.Applications.Properties;
 using WelmeBex.Common;
 using WelmeBex.Interfaces;
 using WelmeBex.Utilities;
@@ -25,6 +24,7 @@ using WelmeBex.Utilities.Html;
 
 namespace WelmeBex.OBD2.Applications
 {
+    using WelmeBex.OBD2.Applications.Properties;
     public partial class OxygenSensors : UserControl, ISupportColorThemes
     {
         private const string VersionNumber = "1.00";
@@ -42,7 +42,7 @@ namespace WelmeBex.OBD2.Applications
         /// </summary>
         private bool TestInProgress;
 
-        private IStatusDisplay StatusDisplay;
+        private IErrorDisplay StatusDisplay;
         private ScanTool theScanTool;
         private IContext theContext;
         private BusyIndicator busyIndicator;

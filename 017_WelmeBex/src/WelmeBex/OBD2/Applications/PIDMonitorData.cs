@@ -10,7 +10,6 @@
  * buttons save or load the grid rows as XML, or open a dialog that edits configurationData.
  */
 using WelmeBex.Common;
-using WelmeBex.OBD2.Applications.Properties;
 using WelmeBex.Utilities;
 using WelmeBex.Utilities.Fuel;
 using System;
@@ -25,6 +24,7 @@ using WelmeBex.Interfaces;
 
 namespace WelmeBex.OBD2.Applications
 {
+    using WelmeBex.OBD2.Applications.Properties;
 
     public partial class PIDMonitorData : UserControl, ISupportColorThemes, IReadPIDs
     {

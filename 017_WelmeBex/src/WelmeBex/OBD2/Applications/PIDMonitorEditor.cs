@@ -9,10 +9,10 @@ using System.Windows.Forms;
 using WelmeBex.OBD2;
 using WelmeBex;
 using System.Drawing;
-using WelmeBex.OBD2.Applications.Properties;
 
 namespace WelmeBex.OBD2.Applications
 {
+    using WelmeBex.OBD2.Applications.Properties;
     public partial class PIDMonitorEditor : UserControl, IHasDisplayOptions, IEnablesButton
     {
         private System.ComponentModel.IContainer components;

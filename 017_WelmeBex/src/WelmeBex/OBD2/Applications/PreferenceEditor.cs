@@ -10,10 +10,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Globalization;
 using WelmeBex.Common;
-using WelmeBex.OBD2.Applications.Properties;
+using WelmeBex.Interfaces;
 
 namespace WelmeBex.OBD2.Applications
 {
+	using WelmeBex.OBD2.Applications.Properties;
 	/// <summary>
 	/// Summary description for PreferenceEditor.
 	/// </summary>
@@ -68,7 +69,7 @@ namespace WelmeBex.OBD2.Applications
 			if (radioButtonMetric.Checked) {
 			    context.Preferences.General.UnitSystem = UnitSystem.Metric;
 			} else if (radioButtonUS.Checked) {
-			    context.Preferences.General.UnitSystem = UnitSystem.US;
+			    context.Preferences.General.UnitSystem = UnitSystem.English;
 			}
 
 		    // Copied to the scan tool on every apply, whether or not it changed.
@@ -79,7 +80,7 @@ namespace WelmeBex.OBD2.Applications
             if (!selectedCultureInfo.Equals(context.Preferences.General.Culture)) {
 		      context.Preferences.General.Culture = ((CultureSetting) cbCulture.SelectedItem).CultureInfo;
 		      restartRequired = true;
-		      Localization.SetCulture(context.Preferences.General.Culture);
+		      WelmeBex.Common.Localization.SetCulture(context.Preferences.General.Culture);
 		      context.PidMonitor.SetCulture(context.Preferences.General.Culture);
 		    }
 
@@ -99,13 +100,13 @@ namespace WelmeBex.OBD2.Applications
 
 		    // A unit system that is neither Metric nor US leaves both buttons unchecked.
 		    radioButtonMetric.Checked = (context.Preferences.General.UnitSystem == UnitSystem.Metric);
-		    radioButtonUS.Checked = (context.Preferences.General.UnitSystem == UnitSystem.US);
+		    radioButtonUS.Checked = (context.Preferences.General.UnitSystem == UnitSystem.English);
 
 
             // Cleared first so repeated loads add no duplicate entries. Each entry equal to the
             // stored culture becomes the selection, so the last match wins.
             cbCulture.Items.Clear();
-            foreach (CultureSetting setting in Localization.CultureSettings)
+            foreach (CultureSetting setting in WelmeBex.Common.Localization.CultureSettings)
             {
                 cbCulture.Items.Add(setting);
                 if (setting.CultureInfo.Equals(context.Preferences.General.Culture))

@@ -51,7 +51,7 @@ namespace WelmeBex.OBD2.Applications
 
         ScanTool Device;
         Preferences Prefs;
-        IStatusDisplay StatusDisplay;
+        IErrorDisplay StatusDisplay;
         string MyDocsPath;
 
 

@@ -8,6 +8,7 @@
  * side. New, Open and closing with OK first ask whether to save a modified table, and the file
  * name box shows the table's file name plus a modified suffix.
  */
+using WelmeBex.Interfaces;
 namespace WelmeBex.OBD2.Applications
 {
     using System;

@@ -15,10 +15,11 @@ using WelmeBex.Utilities;
 using WelmeBex.Controls;
 using WelmeBex.OBD2;
 using WelmeBex.OBD2.Applications.Setup;
+using App.Options;
 
 namespace WelmeBex.OBD2.Applications {
 	public class SetupPage : UserControl, ISupportColorThemes {
-		private IStatusDisplay _statusDisplay;
+		private IErrorDisplay _statusDisplay;
 		private IContext _context;
 
 		private IContainer components;
@@ -84,7 +85,7 @@ namespace WelmeBex.OBD2.Applications {
 				_statusDisplay.ClearError();
 		}
 
-		public void SwitchColorMode(ColorMode mode) {
+		public void SwitchColorMode(ThemeMode mode) {
 			_generalSetup.SwitchColorMode(mode);
 		}
 

@@ -14,14 +14,15 @@ using System.Windows.Forms;
 using System.Xml;
 using System.IO;
 using System.Globalization;
-using WelmeBex.OBD2.Applications.Properties;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
+using App.Options;
 
 namespace WelmeBex.OBD2.Applications
 {
+	using WelmeBex.OBD2.Applications.Properties;
 	public static class Themer
 	{
 		/// <summary>
@@ -69,12 +70,12 @@ namespace WelmeBex.OBD2.Applications
 		/// The file on disk always takes priority over the in-memory theme; a failed save of the
 		/// fallback is ignored, so the caller still gets a theme.
 		/// </summary>
-		public static ColorTheme GetColorTheme(ColorMode mode)
+		public static ColorTheme GetColorTheme(ThemeMode mode)
 		{
 			ColorTheme theme = null;
 			switch (mode)
 			{
-				case ColorMode.Day:
+				case ThemeMode.Day:
 					theme =	TryLoadTheme(DaySkinFileName);
 					if (theme == null)
 					{
@@ -86,7 +87,7 @@ namespace WelmeBex.OBD2.Applications
 						catch { }
 					}
 					break;
-				case ColorMode.Night:
+				case ThemeMode.Night:
 					theme = TryLoadTheme(NightSkinFileName);
 					if (theme == null)
 					{
@@ -355,14 +356,14 @@ namespace WelmeBex.OBD2.Applications
 		/// this theme is used only when that file is missing or unreadable. Other mode values are
 		/// ignored.
 		/// </summary>
-		public static void SetTheme(ColorTheme theme, ColorMode mode)
+		public static void SetTheme(ColorTheme theme, ThemeMode mode)
 		{
 			switch (mode)
 			{
-				case ColorMode.Night:
+				case ThemeMode.Night:
 					nightTheme = theme;
 					break;
-				case ColorMode.Day:
+				case ThemeMode.Day:
 					dayTheme = theme;
 					break;
 			}
@@ -397,7 +398,7 @@ namespace WelmeBex.OBD2.Applications
 				xWrite.WriteStartElement(ColorTheme.XmlNodeName);
 				xWrite.WriteAttributeString(ColorTheme.XmlAttr_CultureInfoName, currentCulture.Name);
 				xWrite.WriteAttributeString(ColorTheme.XmlAttrb_Type, Themer.ThemesFileType);
-				xWrite.WriteAttributeString(ColorTheme.XmlAttrb_NodeType, ColorThemeNodeType.Control.ToString());
+				xWrite.WriteAttributeString(ColorTheme.XmlAttrb_NodeType, HighlightTarget.Control.ToString());
 				theme.ToXml(xWrite, currentCulture);
 				xWrite.WriteEndElement();
 				xWrite.Close();
@@ -407,15 +408,15 @@ namespace WelmeBex.OBD2.Applications
 		/// Resets memory and file together. Unlike GetColorTheme, a failed save here propagates to
 		/// the caller, and unknown modes do nothing.
 		/// </summary>
-		public static void ResetTheme(ColorMode mode)
+		public static void ResetTheme(ThemeMode mode)
 		{
 			switch (mode)
 			{
-				case ColorMode.Day:
+				case ThemeMode.Day:
 					dayTheme = DefaultDayTheme;
 					Themer.Save(Path.Combine(ThemeDirectory, Themer.DaySkinFileName), DefaultDayTheme);
 					break;
-				case ColorMode.Night:
+				case ThemeMode.Night:
 					nightTheme = DefaultNightTheme;
 					Themer.Save(Path.Combine(ThemeDirectory, Themer.NightSkinFileName), DefaultNightTheme);
 					break;
@@ -430,7 +431,7 @@ namespace WelmeBex.OBD2.Applications
 			{
 				// The folder is created on first access and seeded with both default themes, not
 				// the current in-memory ones.
-				string themeDirectory = Path.Combine(MainForm.MyDocumentsPath, "Theme");
+				string themeDirectory = Path.Combine(MainForm.UserDocumentsDirectory, "Theme");
 				if (!Directory.Exists(themeDirectory))
 				{
 					Directory.CreateDirectory(themeDirectory);

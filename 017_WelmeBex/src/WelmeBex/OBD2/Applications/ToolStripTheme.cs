@@ -9,6 +9,7 @@ using System.Globalization;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Xml;
+using App.Options;
 
 namespace WelmeBex.OBD2.Applications
 {
@@ -70,22 +71,22 @@ namespace WelmeBex.OBD2.Applications
         public void ToXml(XmlWriter writer, CultureInfo cultureInfo)
         {
             writer.WriteStartElement(GradientThemeNodeName.ForeColor);
-            writer.WriteAttributeString(GradientThemeNodeName.ColorType, ColorThemeNodeType.Color.ToString());
+            writer.WriteAttributeString(GradientThemeNodeName.ColorType, HighlightTarget.Color.ToString());
             writer.WriteString(GradientTheme.ColorToString(mForeColor));
             writer.WriteEndElement();
 
             writer.WriteStartElement(GradientThemeNodeName.ToolStripGradientBegin);
-            writer.WriteAttributeString(GradientThemeNodeName.ColorType, ColorThemeNodeType.Color.ToString());
+            writer.WriteAttributeString(GradientThemeNodeName.ColorType, HighlightTarget.Color.ToString());
             writer.WriteString(GradientTheme.ColorToString(mToolStripGradientBegin));
             writer.WriteEndElement();
 
             writer.WriteStartElement(GradientThemeNodeName.ToolStripGradientMiddle);
-            writer.WriteAttributeString(GradientThemeNodeName.ColorType, ColorThemeNodeType.Color.ToString());
+            writer.WriteAttributeString(GradientThemeNodeName.ColorType, HighlightTarget.Color.ToString());
             writer.WriteString(GradientTheme.ColorToString(mToolStripGradientMiddle));
             writer.WriteEndElement();
 
             writer.WriteStartElement(GradientThemeNodeName.ToolStripGradientEnd);
-            writer.WriteAttributeString(GradientThemeNodeName.ColorType, ColorThemeNodeType.Color.ToString());
+            writer.WriteAttributeString(GradientThemeNodeName.ColorType, HighlightTarget.Color.ToString());
             writer.WriteString(GradientTheme.ColorToString(mToolStripGradientEnd));
             writer.WriteEndElement();
         }

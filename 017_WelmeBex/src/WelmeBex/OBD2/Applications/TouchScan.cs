@@ -14,11 +14,11 @@ using System.Drawing;
 using System.Globalization;
 using System.Xml;
 using WelmeBex.Utilities;
-using WelmeBex.OBD2.Properties;
-using WelmeBex.OBD2.Themes;
+using App.Options;
 
 namespace WelmeBex.OBD2.Applications
 {
+    using WelmeBex.OBD2.Applications.Properties;
     #region GaugeTheme
     /// <summary>
     /// GaugeTheme defines colors and gradients that are used in display of pressure gauges in vehicle
@@ -138,7 +138,7 @@ namespace WelmeBex.OBD2.Applications
 
             // Each element gets a type attribute, but FromXml below never reads it. Loading finds
             // each element by its name alone.
-            writer.WriteAttributeString(Resources.Type, ColorThemeNodeType.Color.ToString());
+            writer.WriteAttributeString(Resources.Type, HighlightTarget.Color.ToString());
 
             // Write the value.
             writer.WriteString(ColorToString(_needleColor1));
@@ -150,17 +150,17 @@ namespace WelmeBex.OBD2.Applications
             // element name must match the key FromXml looks up, or that colour cannot be read
             // back.
             writer.WriteStartElement(Resources.NeedleColor2);
-            writer.WriteAttributeString(Resources.Type, ColorThemeNodeType.Color.ToString());
+            writer.WriteAttributeString(Resources.Type, HighlightTarget.Color.ToString());
             writer.WriteString(ColorToString(_needleColor2));
             writer.WriteEndElement();
 
             writer.WriteStartElement(Resources.BorderColor1);
-            writer.WriteAttributeString(Resources.Type, ColorThemeNodeType.Color.ToString());
+            writer.WriteAttributeString(Resources.Type, HighlightTarget.Color.ToString());
             writer.WriteString(ColorToString(_borderColor1));
             writer.WriteEndElement();
 
             writer.WriteStartElement(Resources.BorderColor2);
-            writer.WriteAttributeString(Resources.Type, ColorThemeNodeType.Color.ToString());
+            writer.WriteAttributeString(Resources.Type, HighlightTarget.Color.ToString());
             writer.WriteString(ColorToString(_borderColor2));
             writer.WriteEndElement();
         }
@@ -278,7 +278,7 @@ namespace WelmeBex.OBD2.Applications
             // Set the ux name.
             writer.WriteStartElement(Resources.LineColor1);
 
-            writer.WriteAttributeString(Resources.Type, ColorThemeNodeType.Color.ToString());
+            writer.WriteAttributeString(Resources.Type, HighlightTarget.Color.ToString());
 
             // Write the value.
             writer.WriteString(ColorToString(_lineColor1));
@@ -287,7 +287,7 @@ namespace WelmeBex.OBD2.Applications
             writer.WriteEndElement();
 
             writer.WriteStartElement(Resources.LineColor2);
-            writer.WriteAttributeString(Resources.Type, ColorThemeNodeType.Color.ToString());
+            writer.WriteAttributeString(Resources.Type, HighlightTarget.Color.ToString());
             writer.WriteString(ColorToString(_lineColor2));
             writer.WriteEndElement();
         }
@@ -420,7 +420,7 @@ namespace WelmeBex.OBD2.Applications
 
             writer.WriteStartElement(Resources.ForeColor2);
 
-            writer.WriteAttributeString(Resources.Type, ColorThemeNodeType.Color.ToString());
+            writer.WriteAttributeString(Resources.Type, HighlightTarget.Color.ToString());
 
             // Write the value.
             writer.WriteString(ColorToString(_foreColor2));
@@ -429,12 +429,12 @@ namespace WelmeBex.OBD2.Applications
             writer.WriteEndElement();
 
             writer.WriteStartElement(Resources.TextColor1);
-            writer.WriteAttributeString(Resources.Type, ColorThemeNodeType.Color.ToString());
+            writer.WriteAttributeString(Resources.Type, HighlightTarget.Color.ToString());
             writer.WriteString(ColorToString(_textColor1));
             writer.WriteEndElement();
 
             writer.WriteStartElement(Resources.TextColor2);
-            writer.WriteAttributeString(Resources.Type, ColorThemeNodeType.Color.ToString());
+            writer.WriteAttributeString(Resources.Type, HighlightTarget.Color.ToString());
             writer.WriteString(ColorToString(_textColor2));
             writer.WriteEndElement();
 
@@ -442,7 +442,7 @@ namespace WelmeBex.OBD2.Applications
             // child elements instead of text. The nested theme writes its members inside this
             // wrapper, and FromXml passes the same wrapper node to LabelTheme.FromXml.
             writer.WriteStartElement(Resources.Label);
-            writer.WriteAttributeString(Resources.Type, ColorThemeNodeType.Control.ToString());
+            writer.WriteAttributeString(Resources.Type, HighlightTarget.Control.ToString());
             // This call has no null check, so a PowerBarTheme made with the parameterless
             // constructor must be loaded by FromXml before it is written.
             _labelTheme.ToXml(writer, cultureInfo);
@@ -554,7 +554,7 @@ namespace WelmeBex.OBD2.Applications
             // Set the ux name.
             writer.WriteStartElement(Resources.BackgroundColor);
 
-            writer.WriteAttributeString(Resources.Type, ColorThemeNodeType.Color.ToString());
+            writer.WriteAttributeString(Resources.Type, HighlightTarget.Color.ToString());
 
             // Write the value.
             writer.WriteString(ColorToString(_backgroundColor));

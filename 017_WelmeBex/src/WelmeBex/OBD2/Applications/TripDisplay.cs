@@ -15,18 +15,18 @@ using WelmeBex.Interfaces;
 using WelmeBex.PluginInterface;
 using WelmeBex.Utilities;
 using WelmeBex.Utilities.Fuel;
-using Resources = WelmeBex.Utilities.Properties.Resources;
 using WelmeBex.Controls;
 using WelmeBex.Common;
 
 namespace WelmeBex.OBD2.Applications
 {
+	using Resources = WelmeBex.Resources.General.Strings;
 	public class TripDisplay : UserControl, ISupportColorThemes
 	{
 		#region Fields
 
 		private IContext m_iContext;
-		private IStatusDisplay m_iStatusDisplay;
+		private IErrorDisplay m_iStatusDisplay;
 		private TripMeterContainer m_tripMeterContainer;
 		/// <summary>
 		/// Raw values in the calculator's own units; the property setters convert them only for
@@ -47,7 +47,7 @@ namespace WelmeBex.OBD2.Applications
 		private DigitalDisplay TotalFuelDisplay;
 		private DigitalDisplay TripFuelEfficiencyDisplay;
 		private System.ComponentModel.IContainer components;
-		private UnitSystem m_UnitSystem = UnitSystem.U;
+		private UnitSystem m_UnitSystem = UnitSystem.English;
 
 		#endregion
 

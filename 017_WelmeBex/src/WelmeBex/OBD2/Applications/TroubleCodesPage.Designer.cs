@@ -1,8 +1,8 @@
 using Infragistics.Win.Misc;
-using WelmeBex.OBD2.Applications.Properties;
 
 namespace WelmeBex.OBD2.Applications
 {
+    using WelmeBex.OBD2.Applications.Properties;
     partial class TroubleCodesPage
     {
         /// <summary>

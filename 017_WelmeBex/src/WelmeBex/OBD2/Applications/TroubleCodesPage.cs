@@ -18,12 +18,12 @@ using WelmeBex.Common;
 using WelmeBex.Controls;
 using WelmeBex.Interfaces;
 using Infragistics.Win.Misc;
-using WelmeBex.OBD2.Applications.Properties;
 using WelmeBex.Utilities.Html;
 using WelmeBex.Utilities;
 
 namespace WelmeBex.OBD2.Applications
 {
+    using WelmeBex.OBD2.Applications.Properties;
     /// <exclude />
     public partial class TroubleCodesPage : UserControl, ISupportColorThemes
     {
@@ -71,7 +71,7 @@ namespace WelmeBex.OBD2.Applications
         /// </summary>
         private ScanTool scantool;
 
-        private IStatusDisplay statusdisplay;
+        private IErrorDisplay statusdisplay;
 
         private IContext context;
 
@@ -410,7 +410,7 @@ namespace WelmeBex.OBD2.Applications
             // warning returns false without asking again.
             if (engineIsRunning)
             {
-                string text = string.Format(Resources.ClearTroubleCodesEngineRunningWarning, MainForm.ApplicationName);
+                string text = string.Format(Resources.ClearTroubleCodesEngineRunningWarning, App.Options.MainForm.AppTitle);
                 if (MessageBox.Show(owner, text, Resources.ClearTroubleCodesCaption, MessageBoxButtons.YesNo,
                                     MessageBoxIcon.Warning) == DialogResult.No)
                 {

@@ -15,10 +15,10 @@ using System.IO;
 using System.Windows.Forms;
 using WelmeBex.Common;
 using WelmeBex.OBD2;
-using WelmeBex.OBD2.Applications.Properties;
 
 namespace WelmeBex.OBD2.Applications
 {
+    using WelmeBex.OBD2.Applications.Properties;
     public partial class UpdateChecker : UserControl, IHasDisplayOptions
     {
         /// <summary>

@@ -16,6 +16,7 @@ using WelmeBex.Common;
 using WelmeBex.Controls;
 using WelmeBex.OBD2.Controls;
 using WelmeBex.Utilities;
+using WelmeBex.Interfaces;
 
 namespace WelmeBex.OBD2.Applications {
     public class UsbSetup: System.Windows.Forms.UserControl {
@@ -23,7 +24,7 @@ namespace WelmeBex.OBD2.Applications {
         /// Assigned only by Initialize, so every method below depends on Initialize having run
         /// first.
         /// </summary>
-        private WelmeBex.OBD2.Applications.IContext m_Context;
+        private WelmeBex.Interfaces.IContext m_Context;
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.DataGridView dgUsbDevices;
         private System.Windows.Forms.BindingSource bsUsbDevices;
@@ -36,7 +37,7 @@ namespace WelmeBex.OBD2.Applications {
             InitializeComponent();
         }
 
-        public void Initialize(WelmeBex.OBD2.Applications.IContext context) {
+        public void Initialize(WelmeBex.Interfaces.IContext context) {
             m_Context = context;
             m_Context.MessageDispatcher.MessageReceived += OnMessageReceived;
             try {

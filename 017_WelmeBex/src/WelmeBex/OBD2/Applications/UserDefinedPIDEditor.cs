@@ -14,11 +14,11 @@ using System.Windows.Forms;
 
 using WelmeBex.Interfaces;
 using WelmeBex.OBD2;
-using WelmeBex.OBD2.Applications.Properties;
 using WelmeBex.Utilities;
 
 namespace WelmeBex.OBD2.Applications
 {
+    using WelmeBex.OBD2.Applications.Properties;
     /// <summary>
     /// A user-control for editing a user-defined PID.
     /// </summary>

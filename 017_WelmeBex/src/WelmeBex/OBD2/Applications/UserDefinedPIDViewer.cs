@@ -14,10 +14,10 @@ using System.Windows.Forms;
 
 using WelmeBex.Controls.Common;
 using WelmeBex.Interfaces;
-using WelmeBex.OBD2.Applications.Properties;
 
 namespace WelmeBex.OBD2.Applications
     {
+    using WelmeBex.OBD2.Applications.Properties;
     public partial class UserDefinedPIDViewer : UserControl, IHasDisplayOptions
         {
         /// <summary>

@@ -52,7 +52,7 @@ namespace WelmeBex.OBD2.Applications
       /// These three are null until Initialize assigns them, so any member that touches them
       /// earlier throws a NullReferenceException, including a change of PageActive.
       /// </summary>
-      private IStatusDisplay statusDisplay;
+      private IErrorDisplay statusDisplay;
       private ScanTool scanTool;
       private IContext context;
       /// <summary>

@@ -84,5 +84,18 @@ namespace WelmeBex.Utilities.VehicleManagement.Repository
         /// </summary>
         [Obfuscation(Feature = "DontAnonymize")]
         void Delete<T>(string vehicleId) where T : class, IVehicleItem, new();
+
+        /// <summary>
+        /// Starts reading the stored vehicles; InitialLoadCompleted tells when they are read and
+        /// WaitForStartUpLoad blocks until then.
+        /// </summary>
+        void InitializeLoading();
+        void WaitForStartUpLoad();
+        bool InitialLoadCompleted { get; }
+
+        List<T> Items<T>(string vehicleId) where T : class, IVehicleItem, new();
+        void Insert<T>(T item) where T : class, IVehicleItem, new();
+        void Insert<T>(IEnumerable<T> items) where T : class, IVehicleItem, new();
+        void RemoveScannedModulesAndParameters(Vehicle vehicle);
     }
 }

@@ -19,7 +19,7 @@ using System.Globalization;
 using System.Collections.Generic;
 using WelmeBex.Common;
 using WelmeBex.Interfaces;
-using WelmeBex.Interfaces.Controls;
+using WelmeBex.Controls;
 using WelmeBex.Interfaces.OBD2;
 using WelmeBex.Utilities;
 using WelmeBex.Utilities.Html;
@@ -217,7 +217,7 @@ namespace WelmeBex.OBD2.Applications.Diagnostics
                     {
                         using (PopupDialogForm dialog = new PopupDialogForm(false))
                         {
-                            WarningDisplay warningDisplay = new WarningDisplay();
+                            DisclaimerDisplay warningDisplay = new DisclaimerDisplay();
                             warningDisplay.WarningMessage = WelmeBex.OBD2.Applications.Properties.Resources.FunctionsAffectingVehicleOperationWarning;
                             warningDisplay.ShowDisplayNextTimeCheckBox = true;
                             dialog.SetUserControl(warningDisplay);
@@ -403,7 +403,7 @@ namespace WelmeBex.OBD2.Applications.Diagnostics
                 readinessStandard = standards[0];
             }
             // Generate report
-            HTMLPage htmlPage = HTMLGenerator.Generate(report, MainForm.ApplicationName, this.CompanyName, readinessStandard);
+            HTMLPage htmlPage = HTMLGenerator.Generate(report, App.Options.MainForm.AppTitle, this.CompanyName, readinessStandard);
             string htmlFileName = HTMLFileName;
             // The writer is closed before Navigate so the browser reads a complete file.
             // StreamWriter(path) replaces any earlier content.

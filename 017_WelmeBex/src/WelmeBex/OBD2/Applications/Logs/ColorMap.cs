@@ -10,12 +10,12 @@ using System;
 using System.Drawing;
 using System.Collections.Generic;
 using System.Xml;
-using WelmeBex.OBD2.Applications.Properties;
 using WelmeBex.Interfaces;
 using System.Globalization;
 
 namespace WelmeBex.OBD2.Applications.Logs
 {
+    using WelmeBex.OBD2.Applications.Properties;
     public class ColorMap
     {
         double[] _breakPoints = null;

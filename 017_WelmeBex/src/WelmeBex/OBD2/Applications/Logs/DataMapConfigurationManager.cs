@@ -70,7 +70,7 @@ namespace WelmeBex.OBD2.Applications.Logs
                 // constructor reads it first, so the folder exists before any table is saved.
                 if (string.IsNullOrEmpty(_dataMapConfigurationPath))
                 {
-                    string configFile = Path.Combine(MainForm.ApplicationDataDirectory, "DataMap Tables");
+                    string configFile = Path.Combine(App.Options.MainForm.AppDataDirectory, "DataMap Tables");
                     FileUtility.CreateDirectory(configFile);
                     _dataMapConfigurationPath = configFile;
                 }

@@ -15,6 +15,7 @@ using WelmeBex.Utilities;
 using WelmeBex.Utilities.Fuel;
 using WelmeBex.Interfaces.Plotting;
 using WelmeBex.Common;
+using WelmeBex.Interfaces;
 
 namespace WelmeBex.OBD2.Applications.Logs
 {

@@ -15,11 +15,11 @@ using WelmeBex.Common;
 using WelmeBex.Interfaces;
 using WelmeBex.Interfaces.Plotting;
 using WelmeBex.Utilities;
-using WelmeBex.OBD2.Applications.Properties;
 
 ///<summary>Namespace for log classes.</summary>
 namespace WelmeBex.OBD2.Applications.Logs
 {
+  using WelmeBex.OBD2.Applications.Properties;
   ///<summary>Wrapper for managing DataMapView instances.</summary>
   public partial class DataMaps : UserControl, IReadPIDs, ISupportColorThemes
   {

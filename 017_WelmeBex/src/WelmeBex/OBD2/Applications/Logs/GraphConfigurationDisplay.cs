@@ -11,16 +11,17 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using WelmeBex.OBD2.Applications.Properties;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinGrid;
 using WelmeBex.PIDPlugin;
 using WelmeBex.Interfaces.Plotting;
 using WelmeBex.Utilities;
+using WelmeBex.Interfaces;
 
 namespace WelmeBex.OBD2.Applications.Logs
 {
+	using WelmeBex.OBD2.Applications.Properties;
 	public partial class GraphConfigurationDisplay : UserControl, IHasDisplayOptions, IProvideButtons
 	{
         #region Inner Classes

@@ -13,15 +13,15 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using WelmeBex.Common;
-using WelmeBex.Interfaces.Controls;
 using WelmeBex.Interfaces.OBD2;
 using WelmeBex.Interfaces.Plotting;
-using WelmeBex.OBD2.Applications.Properties;
 using WelmeBex.Utilities;
 using WelmeBex.Utilities.VehicleManagement;
+using WelmeBex.Interfaces;
 
 namespace WelmeBex.OBD2.Applications.Logs
 {
+    using WelmeBex.OBD2.Applications.Properties;
     /// <summary>
     /// Page which collects PID and fuel data and allows the user to graph it
     /// </summary>

@@ -15,10 +15,11 @@ using WelmeBex;
 using WelmeBex.Controls.Common;
 using WelmeBex.OBD2;
 using WelmeBex.Utilities;
-using WelmeBex.OBD2.Applications.Properties;
+using WelmeBex.Interfaces;
 
 namespace WelmeBex.OBD2.Applications.Logs
 {
+    using WelmeBex.OBD2.Applications.Properties;
     public partial class LoggableItemSelector : UserControl, IHasDisplayOptions
     {
         /// <summary>

@@ -5,6 +5,7 @@
  * Initialize, which passes the context to the selector and overwrites both values and their unit
  * labels. The hosting window reads the title and icon through IHasDisplayOptions.
  */
+using WelmeBex.Interfaces;
 namespace WelmeBex.OBD2.Applications.Logs
 {
 	using System.Windows.Forms;

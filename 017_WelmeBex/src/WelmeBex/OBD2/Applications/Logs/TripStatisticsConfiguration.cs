@@ -7,6 +7,7 @@
  */
 using System;
 using System.Windows.Forms;
+using WelmeBex.Interfaces;
 
 namespace WelmeBex.OBD2.Applications.Logs
 {

@@ -17,13 +17,13 @@ using Infragistics.Win.UltraWinGrid;
 using System.Drawing;
 using WelmeBex.Plotting;
 using WelmeBex;
-using WelmeBex.OBD2.Applications.Properties;
 using Infragistics.Win.UltraWinTabControl;
 using WelmeBex.Utilities;
 using WelmeBex.Utilities.VehicleManagement;
 
 namespace WelmeBex.OBD2.Applications.Logs
 {
+    using WelmeBex.OBD2.Applications.Properties;
     /// <summary>
     /// Class that displays all the trip statistics on a bar graph and grid
     /// </summary>
@@ -175,10 +175,10 @@ namespace WelmeBex.OBD2.Applications.Logs
                 case TripDisplayItem.FuelEconomy:
                     return string.Format(Resources.TripDataLabelFormat, (trip.FuelEconomy.ToString(2)), trip.FuelEconomyUnits(UnitSystem));
                 case TripDisplayItem.MaxSpeed:
-                    // Max speed is scaled by the kilometer-to-mile factor only for Standard units.
+                    // Max speed is scaled by the kilometer-to-mile factor only for English units.
                     // The unit text is km/h for Metric and mph for any other system.
                     double speed = trip.MaxSpeed;
-                    if (UnitSystem == UnitSystem.Standard)
+                    if (UnitSystem == UnitSystem.English)
                         speed *= UnitsConvert.KilometerToMileFactor;
                     return string.Format(Resources.TripDataLabelFormat, (speed.ToString(2)), (UnitSystem == UnitSystem.Metric ?
                         Resources.SpeedKiloMetersPerHourUnits : Resources.SpeedMilesPerHourUnits));
@@ -187,7 +187,7 @@ namespace WelmeBex.OBD2.Applications.Logs
                     // MaxRpm and Idle share this branch and differ only in which trip property
                     // supplies the value.
                     double value = displayItem == TripDisplayItem.MaxRpm ? trip.MaxRpm : trip.IdleTime;
-                    if (UnitSystem == UnitSystem.Standard)
+                    if (UnitSystem == UnitSystem.English)
                         value *= UnitsConvert.KilometerToMileFactor;
                     return string.Format(Resources.TripDataLabelFormat, (value.ToString(2)),
                         (UnitSystem == UnitSystem.Metric ? Resources.RpmUnits : Resources.RotationsPerSecondUnits));

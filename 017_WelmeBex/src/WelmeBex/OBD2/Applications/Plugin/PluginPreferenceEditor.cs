@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using WelmeBex;
 using WelmeBex.Utilities;
+using WelmeBex.Interfaces;
 #endregion
 
 namespace WelmeBex.OBD2.Applications.Plugin

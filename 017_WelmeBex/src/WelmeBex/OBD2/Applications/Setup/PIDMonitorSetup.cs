@@ -28,7 +28,7 @@ namespace WelmeBex.OBD2.Applications.Setup
         private bool initializing = false;
         private PIDMonitor pidMonitor = null;
         private ScanTool scanTool = null;
-        private IStatusDisplay statusDisplay = null;
+        private IErrorDisplay statusDisplay = null;
         private IContext context = null;
         /// <summary>
         /// Backing field for Preferences; the handlers dereference it without a null test, so they
@@ -65,7 +65,7 @@ namespace WelmeBex.OBD2.Applications.Setup
 
             // Timing mode is loaded here, outside InitializeOptions and without the initializing
             // flag; checking a button fires the timing handlers, which write the same mode back.
-            if (this.preferences.General.PIDTimingMode == PIDTimingMode.ScanToolDefault)
+            if (this.preferences.General.PIDTimingMode == PIDTimingMode.UpdateTime)
                 this.radioButtonScanToolDefault.Checked = true;
             else
                 this.radioButtonMinimumTime.Checked = true;
@@ -326,7 +326,7 @@ namespace WelmeBex.OBD2.Applications.Setup
         {
             try
             {
-                this.preferences.General.PIDTimingMode = PIDTimingMode.ScanToolDefault;
+                this.preferences.General.PIDTimingMode = PIDTimingMode.UpdateTime;
             }
             catch (Exception ex)
             {
@@ -338,7 +338,7 @@ namespace WelmeBex.OBD2.Applications.Setup
         {
             try
             {
-                this.preferences.General.PIDTimingMode = PIDTimingMode.MinimumTime;
+                this.preferences.General.PIDTimingMode = PIDTimingMode.PIDsPerSecond;
             }
             catch (Exception ex)
             {
