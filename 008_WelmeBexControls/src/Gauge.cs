@@ -44,7 +44,7 @@ namespace WelmeBex.Controls
         /// </summary>
         private readonly LazyDouble _tweenedValue = new LazyDouble(0.5);
         private readonly bool _drawOnParent;
-        private PerformanceTimer _refreshTimer;
+        private RefreshLimiter _refreshTimer;
         /// <summary>
         /// The last tweened value that was painted; Refresh compares against it so an idle gauge
         /// stops invalidating.
@@ -109,7 +109,7 @@ namespace WelmeBex.Controls
 
         /// <summary>
         /// Milliseconds between drawing-thread steps, and the throttle period of the
-        /// PerformanceTimer used when there is no thread.
+        /// RefreshLimiter used when there is no thread.
         /// </summary>
         private int _refreshInterval = 50;
         private bool _done;
@@ -296,8 +296,8 @@ namespace WelmeBex.Controls
                 {
                     _tweenValue = _actualValue;
                     if (_refreshTimer == null)
-                        _refreshTimer = new PerformanceTimer(_refreshInterval);
-                    if (_refreshTimer.ShouldRun())
+                        _refreshTimer = new RefreshLimiter(_refreshInterval);
+                    if (_refreshTimer.ShouldRefresh)
                         RefreshGauge();
                 }
             }
@@ -612,7 +612,7 @@ namespace WelmeBex.Controls
                 {
                     _refreshInterval = value;
                     if (_refreshTimer != null)
-                        _refreshTimer.Interval = _refreshInterval;
+                        _refreshTimer.RefreshInterval = _refreshInterval;
                 }
                 // int.MaxValue stops the drawing thread after its current sleep and snaps the
                 // needle to the current value.

@@ -31,17 +31,18 @@ namespace Driving
     }
 
     /// <summary>
-    /// Eight buckets with values 0 to 7.
+    /// Eight buckets with values 0 to 7: the trip categories of Categories, in the order it
+    /// declares them, and one spare.
     /// </summary>
     public enum EventBucket
     {
-        Bucket0,
-        Bucket1,
-        Bucket2,
-        Bucket3,
-        Bucket4,
-        Bucket5,
-        Bucket6,
+        None,
+        Business,
+        Work,
+        Personal,
+        Commute,
+        Shopping,
+        All,
         Bucket7
     }
 }

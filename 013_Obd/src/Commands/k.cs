@@ -898,28 +898,6 @@ namespace Packets
         }
     }
 }
-namespace Events
-{
-    public partial class EventSource
-    {
-        private EventHandler<MessageEventArgs> messageReceived;
-
-        internal EventSource(LogLevel2.Session owner)
-        {
-            session = owner;
-        }
-    }
-
-    public class MessageEventArgs : EventArgs
-    {
-        private readonly string message;
-
-        public MessageEventArgs(string message)
-        {
-            this.message = message;
-        }
-    }
-}
 namespace Requests
 {
     public partial class FilterSet : IProtocolCapabilities

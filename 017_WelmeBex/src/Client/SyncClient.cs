@@ -122,7 +122,7 @@ namespace Client {
 				}
 
 				try {
-					using (var result = await base.Http.SendAsync(req, HttpCompletionOption.ResponseContentRead)) {
+					using (var result = await Http.SendAsync(req, HttpCompletionOption.ResponseContentRead)) {
 						if (result.StatusCode == HttpStatusCode.OK) {
 							using (var cStream = await result.Content.ReadAsStreamAsync())
 								return (LicenseSignature)new XmlSerializer(typeof(LicenseSignature)).Deserialize(cStream);

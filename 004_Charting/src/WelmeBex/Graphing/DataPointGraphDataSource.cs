@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Collections;
 
 using WelmeBex.OBD2.Utilities;

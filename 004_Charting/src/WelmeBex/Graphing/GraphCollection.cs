@@ -1,6 +1,8 @@
 #region Using Directives
 
 
+using System;
+using System.Collections.Generic;
 using WelmeBex.Core.Graphics;
 using WelmeBex.OBD2.Logging;
 using WelmeBex.OBD2.Parameters;

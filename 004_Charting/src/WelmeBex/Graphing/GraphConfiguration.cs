@@ -1,5 +1,9 @@
 #region Using Directives
 
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Collections;
 using System.Globalization;
 using System.Xml;

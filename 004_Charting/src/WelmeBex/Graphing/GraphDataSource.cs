@@ -1,5 +1,6 @@
 #region Using Directives
 
+using System;
 using WelmeBex.Core.Graphics;
 using WelmeBex.OBD2.Utilities;
 using WelmeBex.Resources;

@@ -1,5 +1,7 @@
 #region Using Directives
 
+using System;
+using System.IO;
 using System.Globalization;
 using System.Xml;
 

@@ -49,9 +49,9 @@ namespace WelmeBex.Graphing
         /// <summary>
         /// Each member carries a resource key so its display text can be looked up and localised.
         /// </summary>
-        [GeneralResourcefulDescription(StringsKeys.ASYNCHRONOUS)]
+        [GeneralResourcefulDescription(StringsKeys.AsynchronousText)]
         Asynchronous,
-        [GeneralResourcefulDescription(StringsKeys.SYNCHRONIZED_TO_PID_FRAME)]
+        [GeneralResourcefulDescription(StringsKeys.SynchronousToPIDFrameText)]
         SynchronousToPidFrame
     }
 

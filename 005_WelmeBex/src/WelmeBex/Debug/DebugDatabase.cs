@@ -77,8 +77,9 @@ namespace WelmeBex.Debug
                 this.sqlConnection = new SQLiteConnection( this.databasePath, SQLiteOpenFlags.ReadWrite | SQLiteOpenFlags.Create );
                 this.sqlConnection.SetSQLCipher3Compatibility();
                 this.sqlConnection.SetPassword( Password );
-                // Every entry type inherits from Entry and is mapped through this one call.
-                this.sqlConnection.CreateTable( typeof( Entry ), DebuggingManager.CreateFlags );
+                // sqlite-net keeps each entry type in a table of its own name, so every type is
+                // mapped here.
+                this.sqlConnection.CreateTables( DebuggingManager.CreateFlags, DebuggingManager.EntryTypes );
                 this.sqlConnection.InsertAll( new List<Entry> { new DatabaseVersion { Version = DebuggingManager.DatabaseVersion } } );
                 this.sqlConnection.Vacuum();
             }
@@ -89,7 +90,7 @@ namespace WelmeBex.Debug
                     this.sqlConnection = new SQLiteConnection( this.databasePath, SQLiteOpenFlags.ReadWrite | SQLiteOpenFlags.Create );
                     this.sqlConnection.SetSQLCipher3Compatibility();
                     this.sqlConnection.SetPassword( Password );
-                    this.sqlConnection.CreateTable( typeof( Entry ), DebuggingManager.CreateFlags );
+                    this.sqlConnection.CreateTables( DebuggingManager.CreateFlags, DebuggingManager.EntryTypes );
                 }
             }
         }
@@ -108,6 +109,11 @@ namespace WelmeBex.Debug
 
         private partial class ByteHolder1
         {
+            internal string GetValue()
+            {
+                return Encoding.UTF8.GetString( bytes );
+            }
+
             /// <summary>
             /// Only bytes StartIndex to StartIndex+Count-1 of the encoded text are kept.
             /// </summary>
@@ -118,6 +124,11 @@ namespace WelmeBex.Debug
 
         private partial class ByteHolder0
         {
+            internal string GetValue()
+            {
+                return Encoding.UTF8.GetString( bytes );
+            }
+
             private static readonly int StartIndex = 2;
             private static readonly int Count = 6;
             private readonly byte[] bytes = Encoding.UTF8.GetBytes( "PASSWORD_SEGMENT_PLACEHOLDER" ).SubArray( StartIndex, Count );
@@ -125,6 +136,11 @@ namespace WelmeBex.Debug
 
         private partial class ByteHolder2
         {
+            internal string GetValue()
+            {
+                return Encoding.UTF8.GetString( bytes );
+            }
+
             private static readonly int StartIndex = 3;
             private static readonly int Count = 16;
             private readonly byte[] bytes = Encoding.UTF8.GetBytes( "PASSWORD_SEGMENT_PLACEHOLDER" ).SubArray( StartIndex, Count );

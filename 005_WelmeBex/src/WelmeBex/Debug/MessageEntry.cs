@@ -1,5 +1,5 @@
 using System;
-using WelmeBex.OBD2.Logging;
+using WelmeBex.Core.Logging;
 
 namespace WelmeBex.Debug
 {

@@ -2,6 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using WelmeBex.OBD2;
+using ConnectionState = Bluetooth.ConnectionState;
 
 namespace WelmeBex.Utilities
 {
@@ -236,7 +237,7 @@ namespace WelmeBex.Utilities
 
                 //Attach Event Handlers
                 pidMonitor.NewPIDResponseArrived += HandleNewPIDResponseArrived;
-                scanTool.ConnectionStateChanged += HandleScanToolStatusConnectionChanged;
+                scanTool.ConnectionStatusChanged += HandleScanToolStatusConnectionChanged;
             }
             else
             {
@@ -245,7 +246,7 @@ namespace WelmeBex.Utilities
                 timer = null;
 
                 pidMonitor.NewPIDResponseArrived -= HandleNewPIDResponseArrived;
-                scanTool.ConnectionStateChanged -= HandleScanToolStatusConnectionChanged;
+                scanTool.ConnectionStatusChanged -= HandleScanToolStatusConnectionChanged;
 
 
                 Status = PerformanceTimerStatus.Idle;
@@ -288,7 +289,7 @@ namespace WelmeBex.Utilities
         public virtual void Dispose()
         {
             pidMonitor.NewPIDResponseArrived -= HandleNewPIDResponseArrived;
-            scanTool.ConnectionStateChanged -= HandleScanToolStatusConnectionChanged;
+            scanTool.ConnectionStatusChanged -= HandleScanToolStatusConnectionChanged;
             
             triggerState = TriggerState.Stopped;
 

@@ -2,6 +2,7 @@ using System;
 using WelmeBex.OBD2;
 using WelmeBex.Resources;
 using WelmeBex.Utilities.Fuel;
+using ConnectionState = Bluetooth.ConnectionState;
 
 namespace WelmeBex.Utilities
 {
@@ -21,7 +22,7 @@ namespace WelmeBex.Utilities
             this.scanTool = scanTool;
             // Subscribing here means the calculator stays referenced by the scan tool and the fuel
             // calculator until Dispose runs.
-            this.scanTool.ConnectionStateChanged += HandleScanToolStatusConnectionChanged;
+            this.scanTool.ConnectionStatusChanged += HandleScanToolStatusConnectionChanged;
 
             this.fuelCalculator = fuelCalculator;
             this.fuelCalculator.NewDistanceIncrement += HandleNewDistanceIncrementArrived;
@@ -34,7 +35,7 @@ namespace WelmeBex.Utilities
 
         public void Dispose()
         {
-            this.scanTool.ConnectionStateChanged -= HandleScanToolStatusConnectionChanged;
+            this.scanTool.ConnectionStatusChanged -= HandleScanToolStatusConnectionChanged;
             this.fuelCalculator.NewDistanceIncrement -= HandleNewDistanceIncrementArrived;
         }
 

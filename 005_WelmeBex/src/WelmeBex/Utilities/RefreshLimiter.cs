@@ -4,6 +4,7 @@ namespace WelmeBex.Utilities
 	public class RefreshLimiter
 	{
 		private TimeSpan timeSpan;
+		private DateTime lastRefresh = DateTime.MinValue;
 
 		public RefreshLimiter(int refreshIntervalMsec)
 		{
@@ -21,12 +22,19 @@ namespace WelmeBex.Utilities
 		}
 
 		/// <summary>
-		/// Read-only with no setter, so it always reports the default false unless assigned by the
-		/// constructor.
+		/// True on the first read and then at most once per interval; a true answer starts the
+		/// next interval.
 		/// </summary>
 		public bool ShouldRefresh
 		{
-			get;
+			get
+			{
+				DateTime now = DateTime.UtcNow;
+				if (now - lastRefresh < timeSpan)
+					return false;
+				lastRefresh = now;
+				return true;
+			}
 		}
 	}
 }

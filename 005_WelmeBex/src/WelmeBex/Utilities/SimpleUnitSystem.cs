@@ -9,10 +9,10 @@ namespace WelmeBex.Utilities
 	[ObfuscationAttribute(ApplyToMembers = false, Exclude = false)]
 	public enum SimpleUnitSystem
 	{
-		[GeneralResourcefulDescription(StringsKeys.Units_Metric)]
+		[GeneralResourcefulDescription(StringsKeys.MetricText)]
 		Metric = 0,
 
-		[GeneralResourcefulDescription(StringsKeys.Units_English)]
+		[GeneralResourcefulDescription(StringsKeys.EnglishText)]
 		English = 1
 	}
 }

@@ -12,6 +12,7 @@ namespace WelmeBex.Utilities
 		Week,
 		Month,
 		Year,
-		All
+		All,
+		Season
 	}
 }

@@ -10,6 +10,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Globalization;
 
 using WelmeBex.OBD2;
 
@@ -85,8 +86,9 @@ namespace WelmeBex.Utilities
         {
             TripStatisticsCollection res = null;
 
-            // Every range is computed from the current local time and keeps its time of day rather
-            // than truncating to midnight.
+            // Every range runs from the start of the frame numPreviousTimeFrames frames back to the
+            // end of the current frame, on midnight boundaries of the local time.
+            DateTime today = DateTime.Today;
             DateTime maxDate = DateTime.Now;
             DateTime minDate = DateTime.MinValue;
 
@@ -94,28 +96,30 @@ namespace WelmeBex.Utilities
             switch (timeFrame)
             {
                 case TimeFrame.Day:
-                    // Steps back DayOfYear days and then one more day per previous frame; maxDate
-                    // is exactly 24 hours after minDate.
-                    minDate = maxDate.AddDays(-maxDate.DayOfYear).AddDays(-numPreviousTimeFrames);
-                    maxDate = minDate.AddDays(1);
+                    minDate = today.AddDays(-numPreviousTimeFrames);
+                    maxDate = today.AddDays(1);
+                    break;
+                case TimeFrame.Week:
+                    // Weeks start on the first day of the week of the current culture.
+                    DateTime weekStart = today.AddDays(-(((int)today.DayOfWeek - (int)CultureInfo.CurrentCulture.DateTimeFormat.FirstDayOfWeek + 7) % 7));
+                    minDate = weekStart.AddDays(-7 * numPreviousTimeFrames);
+                    maxDate = weekStart.AddDays(7);
                     break;
                 case TimeFrame.Month:
-                    // Steps back as many months as the current month number, then one month per
-                    // previous frame; maxDate is one calendar month later.
-                    minDate = maxDate.AddMonths(-maxDate.Month).AddMonths(-numPreviousTimeFrames);
-                    maxDate = minDate.AddMonths(1);
+                    DateTime monthStart = new DateTime(today.Year, today.Month, 1);
+                    minDate = monthStart.AddMonths(-numPreviousTimeFrames);
+                    maxDate = monthStart.AddMonths(1);
                     break;
                 case TimeFrame.Season:
-                    int numMonths = numPreviousTimeFrames * 3;
-                    // Steps back Month % 3 months and then three months per previous frame; for
-                    // example, in May (5 % 3 = 2) with numPreviousTimeFrames 0, minDate lands in
-                    // March on the same day and time, and maxDate falls in June.
-                    minDate = maxDate.AddMonths((int)-(maxDate.Month % 3)).AddMonths(-numMonths);
-                    maxDate = minDate.AddMonths(3);
+                    // Seasons are the calendar quarters: January, April, July and October start one.
+                    DateTime seasonStart = new DateTime(today.Year, (today.Month - 1) / 3 * 3 + 1, 1);
+                    minDate = seasonStart.AddMonths(-3 * numPreviousTimeFrames);
+                    maxDate = seasonStart.AddMonths(3);
                     break;
                 case TimeFrame.Year:
-                    minDate = maxDate.AddYears(-maxDate.Year).AddYears(-numPreviousTimeFrames);
-                    maxDate = minDate.AddYears(1);
+                    DateTime yearStart = new DateTime(today.Year, 1, 1);
+                    minDate = yearStart.AddYears(-numPreviousTimeFrames);
+                    maxDate = yearStart.AddYears(1);
                     break;
             }
 
@@ -126,74 +130,29 @@ namespace WelmeBex.Utilities
             // trips.
             res = new TripStatisticsCollection(timeFrame, minDate, maxDate);
 
-            // we have to break down the trip statistics list into buckets
-            switch (timeFrame)
+            // we have to break down the trip statistics list into buckets, one per frame from
+            // minDate up to maxDate; a bucket holds the trips that start at or after its start and
+            // before the next bucket's start.
+            if (minDate != DateTime.MinValue)
             {
-                case TimeFrame.Day:
+                for (DateTime minCurDate = minDate; minCurDate < maxDate; )
+                {
+                    DateTime maxCurDate = timeFrame == TimeFrame.Day ? minCurDate.AddDays(1)
+                        : timeFrame == TimeFrame.Week ? minCurDate.AddDays(7)
+                        : timeFrame == TimeFrame.Month ? minCurDate.AddMonths(1)
+                        : timeFrame == TimeFrame.Season ? minCurDate.AddMonths(3)
+                        : minCurDate.AddYears(1);
+                    TripStatisticsGroup statsForCurDate = new TripStatisticsGroup(timeFrame, minCurDate);
+                    foreach (TripStatistics stats in tripStatisticsList)
                     {
-                        // Walks calendar dates from minDate's date through maxDate's date
-                        // inclusive, so a 24-hour range that crosses midnight yields two groups,
-                        // each running from midnight to midnight.
-                        for (DateTime curDate = minDate.Date; curDate <= maxDate.Date; curDate = curDate.Date.AddDays(1))
+                        if (stats.StartTime >= minCurDate && stats.StartTime < maxCurDate)
                         {
-                            DateTime maxCurDate = curDate.AddDays(1);
-                            TripStatisticsGroup statsForCurDate = new TripStatisticsGroup(timeFrame, curDate);
-                            foreach (TripStatistics stats in tripStatisticsList)
-                            {
-                                // Both bounds are inclusive, so a trip that starts exactly on a
-                                // bucket boundary matches both neighbouring groups.
-                                if (stats.StartTime >= curDate && stats.StartTime <= maxCurDate)
-                                {
-                                    statsForCurDate.Add(stats);
-                                }
-                            }
-                            res.Add(statsForCurDate);
-                        }                        
-                    }
-                    break;
-                case TimeFrame.Month:
-                    {
-                        DateTime minCurDate = minDate;
-                        // The loop runs while the bucket start is at or before maxDate, and
-                        // maxDate is exactly one frame after minDate, so it makes two groups: one
-                        // starting at minDate and one starting at maxDate.
-                        while (minCurDate <= maxDate)
-                        {
-                            DateTime maxCurDate = minCurDate.AddMonths(1);
-                            TripStatisticsGroup statsForCurDate = new TripStatisticsGroup(timeFrame, minCurDate);
-                            foreach (TripStatistics stats in tripStatisticsList)
-                            {
-                                if (stats.StartTime >= minCurDate && stats.StartTime <= maxCurDate)
-                                {
-                                    statsForCurDate.Add(stats);
-                                }
-                            }
-                            res.Add(statsForCurDate);
-                            minCurDate = maxCurDate;
+                            statsForCurDate.Add(stats);
                         }
                     }
-                    break;
-                case TimeFrame.Season:
-                    {
-                        DateTime minCurDate = minDate;
-                        // Same two-group pattern as the month case, with each bucket spanning
-                        // three months from its start.
-                        while (minCurDate <= maxDate)
-                        {
-                            DateTime maxCurDate = minCurDate.AddMonths(3);
-                            TripStatisticsGroup statsForCurDate = new TripStatisticsGroup(timeFrame, minCurDate);
-                            foreach (TripStatistics stats in tripStatisticsList)
-                            {
-                                if (stats.StartTime >= minCurDate && stats.StartTime <= maxCurDate)
-                                {
-                                    statsForCurDate.Add(stats);
-                                }
-                            }
-                            res.Add(statsForCurDate);
-                            minCurDate = maxCurDate;
-                        }
-                    }
-                    break;
+                    res.Add(statsForCurDate);
+                    minCurDate = maxCurDate;
+                }
             }
             return res;
         }
@@ -218,10 +177,9 @@ namespace WelmeBex.Utilities
                 // sits outside the try below, so one directory with any other name makes the whole
                 // query throw.
                 DateTime dirDate = new DateTime(Int32.Parse(dirNameSplit[0]), Int32.Parse(dirNameSplit[1]), Int32.Parse(dirNameSplit[2]));
-                // dirDate is midnight while the bounds carry the time of day, so minDate's own
-                // date is excluded unless the call happens exactly at midnight, and maxDate's date
-                // is included.
-                if (dirDate >= minDate && dirDate <= maxDate)
+                // dirDate is midnight, as are the bounds, so the directories of the days from
+                // minDate up to (not including) maxDate are read.
+                if (dirDate >= minDate && dirDate < maxDate)
                 {
                     foreach (string fileName in entry.Files)
                     {
@@ -260,9 +218,18 @@ namespace WelmeBex.Utilities
             EventHandler<ExceptionEventArgs> handler = exceptionMonitorCollectionObject;
             if (handler != null)
             {
-                // Subscribers receive both error arguments and finished trips through this one
-                // event and must tell them apart by the argument type.
+                // Subscribers receive both errors and finished trips through this one event and
+                // tell them apart by the sender: a finished trip is the sender of its own call.
                 handler(new object(), args);
+            }
+        }
+
+        private static void StatsErrorOccurred(TripStatistics finishedTrip)
+        {
+            EventHandler<ExceptionEventArgs> handler = exceptionMonitorCollectionObject;
+            if (handler != null)
+            {
+                handler(finishedTrip, new ExceptionEventArgs(null));
             }
         }
 

@@ -13,13 +13,15 @@ using System.Threading;
 using System.Xml;
 using System.Globalization;
 using WelmeBex.OBD2;
-using WelmeBex.OBD2.Properties.Units;
+using ResourcesUnits = WelmeBex.Resources.Units.Strings;
 using WelmeBex.Utilities;
 using WelmeBex.Utilities.Fuel;
 using WelmeBex.Utilities.Properties;
 
 namespace WelmeBex.Utilities
 {
+    using Resources = WelmeBex.Utilities.Properties.Resources;
+
     public partial class TripStatistics
     {
         #region Private
@@ -478,24 +480,24 @@ namespace WelmeBex.Utilities
         public static string GetTimeFrameString(TimeFrame timeFrame,
             DateTime minDate, DateTime maxDate)
         {
-            // A time frame outside Days, Weeks and Months leaves this empty string as the result.
+            // A time frame outside Day, Week and Month leaves this empty string as the result.
             string s = string.Empty;
 
             switch (timeFrame)
             {
-                case TimeFrame.Days:
+                case TimeFrame.Day:
                     // Only the date part of each bound is passed, so times of day never affect the
                     // formatted text.
                     s = string.Format(
                         Resources.GettingStarted_NumberOfDaysFormat,
                         minDate.Date, maxDate.Date);
                     break;
-                case TimeFrame.Weeks:
+                case TimeFrame.Week:
                     s = string.Format(
                         Resources.GettingStarted_NumberOfWeeksFormat,
                         minDate.Date, maxDate.Date);
                     break;
-                case TimeFrame.Months:
+                case TimeFrame.Month:
                     s = string.Format(
                         Resources.GettingStarted_NumberOfMonthsFormat,
                         minDate.Date, maxDate.Date);

@@ -15,7 +15,7 @@ namespace WelmeBex.Utilities
 	/// AttributeTargets.All lets the attribute sit on any type, member or parameter.
 	/// </summary>
 	[System.AttributeUsage(System.AttributeTargets.All)]
-	public sealed class UtilitiesResourcefulDescriptionAttribute : OBD2.ResourcefulDescriptionAttribute
+	public sealed class UtilitiesResourcefulDescriptionAttribute : WelmeBex.Resources.ResourcefulDescriptionAttribute
 	{
 		#region Methods
 		

@@ -1,7 +1,8 @@
 /*
  * Provides a Windows Forms panel that shows a vehicle's body dimensions and tyre sizes, and writes
  * edits straight back into the VehicleDimensions and VehicleWheel objects passed to Initialize.
- * Each text box's TextChanged handler parses the text as a number. When the number parses and
+ * Each text box's TextChanged handler parses the number the box shows, ignoring the unit text
+ * after it (e.g. 1500 from "1500 kg", 55 from "55%"). When the number parses and
  * passes its range check, the handler stores it in the model and clears the box's error mark;
  * otherwise it marks the box. The tyre width, ratio and rim handlers also call UpdateTextBoxes
  * after storing. Initialize must run before editing, because it supplies the models, the unit
@@ -95,6 +96,25 @@ namespace WelmeBex.Dyno
         }
 
         /// <summary>
+        /// The number at the start of a box's text, without the unit that Initialize writes after
+        /// it.
+        /// </summary>
+        private static bool TryParseValue(string text, out double value)
+        {
+            return double.TryParse(text.Trim().TrimEnd('%').Split(' ')[0], out value);
+        }
+
+        /// <summary>
+        /// Shows the overall diameter again after a tyre value changed it, in English units as
+        /// Initialize does.
+        /// </summary>
+        private void UpdateTextBoxes()
+        {
+            if (m_vehicleWheel != null)
+                m_wheelDiameterTextBox.Text = String.Format("{0} {1}", Math.Round(m_vehicleWheel.TotalDiameter.ValueEnglish, 1), m_vehicleWheel.TotalDiameter.GetUnits(UnitSystem.English));
+        }
+
+        /// <summary>
         /// Handler failures go to the error display supplied in Initialize instead of propagating
         /// into the Windows Forms event loop.
         /// </summary>
@@ -112,7 +132,7 @@ namespace WelmeBex.Dyno
             try
             {
                 double v = 0;
-                if (double.TryParse(m_massTextBox.Text, out v))
+                if (TryParseValue(m_massTextBox.Text, out v))
                 {
                     // When no model is set, a value that parses is still treated as valid and its
                     // error mark is cleared; only the store is skipped.
@@ -138,7 +158,7 @@ namespace WelmeBex.Dyno
             try
             {
                 double v;
-                if (double.TryParse(m_heightTextBox.Text, out v))
+                if (TryParseValue(m_heightTextBox.Text, out v))
                 {
                     if (m_vehicleDimensions != null)
                     {
@@ -162,7 +182,7 @@ namespace WelmeBex.Dyno
             try
             {
                 double v;
-                if (double.TryParse(m_widthTextBox.Text, out v))
+                if (TryParseValue(m_widthTextBox.Text, out v))
                 {
                     if (m_vehicleDimensions != null)
                     {
@@ -188,7 +208,7 @@ namespace WelmeBex.Dyno
                 double v;
                 // Accepts aspect ratios above 0 up to and including 100: 55 is stored, while 0, -5
                 // or 120 leave the model unchanged and flag the box.
-                if (double.TryParse(m_wheelRatioTextBox.Text, out v) && v > 0 && v <= 100)
+                if (TryParseValue(m_wheelRatioTextBox.Text, out v) && v > 0 && v <= 100)
                 {
                     if (m_vehicleWheel != null)
                     {
@@ -217,7 +237,7 @@ namespace WelmeBex.Dyno
                 double diameter;
                 // The rim diameter must be strictly positive; 0 is flagged in the same way as text
                 // that fails to parse.
-                if (double.TryParse(m_wheelRimDiameterTextBox.Text, out diameter) && diameter > 0)
+                if (TryParseValue(m_wheelRimDiameterTextBox.Text, out diameter) && diameter > 0)
                 {
                     if (m_vehicleWheel != null)
                     {
@@ -244,7 +264,7 @@ namespace WelmeBex.Dyno
                 double width;
                 // Tyre width follows the same rule as the rim: only positive millimetre values are
                 // stored.
-                if (double.TryParse(m_wheelWidthTextBox.Text, out width) && width > 0)
+                if (TryParseValue(m_wheelWidthTextBox.Text, out width) && width > 0)
                 {
                     if (m_vehicleWheel != null)
                     {
@@ -273,7 +293,7 @@ namespace WelmeBex.Dyno
             try
             {
                 double width;
-                if (double.TryParse(m_wheelDiameterTextBox.Text, out width) && width > 0)
+                if (TryParseValue(m_wheelDiameterTextBox.Text, out width) && width > 0)
                 {
                     if (m_vehicleWheel != null)
                     {

@@ -253,6 +253,78 @@ namespace WelmeBex.Plotting
             }
         }
 
+        /// <summary>
+        /// The area the series are drawn in: the client area less room for the Y labels on the
+        /// left and the X labels below. The sizes are measured with the first paint.
+        /// </summary>
+        private RectangleF PlotRect
+        {
+            get
+            {
+                float padWidth = _PadSize.HasValue ? _PadSize.Value.Width : 0f;
+                float fontHeight = _FullFontHeight.HasValue ? _FullFontHeight.Value : 0f;
+                return new RectangleF(DrawingRect.Left + _leftPadding + padWidth, DrawingRect.Top + fontHeight / 2,
+                    Math.Max(1f, DrawingRect.Width - 2 * _leftPadding - 1.5f * padWidth),
+                    Math.Max(1f, DrawingRect.Height - 2 * fontHeight - _leftPadding));
+            }
+        }
+
+        /// <summary>
+        /// Maps sample i of a series into the plot area: X runs from the main series' XMin to the
+        /// largest of XMax and the main series' own maximum, Y from its YMin to YMax.
+        /// </summary>
+        private PointF ScaleToPlotPoint(int i, PlotData plotData)
+        {
+            RectangleF plot = PlotRect;
+            float xMin = _PlotData.XMin;
+            float yMin = _PlotData.YMin;
+            float x = plot.Left + plot.Width * (plotData.XData[i] - xMin) / Math.Max(float.Epsilon, _xMax - xMin);
+            float y = plot.Bottom - plot.Height * (plotData.GetYDataPoint(i) - yMin) / Math.Max(float.Epsilon, _yMax - yMin);
+            return new PointF(x, y);
+        }
+
+        /// <summary>
+        /// Draws the two axis lines, NumberOfXAxisTicks steps along X with their values (and grid
+        /// lines when DisplayGrid is set), and the lowest and highest Y value, and fixes the scale
+        /// maxima that ScaleToPlotPoint uses. Without a main series the scale is 0 to 10.
+        /// </summary>
+        private void DrawPlotAxes(Graphics e)
+        {
+            _FullFontHeight = _FullFontHeight ?? e.MeasureString("0", Font).Height;
+            _PadSize = _PadSize ?? e.MeasureString("00000", Font);
+
+            bool hasData = _PlotData != null && _PlotData.Length > 1;
+            float xMin = hasData ? _PlotData.XMin : 0f;
+            float yMin = hasData ? _PlotData.YMin : 0f;
+            _xMax = hasData ? Math.Max(_XMax, _PlotData.XMax) : 10f;
+            _yMax = hasData ? _PlotData.YMax : 10f;
+
+            RectangleF plot = PlotRect;
+            using (Brush textBrush = new SolidBrush(ForeColor))
+            using (Pen gridPen = new Pen(Color.FromArgb(64, ForeColor), _gridLineWidth))
+            using (Pen axisPen = new Pen(ForeColor, _axisLineWidth))
+            {
+                int ticks = Math.Max(1, _NumberOfXAxisTicks);
+                for (int i = 0; i <= ticks; i++)
+                {
+                    float x = plot.Left + plot.Width * i / ticks;
+                    if (_DisplayGrid && i > 0)
+                        e.DrawLine(gridPen, x, plot.Top, x, plot.Bottom);
+                    string text = (xMin + (_xMax - xMin) * i / ticks).ToString("0.#");
+                    SizeF size = e.MeasureString(text, Font);
+                    e.DrawString(text, Font, textBrush, x - size.Width / 2, plot.Bottom + _leftPadding);
+                }
+
+                string yMaxText = _yMax.ToString("0.#");
+                string yMinText = yMin.ToString("0.#");
+                e.DrawString(yMaxText, Font, textBrush, plot.Left - _leftPadding - e.MeasureString(yMaxText, Font).Width, plot.Top - _FullFontHeight.Value / 2);
+                e.DrawString(yMinText, Font, textBrush, plot.Left - _leftPadding - e.MeasureString(yMinText, Font).Width, plot.Bottom - _FullFontHeight.Value / 2);
+
+                e.DrawLine(axisPen, plot.Left, plot.Top, plot.Left, plot.Bottom);
+                e.DrawLine(axisPen, plot.Left, plot.Bottom, plot.Right, plot.Bottom);
+            }
+        }
+
         private static void InitializeGraphics(Graphics e)
         {
             // This is set before any drawing so the axes and both series are antialiased.

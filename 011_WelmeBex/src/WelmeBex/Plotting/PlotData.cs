@@ -365,6 +365,20 @@ namespace WelmeBex.Plotting
             return (float)mUnitSystemConverter.Invoke(mYDataDefaultUnits[index]);
         }
 
+        /// <summary>
+        /// The smallest and largest value of the list; both 0 for an empty list.
+        /// </summary>
+        private static void getMinMax(List<float> data, out float min, out float max)
+        {
+            min = data.Count > 0 ? data[0] : 0.0f;
+            max = min;
+            foreach (float value in data)
+            {
+                min = Math.Min(min, value);
+                max = Math.Max(max, value);
+            }
+        }
+
         private void setXMinMax()
         {
             // Writes the horizontal bounds straight into the fields through getMinMax's out

@@ -65,6 +65,16 @@ namespace WelmeBex.Plotting
         }
 
         /// <summary>
+        /// The lowest and highest value the data can take and the tick step for them, in the
+        /// label's units; NaN (the default) when not known, and the axis then fits the data.
+        /// </summary>
+        public double MinScaleValue { get; set; } = double.NaN;
+
+        public double MaxScaleValue { get; set; } = double.NaN;
+
+        public double StepSize { get; set; } = double.NaN;
+
+        /// <summary>
         /// Gets the total label used to describe the data.
         /// </summary>
         public string Label
@@ -98,6 +108,23 @@ namespace WelmeBex.Plotting
         #endregion Properties
 
         #region Methods
+
+        /// <summary>
+        /// A value as shown with this label, rounded to the given decimals; the data is already
+        /// in the label's units.
+        /// </summary>
+        public double FindDisplayValue(double value, int decimals)
+        {
+            return System.Math.Round(value, decimals);
+        }
+
+        /// <summary>
+        /// The units text shown beside a value.
+        /// </summary>
+        public string FindDisplayUnits()
+        {
+            return mUnits;
+        }
 
         /// <summary>
         /// Writes the PlotLabel as XML.

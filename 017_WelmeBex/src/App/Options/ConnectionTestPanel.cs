@@ -486,7 +486,7 @@ namespace App.Options
                 selector.RemoveSystemTab();
                 using (var pidPicker = new WelmeBex.PopupDialogForm())
                 {
-                    pidPicker.AddCustomControl(selector);
+                    pidPicker.SetUserControl(selector);
                     // Picking an item closes the dialog with OK. A picker closed any other way
                     // inserts nothing.
                     selector.ItemSelected += (s, args) => pidPicker.DialogResult = DialogResult.OK;

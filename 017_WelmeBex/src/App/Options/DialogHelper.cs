@@ -13,18 +13,18 @@ namespace App.Options
 
         internal static void ShowDisclaimer(IWin32Window owner, PollingModel model)
         {
-            if (model.cZA.cZf != DisclaimerVersion)
+            if (model.DisplaySettings.DisclaimerVersion != DisclaimerVersion)
             {
                 using (WelmeBex.PopupDialogForm form = new WelmeBex.PopupDialogForm(false))
                 {
-                    __nf299791cddd3d6664f667084.DisclaimerPanel panel = new __nf299791cddd3d6664f667084.DisclaimerPanel();
-                    panel.__n4d7b3ef7300acf70c892d832(Strings.DisclaimerWarningMessage);
-                    panel.__nee9040f65c341855e070ff43(true);
+                    WelmeBex.Controls.DisclaimerDisplay panel = new WelmeBex.Controls.DisclaimerDisplay();
+                    panel.WarningMessage = Strings.DisclaimerWarningMessage;
+                    panel.ShowDisplayNextTimeCheckBox = true;
                     form.SetUserControl(panel);
                     form.ShowDialog(owner);
-                    if (!panel.__n37421fb83261f3ac6e20752a())
+                    if (!panel.DisplayNextTime)
                     {
-                        model.cZA.cZf = DisclaimerVersion;
+                        model.DisplaySettings.DisclaimerVersion = DisclaimerVersion;
                     }
                 }
             }
@@ -32,11 +32,11 @@ namespace App.Options
 
         internal static void ShowUsagePrompt(IWin32Window owner, PollingModel model)
         {
-            if (!model.cZA.cZK && model.cZA.cZk)
+            if (!model.DisplaySettings.UsageAsked && model.DisplaySettings.UsageConsent)
             {
                 DialogResult result = MessageBox.Show(owner, Strings.SendAnonymousUsageDetailsWindowsText, Strings.SendAnonymousUsageText, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                model.cZA.cZk = result == DialogResult.Yes;
-                model.cZA.cZK = true;
+                model.DisplaySettings.UsageConsent = result == DialogResult.Yes;
+                model.DisplaySettings.UsageAsked = true;
             }
         }
 

@@ -32,7 +32,7 @@ namespace App.Options
                     // an empty file.
                     using (var stream = new FileStream(cleaner.FilePath, FileMode.Create))
                     {
-                        await DialogHelper.DownloadAsync(HttpClientFactory.Create(), new Uri(ChangelogUrl), stream, owner, this, cancellationToken);
+                        await DialogHelper.DownloadAsync(App.Updates.HttpClientProvider.GetClient(), new Uri(ReleaseNotes), stream, owner, this, cancellationToken);
                     }
                 }
                 finally

@@ -43,7 +43,7 @@ namespace App.Options
 
         public void ShowEnhancedScanDialog()
         {
-            using (WelmeBex.PopupDialogForm form = new WelmeBex.PopupDialogForm(DialogKind.VehicleSelection))
+            using (WelmeBex.PopupDialogForm form = new WelmeBex.PopupDialogForm(WelmeBex.DialogButtons.OKCancel))
             {
                 VehicleSelectionControl control = new VehicleSelectionControl();
                 control.Initialize(errorNotifier, configurationName, GetDefinitionSource(), VehicleManager, MonitorService, this, ScanWithCallback);
@@ -109,7 +109,7 @@ namespace App.Options
         /// </summary>
         private void RunScan(bool rescan, EnhancedPidScanRequest[] requests, Action? onCompleted)
         {
-            using WelmeBex.PopupDialogForm form = new WelmeBex.PopupDialogForm(DialogKind.ScanProgress);
+            using WelmeBex.PopupDialogForm form = new WelmeBex.PopupDialogForm(WelmeBex.DialogButtons.Cancel);
             ScanProgressControl progressControl = new ScanProgressControl();
             form.SetUserControl(progressControl);
             var cancellation = new CancellationTokenSource();

@@ -171,7 +171,7 @@ namespace App.Options
             Version releaseVersion = MainForm.CurrentVersion;
             string downloadUrl = null;
             string message = null;
-            HttpClient client = HttpClientFactory.Create();
+            HttpClient client = App.Updates.HttpClientProvider.GetClient();
             Stream release = await client.GetStreamAsync(ReleaseInfoUrl);
             try
             {
@@ -236,7 +236,7 @@ namespace App.Options
         }
     }
 
-    internal class Downloader : ProgressReporterBase
+    internal partial class Downloader : ProgressReporterBase
     {
         private readonly bool updateAvailable;
 
@@ -256,7 +256,7 @@ namespace App.Options
 
         private static string GetDownloadPath()
         {
-            return DirectoryHelper.EnsureExists(Path.Combine(Path.GetTempPath(), MainForm.AppTitle));
+            return Infrastructure.DirectoryHelper.EnsureDirectory(Path.Combine(Path.GetTempPath(), MainForm.AppTitle));
         }
 
         internal void RunInstaller()
@@ -372,9 +372,13 @@ namespace App.Options
             }
         }
 
+        /// <summary>
+        /// The installer keeps the file name of its download URL, which the constructor stores in
+        /// ReleaseNotes.
+        /// </summary>
         private string GetInstallerPath()
         {
-            return Path.Combine(GetDownloadPath(), ReleaseNotes);
+            return Path.Combine(GetDownloadPath(), Path.GetFileName(new Uri(ReleaseNotes).LocalPath));
         }
     }
 }

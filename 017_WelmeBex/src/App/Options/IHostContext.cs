@@ -1,17 +1,15 @@
 using WelmeBex.Interfaces;
+using WelmeBex.Plugin;
 
 namespace App.Options
 {
 	/// <summary>
-	/// Services that the host exposes to data consumers such as report exporters.
+	/// Services that the host exposes to data consumers such as report exporters: the services of
+	/// IContext that the pages share, and the ones only the main window's own controls read.
 	/// </summary>
-	public interface IHostContext
+	public interface IHostContext : IContext
 	{
 		IErrorNotifier ErrorNotifier { get; }
-
-		string ApplicationName { get; }
-
-		string ApplicationVersion { get; }
 
 		IColorTheme ColorTheme { get; }
 
@@ -19,10 +17,10 @@ namespace App.Options
 
 		PluginSettings PluginSettings { get; }
 
-		IWindowManager WindowManager { get; }
-
 		IRedrawable Redrawer { get; }
 
-		GaugeLayout GaugeLayout { get; }
+		Hosting.IAnalytics GaugeLayout { get; }
+
+		WelmeBex.Utilities.Logging.DebugLogger Logger { get; }
 	}
 }

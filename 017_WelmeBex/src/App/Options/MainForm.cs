@@ -20,7 +20,179 @@ using Security;
 using Strings = WelmeBex.Resources.General.Strings;
 
 namespace App.Options {
-    public partial class MainForm : Form, IErrorNotifier, WelmeBex.Interfaces.IErrorDisplay, Marshalling.DownloadRequest, WelmeBex.Plugin.IPluginHost, WelmeBex.Interfaces.IColorTheme, WelmeBex.Interfaces.IWindowManager, WelmeBex.Resources.IApplyResources, IRedrawable, Reporting.INotificationSink, Infrastructure.IGraphHost, WelmeBex.PIDPlugin.IPIDPluginContext, WelmeBex.PIDPlugin.IErrorHandler {
+    public partial class MainForm : Form, IErrorNotifier, WelmeBex.Interfaces.IErrorDisplay, Marshalling.DownloadRequest, WelmeBex.Plugin.IPluginHost, WelmeBex.Interfaces.IColorTheme, WelmeBex.Interfaces.IWindowManager, WelmeBex.Resources.IApplyResources, IRedrawable, WelmeBex.Utilities.IStatusLog, WelmeBex.Utilities.Logging.ILoggingManagerSettingsProvider, WelmeBex.Utilities.IReadPIDs, WelmeBex.PIDPlugin.IPIDPluginContext, WelmeBex.PIDPlugin.IErrorHandler {
+        private static string title;
+        private static Form mainForm;
+        private static IHostContext configurationHolder;
+        private static bool licenseChecked;
+        private static string appDataDirectory;
+        private static string userDocumentsDirectory;
+        private static Version productVersion;
+        private static string privacyPolicyUrl;
+        private static string companyFolderName;
+        private static string editionName;
+        private static TimeSpan validationInterval;
+        private static string licensingAssemblyName;
+        private static byte[] licensingPublicKeyToken;
+        private static string licensingFileName;
+        private static string tamperNotice;
+        private static string pluginFolderName;
+        private ServiceHost host;
+        private PollingModel preferences;
+        private WelmeBex.OBD2.ScanTool scanTool;
+        private WelmeBex.Utilities.Logging.LoggingManager dataLogger;
+        private WelmeBex.Utilities.DataLoggingPlayback playback;
+        private StatusBarController statusBar;
+        private AppPaths appPaths;
+        private Dictionary<string, Control> pageControls;
+        private Dictionary<string, ToolStripMenuItem> pageMenuItems;
+        private WelmeBex.OBD2.Applications.SetupPage settingsPage;
+        private WelmeBex.OBD2.Applications.DiagnosticsPage diagnosticsPage;
+        private ReadinessPage readinessPage;
+        private DashboardsPage dashboardsPage;
+        private WelmeBex.OBD2.Applications.LogsPage logsPage;
+        private PluginCollection pluginCollection;
+        private WelmeBex.OBD2.Applications.SensorCalibration sensorCalibration;
+        private TrialExpiry betaTimeBomb;
+        private bool isInitialized;
+        private bool isFormLoading;
+        private bool isClosing;
+        private bool isAppAutomaticallyClosing;
+        private bool isShowingUpdateRequired;
+        private bool isValidating;
+        private bool isSkinEditorOpen;
+        private DateTime lastValidation;
+        private float lastNavBarWidth;
+        private WelmeBex.Interfaces.ConnectionStatus connectionState;
+        private string fatalError;
+        private Action pendingUpdateNotice;
+        private string pluginDataFolder;
+        private WelmeBex.OBD2.Applications.MessageDispatcher messageFilter;
+        private RunningAverage responseTimeAverage;
+        private WelmeBex.Utilities.RefreshLimiter statusThrottle;
+        private WelmeBex.PopupDialogForm splashForm;
+
+        /// <summary>
+        /// The preferences are read before the controls are built, the services before the pages
+        /// that take them, and the plug-in context before the plug-ins that read it. Any failure
+        /// leaves isInitialized false, so OnLoad closes the window at once.
+        /// </summary>
+        public MainForm() {
+            try {
+                mainForm = this;
+                ResetPreferencesIfRequested(Environment.GetCommandLineArgs());
+                LoadPreferences();
+                InitializeComponent();
+                pageControls = new Dictionary<string, Control>();
+                pageMenuItems = new Dictionary<string, ToolStripMenuItem>();
+                statusBar = new StatusBarController(sbLabelBar, new Dictionary<string, global::d.StatusPanel> {
+                    { StatusBarController.StatusBarNames.Interface, statusPanel01 },
+                    { StatusBarController.StatusBarNames.Ecu, statusPanel02 },
+                    { StatusBarController.StatusBarNames.Rate, statusPanel03 },
+                    { StatusBarController.StatusBarNames.Voltage, statusPanel04 },
+                    { StatusBarController.StatusBarNames.Error, statusPanel05 },
+                    { StatusBarController.StatusBarNames.Playback, statusPanel06 },
+                    { StatusBarController.StatusBarNames.Status, statusPanel07 },
+                    { StatusBarController.StatusBarNames.Vehicle, statusPanel08 },
+                    { StatusBarController.StatusBarNames.Simulation, statusPanel09 },
+                    { StatusBarController.StatusBarNames.Notification, statusPanel10 },
+                    { StatusBarController.StatusBarNames.DebugLog, statusPanel11 }
+                });
+                statusBar.VehicleClicked += new EventHandler(HandleVehicleSelectionRequested);
+                appPaths = new AppPaths();
+                WelmeBex.Utilities.Logging.DebugLogger logger = new WelmeBex.Utilities.Logging.DebugLogger(new WelmeBex.Utilities.Logging.MessageLog(), appPaths.LogsPath, AppTitle, productVersion.ToString(), productVersion.ToString());
+                scanTool = new WelmeBex.OBD2.ScanTool(logger);
+                WelmeBex.Utilities.PIDMonitor pidMonitor = new WelmeBex.Utilities.PIDMonitor(scanTool, logger);
+                WelmeBex.Utilities.Fuel.FuelCalculator fuelCalculator = new WelmeBex.Utilities.Fuel.FuelCalculator(pidMonitor, scanTool);
+                VehicleManagement vehicleManagement = new VehicleManagement(scanTool, pidMonitor, fuelCalculator, this);
+                dataLogger = new WelmeBex.Utilities.Logging.LoggingManager(AppDataDirectory, scanTool, pidMonitor, fuelCalculator, this, this);
+                playback = new WelmeBex.Utilities.DataLoggingPlayback(scanTool, pidMonitor, logger);
+                messageFilter = new WelmeBex.OBD2.Applications.MessageDispatcher();
+                host = new ServiceHost(preferences, new WelmeBex.OBD2.Applications.Preferences(ApplicationPreferencesFilePath), this, scanTool, pidMonitor, fuelCalculator, vehicleManagement, logger, dataLogger, playback, messageFilter, AppDataDirectory, UserDocumentsDirectory, this, this, this, new NullAnalytics(preferences), this);
+                responseTimeAverage = new RunningAverage();
+                statusThrottle = new WelmeBex.Utilities.RefreshLimiter(500);
+                configurationHolder = host;
+                DocumentLoader.Initialize(host);
+                DocumentDownloader.Initialize(appPaths, new ServiceSettings());
+                WelmeBex.Resources.Localization.Initialize();
+                SetupPluginContext();
+                InitializeViewsAndPages();
+                LoadPages();
+                if (SyncClient.IsValid.Current.IsValid)
+                    InitializeMonitors();
+                scanTool.ConnectionStatusChanged += HandleConnectionStatusChanged;
+                pidMonitor.NewPIDResponseArrived += HandlePidValueChanged;
+                pidMonitor.NewPIDTimingAvailable += HandleResponseTiming;
+                pidMonitor.RegisterPIDReader(this);
+                playback.RecordedPlaybackChanged += HandlePlaybackStateChanged;
+                vehicleManagement.ActiveVehicleChanged += HandleVehicleListChanged;
+                SyncClient.IsValid.Changed += OnVehicleChanged;
+                ((UpdateClient)SyncClient.IsValid).Changed += HandleReactivationRequired;
+                Application.ApplicationExit += HandleApplicationExiting;
+                UpdateOnLicenseChanged();
+                UpdateDebugLogging();
+                UpdateVehicleName();
+                UpdateDeviceButtons();
+                ApplyResourceStrings();
+                ApplyColorScheme(ColorTheme);
+                Text = AppCaption;
+                isFormLoading = true;
+                isInitialized = true;
+            }
+            catch (Exception ex) {
+                MessageBox.Show(ex.ToString(), AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+        }
+
+        /// <summary>
+        /// Keeps the status bar's interface and ECU lamps and the Connect and Disconnect items in
+        /// step with the adapter.
+        /// </summary>
+        private void HandleConnectionStatusChanged(object sender, WelmeBex.OBD2.ConnectionStatusChangedEventArgs e) {
+            ConnectionStateValue = e.ConnectionStatus;
+            InvokeOnUiThread(new Action(UpdateDeviceButtons));
+        }
+
+        /// <summary>
+        /// The crash report of the Notifier: written to the debug log.
+        /// </summary>
+        public void Fatal(string message, Marshalling.FirebaseSubject subject) {
+            host?.Logger.AddDebugMessage(message);
+        }
+
+        void WelmeBex.Utilities.IStatusLog.LogError(Exception ex) {
+            ReportError(ex);
+        }
+
+        void WelmeBex.Utilities.IStatusLog.AddMessage(string message) {
+            LogInfo(message);
+        }
+
+        void WelmeBex.Utilities.IStatusLog.AddDebugMessage(string message) {
+            host?.Logger.AddDebugMessage(message);
+        }
+
+        event EventHandler WelmeBex.Plugin.IPluginHost.ApplicationClosing {
+            add {
+                PageActivated += value;
+            }
+            remove {
+                PageActivated -= value;
+            }
+        }
+
+        string IErrorNotifier.ErrorMessage {
+            set {
+                ErrorText = value;
+            }
+        }
+
+        internal static Version CurrentVersion {
+            get {
+                return productVersion;
+            }
+        }
+
         /// <summary>
         /// Cached after the first read. This assumes the assembly carries an
         /// AssemblyTitleAttribute.
@@ -138,11 +310,11 @@ namespace App.Options {
             navLinkBar.AddLink(Strings.ExitText, PageNames.Exit, (Image)ImageResources.Bitmap068, true);
             navLinkBar.LinkClicked += new EventHandler<NavLinkEventArgs>(navLinkBar_LinkClicked);
             navLinkBar.Font = Font;
-            settingsPage = new SettingsPage(host);
-            diagnosticsPage = new DiagnosticsPage(host);
+            settingsPage = new WelmeBex.OBD2.Applications.SetupPage(host);
+            diagnosticsPage = new WelmeBex.OBD2.Applications.DiagnosticsPage(host);
             readinessPage = new ReadinessPage(host);
             dashboardsPage = new DashboardsPage(host);
-            logsPage = new LogsPage(host);
+            logsPage = new WelmeBex.OBD2.Applications.LogsPage(host);
             pageControls.Add(PageNames.Settings, settingsPage);
             pageControls.Add(PageNames.Diagnostics, diagnosticsPage);
             pageControls.Add(PageNames.Monitors, readinessPage);
@@ -243,14 +415,14 @@ namespace App.Options {
             mainForm.Close();
         }
 
-        private void ApplyColorScheme(ColorScheme scheme) {
+        private void ApplyColorScheme(WelmeBex.OBD2.Applications.ColorTheme scheme) {
             navLinkBar.Receive(scheme);
             dashboardsPage.Receive(scheme);
-            logsPage.Receive(scheme);
-            settingsPage.Receive(scheme);
-            diagnosticsPage.Receive(scheme);
+            logsPage.SetColorMode(scheme);
+            settingsPage.SetColorMode(scheme);
+            diagnosticsPage.SetColorMode(scheme);
             readinessPage.Receive(scheme);
-            RaiseStateChanged(new LicenseTierEventArgs(scheme));
+            RaiseStateChanged(new WelmeBex.OBD2.Applications.ColorThemeChangedEventArgs(scheme));
         }
 
         /// <summary>
@@ -267,13 +439,13 @@ namespace App.Options {
             }
             // Device, timeout and communication errors are only logged; they never reach the
             // status bar. Other errors are also logged with their full exception.
-            if (exception is Changes.DeviceException || exception is TimeoutException || exception is Changes.CommunicationException) {
-                host?.Logger.AddMessage(new Reporting.LogEntry(Reporting.LogLevel.Error, exception.Message));
+            if (exception is Obd.DeviceException || exception is TimeoutException || exception is Obd.ObdBaseException) {
+                host?.Logger.AddStatusMessage(new WelmeBex.Utilities.Logging.StatusMessage(WelmeBex.Utilities.Logging.StatusMessageType.Error, exception.Message));
                 return;
             }
             if (host != null) {
-                host.Logger.AddMessage(new Reporting.LogEntry(Reporting.LogLevel.Error, exception.Message));
-                host.Logger.LogException(exception);
+                host.Logger.AddStatusMessage(new WelmeBex.Utilities.Logging.StatusMessage(WelmeBex.Utilities.Logging.StatusMessageType.Error, exception.Message));
+                host.Logger.AddDebugException(exception);
             }
             string message = exception.Message;
             // Strips two fixed substrings from the message before showing it. An empty message
@@ -340,14 +512,14 @@ namespace App.Options {
         /// reapplied only when the mode actually changes.
         /// </summary>
         private void UpdateThemeForTime(DateTime now) {
-            if (preferences != null && preferences.Preferences.NightMode.Enabled) {
+            if (host != null && host.Preferences.General.ColorModeSwitching.AutoSwitch) {
                 ThemeMode mode;
-                if (now.TimeOfDay >= preferences.Preferences.NightMode.Start.TimeOfDay && now.TimeOfDay < preferences.Preferences.NightMode.End.TimeOfDay)
+                if (now.TimeOfDay >= host.Preferences.General.ColorModeSwitching.DayStart.TimeOfDay && now.TimeOfDay < host.Preferences.General.ColorModeSwitching.NightStart.TimeOfDay)
                     mode = ThemeMode.Day;
                 else
                     mode = ThemeMode.Night;
-                if (mode != preferences.Preferences.Theme) {
-                    preferences.Preferences.Theme = mode;
+                if (mode != host.Preferences.General.ColorMode) {
+                    host.Preferences.General.ColorMode = mode;
                     ApplyColorScheme(ColorTheme);
                 }
             }
@@ -388,8 +560,8 @@ namespace App.Options {
                 bool hasLogger = dataLogger != null;
                 bool wasEnabled = true;
                 if (hasLogger) {
-                    wasEnabled = dataLogger.IsEnabled();
-                    dataLogger.SetEnabled(false);
+                    wasEnabled = dataLogger.LoggingEnabled;
+                    dataLogger.Stop();
                 }
                 if (!((UpdateClient)SyncClient.IsValid).IsValid) {
                     LicenseLoadResult licenseValidationStatus = ((UpdateClient)SyncClient.IsValid).Current;
@@ -408,8 +580,8 @@ namespace App.Options {
                     }
                     HelpActions.ShowLicense(this, host);
                 }
-                if (hasLogger)
-                    dataLogger.SetEnabled(wasEnabled);
+                if (hasLogger && wasEnabled)
+                    dataLogger.Start();
             }
             finally {
                 // Set in finally so that a failed validation also waits a full validationInterval
@@ -455,23 +627,23 @@ namespace App.Options {
             }
         }
 
-        public void ToggleWindowMode(Infrastructure.WindowElement onWindowMode) {
+        public void ToggleWindowMode(Desktop.WindowMode onWindowMode) {
             switch (onWindowMode) {
-                case Infrastructure.WindowElement.ListView:
+                case Desktop.WindowMode.ListViewPanel:
                     ListViewVisible = !ListViewVisible;
                     break;
-                case Infrastructure.WindowElement.StatusBar:
+                case Desktop.WindowMode.StatusBar:
                     StatusBarVisible = !StatusBarVisible;
                     break;
             }
         }
 
-        public void SetWindowMode(Infrastructure.WindowElement windowMode, bool isOn) {
+        public void SetWindowMode(Desktop.WindowMode windowMode, bool isOn) {
             switch (windowMode) {
-                case Infrastructure.WindowElement.ListView:
+                case Desktop.WindowMode.ListViewPanel:
                     ListViewVisible = isOn;
                     break;
-                case Infrastructure.WindowElement.StatusBar:
+                case Desktop.WindowMode.StatusBar:
                     StatusBarVisible = isOn;
                     break;
             }
@@ -499,28 +671,24 @@ namespace App.Options {
             toolStripSeparator13.Visible = isLicensed;
             if (pluginCollection == null || pluginCollection.Plugins.Count == 0 && !global::F.MonitorRegistry.HasPlugins)
                 mnuPluginManager.Visible = false;
-            Restrictions.FeatureGate.IsRestricted = !isLicensed;
-            if (isLicensed) {
-                VehicleLog.Start(appPaths.LogsPath);
-                host?.Services.EnableFeature(Changes.FeatureKind.Logging);
-            }
-            else {
-                VehicleLog.Stop();
-                host?.Services.DisableFeature(Changes.FeatureKind.Logging);
-            }
+            // Data logging is a licensed feature.
+            if (isLicensed)
+                dataLogger?.Start();
+            else
+                dataLogger?.Stop();
             if (host != null) {
                 if (isLicensed) {
                     // Sensor calibration is created once and kept while licensed. It is dropped
                     // when the licence is lost, which also turns off the simulator.
                     if (sensorCalibration == null) {
-                        sensorCalibration = new SensorCalibrationControl();
+                        sensorCalibration = new WelmeBex.OBD2.Applications.SensorCalibration();
                         sensorCalibration.Initialize(host);
                         return;
                     }
                 }
                 else {
                     sensorCalibration = null;
-                    host.Services.GetSimulator().SetActive(false);
+                    scanTool.IsTestMode = false;
                 }
             }
         }
@@ -563,7 +731,7 @@ namespace App.Options {
                     control.Visible = true;
                     // The page is stored as LastPage so OnLoad can reopen it. The Window menu
                     // check marks are kept in step with the page keys.
-                    preferences.Window.LastPage = destinationPageName;
+                    preferences.SensorSettings.Title = destinationPageName;
                     foreach (KeyValuePair<string, ToolStripMenuItem> keyValuePair in pageMenuItems)
                         keyValuePair.Value.Checked = keyValuePair.Key.Equals(destinationPageName);
                     WelmeBex.Interfaces.IPage nextPage = control as WelmeBex.Interfaces.IPage;
@@ -581,11 +749,11 @@ namespace App.Options {
 
         private void UpdateVehicleName() {
             if (host != null) {
-                ConfigurationStore.UploadBatch vehicle = host.VehicleManager.GetCurrentVehicle();
+                WelmeBex.Utilities.VehicleManagement.Vehicle vehicle = host.VehicleManagement.ActiveVehicle;
                 if (vehicle != null) {
-                    string name = vehicle.GetName();
+                    string name = vehicle.Name;
                     if (string.IsNullOrWhiteSpace(name))
-                        name = vehicle.GetDescription();
+                        name = vehicle.Description;
                     statusBar.VehicleName = name;
                     return;
                 }
@@ -594,9 +762,9 @@ namespace App.Options {
         }
 
         private void UpdateDebugLogging() {
-            bool enabled = host.DataSource.Settings.DebugLogging;
+            bool enabled = preferences.EngineSettings.LogErrors;
             mnuDebugLogEnabled.Checked = enabled;
-            host.Logger.SetDebugLogging(enabled);
+            host.Logger.IsFileLoggingEnabled = enabled;
             mnuSaveDebugLog.Enabled = enabled;
             statusBar.DebugLogging = enabled;
         }
@@ -607,13 +775,13 @@ namespace App.Options {
         /// skips the check.
         /// </summary>
         private async Task CheckLicenseAsync() {
-            if (((UpdateClient)SyncClient.IsValid).IsValid && preferences.Preferences.AutoUpdateCheck && (DateTime.UtcNow - preferences.Preferences.LastUpdateCheck).Days >= 7) {
+            if (((UpdateClient)SyncClient.IsValid).IsValid && preferences.EngineSettings.CheckUpdates && (DateTime.UtcNow - preferences.EngineSettings.LastSync).Days >= 7) {
                 try {
                     Downloader result = await UpdateChecker.CheckForUpdatesAsync(false);
                     // The check time is recorded only when no update was found. While an update is
                     // available, the notice comes back on every start until the user updates.
                     if (!result.IsUpdateAvailable) {
-                        preferences.Preferences.LastUpdateCheck = DateTime.UtcNow;
+                        preferences.EngineSettings.LastSync = DateTime.UtcNow;
                     }
                     else {
                         string message = string.Format(Strings.UpdateCheckNewVersionAvailableReason, result.LatestVersion);
@@ -621,7 +789,7 @@ namespace App.Options {
                     }
                 }
                 catch (Exception ex) {
-                    host.Logger.LogException(ex);
+                    host.Logger.AddDebugException(ex);
                 }
             }
         }
@@ -629,6 +797,15 @@ namespace App.Options {
         private string PreferencesFilePath {
             get {
                 return Path.Combine(AppDataDirectory, (string)StringDecoder.DecodeText766());
+            }
+        }
+
+        /// <summary>
+        /// The preferences the pages and Tools > Preferences edit, kept beside this window's own.
+        /// </summary>
+        private string ApplicationPreferencesFilePath {
+            get {
+                return Path.Combine(AppDataDirectory, nameof(WelmeBex.OBD2.Applications.Preferences));
             }
         }
 
@@ -680,7 +857,7 @@ namespace App.Options {
         /// <summary>
         /// Only changes are marshalled to the UI thread. Setting the same state again does nothing.
         /// </summary>
-        public Changes.ConnectionState ConnectionStateValue {
+        public WelmeBex.Interfaces.ConnectionStatus ConnectionStateValue {
             set {
                 if (connectionState != value) {
                     connectionState = value;
@@ -735,7 +912,7 @@ namespace App.Options {
         public int ConnectionTime {
             set {
                 InvokeOnUiThread(() => {
-                    if (scanTool.GetDevice().IsConnected()) {
+                    if (scanTool.Connected) {
                         statusBar.RateText = string.Format((string)StringDecoder.DecodeText1470(), value);
                         return;
                     }
@@ -747,7 +924,7 @@ namespace App.Options {
         public double VoltageValue {
             set {
                 InvokeOnUiThread(() => {
-                    if (scanTool.GetDevice().IsConnected()) {
+                    if (scanTool.Connected) {
                         statusBar.RateText = string.Format((string)StringDecoder.DecodeText1469(), value);
                         return;
                     }
@@ -779,31 +956,31 @@ namespace App.Options {
             try {
                 tmrDevice.Enabled = true;
                 if (isInitialized) {
-                    if (!pageControls.ContainsKey(preferences.Window.LastPage))
-                        preferences.Window.LastPage = PageNames.Settings;
-                    await SwitchPageAsync(preferences.Window.LastPage);
-                    navLinkBar.SelectLink(preferences.Window.LastPage);
-                    if (preferences.Preferences.DownloadDocumentsOnStart && ((UpdateClient)SyncClient.IsValid).IsValid)
+                    if (!pageControls.ContainsKey(preferences.SensorSettings.Title))
+                        preferences.SensorSettings.Title = PageNames.Settings;
+                    await SwitchPageAsync(preferences.SensorSettings.Title);
+                    navLinkBar.SelectLink(preferences.SensorSettings.Title);
+                    if (host.Preferences.General.ConnectOnStartup && ((UpdateClient)SyncClient.IsValid).IsValid)
                         DocumentLoader.Instance.ShowProgressForm(this, false, false, null);
                     DialogHelper.ShowDisclaimer(this, preferences);
                     DialogHelper.ShowUsagePrompt(this, preferences);
                     // base.OnLoad runs after the disclaimer and usage prompts have been shown.
                     base.OnLoad(e);
-                    if (preferences.Window.SaveFormState) {
+                    if (preferences.SensorSettings.ShowOnStart) {
                         SuspendLayout();
-                        Size = preferences.Window.Size;
-                        Location = preferences.Window.Location;
+                        Size = preferences.SensorSettings.WindowSize;
+                        Location = preferences.SensorSettings.Location;
                         // A saved minimized state is restored as Normal, so the window never
                         // starts hidden in the taskbar.
-                        if (preferences.Window.WindowState == FormWindowState.Minimized)
+                        if (preferences.SensorSettings.WindowState == FormWindowState.Minimized)
                             WindowState = FormWindowState.Normal;
                         else
-                            WindowState = preferences.Window.WindowState;
+                            WindowState = preferences.SensorSettings.WindowState;
                         ResumeLayout();
                     }
                     else {
-                        preferences.Window.Size = Size;
-                        preferences.Window.Location = Location;
+                        preferences.SensorSettings.WindowSize = Size;
+                        preferences.SensorSettings.Location = Location;
                     }
                     if (betaTimeBomb == null)
                         CheckForBetaTimeBomb();
@@ -838,35 +1015,34 @@ namespace App.Options {
             }
             bool flag = true;
             // Closing through CloseMainForm sets isAppAutomaticallyClosing and skips this prompt.
-            if (preferences.Preferences.ShowClosePrompt && !isAppAutomaticallyClosing) {
-                using (var childForm = new WelmeBex.PopupDialogForm(false)) {
-                    ClosePromptControl closeFormPrompt = new ClosePromptControl();
+            if (host.Preferences.General.PromptOnExit && !isAppAutomaticallyClosing) {
+                using (var childForm = new WelmeBex.PopupDialogForm(true)) {
+                    WelmeBex.Controls.DisclaimerDisplay closeFormPrompt = new WelmeBex.Controls.DisclaimerDisplay { WarningMessage = Strings.ConfirmExitText, ShowDisplayNextTimeCheckBox = true };
                     childForm.SetUserControl(closeFormPrompt);
-                    if (childForm.ShowDialog(this) == DialogResult.No)
+                    if (childForm.ShowDialog(this) == DialogResult.Cancel)
                         flag = false;
-                    preferences.Preferences.ShowClosePrompt = closeFormPrompt.ShouldShowClosePrompt;
+                    host.Preferences.General.PromptOnExit = closeFormPrompt.DisplayNextTime;
                 }
             }
             if (!flag) {
                 e.Cancel = true;
-                navLinkBar.SelectLink(preferences.Window.LastPage);
+                navLinkBar.SelectLink(preferences.SensorSettings.Title);
                 return;
             }
             // Shutdown order: stop the logger, disconnect the device, stop background work and the
             // logger host, then save page state and preferences. Each step that may throw on a
             // half-broken device is wrapped, so the remaining steps still run.
             base.OnClosing(e);
-            dataLogger.SetEnabled(false);
             dataLogger.Stop();
-            dataLogger.Close();
+            dataLogger.Shutdown();
             try {
-                if (scanTool.GetDevice().IsConnected())
-                    scanTool.GetConnection().Disconnect();
+                if (scanTool.Connected)
+                    scanTool.Disconnect();
             }
             catch {
             }
             try {
-                host.BackgroundTasks.Shutdown();
+                host.PidMonitor.Shutdown();
             }
             catch {
             }
@@ -875,13 +1051,14 @@ namespace App.Options {
             }
             catch {
             }
-            logsPage.SaveState();
-            preferences.Window.WindowState = WindowState;
+            logsPage.NotifyClosing();
+            preferences.SensorSettings.WindowState = WindowState;
             // SaveFormState is forced on, so the next start restores the size and location saved
             // here.
-            preferences.Window.SaveFormState = true;
+            preferences.SensorSettings.ShowOnStart = true;
             preferences.Save();
-            dataLogger.PrepareUpdate(EnsureUpdateDownloadPath());
+            host.Preferences.Save(ApplicationPreferencesFilePath);
+            dataLogger.SaveConfiguration();
             // Monitor plugins are uninitialized only when the licence is valid.
             if (SyncClient.IsValid.Current.IsValid)
                 UninitializeMonitors();
@@ -899,21 +1076,21 @@ namespace App.Options {
         /// </summary>
         protected override void OnSizeChanged(EventArgs e) {
             if (!isFormLoading && WindowState == FormWindowState.Normal && preferences != null)
-                preferences.Window.Size = Size;
+                preferences.SensorSettings.WindowSize = Size;
 
             base.OnSizeChanged(e);
         }
 
         protected override void OnLocationChanged(EventArgs e) {
             if (!isFormLoading && WindowState == FormWindowState.Normal)
-                preferences.Window.Location = Location;
+                preferences.SensorSettings.Location = Location;
             base.OnLocationChanged(e);
         }
 
         protected override void WndProc(ref Message aMessage) {
             try {
                 base.WndProc(ref aMessage);
-                messageFilter.ProcessMessage(aMessage);
+                messageFilter?.NewMessageArrived(aMessage);
             }
             catch (Exception ex) {
                 DisplayExceptionStatus(ex);
@@ -924,13 +1101,13 @@ namespace App.Options {
         /// During playback every value change only refreshes the remaining time. Battery voltage is
         /// matched by reference to the shared definition object, not by value.
         /// </summary>
-        private void HandlePidValueChanged(object sender, Infrastructure.DataChangedArgs e) {
+        private void HandlePidValueChanged(object sender, WelmeBex.Utilities.PIDResponseEventArgs e) {
             try {
-                if (dataLogger.GetPlayback().IsPlaying()) {
+                if (playback.IsPlaybackActive) {
                     InvokeOnUiThread(new Action(UpdatePlaybackTime));
                 }
-                else if (ReferenceEquals(e.GetValue().GetPid(), PidModel.EditablePid.GetDefinitions().BatteryVoltage)) {
-                    string text = string.Format((string)StringDecoder.DecodeText764(), e.GetValue().GetFormattedValue());
+                else if (ReferenceEquals(e.PIDResponse.PID, WelmeBex.OBD2.SAEPIDs.Instance.ControlModuleVoltage)) {
+                    string text = string.Format((string)StringDecoder.DecodeText764(), e.PIDResponse.ValueAsString);
                     Marshalling.TaskRunner.RunOnUiThread(new Action(() => {
                         try {
                             statusBar.VoltageText = text;
@@ -950,19 +1127,19 @@ namespace App.Options {
         /// The running average restarts whenever logging is off or the device is disconnected, so
         /// stale timings do not carry into a new session.
         /// </summary>
-        private void HandleResponseTiming(object sender, Infrastructure.TimingEventArgs e) {
+        private void HandleResponseTiming(object sender, WelmeBex.Utilities.PIDMonitorTimingEventArgs e) {
             try {
-                if (!dataLogger.IsEnabled() || !scanTool.GetDevice().IsConnected())
+                if (!dataLogger.LoggingEnabled || !scanTool.Connected)
                     responseTimeAverage.Reset();
-                double average = responseTimeAverage.Add(e.GetElapsed().TotalMilliseconds);
+                double average = responseTimeAverage.Add(e.TimeSpan.TotalMilliseconds);
                 // statusThrottle limits how often the status bar is written. The preference
                 // chooses between the rounded average response time in ms (for example 12.6
                 // becomes 13) and the voltage rounded to 0.1.
-                if (statusThrottle.ShouldUpdate()) {
-                    if (preferences.Preferences.RateDisplay == RateDisplayMode.ResponseTime)
+                if (statusThrottle.ShouldRefresh) {
+                    if (host.Preferences.General.PIDTimingMode == WelmeBex.Utilities.PIDTimingMode.UpdateTime)
                         ConnectionTime = (int)Math.Round(average);
                     else
-                        VoltageValue = Math.Round(e.GetVoltage(), 1);
+                        VoltageValue = Math.Round(e.PIDsPerSecond, 1);
                 }
             }
             catch (Exception ex) {
@@ -970,17 +1147,17 @@ namespace App.Options {
             }
         }
 
-        private void HandlePlaybackStateChanged(object sender, Infrastructure.PlaybackStateEventArgs e) {
+        private void HandlePlaybackStateChanged(object sender, WelmeBex.Utilities.RecordedDataPlayBackEventArgs e) {
             InvokeOnUiThread(() => {
                 try {
-                    if (e.IsPlaying()) {
-                        SetPlaybackText(e.GetFileName());
+                    if (e.PlaybackRunning) {
+                        SetPlaybackText(e.FileName);
                     }
                     else {
                         StatusText = Strings.ReadyText;
                         ConnectionTime = 0;
                     }
-                    statusBar.PlaybackVisible = e.IsPlaying();
+                    statusBar.PlaybackVisible = e.PlaybackRunning;
                     UpdateDeviceButtons();
                 }
                 catch (Exception ex) {
@@ -996,18 +1173,18 @@ namespace App.Options {
         private async Task HandleDisclaimerRequiredAsync(object sender, Changes.DisclaimerEventArgs e) {
             try {
                 Changes.DisclaimerVersion acceptedVersion;
-                if (!preferences.Disclaimer.AlwaysShow && !string.IsNullOrEmpty(preferences.Disclaimer.AcceptedVersion) && Changes.DisclaimerVersion.TryParse(preferences.Disclaimer.AcceptedVersion, out acceptedVersion) && e.GetRequiredVersion().Matches(acceptedVersion))
+                if (!preferences.DisplaySettings.AlwaysShowDisclaimer && !string.IsNullOrEmpty(preferences.DisplaySettings.AcceptedDisclaimerVersion) && Changes.DisclaimerVersion.TryParse(preferences.DisplaySettings.AcceptedDisclaimerVersion, out acceptedVersion) && e.GetRequiredVersion().Matches(acceptedVersion))
                     return;
                 await Marshalling.TaskRunner.RunOnUiThread(new Action(() => {
                     try {
                         using (var childForm = new WelmeBex.PopupDialogForm(false)) {
-                            DisclaimerControl childControl = new DisclaimerControl(preferences, scanTool, e);
+                            WelmeBex.Controls.DisclaimerDisplay childControl = new WelmeBex.Controls.DisclaimerDisplay { WarningMessage = Strings.DisclaimerWarningMessage, ShowDisplayNextTimeCheckBox = true };
                             childForm.SetUserControl(childControl);
                             childForm.ShowDialog(this);
                             // The current version is stored as accepted as soon as the dialog
                             // closes.
-                            preferences.Disclaimer.AcceptedVersion = e.GetCurrentVersion().ToString();
-                            childControl.Save();
+                            preferences.DisplaySettings.AcceptedDisclaimerVersion = e.GetCurrentVersion().ToString();
+                            preferences.DisplaySettings.AlwaysShowDisclaimer = childControl.DisplayNextTime;
                         }
                     }
                     catch (Exception ex) {
@@ -1027,12 +1204,12 @@ namespace App.Options {
         private async Task HandlePowerSaveChangedAsync(object sender, Changes.ChangeEventArgs e) {
             try {
                 if (e.IsActive())
-                    host.Logger.AddMessage(new Reporting.LogEntry(Reporting.LogLevel.Info, (string)StringDecoder.DecodeText1467()));
+                    host.Logger.AddStatusMessage(new WelmeBex.Utilities.Logging.StatusMessage(WelmeBex.Utilities.Logging.StatusMessageType.Message, (string)StringDecoder.DecodeText1467()));
                 else
-                    host.Logger.AddMessage(new Reporting.LogEntry(Reporting.LogLevel.Info, (string)StringDecoder.DecodeText1468()));
+                    host.Logger.AddStatusMessage(new WelmeBex.Utilities.Logging.StatusMessage(WelmeBex.Utilities.Logging.StatusMessageType.Message, (string)StringDecoder.DecodeText1468()));
                 await Marshalling.TaskRunner.RunOnUiThread(new Action(() => {
                     UpdateDeviceButtons();
-                    mnuPowerSaveSettings.Enabled = scanTool.GetDevice().IsConnected();
+                    mnuPowerSaveSettings.Enabled = scanTool.Connected;
                     if (!e.IsActive())
                         statusBar.RateText = null;
                     statusBar.VoltageVisible = e.IsActive();
@@ -1074,7 +1251,7 @@ namespace App.Options {
 
         private void ToggleStatusBar(object sender, EventArgs e) {
             try {
-                ToggleWindowMode(Infrastructure.WindowElement.StatusBar);
+                ToggleWindowMode(Desktop.WindowMode.StatusBar);
             }
             catch (Exception ex) {
                 DisplayExceptionStatus(ex);
@@ -1083,7 +1260,7 @@ namespace App.Options {
 
         private void ToggleNavLinkBarView(object sender, EventArgs e) {
             try {
-                ToggleWindowMode(Infrastructure.WindowElement.ListView);
+                ToggleWindowMode(Desktop.WindowMode.ListViewPanel);
             }
             catch (Exception ex) {
                 DisplayExceptionStatus(ex);
@@ -1153,8 +1330,8 @@ namespace App.Options {
         private void mnuVehicleManagerClicked(object sender, EventArgs e) {
             try {
                 ClearError();
-                if (host.VehicleManager != null) {
-                    host.VehicleManager.ShowManager();
+                if (host.VehicleManagement != null) {
+                    host.VehicleManagement.ShowManager();
                     UpdateVehicleName();
                 }
             }
@@ -1189,7 +1366,7 @@ namespace App.Options {
                 if (!SyncClient.IsValid.Current.IsValid)
                     return;
                 using (var childForm = new WelmeBex.PopupDialogForm(WelmeBex.DialogButtons.OK)) {
-                    UserPidsControl childControl = new UserPidsControl(host);
+                    WelmeBex.OBD2.Applications.UserDefinedPIDViewer childControl = new WelmeBex.OBD2.Applications.UserDefinedPIDViewer(host);
                     childForm.SetUserControl(childControl);
                     childForm.ShowDialog(this);
                 }
@@ -1203,14 +1380,14 @@ namespace App.Options {
             try {
                 ClearError();
                 using (var childForm = new WelmeBex.PopupDialogForm(WelmeBex.DialogButtons.OKCancel)) {
-                    PreferencesControl childControl = new PreferencesControl(host);
+                    WelmeBex.OBD2.Applications.PreferenceEditor childControl = new WelmeBex.OBD2.Applications.PreferenceEditor(host);
                     childForm.SetUserControl(childControl);
                     if (childForm.ShowDialog(this) == DialogResult.OK) {
                         // The theme is read before saving so the colour scheme is reapplied only
                         // if the preferences changed it.
-                        ThemeMode theme = preferences.Preferences.Theme;
-                        childControl.SaveSettings();
-                        if (theme != preferences.Preferences.Theme)
+                        ThemeMode theme = host.Preferences.General.ColorMode;
+                        childControl.ApplyPreferences();
+                        if (theme != host.Preferences.General.ColorMode)
                             ApplyColorScheme(ColorTheme);
                     }
                 }
@@ -1224,7 +1401,7 @@ namespace App.Options {
             try {
                 ClearError();
                 using (var childForm = new WelmeBex.PopupDialogForm()) {
-                    PowerSaveControl childControl = new PowerSaveControl();
+                    WelmeBex.OBD2.Applications.ELMPowerSaveSetup childControl = new WelmeBex.OBD2.Applications.ELMPowerSaveSetup();
                     childForm.SetUserControl(childControl);
                     childControl.Initialize(host);
                     if (childForm.ShowDialog() == DialogResult.OK)
@@ -1240,11 +1417,11 @@ namespace App.Options {
             try {
                 ClearError();
                 using (var childForm = new WelmeBex.PopupDialogForm()) {
-                    global::F.MonitorSettingsControl childControl = new global::F.MonitorSettingsControl();
+                    WelmeBex.OBD2.Applications.PluginPreferenceEditor childControl = new WelmeBex.OBD2.Applications.PluginPreferenceEditor();
                     childControl.Initialize(host, pluginCollection);
                     childForm.SetUserControl(childControl);
                     if (childForm.ShowDialog() == DialogResult.OK)
-                        childControl.Save();
+                        childControl.ApplyChanges();
                 }
             }
             catch (Exception ex) {
@@ -1275,9 +1452,9 @@ namespace App.Options {
                 ClearError();
                 if (!isSkinEditorOpen) {
                     var childForm = new WelmeBex.PopupDialogForm(false);
-                    SkinEditorControl childControl = new SkinEditorControl();
+                    WelmeBex.OBD2.Applications.ColorThemeEditor childControl = new WelmeBex.OBD2.Applications.ColorThemeEditor();
                     childForm.SetUserControl(childControl);
-                    childControl.ThemeChanged += new EventHandler(HandleSkinThemeChanged);
+                    childControl.SkinUpdated += new EventHandler(HandleSkinThemeChanged);
                     childForm.Disposed += new EventHandler(HandleSkinEditorDisposed);
                     childForm.StartPosition = FormStartPosition.Manual;
                     // Centred over this form by hand, because a modeless form shown with Show does
@@ -1328,7 +1505,7 @@ namespace App.Options {
         private void mnuDebugLogEnabledChanged(object sender, EventArgs e) {
             try {
                 ClearError();
-                host.DataSource.Settings.DebugLogging = mnuDebugLogEnabled.Checked;
+                preferences.EngineSettings.LogErrors = mnuDebugLogEnabled.Checked;
                 UpdateDebugLogging();
             }
             catch (Exception ex) {
@@ -1345,12 +1522,12 @@ namespace App.Options {
             try {
                 ClearError();
                 using (SaveFileDialog saveDialog = new SaveFileDialog()) {
-                    saveDialog.InitialDirectory = host.ApplicationName;
+                    saveDialog.InitialDirectory = host.MyDocumentsPath;
                     saveDialog.DefaultExt = Reporting.LogFile.Extension();
                     saveDialog.Filter = string.Format((string)StringDecoder.DecodeText762(), Reporting.LogFile.Extension());
                     saveDialog.FileName = string.Format((string)StringDecoder.DecodeText763(), AppTitle, Infrastructure.DirectoryHelper.FormatTimestamp(DateTime.Now), Reporting.LogFile.Extension());
                     if (saveDialog.ShowDialog() == DialogResult.OK) {
-                        IEnumerable<Marshalling.VehicleIdentity> identities = host.VehicleManager.GetAll().Select(CreateVehicleIdentity);
+                        IEnumerable<Marshalling.VehicleIdentity> identities = host.VehicleManagement.GetAll().Select(CreateVehicleIdentity);
                         List<Marshalling.FeatureTag> addInformation = new List<Marshalling.FeatureTag>();
                         LicenseLoadResult license = ((UpdateClient)SyncClient.IsValid).Current;
                         if (license != null) {
@@ -1419,22 +1596,22 @@ namespace App.Options {
         /// Connect and Disconnect is enabled at a time.
         /// </summary>
         private void UpdateDeviceButtons() {
-            switch (scanTool.GetDevice().GetState()) {
-                case Changes.ConnectionState.Disconnected:
-                    mnuConnect.Enabled = !dataLogger.GetPlayback().IsPlaying();
+            switch (connectionState) {
+                case WelmeBex.Interfaces.ConnectionStatus.NotConnected:
+                    mnuConnect.Enabled = !playback.IsPlaybackActive;
                     mnuDisconnect.Enabled = false;
                     break;
-                case Changes.ConnectionState.Searching:
-                case Changes.ConnectionState.Initializing:
+                case WelmeBex.Interfaces.ConnectionStatus.Connecting:
+                case WelmeBex.Interfaces.ConnectionStatus.ConnectedToInterface:
                     mnuConnect.Enabled = false;
                     mnuDisconnect.Enabled = false;
                     break;
-                case Changes.ConnectionState.Connected:
+                case WelmeBex.Interfaces.ConnectionStatus.ConnectedToECU:
                     mnuConnect.Enabled = false;
                     mnuDisconnect.Enabled = true;
                     break;
             }
-            mnuPIDInspector.Enabled = scanTool.GetDevice().IsConnected();
+            mnuPIDInspector.Enabled = scanTool.Connected;
         }
 
         /// <summary>
@@ -1458,7 +1635,7 @@ namespace App.Options {
         private async void mnuDisconnectClicked(object sender, EventArgs e) {
             try {
                 ClearError();
-                host.GaugeLayout.Record((string)StringDecoder.DecodeText365());
+                host.GaugeLayout.TrackEvent((string)StringDecoder.DecodeText365());
                 try {
                     await DocumentLoader.Instance.BeginScan();
                 }
@@ -1498,8 +1675,8 @@ namespace App.Options {
         private void HandleVehicleSelectionRequested(object sender, EventArgs e) {
             try {
                 ClearError();
-                if (host.VehicleManager != null) {
-                    host.VehicleManager.ShowManager();
+                if (host.VehicleManagement != null) {
+                    host.VehicleManagement.ShowManager();
                     UpdateVehicleName();
                 }
             }
@@ -1510,8 +1687,8 @@ namespace App.Options {
 
         private async void OnVehicleChanged(object sender, EventArgs e) {
             try {
-                host.VehicleManager.Reload();
-                host.VehicleManager.RestoreSelection();
+                host.VehicleManagement.ReloadActiveVehicleFromDatabase();
+                host.VehicleManagement.SelectLastConnectedVehicle();
                 await Marshalling.TaskRunner.RunOnUiThread(new Action(UpdateOnLicenseChanged));
             }
             catch (Exception ex) {
@@ -1551,7 +1728,7 @@ namespace App.Options {
             try {
                 if (betaTimeBomb != null) {
                     if (!betaTimeBomb.Activated) {
-                        host.Logger.ShowNotification(tamperNotice, Marshalling.NotificationKind.Info);
+                        host.Logger.AddStatusMessage(new WelmeBex.Utilities.Logging.StatusMessage(WelmeBex.Utilities.Logging.StatusMessageType.Message, tamperNotice));
                         betaTimeBomb.Activated = true;
                     }
                     IsLicenseChecked = true;
@@ -1567,20 +1744,21 @@ namespace App.Options {
                 // Status priority: recording while connected comes first, then playback, then
                 // vehicle loading, and otherwise Ready. The Ready text is mapped to an empty
                 // status by StatusText.
-                if (logsPage.Recorder.IsRecording && scanTool.GetDevice().IsConnected())
+                if (host.Preferences.Logs.RecordData && scanTool.Connected)
                     StatusText = Strings.RecordingDataText;
-                else if (dataLogger != null && dataLogger.GetPlayback().IsPlaying())
-                    SetPlaybackText(dataLogger.GetPlayback().GetFileName());
-                else if (host.VehicleManager.IsLoading())
+                else if (playback != null && playback.IsPlaybackActive)
+                    SetPlaybackText(playback.FileName);
+                else if (host.VehicleManagement.IsLoadingVehicleData)
                     StatusText = Strings.LoadingVehicleDataText;
                 else
                     StatusText = Strings.ReadyText;
                 // The splash is created only once per loading period. When loading ends it is
                 // hidden, disposed and cleared, so the next load creates a fresh one.
-                if (host.VehicleManager.IsLoading()) {
+                if (host.VehicleManagement.IsLoadingVehicleData) {
                     if (splashForm == null) {
-                        string text = string.Format((string)StringDecoder.DecodeText761(), host.VehicleManager.GetCurrentVehicle().GetName());
-                        splashForm = new Markers.LoadingSplash(text).Create();
+                        string text = string.Format((string)StringDecoder.DecodeText761(), host.VehicleManagement.ActiveVehicle.Name);
+                        splashForm = new WelmeBex.PopupDialogForm(WelmeBex.DialogButtons.None);
+                        splashForm.SetUserControl(new Label { Text = text, AutoSize = true, Padding = new Padding(20) });
                         splashForm.StartPosition = FormStartPosition.CenterParent;
                         splashForm.ShowDialog(this);
                     }
@@ -1593,55 +1771,55 @@ namespace App.Options {
                 // Re-evaluated every tick, so the night-mode theme switches within about a second
                 // of the configured boundary.
                 UpdateThemeForTime(GetNow());
-                statusBar.SimulationActive = scanTool.GetSimulator().IsActive();
+                statusBar.SimulationActive = scanTool.IsTestMode;
             }
             catch (Exception ex) {
                 DisplayExceptionStatus(ex);
             }
         }
 
-        private void HandleUnhandledError(object sender, Dispatching.UnhandledErrorEventArgs e) {
-            DisplayExceptionStatus(e.GetException());
+        private void HandleUnhandledError(object sender, ThreadExceptionEventArgs e) {
+            DisplayExceptionStatus(e.Exception);
         }
 
-        public ColorScheme ColorTheme {
+        public WelmeBex.OBD2.Applications.ColorTheme ColorTheme {
             get {
-                return ThemeManager.GetScheme(preferences.Preferences.Theme);
+                return WelmeBex.OBD2.Applications.Themer.GetColorTheme(host.Preferences.General.ColorMode);
             }
         }
 
         public void SetControlColorTheme(Control control) {
-            ThemeManager.Apply(control, ColorTheme, false);
+            WelmeBex.OBD2.Applications.Themer.SetControlColorTheme(control, ColorTheme);
         }
 
         public void RecurseControlColorTheme(Control control) {
-            ThemeManager.ApplyRecursive(control, ColorTheme);
+            WelmeBex.OBD2.Applications.Themer.RecurseControlColorTheme(control, ColorTheme);
         }
 
-        public event EventHandler<EventArgs> ThemeChanged;
+        public event EventHandler<EventArgs> ColorThemeChanged;
 
-        protected void RaiseStateChanged(LicenseTierEventArgs e) {
-            EventHandler<EventArgs> handler = ThemeChanged;
+        protected void RaiseStateChanged(WelmeBex.OBD2.Applications.ColorThemeChangedEventArgs e) {
+            EventHandler<EventArgs> handler = ColorThemeChanged;
             if (handler != null)
                 handler(this, e);
         }
 
         public bool HasPendingRequests {
             get {
-                return host?.Logger.HasPendingRequests() ?? false;
+                return host?.PidMonitor.IsPaused == false && scanTool.Connected;
             }
         }
 
         public void LogInfo(string message) {
-            host?.Logger.AddMessage(new Reporting.LogEntry(Reporting.LogLevel.Info, message));
+            host?.Logger.AddStatusMessage(new WelmeBex.Utilities.Logging.StatusMessage(WelmeBex.Utilities.Logging.StatusMessageType.Message, message));
         }
 
-        public void ShowNotification(Marshalling.Notification notification) {
-            host?.Logger.ShowNotification(notification);
+        public void ShowNotification(WelmeBex.Utilities.Logging.StatusMessage notification) {
+            host?.Logger.AddStatusMessage(notification);
         }
 
-        public void ShowNotification(string message, Marshalling.NotificationKind kind = Marshalling.NotificationKind.Info) {
-            host?.Logger.ShowNotification(message, kind);
+        public void ShowNotification(string message, WelmeBex.Utilities.Logging.StatusMessageType kind = WelmeBex.Utilities.Logging.StatusMessageType.Message) {
+            host?.Logger.AddStatusMessage(new WelmeBex.Utilities.Logging.StatusMessage(kind, message));
         }
 
         public void ReportError(Exception exception) {
@@ -1653,61 +1831,67 @@ namespace App.Options {
         /// produce an info notification, when context is given, and are logged.
         /// </summary>
         public void ReportException(Exception exception, string context = null) {
-            if (exception is Changes.UpdateRequiredException || exception is Changes.LicenseException) {
+            if (exception is Changes.UpdateRequiredException || exception is LicenseLoadException) {
                 ReportError(exception);
                 return;
             }
             if (!string.IsNullOrEmpty(context))
-                ShowNotification(context + (string)StringDecoder.DecodeText760() + exception.Message, Marshalling.NotificationKind.Info);
-            host?.Logger.LogException(exception);
+                ShowNotification(context + (string)StringDecoder.DecodeText760() + exception.Message, WelmeBex.Utilities.Logging.StatusMessageType.Message);
+            host?.Logger.AddDebugException(exception);
         }
 
-        public bool CanExportData {
+        public bool IsEnabled {
             get {
-                return (preferences.Export.Format == ExportFormat.All || preferences.Export.Format == ExportFormat.Csv) && preferences.Export.Enabled;
+                return (preferences.VehicleSettings.Mode == ExportFormat.All || preferences.VehicleSettings.Mode == ExportFormat.Csv) && preferences.VehicleSettings.Enabled;
             }
         }
 
-        public bool AlwaysTrue {
+        public bool IsLogfileDirectoryAvailable {
             get {
                 return true;
             }
         }
 
-        public string LicenseFilePath {
+        public string LogfileDirectory {
             get {
-                ConfigurationStore.UploadBatch vehicle = host?.VehicleManager.GetCurrentVehicle();
+                WelmeBex.Utilities.VehicleManagement.Vehicle vehicle = host?.VehicleManagement.ActiveVehicle;
                 if (vehicle == null)
-                    return preferences.Export.Folder;
-                return Infrastructure.DirectoryHelper.EnsureDirectory(Path.Combine(preferences.Export.Folder, vehicle.GetFolderName()));
+                    return preferences.VehicleSettings.Host;
+                return Infrastructure.DirectoryHelper.EnsureDirectory(Path.Combine(preferences.VehicleSettings.Host, vehicle.VehicleId));
             }
         }
 
-        public int LogEnabledIndex {
+        public int SampleTime {
             get {
-                return (int)preferences.Export.LogLevel;
+                return (int)preferences.VehicleSettings.Limit;
             }
         }
 
-        public Reporting.PriorityLevel LastCheckTime {
+        public WelmeBex.Utilities.Logging.LoggingTrigger Trigger {
             get {
-                return preferences.Export.Priority;
+                return preferences.VehicleSettings.Priority;
             }
         }
 
-        public Reporting.ReportMode ReservedDefault {
+        public WelmeBex.Utilities.Logging.LoggingControl Control {
             get {
-                return Reporting.ReportMode.None;
+                return WelmeBex.Utilities.Logging.LoggingControl.Automatic;
+            }
+        }
+
+        public WelmeBex.Utilities.VehicleManagement.Vehicle ActiveVehicle {
+            get {
+                return host?.VehicleManagement.ActiveVehicle;
             }
         }
 
         /// <summary>
         /// Null when the device cannot read voltage.
         /// </summary>
-        public PidModel.EditablePid[] ErrorPolicyList {
+        public WelmeBex.OBD2.PID[] RequiredPIDs {
             get {
-                if (scanTool.GetDevice().SupportsVoltage())
-                    return new PidModel.EditablePid[] { PidModel.EditablePid.GetDefinitions().BatteryVoltage };
+                if (scanTool.SupportsBatteryVoltage)
+                    return new WelmeBex.OBD2.PID[] { WelmeBex.OBD2.SAEPIDs.Instance.ControlModuleVoltage };
                 return null;
             }
         }
@@ -1730,18 +1914,18 @@ namespace App.Options {
 
         private void InitializeComponent() {
             components = new System.ComponentModel.Container();
-            statusPanel01 = new global::d.StatusPanel(global::d.Priority.Second);
-            statusPanel02 = new global::d.StatusPanel(global::d.Priority.Second);
-            statusPanel03 = new global::d.StatusPanel(global::d.Priority.First);
-            statusPanel04 = new global::d.StatusPanel(global::d.Priority.Second);
-            statusPanel05 = new global::d.StatusPanel(global::d.Priority.First);
-            statusPanel06 = new global::d.StatusPanel(global::d.Priority.First);
-            statusPanel07 = new global::d.StatusPanel(global::d.Priority.First);
-            statusPanel08 = new global::d.StatusPanel(global::d.Priority.First);
-            statusPanel09 = new global::d.StatusPanel(global::d.Priority.First);
-            statusPanel10 = new global::d.StatusPanel(global::d.Priority.Fourth);
-            statusPanel11 = new global::d.StatusPanel(global::d.Priority.Third);
-            statusPanel12 = new global::d.StatusPanel(global::d.Priority.Second);
+            statusPanel01 = new global::d.StatusPanel(App.Common.Priority.Second);
+            statusPanel02 = new global::d.StatusPanel(App.Common.Priority.Second);
+            statusPanel03 = new global::d.StatusPanel(App.Common.Priority.First);
+            statusPanel04 = new global::d.StatusPanel(App.Common.Priority.Second);
+            statusPanel05 = new global::d.StatusPanel(App.Common.Priority.First);
+            statusPanel06 = new global::d.StatusPanel(App.Common.Priority.First);
+            statusPanel07 = new global::d.StatusPanel(App.Common.Priority.First);
+            statusPanel08 = new global::d.StatusPanel(App.Common.Priority.First);
+            statusPanel09 = new global::d.StatusPanel(App.Common.Priority.First);
+            statusPanel10 = new global::d.StatusPanel(App.Common.Priority.Fourth);
+            statusPanel11 = new global::d.StatusPanel(App.Common.Priority.Third);
+            statusPanel12 = new global::d.StatusPanel(App.Common.Priority.Second);
             tlpMainContent = new System.Windows.Forms.TableLayoutPanel();
             pnlPageContainer = new System.Windows.Forms.Panel();
             navLinkBar = new NavigationBar();
@@ -2119,24 +2303,24 @@ namespace App.Options {
             // 
             sbLabelBar.Location = new System.Drawing.Point(0, 459);
             sbLabelBar.Dock = System.Windows.Forms.DockStyle.Bottom;
-            statusPanel01.SizeScope = global::d.Scope.First;
+            statusPanel01.SizeScope = App.Common.Scope.First;
             statusPanel01.Width = 90;
-            statusPanel02.SizeScope = global::d.Scope.First;
+            statusPanel02.SizeScope = App.Common.Scope.First;
             statusPanel02.Width = 75;
-            statusPanel03.SizeScope = global::d.Scope.First;
+            statusPanel03.SizeScope = App.Common.Scope.First;
             statusPanel03.Visible = false;
             statusPanel03.Width = 90;
-            statusPanel04.SizeScope = global::d.Scope.First;
+            statusPanel04.SizeScope = App.Common.Scope.First;
             statusPanel04.Visible = false;
-            statusPanel05.SizeScope = global::d.Scope.Second;
-            statusPanel06.SizeScope = global::d.Scope.First;
+            statusPanel05.SizeScope = App.Common.Scope.Second;
+            statusPanel06.SizeScope = App.Common.Scope.First;
             statusPanel06.Visible = false;
-            statusPanel07.SizeScope = global::d.Scope.First;
+            statusPanel07.SizeScope = App.Common.Scope.First;
             statusPanel07.Visible = false;
             statusPanel08.Width = 85;
-            statusPanel09.SizeScope = global::d.Scope.First;
+            statusPanel09.SizeScope = App.Common.Scope.First;
             statusPanel09.Visible = false;
-            statusPanel10.SizeScope = global::d.Scope.First;
+            statusPanel10.SizeScope = App.Common.Scope.First;
             statusPanel11.Width = 40;
             statusPanel12.Width = 40;
             sbLabelBar.AddPanels(new global::d.StatusPanel[] { statusPanel01, statusPanel02, statusPanel03, statusPanel04, statusPanel05, statusPanel07, statusPanel08, statusPanel09, statusPanel06, statusPanel10, statusPanel11, statusPanel12 });
@@ -2190,7 +2374,7 @@ namespace App.Options {
         }
 
         private void SetupPluginContext() {
-            Context = new PluginContext(host.DataSource, host.ErrorNotifier, host.Services, host.DeviceManager, host.ApplicationName, host.ApplicationVersion, host.PluginSettings, host.ColorTheme, host.WindowManager);
+            Context = new PluginContext(host.DataSource, host.ErrorNotifier, host.ScanTool, host.PidMonitor, host.MyDocumentsPath, host.ApplicationDataDirectory, host.PluginSettings, host.ColorTheme, host.WindowManager);
         }
 
         /// <summary>
@@ -2334,7 +2518,7 @@ namespace App.Options {
         /// becomes 43. The cast to int drops any fractional seconds above a minute.
         /// </summary>
         private void UpdatePlaybackTime() {
-            double remainingSeconds = dataLogger.GetPlayback().GetRemainingSeconds();
+            double remainingSeconds = playback.PlaybackTimeRemaining;
             if (remainingSeconds > 60d) {
                 TimeSpan remaining = new TimeSpan(0, 0, (int)remainingSeconds);
                 if (remaining.Hours > 0) {
@@ -2407,7 +2591,7 @@ namespace App.Options {
             }
         }
 
-        private class AppPaths : Hosting.IApplicationPaths, Changes.IPathProvider {
+        internal class AppPaths {
             private static readonly string exportFolderName;
 
             public string RootPath {
@@ -2462,23 +2646,23 @@ namespace App.Options {
             public string ExportPath {
                 get {
                     IHostContext holder = MainForm.ConfigurationHolder;
-                    if (!string.IsNullOrEmpty(holder.DataSource.Paths.ExportFolder) && Directory.Exists(holder.DataSource.Paths.ExportFolder))
-                        return holder.DataSource.Paths.ExportFolder;
-                    string folderPath = Path.Combine(holder.ApplicationName, exportFolderName);
+                    if (!string.IsNullOrEmpty(holder.DataSource.EngineSettings.Paths.Path) && Directory.Exists(holder.DataSource.EngineSettings.Paths.Path))
+                        return holder.DataSource.EngineSettings.Paths.Path;
+                    string folderPath = Path.Combine(holder.MyDocumentsPath, exportFolderName);
                     try {
                         Infrastructure.DirectoryHelper.EnsureDirectory(folderPath);
                     }
                     catch (Exception ex) {
                         holder.ErrorNotifier.DisplayError(ex);
                     }
-                    holder.DataSource.Paths.ExportFolder = folderPath;
+                    holder.DataSource.EngineSettings.Paths.Path = folderPath;
                     return folderPath;
                 }
             }
 
             public string DefinitionsPath {
                 get {
-                    return DefinitionsStore.Directory;
+                    return DocumentDownloader.CacheDirectory;
                 }
             }
 
@@ -2502,7 +2686,7 @@ namespace App.Options {
 
             public string PluginsPath {
                 get {
-                    return Path.Combine(MainForm.ConfigurationHolder.ApplicationName, (string)StringDecoder.DecodeText1473());
+                    return Path.Combine(MainForm.ConfigurationHolder.MyDocumentsPath, (string)StringDecoder.DecodeText1473());
                 }
             }
 
@@ -2511,7 +2695,7 @@ namespace App.Options {
             }
         }
 
-        private class PluginHostInfo : Hosting.IApplicationInfo {
+        private class PluginHostInfo {
             public string AppName {
                 get {
                     return MainForm.AppTitle;
@@ -2552,7 +2736,7 @@ namespace App.Options {
             }
         }
 
-        private class DefaultLicenseOptions : Infrastructure.ILicenseOptions {
+        private class DefaultLicenseOptions {
             public bool IsEnabled {
                 get {
                     return true;
@@ -2579,14 +2763,14 @@ namespace App.Options {
 
             public bool IsEnabled {
                 get {
-                    return preferences.Preferences.AnalyticsEnabled && preferences.Preferences.AnalyticsConsent;
+                    return preferences.DisplaySettings.AnalyticsEnabled && preferences.DisplaySettings.UsageConsent;
                 }
             }
 
             public void Flush() {
             }
 
-            public void TrackVehicle(AxisScalingType.EventKind kind, ConfigurationStore.UploadBatch vehicle) {
+            public void TrackVehicle(string kind, WelmeBex.Utilities.VehicleManagement.Vehicle vehicle) {
             }
 
             public void TrackEvent(string name, IDictionary<string, string> properties = null) {
@@ -2633,7 +2817,26 @@ namespace App.Options {
             }
         }
 
-        private class StatusBarController {
+        /// <summary>
+        /// The mean of the values added since the last Reset.
+        /// </summary>
+        private class RunningAverage {
+            private double total;
+            private int count;
+
+            internal void Reset() {
+                total = 0d;
+                count = 0;
+            }
+
+            internal double Add(double value) {
+                total += value;
+                count++;
+                return total / count;
+            }
+        }
+
+        internal class StatusBarController {
             private readonly global::d.StatusPanelBar bar;
             private readonly Dictionary<string, global::d.StatusPanel> panels;
             private readonly StatusIndicator interfaceIndicator;
@@ -2641,7 +2844,7 @@ namespace App.Options {
             private readonly UserControl notificationIcon;
             private readonly Label vehicleLabel;
             private Action notificationAction;
-            private Changes.ConnectionState connectionState;
+            private WelmeBex.Interfaces.ConnectionStatus connectionState;
             private bool simulationActive;
             private bool debugLogging;
             private bool voltageVisible;
@@ -2684,24 +2887,24 @@ namespace App.Options {
             /// Connected, in which case the ECU is shown as down. Only real changes trigger a
             /// refresh.
             /// </summary>
-            public Changes.ConnectionState ConnectionState {
+            public WelmeBex.Interfaces.ConnectionStatus ConnectionState {
                 set {
                     if (connectionState != value) {
                         switch (value) {
-                            case Changes.ConnectionState.Disconnected:
+                            case WelmeBex.Interfaces.ConnectionStatus.NotConnected:
                                 interfaceIndicator.State = ProductEdition.First;
                                 ecuIndicator.State = ProductEdition.First;
                                 break;
-                            case Changes.ConnectionState.Searching:
+                            case WelmeBex.Interfaces.ConnectionStatus.Connecting:
                                 interfaceIndicator.State = ProductEdition.Second;
                                 ecuIndicator.State = ProductEdition.Second;
                                 break;
-                            case Changes.ConnectionState.Initializing:
+                            case WelmeBex.Interfaces.ConnectionStatus.ConnectedToInterface:
                                 interfaceIndicator.State = ProductEdition.Third;
-                                if (connectionState == Changes.ConnectionState.Connected)
+                                if (connectionState == WelmeBex.Interfaces.ConnectionStatus.ConnectedToECU)
                                     ecuIndicator.State = ProductEdition.First;
                                 break;
-                            case Changes.ConnectionState.Connected:
+                            case WelmeBex.Interfaces.ConnectionStatus.ConnectedToECU:
                                 interfaceIndicator.State = ProductEdition.Third;
                                 ecuIndicator.State = ProductEdition.Third;
                                 break;

@@ -1,12 +1,13 @@
-using Changes;
+using System.IO;
 using Marshalling;
-using Monitoring;
 using WelmeBex.Interfaces;
-using Pages;
-using Plugins;
-using Services;
-using Sessions;
-using Troubleshooting;
+using WelmeBex.OBD2;
+using WelmeBex.OBD2.Applications;
+using WelmeBex.Plugin;
+using WelmeBex.Utilities;
+using WelmeBex.Utilities.Fuel;
+using WelmeBex.Utilities.Logging;
+using WelmeBex.Utilities.VehicleManagement;
 
 namespace App.Options
 {
@@ -18,23 +19,24 @@ namespace App.Options
 	internal class ServiceHost : IHostContext
 	{
 		private readonly PollingModel preferences;
+		private readonly Preferences applicationPreferences;
 		private readonly IErrorNotifier errorNotifier;
-		private readonly IScanToolDevice scanToolDevice;
-		private readonly IPidMonitorService pidMonitorService;
-		private readonly SessionManager sessionManager;
-		private readonly EnhancedPidScanController pidScanController;
+		private readonly ScanTool scanToolDevice;
+		private readonly PIDMonitor pidMonitorService;
+		private readonly FuelCalculator fuelCalculator;
+		private readonly VehicleManagementBase vehicleManagement;
+		private readonly DebugLogger traceManager;
+		private readonly LoggingManager loggingManager;
+		private readonly DataLoggingPlayback playback;
+		private readonly MessageDispatcher messageDispatcher;
 		private readonly string dataDirectory;
 		private readonly string userDirectory;
-		private readonly ApplicationPreferences applicationPreferences;
 		private readonly IColorTheme colorTheme;
 		private readonly IWindowManager windowManager;
 		private readonly IRedrawable redrawTarget;
-		private readonly BluetoothManager bluetoothManager;
-		private readonly PluginFactory pluginFactory;
-		private readonly PageSink pageSink;
-		private readonly TraceManager traceManager;
+		private readonly Hosting.IAnalytics analytics;
+		private readonly PluginSettings pluginSettings;
 		private readonly Notifier notifier;
-		private readonly CommandPortTroubleshootAdapter troubleshooter;
 		private readonly DownloadRequest downloadRequest;
 
 		/// <summary>
@@ -44,54 +46,66 @@ namespace App.Options
 		internal ServiceHost
 		(
 			PollingModel preferences,
+			Preferences applicationPreferences,
 			IErrorNotifier errorNotifier,
-			IScanToolDevice scanToolDevice,
-			IPidMonitorService pidMonitorService,
-			SessionManager sessionManager,
+			ScanTool scanToolDevice,
+			PIDMonitor pidMonitorService,
+			FuelCalculator fuelCalculator,
+			VehicleManagementBase vehicleManagement,
+			DebugLogger traceManager,
+			LoggingManager loggingManager,
+			DataLoggingPlayback playback,
+			MessageDispatcher messageDispatcher,
 			string dataDirectory,
 			string userDirectory,
-			ApplicationPreferences applicationPreferences,
 			IColorTheme colorTheme,
 			IWindowManager windowManager,
-			EnhancedPidScanController pidScanController,
 			IRedrawable redrawTarget,
-			BluetoothManager bluetoothManager,
-			PluginFactory pluginFactory,
-			PageSink pageSink,
-			TraceManager traceManager,
-			CommandPortTroubleshootAdapter troubleshooter,
+			Hosting.IAnalytics analytics,
 			DownloadRequest downloadRequest
 		)
 		{
 			this.preferences = preferences;
+			this.applicationPreferences = applicationPreferences;
 			this.errorNotifier = errorNotifier;
 			this.scanToolDevice = scanToolDevice;
 			this.pidMonitorService = pidMonitorService;
-			this.sessionManager = sessionManager;
+			this.fuelCalculator = fuelCalculator;
+			this.vehicleManagement = vehicleManagement;
+			this.traceManager = traceManager;
+			this.loggingManager = loggingManager;
+			this.playback = playback;
+			this.messageDispatcher = messageDispatcher;
 			this.dataDirectory = dataDirectory;
-			this.applicationPreferences = applicationPreferences;
 			this.colorTheme = colorTheme;
 			this.userDirectory = userDirectory;
 			this.windowManager = windowManager;
-			this.pidScanController = pidScanController;
 			this.redrawTarget = redrawTarget;
-			this.bluetoothManager = bluetoothManager;
-			this.pluginFactory = pluginFactory;
-			this.pageSink = pageSink;
-			this.traceManager = traceManager;
-			this.troubleshooter = troubleshooter;
+			this.analytics = analytics;
 			this.downloadRequest = downloadRequest;
+			this.pluginSettings = new PluginSettings();
 			// The only object the host creates itself. It wraps the same DownloadRequest that the
 			// DownloadRequest property exposes, so notices from both paths go through one request
 			// object.
 			this.notifier = new Notifier(downloadRequest);
 		}
 
-		public PollingModel Preferences
+		public PollingModel DataSource
 		{
 			get
 			{
 				return this.preferences;
+			}
+		}
+
+		/// <summary>
+		/// The preferences the pages edit: communication, general, layout, logs and configuration.
+		/// </summary>
+		public Preferences Preferences
+		{
+			get
+			{
+				return this.applicationPreferences;
 			}
 		}
 
@@ -103,7 +117,15 @@ namespace App.Options
 			}
 		}
 
-		public IScanToolDevice ScanToolDevice
+		public IErrorDisplay StatusDisplay
+		{
+			get
+			{
+				return this.errorNotifier;
+			}
+		}
+
+		public ScanTool ScanTool
 		{
 			get
 			{
@@ -111,7 +133,7 @@ namespace App.Options
 			}
 		}
 
-		public IPidMonitorService PidMonitorService
+		public PIDMonitor PidMonitor
 		{
 			get
 			{
@@ -119,23 +141,50 @@ namespace App.Options
 			}
 		}
 
-		public SessionManager SessionManager
+		public FuelCalculator FuelCalculator
 		{
 			get
 			{
-				return this.sessionManager;
+				return this.fuelCalculator;
 			}
 		}
 
-		public EnhancedPidScanController PidScanController
+		public VehicleManagementBase VehicleManagement
 		{
 			get
 			{
-				return this.pidScanController;
+				return this.vehicleManagement;
 			}
 		}
 
-		public string DataDirectory
+		public LoggingManager LogItems
+		{
+			get
+			{
+				return this.loggingManager;
+			}
+		}
+
+		public DataLoggingPlayback Playback
+		{
+			get
+			{
+				return this.playback;
+			}
+		}
+
+		public MessageDispatcher MessageDispatcher
+		{
+			get
+			{
+				return this.messageDispatcher;
+			}
+		}
+
+		/// <summary>
+		/// The program's folder under the common application data folder.
+		/// </summary>
+		public string ApplicationDataDirectory
 		{
 			get
 			{
@@ -143,7 +192,10 @@ namespace App.Options
 			}
 		}
 
-		public string UserDirectory
+		/// <summary>
+		/// The program's folder under the user's documents.
+		/// </summary>
+		public string MyDocumentsPath
 		{
 			get
 			{
@@ -151,12 +203,11 @@ namespace App.Options
 			}
 		}
 
-		public ApplicationPreferences ApplicationPreferences
+		public string GetPrivateLocalFilePath(string fileName)
 		{
-			get
-			{
-				return this.applicationPreferences;
-			}
+			string path = Path.Combine(this.dataDirectory, fileName);
+			Infrastructure.DirectoryHelper.EnsureDirectory(Path.GetDirectoryName(path));
+			return path;
 		}
 
 		public IColorTheme ColorTheme
@@ -175,7 +226,7 @@ namespace App.Options
 			}
 		}
 
-		public IRedrawable RedrawTarget
+		public IRedrawable Redrawer
 		{
 			get
 			{
@@ -183,35 +234,34 @@ namespace App.Options
 			}
 		}
 
-		public BluetoothManager BluetoothManager
+		public Hosting.IAnalytics GaugeLayout
 		{
 			get
 			{
-				return this.bluetoothManager;
+				return this.analytics;
 			}
 		}
 
-		public PluginFactory PluginFactory
+		public PluginSettings PluginSettings
 		{
 			get
 			{
-				return this.pluginFactory;
-			}
-		}
-
-		public PageSink PageSink
-		{
-			get
-			{
-				return this.pageSink;
+				return this.pluginSettings;
 			}
 		}
 
 		/// <summary>
-		/// Exposed as Trace rather than TraceManager. Callers such as UiHelpers.ShowError reach it
-		/// by this name.
+		/// The debug log. Also reached as Trace, the name UiHelpers.ShowError uses.
 		/// </summary>
-		public TraceManager Trace
+		public DebugLogger Logger
+		{
+			get
+			{
+				return this.traceManager;
+			}
+		}
+
+		public DebugLogger Trace
 		{
 			get
 			{
@@ -227,14 +277,6 @@ namespace App.Options
 			get
 			{
 				return this.notifier;
-			}
-		}
-
-		public CommandPortTroubleshootAdapter Troubleshooter
-		{
-			get
-			{
-				return this.troubleshooter;
 			}
 		}
 

@@ -1142,12 +1142,12 @@ namespace App.Options
         private bool verbose;
         private ExportFormat mode;
         private string host;
-        private __n452ba1ddef80246c48be7690.PriorityLevel priority;
-        private __n452ba1ddef80246c48be7690.QueueLimit limit;
+        private WelmeBex.Utilities.Logging.LoggingTrigger priority;
+        private WelmeBex.Utilities.Logging.SampleTime limit;
 
         /// <summary>Initializes a new instance of the <see cref="ConnectionOptions"/> class.</summary>
         internal ConnectionOptions()
-            : this(false, false, __n452ba1ddef80246c48be7690.PriorityLevel.Normal, __n452ba1ddef80246c48be7690.QueueLimit.Default)
+            : this(false, false, WelmeBex.Utilities.Logging.LoggingTrigger.PidFrame, WelmeBex.Utilities.Logging.SampleTime.ST_1000ms)
         {
         }
 
@@ -1156,7 +1156,7 @@ namespace App.Options
         /// <param name="ignore">The verbose flag.</param>
         /// <param name="type">The priority.</param>
         /// <param name="subType">The limit.</param>
-        internal ConnectionOptions(bool update, bool ignore, __n452ba1ddef80246c48be7690.PriorityLevel type, __n452ba1ddef80246c48be7690.QueueLimit subType)
+        internal ConnectionOptions(bool update, bool ignore, WelmeBex.Utilities.Logging.LoggingTrigger type, WelmeBex.Utilities.Logging.SampleTime subType)
         {
             this.enabled = update;
             this.verbose = ignore;
@@ -1216,7 +1216,7 @@ namespace App.Options
             }
         }
 
-        public __n452ba1ddef80246c48be7690.PriorityLevel Priority
+        public WelmeBex.Utilities.Logging.LoggingTrigger Priority
         {
             get
             {
@@ -1229,7 +1229,7 @@ namespace App.Options
             }
         }
 
-        public __n452ba1ddef80246c48be7690.QueueLimit Limit
+        public WelmeBex.Utilities.Logging.SampleTime Limit
         {
             get
             {
@@ -1313,7 +1313,7 @@ namespace App.Options
                         {
                             // If the text is not a level name, the Normal default from the
                             // constructor stays.
-                            if (Enum.TryParse(xn.InnerText, out __n452ba1ddef80246c48be7690.PriorityLevel level))
+                            if (Enum.TryParse(xn.InnerText, out WelmeBex.Utilities.Logging.LoggingTrigger level))
                             {
                                 instance.Priority = level;
                             }
@@ -1324,7 +1324,7 @@ namespace App.Options
                     case string name when name == StringDecoder.fef():
                         {
                             // If the text is not a limit name, Default stays.
-                            if (Enum.TryParse(xn.InnerText, out __n452ba1ddef80246c48be7690.QueueLimit queueLimit))
+                            if (Enum.TryParse(xn.InnerText, out WelmeBex.Utilities.Logging.SampleTime queueLimit))
                             {
                                 instance.Limit = queueLimit;
                             }

@@ -11,7 +11,7 @@ namespace Shared.Vehicles.Utilities
 		/// </summary>
 		private static Dictionary<string, int> yearLookup = new Dictionary<string, int>(40)
 			{
-				{"0", 2000},
+				{"Y", 2000},
 				{"1", 2001},
 				{"2", 2002},
 				{"3", 2003},

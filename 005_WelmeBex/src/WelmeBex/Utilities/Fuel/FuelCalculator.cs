@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using WelmeBex.Utilities.VehicleManagement;
 using WelmeBex.OBD2;
 using System.Timers;
+using ConnectionState = Bluetooth.ConnectionState;
 
 namespace WelmeBex.Utilities.Fuel
 {
@@ -33,7 +34,7 @@ namespace WelmeBex.Utilities.Fuel
             this.scanTool = scanTool;
 
             pidMonitor.NewPIDResponseArrived += pidMonitor_NewPIDResponseArrived;
-            scanTool.ConnectionChanged += scantool_ConnectionChanged;
+            scanTool.ConnectionStatusChanged += scantool_ConnectionChanged;
         }
 
         private void pidMonitor_NewPIDResponseArrived(object sender, PIDResponseEventArgs e)
@@ -104,7 +105,7 @@ namespace WelmeBex.Utilities.Fuel
             {
                 // On connect, the live trip meters are restored from the totals saved for the
                 // active vehicle; nothing happens when no vehicle is set.
-                case ConnectionState.PROTOCOL_CONNECTED:
+                case ConnectionState.Connected:
                     // Check to see if there is an active vehicle
                     if (activeVehicle != null)
                     {

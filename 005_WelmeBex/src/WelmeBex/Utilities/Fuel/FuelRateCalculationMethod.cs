@@ -1,5 +1,4 @@
 using System.Reflection;
-using WelmeBex.OBD2.Properties.PID;
 using WelmeBex.Resources.General;
 
 namespace WelmeBex.Utilities.Fuel
@@ -11,16 +10,16 @@ namespace WelmeBex.Utilities.Fuel
     [ObfuscationAttribute(ApplyToMembers = false, Exclude = false)]
     public enum FuelRateCalculationMethod
     {
-        [GeneralResourcefulDescription(StringsKeys.Common_None)]
+        [GeneralResourcefulDescription(StringsKeys.NoneText)]
         None,
 
-        [PIDResourcefulDescription(ResourcesPIDKeys.MassAirFlow)]
+        [GeneralResourcefulDescription(StringsKeys.MassAirFlowRate)]
         MassAirFlow,
 
-        [PIDResourcefulDescription(ResourcesPIDKeys.IntakeManifoldPressure)]
+        [GeneralResourcefulDescription(StringsKeys.IntakeManifoldPressure)]
         IntakeManifoldPressure,
 
-        [GeneralResourcefulDescription(StringsKeys.DirectFuelRate)]
+        [GeneralResourcefulDescription(StringsKeys.DirectFuelRateText)]
         DirectFuelRate
     }
 }

@@ -64,10 +64,9 @@ namespace WelmeBex.Utilities.Fuel
         /// </summary>
         public void Reset()
         {
-            // Each total is written back with its current value, so values held behind the
-            // delegates do not change; any effect comes from the setters.
-            distanceSetter(distanceGetter());
-            fuelSetter(fuelGetter());
+            // Both totals go back to zero, through the delegates to wherever they are held.
+            distanceSetter(0);
+            fuelSetter(0);
         }
     }
 }

@@ -9,10 +9,10 @@ namespace WelmeBex.Utilities.Logging
 	[ObfuscationAttribute(ApplyToMembers = false, Exclude = false)]
 	public enum LoggingControl
 	{
-		[GeneralResourcefulDescription(StringsKeys.LoggingControl_Automatic)]
+		[GeneralResourcefulDescription(StringsKeys.AutomaticText)]
 		Automatic = 0,
 
-		[GeneralResourcefulDescription(StringsKeys.LoggingControl_Manual)]
+		[GeneralResourcefulDescription(StringsKeys.ManualText)]
 		Manual
 	}
 }

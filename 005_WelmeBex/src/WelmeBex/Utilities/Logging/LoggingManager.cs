@@ -372,7 +372,7 @@ namespace WelmeBex.Utilities.Logging
             /// Auto is zero, so a default-initialised NumberOfDecimals is Auto; its label comes
             /// from the resource strings rather than a fixed Description.
             /// </summary>
-            [GeneralResourcefulDescription(StringsKeys.Auto)]
+            [GeneralResourcefulDescription(StringsKeys.AutomaticText)]
             Auto = 0,
             /// <summary>
             /// Each Description holds the digit count shown to the user for that precision.

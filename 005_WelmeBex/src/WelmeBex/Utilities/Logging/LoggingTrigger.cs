@@ -9,13 +9,13 @@ namespace WelmeBex.Utilities.Logging
 	[ObfuscationAttribute(ApplyToMembers = false, Exclude = false)]
 	public enum LoggingTrigger
 	{
-		[GeneralResourcefulDescription(StringsKeys.LoggingTrigger_GPS)]
+		[GeneralResourcefulDescription(StringsKeys.TriggerOnGpsFrameText)]
 		Gps = 0,
 
-		[GeneralResourcefulDescription(StringsKeys.LoggingTrigger_PidFrame)]
+		[GeneralResourcefulDescription(StringsKeys.TriggerOnPidFrameText)]
 		PidFrame,
 
-		[GeneralResourcefulDescription(StringsKeys.LoggingTrigger_SampleTime)]
+		[GeneralResourcefulDescription(StringsKeys.TriggerAtFixedSampleTimeText)]
 		SampleTime
 	}
 }

@@ -14,53 +14,53 @@ namespace WelmeBex.Utilities.Sensors
         /// Each label comes from a resource key, so display text can be changed without touching
         /// the values.
         /// </summary>
-        [GeneralResourcefulDescription(StringsKeys.AccelerationX)]
+        [GeneralResourcefulDescription(StringsKeys.AccelXText)]
         AccelerationX,
 
-        [GeneralResourcefulDescription(StringsKeys.AccelerationY)]
+        [GeneralResourcefulDescription(StringsKeys.AccelYText)]
         AccelerationY,
 
-        [GeneralResourcefulDescription(StringsKeys.AccelerationZ)]
+        [GeneralResourcefulDescription(StringsKeys.AccelZText)]
         AccelerationZ,
 
-        [GeneralResourcefulDescription(StringsKeys.RotationRateX)]
+        [GeneralResourcefulDescription(StringsKeys.RotationRateXText)]
         RotationRateX,
 
-        [GeneralResourcefulDescription(StringsKeys.RotationRateY)]
+        [GeneralResourcefulDescription(StringsKeys.RotationRateYText)]
         RotationRateY,
 
-        [GeneralResourcefulDescription(StringsKeys.RotationRateZ)]
+        [GeneralResourcefulDescription(StringsKeys.RotationRateZText)]
         RotationRateZ,
 
-        [GeneralResourcefulDescription(StringsKeys.Roll)]
+        [GeneralResourcefulDescription(StringsKeys.RollText)]
         Roll,
 
-        [GeneralResourcefulDescription(StringsKeys.Pitch)]
+        [GeneralResourcefulDescription(StringsKeys.PitchText)]
         Pitch,
 
-        [GeneralResourcefulDescription(StringsKeys.Yaw)]
+        [GeneralResourcefulDescription(StringsKeys.YawText)]
         Yaw,
 
-        [GeneralResourcefulDescription(StringsKeys.MagnetometerX)]
+        [GeneralResourcefulDescription(StringsKeys.MagnetometerXText)]
         MagnetometerX,
 
-        [GeneralResourcefulDescription(StringsKeys.MagnetometerY)]
+        [GeneralResourcefulDescription(StringsKeys.MagnetometerYText)]
         MagnetometerY,
 
-        [GeneralResourcefulDescription(StringsKeys.MagnetometerZ)]
+        [GeneralResourcefulDescription(StringsKeys.MagnetometerZText)]
         MagnetometerZ,
 
         /// <summary>
         /// These three values appear after the magnetometer ones; adding entries before them
         /// changes their numbers.
         /// </summary>
-        [GeneralResourcefulDescription(StringsKeys.AccelerationWithGravityX)]
+        [GeneralResourcefulDescription(StringsKeys.AccelWithGravityXText)]
         AccelerationWithGravityX,
 
-        [GeneralResourcefulDescription(StringsKeys.AccelerationWithGravityY)]
+        [GeneralResourcefulDescription(StringsKeys.AccelWithGravityYText)]
         AccelerationWithGravityY,
 
-        [GeneralResourcefulDescription(StringsKeys.AccelerationWithGravityZ)]
+        [GeneralResourcefulDescription(StringsKeys.AccelWithGravityZText)]
         AccelerationWithGravityZ,
     }
 }

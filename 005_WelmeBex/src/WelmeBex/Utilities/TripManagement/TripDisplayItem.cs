@@ -10,34 +10,34 @@ namespace WelmeBex.Utilities.TripManagement
 	[ObfuscationAttribute(Exclude = false)]
 	public enum TripDisplayItem
 	{
-		[GeneralResourcefulDescription(StringsKeys.FuelEconomy)]
+		[GeneralResourcefulDescription(StringsKeys.FuelEconomyText)]
 		FuelEconomy,
 
-		[GeneralResourcefulDescription(StringsKeys.FuelConsumed)]
+		[GeneralResourcefulDescription(StringsKeys.FuelText)]
 		FuelConsumed,
 
-		[GeneralResourcefulDescription(StringsKeys.FuelRate)]
+		[GeneralResourcefulDescription(StringsKeys.FuelRateText)]
 		FuelRate = 2,
 
-		[GeneralResourcefulDescription(StringsKeys.MaximumSpeed)]
+		[GeneralResourcefulDescription(StringsKeys.MaxSpeedText)]
 		MaxSpeed = 3,
 
-		[GeneralResourcefulDescription(StringsKeys.AverageSpeed)]
+		[GeneralResourcefulDescription(StringsKeys.AverageSpeedText)]
 		AverageSpeed = 4,
 
-		[GeneralResourcefulDescription(StringsKeys.TripDistance)]
+		[GeneralResourcefulDescription(StringsKeys.TripDistanceCaption)]
 		Distance = 5,
 
-		[GeneralResourcefulDescription(StringsKeys.FuelCost)]
+		[GeneralResourcefulDescription(StringsKeys.FuelCostCaption)]
 		FuelCost = 6,
 
-		[GeneralResourcefulDescription(StringsKeys.HardAccelerations)]
+		[GeneralResourcefulDescription(StringsKeys.HardAccelerationsText)]
 		HardAccelerations = 7,
 
-		[GeneralResourcefulDescription(StringsKeys.HardBrakes)]
+		[GeneralResourcefulDescription(StringsKeys.HardBrakesText)]
 		HardBrakes = 8,
 
-		[GeneralResourcefulDescription(StringsKeys.OverSpeed)]
+		[GeneralResourcefulDescription(StringsKeys.OverSpeedText)]
 		OverSpeed = 9
 	}
 }

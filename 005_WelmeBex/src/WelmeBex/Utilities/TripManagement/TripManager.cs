@@ -15,6 +15,7 @@ using WelmeBex.Utilities.TripManagement.Repository;
 using WelmeBex.Utilities.Vehicles.Configuration;
 using WelmeBex.Utilities.VehicleManagement;
 using WelmeBex.Utilities.VehicleManagement.Configuration;
+using ConnectionState = Bluetooth.ConnectionState;
 
 namespace WelmeBex.Utilities.TripManagement
 {

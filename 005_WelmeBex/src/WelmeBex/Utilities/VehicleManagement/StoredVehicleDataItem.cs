@@ -22,6 +22,15 @@ namespace WelmeBex.Utilities.VehicleManagement
 		public bool IsCompressed { get; set; }
 
 		/// <summary>
+		/// Marks data that is a zip or gzip archive (a diagnostic report file is a zip); reads Data,
+		/// so it runs once the bytes are in.
+		/// </summary>
+		internal void LoadDetails()
+		{
+			IsCompressed = Data.Length > 1 && ((Data[0] == 'P' && Data[1] == 'K') || (Data[0] == 0x1f && Data[1] == 0x8b));
+		}
+
+		/// <summary>
 		/// Parameterless constructor for SQLite-net and JSON materialisation.
 		/// </summary>
 		public StoredVehicleDataItem()

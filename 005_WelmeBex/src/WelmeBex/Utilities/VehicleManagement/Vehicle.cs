@@ -39,6 +39,15 @@ namespace WelmeBex.Utilities.VehicleManagement
 		[JsonIgnore]
 		public string VehicleId { get { return Id; } }
 
+		[Preserve(Conditional = true)]
+		[JsonIgnore]
+		public VehicleStatus StatusFlags { get; set; }
+
+		public bool IsActive()
+		{
+			return StatusFlags.HasFlag(VehicleStatus.Active);
+		}
+
 		[Ignore]
 		[JsonIgnore]
 		public VehicleGeneral General { get; private set; }

@@ -151,7 +151,7 @@ namespace WelmeBex.Utilities.VehicleManagement
 
             // SingleOrDefault throws if more than one stored vehicle is flagged active. This
             // method keeps that rule by clearing the old vehicle before it flags the new one.
-            var oldActive = Repository.QueryVehicles()
+            var oldActive = Repository.GetAllVehicles()
                 .SingleOrDefault(v => v.IsActive());
 
             if (oldActive != null)
@@ -216,7 +216,7 @@ namespace WelmeBex.Utilities.VehicleManagement
 
             // The vehicle is removed without raising VehicleDeleted. OnVehicleDeleted is never
             // called from the code shown here.
-            Repository.Remove(vehicle);
+            Repository.Delete(vehicle);
         }
 
         /// <summary>
@@ -258,7 +258,7 @@ namespace WelmeBex.Utilities.VehicleManagement
         {
             CheckInitialized();
 
-            Repository.UpdateWithTrip(tripMeterState);
+            Repository.Update(tripMeterState);
         }
 
         /// <summary>
@@ -296,7 +296,7 @@ namespace WelmeBex.Utilities.VehicleManagement
                 VehicleId = vehicle.VehicleId,
                 Category = category,
                 Name = name,
-                Date = time,
+                Time = time,
                 Data = new byte[stream.Length]
             };
 
@@ -328,7 +328,7 @@ namespace WelmeBex.Utilities.VehicleManagement
             {
                 // Any repository failure is wrapped in an InvalidOperationException, so callers
                 // only need to catch one exception type and can find the cause in InnerException.
-                Repository.Insert<StoredVehicleDataItem>(storedItem);
+                Repository.InsertData(storedItem);
             }
             catch (Exception xpt)
             {
@@ -353,7 +353,7 @@ namespace WelmeBex.Utilities.VehicleManagement
 
             try
             {
-                toRepository.Insert<StoredVehicleDataItem>(storedItem);
+                toRepository.InsertData(storedItem);
             }
             catch (Exception xpt)
             {
@@ -376,7 +376,7 @@ namespace WelmeBex.Utilities.VehicleManagement
 
             try
             {
-                Repository.Remove<StoredVehicleDataItem>(storedVehicleDataItem);
+                Repository.Delete(storedVehicleDataItem);
             }
             catch (Exception xpt)
             {
@@ -398,11 +398,11 @@ namespace WelmeBex.Utilities.VehicleManagement
                 // is used, which a repository could reject for a vehicle already stored.
                 if (vehicleIsKnownToExist)
                 {
-                    Repository.Update<Vehicle>(vehicle);
+                    Repository.Update(vehicle);
                 }
                 else
                 {
-                    Repository.Insert<Vehicle>(vehicle);
+                    Repository.Insert(vehicle);
                 }
             }
             catch (Exception xpt)
@@ -436,10 +436,10 @@ namespace WelmeBex.Utilities.VehicleManagement
 
             // The duplicate filter is built from the vehicle's in-memory EnhancedPids, not from
             // the rows just removed from the repository.
-            var existingPidFilter = new DuplicateEnhancedPIDFilter(vehicle.EnhancedPids);
+            var existingPidFilter = new DuplicateEnhancedPIDFilter(Repository.GetEnhancedPids(vehicle));
             var allPids = supportedPids
-                .Where(p => !existingPidFilter.IsDuplicate(p))
                 .Select(p => p.ToVehicleEnhancedPid())
+                .Where(p => !existingPidFilter.IsDuplicate(p))
                 .ToList();
 
             foreach (var pid in allPids)
@@ -463,8 +463,8 @@ namespace WelmeBex.Utilities.VehicleManagement
                 VehicleDatabase.Repository.Items<VehicleEnhancedModule>(vehicle.VehicleId));
 
             var allModules = modules
-                .Where(module => !existingModulesFilter.IsDuplicate(module))
                 .Select(module => module.ToVehicleEnhancedModule())
+                .Where(module => !existingModulesFilter.IsDuplicate(module))
                 .ToList();
 
             allModules.ForEach(m =>
@@ -490,6 +490,63 @@ namespace WelmeBex.Utilities.VehicleManagement
             // Despite its name, this only adds the non-duplicate modules. It passes false so that
             // nothing is removed.
             SaveScannedEnhancedModules(vehicle, modules, false);
+        }
+
+        /// <summary>
+        /// Gets every stored vehicle.
+        /// </summary>
+        public static IList<Vehicle> GetAllVehicles()
+        {
+            CheckInitialized();
+
+            return Repository.GetAllVehicles();
+        }
+
+        /// <summary>
+        /// Tells whether a vehicle with the given VIN is stored.
+        /// </summary>
+        public static bool Exists(string vin)
+        {
+            return Load(vin) != null;
+        }
+
+        /// <summary>
+        /// Gets the stored vehicle with the given VIN, or null.
+        /// </summary>
+        public static Vehicle Load(string vin)
+        {
+            return GetAllVehicles().FirstOrDefault(v => v.General.VIN == vin);
+        }
+
+        /// <summary>
+        /// Drops unsaved changes of the vehicle with the given VIN by reading its stored
+        /// description again.
+        /// </summary>
+        public static void Reload(string vin)
+        {
+            Vehicle vehicle = Load(vin);
+            if (vehicle != null)
+                Repository.Reload(vehicle);
+        }
+
+        /// <summary>
+        /// Lists the data items of a category stored for the vehicle.
+        /// </summary>
+        public static List<StoredVehicleDataItem> ListData(Vehicle vehicle, string category)
+        {
+            CheckInitialized();
+
+            return Repository.ListData(vehicle, category);
+        }
+
+        /// <summary>
+        /// Opens the stored bytes of a data item. OWNERSHIP OF THE STREAM LIES WITH CALLER
+        /// </summary>
+        public static Stream RetrieveData(StoredVehicleDataItem storedVehicleDataItem)
+        {
+            CheckInitialized();
+
+            return new MemoryStream(Repository.ReloadData(storedVehicleDataItem).Data, false);
         }
 
         /// <summary>

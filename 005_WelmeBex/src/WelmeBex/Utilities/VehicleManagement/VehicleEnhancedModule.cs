@@ -21,5 +21,8 @@ namespace WelmeBex.Utilities.VehicleManagement
 
 		[Preserve(Conditional = true)]
 		public int BaudRate { get; set; }
+
+		[Preserve(Conditional = true)]
+		public string ShortNameAfterResponseParsing { get; set; }
 	}
 }

@@ -23,5 +23,17 @@ namespace WelmeBex.Utilities.VehicleManagement
 		/// </summary>
 		[Preserve(Conditional = true)]
 		public int Protocol { get; set; }
+
+		[Preserve(Conditional = true)]
+		public string ModuleFunctionalIdentifier { get; set; }
+
+		[Preserve(Conditional = true)]
+		public string PhysicalHeader { get; set; }
+
+		[Preserve(Conditional = true)]
+		public string DataIdentifier { get; set; }
+
+		[Preserve(Conditional = true)]
+		public int BytesToReturn { get; set; }
 	}
 }

@@ -21,9 +21,9 @@ namespace WelmeBex.Utilities.VehicleManagement
             // This is a snapshot of the destination's vehicle ids, taken once. Vehicles inserted
             // during the loop are not added to it, so repeated ids in the source would all be
             // inserted.
-            var existingVehicles = toRepository.QueryVehicles().ToDictionary(v => v.VehicleId, v => v);
+            var existingVehicles = toRepository.GetAllVehicles().ToDictionary(v => v.VehicleId, v => v);
 
-            foreach (var vehicleToImport in fromRepository.QueryVehicles())
+            foreach (var vehicleToImport in fromRepository.GetAllVehicles())
             {
                 if (existingVehicles.ContainsKey(vehicleToImport.VehicleId))
                     continue;
@@ -43,12 +43,8 @@ namespace WelmeBex.Utilities.VehicleManagement
                 toRepository.Insert(importPids);
                 toRepository.Insert(importModules);
 
-                // Stored reports, fuel logs, graphs and report strings are copied without
-                // filtering.
+                // Stored reports and graphs are copied without filtering.
                 toRepository.Insert(fromRepository.Items<StoredVehicleDataItem>(vehicleToImport.VehicleId));
-                toRepository.Insert(fromRepository.Items<StoredFuelLog>(vehicleToImport.VehicleId));
-                toRepository.Insert(fromRepository.Items<StoredGraph>(vehicleToImport.VehicleId));
-                toRepository.Insert(fromRepository.Items<StoredReportString>(vehicleToImport.VehicleId));
 
                 // Toyota response rows count as duplicates when vehicle id, PID code and response
                 // all match. For example, rows "V1:21:41" and "V1:21:42" are both kept.
@@ -79,6 +75,12 @@ namespace WelmeBex.Utilities.VehicleManagement
                 let toyotaFunctionID = p.ModuleFunctionalIdentifier == ToyotaFunctionalCodes.EngineModuleFunctionalPhysicalResponseId ? "Toyota" : p.ModuleFunctionalIdentifier
                 select $"{p.PhysicalHeader}:{p.DataIdentifier}:{toyotaFunctionID}:{p.BytesToReturn}");
         }
+
+        public bool IsDuplicate(VehicleEnhancedPid pid)
+        {
+            string toyotaFunctionID = pid.ModuleFunctionalIdentifier == ToyotaFunctionalCodes.EngineModuleFunctionalPhysicalResponseId ? "Toyota" : pid.ModuleFunctionalIdentifier;
+            return existingPIDFilter.Contains($"{pid.PhysicalHeader}:{pid.DataIdentifier}:{toyotaFunctionID}:{pid.BytesToReturn}");
+        }
     }
 
     /// <summary>
@@ -93,6 +95,12 @@ namespace WelmeBex.Utilities.VehicleManagement
         public DuplicateEnhancedModuleFilter(IEnumerable<VehicleEnhancedModule> existingModules)
         {
             existingModulesFilter = existingModules;
+        }
+
+        public bool IsDuplicate(VehicleEnhancedModule module)
+        {
+            return existingModulesFilter.Any(m => m.Address == module.Address && m.ExtendedAddress == module.ExtendedAddress
+                && m.Protocol == module.Protocol);
         }
     }
 }

@@ -51,6 +51,50 @@ namespace WelmeBex.Interfaces.OBD2
         }
 
         /// <summary>
+        /// Builds the tree: the vehicle at the root, under it one node per day, and under each day
+        /// its records, newest first, shown with their time and name.
+        /// </summary>
+        private void InitializeVehicles(List<StoredVehicleDataItem> items)
+        {
+            m_Items.BeginUpdate();
+            m_Items.Nodes.Clear();
+            string vehicleName = String.Format("{0} {1} {2}", m_Vehicle.General.Year, m_Vehicle.General.Make, m_Vehicle.General.Model).Trim();
+            TreeNode vehicleNode = m_Items.Nodes.Add(IML.VehicleNode, vehicleName, IML.VehicleNode, IML.VehicleNode);
+
+            List<StoredVehicleDataItem> sorted = new List<StoredVehicleDataItem>(items);
+            sorted.Sort((a, b) => b.Time.CompareTo(a.Time));
+            TreeNode dateNode = null;
+            foreach (StoredVehicleDataItem item in sorted)
+            {
+                string date = item.Time.ToLongDateString();
+                if (dateNode == null || dateNode.Text != date)
+                    dateNode = vehicleNode.Nodes.Add(date, date, IML.DateNode, IML.DateNode);
+                dateNode.Nodes.Add(new MyDateTreeNode(item));
+            }
+
+            vehicleNode.ExpandAll();
+            m_Items.EndUpdate();
+        }
+
+        /// <summary>
+        /// Shows the selected record's details, and tells the host whether OK can be pressed.
+        /// </summary>
+        private void OnAfterSelect(object sender, TreeViewEventArgs e)
+        {
+            try
+            {
+                StoredVehicleDataItem item = SelectedItem;
+                m_DetailsTextBox.Text = item == null ? string.Empty
+                    : String.Format("{0}\n{1}\n{2}", item.Name, item.Category, item.Time);
+                OnSetButtonState(new SetButtonStateEventArgs(ButtonEnabled));
+            }
+            catch (Exception ex)
+            {
+                DisplayError(ex);
+            }
+        }
+
+        /// <summary>
         /// Requires Initialize to have run, since m_ErrorDisplay is null until then.
         /// </summary>
         private void DisplayError(Exception e)
@@ -187,6 +231,22 @@ namespace WelmeBex.Interfaces.OBD2
             this.m_DetailsGroupBox.ResumeLayout(false);
             this.ResumeLayout(false);
 
+        }
+
+        /// <summary>
+        /// A leaf of the tree: one stored record.
+        /// </summary>
+        private class MyDateTreeNode : TreeNode
+        {
+            public MyDateTreeNode(StoredVehicleDataItem item)
+                : base(String.Format("{0} {1}", item.Time.ToLongTimeString(), item.Name))
+            {
+                Item = item;
+                ImageKey = IML.ItemNode;
+                SelectedImageKey = IML.ItemNode;
+            }
+
+            public StoredVehicleDataItem Item { get; private set; }
         }
 
         /// <summary>

@@ -13,10 +13,7 @@ using System.Text;
 using System.Windows.Forms;
 
 using WelmeBex.Utilities.VehicleManagement;
-using WelmeBex.Utilities.BindingConverters;
-using WelmeBex.Utilities.ExtensionMethods;
 using WelmeBex.OBD2;
-using WelmeBex.OBD2.Formatters;
 
 namespace WelmeBex.Interfaces.OBD2
 {

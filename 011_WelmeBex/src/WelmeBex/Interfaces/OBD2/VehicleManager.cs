@@ -377,6 +377,31 @@ namespace WelmeBex.Interfaces.OBD2
             }
         }
 
+        /// <summary>
+        /// Mirrors the import: every vehicle is written to a *.vdbz file chosen in a save dialog
+        /// that starts in the same folder.
+        /// </summary>
+        private void HandleExportDatabaseToolStripButtonClick(object sender, EventArgs e)
+        {
+            try
+            {
+                using (SaveFileDialog exportDatabaseSaveFileDialog = new SaveFileDialog())
+                {
+                    exportDatabaseSaveFileDialog.InitialDirectory = _MyDocumentsLocalText;
+                    exportDatabaseSaveFileDialog.DefaultExt = "vdbz";
+                    exportDatabaseSaveFileDialog.Filter = String.Format("Vehicle Database (*.{0})|*.{0}", "vdbz");
+                    if (DialogResult.OK == exportDatabaseSaveFileDialog.ShowDialog(this))
+                    {
+                        VehicleDatabase.ExportDatabase(exportDatabaseSaveFileDialog.FileName);
+                    }
+                }
+            }
+            catch (Exception x)
+            {
+                DisplayError(x);
+            }
+        }
+
         public string TitleText
         {
             get { return Properties.Resources.VehicleManagerCaption; }

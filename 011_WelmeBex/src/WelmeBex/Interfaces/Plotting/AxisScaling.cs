@@ -60,6 +60,13 @@ namespace WelmeBex.Interfaces.Plotting
             set { _max = value; }
         }
 
+        /// <summary>
+        /// Tick spacing of the axis; not saved by ToXml.
+        /// </summary>
+        public double MajorStep { get; set; }
+
+        public double MinorStep { get; set; }
+
         #endregion // Public Properties
 
 

@@ -5,7 +5,7 @@
  * ThreadHelper.SyncExecute and routes any exception to the error display given to Initialize, so
  * Initialize must be called before errors can be reported. Each plot adds one curve or bar item,
  * formats the date axis, sets the Y title, Y minimum and pane title, then recalculates the axes.
- * Clear resets pane 0 to empty labels and automatic scaling.
+ * Clear empties pane 0 and resets it to empty labels and automatic scaling.
  */
 using System;
 using System.Drawing;
@@ -14,6 +14,7 @@ using System.Windows.Forms;
 using ZedGraph;
 
 using WelmeBex.Common;
+using WelmeBex.Utilities;
 
 namespace WelmeBex.Interfaces.Plotting
 {
@@ -181,9 +182,10 @@ namespace WelmeBex.Interfaces.Plotting
     public void Clear()
     {
       GraphPane pane = zedGraph.MasterPane[0];
+      pane.CurveList.Clear();
 
       // Formatting with an empty point list gives the date axis its empty-chart layout.
-      _FormatDateAxis(new BarGraphData(0, 1, 1, "", "", new PointPairList()), pane);
+      _FormatDateAxis(new BarGraphData(), pane);
 
       pane.YAxis.Title.Text = "";
       pane.YAxis.Scale.MinAuto = true;
@@ -192,6 +194,87 @@ namespace WelmeBex.Interfaces.Plotting
       pane.Title.Text = ""; 
 
       zedGraph.AxisChange();
+    }
+
+    /// <summary>
+    /// Paints every pane in the settings' colours: BackColor behind the chart, ForeColor for the
+    /// axes, their text and the titles.
+    /// </summary>
+    private void Apply_Settings()
+    {
+      foreach (GraphPane pane in zedGraph.MasterPane.PaneList)
+      {
+        pane.Fill = new Fill(_Settings.BackColor);
+        pane.Chart.Fill = new Fill(_Settings.BackColor);
+        pane.Title.FontSpec.FontColor = _Settings.ForeColor;
+        foreach (Axis axis in new Axis[] { pane.XAxis, pane.YAxis })
+        {
+          axis.Color = _Settings.ForeColor;
+          axis.Scale.FontSpec.FontColor = _Settings.ForeColor;
+          axis.Title.FontSpec.FontColor = _Settings.ForeColor;
+          axis.MajorTic.Color = _Settings.ForeColor;
+          axis.MinorTic.Color = _Settings.ForeColor;
+        }
+      }
+      zedGraph.Invalidate();
+    }
+
+    /// <summary>
+    /// Makes the X axis a date axis stepping by the data's time frame (a day, a week, a month, a
+    /// season of three months or a year) with bars one step wide. The range is MinDate to
+    /// MaxDate widened by half a step when both are set, else the span of the points. With All
+    /// the steps and labels are chosen from the data.
+    /// </summary>
+    private void _FormatDateAxis(BarGraphData barGraphData, GraphPane pane)
+    {
+      Scale scale = pane.XAxis.Scale;
+      pane.XAxis.Type = AxisType.Date;
+
+      DateUnit unit = DateUnit.Day;
+      double step = 1;
+      string format = "d";
+      switch (barGraphData.TimeFrame)
+      {
+        case TimeFrame.Week:
+          step = 7;
+          break;
+        case TimeFrame.Month:
+        case TimeFrame.Season:
+          unit = DateUnit.Month;
+          step = barGraphData.TimeFrame == TimeFrame.Season ? 3 : 1;
+          format = "MMM yyyy";
+          break;
+        case TimeFrame.Year:
+          unit = DateUnit.Year;
+          format = "yyyy";
+          break;
+      }
+
+      bool auto = barGraphData.TimeFrame == TimeFrame.All;
+      scale.MajorStepAuto = auto;
+      scale.MinorStepAuto = auto;
+      scale.FormatAuto = auto;
+      if (!auto)
+      {
+        scale.MajorUnit = unit;
+        scale.MinorUnit = unit;
+        scale.MajorStep = step;
+        scale.MinorStep = step;
+        scale.Format = format;
+      }
+
+      // XDate counts days, so a step is 1, 7, about 30 or 365 days wide.
+      double stepDays = step * (unit == DateUnit.Year ? 365 : unit == DateUnit.Month ? 30 : 1);
+      pane.BarSettings.ClusterScaleWidth = stepDays;
+
+      bool hasRange = barGraphData.MaxDate > barGraphData.MinDate;
+      scale.MinAuto = !hasRange;
+      scale.MaxAuto = !hasRange;
+      if (hasRange)
+      {
+        scale.Min = new XDate(barGraphData.MinDate) - stepDays / 2;
+        scale.Max = new XDate(barGraphData.MaxDate) + stepDays / 2;
+      }
     }
 
     /// <summary>

@@ -146,11 +146,11 @@ namespace WelmeBex.Interfaces.Plotting
             writer.WriteEndElement();
 
             writer.WriteStartElement("BackColor");
-            writer.WriteString(mBackColor.ToString());
+            writer.WriteString(Utility.ColorToString(mBackColor));
             writer.WriteEndElement();
 
             writer.WriteStartElement("ForeColor");
-            writer.WriteString(mForeColor.ToString());
+            writer.WriteString(Utility.ColorToString(mForeColor));
             writer.WriteEndElement();
 
             writer.WriteStartElement("ShowYAxisZero");

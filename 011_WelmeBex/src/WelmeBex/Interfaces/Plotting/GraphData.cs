@@ -449,11 +449,11 @@ namespace WelmeBex.Interfaces.Plotting
             if (mYPlotLabel != null)
             {
                 // Refresh the min/max
-                mAxisScaling.YAxisMin = Math.Round(mYPlotLabel.FindDisplayValue(GetYMin(), 0), 0);
+                mAxisScaling.Min = Math.Round(mYPlotLabel.FindDisplayValue(GetYMin(), 0), 0);
                 // Min and max are the label's scale range mapped through YScaleFactor and YOffset,
                 // converted for display and rounded to whole numbers; a scale of 0 to 100 with
                 // factor 2 and offset 10 gives 10 and 210 before conversion.
-                mAxisScaling.YAxisMax = Math.Round(mYPlotLabel.FindDisplayValue(GetYMax(), 0), 0);
+                mAxisScaling.Max = Math.Round(mYPlotLabel.FindDisplayValue(GetYMax(), 0), 0);
 
                 // Refresh minor and major steps (We don't want step size to be 0!)
                 mAxisScaling.MinorStep = Math.Max(0.00005, Math.Round(mYPlotLabel.StepSize / 5, 8));
@@ -550,7 +550,7 @@ namespace WelmeBex.Interfaces.Plotting
             writer.WriteEndElement();
 
             writer.WriteStartElement("Color");
-            writer.WriteString(mColor.ToString());
+            writer.WriteString(Utility.ColorToString(mColor));
             writer.WriteEndElement();
 
             writer.WriteStartElement("TimeWindow");

@@ -281,8 +281,13 @@ namespace WelmeBex.Interfaces.Plotting
 		{
 			// FromXml looks up each child by element name, so the order written here is not relied
 			// on when reading.
+			// Each grid's two switches sit inside an element of its own, the one FromXml reads.
+			writer.WriteStartElement( "XAxisGridSettings" );
 			XAxisGridSettings.ToXml( writer, cultureInfo );
+			writer.WriteEndElement();
+			writer.WriteStartElement( "YAxisGridSettings" );
 			YAxisGridSettings.ToXml( writer, cultureInfo );
+			writer.WriteEndElement();
 
 			writer.WriteStartElement( "IndependentYAxes" );
 			// bool.ToString writes True or False, which Boolean.Parse reads back.
@@ -306,29 +311,29 @@ namespace WelmeBex.Interfaces.Plotting
 			writer.WriteEndElement();
 
 			writer.WriteStartElement( "BackgroundColor" );
-			// Colours are stored as the signed 32-bit ARGB integer, so colour names are lost. For
-			// example, opaque white is written as -1.
-			writer.WriteString( this.BackgroundColor.ToArgb().ToString() );
+			// Colours are stored in the text form Utility.StringToColor reads back: a known
+			// colour's name such as White, else "A=255, R=0, G=128, B=255".
+			writer.WriteString( Utility.ColorToString( this.BackgroundColor ) );
 			writer.WriteEndElement();
 
 			writer.WriteStartElement( "GraphColor" );
-			writer.WriteString( this.GraphColor.ToArgb().ToString() );
+			writer.WriteString( Utility.ColorToString( this.GraphColor ) );
 			writer.WriteEndElement();
 
 			writer.WriteStartElement( "LegendBackColor" );
-			writer.WriteString( this.LegendBackColor.ToArgb().ToString() );
+			writer.WriteString( Utility.ColorToString( this.LegendBackColor ) );
 			writer.WriteEndElement();
 
 			writer.WriteStartElement( "AxisColor" );
-			writer.WriteString( this.AxisColor.ToArgb().ToString() );
+			writer.WriteString( Utility.ColorToString( this.AxisColor ) );
 			writer.WriteEndElement();
 
 			writer.WriteStartElement( "LegendForeColor" );
-			writer.WriteString( this.LegendForeColor.ToArgb().ToString() );
+			writer.WriteString( Utility.ColorToString( this.LegendForeColor ) );
 			writer.WriteEndElement();
 
 			writer.WriteStartElement( "LegendBackColor" );
-			writer.WriteString( this.LegendBackColor.ToArgb().ToString() );
+			writer.WriteString( Utility.ColorToString( this.LegendBackColor ) );
 			writer.WriteEndElement();
 
 			writer.WriteStartElement( "DisplayCursorLine" );

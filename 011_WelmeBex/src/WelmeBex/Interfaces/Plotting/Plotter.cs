@@ -244,21 +244,26 @@ namespace WelmeBex.Interfaces.Plotting
 
 		/// <summary>
 		/// Clear does not call DoPlot, so the emptied chart appears only after RefreshPlot or
-		/// EndUpdate.
+		/// EndUpdate. Every pane is emptied and keeps one hidden Y and Y2 axis, which ZedGraph
+		/// needs to draw.
 		/// </summary>
 		public void Clear()
 		{
 			this.graphData.Clear();
 
-			this.zedGraph.MasterPane.PaneList[0].CurveList.Clear();
-			this.zedGraph.MasterPane.PaneList[0].GraphObjList.Clear();
-			this.zedGraph.MasterPane.PaneList[1].GraphObjList.Clear();
+			foreach (GraphPane graphPane in this.zedGraph.MasterPane.PaneList)
+			{
+				graphPane.CurveList.Clear();
+				graphPane.GraphObjList.Clear();
 
-			this.zedGraph.MasterPane.PaneList[0].YAxisList.Clear();
-			this.zedGraph.MasterPane.PaneList[0].Y2AxisList.Clear();
-			this.zedGraph.MasterPane.PaneList[0].YAxis.IsVisible = false;
-			this.zedGraph.MasterPane.PaneList[0].YAxis.Title.IsVisible = false;
-			this.zedGraph.MasterPane.PaneList[0].Y2Axis.IsVisible = false;
+				graphPane.YAxisList.Clear();
+				graphPane.Y2AxisList.Clear();
+				graphPane.YAxisList.Add(string.Empty);
+				graphPane.Y2AxisList.Add(string.Empty);
+				graphPane.YAxis.IsVisible = false;
+				graphPane.YAxis.Title.IsVisible = false;
+				graphPane.Y2Axis.IsVisible = false;
+			}
 
 			this.userTextObjects.Clear();
 		}
@@ -353,6 +358,189 @@ namespace WelmeBex.Interfaces.Plotting
 
 				if (this.graphSettings.DisplayDataValues)
 					this.DoPlot();
+			}
+			catch (Exception ex)
+			{
+				this.HandleException(ex);
+			}
+		}
+
+		/// <summary>
+		/// Applies the settings to every pane, drops any zoom and draws again.
+		/// </summary>
+		private void SetGrid()
+		{
+			foreach (GraphPaneHelper helper in this.paneHelper)
+			{
+				helper.GraphPane.ZoomStack.Clear();
+				helper.ApplySettings();
+			}
+			this.zedGraph.IsSynchronizeXAxes = this.panToolEnabled && this.graphSettings.AlignXAxes;
+			this.DoPlot();
+		}
+
+		/// <summary>
+		/// After a zoom: with AlignXAxes every pane takes the X range of the pane zoomed last,
+		/// then the value texts and cursors are placed on the new scales.
+		/// </summary>
+		private void SetRanges()
+		{
+			if (this.graphSettings.AlignXAxes)
+			{
+				GraphPaneHelper zoomed = this.paneHelper[0];
+				foreach (GraphPaneHelper helper in this.paneHelper)
+				{
+					if (helper.GraphPane.ZoomStack.Count > zoomed.GraphPane.ZoomStack.Count)
+						zoomed = helper;
+				}
+				foreach (GraphPaneHelper helper in this.paneHelper)
+				{
+					helper.GraphPane.XAxis.Scale.Min = zoomed.GraphPane.XAxis.Scale.Min;
+					helper.GraphPane.XAxis.Scale.Max = zoomed.GraphPane.XAxis.Scale.Max;
+				}
+			}
+			this.zedGraph.AxisChange();
+			foreach (GraphPaneHelper helper in this.paneHelper)
+				helper.PlaceObjects();
+			this.zedGraph.Invalidate();
+		}
+
+		/// <summary>
+		/// Draws every pane: curves on their axes, the X range, the value texts and cursors. The
+		/// X range is the data's span with AutoScaleXAxis, else a window of XAxisScaleMax seconds
+		/// ending at the newest sample; with AlignXAxes all panes share it. The sample lists are
+		/// locked while they are read, since the collecting thread adds to them.
+		/// </summary>
+		private void DoPlot()
+		{
+			if (this.suspendPlot)
+			{
+				this.plotPending = true;
+				return;
+			}
+			this.plotPending = false;
+
+			List<object> locks = new List<object>();
+			try
+			{
+				lock (this.syncObject)
+				{
+					foreach (GraphData data in this.graphData)
+					{
+						System.Threading.Monitor.Enter(data.SyncLock);
+						locks.Add(data.SyncLock);
+					}
+				}
+
+				double allMin = double.MaxValue, allMax = double.MinValue;
+				double[] min = new double[this.paneHelper.Count], max = new double[this.paneHelper.Count];
+				for (int i = 0; i < this.paneHelper.Count; i++)
+				{
+					this.paneHelper[i].Plot();
+					this.GetXRange(this.paneHelper[i].GraphPane, out min[i], out max[i]);
+					allMin = Math.Min(allMin, min[i]);
+					allMax = Math.Max(allMax, max[i]);
+				}
+				for (int i = 0; i < this.paneHelper.Count; i++)
+				{
+					if (this.graphSettings.AlignXAxes)
+						this.paneHelper[i].SetXRange(allMin, allMax);
+					else
+						this.paneHelper[i].SetXRange(min[i], max[i]);
+				}
+
+				this.zedGraph.AxisChange();
+				if (this.graphSettings.AlignYAxes)
+					this.AlignCharts();
+				foreach (GraphPaneHelper helper in this.paneHelper)
+					helper.PlaceObjects();
+				this.zedGraph.Refresh();
+			}
+			finally
+			{
+				foreach (object syncLock in locks)
+					System.Threading.Monitor.Exit(syncLock);
+			}
+		}
+
+		private void GetXRange(GraphPane graphPane, out double min, out double max)
+		{
+			min = double.MaxValue;
+			max = 0;
+			foreach (CurveItem curve in graphPane.CurveList)
+			{
+				GraphData data = (GraphData)curve.Tag;
+				if (data.Count == 0)
+					continue;
+				min = Math.Min(min, data.XMin);
+				max = Math.Max(max, data.XMax);
+			}
+			if (!this.graphSettings.AutoScaleXAxis || min > max)
+			{
+				min = Math.Max(0, max - this.xAxisScaleMax);
+				max = min + this.xAxisScaleMax;
+			}
+		}
+
+		/// <summary>
+		/// Gives every chart the same left and right edges, so the Y axes of stacked panes line
+		/// up.
+		/// </summary>
+		private void AlignCharts()
+		{
+			float left = 0, right = float.MaxValue;
+			foreach (GraphPane graphPane in this.zedGraph.MasterPane.PaneList)
+			{
+				graphPane.Chart.IsRectAuto = true;
+				left = Math.Max(left, graphPane.Chart.Rect.Left);
+				right = Math.Min(right, graphPane.Chart.Rect.Right);
+			}
+			foreach (GraphPane graphPane in this.zedGraph.MasterPane.PaneList)
+			{
+				RectangleF rect = graphPane.Chart.Rect;
+				graphPane.Chart.Rect = new RectangleF(left, rect.Top, right - left, rect.Height);
+			}
+		}
+
+		/// <summary>
+		/// A series new to the plotter becomes a curve of the given pane, drawn from the same
+		/// point list the series fills. Samples arriving faster than the refresh limit are drawn
+		/// with a later one.
+		/// </summary>
+		private void DoPlotData(GraphData data, int graphPaneNumber)
+		{
+			lock (this.syncObject)
+			{
+				if (!this.graphData.Contains(data))
+				{
+					this.graphData.Add(data);
+					GraphPane graphPane = this.zedGraph.MasterPane.PaneList[graphPaneNumber];
+					LineItem curve = graphPane.AddCurve(string.Empty, data.Points, data.Color, SymbolType.None);
+					curve.Tag = data;
+					if (data.XPlotLabel != null)
+						graphPane.XAxis.Title.Text = data.XPlotLabel.Label;
+				}
+			}
+			if (this.refreshLimiter.ShouldRefresh || this.plotPending)
+				this.DoPlot();
+		}
+
+		/// <summary>
+		/// With the zoom and pan tools off, pressing or dragging the left button moves the left
+		/// cursor and the right button the right cursor, in the pane under the mouse.
+		/// </summary>
+		private void zedGraph_MouseClicked(object sender, MouseEventArgs e)
+		{
+			try
+			{
+				if (this.zoomToolEnabled || this.panToolEnabled || (e.Button != MouseButtons.Left && e.Button != MouseButtons.Right))
+					return;
+				GraphPane graphPane = this.zedGraph.MasterPane.FindChartRect(e.Location);
+				if (graphPane == null)
+					return;
+				GraphPaneHelper helper = this.paneHelper[this.zedGraph.MasterPane.PaneList.IndexOf(graphPane)];
+				helper.MoveCursor(e.Button == MouseButtons.Left ? helper.LeftCursor : helper.RightCursor, e.Location);
+				this.zedGraph.Invalidate();
 			}
 			catch (Exception ex)
 			{

@@ -1,24 +1,24 @@
 /*
- * Statistics numbered 0 to 5, each tagged by EnumValueTextKey with a text key string; RecentValue
+ * Statistics numbered 0 to 5, each tagged by GeneralResourcefulDescription with a text key; RecentValue
  * is zero and so the default value.
  */
-using WelmeBex.Common;
+using WelmeBex.Resources.General;
 
 namespace WelmeBex.Interfaces.Plotting
 {
 	public enum StatisticalValue
 	{
-		[EnumValueTextKey("RecentValueText")]
+		[GeneralResourcefulDescription("RecentValueText")]
 		RecentValue = 0,
-		[EnumValueTextKey("MeanText")]
+		[GeneralResourcefulDescription("MeanText")]
 		Mean = 1,
-		[EnumValueTextKey("MinimumText")]
+		[GeneralResourcefulDescription("MinimumText")]
 		Minimum = 2,
-		[EnumValueTextKey("MaximumText")]
+		[GeneralResourcefulDescription("MaximumText")]
 		Maximum = 3,
-		[EnumValueTextKey("StandardDeviationText")]
+		[GeneralResourcefulDescription("StandardDeviationText")]
 		StandardDeviation = 4,
-		[EnumValueTextKey("NumberOfSamplesText")]
+		[GeneralResourcefulDescription("NumberOfSamplesText")]
 		NumberOfSamples = 5,
 	}
 }

@@ -324,8 +324,9 @@ namespace WelmeBex.Interfaces.Plotting
         }
 
         /// <summary>
-        /// Writes the count, latest value, minimum, maximum and sum as child elements of the pt
-        /// element the caller has open.
+        /// Writes the count, latest value, minimum, maximum, sum, running mean and sum of squared
+        /// deviations as child elements of the pt element the caller has open, so the standard
+        /// deviation survives a reload.
         /// </summary>
         public void ToXml(XmlWriter writer, CultureInfo cultureInfo)
         {
@@ -348,6 +349,14 @@ namespace WelmeBex.Interfaces.Plotting
             writer.WriteStartElement("TotalSum");
             writer.WriteString(totalSum.ToString(cultureInfo));
             writer.WriteEndElement();
+
+            writer.WriteStartElement("Mean");
+            writer.WriteString(m_mean.ToString("R", cultureInfo));
+            writer.WriteEndElement();
+
+            writer.WriteStartElement("M2");
+            writer.WriteString(m_m2.ToString("R", cultureInfo));
+            writer.WriteEndElement();
         }
 
         public static PointZ FromXml(XmlNode node, CultureInfo cultureInfo)
@@ -360,6 +369,8 @@ namespace WelmeBex.Interfaces.Plotting
             newZpoint.m_min = double.Parse(node["Min"].InnerText, cultureInfo);
             newZpoint.m_max = double.Parse(node["Max"].InnerText, cultureInfo);
             newZpoint.totalSum = double.Parse(node["TotalSum"].InnerText, cultureInfo);
+            newZpoint.m_mean = double.Parse(node["Mean"].InnerText, cultureInfo);
+            newZpoint.m_m2 = double.Parse(node["M2"].InnerText, cultureInfo);
             return newZpoint;
         }
 

@@ -36,16 +36,16 @@ namespace WelmeBex.OBD2.Applications {
 			InitializeComponent();
 
 			Version version = Version;
-			versionGauge.FormatString = Properties.Strings.VersionFormatString;
+			versionGauge.FormatString = Properties.Resources.VersionFormatString;
 
 			// The major and minor parts are formatted into a string and parsed back with a culture
 			// named in resources, with user overrides off, so the decimal separator does not
 			// depend on the user's settings. The gauge range set in InitializeComponent is 0 to
 			// 10, so a result such as 2.1 puts the needle just past the 2 tick.
-			versionGauge.CurrentValue = double.Parse(String.Format(Properties.Strings.VersionSliderFormatString, version.Major, 
+			versionGauge.CurrentValue = double.Parse(String.Format(Properties.Resources.VersionSliderFormatString, version.Major, 
                 version.Minor), new CultureInfo(Properties.Resources.CultureFieldConvert, false));
 
-			lVersion.Text = String.Format(Properties.Strings.VersionLabelFormatString, version.ToString());
+			lVersion.Text = String.Format(Properties.Resources.VersionLabelFormatString, version.ToString());
 
 			// Disables animations after startup
 			versionGauge.RefreshInterval = Int32.MaxValue;

@@ -393,7 +393,7 @@ namespace WelmeBex.OBD2.Applications
                                         testResult.Text = string.Format(Properties.Resources.ResultFormat,
                                             WelmeBex.OBD2.Applications.Properties.Resources.SucceededText, result[0].ToString());
                                     else
-                                        testResult.Text = WelmeBex.Utilities.Properties.Resources.FailText;
+                                        testResult.Text = WelmeBex.Resources.General.Strings.FailText;
                                 });
                         }
                         catch (Exception ex)

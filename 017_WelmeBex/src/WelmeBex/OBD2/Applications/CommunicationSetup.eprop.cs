@@ -49,7 +49,7 @@ namespace WelmeBex.OBD2.Applications
             //
             // _LowLatencyPortRadioButton
             //
-            _LowLatencyPortRadioButton.Text = Strings.OtherText;
+            _LowLatencyPortRadioButton.Text = WelmeBex.Resources.General.Strings.OtherText;
             _LowLatencyPortRadioButton.Font = mFont;
             _LowLatencyPortRadioButton.AutoSize = true;
             // Zeroing this right margin, and the text box's left margin below, removes the gap

@@ -35,7 +35,7 @@ namespace WelmeBex.OBD2.Applications
         #endregion
         #region Private Data
 
-        private InterfaceCommunicationType interfaceType = InterfaceCommunicationType.Usb;
+        private Adapters.ConnectionType interfaceType = Adapters.ConnectionType.Usb;
         private CommSettings commSettings = CommSettings.Default;
         private WifiSettings wifiSettings = WifiSettings.Default;
         private UsbConnectionSettings m_UsbSettings = UsbConnectionSettings.Default;
@@ -47,7 +47,7 @@ namespace WelmeBex.OBD2.Applications
 
         #endregion
         #region Public Data
-        public InterfaceCommunicationType InterfaceCommunicationType
+        public Adapters.ConnectionType InterfaceCommunicationType
         {
             get { return interfaceType; }
             set { interfaceType = value; }
@@ -160,7 +160,7 @@ namespace WelmeBex.OBD2.Applications
                      case "InterfaceCommunicationType":
                         // Enum.Parse without the ignoreCase flag is case-sensitive and throws for
                         // a name that is not a member.
-                        communications.interfaceType = (InterfaceCommunicationType)Enum.Parse(typeof(InterfaceCommunicationType), childNode.InnerText);
+                        communications.interfaceType = (Adapters.ConnectionType)Enum.Parse(typeof(Adapters.ConnectionType), childNode.InnerText);
                         break;
                     case "WifiSettings":
                         communications.wifiSettings = WifiSettings.FromXml(childNode, cultureInfo);

@@ -327,7 +327,7 @@ namespace WelmeBex.OBD2.Applications
 		/// </summary>
 		public void OpenAndPlay(IWin32Window owner, string myDocumentsPath)
 		{
-			if (pidMonitor.Playback.PlaybackActive || scanTool.Connected)
+			if (pidMonitor.Playback.IsPlaybackActive || scanTool.Connected)
 			{
 				return;
 			}
@@ -407,7 +407,7 @@ namespace WelmeBex.OBD2.Applications
 			{
 				// From Pause, Play resumes the same file; in any other state it clears the
 				// fast-forward toggle and asks for a new file.
-				if (pidMonitor.Playback.PlaybackState == PlaybackState.Pause)
+				if (pidMonitor.Playback.PlaybackState == PlaybackState.Paused)
 				{
 					pidMonitor.Playback.Resume();
 				}
@@ -490,9 +490,9 @@ namespace WelmeBex.OBD2.Applications
 				// Only the aggregated instant rate is logged from this event; other fuel types
 				// come from efficiency events.
 				if (IsCSVLoggingActive && csvLoggableFuelStats != null && 
-					csvLoggableFuelStats.Contains(FuelDisplayType.InstantAggregated))
+					csvLoggableFuelStats.Contains(FuelDisplayType.FuelRate))
 				{
-					csvFile.UpdateEntry(FuelDisplayType.InstantAggregated, e.Time, e.NewValue);
+					csvFile.UpdateEntry(FuelDisplayType.FuelRate, e.Time, e.NewValue);
 				}
 			}
 			catch (Exception error)
@@ -509,13 +509,13 @@ namespace WelmeBex.OBD2.Applications
 				// instantaneous and one average.
 				if (IsCSVLoggingActive && csvLoggableFuelStats != null)
 				{
-					if (csvLoggableFuelStats.Contains(FuelDisplayType.InstantaneousMPG))
+					if (csvLoggableFuelStats.Contains(FuelDisplayType.InstantFuelEconomy))
 					{
-						csvFile.UpdateEntry(FuelDisplayType.InstantaneousMPG, e.Time, e.InstantMPG);
+						csvFile.UpdateEntry(FuelDisplayType.InstantFuelEconomy, e.Time, e.InstantMPG);
 					}
-					if (csvLoggableFuelStats.Contains(FuelDisplayType.AverageMPG))
+					if (csvLoggableFuelStats.Contains(FuelDisplayType.TotalFuelEconomy))
 					{
-						csvFile.UpdateEntry(FuelDisplayType.AverageMPG, e.Time, e.TotalMPG);
+						csvFile.UpdateEntry(FuelDisplayType.TotalFuelEconomy, e.Time, e.TotalMPG);
 					}
 				}
 

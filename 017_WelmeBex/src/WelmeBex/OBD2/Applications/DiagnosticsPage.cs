@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
+using System.Threading.Tasks;
 
 using WelmeBex.Interfaces;
 using WelmeBex.OBD2.Logging;
@@ -53,7 +54,7 @@ namespace WelmeBex.OBD2.Applications
 		WelmeBex.OBD2.Applications.Diagnostics.DiagnosticReportViewer report;
 		TabPage tabReports;
 		TabPage tabOnBoard;
-		WelmeBex.OBD2.Applications.Diagnostics.OnBoardTests onBoardTests1;
+		OnBoardMonitoring onBoardTests1;
 
 		/// <summary>
 		/// Constructor for the Diagnostics page.</summary>
@@ -152,6 +153,26 @@ namespace WelmeBex.OBD2.Applications
 		/// Called when the app returns from a hibernate, so we can start connecting again.</summary>
 		public void PageReactivated() { }
 
+		/// <summary>
+		/// <see cref="IPage.IsPageActive"/>.</summary>
+		public bool IsPageActive => PageActive;
+
+		/// <summary>
+		/// <see cref="IPage.SetPageActiveAsync"/>: the host awaits it when it shows or hides the page.</summary>
+		public Task SetPageActiveAsync(bool isActive)
+		{
+			PageActive = isActive;
+			return Task.CompletedTask;
+		}
+
+		/// <summary>
+		/// <see cref="IPage.SetPageReactivatedAsync"/>.</summary>
+		public Task SetPageReactivatedAsync()
+		{
+			PageReactivated();
+			return Task.CompletedTask;
+		}
+
 		void TabControl1_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			try
@@ -200,7 +221,7 @@ namespace WelmeBex.OBD2.Applications
             tabReports = new System.Windows.Forms.TabPage();
             report = new WelmeBex.OBD2.Applications.Diagnostics.DiagnosticReportViewer();
             tabOnBoard = new System.Windows.Forms.TabPage();
-            onBoardTests1 = new WelmeBex.OBD2.Applications.Diagnostics.OnBoardTests();
+            onBoardTests1 = new OnBoardMonitoring();
             monitorDataTabImages = new System.Windows.Forms.ImageList(components);
             tabControl1.SuspendLayout();
             tabCodes.SuspendLayout();

@@ -306,12 +306,12 @@ namespace WelmeBex.OBD2.Applications
 						// status.
 						if( IsReady( m_MonitorStatus, out notReadyReason ) )
 						{
-							resultsText.Text = WelmeBex.OBD2.Properties.Resources.ReadinessVehicleReady;
+							resultsText.Text = WelmeBex.Resources.General.Strings.ReadinessVehicleReady;
 							resultImage.Image = Resources.EmissionsReady32x32;
 						}
 						else
 						{
-							resultsText.Text = WelmeBex.OBD2.Properties.Resources.ReadinessVehicleNotReady;
+							resultsText.Text = WelmeBex.Resources.General.Strings.ReadinessVehicleNotReady;
 							resultImage.Image = Resources.Warning32x32;
 						}
 
@@ -345,7 +345,7 @@ namespace WelmeBex.OBD2.Applications
 		{
 			// The lamp flag selects the shared On or Off text, which is inserted into the page's
 			// lamp format string.
-			return String.Format( Resources.MILStatusText, monitorStatus.MILOn ? WelmeBex.OBD2.Properties.Resources.OnText : WelmeBex.OBD2.Properties.Resources.OffText );
+			return String.Format( WelmeBex.Resources.General.Strings.MILStatusText, monitorStatus.MILOn ? WelmeBex.Resources.General.Strings.OnText : WelmeBex.Resources.General.Strings.OffText );
 		}
 
 		/// <summary>
@@ -356,7 +356,7 @@ namespace WelmeBex.OBD2.Applications
 		private string GetTroubleCodesText( MonitorStatusInfo monitorStatus )
 		{
 			// Inserts the reported trouble-code count into the shared count format string.
-			return String.Format( WelmeBex.OBD2.Properties.Resources.NumberOfTroubleCodesText, monitorStatus.NumberOfTroubleCodes );
+			return String.Format( WelmeBex.Resources.General.Strings.NumberOfTroubleCodesText, monitorStatus.NumberOfTroubleCodes );
 		}
 
 		/// <summary>
@@ -493,9 +493,9 @@ namespace WelmeBex.OBD2.Applications
 		{
 			if( value )
 			{
-				return WelmeBex.OBD2.Properties.Resources.YesText;
+				return WelmeBex.Resources.General.Strings.YesText;
 			}
-			return WelmeBex.OBD2.Properties.Resources.NoText;
+			return WelmeBex.Resources.General.Strings.NoText;
 		}
 
 		/// <summary>
@@ -507,9 +507,9 @@ namespace WelmeBex.OBD2.Applications
 		{
 			if( value )
 			{
-				return String.Format( Resources.YesFormatText, WelmeBex.OBD2.Properties.Resources.YesText );
+				return String.Format( Resources.YesFormatText, WelmeBex.Resources.General.Strings.YesText );
 			}
-			return String.Format( Resources.NoFormatText, WelmeBex.OBD2.Properties.Resources.NoText );
+			return String.Format( Resources.NoFormatText, WelmeBex.Resources.General.Strings.NoText );
 		}
 
 		/// <summary>
@@ -596,7 +596,7 @@ namespace WelmeBex.OBD2.Applications
          /// </summary>
          public string TitleText
          {
-            get { return WelmeBex.Utilities.Properties.Resources.ReasonText; }
+            get { return WelmeBex.Resources.General.Strings.ReasonText; }
          }
 
          /// <summary>

@@ -19,8 +19,7 @@ using WelmeBex.Interfaces;
 using WelmeBex.Utilities;
 using WelmeBex.Utilities.Html;
 using ApplicationResources = WelmeBex.OBD2.Applications.Properties.Resources;
-using OBD2Resources = WelmeBex.OBD2.Properties.Resources;
-using UtilityResources = WelmeBex.Utilities.Properties.Resources;
+using OBD2Resources = WelmeBex.Resources.General.Strings;
 
 namespace WelmeBex.OBD2.Applications
 {
@@ -187,27 +186,27 @@ namespace WelmeBex.OBD2.Applications
                     string extension = Path.GetExtension(fileName).ToLower();
                     if (extension.Equals(HTMLPage.Extension))
                     {
-                        var page = new HTMLPage(OBD2Resources.FreezeFrameReportText);
+                        var page = new HTMLPage(ApplicationResources.FreezeFrameReportText);
                         page.Add(new HTMLLine());
-                        page.Add(new HTMLLine(string.Format(UtilityResources.CreatedByText, UtilityResources.DateText, DateTime.Now)));
+                        page.Add(new HTMLLine(string.Format(Properties.Resources.CreatedByText, WelmeBex.Resources.General.Strings.DateText, DateTime.Now)));
                         page.Add(new HTMLLine());
                         page.AddRange(HTMLGenerator.Generate(freezeFrame));
                         writer.Write(page.ToHTML());
                     }
                     else
                     {
-                        writer.WriteLine(OBD2Resources.FreezeFrameReportText);
-                        writer.WriteLine(string.Format(UtilityResources.ReportCreatedByUsing, OBD2Resources.FreezeFrameReportText));
-                        writer.WriteLine(OBD2Resources.FreezeFrameReportText);
-                        writer.WriteLine(string.Format(UtilityResources.DateCreatedReportFormat, UtilityResources.DateText, DateTime.Now));
+                        writer.WriteLine(ApplicationResources.FreezeFrameReportText);
+                        writer.WriteLine(string.Format(Properties.Resources.ReportCreatedByUsing, ApplicationResources.FreezeFrameReportText));
+                        writer.WriteLine(ApplicationResources.FreezeFrameReportText);
+                        writer.WriteLine(string.Format(Properties.Resources.DateCreatedReportFormat, WelmeBex.Resources.General.Strings.DateText, DateTime.Now));
                         writer.WriteLine();
-                        writer.WriteLine(string.Format(UtilityResources.TableHeaderFormat, UtilityResources.DescriptionText, OBD2Resources.ValueText, OBD2Resources.UnitsText));
-                        writer.WriteLine(UtilityResources.TextReportSection);
+                        writer.WriteLine(string.Format(Properties.Resources.TableHeaderFormat, WelmeBex.Resources.General.Strings.DescriptionText, OBD2Resources.ValueText, OBD2Resources.UnitsText));
+                        writer.WriteLine(Properties.Resources.TextReportSection);
                         // The text rows come from the grid's binding source, not from freezeFrame,
                         // so they list exactly what the grid is showing.
                         foreach (PIDDisplayItem pid in m_bindingSource)
                         {
-                            writer.WriteLine(UtilityResources.ReportLineFormat, pid.PIDNumber, pid.Description, pid.Value, pid.Units);
+                            writer.WriteLine(Properties.Resources.ReportLineFormat, pid.PIDNumber, pid.Description, pid.Value, pid.Units);
                         }
                     }
                 }
@@ -346,7 +345,7 @@ namespace WelmeBex.OBD2.Applications
                     // This is the export button's handler, and it writes a report through
                     // ExportFreezeFrameReport, whose extension check picks HTML or text.
                     fileDialog.FileName = ApplicationResources.FreezeFrameName;
-                    fileDialog.Filter = OBD2Resources.XMLFileFilter;
+                    fileDialog.Filter = ApplicationResources.XMLFileFilter;
                     if (fileDialog.ShowDialog(this) == DialogResult.OK)
                     {
                         if (!string.IsNullOrEmpty(fileDialog.FileName))

@@ -69,8 +69,8 @@ namespace WelmeBex.OBD2.Applications
 		{
 			InitializeComponent();
 
-			_KmlRadioButton.Text = FuelCalculator.GetMetricFuelEfficiencyUnitsName(MetricFuelEfficiencyUnits.Kml);
-			_LPer100kmRadioButton.Text = FuelCalculator.GetMetricFuelEfficiencyUnitsName(MetricFuelEfficiencyUnits.LPer100km);
+			_KmlRadioButton.Text = FuelCalculator.GetMetricFuelEfficiencyUnitsName(MetricFuelEfficiencyUnits.KmPerLiter);
+			_LPer100kmRadioButton.Text = FuelCalculator.GetMetricFuelEfficiencyUnitsName(MetricFuelEfficiencyUnits.LitersPer100Km);
 
 			// Item order is the fuel-type mapping used elsewhere: index 0 is gasoline and index 1
 			// is diesel.
@@ -126,10 +126,10 @@ namespace WelmeBex.OBD2.Applications
 			// panel toggles Kml as well, so one handler covers both.
 			switch (FuelCalculator.MetricFuelEfficiencyUnits)
 			{
-				case MetricFuelEfficiencyUnits.LPer100km:
+				case MetricFuelEfficiencyUnits.LitersPer100Km:
 					_LPer100kmRadioButton.Checked = true;
 					break;
-				case MetricFuelEfficiencyUnits.Kml:
+				case MetricFuelEfficiencyUnits.KmPerLiter:
 					_KmlRadioButton.Checked = true;
 					break;
 			}
@@ -272,11 +272,11 @@ namespace WelmeBex.OBD2.Applications
 			{
 				if (_KmlRadioButton.Checked)
 				{
-					FuelCalculator.MetricFuelEfficiencyUnits = MetricFuelEfficiencyUnits.Kml;
+					FuelCalculator.MetricFuelEfficiencyUnits = MetricFuelEfficiencyUnits.KmPerLiter;
 				}
 				else
 				{
-					FuelCalculator.MetricFuelEfficiencyUnits = MetricFuelEfficiencyUnits.LPer100km;
+					FuelCalculator.MetricFuelEfficiencyUnits = MetricFuelEfficiencyUnits.LitersPer100Km;
 				}
 
 				// Switching to English and back to Metric leaves the unit system unchanged but

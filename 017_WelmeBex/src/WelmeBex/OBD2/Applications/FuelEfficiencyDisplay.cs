@@ -208,7 +208,7 @@ namespace WelmeBex.OBD2.Applications
 
             string rateUnits = FuelCalculator.GetFuelRateUnitsName(unitSystem);
             string effUnits = FuelCalculator.GetFuelEfficiencyUnitsName(unitSystem);
-            fuelRateDisplay.DisplayName = string.Format(Resources.RateInUnitsText, WelmeBex.Utilities.Properties.Resources.FuelText, rateUnits);
+            fuelRateDisplay.DisplayName = string.Format(Resources.RateInUnitsText, WelmeBex.Resources.General.Strings.FuelText, rateUnits);
             instMPG.DisplayName = string.Format(Resources.EfficiencyInUnitsText, Resources.InstantText, effUnits);
             totalMPG.DisplayName = string.Format(Resources.EfficiencyInUnitsText, Resources.TotalText, effUnits);
             // update labels

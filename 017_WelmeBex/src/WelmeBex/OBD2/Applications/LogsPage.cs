@@ -14,6 +14,7 @@ namespace WelmeBex.OBD2.Applications
   using System.ComponentModel;
   using System.Drawing;
   using System.Text;
+  using System.Threading.Tasks;
   using System.Windows.Forms;
 
   using WelmeBex.Interfaces;
@@ -121,7 +122,7 @@ namespace WelmeBex.OBD2.Applications
     {
       // Depends only on the argument and two GlobalData constants. Minutes and seconds are not
       // part of the result.
-      return String.Format("{4}{0}{5}-{1}{1}-{2}{2}-{3}{3}", time.Year, time.Month, time.Day, time.Hour, GlobalData.LOG_FILE_NAME_APPEND, GlobalData.LOG_EXTENSION);
+      return String.Format("{4}{0}-{1:00}-{2:00}-{3:00}{5}", time.Year, time.Month, time.Day, time.Hour, GlobalData.LOG_FILE_NAME_APPEND, GlobalData.LOG_EXTENSION);
     }
 
     /// <summary>
@@ -175,6 +176,32 @@ namespace WelmeBex.OBD2.Applications
     public void PageReactivated()
     {
       // Do nothing
+    }
+
+    /// <summary>
+    /// <see cref="IPage.IsPageActive"/>.
+    /// </summary>
+    public bool IsPageActive
+    {
+      get { return this.PageActive; }
+    }
+
+    /// <summary>
+    /// <see cref="IPage.SetPageActiveAsync"/>: the host awaits it when it shows or hides the page.
+    /// </summary>
+    public Task SetPageActiveAsync(bool isActive)
+    {
+      this.PageActive = isActive;
+      return Task.CompletedTask;
+    }
+
+    /// <summary>
+    /// <see cref="IPage.SetPageReactivatedAsync"/>.
+    /// </summary>
+    public Task SetPageReactivatedAsync()
+    {
+      this.PageReactivated();
+      return Task.CompletedTask;
     }
 
     /// <summary>

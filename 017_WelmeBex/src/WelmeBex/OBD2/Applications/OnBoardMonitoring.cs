@@ -394,7 +394,7 @@ namespace WelmeBex.OBD2.Applications
                         // clears the animation image.
                         if (!resultsValid)
                         {
-                            failText = WelmeBex.OBD2.Properties.Resources.OnBoardMonitoringDataNotAvailableText;
+                            failText = WelmeBex.Resources.General.Strings.OnBoardMonitoringDataNotAvailableText;
                             this.DisplayImage(Properties.Resources.Error32x32);
                         }
                         this.ClearDisplay(failText);
@@ -526,11 +526,11 @@ namespace WelmeBex.OBD2.Applications
                     using (StreamWriter htmlWriter = new StreamWriter(htmlFile))
                     {
                         // HTML dataStream formatter
-                        HTMLPage html = new HTMLPage(WelmeBex.OBD2.Properties.Resources.Service06OnBoardMonitoringText);
+                        HTMLPage html = new HTMLPage(Properties.Resources.Service06OnBoardMonitoringText);
                         html.Add(new HTMLLine());
                         // The date is the local time of the export, not the time the data was
                         // read.
-                        html.Add(new HTMLLine(string.Format(DateTimeStringFormat, WelmeBex.Utilities.Properties.Resources.DateText, DateTime.Now)));
+                        html.Add(new HTMLLine(string.Format(DateTimeStringFormat, WelmeBex.Resources.General.Strings.DateText, DateTime.Now)));
                         html.Add(new HTMLLine());
 
                         // Retrieved data

@@ -251,7 +251,7 @@ namespace WelmeBex.OBD2.Applications
                         // stays null and the label is hidden.
                         if ((res == null) || (res.TestResults == null) || (res.TestResults.Count == 0))
                         {
-                            message = WelmeBex.OBD2.Properties.Resources.OxygenSensorDataNotAvailableText;
+                            message = WelmeBex.Resources.General.Strings.OxygenSensorDataNotAvailableText;
                             ShowPicture(WelmeBex.OBD2.Applications.Properties.Resources.Error32x32);
                         }
                         SetMessage(message);
@@ -349,12 +349,12 @@ namespace WelmeBex.OBD2.Applications
                 {
                     using (StreamWriter sw = new StreamWriter(fs))
                     {
-                        HTMLPage page = new HTMLPage(WelmeBex.OBD2.Properties.Resources.Service05OxygenSensorsText);
+                        HTMLPage page = new HTMLPage(Properties.Resources.Service05OxygenSensorsText);
 
                         page.Add(new HTMLLine());
                         // The date line uses the current local time and current culture
                         // formatting.
-                        page.Add(new HTMLLine(string.Format(WelmeBex.Utilities.Properties.Resources.DateText + ": {0}", DateTime.Now)));
+                        page.Add(new HTMLLine(string.Format(WelmeBex.Resources.General.Strings.DateText + ": {0}", DateTime.Now)));
                         page.Add(new HTMLLine());
                         page.AddRange(HTMLGenerator.Generate(res));
 

@@ -601,7 +601,7 @@ namespace WelmeBex.OBD2.Applications
 
             if (this.PageActive)
             {
-                if (this.configurationData.Contains(FuelDisplayType.InstanteousRate))
+                if (this.configurationData.Contains(FuelDisplayType.FuelRate))
                 {
                     this.SyncExecute(
                         callback ??
@@ -609,7 +609,7 @@ namespace WelmeBex.OBD2.Applications
                         {
                             try
                             {
-                                UpdateDataGridRow(FuelDisplayType.InstanteousRate, e.NewValue);
+                                UpdateDataGridRow(FuelDisplayType.FuelRate, e.NewValue);
                             }
                             catch (Exception ex)
                             {
@@ -633,8 +633,8 @@ namespace WelmeBex.OBD2.Applications
                     // Both flags are read before queueing, so the delegate updates exactly the
                     // rows configured when the event arrived, using InstantMPG and TotalMPG from
                     // that same event.
-                    bool instantFuel = this.configurationData.Contains(FuelDisplayType.InstanteousEfficiency);
-                    bool totalFuel = this.configurationData.Contains(FuelDisplayType.TotalEfficiency);
+                    bool instantFuel = this.configurationData.Contains(FuelDisplayType.InstantFuelEconomy);
+                    bool totalFuel = this.configurationData.Contains(FuelDisplayType.TotalFuelEconomy);
 
                     if (instantFuel || totalFuel)
                     {
@@ -646,12 +646,12 @@ namespace WelmeBex.OBD2.Applications
                                 {
                                     if (instantFuel)
                                     {
-                                        UpdateDataGridRow(FuelDisplayType.InstanteousEfficiency, e.InstantMPG);
+                                        UpdateDataGridRow(FuelDisplayType.InstantFuelEconomy, e.InstantMPG);
                                     }
 
                                     if (totalFuel)
                                     {
-                                        UpdateDataGridRow(FuelDisplayType.TotalEfficiency, e.TotalMPG);
+                                        UpdateDataGridRow(FuelDisplayType.TotalFuelEconomy, e.TotalMPG);
                                     }
                                 }
                                 catch (Exception ex)

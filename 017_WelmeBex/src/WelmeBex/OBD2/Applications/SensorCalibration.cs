@@ -565,7 +565,7 @@ namespace WelmeBex.OBD2.Applications
         /// <value>Application title bar text string.</value>
         public string TitleText
         {
-            get { return UIResources.SensorCalibrationText;  }
+            get { return WelmeBex.Resources.General.Strings.SensorCalibrationText;  }
         }
 
         #endregion

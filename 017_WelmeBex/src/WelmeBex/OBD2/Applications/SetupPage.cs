@@ -32,7 +32,7 @@ namespace WelmeBex.OBD2.Applications {
 		private TabPage _aboutTabPage;
 		private AboutPage _aboutPage;
 		private TabPage _pidSetupTabPage;
-		private PIDSetup _pidSetup;
+		private SensorCalibration _pidSetup;
 		private TabPage _fuelCalculatorSetupPage;
 		private FuelCalculatorSetup _fuelCalculatorSetup;
 		private ImageList _imageList;
@@ -59,7 +59,12 @@ namespace WelmeBex.OBD2.Applications {
 			_aboutPage.Initialize(context);
 		}
 
+		/// <summary>
+		/// Runs once, the first time the tab is entered: Initialize subscribes the setup panel to
+		/// the calculator's events, which it keeps in step from then on.
+		/// </summary>
 		private void _fuelCalculatorSetupPage_Enter(object sender, EventArgs e) {
+			_fuelCalculatorSetupPage.Enter -= new EventHandler(_fuelCalculatorSetupPage_Enter);
 			_fuelCalculatorSetup.Initialize(_context);
 		}
 
@@ -128,7 +133,7 @@ namespace WelmeBex.OBD2.Applications {
 			_pidMonitorTabPage = new TabPage();
 			_pidMonitorSetup = new PIDMonitorSetup();
 			_pidSetupTabPage = new TabPage();
-			_pidSetup = new PIDSetup();
+			_pidSetup = new SensorCalibration();
 			_generalTabPage = new TabPage();
 			_generalSetup = new GeneralSetup();
 			_fuelCalculatorSetupPage = new TabPage();
@@ -217,6 +222,7 @@ namespace WelmeBex.OBD2.Applications {
 			resources.ApplyResources(_fuelCalculatorSetupPage, "_fuelCalculatorSetupPage");
 			_fuelCalculatorSetupPage.Name = "_fuelCalculatorSetupPage";
 			_fuelCalculatorSetupPage.UseVisualStyleBackColor = true;
+			_fuelCalculatorSetupPage.Enter += new EventHandler(_fuelCalculatorSetupPage_Enter);
 			// 
 			// _fuelCalculatorSetup
 			// 

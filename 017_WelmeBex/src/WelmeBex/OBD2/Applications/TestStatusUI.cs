@@ -50,7 +50,7 @@ namespace WelmeBex.OBD2.Applications
             get
             {
                 // Reads the text from the OBD2 library's resources rather than this application's.
-                return IsContinuous ? WelmeBex.OBD2.Properties.Resources.YesText : WelmeBex.OBD2.Properties.Resources.NoText;
+                return IsContinuous ? WelmeBex.Resources.General.Strings.YesText : WelmeBex.Resources.General.Strings.NoText;
             }
         }
     }

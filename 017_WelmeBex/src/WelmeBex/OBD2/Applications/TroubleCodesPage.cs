@@ -244,9 +244,9 @@ namespace WelmeBex.OBD2.Applications
                     // text branch.
                     if (Path.GetExtension(filename).ToLower().Equals(".htm"))
                     {
-                        var html = new HTMLPage(WelmeBex.OBD2.Properties.Resources.TroubleCodeReportText);
+                        var html = new HTMLPage(WelmeBex.Resources.General.Strings.TroubleCodeReportText);
                         html.Add(new HTMLLine());
-                        html.Add(new HTMLLine(string.Format("{0} {1}", WelmeBex.Utilities.Properties.Resources.DateText, DateTime.Now)));
+                        html.Add(new HTMLLine(string.Format("{0} {1}", WelmeBex.Resources.General.Strings.DateText, DateTime.Now)));
                         html.Add(new HTMLLine());
                         // The date line goes first, then the lines that HTMLGenerator builds from
                         // the codes.
@@ -255,16 +255,16 @@ namespace WelmeBex.OBD2.Applications
                     }
                     else
                     {
-                        sw.WriteLine(Resources.TroubleCodeReportText);
-                        sw.WriteLine(string.Format("{0}", WelmeBex.OBD2.Properties.Resources.TroubleCodeReportText));
-                        sw.WriteLine(Resources.TroubleCodeReportText);
+                        sw.WriteLine(WelmeBex.Resources.General.Strings.TroubleCodeReportText);
+                        sw.WriteLine(string.Format("{0}", WelmeBex.Resources.General.Strings.TroubleCodeReportText));
+                        sw.WriteLine(WelmeBex.Resources.General.Strings.TroubleCodeReportText);
                         // Header lines use the MILStatusText format with a label and a value; here
                         // the label is the date text and the value is the current time.
-                        sw.WriteLine(string.Format(Resources.MILStatusText, WelmeBex.Utilities.Properties.Resources.DateText, DateTime.Now));
-                        sw.WriteLine(string.Format(Resources.MILStatusText, Utilities.GetDescription(TroubleCodeStatus.Stored), tc.StoredCodes));
-                        sw.WriteLine(string.Format(Resources.MILStatusText, Utilities.GetDescription(TroubleCodeStatus.Pending), tc.PendingCodes));
-                        sw.WriteLine(string.Format(Resources.MILStatusText, Utilities.GetDescription(TroubleCodeStatus.Permanent), tc.PermanentCodes));
-                        sw.WriteLine(Resources.TroubleCodeReportText);
+                        sw.WriteLine(string.Format(WelmeBex.Resources.General.Strings.MILStatusText, WelmeBex.Resources.General.Strings.DateText, DateTime.Now));
+                        sw.WriteLine(string.Format(WelmeBex.Resources.General.Strings.MILStatusText, Utilities.GetDescription(TroubleCodeStatus.Stored), tc.StoredCodes));
+                        sw.WriteLine(string.Format(WelmeBex.Resources.General.Strings.MILStatusText, Utilities.GetDescription(TroubleCodeStatus.Pending), tc.PendingCodes));
+                        sw.WriteLine(string.Format(WelmeBex.Resources.General.Strings.MILStatusText, Utilities.GetDescription(TroubleCodeStatus.Permanent), tc.PermanentCodes));
+                        sw.WriteLine(WelmeBex.Resources.General.Strings.TroubleCodeReportText);
                         sw.WriteLine();
                         // The column header and per-code rows are written only when there is at
                         // least one code; otherwise the report ends after the summary counts.
@@ -273,8 +273,8 @@ namespace WelmeBex.OBD2.Applications
                             // Columns are left-aligned in widths of 10, 15, 10 and 30 characters,
                             // and the row format below uses the same widths so rows line up under
                             // the header.
-                            sw.WriteLine(string.Format("{0,-10}{1,-15}{2,-10}{3,-30}", WelmeBex.Utilities.Properties.Resources.CodeText, WelmeBex.Utilities.Properties.Resources.TypeText, WelmeBex.Utilities.Properties.Resources.StatusText, WelmeBex.Utilities.Properties.Resources.DescriptionText));
-                            sw.WriteLine(Resources.TroubleCodeReportText);
+                            sw.WriteLine(string.Format("{0,-10}{1,-15}{2,-10}{3,-30}", WelmeBex.Resources.General.Strings.CodeText, WelmeBex.Resources.General.Strings.TypeText, WelmeBex.Resources.General.Strings.StatusText, WelmeBex.Resources.General.Strings.DescriptionText));
+                            sw.WriteLine(WelmeBex.Resources.General.Strings.TroubleCodeReportText);
                             foreach (var tc2 in tc.Codes)
                                 sw.WriteLine("{0,-10}{1,-15}{2,-10}{3,-30}", tc2.Code, tc2.CodeType.ToString().PadRight(10, ' '), tc2.Status, tc2.Description);
                         }

@@ -24,7 +24,6 @@ namespace WelmeBex.OBD2.Applications
    using WelmeBex.Interfaces;
    using WelmeBex.Utilities;
    using WelmeBex.Utilities.Html;
-   using WelmeBex.OBD2.Properties;
 
    /// <summary>
    /// Display general vehicle information.
@@ -41,7 +40,7 @@ namespace WelmeBex.OBD2.Applications
       /// <summary>
       /// Filter used by the save and load dialogs.
       /// </summary>
-      private static readonly string fileFilter = FileHelper.BuildSaveLoadFilter(WelmeBex.OBD2.Properties.Resources.Service09XmlDescription, WelmeBex.OBD2.Properties.Resources.Service09XmlFileExtension);
+      private static readonly string fileFilter = FileHelper.BuildSaveLoadFilter(Properties.Resources.Service09XmlDescription, Properties.Resources.Service09XmlFileExtension);
 
       /// <summary>
       /// Set true only at the end of a RetrieveData that did not throw, and cleared on disconnect;
@@ -90,8 +89,8 @@ namespace WelmeBex.OBD2.Applications
          this.statusAnimation = StatusAnimation.Create(this.InvokeStatusImage);
 
          // Set the control text.
-         this.vehicleInfoLabel.Text = WelmeBex.Utilities.Properties.Resources.GeneralInformationText;
-         this.perfTrackingLabel.Text = WelmeBex.OBD2.Properties.Resources.InPerformanceTrackingText;
+         this.vehicleInfoLabel.Text = WelmeBex.Resources.General.Strings.GeneralInformationText;
+         this.perfTrackingLabel.Text = WelmeBex.Resources.General.Strings.InPerformanceTrackingText;
       }
 
       #endregion Constructors
@@ -350,7 +349,7 @@ namespace WelmeBex.OBD2.Applications
                if (information != null)
                {
                   // Add the VIN number.
-                  this.technicalInfoBindingSource.Add(new ECUValueString(WelmeBex.OBD2.Properties.Resources.VINNumberText, information.VehicleIdentificationNumber));
+                  this.technicalInfoBindingSource.Add(new ECUValueString(Properties.Resources.VINNumberText, information.VehicleIdentificationNumber));
 
                   // Add the calibration IDs.
                   foreach (ECUValueString current in information.CalibrationIds)
@@ -360,11 +359,11 @@ namespace WelmeBex.OBD2.Applications
                      // ECU named A yields that text with A in place of {0}.
                      if (string.IsNullOrEmpty(current.ECU))
                      {
-                        this.technicalInfoBindingSource.Add(new ECUValueString(WelmeBex.OBD2.Properties.Resources.CalibrationIDText, current.Value));
+                        this.technicalInfoBindingSource.Add(new ECUValueString(WelmeBex.Resources.General.Strings.CalibrationIDText, current.Value));
                      }
                      else
                      {
-                        this.technicalInfoBindingSource.Add(new ECUValueString(string.Format(WelmeBex.OBD2.Properties.Resources.CalibrationIDText, current.ECU, current.Value), current.Value));
+                        this.technicalInfoBindingSource.Add(new ECUValueString(string.Format(WelmeBex.Resources.General.Strings.CalibrationIDText, current.ECU, current.Value), current.Value));
                      }
                   }
 
@@ -375,11 +374,11 @@ namespace WelmeBex.OBD2.Applications
                      // above.
                      if (string.IsNullOrEmpty(current.ECU))
                      {
-                        this.technicalInfoBindingSource.Add(new ECUValueString(WelmeBex.OBD2.Properties.Resources.CalibrationVerificationNumberText, current.Value));
+                        this.technicalInfoBindingSource.Add(new ECUValueString(WelmeBex.Resources.General.Strings.CalibrationVerificationNumberText, current.Value));
                      }
                      else
                      {
-                        this.technicalInfoBindingSource.Add(new ECUValueString(string.Format(WelmeBex.OBD2.Properties.Resources.CalibrationVerificationNumberText, current.ECU, current.Value), current.Value));
+                        this.technicalInfoBindingSource.Add(new ECUValueString(string.Format(WelmeBex.Resources.General.Strings.CalibrationVerificationNumberText, current.ECU, current.Value), current.Value));
                      }
                   }
                }
@@ -596,13 +595,13 @@ namespace WelmeBex.OBD2.Applications
                using (StreamWriter streamWriter = new StreamWriter(stream))
                {
                   // Create an html page
-                  HTMLPage page = new HTMLPage(global::WelmeBex.OBD2.Properties.Resources.Service09VehicleInformation);
+                  HTMLPage page = new HTMLPage(Properties.Resources.Service09VehicleInformation);
 
                   // Add a date time stamp.
                   page.Add(new HTMLLine());
                   // The stamp is local time formatted with the current culture, since
                   // string.Format is given no provider.
-                  page.Add(new HTMLLine(string.Format("{0} {1}", global::WelmeBex.Utilities.Properties.Resources.DateText, DateTime.Now)));
+                  page.Add(new HTMLLine(string.Format("{0} {1}", global::WelmeBex.Resources.General.Strings.DateText, DateTime.Now)));
                   page.Add(new HTMLLine());
 
                   // Add the vehicle information
@@ -717,8 +716,8 @@ namespace WelmeBex.OBD2.Applications
                openFileDialog.InitialDirectory = this.FolderPath;
                // The dialog opens in the context's documents folder with the service 09 file
                // filter text as the suggested name.
-               openFileDialog.FileName = WelmeBex.OBD2.Properties.Resources.Service09XmlFileFilter;
-               openFileDialog.DefaultExt = WelmeBex.OBD2.Properties.Resources.Service09XmlFileExtension;
+               openFileDialog.FileName = Properties.Resources.Service09XmlFileFilter;
+               openFileDialog.DefaultExt = Properties.Resources.Service09XmlFileExtension;
                openFileDialog.Filter = fileFilter;
 
                // OnConnectionStatusChanged disables this button while connected.
@@ -753,8 +752,8 @@ namespace WelmeBex.OBD2.Applications
             {
                // Setup the open file dialog.
                saveFileDialog.InitialDirectory = this.FolderPath;
-               saveFileDialog.FileName = global::WelmeBex.OBD2.Properties.Resources.Service09XmlFileFilter;
-               saveFileDialog.DefaultExt = global::WelmeBex.OBD2.Properties.Resources.Service09XmlFileExtension;
+               saveFileDialog.FileName = Properties.Resources.Service09XmlFileFilter;
+               saveFileDialog.DefaultExt = Properties.Resources.Service09XmlFileExtension;
                saveFileDialog.Filter = fileFilter;
 
                // Save writes nothing when no data has been read or loaded.
@@ -785,8 +784,8 @@ namespace WelmeBex.OBD2.Applications
             using (SaveFileDialog saveFileDialog = new SaveFileDialog())
             {
                // Setup the open file dialog.
-               saveFileDialog.FileName = global::WelmeBex.OBD2.Properties.Resources.Service09XmlFileFilter;
-               saveFileDialog.Filter = global::WelmeBex.Utilities.Properties.Resources.HTMLFileFilter;
+               saveFileDialog.FileName = Properties.Resources.Service09XmlFileFilter;
+               saveFileDialog.Filter = Properties.Resources.HTMLFileFilter;
 
                if (saveFileDialog.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                {

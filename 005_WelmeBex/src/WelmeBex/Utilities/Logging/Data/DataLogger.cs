@@ -6,6 +6,7 @@ using WelmeBex.OBD2.Logging;
 using WelmeBex.Debug;
 using WelmeBex.Resources;
 using System.Runtime.CompilerServices;
+using ConnectionState = Bluetooth.ConnectionState;
 
 namespace WelmeBex.Utilities.Logging.Data
 {
@@ -41,7 +42,7 @@ namespace WelmeBex.Utilities.Logging.Data
 													where pidLoggableItem != null
 													select pidLoggableItem.PID);
 
-			this.scantool.ConnectionChanged += ScanTool_ConnectionChanged;
+			this.scantool.ConnectionStatusChanged += ScanTool_ConnectionChanged;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -97,5 +97,9 @@ namespace WelmeBex.Utilities.VehicleManagement.Repository
         void Insert<T>(T item) where T : class, IVehicleItem, new();
         void Insert<T>(IEnumerable<T> items) where T : class, IVehicleItem, new();
         void RemoveScannedModulesAndParameters(Vehicle vehicle);
+        /// <summary>
+        /// Reads the stored description of the vehicle again, dropping unsaved changes.
+        /// </summary>
+        void Reload(Vehicle vehicle);
     }
 }

@@ -118,11 +118,25 @@ namespace WelmeBex.Utilities.VehicleManagement.Repository
             connection.Update(vehicle);
         }
 
+        /// <summary>
+        /// A vehicle already stored is updated instead, so storing it again saves its changes.
+        /// </summary>
         public void Insert(Vehicle vehicle)
         {
+            if (vehicles.Contains(vehicle))
+            {
+                Update(vehicle);
+                return;
+            }
+
             vehicle.BeforeSave();
             connection.Insert(vehicle);
             vehicles.Add(vehicle);
+        }
+
+        public void Reload(Vehicle vehicle)
+        {
+            vehicle.Description = connection.Find<Vehicle>(vehicle.LocalId).Description;
         }
 
         public void Update(VehicleTripMeterState tripMeterState)

@@ -42,7 +42,7 @@ namespace WelmeBex.OBD2.Applications.Diagnostics
         /// Built once from a resource format string and the extension, and shared by the save and
         /// open dialogs so both show the same file type.
         /// </summary>
-        private static readonly string diagnosticFileFilter = String.Format(ApplicationStrings.DiagnosticReportFileFilter, ApplicationStrings.DiagnosticReportFileExtension);
+        private static readonly string diagnosticFileFilter = String.Format(ApplicationStrings.DiagnosticReportFileFilter, DiagnosticFileExtension);
 
 		private IContext mContext;
 		/// <summary>
@@ -284,13 +284,13 @@ namespace WelmeBex.OBD2.Applications.Diagnostics
                         DisplayException(exception);
                     }
                 });
-                SetStatus(String.Format("{0} {1}...", WelmeBex.OBD2.Applications.Properties.Resources.ReadingDataText, WelmeBex.OBD2.Properties.Resources.MonitorStatusReportText));
+                SetStatus(String.Format("{0} {1}...", WelmeBex.OBD2.Applications.Properties.Resources.ReadingDataText, WelmeBex.Resources.General.Strings.MonitorStatusReportText));
                 MonitorStatusInfo monitorStatusInfo = mContext.ScanTool.ReadMonitorStatus();
-                SetStatus(String.Format("{0} {1}...", WelmeBex.OBD2.Applications.Properties.Resources.ReadingDataText, WelmeBex.OBD2.Properties.Resources.TroubleCodeReportText));
+                SetStatus(String.Format("{0} {1}...", WelmeBex.OBD2.Applications.Properties.Resources.ReadingDataText, WelmeBex.Resources.General.Strings.TroubleCodeReportText));
                 TroubleCodes troubleCodes = mContext.ScanTool.ReadTroubleCodes();
-                SetStatus(String.Format("{0} {1}...", WelmeBex.OBD2.Applications.Properties.Resources.ReadingDataText, WelmeBex.OBD2.Properties.Resources.FreezeFrameReportText));
+                SetStatus(String.Format("{0} {1}...", WelmeBex.OBD2.Applications.Properties.Resources.ReadingDataText, Properties.Resources.FreezeFrameReportText));
                 FreezeFrame freezeFrame = mContext.ScanTool.ReadFreezeFrame();
-                SetStatus(String.Format("{0} {1}...", WelmeBex.OBD2.Applications.Properties.Resources.ReadingDataText, WelmeBex.OBD2.Properties.Resources.Service05OxygenSensorsText));
+                SetStatus(String.Format("{0} {1}...", WelmeBex.OBD2.Applications.Properties.Resources.ReadingDataText, Properties.Resources.Service05OxygenSensorsText));
                 // Service 05 data is optional. Any exception from this read is swallowed, and the
                 // report is built with null for it, while failures in the other sections abort the
                 // whole read.
@@ -302,9 +302,9 @@ namespace WelmeBex.OBD2.Applications.Diagnostics
                 catch
                 {
                 }
-                SetStatus(String.Format("{0} {1}...", WelmeBex.OBD2.Applications.Properties.Resources.ReadingDataText, WelmeBex.OBD2.Properties.Resources.Service06OnBoardMonitoringText));
+                SetStatus(String.Format("{0} {1}...", WelmeBex.OBD2.Applications.Properties.Resources.ReadingDataText, Properties.Resources.Service06OnBoardMonitoringText));
                 Service06Results service06Results = mContext.ScanTool.ReadService06Results();
-                SetStatus(String.Format("{0} {1}...", WelmeBex.OBD2.Applications.Properties.Resources.ReadingDataText, WelmeBex.OBD2.Properties.Resources.Service09VehicleInformation));
+                SetStatus(String.Format("{0} {1}...", WelmeBex.OBD2.Applications.Properties.Resources.ReadingDataText, Properties.Resources.Service09VehicleInformation));
                 Service09Results service09Results = mContext.ScanTool.ReadService09Results();
                 // Read other pids that are not read explicitly above
                 // Start with a result collection so we can initialize diagnostic report with it
@@ -468,7 +468,7 @@ namespace WelmeBex.OBD2.Applications.Diagnostics
             writer.WriteStartElement(ApplicationStrings.DiagnosticReportRootElement);
             // Writer the file attributes
             writer.WriteAttributeString(ApplicationStrings.CultureNameAttribute, ci.Name);
-            writer.WriteAttributeString(ApplicationStrings.VersionAttribute, ApplicationStrings.DiagnosticReportVersion);
+            writer.WriteAttributeString(ApplicationStrings.VersionAttribute, DRTVersion1_00);
             // Write the object
             report.ToXml(writer, ci);
             // End the root element
@@ -674,7 +674,7 @@ namespace WelmeBex.OBD2.Applications.Diagnostics
                 {
                     saveFileDialog.InitialDirectory = FolderPath;
                     saveFileDialog.FileName = ApplicationStrings.DefaultFileName;
-                    saveFileDialog.DefaultExt = ApplicationStrings.DiagnosticReportFileExtension;
+                    saveFileDialog.DefaultExt = DiagnosticFileExtension;
                     saveFileDialog.Filter = diagnosticFileFilter;
                     if (saveFileDialog.ShowDialog(this) == DialogResult.OK)
                     {
@@ -744,7 +744,7 @@ namespace WelmeBex.OBD2.Applications.Diagnostics
                 {
                     openFileDialog.InitialDirectory = FolderPath;
                     openFileDialog.FileName = ApplicationStrings.DefaultFileName;
-                    openFileDialog.DefaultExt = ApplicationStrings.DiagnosticReportFileExtension;
+                    openFileDialog.DefaultExt = DiagnosticFileExtension;
                     openFileDialog.Filter = diagnosticFileFilter;
                     if (openFileDialog.ShowDialog(this) == DialogResult.OK)
                     {
@@ -804,7 +804,7 @@ namespace WelmeBex.OBD2.Applications.Diagnostics
                 WelmeBex.Utilities.OBD2.DiagnosticReport report = this.Report;
                 if (report != null)
                 {
-                    if (StoreToDatabase(report, String.Format(ApplicationStrings.DiagnosticReportNotesFormat, ApplicationStrings.DiagnosticReportFileExtension)))
+                    if (StoreToDatabase(report, String.Format(ApplicationStrings.DiagnosticReportNotesFormat, DiagnosticFileExtension)))
                     {
                         MessageBox.Show(this, WelmeBex.OBD2.Applications.Properties.Resources.StoreDataSuccessText, WelmeBex.OBD2.Applications.Properties.Resources.StoreDataCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }

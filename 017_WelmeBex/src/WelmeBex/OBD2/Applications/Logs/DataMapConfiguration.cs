@@ -111,7 +111,7 @@ namespace WelmeBex.OBD2.Applications.Logs
             get
             {
                 DataMapConfiguration dataMapConfiguration = new DataMapConfiguration();
-                dataMapConfiguration.Name = WelmeBex.Utilities.Properties.Resources.FuelDisplayType_InstantFuelEconomy;
+                dataMapConfiguration.Name = Properties.Resources.FuelDisplayType_InstantFuelEconomy;
                 dataMapConfiguration.RowItem = new LoggableItem(PID.SAE.VehicleSpeed);
                 dataMapConfiguration.ColumnItem = new LoggableItem(PID.SAE.EngineRPM);
                 dataMapConfiguration.CellItem = new LoggableItem(PID.SAE.FuelEconomyInstant);
@@ -121,7 +121,7 @@ namespace WelmeBex.OBD2.Applications.Logs
                 dataMapConfiguration.CellPrecision = 100;
                 dataMapConfiguration.RowScale = new LinearScale(new ScaleBarData(10, 1000, 20));
                 dataMapConfiguration.ColumnScale = new LinearScale(new ScaleBarData(500, 3500, 15));
-                dataMapConfiguration.StatisticalValue = StatisticalValue.Average;
+                dataMapConfiguration.StatisticalValue = StatisticalValue.Mean;
                 dataMapConfiguration.CellWidth = 60;
                 dataMapConfiguration.CellHeight = 30;
                 return dataMapConfiguration;

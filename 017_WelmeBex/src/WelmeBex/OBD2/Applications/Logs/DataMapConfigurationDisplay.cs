@@ -61,9 +61,9 @@ namespace WelmeBex.OBD2.Applications.Logs
                 foreach (StatisticalValue statisticalValue in statisticalValues)
                 {
                     int index = statisticComboBox.Items.Add(statisticalValue.GetDescription());
-                    // Average becomes the initial selection, so SelectedIndex is valid even before
+                    // Mean becomes the initial selection, so SelectedIndex is valid even before
                     // any configuration is loaded.
-                    if (statisticalValue == StatisticalValue.Average)
+                    if (statisticalValue == StatisticalValue.Mean)
                     {
                         statisticComboBox.SelectedIndex = index;
                     }

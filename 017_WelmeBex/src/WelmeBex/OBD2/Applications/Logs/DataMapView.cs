@@ -146,7 +146,7 @@ namespace WelmeBex.OBD2.Applications.Logs
       get
       {
         // Reads context, so this is only usable after Initialize has set it.
-        return this.collectData && (this.context.ScanTool.Connected || this.context.PidMonitor.Playback.PlaybackActive);
+        return this.collectData && (this.context.ScanTool.Connected || this.context.PidMonitor.Playback.IsPlaybackActive);
       }
 
       set
@@ -281,11 +281,11 @@ namespace WelmeBex.OBD2.Applications.Logs
       // the colour is taken from the unrounded value.
       double value = p.GetValue(this.statisticalValue);
       cell.Value = Math.Round(value, this.cellPrecision);
-      // For hPcnt, the colour comes from the point's average instead of from the displayed
+      // For the sample count, the colour comes from the point's mean instead of from the displayed
       // statistic.
-      if (this.statisticalValue == StatisticalValue.hPcnt)
+      if (this.statisticalValue == StatisticalValue.NumberOfSamples)
       {
-        value = p.GetValue(StatisticalValue.Average);
+        value = p.GetValue(StatisticalValue.Mean);
       }
 
       cell.Style.BackColor = this.colorMap.GetColor(value);
@@ -377,13 +377,13 @@ namespace WelmeBex.OBD2.Applications.Logs
             FuelLoggableItem fuelLoggableItem = (FuelLoggableItem)rowItem;
             switch (fuelLoggableItem.FuelDisplayType)
             {
-              case FuelDisplayType.InstantEfficiency:
+              case FuelDisplayType.InstantFuelEconomy:
                 // InstantMPG feeds instant-efficiency items and TotalMPG feeds average-efficiency
                 // items; both are converted to the selected unit system before they are stored.
                 this.AddYToMapPoint(FuelCalculator.ConvertFuelEfficiencyUnits(e.InstantMPG, this.selectedUnitSystem));
                 break;
 
-              case FuelDisplayType.AverageEfficiency:
+              case FuelDisplayType.TotalFuelEconomy:
                 this.AddYToMapPoint(FuelCalculator.ConvertFuelEfficiencyUnits(e.TotalMPG, this.selectedUnitSystem));
                 break;
             }
@@ -394,11 +394,11 @@ namespace WelmeBex.OBD2.Applications.Logs
             FuelLoggableItem fuelLoggableItem = (FuelLoggableItem)columnItem;
             switch (fuelLoggableItem.FuelDisplayType)
             {
-              case FuelDisplayType.InstantEfficiency:
+              case FuelDisplayType.InstantFuelEconomy:
                 this.AddXToMapPoint(FuelCalculator.ConvertFuelEfficiencyUnits(e.InstantMPG, this.selectedUnitSystem));
                 break;
 
-              case FuelDisplayType.AverageEfficiency:
+              case FuelDisplayType.TotalFuelEconomy:
                 this.AddXToMapPoint(FuelCalculator.ConvertFuelEfficiencyUnits(e.TotalMPG, this.selectedUnitSystem));
                 break;
             }
@@ -409,11 +409,11 @@ namespace WelmeBex.OBD2.Applications.Logs
             FuelLoggableItem fuelLoggableItem = (FuelLoggableItem)cellItem;
             switch (fuelLoggableItem.FuelDisplayType)
             {
-              case FuelDisplayType.InstantEfficiency:
+              case FuelDisplayType.InstantFuelEconomy:
                 this.AddZToMapPoint(FuelCalculator.ConvertFuelEfficiencyUnits(e.InstantMPG, this.selectedUnitSystem));
                 break;
 
-              case FuelDisplayType.AverageEfficiency:
+              case FuelDisplayType.TotalFuelEconomy:
                 this.AddZToMapPoint(FuelCalculator.ConvertFuelEfficiencyUnits(e.TotalMPG, this.selectedUnitSystem));
                 break;
             }

@@ -170,7 +170,7 @@ namespace WelmeBex.OBD2.Applications.Logs
       {
         vin = _context.ScanTool.ReadVINNumber();
       }
-      else if(_context.PidMonitor.Playback.PlaybackActive)
+      else if(_context.PidMonitor.Playback.IsPlaybackActive)
       {
         vin = _currentVIN;
       } // if 

@@ -358,7 +358,7 @@ namespace WelmeBex.OBD2.Applications.Logs
             {
                 case CollectionType.None:
                     // Collection can start from either a live connection or recorded playback.
-                    m_CollectSingleButton.Enabled = m_Context.ScanTool.Connected || m_Context.PidMonitor.Playback.PlaybackActive; 
+                    m_CollectSingleButton.Enabled = m_Context.ScanTool.Connected || m_Context.PidMonitor.Playback.IsPlaybackActive; 
                     m_CollectContinuousButton.Enabled = m_CollectSingleButton.Enabled;
                     m_StopCollectingButton.Enabled = false;
                     m_ConfigureGraphsButton.Enabled = true;
@@ -503,7 +503,7 @@ namespace WelmeBex.OBD2.Applications.Logs
             {
                 vin = m_Context.ScanTool.ReadVINNumber();
             }
-            else if (m_Context.PidMonitor.Playback.PlaybackActive)
+            else if (m_Context.PidMonitor.Playback.IsPlaybackActive)
             {
                 vin = m_RDVIN;
             }
@@ -634,13 +634,13 @@ namespace WelmeBex.OBD2.Applications.Logs
                     // Process Instant MPG Graph Data
                     GraphParameters choice;
 
-                    GraphData data = m_Config.GetGraphData(WelmeBex.Utilities.Fuel.FuelDisplayType.InstantFuelEfficiency,
+                    GraphData data = m_Config.GetGraphData(WelmeBex.Utilities.Fuel.FuelDisplayType.InstantFuelEconomy,
                                                             e.Time, out choice);
                     if (data != null)
                     {
                         if (data.YPlotLabel == null)
                         {
-                          data.YPlotLabel = new WelmeBex.Plotting.PlotLabel(Utilities.GetDescription(WelmeBex.Utilities.Fuel.FuelDisplayType.InstantFuelEfficiency), WelmeBex.Utilities.Fuel.FuelCalculator.GetFuelEfficiencyUnitsName(m_Config.UnitSystem));
+                          data.YPlotLabel = new WelmeBex.Plotting.PlotLabel(Utilities.GetDescription(WelmeBex.Utilities.Fuel.FuelDisplayType.InstantFuelEconomy), WelmeBex.Utilities.Fuel.FuelCalculator.GetFuelEfficiencyUnitsName(m_Config.UnitSystem));
                         }
 
                         // InstantMPG is converted into the collection's unit system before it is
@@ -654,14 +654,14 @@ namespace WelmeBex.OBD2.Applications.Logs
                     }
 
                     // Process Total MPG Graph Data
-                    data = m_Config.GetGraphData(WelmeBex.Utilities.Fuel.FuelDisplayType.TotalFuelEfficiency, e.Time, out choice);
+                    data = m_Config.GetGraphData(WelmeBex.Utilities.Fuel.FuelDisplayType.TotalFuelEconomy, e.Time, out choice);
                     // The choice variable is reused here, so it now holds the total graph's pane
                     // rather than the instant one.
                     if (data != null)
                     {
                         if (data.YPlotLabel == null)
                       {
-                        data.YPlotLabel = new WelmeBex.Plotting.PlotLabel(Utilities.GetDescription(WelmeBex.Utilities.Fuel.FuelDisplayType.TotalFuelEfficiency), WelmeBex.Utilities.Fuel.FuelCalculator.GetFuelEfficiencyUnitsName(m_Config.UnitSystem));
+                        data.YPlotLabel = new WelmeBex.Plotting.PlotLabel(Utilities.GetDescription(WelmeBex.Utilities.Fuel.FuelDisplayType.TotalFuelEconomy), WelmeBex.Utilities.Fuel.FuelCalculator.GetFuelEfficiencyUnitsName(m_Config.UnitSystem));
                       }
                         // The total sample uses TotalMPG with the same time stamp as the instant
                         // sample.

@@ -92,9 +92,9 @@ namespace WelmeBex.OBD2.Applications.Logs
 			this.context = context;
 			this.loggableItemGridSelector.Initialize(this.context);
 			this.txtSampleTime.Value = sampleTimeS;
-			this.txtSampleTime.Units = WelmeBex.OBD2.Properties.Units.ResourcesUnits.SecondsShort;
+			this.txtSampleTime.Units = WelmeBex.Resources.Units.Strings.SecondsShort;
 			this.txtDisplayWindow.Value = windowTimeS;
-			this.txtDisplayWindow.Units = WelmeBex.OBD2.Properties.Units.ResourcesUnits.SecondsShort;
+			this.txtDisplayWindow.Units = WelmeBex.Resources.Units.Strings.SecondsShort;
 		}
 
 		#endregion

@@ -93,9 +93,9 @@ namespace WelmeBex.OBD2.Applications.Logs
         /// <summary>
         /// Falls back to Days when no other time frame button is checked.
         /// </summary>
-        private TimeFrame TimeFrame => yearsRadioButton.Checked ? TimeFrame.Years
-            : monthsRadioButton.Checked ? TimeFrame.Months
-            : weeksRadioButton.Checked ? TimeFrame.Weeks : TimeFrame.Days;
+        private TimeFrame TimeFrame => yearsRadioButton.Checked ? TimeFrame.Year
+            : monthsRadioButton.Checked ? TimeFrame.Month
+            : weeksRadioButton.Checked ? TimeFrame.Week : TimeFrame.Day;
 
         private UnitSystem UnitSystem => appContext.ScanTool.UnitSystem;
 

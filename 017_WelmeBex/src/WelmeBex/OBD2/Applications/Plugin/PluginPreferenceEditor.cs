@@ -56,7 +56,7 @@ namespace WelmeBex.OBD2.Applications.Plugin
         {
             get
             {
-                return WelmeBex.OBD2.Applications.Properties.UIResources.PluginManagerText;
+                return WelmeBex.Resources.General.Strings.PluginManagerText;
             }
         }
 

@@ -103,6 +103,15 @@ namespace WelmeBex.OBD2.Applications.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string AppDirectoryName {
+            get {
+                return ResourceManager.GetString("AppDirectoryName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Icon.
         /// </summary>
         public static System.Drawing.Icon Application {
@@ -133,9 +142,27 @@ namespace WelmeBex.OBD2.Applications.Properties {
         /// <summary>
         ///   Looks up a localized string.
         /// </summary>
+        public static string ApplicationUserConfigurationDirectoryName {
+            get {
+                return ResourceManager.GetString("ApplicationUserConfigurationDirectoryName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
         public static string AreYouSureToContinueCaption {
             get {
                 return ResourceManager.GetString("AreYouSureToContinueCaption", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string Auto32 {
+            get {
+                return ResourceManager.GetString("Auto32", resourceCulture);
             }
         }
         
@@ -178,6 +205,51 @@ namespace WelmeBex.OBD2.Applications.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string AverageColumnName {
+            get {
+                return ResourceManager.GetString("AverageColumnName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string BackgroundColor {
+            get {
+                return ResourceManager.GetString("BackgroundColor", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string BorderColor1 {
+            get {
+                return ResourceManager.GetString("BorderColor1", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string BorderColor2 {
+            get {
+                return ResourceManager.GetString("BorderColor2", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string BreakPointsMustBeInIncreasingOrderText {
+            get {
+                return ResourceManager.GetString("BreakPointsMustBeInIncreasingOrderText", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         public static System.Drawing.Bitmap BrowseFolder16x16 {
@@ -194,6 +266,60 @@ namespace WelmeBex.OBD2.Applications.Properties {
             get {
                 object obj = ResourceManager.GetObject("BrowseFolder24x24", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string CalFileExt {
+            get {
+                return ResourceManager.GetString("CalFileExt", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string CalFileFolder {
+            get {
+                return ResourceManager.GetString("CalFileFolder", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string CalFiles {
+            get {
+                return ResourceManager.GetString("CalFiles", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string CalibrationEnabledNode {
+            get {
+                return ResourceManager.GetString("CalibrationEnabledNode", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string CalibrationFileNode {
+            get {
+                return ResourceManager.GetString("CalibrationFileNode", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string CalibrationSettingsNode {
+            get {
+                return ResourceManager.GetString("CalibrationSettingsNode", resourceCulture);
             }
         }
         
@@ -304,6 +430,15 @@ namespace WelmeBex.OBD2.Applications.Properties {
         /// <summary>
         ///   Looks up a localized string.
         /// </summary>
+        public static string ClosedLoopText {
+            get {
+                return ResourceManager.GetString("ClosedLoopText", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
         public static string ClosedText {
             get {
                 return ResourceManager.GetString("ClosedText", resourceCulture);
@@ -355,6 +490,15 @@ namespace WelmeBex.OBD2.Applications.Properties {
             get {
                 object obj = ResourceManager.GetObject("Configuration32x32", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string ConfigurationButtonName {
+            get {
+                return ResourceManager.GetString("ConfigurationButtonName", resourceCulture);
             }
         }
         
@@ -484,6 +628,69 @@ namespace WelmeBex.OBD2.Applications.Properties {
         /// <summary>
         ///   Looks up a localized string.
         /// </summary>
+        public static string Constant {
+            get {
+                return ResourceManager.GetString("Constant", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string ControlResourceName {
+            get {
+                return ResourceManager.GetString("ControlResourceName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string CreatedByText {
+            get {
+                return ResourceManager.GetString("CreatedByText", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string CsvFileExtension {
+            get {
+                return ResourceManager.GetString("CsvFileExtension", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string CsvFileFilter {
+            get {
+                return ResourceManager.GetString("CsvFileFilter", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string CultureFieldConvert {
+            get {
+                return ResourceManager.GetString("CultureFieldConvert", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string CustomEmissionsReadinessFile {
+            get {
+                return ResourceManager.GetString("CustomEmissionsReadinessFile", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
         public static string CVNNumberText {
             get {
                 return ResourceManager.GetString("CVNNumberText", resourceCulture);
@@ -536,6 +743,24 @@ namespace WelmeBex.OBD2.Applications.Properties {
         public static string DashboardEditorCaption {
             get {
                 return ResourceManager.GetString("DashboardEditorCaption", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string DashboardFileExtension {
+            get {
+                return ResourceManager.GetString("DashboardFileExtension", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string DashboardFileWildcard {
+            get {
+                return ResourceManager.GetString("DashboardFileWildcard", resourceCulture);
             }
         }
         
@@ -626,6 +851,51 @@ namespace WelmeBex.OBD2.Applications.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string DataGridConfigurationFile {
+            get {
+                return ResourceManager.GetString("DataGridConfigurationFile", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string DataGridControlName {
+            get {
+                return ResourceManager.GetString("DataGridControlName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string DataGridFileFilter {
+            get {
+                return ResourceManager.GetString("DataGridFileFilter", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string DataGridHeaderFontName {
+            get {
+                return ResourceManager.GetString("DataGridHeaderFontName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string DataGridName {
+            get {
+                return ResourceManager.GetString("DataGridName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         public static System.Drawing.Bitmap DataMapClear16x16 {
@@ -704,6 +974,15 @@ namespace WelmeBex.OBD2.Applications.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string DateCreatedReportFormat {
+            get {
+                return ResourceManager.GetString("DateCreatedReportFormat", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         public static System.Drawing.Bitmap Day24x24 {
@@ -729,6 +1008,42 @@ namespace WelmeBex.OBD2.Applications.Properties {
         public static string DecreasePortLatencyText {
             get {
                 return ResourceManager.GetString("DecreasePortLatencyText", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string DefaultCalFileName {
+            get {
+                return ResourceManager.GetString("DefaultCalFileName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string DefaultConstantValue {
+            get {
+                return ResourceManager.GetString("DefaultConstantValue", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string DefaultDashboardFileName {
+            get {
+                return ResourceManager.GetString("DefaultDashboardFileName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string DefaultLogFileNameFormat {
+            get {
+                return ResourceManager.GetString("DefaultLogFileNameFormat", resourceCulture);
             }
         }
         
@@ -794,6 +1109,24 @@ namespace WelmeBex.OBD2.Applications.Properties {
         public static string DemoVersionMessage {
             get {
                 return ResourceManager.GetString("DemoVersionMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string DescriptionColumnName {
+            get {
+                return ResourceManager.GetString("DescriptionColumnName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string DescriptionPropertyName {
+            get {
+                return ResourceManager.GetString("DescriptionPropertyName", resourceCulture);
             }
         }
         
@@ -983,6 +1316,24 @@ namespace WelmeBex.OBD2.Applications.Properties {
         /// <summary>
         ///   Looks up a localized string.
         /// </summary>
+        public static string EfficiencyInUnitsText {
+            get {
+                return ResourceManager.GetString("EfficiencyInUnitsText", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string EmissionsReadinessFileFilter {
+            get {
+                return ResourceManager.GetString("EmissionsReadinessFileFilter", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
         public static string EmissionsReadinessStandardText {
             get {
                 return ResourceManager.GetString("EmissionsReadinessStandardText", resourceCulture);
@@ -996,6 +1347,15 @@ namespace WelmeBex.OBD2.Applications.Properties {
             get {
                 object obj = ResourceManager.GetObject("EmissionsReady32x32", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string EmissionStandardsConfigurationInvalidReadinessStandard {
+            get {
+                return ResourceManager.GetString("EmissionStandardsConfigurationInvalidReadinessStandard", resourceCulture);
             }
         }
         
@@ -1170,6 +1530,15 @@ namespace WelmeBex.OBD2.Applications.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string FileSaveFilter {
+            get {
+                return ResourceManager.GetString("FileSaveFilter", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         public static System.Drawing.Bitmap FillScreen16x16 {
@@ -1230,6 +1599,69 @@ namespace WelmeBex.OBD2.Applications.Properties {
         /// <summary>
         ///   Looks up a localized string.
         /// </summary>
+        public static string ForeColor2 {
+            get {
+                return ResourceManager.GetString("ForeColor2", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string FormatCultureName {
+            get {
+                return ResourceManager.GetString("FormatCultureName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string FormatName {
+            get {
+                return ResourceManager.GetString("FormatName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string FormatVersionName {
+            get {
+                return ResourceManager.GetString("FormatVersionName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string FreezeFrameName {
+            get {
+                return ResourceManager.GetString("FreezeFrameName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string FreezeFrameReportText {
+            get {
+                return ResourceManager.GetString("FreezeFrameReportText", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string FuelDisplayType_InstantFuelEconomy {
+            get {
+                return ResourceManager.GetString("FuelDisplayType_InstantFuelEconomy", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
         public static string FullLicenseShownBelowText {
             get {
                 return ResourceManager.GetString("FullLicenseShownBelowText", resourceCulture);
@@ -1251,6 +1683,33 @@ namespace WelmeBex.OBD2.Applications.Properties {
         public static string GetUpdateText {
             get {
                 return ResourceManager.GetString("GetUpdateText", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string GraphCollectionName {
+            get {
+                return ResourceManager.GetString("GraphCollectionName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string GraphCollectionSaveFilter {
+            get {
+                return ResourceManager.GetString("GraphCollectionSaveFilter", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string GraphCollectionSaveType {
+            get {
+                return ResourceManager.GetString("GraphCollectionSaveType", resourceCulture);
             }
         }
         
@@ -1280,6 +1739,42 @@ namespace WelmeBex.OBD2.Applications.Properties {
         public static string GraphConfigurationCaption {
             get {
                 return ResourceManager.GetString("GraphConfigurationCaption", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string GraphConfigurationFileFormat {
+            get {
+                return ResourceManager.GetString("GraphConfigurationFileFormat", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string GraphConfigurationOpenFileDialogFilter {
+            get {
+                return ResourceManager.GetString("GraphConfigurationOpenFileDialogFilter", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string GraphConfigurationSaveFileDialogFilter {
+            get {
+                return ResourceManager.GetString("GraphConfigurationSaveFileDialogFilter", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string GraphFilesDirectory {
+            get {
+                return ResourceManager.GetString("GraphFilesDirectory", resourceCulture);
             }
         }
         
@@ -1314,6 +1809,24 @@ namespace WelmeBex.OBD2.Applications.Properties {
         /// <summary>
         ///   Looks up a localized string.
         /// </summary>
+        public static string GraphSettingsFileFormat {
+            get {
+                return ResourceManager.GetString("GraphSettingsFileFormat", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string GraphTooltipFormat {
+            get {
+                return ResourceManager.GetString("GraphTooltipFormat", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
         public static string HardwareIDText {
             get {
                 return ResourceManager.GetString("HardwareIDText", resourceCulture);
@@ -1337,6 +1850,69 @@ namespace WelmeBex.OBD2.Applications.Properties {
             get {
                 object obj = ResourceManager.GetObject("Help24x24", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string HelpProcessStartInfoArgument {
+            get {
+                return ResourceManager.GetString("HelpProcessStartInfoArgument", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string HelpProcessStartInfoFileName {
+            get {
+                return ResourceManager.GetString("HelpProcessStartInfoFileName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string HtmlFileExtension {
+            get {
+                return ResourceManager.GetString("HtmlFileExtension", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string HTMLFileFilter {
+            get {
+                return ResourceManager.GetString("HTMLFileFilter", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string HtmlFileNameText {
+            get {
+                return ResourceManager.GetString("HtmlFileNameText", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string HtmlFilter {
+            get {
+                return ResourceManager.GetString("HtmlFilter", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string ImageFileFilterString {
+            get {
+                return ResourceManager.GetString("ImageFileFilterString", resourceCulture);
             }
         }
         
@@ -1390,6 +1966,24 @@ namespace WelmeBex.OBD2.Applications.Properties {
         /// <summary>
         ///   Looks up a localized string.
         /// </summary>
+        public static string InvalidArguementRange {
+            get {
+                return ResourceManager.GetString("InvalidArguementRange", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string InvalidColorMode {
+            get {
+                return ResourceManager.GetString("InvalidColorMode", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
         public static string InvalidImageStorageFormatText {
             get {
                 return ResourceManager.GetString("InvalidImageStorageFormatText", resourceCulture);
@@ -1417,6 +2011,24 @@ namespace WelmeBex.OBD2.Applications.Properties {
         /// <summary>
         ///   Looks up a localized string.
         /// </summary>
+        public static string InvalidMinimumArguementCountText {
+            get {
+                return ResourceManager.GetString("InvalidMinimumArguementCountText", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string InvalidMinimumColorMapArguementCountText {
+            get {
+                return ResourceManager.GetString("InvalidMinimumColorMapArguementCountText", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
         public static string InvalidValueText {
             get {
                 return ResourceManager.GetString("InvalidValueText", resourceCulture);
@@ -1429,6 +2041,24 @@ namespace WelmeBex.OBD2.Applications.Properties {
         public static string ItemText {
             get {
                 return ResourceManager.GetString("ItemText", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string Label {
+            get {
+                return ResourceManager.GetString("Label", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string LanguageCodeAttributeName {
+            get {
+                return ResourceManager.GetString("LanguageCodeAttributeName", resourceCulture);
             }
         }
         
@@ -1510,6 +2140,33 @@ namespace WelmeBex.OBD2.Applications.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string LineColor1 {
+            get {
+                return ResourceManager.GetString("LineColor1", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string LineColor2 {
+            get {
+                return ResourceManager.GetString("LineColor2", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string LoadDataGridButtonName {
+            get {
+                return ResourceManager.GetString("LoadDataGridButtonName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         public static System.Drawing.Bitmap LoadFromDatabase32x32 {
@@ -1560,9 +2217,81 @@ namespace WelmeBex.OBD2.Applications.Properties {
         /// <summary>
         ///   Looks up a localized string.
         /// </summary>
+        public static string MaximumColumnName {
+            get {
+                return ResourceManager.GetString("MaximumColumnName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string MinimumColumnName {
+            get {
+                return ResourceManager.GetString("MinimumColumnName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
         public static string Mode08Warning {
             get {
                 return ResourceManager.GetString("Mode08Warning", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string ModifiedCalibrationFileSuffix {
+            get {
+                return ResourceManager.GetString("ModifiedCalibrationFileSuffix", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string Module32 {
+            get {
+                return ResourceManager.GetString("Module32", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string Module42 {
+            get {
+                return ResourceManager.GetString("Module42", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string Module52 {
+            get {
+                return ResourceManager.GetString("Module52", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string Module62 {
+            get {
+                return ResourceManager.GetString("Module62", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string Module72 {
+            get {
+                return ResourceManager.GetString("Module72", resourceCulture);
             }
         }
         
@@ -1601,6 +2330,24 @@ namespace WelmeBex.OBD2.Applications.Properties {
         public static string MonitorStatusNotAvailableErrorMessage {
             get {
                 return ResourceManager.GetString("MonitorStatusNotAvailableErrorMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string MonitorStatusReportFileExt {
+            get {
+                return ResourceManager.GetString("MonitorStatusReportFileExt", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string MonitorStatusReportFileName {
+            get {
+                return ResourceManager.GetString("MonitorStatusReportFileName", resourceCulture);
             }
         }
         
@@ -1661,6 +2408,42 @@ namespace WelmeBex.OBD2.Applications.Properties {
             get {
                 object obj = ResourceManager.GetObject("MoveRight32x32", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string NameColumnName {
+            get {
+                return ResourceManager.GetString("NameColumnName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string NamePropertyName {
+            get {
+                return ResourceManager.GetString("NamePropertyName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string NeedleColor1 {
+            get {
+                return ResourceManager.GetString("NeedleColor1", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string NeedleColor2 {
+            get {
+                return ResourceManager.GetString("NeedleColor2", resourceCulture);
             }
         }
         
@@ -1726,6 +2509,15 @@ namespace WelmeBex.OBD2.Applications.Properties {
         /// <summary>
         ///   Looks up a localized string.
         /// </summary>
+        public static string NoFormatText {
+            get {
+                return ResourceManager.GetString("NoFormatText", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
         public static string NoLicenseKeyCannotConnectMessage {
             get {
                 return ResourceManager.GetString("NoLicenseKeyCannotConnectMessage", resourceCulture);
@@ -1784,6 +2576,519 @@ namespace WelmeBex.OBD2.Applications.Properties {
         public static string OBDwizLicenseLocationText {
             get {
                 return ResourceManager.GetString("OBDwizLicenseLocationText", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string OpenInsufficientEgineTempText {
+            get {
+                return ResourceManager.GetString("OpenInsufficientEgineTempText", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string OpenLoadOrDecelFaultText {
+            get {
+                return ResourceManager.GetString("OpenLoadOrDecelFaultText", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string OpenSystemFailureText {
+            get {
+                return ResourceManager.GetString("OpenSystemFailureText", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string OpenSystemFaultText {
+            get {
+                return ResourceManager.GetString("OpenSystemFaultText", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string OverwriteMessage {
+            get {
+                return ResourceManager.GetString("OverwriteMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string PIDMonitorDataName {
+            get {
+                return ResourceManager.GetString("PIDMonitorDataName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string PlanConfigurationFileExtension {
+            get {
+                return ResourceManager.GetString("PlanConfigurationFileExtension", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string RateInUnitsText {
+            get {
+                return ResourceManager.GetString("RateInUnitsText", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string ReportCreatedByUsing {
+            get {
+                return ResourceManager.GetString("ReportCreatedByUsing", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string ReportLineFormat {
+            get {
+                return ResourceManager.GetString("ReportLineFormat", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string ResponseLineEnd {
+            get {
+                return ResourceManager.GetString("ResponseLineEnd", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string ResponseText {
+            get {
+                return ResourceManager.GetString("ResponseText", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string ResultFormat {
+            get {
+                return ResourceManager.GetString("ResultFormat", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string RotationsPerSecondUnits {
+            get {
+                return ResourceManager.GetString("RotationsPerSecondUnits", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string RpmUnits {
+            get {
+                return ResourceManager.GetString("RpmUnits", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string SAEPID {
+            get {
+                return ResourceManager.GetString("SAEPID", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string SaveDataGridButtonName {
+            get {
+                return ResourceManager.GetString("SaveDataGridButtonName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string SaveFileLineEnd {
+            get {
+                return ResourceManager.GetString("SaveFileLineEnd", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string SerialDetectedFormat {
+            get {
+                return ResourceManager.GetString("SerialDetectedFormat", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string Service05OxygenSensorsText {
+            get {
+                return ResourceManager.GetString("Service05OxygenSensorsText", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string Service06OnBoardMonitoringText {
+            get {
+                return ResourceManager.GetString("Service06OnBoardMonitoringText", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string Service09VehicleInformation {
+            get {
+                return ResourceManager.GetString("Service09VehicleInformation", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string Service09XmlDescription {
+            get {
+                return ResourceManager.GetString("Service09XmlDescription", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string Service09XmlFileExtension {
+            get {
+                return ResourceManager.GetString("Service09XmlFileExtension", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string Service09XmlFileFilter {
+            get {
+                return ResourceManager.GetString("Service09XmlFileFilter", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string ServiceFilesFilter {
+            get {
+                return ResourceManager.GetString("ServiceFilesFilter", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string SettingsFolder {
+            get {
+                return ResourceManager.GetString("SettingsFolder", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string SpeedKiloMetersPerHourUnits {
+            get {
+                return ResourceManager.GetString("SpeedKiloMetersPerHourUnits", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string SpeedMilesPerHourUnits {
+            get {
+                return ResourceManager.GetString("SpeedMilesPerHourUnits", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string StoredGraphNameFormat {
+            get {
+                return ResourceManager.GetString("StoredGraphNameFormat", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string SupportedExportFormats {
+            get {
+                return ResourceManager.GetString("SupportedExportFormats", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string TableHeaderFormat {
+            get {
+                return ResourceManager.GetString("TableHeaderFormat", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string TextColor1 {
+            get {
+                return ResourceManager.GetString("TextColor1", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string TextColor2 {
+            get {
+                return ResourceManager.GetString("TextColor2", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string TextReportSection {
+            get {
+                return ResourceManager.GetString("TextReportSection", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string ToolStripContainerContentPanelName {
+            get {
+                return ResourceManager.GetString("ToolStripContainerContentPanelName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string ToolStripContainerName {
+            get {
+                return ResourceManager.GetString("ToolStripContainerName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string ToolStripName {
+            get {
+                return ResourceManager.GetString("ToolStripName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string ToolStripSeparatorName {
+            get {
+                return ResourceManager.GetString("ToolStripSeparatorName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string TripDataLabelFormat {
+            get {
+                return ResourceManager.GetString("TripDataLabelFormat", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string TroubleCodeFilesFilter {
+            get {
+                return ResourceManager.GetString("TroubleCodeFilesFilter", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string TroubleCodeReportsFileName {
+            get {
+                return ResourceManager.GetString("TroubleCodeReportsFileName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string TroubleCodesFileName {
+            get {
+                return ResourceManager.GetString("TroubleCodesFileName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string Type {
+            get {
+                return ResourceManager.GetString("Type", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string UnitsColumnName {
+            get {
+                return ResourceManager.GetString("UnitsColumnName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string UnitsPropertyName {
+            get {
+                return ResourceManager.GetString("UnitsPropertyName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string UnMatchedArrayLengthsText {
+            get {
+                return ResourceManager.GetString("UnMatchedArrayLengthsText", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string UserConfigurationDirectoryName {
+            get {
+                return ResourceManager.GetString("UserConfigurationDirectoryName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string UserDefinedPID {
+            get {
+                return ResourceManager.GetString("UserDefinedPID", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string ValueColumnName {
+            get {
+                return ResourceManager.GetString("ValueColumnName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string ValuePropertyName {
+            get {
+                return ResourceManager.GetString("ValuePropertyName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string VersionAttribute {
+            get {
+                return ResourceManager.GetString("VersionAttribute", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string VersionAttributeName {
+            get {
+                return ResourceManager.GetString("VersionAttributeName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string VersionFormatString {
+            get {
+                return ResourceManager.GetString("VersionFormatString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string VersionLabelFormatString {
+            get {
+                return ResourceManager.GetString("VersionLabelFormatString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string VersionSliderFormatString {
+            get {
+                return ResourceManager.GetString("VersionSliderFormatString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string VINNumberText {
+            get {
+                return ResourceManager.GetString("VINNumberText", resourceCulture);
             }
         }
         
@@ -3172,12 +4477,120 @@ namespace WelmeBex.OBD2.Applications.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string WifiDetectedFormat {
+            get {
+                return ResourceManager.GetString("WifiDetectedFormat", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string XmlConfiguration {
+            get {
+                return ResourceManager.GetString("XmlConfiguration", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string XmlCulture {
+            get {
+                return ResourceManager.GetString("XmlCulture", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string XmlCultureAttribute {
+            get {
+                return ResourceManager.GetString("XmlCultureAttribute", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string XMLFileFilter {
+            get {
+                return ResourceManager.GetString("XMLFileFilter", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string XmlFileNameText {
+            get {
+                return ResourceManager.GetString("XmlFileNameText", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string XmlMajorMinorVersion {
+            get {
+                return ResourceManager.GetString("XmlMajorMinorVersion", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string XmlMeasurement {
+            get {
+                return ResourceManager.GetString("XmlMeasurement", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string XmlRootElement {
+            get {
+                return ResourceManager.GetString("XmlRootElement", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string XmlVersion {
+            get {
+                return ResourceManager.GetString("XmlVersion", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string XmlVersionElement {
+            get {
+                return ResourceManager.GetString("XmlVersionElement", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         public static System.Drawing.Bitmap YearTimeFrame32x32 {
             get {
                 object obj = ResourceManager.GetObject("YearTimeFrame32x32", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string YesFormatText {
+            get {
+                return ResourceManager.GetString("YesFormatText", resourceCulture);
             }
         }
         
