@@ -7,7 +7,7 @@ namespace Commands
 		/// <summary>
 		/// These key strings are decoded once, when the class is first initialized.
 		/// </summary>
-		public static readonly string defaultNameKey = ResourceUnpacker.DecodeSlice474_14();
-		public static readonly string defaultPathKey = ResourceUnpacker.DecodeSlice10960_24();
+		public static readonly string defaultNameKey = (string)ResourceUnpacker.ReadTextAt474Len14();
+		public static readonly string defaultPathKey = (string)ResourceUnpacker.ReadTextAt10960Len24();
 	}
 }

@@ -36,26 +36,26 @@ namespace Commands
         /// </summary>
         static Schema()
         {
-            text00 = (string)ResourceUnpacker.DecodeSlice3000_20();
-            text01 = (string)ResourceUnpacker.DecodeSlice500_4();
-            text02 = (string)ResourceUnpacker.DecodeSlice2778_18();
-            text03 = (string)ResourceUnpacker.DecodeSlice1298_8();
-            text04 = (string)ResourceUnpacker.DecodeSlice2226_16();
-            text05 = (string)ResourceUnpacker.DecodeSlice1942_6();
-            text06 = (string)ResourceUnpacker.DecodeSlice11094_10();
-            text07 = (string)ResourceUnpacker.DecodeSlice1876_22();
-            text08 = (string)ResourceUnpacker.DecodeSlice1590_20();
-            text09 = (string)ResourceUnpacker.DecodeSlice8384_14();
-            text10 = (string)ResourceUnpacker.DecodeSlice1318_24();
-            text11 = (string)ResourceUnpacker.DecodeSlice9308_14();
-            text12 = (string)ResourceUnpacker.DecodeSlice488_16();
-            text13 = (string)ResourceUnpacker.DecodeSlice2936_10();
-            text14 = (string)ResourceUnpacker.DecodeSlice11608_22();
-            text15 = (string)ResourceUnpacker.DecodeSlice15300_32();
-            text16 = (string)ResourceUnpacker.DecodeSlice14768_14();
-            text17 = (string)ResourceUnpacker.DecodeSlice14664_28();
-            text18 = (string)ResourceUnpacker.DecodeSlice14170_24();
-            text19 = (string)ResourceUnpacker.DecodeSlice13696_28();
+            text00 = (string)ResourceUnpacker.ReadTextAt3000Len20();
+            text01 = (string)ResourceUnpacker.ReadTextAt500Len4();
+            text02 = (string)ResourceUnpacker.ReadTextAt2778Len18();
+            text03 = (string)ResourceUnpacker.ReadTextAt1298Len8();
+            text04 = (string)ResourceUnpacker.ReadTextAt2226Len16();
+            text05 = (string)ResourceUnpacker.ReadTextAt1942Len6();
+            text06 = (string)ResourceUnpacker.ReadTextAt11094Len10();
+            text07 = (string)ResourceUnpacker.ReadTextAt1876Len22();
+            text08 = (string)ResourceUnpacker.ReadTextAt1590Len20();
+            text09 = (string)ResourceUnpacker.ReadTextAt8384Len14();
+            text10 = (string)ResourceUnpacker.ReadTextAt1318Len24();
+            text11 = (string)ResourceUnpacker.ReadTextAt9308Len14();
+            text12 = (string)ResourceUnpacker.ReadTextAt488Len16();
+            text13 = (string)ResourceUnpacker.ReadTextAt2936Len10();
+            text14 = (string)ResourceUnpacker.ReadTextAt11608Len22();
+            text15 = (string)ResourceUnpacker.ReadTextAt15300Len32();
+            text16 = (string)ResourceUnpacker.ReadTextAt14768Len14();
+            text17 = (string)ResourceUnpacker.ReadTextAt14664Len28();
+            text18 = (string)ResourceUnpacker.ReadTextAt14170Len24();
+            text19 = (string)ResourceUnpacker.ReadTextAt13696Len28();
         }
 
         /// <summary>
@@ -135,9 +135,9 @@ namespace Commands
         /// </summary>
         static Texts()
         {
-            TextA = (string)ResourceUnpacker.DecodeSlice444_6();
-            TextB = (string)ResourceUnpacker.DecodeSlice12484_22();
-            TextC = (string)ResourceUnpacker.DecodeSlice12484_34();
+            TextA = (string)ResourceUnpacker.ReadTextAt444Len6();
+            TextB = (string)ResourceUnpacker.ReadTextAt12484Len22();
+            TextC = (string)ResourceUnpacker.ReadTextAt12484Len34();
         }
     }
 }

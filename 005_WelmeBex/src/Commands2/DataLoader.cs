@@ -17,10 +17,10 @@ namespace Commands2 {
 		/// <param name="errorLogSink">Sink for error logging.</param>
 		public DataLoader(ReportModel.IJobSource connWrapper, jr dataWrapper, ProgressReporter contrWrapper, TroubleCodeEntry.ErrorLogSink errorLogSink) {
 			// Each dependency is checked here, so later members can use them without null checks.
-			this.connWrapper = connWrapper ?? throw new ArgumentNullException((string)App.Resources.ResourceUnpacker.DecodeSlice4798_16());
-			this.dataWrapper = dataWrapper ?? throw new ArgumentNullException((string)App.Resources.ResourceUnpacker.DecodeSlice524_44());
-			this.contrWrapper = contrWrapper ?? throw new ArgumentNullException((string)App.Resources.ResourceUnpacker.DecodeSlice1124_34());
-			this.errorLogSink = errorLogSink ?? throw new ArgumentNullException((string)App.Resources.ResourceUnpacker.DecodeSlice4652_34());
+			this.connWrapper = connWrapper ?? throw new ArgumentNullException((string)App.Resources.ResourceUnpacker.ReadTextAt4798Len16());
+			this.dataWrapper = dataWrapper ?? throw new ArgumentNullException((string)App.Resources.ResourceUnpacker.ReadTextAt524Len44());
+			this.contrWrapper = contrWrapper ?? throw new ArgumentNullException((string)App.Resources.ResourceUnpacker.ReadTextAt1124Len34());
+			this.errorLogSink = errorLogSink ?? throw new ArgumentNullException((string)App.Resources.ResourceUnpacker.ReadTextAt4652Len34());
 		}
 
 		private async Task<bool> loadRecordAsync(string fileName) {

@@ -33,7 +33,7 @@ namespace Commands2 {
             IsStamped = false;
         }
         static XmlRecord() {
-            TemplateName = (string)App.Resources.ResourceUnpacker.DecodeSlice576_8();
+            TemplateName = (string)App.Resources.ResourceUnpacker.ReadTextAt576Len8();
         }
     }
 }

@@ -21,10 +21,10 @@ namespace EnergyMonitoring
 		{
 			// The meter starts out enabled but neither initialized nor running.
 			this.isEnabled = true;
-			this.cld = jobSource ?? throw new System.ArgumentNullException((string)App.Resources.ResourceUnpacker.DecodeSlice4798_16());
-			this.tripSession = tripSession ?? throw new System.ArgumentNullException((string)App.Resources.ResourceUnpacker.DecodeSlice4100_20());
-			this.statusNotifier = statusNotifier ?? throw new System.ArgumentNullException((string)App.Resources.ResourceUnpacker.DecodeSlice2584_36());
-			this.clg = errorLog ?? throw new System.ArgumentNullException((string)App.Resources.ResourceUnpacker.DecodeSlice4652_34());
+			this.cld = jobSource ?? throw new System.ArgumentNullException((string)App.Resources.ResourceUnpacker.ReadTextAt4798Len16());
+			this.tripSession = tripSession ?? throw new System.ArgumentNullException((string)App.Resources.ResourceUnpacker.ReadTextAt4100Len20());
+			this.statusNotifier = statusNotifier ?? throw new System.ArgumentNullException((string)App.Resources.ResourceUnpacker.ReadTextAt2584Len36());
+			this.clg = errorLog ?? throw new System.ArgumentNullException((string)App.Resources.ResourceUnpacker.ReadTextAt4652Len34());
 
 			// Subscribes to completion flags from the job source, so this meter begins receiving
 			// them as soon as it is constructed.

@@ -20,13 +20,13 @@ namespace Notifications {
             // The manager is only used to subscribe and is not kept, so it is checked here rather
             // than assigned.
             if (sensorConnectionManager == null) {
-                throw new ArgumentNullException(ResourceUnpacker.DecodeSlice4798_16());
+                throw new ArgumentNullException((string)ResourceUnpacker.ReadTextAt4798Len16());
             }
 
             // A null live-values or log service throws ArgumentNullException before the
             // subscription is made.
-            liveValues = liveValuesService ?? throw new ArgumentNullException(ResourceUnpacker.DecodeSlice4100_20());
-            csg = logService ?? throw new ArgumentNullException(ResourceUnpacker.DecodeSlice4652_34());
+            liveValues = liveValuesService ?? throw new ArgumentNullException((string)ResourceUnpacker.ReadTextAt4100Len20());
+            csg = logService ?? throw new ArgumentNullException((string)ResourceUnpacker.ReadTextAt4652Len34());
 
             // Subscribes csw to the connection's completion flags, so it must run after the null
             // checks; a null manager throws before any handler is attached.

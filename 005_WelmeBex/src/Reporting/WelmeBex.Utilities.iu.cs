@@ -20,7 +20,7 @@ namespace Reporting
             m_InvalidBaudRates = new Dictionary<int, string>();
             // The nominal baud rate starts from a resource value, cast to string, before any
             // caller sets it.
-            m_NomBaudRate = (string)ResourceUnpacker.DecodeSlice5238_8();
+            m_NomBaudRate = (string)ResourceUnpacker.ReadTextAt5238Len8();
             m_Network = network;
         }
     }

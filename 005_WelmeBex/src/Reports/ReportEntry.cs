@@ -11,7 +11,7 @@ namespace Reports {
             SensorsRawRequest = xml;
         }
         static ReportEntry() {
-            ReportTitle = (string)App.Resources.ResourceUnpacker.DecodeSlice13122_32();
+            ReportTitle = (string)App.Resources.ResourceUnpacker.ReadTextAt13122Len32();
         }
     }
     public partial class ReportSection : ReportItem {
@@ -23,7 +23,7 @@ namespace Reports {
             Section = xml;
         }
         static ReportSection() {
-            SectionTitle = (string)App.Resources.ResourceUnpacker.DecodeSlice9878_30();
+            SectionTitle = (string)App.Resources.ResourceUnpacker.ReadTextAt9878Len30();
         }
     }
 }

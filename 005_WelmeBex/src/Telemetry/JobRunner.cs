@@ -23,8 +23,8 @@ namespace Telemetry
 	{
 		#region Private Members
 
-		private static readonly string DefaultName = ResourceUnpacker.DecodeSlice576_8();
-		private static readonly string DefaultTitle = ResourceUnpacker.DecodeSlice152_48();
+		private static readonly string DefaultName = (string)ResourceUnpacker.ReadTextAt576Len8();
+		private static readonly string DefaultTitle = (string)ResourceUnpacker.ReadTextAt152Len48();
 		private static readonly int MaxPendingSnapshots = 100;
 		private static readonly int SnapshotBatchSize = 20;
 
@@ -79,13 +79,13 @@ namespace Telemetry
 
 			// Each required service is checked in turn; the first null one throws, and nothing
 			// after it is assigned or subscribed.
-			this._jobSource = jobSource ?? throw new ArgumentNullException(ResourceUnpacker.DecodeSlice4798_16());
-			this._tripSession = tripSession ?? throw new ArgumentNullException(ResourceUnpacker.DecodeSlice4100_20());
-			this._statusNotifier = statusNotifier ?? throw new ArgumentNullException(ResourceUnpacker.DecodeSlice2584_36());
-			this._errorLog = errorLog ?? throw new ArgumentNullException(ResourceUnpacker.DecodeSlice4652_34());
-			this._contactDetails = contactDetails ?? throw new ArgumentNullException(ResourceUnpacker.DecodeSlice11436_32());
-			this._progress = progress ?? throw new ArgumentNullException(ResourceUnpacker.DecodeSlice1124_34());
-			this._triggerSettings = triggerSettings ?? throw new ArgumentNullException(ResourceUnpacker.DecodeSlice13806_46());
+			this._jobSource = jobSource ?? throw new ArgumentNullException((string)ResourceUnpacker.ReadTextAt4798Len16());
+			this._tripSession = tripSession ?? throw new ArgumentNullException((string)ResourceUnpacker.ReadTextAt4100Len20());
+			this._statusNotifier = statusNotifier ?? throw new ArgumentNullException((string)ResourceUnpacker.ReadTextAt2584Len36());
+			this._errorLog = errorLog ?? throw new ArgumentNullException((string)ResourceUnpacker.ReadTextAt4652Len34());
+			this._contactDetails = contactDetails ?? throw new ArgumentNullException((string)ResourceUnpacker.ReadTextAt11436Len32());
+			this._progress = progress ?? throw new ArgumentNullException((string)ResourceUnpacker.ReadTextAt1124Len34());
+			this._triggerSettings = triggerSettings ?? throw new ArgumentNullException((string)ResourceUnpacker.ReadTextAt13806Len46());
 
 			// JobState is built from the raw argument, which is already known to be non-null
 			// because it was checked just above.

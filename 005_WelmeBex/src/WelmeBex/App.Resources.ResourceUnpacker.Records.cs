@@ -394,7 +394,7 @@ namespace Records {
         /// </summary>
         static SchemaConstants() {
             table0Name = (string)ResourceUnpacker.ReadTextAt5252Len32();
-            table1Name = (string)ResourceUnpacker.DecodeSlice500_4();
+            table1Name = (string)ResourceUnpacker.ReadTextAt500Len4();
             table2Name = (string)ResourceUnpacker.ReadTextAt5888Len22();
             table3Name = (string)ResourceUnpacker.ReadTextAt11782Len26();
             table4Name = (string)ResourceUnpacker.ReadTextAt2832Len24();

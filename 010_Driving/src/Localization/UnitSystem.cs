@@ -11,11 +11,6 @@ namespace WelmeBex.OBD2
         [GeneralResourcefulDescription("MetricText")] Metric,
 
         [GeneralResourcefulDescription("EnglishText")]
-        English,
-
-        /// <summary>
-        /// The base units (meter, kilogram, second) in which values are stored and converted.
-        /// </summary>
-        MKS
+        English
     }
 }

@@ -4,13 +4,6 @@ namespace Adapters
 }
 namespace Adapters
 {
-    internal interface IFrameEncoder
-    {
-        PacketFrame Encode(params byte[] data);
-    }
-}
-namespace Adapters
-{
     internal interface IHasAddress
     {
         byte Address

@@ -307,7 +307,7 @@ namespace Adapters2
             internal async Task<DescribedTarget> FindTargetAsync()
             {
                 this.Owner.ogj(ConnectionType.SerialPort);
-                SerialPortSettings serialTarget = ((SerialPortConnection)(object)this.Owner.Connection).pby(this.Request, new Func<bool>(this.ytb), this.Cancellation);
+                SerialPortSettings serialTarget = ((SerialPortConnection)(object)this.Owner.Connection).Scan(this.Request, new Func<bool>(this.ytb), this.Cancellation);
                 if (serialTarget != null)
                 {
                     return serialTarget;
@@ -316,7 +316,7 @@ namespace Adapters2
                 // runs synchronously.
                 this.Cancellation.ThrowIfCancellationRequested();
                 this.Owner.ogj(ConnectionType.Wifi);
-                IpEndpoint wifiTarget = await ((DeviceScanner)(object)this.Owner.Connection).orc(this.Request, new Func<bool>(this.ytb)).ConfigureAwait(false);
+                IpEndpoint wifiTarget = await ((DeviceScanner)(object)this.Owner.Connection).ScanAsync(this.Request, new Func<bool>(this.ytb)).ConfigureAwait(false);
                 if (wifiTarget != null)
                 {
                     return wifiTarget;
@@ -410,7 +410,7 @@ namespace Adapters2
             this.config.mmn(string.Concat(aw.ErrorCodes.advy, (string)StringDecoder.DecodeAt716Len4(), connectionInfo.Describe()));
             try
             {
-                await this.Connection.oql().ConfigureAwait(false);
+                await this.Connection.OpenAsync().ConfigureAwait(false);
             }
             catch (Exception error)
             {

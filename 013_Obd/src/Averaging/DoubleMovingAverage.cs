@@ -22,7 +22,7 @@ namespace Averaging
         public DoubleMovingAverage(int size,bool flag)
         {
             // The flag is stored before the window size is checked.
-            abyb=flag;
+            option=flag;
 #pragma warning disable IDE1006 // Naming Styles
             windowSize=size;
 

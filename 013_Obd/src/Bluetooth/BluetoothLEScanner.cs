@@ -44,7 +44,7 @@ namespace Bluetooth
 				{
 					foreach (DeviceIdentity device in result.Devices)
 					{
-						session.Log(string.Format((string)StringDecoder.agta(), device.Name, device.Address, device.SignalStrength, device.IsConnectable), LogLevel2.LogSeverity.Info);
+						session.Log(string.Format((string)StringDecoder.agta(), device.Name, device.Address, device.SignalStrength, device.IsConnectable), LogLevel2.LogLevel.Info);
 					}
 				}
 				return result;

@@ -31,6 +31,14 @@ namespace Communication
         }
 
         /// <summary>
+        /// Opens the link to the target given to PrepareTarget.
+        /// </summary>
+        internal virtual Task OpenAsync()
+        {
+            return this.ConnectAsync();
+        }
+
+        /// <summary>
         /// Each attempt gets a fresh token source, which is disposed and cleared in finally even
         /// when sending throws, so no stale source survives between attempts.
         /// </summary>

@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Threading;
 using System.Threading.Tasks;
 
 using System.Net;
@@ -83,6 +85,96 @@ namespace Discovery
             if (device2 == null)
                 log(Strings.NoDeviceText + Environment.NewLine, false);
             return device2;
+        }
+
+        internal override bool IsConnected
+        {
+            get { return this._tCommunication != null && this._tCommunication.Connected; }
+        }
+
+        internal override int ReadTimeout
+        {
+            get { return this._currentReadTimeout; }
+        }
+
+        internal override int WriteTimeout
+        {
+            get { return this._currentWriteTimeout; }
+        }
+
+        internal override void PrepareTarget(DescribedTarget target)
+        {
+            this._readWriteInfo = (IpEndpoint)target;
+        }
+
+        /// <summary>
+        /// Any earlier client is closed, then a fresh one connects to the prepared endpoint.
+        /// Cancelling the token (CompleteScan or Dispose) closes the client and ends the attempt.
+        /// </summary>
+        protected override async Task ActionSendAsync(CancellationToken cancelActionToken)
+        {
+            TearDownComm(this._tCommunication);
+            var client = new TcpClient();
+            this._tCommunication = client;
+            using (cancelActionToken.Register(() => TearDownComm(client)))
+            {
+                await client.ConnectAsync(this._readWriteInfo.Address, this._readWriteInfo.Port).ConfigureAwait(false);
+            }
+            cancelActionToken.ThrowIfCancellationRequested();
+        }
+
+        /// <summary>
+        /// Both directions share the client's one network stream.
+        /// </summary>
+        internal override Stream GetReadStream()
+        {
+            return this._tCommunication.GetStream();
+        }
+
+        internal override Stream GetWriteStream()
+        {
+            return this._tCommunication.GetStream();
+        }
+
+        /// <summary>
+        /// Nothing to set up: each open makes its own client.
+        /// </summary>
+        internal override void SetInstance()
+        {
+        }
+
+        /// <summary>
+        /// The client has its own stream and takes none from outside.
+        /// </summary>
+        internal override bool TryUseStream(Stream stream)
+        {
+            return false;
+        }
+
+        internal override void SetTimeouts(int readTimeoutInMilliseconds, int writeTimeoutInMilliseconds)
+        {
+            this._currentReadTimeout = readTimeoutInMilliseconds;
+            this._currentWriteTimeout = writeTimeoutInMilliseconds;
+            if (this._tCommunication != null)
+            {
+                this._tCommunication.ReceiveTimeout = readTimeoutInMilliseconds;
+                this._tCommunication.SendTimeout = writeTimeoutInMilliseconds;
+            }
+        }
+
+        /// <summary>
+        /// Ends a connect still under way and closes the client; the scanner can open again.
+        /// </summary>
+        internal override void CompleteScan()
+        {
+            this.CancellationSource?.Cancel();
+            TearDownComm(this._tCommunication);
+            this._tCommunication = null;
+        }
+
+        private static void TearDownComm(TcpClient client)
+        {
+            client?.Close();
         }
     }
 }

@@ -10,7 +10,12 @@ namespace DtcTables
         internal ScanResult(RequestCode request)
             : base(null, null, false, null)
         {
-            acfd = request;
+            this.request = request;
+        }
+
+        internal RequestCode Code
+        {
+            get { return request; }
         }
     }
 }

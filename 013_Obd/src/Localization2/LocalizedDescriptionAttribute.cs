@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.Resources;
 using WelmeBex.Resources;
+using WelmeBex.Resources.General;
 
 namespace Localization2
 {

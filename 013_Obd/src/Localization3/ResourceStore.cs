@@ -25,9 +25,9 @@ namespace Localization3
         /// </summary>
         static ResourceStore()
         {
-            ValueKeyOne = StringDecoder.GetString014();
-            ValueKeyTwo = StringDecoder.GetString005();
-            ValueKeyThree = StringDecoder.GetString006();
+            ValueKeyOne = (string)StringDecoder.GetString014();
+            ValueKeyTwo = (string)StringDecoder.GetString005();
+            ValueKeyThree = (string)StringDecoder.GetString006();
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace Nodes
 
         public override string ToString()
         {
-            return string.Format(StringDecoder.aknj(), acnu);
+            return string.Format((string)StringDecoder.aknj(), acnu);
         }
     }
 
@@ -30,7 +30,7 @@ namespace Nodes
 
         public override string ToString()
         {
-            return string.Format(StringDecoder.akni(), acnv);
+            return string.Format((string)StringDecoder.akni(), acnv);
         }
     }
 
@@ -77,7 +77,7 @@ namespace Nodes
 
         public override string ToString()
         {
-            return string.Format(StringDecoder.aknh(), acny);
+            return string.Format((string)StringDecoder.aknh(), acny);
         }
     }
 

@@ -19,12 +19,12 @@ namespace Obd
         /// </summary>
         public ChannelMap(string name) : this()
         {
-            Name = name;
+            _Name = name;
         }
 
         private ChannelMap()
         {
-            IsModified = false;
+            _IsModified = false;
         }
 
         /// <summary>
@@ -32,7 +32,7 @@ namespace Obd
         /// </summary>
         static ChannelMap()
         {
-            _DefaultText = StringDecoder.DecodeChannelDefault();
+            _DefaultText = (string)StringDecoder.DecodeChannelDefault();
         }
     }
 }

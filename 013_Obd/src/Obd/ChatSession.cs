@@ -202,7 +202,7 @@ namespace Obd
 
         private async System.Threading.Tasks.Task LoadAndExecuteAsync(string argument, IRequestHandler transport)
         {
-            TextDocument document = await TextDocument.LoadAsync(argument).ConfigureAwait(false);
+            TextDocument document = await TextDocument.LoadFileAsync(argument).ConfigureAwait(false);
             await ExecuteDocumentAsync(document, transport).ConfigureAwait(false);
         }
 

@@ -20,7 +20,7 @@ namespace Obd
             _HasData = hasData;
             _IsComplete = isComplete;
             // Handled is settable later, so a handler can mark the data as consumed.
-            Handled = handled;
+            _Handled = handled;
         }
     }
 }

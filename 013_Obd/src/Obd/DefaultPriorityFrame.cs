@@ -13,5 +13,10 @@ namespace Obd
         {
             _Address = address;
         }
+
+        public byte Address
+        {
+            get { return _Address; }
+        }
     }
 }

@@ -17,7 +17,7 @@ namespace Obd
         {
             _Items = items;
             _Names = names;
-            Ecu = ecu;
+            _Ecu = ecu;
         }
     }
 }

@@ -25,7 +25,7 @@ namespace Obd
         public override string ToString()
         {
             // Picks a localized on or off label from the save flag.
-            string saveData = SaveData ? WelmeBex.Resources.General.Strings.OnText : WelmeBex.Resources.General.Strings.OffText;
+            string saveData = _SaveData ? WelmeBex.Resources.General.Strings.OnText : WelmeBex.Resources.General.Strings.OffText;
 
             // The result is two lines: the state, the label and the ordinal on the first, the
             // description on the second.
@@ -33,9 +33,9 @@ namespace Obd
                 "{0}: {1}: {2}{3}{4}",
                 saveData,
                 WelmeBex.Resources.General.Strings.TroubleCodesText,
-                Ordinal,
+                _Ordinal,
                 System.Environment.NewLine,
-                Description);
+                _Description);
         }
     }
 }

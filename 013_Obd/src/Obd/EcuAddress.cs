@@ -26,7 +26,7 @@ namespace Obd
         public override string ToString()
         {
             // The text comes from a format string decoded at call time.
-            return Address.ToString(StringDecoder.DecodeAddressFormat());
+            return Address.ToString((string)StringDecoder.DecodeAddressFormat());
         }
 
         public override bool Equals(object obj)

@@ -15,9 +15,9 @@ namespace Obd
 		#region Properties
 
 		#region Fields
-		static readonly string firstText = StringDecoder.alhp();
-		static readonly string secondText = StringDecoder.alhq();
-		static readonly string thirdText = StringDecoder.alhr();
+		static readonly string firstText = (string)StringDecoder.alhp();
+		static readonly string secondText = (string)StringDecoder.alhq();
+		static readonly string thirdText = (string)StringDecoder.alhr();
         #endregion
         #endregion
 

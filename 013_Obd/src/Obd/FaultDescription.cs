@@ -21,7 +21,7 @@ namespace Obd
             this.title = title;
             this.code = code;
             // The code text is formatted once here, so it stays fixed for the life of the object.
-            codeText = string.Format(StringDecoder.akio(), code);
+            codeText = string.Format((string)StringDecoder.akio(), code);
             this.description = description;
             this.occurrences = occurrences;
             this.isActive = isActive;
@@ -32,9 +32,9 @@ namespace Obd
             // An empty or null title falls back to the shorter format with only code and
             // description.
             if (!string.IsNullOrEmpty(Title))
-                return string.Format(StringDecoder.alfp(), Title, CodeText, Description);
+                return string.Format((string)StringDecoder.alfp(), Title, CodeText, Description);
 
-            return string.Format(StringDecoder.alfq(), CodeText, Description);
+            return string.Format((string)StringDecoder.alfq(), CodeText, Description);
         }
     }
 }

@@ -18,12 +18,12 @@ namespace Obd
         {
             // These run in the static constructor; if any decode throws, every later use of Labels
             // throws TypeInitializationException.
-            ProtocolLabel = StringDecoder.DecodeAt61254Len6();
-            UnitLabel = StringDecoder.DecodeAt50868Len6();
-            VoltageLabel = StringDecoder.DecodeAt54676Len6();
-            TemperatureLabel = StringDecoder.DecodeAt5806Len6();
-            NoDataLabel = StringDecoder.DecodeNoDataLabel();
-            NotConnectedLabel = StringDecoder.DecodeNotConnectedLabel();
+            ProtocolLabel = (string)StringDecoder.DecodeAt61254Len6();
+            UnitLabel = (string)StringDecoder.DecodeAt50868Len6();
+            VoltageLabel = (string)StringDecoder.DecodeAt54676Len6();
+            TemperatureLabel = (string)StringDecoder.DecodeAt5806Len6();
+            NoDataLabel = (string)StringDecoder.DecodeNoDataLabel();
+            NotConnectedLabel = (string)StringDecoder.DecodeNotConnectedLabel();
         }
     }
 }

@@ -32,7 +32,7 @@ namespace Obd
         {
             // The last format argument is picked by IsWithinLimits, so the text shows whether the
             // value passed its limits.
-            return string.Format(StringDecoder.algx(), DisplayName, Source, IsWithinLimits ? StringDecoder.algz() : StringDecoder.algy());
+            return string.Format((string)StringDecoder.algx(), DisplayName, Source, IsWithinLimits ? StringDecoder.algz() : StringDecoder.algy());
         }
         #endregion
 

@@ -7,7 +7,7 @@ namespace Obd
         /// <summary>
         /// The default message is decoded at construction.
         /// </summary>
-        public ObdException() : base(StringDecoder.DecodeObdErrorMessage())
+        public ObdException() : base((string)StringDecoder.DecodeObdErrorMessage())
         {
         }
 

@@ -7,7 +7,7 @@ namespace Obd
         /// <summary>
         /// The polling message is decoded at construction.
         /// </summary>
-        internal PollingResponseException() : this(StringDecoder.DecodePollingMessage())
+        internal PollingResponseException() : this((string)StringDecoder.DecodePollingMessage())
         {
         }
 

@@ -18,17 +18,22 @@ namespace Obd
             _IsContinuous = isContinuous;
         }
 
+        public string Name
+        {
+            get { return _Name; }
+        }
+
         /// <summary>
         /// Checks support first, so an unsupported monitor always reads as not available.
         /// </summary>
         public override string ToString()
         {
-            if (!IsSupported)
+            if (!_IsSupported)
             {
                 return Strings.NotAvailableText;
             }
 
-            if (IsComplete)
+            if (_IsComplete)
             {
                 return Strings.CompleteText;
             }

@@ -1,14 +1,16 @@
 namespace Obd
 {
     /// <summary>
-    /// Source0 is 0, so it is the value of an unset field.
+    /// Standard is 0, so it is the value of an unset field. The five are the kinds of line a
+    /// command file sends (ChatSession): a vehicle request, an extended one, a scope header line,
+    /// a control line and an adapter command.
     /// </summary>
     public enum RequestSource
     {
-        Source0 = 0,
-        Source1 = 1,
-        Source2 = 2,
-        Source3 = 3,
-        Source4 = 4,
+        Standard = 0,
+        Extended = 1,
+        Header = 2,
+        Control = 3,
+        Adapter = 4,
     }
 }

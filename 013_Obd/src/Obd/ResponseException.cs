@@ -9,7 +9,7 @@ namespace Obd
         /// <summary>
         /// Uses a generic decoded message for any kind.
         /// </summary>
-        internal ResponseException(ResponseKind kind) : base(StringDecoder.DecodeResponseMessage())
+        internal ResponseException(ResponseKind kind) : base((string)StringDecoder.DecodeResponseMessage())
         {
             _Kind = kind;
         }

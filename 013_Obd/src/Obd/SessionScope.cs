@@ -20,7 +20,7 @@ namespace Obd
         /// </summary>
         public void Dispose()
         {
-            Session.Dispose();
+            _Session.Dispose();
         }
     }
 }

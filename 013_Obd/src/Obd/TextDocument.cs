@@ -27,7 +27,7 @@ namespace Obd
         public static async Task<TextDocument> LoadFileAsync(string path)
         {
             var document=await ReadAllTextAsync(Path.GetFileName(path),new FileStream(path,FileMode.Open,FileAccess.Read)).ConfigureAwait(false);
-            document.abxr=path;
+            document.path=path;
 
             return document;
         }

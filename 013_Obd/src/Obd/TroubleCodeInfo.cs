@@ -16,7 +16,7 @@ namespace Obd
 
         public override string ToString()
         {
-            return Text;
+            return _Text;
         }
     }
 }

@@ -8,7 +8,7 @@ namespace Obd
         /// The decoded text is stored as the detail; the base message is the generic protocol
         /// error.
         /// </summary>
-        internal UnsupportedProtocolException() : base(StringDecoder.DecodeUnsupportedProtocolMessage())
+        internal UnsupportedProtocolException() : base((string)StringDecoder.DecodeUnsupportedProtocolMessage())
         {
         }
     }

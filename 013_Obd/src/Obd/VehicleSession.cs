@@ -77,7 +77,7 @@ namespace Obd
 
 						if (Error == null)
 						{
-							Session.Host.Logger.Log((string)StringDecoder.OpenedMessage(), LogLevel2.Severity.Info);
+							Session.Host.Logger.Log((string)StringDecoder.OpenedMessage(), LogLevel2.LogLevel.Info);
 							bool refresh = Options != null && Options.Refresh;
 							Session.RefreshCommands(Commands, Silent, refresh, Policy);
 						}
@@ -85,7 +85,7 @@ namespace Obd
 						{
 							var licenseCheck = new LicenseCheckContext();
 							licenseCheck.Context = this;
-							Session.Host.Logger.Log((string)StringDecoder.ChannelGroupPrefix() + Error.Name + (string)StringDecoder.ChannelGroupSuffix(), LogLevel2.Severity.Info);
+							Session.Host.Logger.Log((string)StringDecoder.ChannelGroupPrefix() + Error.Name + (string)StringDecoder.ChannelGroupSuffix(), LogLevel2.LogLevel.Info);
 							licenseCheck.License = Error.Vehicle.License;
 							if (licenseCheck.License != null)
 							{

@@ -1,12 +1,5 @@
 namespace Readiness
 {
-    internal interface IDiagnosticSession : System.IDisposable
-    {
-        string ProcessCode(string code, App.Options.OptionKind kind, byte mode);
-    }
-}
-namespace Readiness
-{
     public enum PowerTrainComponent
     {
         [Obd.EcuDescription("PowerTrainCodeComponent_AirAndFuelMetering")]

@@ -74,12 +74,12 @@ namespace Records
         public override string ToString()
         {
             if (acli)
-                return string.Format(StringDecoder.akql(), aclk, aclh);
+                return string.Format((string)StringDecoder.akql(), aclk, aclh);
             // A blank acll counts as no suffix, so whitespace-only text never produces a dangling
             // separator.
             if (string.IsNullOrWhiteSpace(acll))
                 return aclk.ToString();
-            return string.Format(StringDecoder.ajxe(), aclk, acll);
+            return string.Format((string)StringDecoder.ajxe(), aclk, acll);
         }
     }
 
@@ -543,7 +543,7 @@ namespace Records
         public override string ToString()
         {
             // The format fills its placeholders with the four readings in order 1 to 4.
-            return string.Format(StringDecoder.akpo(), acng, acnh, acni, acnj);
+            return string.Format((string)StringDecoder.akpo(), acng, acnh, acni, acnj);
         }
     }
 
@@ -563,7 +563,7 @@ namespace Records
 
         public override string ToString()
         {
-            return string.Format(StringDecoder.akpn(), acnl);
+            return string.Format((string)StringDecoder.akpn(), acnl);
         }
     }
 

@@ -7,8 +7,8 @@ namespace Resources
 {
     internal class StringTable : ConnectionBase
     {
-        private static readonly string FromNoSource = StringDecoder.DecodeFromNoSource();
-        private static readonly string FromSqliteDb = StringDecoder.DecodeFromSqliteDb();
+        private static readonly string FromNoSource = (string)StringDecoder.DecodeFromNoSource();
+        private static readonly string FromSqliteDb = (string)StringDecoder.DecodeFromSqliteDb();
 
         internal StringTable(string p) : base(p)
         {

@@ -84,7 +84,7 @@ namespace Sessions
                     if (header.Address != 0)
                     {
                         text.Append(StringDecoder.AddressLead());
-                        text.Append(header.Address.ToString(StringDecoder.AddressFormat()));
+                        text.Append(header.Address.ToString((string)StringDecoder.AddressFormat()));
                         text.Append(StringDecoder.AddressTrail());
                         // The frame suffix appears here only when a non-zero address was written.
                         if (Frame != null)
@@ -122,10 +122,10 @@ namespace Sessions
                 // The bit width follows the protocol, 11 for standard and 29 otherwise, while the
                 // label follows IsExtendedId, so the two are taken from different sources.
                 int idBits = ProtocolInfo.IsStandardId(Protocol) ? 11 : 29;
-                string idLabel = extendedId ? StringDecoder.ExtendedIdLabel() : StringDecoder.StandardIdLabel();
+                string idLabel = extendedId ? (string)StringDecoder.ExtendedIdLabel() : (string)StringDecoder.StandardIdLabel();
                 // The format gets three arguments in order: label, bit count, formatted
                 // identifier.
-                return string.Format(StringDecoder.CanDescriptionFormat(), idLabel, idBits, FormatIdentifier(Profile.Identifier, extendedId, Protocol));
+                return string.Format((string)StringDecoder.CanDescriptionFormat(), idLabel, idBits, FormatIdentifier(Profile.Identifier, extendedId, Protocol));
             }
 
             // Any other protocol, or CAN with no profile, gets only the plain protocol

@@ -1830,5 +1830,23 @@ namespace WelmeBex.Resources.General {
                 return ResourceManager.GetString("ZoomText", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up the text shown when no paired Bluetooth device is chosen; it has no text but its key.
+        /// </summary>
+        public static string DEVICE_NO_BT_DEVICE_PAIRED {
+            get {
+                return ResourceManager.GetString("DEVICE_NO_BT_DEVICE_PAIRED", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up the text shown when a Bluetooth device has no address; it has no text but its key.
+        /// </summary>
+        public static string DEVICE_MAC_ADDRESS_MISSING {
+            get {
+                return ResourceManager.GetString("DEVICE_MAC_ADDRESS_MISSING", resourceCulture);
+            }
+        }
     }
 }

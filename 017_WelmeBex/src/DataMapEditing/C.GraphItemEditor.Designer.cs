@@ -81,10 +81,10 @@ namespace DataMapEditing
             this.colorLabel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.colorLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.colorLabel.Location = new System.Drawing.Point(3, 78);
-            this.colorLabel.Name = global::App.Text.StringDecoder.DecodeAt33484Len20();
+            this.colorLabel.Name = (string)global::App.Text.StringDecoder.DecodeAt33484Len20();
             this.colorLabel.Size = new System.Drawing.Size(76, 28);
             this.colorLabel.TabIndex = 1;
-            this.colorLabel.Text = global::App.Text.StringDecoder.DecodeColorText();
+            this.colorLabel.Text = (string)global::App.Text.StringDecoder.DecodeColorText();
             this.colorLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // leftLayoutPanel
@@ -102,7 +102,7 @@ namespace DataMapEditing
             this.leftLayoutPanel.Controls.Add(this.colorPicker, 1, 3);
             this.leftLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.leftLayoutPanel.Location = new System.Drawing.Point(3, 3);
-            this.leftLayoutPanel.Name = global::App.Text.StringDecoder.DecodeText087();
+            this.leftLayoutPanel.Name = (string)global::App.Text.StringDecoder.DecodeText087();
             this.leftLayoutPanel.RowCount = 5;
             this.leftLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
             this.leftLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
@@ -118,17 +118,17 @@ namespace DataMapEditing
             this.scaleFactorLabel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.scaleFactorLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.scaleFactorLabel.Location = new System.Drawing.Point(3, 26);
-            this.scaleFactorLabel.Name = global::App.Text.StringDecoder.DecodeAt62214Len32();
+            this.scaleFactorLabel.Name = (string)global::App.Text.StringDecoder.DecodeAt62214Len32();
             this.scaleFactorLabel.Size = new System.Drawing.Size(76, 26);
             this.scaleFactorLabel.TabIndex = 2;
-            this.scaleFactorLabel.Text = global::App.Text.StringDecoder.DecodeText250();
+            this.scaleFactorLabel.Text = (string)global::App.Text.StringDecoder.DecodeText250();
             this.scaleFactorLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // scaleFactorTextBox
             // 
             this.scaleFactorTextBox.Dock = System.Windows.Forms.DockStyle.Fill;
             this.scaleFactorTextBox.Location = new System.Drawing.Point(85, 29);
-            this.scaleFactorTextBox.Name = global::App.Text.StringDecoder.DecodeAt61498Len36();
+            this.scaleFactorTextBox.Name = (string)global::App.Text.StringDecoder.DecodeAt61498Len36();
             this.scaleFactorTextBox.Size = new System.Drawing.Size(127, 20);
             this.scaleFactorTextBox.TabIndex = 3;
             this.scaleFactorTextBox.TextChanged += new System.EventHandler(this.ScaleFactorTextBox_TextChanged);
@@ -139,17 +139,17 @@ namespace DataMapEditing
             this.offsetLabel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.offsetLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.offsetLabel.Location = new System.Drawing.Point(3, 52);
-            this.offsetLabel.Name = global::App.Text.StringDecoder.DecodeAt60622Len22();
+            this.offsetLabel.Name = (string)global::App.Text.StringDecoder.DecodeAt60622Len22();
             this.offsetLabel.Size = new System.Drawing.Size(76, 26);
             this.offsetLabel.TabIndex = 4;
-            this.offsetLabel.Text = global::App.Text.StringDecoder.DecodeText252();
+            this.offsetLabel.Text = (string)global::App.Text.StringDecoder.DecodeText252();
             this.offsetLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // offsetTextBox
             // 
             this.offsetTextBox.Dock = System.Windows.Forms.DockStyle.Fill;
             this.offsetTextBox.Location = new System.Drawing.Point(85, 55);
-            this.offsetTextBox.Name = global::App.Text.StringDecoder.DecodeAt60156Len26();
+            this.offsetTextBox.Name = (string)global::App.Text.StringDecoder.DecodeAt60156Len26();
             this.offsetTextBox.Size = new System.Drawing.Size(127, 20);
             this.offsetTextBox.TabIndex = 5;
             this.offsetTextBox.TextChanged += new System.EventHandler(this.OffsetTextBox_TextChanged);
@@ -160,17 +160,17 @@ namespace DataMapEditing
             this.graphNumberLabel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.graphNumberLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.graphNumberLabel.Location = new System.Drawing.Point(3, 0);
-            this.graphNumberLabel.Name = global::App.Text.StringDecoder.DecodeAt59648Len32();
+            this.graphNumberLabel.Name = (string)global::App.Text.StringDecoder.DecodeAt59648Len32();
             this.graphNumberLabel.Size = new System.Drawing.Size(76, 26);
             this.graphNumberLabel.TabIndex = 6;
-            this.graphNumberLabel.Text = global::App.Text.StringDecoder.DecodeAt7056Len24();
+            this.graphNumberLabel.Text = (string)global::App.Text.StringDecoder.DecodeAt7056Len24();
             this.graphNumberLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // graphNumberTextBox
             // 
             this.graphNumberTextBox.Dock = System.Windows.Forms.DockStyle.Fill;
             this.graphNumberTextBox.Location = new System.Drawing.Point(85, 3);
-            this.graphNumberTextBox.Name = global::App.Text.StringDecoder.DecodeAt59006Len36();
+            this.graphNumberTextBox.Name = (string)global::App.Text.StringDecoder.DecodeAt59006Len36();
             this.graphNumberTextBox.Size = new System.Drawing.Size(127, 20);
             this.graphNumberTextBox.TabIndex = 7;
             this.graphNumberTextBox.TextChanged += new System.EventHandler(this.GraphNumberTextBox_TextChanged);
@@ -179,10 +179,10 @@ namespace DataMapEditing
             // 
             this.colorPicker.Dock = System.Windows.Forms.DockStyle.Fill;
             this.colorPicker.Location = new System.Drawing.Point(85, 81);
-            this.colorPicker.Name = global::App.Text.StringDecoder.DecodeAt58352Len32();
+            this.colorPicker.Name = (string)global::App.Text.StringDecoder.DecodeAt58352Len32();
             this.colorPicker.Size = new System.Drawing.Size(127, 21);
             this.colorPicker.TabIndex = 8;
-            this.colorPicker.Text = global::App.Text.StringDecoder.DecodeAt11580Len14();
+            this.colorPicker.Text = (string)global::App.Text.StringDecoder.DecodeAt11580Len14();
             // 
             // mainLayoutPanel
             // 
@@ -193,7 +193,7 @@ namespace DataMapEditing
             this.mainLayoutPanel.Controls.Add(this.yAxisLayoutPanel, 1, 0);
             this.mainLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.mainLayoutPanel.Location = new System.Drawing.Point(0, 0);
-            this.mainLayoutPanel.Name = global::App.Text.StringDecoder.DecodeText086();
+            this.mainLayoutPanel.Name = (string)global::App.Text.StringDecoder.DecodeText086();
             this.mainLayoutPanel.RowCount = 1;
             this.mainLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
             this.mainLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
@@ -214,7 +214,7 @@ namespace DataMapEditing
             this.yAxisLayoutPanel.Controls.Add(this.suggestMinMaxButton, 1, 3);
             this.yAxisLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.yAxisLayoutPanel.Location = new System.Drawing.Point(224, 3);
-            this.yAxisLayoutPanel.Name = global::App.Text.StringDecoder.DecodeText176();
+            this.yAxisLayoutPanel.Name = (string)global::App.Text.StringDecoder.DecodeText176();
             this.yAxisLayoutPanel.RowCount = 5;
             this.yAxisLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
             this.yAxisLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
@@ -230,10 +230,10 @@ namespace DataMapEditing
             this.yAxisScalingLabel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.yAxisScalingLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.yAxisScalingLabel.Location = new System.Drawing.Point(3, 0);
-            this.yAxisScalingLabel.Name = global::App.Text.StringDecoder.DecodeAt57706Len34();
+            this.yAxisScalingLabel.Name = (string)global::App.Text.StringDecoder.DecodeAt57706Len34();
             this.yAxisScalingLabel.Size = new System.Drawing.Size(74, 26);
             this.yAxisScalingLabel.TabIndex = 0;
-            this.yAxisScalingLabel.Text = global::App.Text.StringDecoder.DecodeAt56800Len28();
+            this.yAxisScalingLabel.Text = (string)global::App.Text.StringDecoder.DecodeAt56800Len28();
             this.yAxisScalingLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // yAxisMinLabel
@@ -242,10 +242,10 @@ namespace DataMapEditing
             this.yAxisMinLabel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.yAxisMinLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.yAxisMinLabel.Location = new System.Drawing.Point(3, 26);
-            this.yAxisMinLabel.Name = global::App.Text.StringDecoder.DecodeAt56180Len26();
+            this.yAxisMinLabel.Name = (string)global::App.Text.StringDecoder.DecodeAt56180Len26();
             this.yAxisMinLabel.Size = new System.Drawing.Size(74, 26);
             this.yAxisMinLabel.TabIndex = 1;
-            this.yAxisMinLabel.Text = global::App.Text.StringDecoder.DecodeAt55694Len20();
+            this.yAxisMinLabel.Text = (string)global::App.Text.StringDecoder.DecodeAt55694Len20();
             this.yAxisMinLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // yAxisMaxLabel
@@ -254,10 +254,10 @@ namespace DataMapEditing
             this.yAxisMaxLabel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.yAxisMaxLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.yAxisMaxLabel.Location = new System.Drawing.Point(3, 52);
-            this.yAxisMaxLabel.Name = global::App.Text.StringDecoder.DecodeAt55290Len26();
+            this.yAxisMaxLabel.Name = (string)global::App.Text.StringDecoder.DecodeAt55290Len26();
             this.yAxisMaxLabel.Size = new System.Drawing.Size(74, 26);
             this.yAxisMaxLabel.TabIndex = 2;
-            this.yAxisMaxLabel.Text = global::App.Text.StringDecoder.DecodeAt54696Len20();
+            this.yAxisMaxLabel.Text = (string)global::App.Text.StringDecoder.DecodeAt54696Len20();
             this.yAxisMaxLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // scalingModeLayoutPanel
@@ -269,7 +269,7 @@ namespace DataMapEditing
             this.scalingModeLayoutPanel.Controls.Add(this.manualRadioButton, 1, 0);
             this.scalingModeLayoutPanel.Location = new System.Drawing.Point(80, 0);
             this.scalingModeLayoutPanel.Margin = new System.Windows.Forms.Padding(0);
-            this.scalingModeLayoutPanel.Name = global::App.Text.StringDecoder.DecodeAt30784Len64();
+            this.scalingModeLayoutPanel.Name = (string)global::App.Text.StringDecoder.DecodeAt30784Len64();
             this.scalingModeLayoutPanel.RowCount = 1;
             this.scalingModeLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.scalingModeLayoutPanel.Size = new System.Drawing.Size(165, 26);
@@ -282,11 +282,11 @@ namespace DataMapEditing
             this.autoRadioButton.Dock = System.Windows.Forms.DockStyle.Fill;
             this.autoRadioButton.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.autoRadioButton.Location = new System.Drawing.Point(3, 3);
-            this.autoRadioButton.Name = global::App.Text.StringDecoder.DecodeAt53042Len54();
+            this.autoRadioButton.Name = (string)global::App.Text.StringDecoder.DecodeAt53042Len54();
             this.autoRadioButton.Size = new System.Drawing.Size(47, 20);
             this.autoRadioButton.TabIndex = 0;
             this.autoRadioButton.TabStop = true;
-            this.autoRadioButton.Text = global::App.Text.StringDecoder.DecodeAt1012Len8();
+            this.autoRadioButton.Text = (string)global::App.Text.StringDecoder.DecodeAt1012Len8();
             this.autoRadioButton.UseVisualStyleBackColor = true;
             this.autoRadioButton.CheckedChanged += new System.EventHandler(this.AutoRadioButton_CheckedChanged);
             // 
@@ -296,17 +296,17 @@ namespace DataMapEditing
             this.manualRadioButton.Dock = System.Windows.Forms.DockStyle.Fill;
             this.manualRadioButton.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.manualRadioButton.Location = new System.Drawing.Point(56, 3);
-            this.manualRadioButton.Name = global::App.Text.StringDecoder.DecodeAt51504Len58();
+            this.manualRadioButton.Name = (string)global::App.Text.StringDecoder.DecodeAt51504Len58();
             this.manualRadioButton.Size = new System.Drawing.Size(106, 20);
             this.manualRadioButton.TabIndex = 1;
-            this.manualRadioButton.Text = global::App.Text.StringDecoder.DecodeAt30848Len12();
+            this.manualRadioButton.Text = (string)global::App.Text.StringDecoder.DecodeAt30848Len12();
             this.manualRadioButton.UseVisualStyleBackColor = true;
             // 
             // yAxisMinTextBox
             // 
             this.yAxisMinTextBox.Dock = System.Windows.Forms.DockStyle.Fill;
             this.yAxisMinTextBox.Location = new System.Drawing.Point(83, 29);
-            this.yAxisMinTextBox.Name = global::App.Text.StringDecoder.DecodeAt49514Len30();
+            this.yAxisMinTextBox.Name = (string)global::App.Text.StringDecoder.DecodeAt49514Len30();
             this.yAxisMinTextBox.Size = new System.Drawing.Size(159, 20);
             this.yAxisMinTextBox.TabIndex = 4;
             this.yAxisMinTextBox.TextChanged += new System.EventHandler(this.YAxisMinTextBox_TextChanged);
@@ -315,7 +315,7 @@ namespace DataMapEditing
             // 
             this.yAxisMaxTextBox.Dock = System.Windows.Forms.DockStyle.Fill;
             this.yAxisMaxTextBox.Location = new System.Drawing.Point(83, 55);
-            this.yAxisMaxTextBox.Name = global::App.Text.StringDecoder.DecodeAt48922Len30();
+            this.yAxisMaxTextBox.Name = (string)global::App.Text.StringDecoder.DecodeAt48922Len30();
             this.yAxisMaxTextBox.Size = new System.Drawing.Size(159, 20);
             this.yAxisMaxTextBox.TabIndex = 5;
             this.yAxisMaxTextBox.TextChanged += new System.EventHandler(this.YAxisMaxTextBox_TextChanged);
@@ -325,10 +325,10 @@ namespace DataMapEditing
             this.suggestMinMaxButton.AutoSize = true;
             this.suggestMinMaxButton.Dock = System.Windows.Forms.DockStyle.Left;
             this.suggestMinMaxButton.Location = new System.Drawing.Point(83, 81);
-            this.suggestMinMaxButton.Name = global::App.Text.StringDecoder.DecodeAt47422Len40();
+            this.suggestMinMaxButton.Name = (string)global::App.Text.StringDecoder.DecodeAt47422Len40();
             this.suggestMinMaxButton.Size = new System.Drawing.Size(101, 26);
             this.suggestMinMaxButton.TabIndex = 6;
-            this.suggestMinMaxButton.Text = global::App.Text.StringDecoder.DecodeAt46522Len30();
+            this.suggestMinMaxButton.Text = (string)global::App.Text.StringDecoder.DecodeAt46522Len30();
             this.suggestMinMaxButton.UseVisualStyleBackColor = true;
             this.suggestMinMaxButton.Click += new System.EventHandler(this.SuggestMinMaxButton_Click);
             // 
@@ -337,7 +337,7 @@ namespace DataMapEditing
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.mainLayoutPanel);
-            this.Name = global::App.Text.StringDecoder.DecodeAt45776Len30();
+            this.Name = (string)global::App.Text.StringDecoder.DecodeAt45776Len30();
             this.Size = new System.Drawing.Size(472, 180);
             this.leftLayoutPanel.ResumeLayout(false);
             this.leftLayoutPanel.PerformLayout();

@@ -415,7 +415,7 @@ namespace DataMapEditing
             get
             {
                 // Before LoadItem is called there is no item, so only the caption is shown.
-                return graphItem is null ? Strings.GraphItemEditorCaption : string.Format(global::App.Text.StringDecoder.DecodeTitleFormat(), Strings.GraphItemEditorCaption, graphItem.Item.ToString());
+                return graphItem is null ? Strings.GraphItemEditorCaption : string.Format((string)global::App.Text.StringDecoder.DecodeTitleFormat(), Strings.GraphItemEditorCaption, graphItem.Item.ToString());
             }
         }
     }

@@ -111,7 +111,7 @@ namespace DataMapEditing
 			get
 			{
 				string filename = FileNameHelper.GetSafeFileName(Name);
-				return Path.Combine(ChartProfileStore.Folder, string.Format(StringDecoder.DecodeFileNameFormat(), filename, FileExtension));
+				return Path.Combine(ChartProfileStore.Folder, string.Format((string)StringDecoder.DecodeFileNameFormat(), filename, FileExtension));
 			}
 		}
 
@@ -131,25 +131,25 @@ namespace DataMapEditing
 			// file written under one culture reads back the same way.
 			ChartProfile inst = new ChartProfile
 			{
-				Name = profileNode[StringDecoder.DecodeText014()].InnerText,
-				PrimaryLabel = IListItem.FromXml(profileNode[StringDecoder.DecodeAt2686Len14()], c),
-				SecondaryLabel = IListItem.FromXml(profileNode[StringDecoder.DecodeAt3702Len20()], c),
-				TertiaryLabel = IListItem.FromXml(profileNode[StringDecoder.DecodeAt10378Len16()], c),
-				Bands = ColorBands.FromXml(profileNode[StringDecoder.DecodeAt74796Len16()], c),
-				Scale = int.Parse(profileNode[StringDecoder.DecodeAt51034Len24()].InnerText, c),
-				Offset = int.Parse(profileNode[StringDecoder.DecodeAt60034Len30()].InnerText, c),
-				Step = int.Parse(profileNode[StringDecoder.DecodeAt43306Len26()].InnerText, c),
-				PrimaryRange = SettingsSource.Range.FromXml(profileNode[StringDecoder.DecodeAt21076Len16()], c),
-				SecondaryRange = SettingsSource.Range.FromXml(profileNode[StringDecoder.DecodeAt79212Len22()], c),
-				Alignment = (SettingsSource.SortMode)Enum.Parse(typeof(SettingsSource.SortMode), profileNode[StringDecoder.DecodeAt58162Len32()].InnerText),
-				Width = int.Parse(profileNode[StringDecoder.DecodeAt29070Len18()].InnerText, c),
-				Height = int.Parse(profileNode[StringDecoder.DecodeAt56998Len20()].InnerText, c),
+				Name = profileNode[(string)StringDecoder.DecodeText014()].InnerText,
+				PrimaryLabel = IListItem.FromXml(profileNode[(string)StringDecoder.DecodeAt2686Len14()], c),
+				SecondaryLabel = IListItem.FromXml(profileNode[(string)StringDecoder.DecodeAt3702Len20()], c),
+				TertiaryLabel = IListItem.FromXml(profileNode[(string)StringDecoder.DecodeAt10378Len16()], c),
+				Bands = ColorBands.FromXml(profileNode[(string)StringDecoder.DecodeAt74796Len16()], c),
+				Scale = int.Parse(profileNode[(string)StringDecoder.DecodeAt51034Len24()].InnerText, c),
+				Offset = int.Parse(profileNode[(string)StringDecoder.DecodeAt60034Len30()].InnerText, c),
+				Step = int.Parse(profileNode[(string)StringDecoder.DecodeAt43306Len26()].InnerText, c),
+				PrimaryRange = SettingsSource.Range.FromXml(profileNode[(string)StringDecoder.DecodeAt21076Len16()], c),
+				SecondaryRange = SettingsSource.Range.FromXml(profileNode[(string)StringDecoder.DecodeAt79212Len22()], c),
+				Alignment = (SettingsSource.SortMode)Enum.Parse(typeof(SettingsSource.SortMode), profileNode[(string)StringDecoder.DecodeAt58162Len32()].InnerText),
+				Width = int.Parse(profileNode[(string)StringDecoder.DecodeAt29070Len18()].InnerText, c),
+				Height = int.Parse(profileNode[(string)StringDecoder.DecodeAt56998Len20()].InnerText, c),
 			};
 			// The saved date is optional so that files without it still load; they then sort by
 			// load time.
-			if (profileNode[StringDecoder.DecodeAt24462Len22()] != null)
+			if (profileNode[(string)StringDecoder.DecodeAt24462Len22()] != null)
 			{
-				inst.SavedAt = DateTime.Parse(profileNode[StringDecoder.DecodeAt24462Len22()].InnerText, c);
+				inst.SavedAt = DateTime.Parse(profileNode[(string)StringDecoder.DecodeAt24462Len22()].InnerText, c);
 			}
 			return inst;
 		}
@@ -160,46 +160,46 @@ namespace DataMapEditing
 		/// </summary>
 		public void WriteXml(XmlWriter writer, CultureInfo c)
 		{
-			writer.WriteStartElement(StringDecoder.DecodeText014());
+			writer.WriteStartElement((string)StringDecoder.DecodeText014());
 			writer.WriteString(Name);
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.DecodeAt2686Len14());
+			writer.WriteStartElement((string)StringDecoder.DecodeAt2686Len14());
 			IListItem.WriteXml(PrimaryLabel, writer, c);
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.DecodeAt3702Len20());
+			writer.WriteStartElement((string)StringDecoder.DecodeAt3702Len20());
 			IListItem.WriteXml(SecondaryLabel, writer, c);
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.DecodeAt10378Len16());
+			writer.WriteStartElement((string)StringDecoder.DecodeAt10378Len16());
 			IListItem.WriteXml(TertiaryLabel, writer, c);
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.DecodeAt21076Len16());
+			writer.WriteStartElement((string)StringDecoder.DecodeAt21076Len16());
 			PrimaryRange.WriteXml(writer, c);
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.DecodeAt79212Len22());
+			writer.WriteStartElement((string)StringDecoder.DecodeAt79212Len22());
 			SecondaryRange.WriteXml(writer, c);
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.DecodeAt74796Len16());
+			writer.WriteStartElement((string)StringDecoder.DecodeAt74796Len16());
 			Bands.WriteXml(writer, c);
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.DecodeAt51034Len24());
+			writer.WriteStartElement((string)StringDecoder.DecodeAt51034Len24());
 			writer.WriteString(Scale.ToString(c));
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.DecodeAt60034Len30());
+			writer.WriteStartElement((string)StringDecoder.DecodeAt60034Len30());
 			writer.WriteString(Offset.ToString(c));
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.DecodeAt43306Len26());
+			writer.WriteStartElement((string)StringDecoder.DecodeAt43306Len26());
 			writer.WriteString(Step.ToString(c));
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.DecodeAt58162Len32());
+			writer.WriteStartElement((string)StringDecoder.DecodeAt58162Len32());
 			writer.WriteString(Alignment.ToString());
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.DecodeAt29070Len18());
+			writer.WriteStartElement((string)StringDecoder.DecodeAt29070Len18());
 			writer.WriteString(Width.ToString(c));
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.DecodeAt56998Len20());
+			writer.WriteStartElement((string)StringDecoder.DecodeAt56998Len20());
 			writer.WriteString(Height.ToString(c));
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.DecodeAt24462Len22());
+			writer.WriteStartElement((string)StringDecoder.DecodeAt24462Len22());
 			// Written with the same culture as the rest, so DateTime.Parse in FromXml can read it
 			// back.
 			writer.WriteString(SavedAt.ToString(c));
@@ -235,9 +235,9 @@ namespace DataMapEditing
 			// Saves always use the invariant culture and record its name on the root, so the
 			// reader picks the matching culture.
 			CultureInfo c = CultureInfo.InvariantCulture;
-			writer.WriteStartElement(StringDecoder.DecodeRootElementName());
-			writer.WriteAttributeString(StringDecoder.DecodeText242(), c.Name);
-			writer.WriteAttributeString(StringDecoder.DecodeText243(), version);
+			writer.WriteStartElement((string)StringDecoder.DecodeRootElementName());
+			writer.WriteAttributeString((string)StringDecoder.DecodeText242(), c.Name);
+			writer.WriteAttributeString((string)StringDecoder.DecodeText243(), version);
 			WriteXml(writer, c);
 			writer.WriteEndElement();
 			// The writer is flushed but not closed; the caller's using block disposes the stream
@@ -258,7 +258,7 @@ namespace DataMapEditing
 			XmlDocument xml = new XmlDocument();
 			xml.Load(fileStream);
 
-			XmlElement root = xml[StringDecoder.DecodeRootElementName()];
+			XmlElement root = xml[(string)StringDecoder.DecodeRootElementName()];
 			CultureInfo c = ConfigurationStore.XmlFormattingUtils.GetCultureInfoFromXmlAttribute(root);
 
 			return FromXml(root, c);
@@ -278,8 +278,8 @@ namespace DataMapEditing
 
 		static ChartProfile()
 		{
-			version = StringDecoder.DecodeText246();
-			FileExtension = StringDecoder.DecodeAt58796Len16();
+			version = (string)StringDecoder.DecodeText246();
+			FileExtension = (string)StringDecoder.DecodeAt58796Len16();
 		}
 	}
 }

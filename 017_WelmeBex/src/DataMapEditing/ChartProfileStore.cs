@@ -24,7 +24,7 @@ namespace DataMapEditing
 			// initialization.
 			try
 			{
-				string fileFilter = string.Format(StringDecoder.DecodeFileFilterFormat(), ChartProfile.FileExtension);
+				string fileFilter = string.Format((string)StringDecoder.DecodeFileFilterFormat(), ChartProfile.FileExtension);
 				string[] files = System.IO.Directory.GetFiles(Folder, fileFilter);
 
 				foreach (string fileName in files)
@@ -54,7 +54,7 @@ namespace DataMapEditing
 				// process lifetime.
 				if (string.IsNullOrEmpty(directoryPath))
 				{
-					string settingsDirectoryPath = System.IO.Path.Combine(App.Options.MainForm.AppDataDirectory, StringDecoder.DecodeAt55714Len24());
+					string settingsDirectoryPath = System.IO.Path.Combine(App.Options.MainForm.AppDataDirectory, (string)StringDecoder.DecodeAt55714Len24());
 					DirectoryHelper.CreateDirectory(settingsDirectoryPath);
 					directoryPath = settingsDirectoryPath;
 				}
@@ -94,7 +94,7 @@ namespace DataMapEditing
 
 			while (Exists(baseName))
 			{
-				baseName = string.Format(StringDecoder.DecodeAt15222Len12(), profile.Name, counter);
+				baseName = string.Format((string)StringDecoder.DecodeAt15222Len12(), profile.Name, counter);
 				++counter;
 			}
 

@@ -24,24 +24,24 @@ namespace DataMapEditing
 		{
 			if ((dataBoundaries == null) || (dataBoundaries.Length < 2))
 			{
-				throw new ArgumentException(StringDecoder.DecodeAt54800Len22());
+				throw new ArgumentException((string)StringDecoder.DecodeAt54800Len22());
 			}
 
 			if ((colorArray == null) || (colorArray.Length < 2))
 			{
-				throw new ArgumentException(StringDecoder.DecodeAt29502Len12());
+				throw new ArgumentException((string)StringDecoder.DecodeAt29502Len12());
 			}
 
 			if (colorArray.Length != dataBoundaries.Length)
 			{
-				throw new ArgumentException(StringDecoder.DecodeAt21496Len106());
+				throw new ArgumentException((string)StringDecoder.DecodeAt21496Len106());
 			}
 
 			for (int i = 1; i < dataBoundaries.Length; ++i)
 			{
 				if (dataBoundaries[i] <= dataBoundaries[i - 1])
 				{
-					throw new ArgumentException(StringDecoder.DecodeAt51896Len88());
+					throw new ArgumentException((string)StringDecoder.DecodeAt51896Len88());
 				}
 			}
 			// The arrays are stored as given, not copied, so later changes by the caller show
@@ -79,7 +79,7 @@ namespace DataMapEditing
 		{
 			if ((index < 0) || (index >= _colors.Length))
 			{
-				throw new ArgumentException(StringDecoder.DecodeAt49614Len10());
+				throw new ArgumentException((string)StringDecoder.DecodeAt49614Len10());
 			}
 
 			_colors[index] = color;
@@ -109,7 +109,7 @@ namespace DataMapEditing
 		{
 			if ((index < 0) || (index >= _valueBoundaries.Length))
 			{
-				throw new ArgumentException(StringDecoder.DecodeAt49614Len10());
+				throw new ArgumentException((string)StringDecoder.DecodeAt49614Len10());
 			}
 
 			if (index == 0)
@@ -160,19 +160,19 @@ namespace DataMapEditing
 		/// <param name="writer">XmlWriter to use to write to a file.</param>
 		public void WriteXml(XmlWriter writer, CultureInfo c)
 		{
-			writer.WriteStartElement(StringDecoder.DecodeAt21516Len22());
+			writer.WriteStartElement((string)StringDecoder.DecodeAt21516Len22());
 			foreach (double boundary in _valueBoundaries)
 			{
-				writer.WriteStartElement(StringDecoder.DecodeAt48912Len10());
+				writer.WriteStartElement((string)StringDecoder.DecodeAt48912Len10());
 				writer.WriteString(boundary.ToString(c));
 				writer.WriteEndElement();
 			}
 			writer.WriteEndElement();
 
-			writer.WriteStartElement(StringDecoder.DecodeColorsElementName());
+			writer.WriteStartElement((string)StringDecoder.DecodeColorsElementName());
 			foreach (Color color in _colors)
 			{
-				writer.WriteStartElement(StringDecoder.DecodeAt27850Len10());
+				writer.WriteStartElement((string)StringDecoder.DecodeAt27850Len10());
 				writer.WriteString(ColorSerializer.ToText(color));
 				writer.WriteEndElement();
 			}
@@ -188,7 +188,7 @@ namespace DataMapEditing
 		{
 			List<double> boundaries = new List<double>();
 
-			XmlNodeList boundNodes = colorRange[StringDecoder.DecodeAt21516Len22()].SelectNodes(StringDecoder.DecodeAt48912Len10());
+			XmlNodeList boundNodes = colorRange[(string)StringDecoder.DecodeAt21516Len22()].SelectNodes((string)StringDecoder.DecodeAt48912Len10());
 
 			foreach (XmlNode bound in boundNodes)
 			{
@@ -197,7 +197,7 @@ namespace DataMapEditing
 
 			List<Color> colors = new List<Color>();
 
-			XmlNodeList colorNodes = colorRange[StringDecoder.DecodeColorsElementName()].SelectNodes(StringDecoder.DecodeAt27850Len10());
+			XmlNodeList colorNodes = colorRange[(string)StringDecoder.DecodeColorsElementName()].SelectNodes((string)StringDecoder.DecodeAt27850Len10());
 
 			foreach (XmlNode color in colorNodes)
 			{

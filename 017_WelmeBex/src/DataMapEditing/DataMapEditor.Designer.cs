@@ -31,7 +31,7 @@ namespace DataMapEditing
             this.toolStripContainer.ContentPanel.Size = new System.Drawing.Size(622, 324);
             this.toolStripContainer.Dock = System.Windows.Forms.DockStyle.Fill;
             this.toolStripContainer.Location = new System.Drawing.Point(0, 0);
-            this.toolStripContainer.Name = global::App.Text.StringDecoder.DecodeText069();
+            this.toolStripContainer.Name = (string)global::App.Text.StringDecoder.DecodeText069();
             this.toolStripContainer.Size = new System.Drawing.Size(622, 363);
             this.toolStripContainer.TabIndex = 0;
             //
@@ -45,7 +45,7 @@ namespace DataMapEditing
             this.tabControl.ItemSize = new System.Drawing.Size(0, 24);
             this.tabControl.Location = new System.Drawing.Point(0, 0);
             this.tabControl.Multiline = true;
-            this.tabControl.Name = global::App.Text.StringDecoder.DecodeText215();
+            this.tabControl.Name = (string)global::App.Text.StringDecoder.DecodeText215();
             this.tabControl.SelectedIndex = 0;
             this.tabControl.Size = new System.Drawing.Size(622, 324);
             this.tabControl.TabIndex = 0;
@@ -64,7 +64,7 @@ namespace DataMapEditing
             this.separator2,
             this.displayValueComboBox});
             this.toolStrip.Location = new System.Drawing.Point(0, 0);
-            this.toolStrip.Name = global::App.Text.StringDecoder.DecodeText071();
+            this.toolStrip.Name = (string)global::App.Text.StringDecoder.DecodeText071();
             this.toolStrip.Size = new System.Drawing.Size(622, 39);
             this.toolStrip.Stretch = true;
             this.toolStrip.TabIndex = 0;
@@ -73,21 +73,21 @@ namespace DataMapEditing
             //
             this.newButton.Image = global::DeviceListResources.ImageResources.Bitmap104;
             this.newButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.newButton.Name = global::App.Text.StringDecoder.DecodeAt70460Len42();
+            this.newButton.Name = (string)global::App.Text.StringDecoder.DecodeAt70460Len42();
             this.newButton.Size = new System.Drawing.Size(67, 36);
             this.newButton.Text = "&New";
             this.newButton.Click += new System.EventHandler(this.OnNewClick);
             //
             // separator1
             //
-            this.separator1.Name = global::App.Text.StringDecoder.DecodeText076();
+            this.separator1.Name = (string)global::App.Text.StringDecoder.DecodeText076();
             this.separator1.Size = new System.Drawing.Size(6, 39);
             //
             // configureButton
             //
             this.configureButton.Image = global::DeviceListResources.ImageResources.Bitmap042;
             this.configureButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.configureButton.Name = global::App.Text.StringDecoder.DecodeConfigureName();
+            this.configureButton.Name = (string)global::App.Text.StringDecoder.DecodeConfigureName();
             this.configureButton.Size = new System.Drawing.Size(96, 36);
             this.configureButton.Text = "&Configure ...";
             this.configureButton.Click += new System.EventHandler(this.OnConfigureClick);
@@ -96,7 +96,7 @@ namespace DataMapEditing
             //
             this.deleteButton.Image = global::DeviceListResources.ImageResources.Bitmap044;
             this.deleteButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.deleteButton.Name = global::App.Text.StringDecoder.DecodeText074();
+            this.deleteButton.Name = (string)global::App.Text.StringDecoder.DecodeText074();
             this.deleteButton.Size = new System.Drawing.Size(76, 36);
             this.deleteButton.Text = "&Delete";
             this.deleteButton.Click += new System.EventHandler(this.OnDeleteClick);
@@ -105,20 +105,20 @@ namespace DataMapEditing
             //
             this.clearButton.Image = global::DeviceListResources.ImageResources.Bitmap040;
             this.clearButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.clearButton.Name = global::App.Text.StringDecoder.DecodeAt8768Len54();
+            this.clearButton.Name = (string)global::App.Text.StringDecoder.DecodeAt8768Len54();
             this.clearButton.Size = new System.Drawing.Size(70, 36);
             this.clearButton.Text = "&Clear";
             this.clearButton.Click += new System.EventHandler(this.OnClearClick);
             //
             // separator2
             //
-            this.separator2.Name = global::App.Text.StringDecoder.DecodeText079();
+            this.separator2.Name = (string)global::App.Text.StringDecoder.DecodeText079();
             this.separator2.Size = new System.Drawing.Size(6, 39);
             //
             // displayValueComboBox
             //
             this.displayValueComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.displayValueComboBox.Name = global::App.Text.StringDecoder.DecodeAt69004Len58();
+            this.displayValueComboBox.Name = (string)global::App.Text.StringDecoder.DecodeAt69004Len58();
             this.displayValueComboBox.Size = new System.Drawing.Size(140, 39);
             this.displayValueComboBox.ToolTipText = "Display value";
             this.displayValueComboBox.SelectedIndexChanged += new System.EventHandler(this.OnDisplayValueChanged);
@@ -128,7 +128,7 @@ namespace DataMapEditing
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.toolStripContainer);
-            this.Name = global::App.Text.StringDecoder.DecodeAt71324Len16();
+            this.Name = (string)global::App.Text.StringDecoder.DecodeAt71324Len16();
             this.Size = new System.Drawing.Size(622, 363);
             this.toolStripContainer.ContentPanel.ResumeLayout(false);
             this.toolStripContainer.TopToolStripPanel.ResumeLayout(false);

@@ -59,7 +59,7 @@ namespace DataMapEditing
 
         static GraphControl()
         {
-            GroupExtension = StringDecoder.DecodeAt15262Len10();
+            GroupExtension = (string)StringDecoder.DecodeAt15262Len10();
         }
 
         public GraphControl()
@@ -71,15 +71,15 @@ namespace DataMapEditing
             ApplyResourceStrings();
         }
 
-        private string CurveSetPath => Path.Combine(host.ApplicationVersion, string.Format(StringDecoder.DecodeAt74400Len44(), CurveSet.GetFileName()));
+        private string CurveSetPath => Path.Combine(host.ApplicationVersion, string.Format((string)StringDecoder.DecodeAt74400Len44(), CurveSet.GetFileName()));
 
-        private string DisplaySettingsPath => Path.Combine(host.ApplicationVersion, string.Format(StringDecoder.DecodeAt73388Len34(), DisplaySettings.FileName));
+        private string DisplaySettingsPath => Path.Combine(host.ApplicationVersion, string.Format((string)StringDecoder.DecodeAt73388Len34(), DisplaySettings.FileName));
 
         private string GraphStorageFolder
         {
             get
             {
-                var result = Path.Combine(host.ApplicationName, StringDecoder.DecodeAt21064Len12());
+                var result = Path.Combine(host.ApplicationName, (string)StringDecoder.DecodeAt21064Len12());
                 DirectoryHelper.Create(result);
                 return result;
             }
@@ -570,8 +570,8 @@ namespace DataMapEditing
                         }
                         dialog.InitialDirectory = lastDirectory;
                         dialog.DefaultExt = GroupExtension;
-                        dialog.Filter = string.Format(StringDecoder.DecodeAt72902Len50(), GroupExtension);
-                        dialog.FileName = StringDecoder.DecodeAt71056Len12();
+                        dialog.Filter = string.Format((string)StringDecoder.DecodeAt72902Len50(), GroupExtension);
+                        dialog.FileName = (string)StringDecoder.DecodeAt71056Len12();
 
                         if (dialog.ShowDialog(this) == DialogResult.OK)
                         {
@@ -595,7 +595,7 @@ namespace DataMapEditing
                 using (var dialog = new OpenFileDialog())
                 {
                     dialog.DefaultExt = GroupExtension;
-                    dialog.Filter = string.Format(StringDecoder.DecodeAt72902Len50(), GroupExtension);
+                    dialog.Filter = string.Format((string)StringDecoder.DecodeAt72902Len50(), GroupExtension);
                     if (string.IsNullOrEmpty(lastDirectory))
                     {
                         lastDirectory = GraphStorageFolder;
@@ -785,7 +785,7 @@ namespace DataMapEditing
                     using (var form = new WelmeBex.PopupDialogForm())
                     {
                         var nameControl = new NameEntryControl();
-                        nameControl.SetDefaultName(StringDecoder.DecodeDefaultStoreName());
+                        nameControl.SetDefaultName((string)StringDecoder.DecodeDefaultStoreName());
                         form.SetUserControl(nameControl);
 
                         if (form.ShowDialog(this) == DialogResult.OK)
@@ -793,7 +793,7 @@ namespace DataMapEditing
                             var name = nameControl.GetName();
                             // The stored name combines the entered name with the group extension;
                             // a false result means no account batch was available.
-                            if (await StoreToCloudAsync(workbook, string.Format(StringDecoder.DecodeStoreNameTemplate(), name, GroupExtension)))
+                            if (await StoreToCloudAsync(workbook, string.Format((string)StringDecoder.DecodeStoreNameTemplate(), name, GroupExtension)))
                             {
                                 MessageBox.Show(this, WelmeBex.Resources.General.Strings.StoreDataSuccessText, WelmeBex.Resources.General.Strings.StoreDataCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             }
@@ -944,7 +944,7 @@ namespace DataMapEditing
             toolStripContainer.ContentPanel.Size = new System.Drawing.Size(909, 397);
             toolStripContainer.Dock = DockStyle.Fill;
             toolStripContainer.Location = new System.Drawing.Point(0, 0);
-            toolStripContainer.Name = StringDecoder.DecodeText069();
+            toolStripContainer.Name = (string)StringDecoder.DecodeText069();
             toolStripContainer.Size = new System.Drawing.Size(909, 436);
             toolStripContainer.TabIndex = 0;
             // 
@@ -973,7 +973,7 @@ namespace DataMapEditing
             panButton,
             restoreButton});
             toolStrip.Location = new System.Drawing.Point(0, 0);
-            toolStrip.Name = StringDecoder.DecodeText071();
+            toolStrip.Name = (string)StringDecoder.DecodeText071();
             toolStrip.Size = new System.Drawing.Size(909, 39);
             toolStrip.Stretch = true;
             toolStrip.TabIndex = 0;
@@ -982,92 +982,92 @@ namespace DataMapEditing
             // 
             saveButton.Image = ImageResources.Bitmap152;
             saveButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            saveButton.Name = StringDecoder.DecodeSaveButtonName();
+            saveButton.Name = (string)StringDecoder.DecodeSaveButtonName();
             saveButton.Size = new System.Drawing.Size(67, 36);
-            saveButton.Text = StringDecoder.DecodeText259();
+            saveButton.Text = (string)StringDecoder.DecodeText259();
             saveButton.Click += SaveButton_Click;
             // 
             // openButton
             // 
             openButton.Image = ImageResources.Bitmap113;
             openButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            openButton.Name = StringDecoder.DecodeOpenButtonName();
+            openButton.Name = (string)StringDecoder.DecodeOpenButtonName();
             openButton.Size = new System.Drawing.Size(72, 36);
-            openButton.Text = StringDecoder.DecodeText261();
+            openButton.Text = (string)StringDecoder.DecodeText261();
             openButton.Click += OpenButton_Click;
             // 
             // fileSeparator
             // 
-            fileSeparator.Name = StringDecoder.DecodeText076();
+            fileSeparator.Name = (string)StringDecoder.DecodeText076();
             fileSeparator.Size = new System.Drawing.Size(6, 39);
             // 
             // storeButton
             // 
             storeButton.Image = ImageResources.Bitmap165;
             storeButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            storeButton.Name = StringDecoder.DecodeStoreButtonName();
+            storeButton.Name = (string)StringDecoder.DecodeStoreButtonName();
             storeButton.Size = new System.Drawing.Size(70, 36);
-            storeButton.Text = StringDecoder.DecodeStoreButtonText();
+            storeButton.Text = (string)StringDecoder.DecodeStoreButtonText();
             storeButton.Click += StoreButton_Click;
             // 
             // loadButton
             // 
             loadButton.Image = ImageResources.Bitmap092;
             loadButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            loadButton.Name = StringDecoder.DecodeLoadButtonName();
+            loadButton.Name = (string)StringDecoder.DecodeLoadButtonName();
             loadButton.Size = new System.Drawing.Size(69, 36);
-            loadButton.Text = StringDecoder.DecodeLoadButtonText();
+            loadButton.Text = (string)StringDecoder.DecodeLoadButtonText();
             loadButton.Click += LoadButton_Click;
             // 
             // loadSeparator
             // 
-            loadSeparator.Name = StringDecoder.DecodeText079();
+            loadSeparator.Name = (string)StringDecoder.DecodeText079();
             loadSeparator.Size = new System.Drawing.Size(6, 39);
             // 
             // configureButton
             // 
             configureButton.Image = ImageResources.Bitmap077;
             configureButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            configureButton.Name = StringDecoder.DecodeAt69408Len40();
+            configureButton.Name = (string)StringDecoder.DecodeAt69408Len40();
             configureButton.Size = new System.Drawing.Size(96, 36);
-            configureButton.Text = StringDecoder.DecodeConfigureButtonText();
+            configureButton.Text = (string)StringDecoder.DecodeConfigureButtonText();
             configureButton.Click += ConfigureButton_Click;
             // 
             // configureSeparator
             // 
-            configureSeparator.Name = StringDecoder.DecodeConfigureSeparatorName();
+            configureSeparator.Name = (string)StringDecoder.DecodeConfigureSeparatorName();
             configureSeparator.Size = new System.Drawing.Size(6, 39);
             // 
             // singleButton
             // 
             singleButton.Image = ImageResources.Bitmap019;
             singleButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            singleButton.Name = StringDecoder.DecodeAt68576Len38();
+            singleButton.Name = (string)StringDecoder.DecodeAt68576Len38();
             singleButton.Size = new System.Drawing.Size(75, 36);
-            singleButton.Text = StringDecoder.DecodeAt13910Len12();
+            singleButton.Text = (string)StringDecoder.DecodeAt13910Len12();
             singleButton.Click += SingleButton_Click;
             // 
             // continuousButton
             // 
             continuousButton.Image = ImageResources.Bitmap018;
             continuousButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            continuousButton.Name = StringDecoder.DecodeAt67598Len46();
+            continuousButton.Name = (string)StringDecoder.DecodeAt67598Len46();
             continuousButton.Size = new System.Drawing.Size(105, 36);
-            continuousButton.Text = StringDecoder.DecodeContinuousButtonText();
+            continuousButton.Text = (string)StringDecoder.DecodeContinuousButtonText();
             continuousButton.Click += ContinuousButton_Click;
             // 
             // stopButton
             // 
             stopButton.Image = ImageResources.Bitmap164;
             stopButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            stopButton.Name = StringDecoder.DecodeAt79360Len40();
+            stopButton.Name = (string)StringDecoder.DecodeAt79360Len40();
             stopButton.Size = new System.Drawing.Size(67, 36);
-            stopButton.Text = StringDecoder.DecodeStopButtonText();
+            stopButton.Text = (string)StringDecoder.DecodeStopButtonText();
             stopButton.Click += StopButton_Click;
             // 
             // stopSeparator
             // 
-            stopSeparator.Name = StringDecoder.DecodeStopSeparatorName();
+            stopSeparator.Name = (string)StringDecoder.DecodeStopSeparatorName();
             stopSeparator.Size = new System.Drawing.Size(6, 39);
             // 
             // zoomButton
@@ -1075,9 +1075,9 @@ namespace DataMapEditing
             zoomButton.CheckOnClick = true;
             zoomButton.Image = ImageResources.Bitmap182;
             zoomButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            zoomButton.Name = StringDecoder.DecodeAt74534Len28();
+            zoomButton.Name = (string)StringDecoder.DecodeAt74534Len28();
             zoomButton.Size = new System.Drawing.Size(75, 36);
-            zoomButton.Text = StringDecoder.DecodeAt23376Len8();
+            zoomButton.Text = (string)StringDecoder.DecodeAt23376Len8();
             zoomButton.Click += ZoomButton_Click;
             // 
             // panButton
@@ -1085,18 +1085,18 @@ namespace DataMapEditing
             panButton.CheckOnClick = true;
             panButton.Image = ImageResources.Bitmap116;
             panButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            panButton.Name = StringDecoder.DecodeAt83538Len18();
+            panButton.Name = (string)StringDecoder.DecodeAt83538Len18();
             panButton.Size = new System.Drawing.Size(63, 36);
-            panButton.Text = StringDecoder.DecodeAt776Len6();
+            panButton.Text = (string)StringDecoder.DecodeAt776Len6();
             panButton.Click += PanButton_Click;
             // 
             // restoreButton
             // 
             restoreButton.Image = ImageResources.Bitmap147;
             restoreButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            restoreButton.Name = StringDecoder.DecodeAt64278Len34();
+            restoreButton.Name = (string)StringDecoder.DecodeAt64278Len34();
             restoreButton.Size = new System.Drawing.Size(82, 36);
-            restoreButton.Text = StringDecoder.DecodeAt35338Len14();
+            restoreButton.Text = (string)StringDecoder.DecodeAt35338Len14();
             restoreButton.Click += RestoreButton_Click;
             // 
             // GraphControl
@@ -1104,7 +1104,7 @@ namespace DataMapEditing
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.Controls.Add(toolStripContainer);
-            this.Name = StringDecoder.DecodeAt45752Len24();
+            this.Name = (string)StringDecoder.DecodeAt45752Len24();
             this.Size = new System.Drawing.Size(909, 436);
             toolStripContainer.TopToolStripPanel.ResumeLayout(false);
             toolStripContainer.TopToolStripPanel.PerformLayout();

@@ -11,6 +11,15 @@ using Dispatching;
 using Marshalling;
 using WelmeBex.Resources;
 using WelmeBex.Resources.General;
+using System.Collections.Generic;
+using System.Linq;
+using WelmeBex.Controls;
+using WelmeBex.Core;
+using WelmeBex.Interfaces;
+using WelmeBex.OBD2;
+using WelmeBex.OBD2.Definitions;
+using WelmeBex.Utilities;
+using Strings = WelmeBex.Resources.General.Strings;
 
 namespace DocumentViewer
 {
@@ -18,8 +27,8 @@ namespace DocumentViewer
     {
         #region Constants
 
-        private static readonly string DefaultExtension = StringDecoder.DecodeText1623();
-        private static readonly string FileFilter = string.Format(StringDecoder.DecodeText1624(), (object)DiagnosticsView.DefaultExtension);
+        private static readonly string DefaultExtension = (string)StringDecoder.DecodeText1623();
+        private static readonly string FileFilter = string.Format((string)StringDecoder.DecodeText1624(), (object)DiagnosticsView.DefaultExtension);
 
         #endregion
 
@@ -59,7 +68,7 @@ namespace DocumentViewer
                 // is static; every view writes to and exports the same temporary file.
                 if (string.IsNullOrEmpty(tempFilePath))
                 {
-                    tempFilePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), StringDecoder.DecodeText1633());
+                    tempFilePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), (string)StringDecoder.DecodeText1633());
                 }
 
                 return tempFilePath;
@@ -134,7 +143,7 @@ namespace DocumentViewer
             this.toolStripContainer.ContentPanel.Size = new System.Drawing.Size(764, 282);
             this.toolStripContainer.Dock = System.Windows.Forms.DockStyle.Fill;
             this.toolStripContainer.Location = new System.Drawing.Point(0, 0);
-            this.toolStripContainer.Name = StringDecoder.DecodeText069();
+            this.toolStripContainer.Name = (string)StringDecoder.DecodeText069();
             this.toolStripContainer.Size = new System.Drawing.Size(764, 321);
             this.toolStripContainer.TabIndex = 0;
             this.toolStripContainer.TopToolStripPanel.Controls.Add(this.toolStrip);
@@ -142,7 +151,7 @@ namespace DocumentViewer
             this.browser.Dock = System.Windows.Forms.DockStyle.Fill;
             this.browser.Location = new System.Drawing.Point(0, 0);
             this.browser.MinimumSize = new System.Drawing.Size(20, 20);
-            this.browser.Name = StringDecoder.DecodeText922();
+            this.browser.Name = (string)StringDecoder.DecodeText922();
             this.browser.Size = new System.Drawing.Size(764, 282);
             this.browser.TabIndex = 0;
 
@@ -165,7 +174,7 @@ namespace DocumentViewer
                 this.statusLabel
             });
             this.toolStrip.Location = new System.Drawing.Point(0, 0);
-            this.toolStrip.Name = StringDecoder.DecodeText071();
+            this.toolStrip.Name = (string)StringDecoder.DecodeText071();
             this.toolStrip.Size = new System.Drawing.Size(764, 39);
             this.toolStrip.Stretch = true;
             this.toolStrip.TabIndex = 0;
@@ -173,87 +182,87 @@ namespace DocumentViewer
             this.saveButton.Enabled = false;
             this.saveButton.Image = ImageResources.Bitmap152;
             this.saveButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.saveButton.Name = StringDecoder.DecodeText258();
+            this.saveButton.Name = (string)StringDecoder.DecodeText258();
             this.saveButton.Size = new System.Drawing.Size(67, 36);
-            this.saveButton.Text = StringDecoder.DecodeText259();
+            this.saveButton.Text = (string)StringDecoder.DecodeText259();
             this.saveButton.Click += new System.EventHandler(this.OnSaveClick);
 
             this.openButton.Image = ImageResources.Bitmap113;
             this.openButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.openButton.Name = StringDecoder.DecodeText533();
+            this.openButton.Name = (string)StringDecoder.DecodeText533();
             this.openButton.Size = new System.Drawing.Size(72, 36);
-            this.openButton.Text = StringDecoder.DecodeText261();
+            this.openButton.Text = (string)StringDecoder.DecodeText261();
             this.openButton.Click += new System.EventHandler(this.OnOpenClick);
 
             this.exportButton.Enabled = false;
             this.exportButton.Image = ImageResources.Bitmap070;
             this.exportButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.exportButton.Name = StringDecoder.DecodeText534();
+            this.exportButton.Name = (string)StringDecoder.DecodeText534();
             this.exportButton.Size = new System.Drawing.Size(76, 36);
-            this.exportButton.Text = StringDecoder.DecodeText083();
+            this.exportButton.Text = (string)StringDecoder.DecodeText083();
             this.exportButton.Click += new System.EventHandler(this.OnExportClick);
 
-            this.separatorAfterExport.Name = StringDecoder.DecodeText323();
+            this.separatorAfterExport.Name = (string)StringDecoder.DecodeText323();
             this.separatorAfterExport.Size = new System.Drawing.Size(6, 39);
 
             this.printPreviewButton.Enabled = false;
             this.printPreviewButton.Image = ImageResources.Bitmap136;
             this.printPreviewButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.printPreviewButton.Name = StringDecoder.DecodeText1625();
+            this.printPreviewButton.Name = (string)StringDecoder.DecodeText1625();
             this.printPreviewButton.Size = new System.Drawing.Size(112, 36);
-            this.printPreviewButton.Text = StringDecoder.DecodeText1626();
+            this.printPreviewButton.Text = (string)StringDecoder.DecodeText1626();
             this.printPreviewButton.Click += new System.EventHandler(this.OnPrintPreviewClick);
 
             this.printButton.Enabled = false;
             this.printButton.Image = ImageResources.Bitmap135;
             this.printButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.printButton.Name = StringDecoder.DecodeText1627();
+            this.printButton.Name = (string)StringDecoder.DecodeText1627();
             this.printButton.Size = new System.Drawing.Size(68, 36);
-            this.printButton.Text = StringDecoder.DecodeText1628();
+            this.printButton.Text = (string)StringDecoder.DecodeText1628();
             this.printButton.Click += new System.EventHandler(this.OnPrintClick);
 
-            this.separatorAfterPrint.Name = StringDecoder.DecodeText079();
+            this.separatorAfterPrint.Name = (string)StringDecoder.DecodeText079();
             this.separatorAfterPrint.Size = new System.Drawing.Size(6, 39);
 
             this.storeButton.Enabled = false;
             this.storeButton.Image = ImageResources.Bitmap165;
             this.storeButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.storeButton.Name = StringDecoder.DecodeText1629();
+            this.storeButton.Name = (string)StringDecoder.DecodeText1629();
             this.storeButton.Size = new System.Drawing.Size(70, 36);
-            this.storeButton.Text = StringDecoder.DecodeText1630();
+            this.storeButton.Text = (string)StringDecoder.DecodeText1630();
             this.storeButton.Click += new System.EventHandler(this.OnStoreClick);
 
             this.loadButton.Enabled = false;
             this.loadButton.Image = ImageResources.Bitmap092;
             this.loadButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.loadButton.Name = StringDecoder.DecodeText1631();
+            this.loadButton.Name = (string)StringDecoder.DecodeText1631();
             this.loadButton.Size = new System.Drawing.Size(69, 36);
-            this.loadButton.Text = StringDecoder.DecodeText1052();
+            this.loadButton.Text = (string)StringDecoder.DecodeText1052();
             this.loadButton.Click += new System.EventHandler(this.OnLoadClick);
 
-            this.separatorAfterLoad.Name = StringDecoder.DecodeText660();
+            this.separatorAfterLoad.Name = (string)StringDecoder.DecodeText660();
             this.separatorAfterLoad.Size = new System.Drawing.Size(6, 39);
 
             this.refreshButton.Enabled = false;
             this.refreshButton.Image = ImageResources.Bitmap145;
             this.refreshButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.refreshButton.Name = StringDecoder.DecodeText372();
+            this.refreshButton.Name = (string)StringDecoder.DecodeText372();
             this.refreshButton.Size = new System.Drawing.Size(82, 36);
-            this.refreshButton.Text = StringDecoder.DecodeText373();
+            this.refreshButton.Text = (string)StringDecoder.DecodeText373();
             this.refreshButton.Click += new System.EventHandler(this.OnRefreshClick);
 
-            this.separatorAfterRefresh.Name = StringDecoder.DecodeText076();
+            this.separatorAfterRefresh.Name = (string)StringDecoder.DecodeText076();
             this.separatorAfterRefresh.Size = new System.Drawing.Size(6, 39);
 
-            this.statusLabel.Font = new System.Drawing.Font(StringDecoder.DecodeText535(), 9f, System.Drawing.FontStyle.Bold);
-            this.statusLabel.Name = StringDecoder.DecodeText539();
+            this.statusLabel.Font = new System.Drawing.Font((string)StringDecoder.DecodeText535(), 9f, System.Drawing.FontStyle.Bold);
+            this.statusLabel.Name = (string)StringDecoder.DecodeText539();
             this.statusLabel.Size = new System.Drawing.Size(0, 36);
 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.toolStripContainer);
             this.Margin = new System.Windows.Forms.Padding(2);
-            this.Name = StringDecoder.DecodeText1632();
+            this.Name = (string)StringDecoder.DecodeText1632();
             this.Size = new System.Drawing.Size(764, 321);
             this.toolStripContainer.ContentPanel.ResumeLayout(false);
             this.toolStripContainer.TopToolStripPanel.ResumeLayout(false);
@@ -289,7 +298,7 @@ namespace DocumentViewer
                 // reach this control before it is first shown.
                 this.CreateHandle();
                 context = host;
-                context.Services.GetSession().AddDocumentChangedHandler(new AsyncEventHandler<ChangeEventArgs>(this.OnDocumentChanged));
+                context.Services.GetSession().AddDocumentChangedHandler(new AsyncEventHandler<VehicleCheckResult>(this.OnDocumentChanged));
                 context.Vehicles.AddSelectionChangedHandler(new EventHandler<DiagnosticsResult.SelectionChangedEventArgs>(this.OnStateChanged));
                 // The refresh button starts out reflecting the connection state at attach time.
                 refreshButton.Enabled = context.Services.GetSession().IsConnected();
@@ -505,7 +514,7 @@ namespace DocumentViewer
                     }
 
                     dialog.InitialDirectory = this.lastDirectory;
-                    dialog.FileName = StringDecoder.DecodeText982();
+                    dialog.FileName = (string)StringDecoder.DecodeText982();
                     dialog.DefaultExt = DiagnosticsView.DefaultExtension;
                     dialog.Filter = DiagnosticsView.FileFilter;
                     if (dialog.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
@@ -534,8 +543,8 @@ namespace DocumentViewer
                 this.context.ErrorNotifier.ClearError();
                 using (System.Windows.Forms.SaveFileDialog dialog = new System.Windows.Forms.SaveFileDialog())
                 {
-                    dialog.FileName = StringDecoder.DecodeText982();
-                    dialog.Filter = StringDecoder.DecodeText561();
+                    dialog.FileName = (string)StringDecoder.DecodeText982();
+                    dialog.Filter = (string)StringDecoder.DecodeText561();
                     if (dialog.ShowDialog(this) == System.Windows.Forms.DialogResult.OK && !string.IsNullOrEmpty(dialog.FileName))
                     {
                         this.CopyTempFileTo(dialog.FileName);
@@ -596,7 +605,7 @@ namespace DocumentViewer
                     return;
                 }
 
-                if (await this.TryStoreAsync(document, string.Format(StringDecoder.DecodeText1455(), (object)DiagnosticsView.DefaultExtension)))
+                if (await this.TryStoreAsync(document, string.Format((string)StringDecoder.DecodeText1455(), (object)DiagnosticsView.DefaultExtension)))
                 {
                     System.Windows.Forms.MessageBox.Show(this, WelmeBex.Resources.General.Strings.StoreDataSuccessText, WelmeBex.Resources.General.Strings.StoreDataCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 }
@@ -643,5 +652,299 @@ namespace DocumentViewer
         }
 
 
+        /// <summary>
+        /// Reads every diagnostic mode and the supported live values in turn, then hands the
+        /// resulting document to the load context; on failure the document stays null.
+        /// </summary>
+        private async Task ReloadAsync() {
+            LoadContext loadContext = new LoadContext();
+            loadContext.viewer = this;
+            loadContext.document = null;
+
+            try {
+                try {
+                    ModeReadSession session = new ModeReadSession();
+                    session.loadContext = loadContext;
+                    // The busy flag is cleared in the finally block, so it is reset even when a
+                    // read throws.
+                    isBusy = true;
+
+                    await Marshalling.TaskRunner.RunOnUiThread(new Action(session.loadContext.ShowLoadingState)).ConfigureAwait(false);
+                    // The connection is prepared before any mode is read.
+                    await context.Controller.GetConnection().PrepareAsync().ConfigureAwait(false);
+
+                    SetStatusText(string.Format((string)App.Text.StringDecoder.ReadingStatusFormat(),
+                        Strings.ReadingDataText, Strings.MonitorStatusReportText));
+                    var monitorStatus = await RunOffThreadAsync(context.Controller.GetMonitorStatus().ReadStatus).ConfigureAwait(false);
+
+                    SetStatusText(string.Format((string)App.Text.StringDecoder.ReadingStatusFormat(),
+                        Strings.ReadingDataText, Strings.TroubleCodeReportText));
+                    session.troubleCodes = await RunOffThreadAsync(session.loadContext.CreateStoreRequest).ConfigureAwait(false);
+
+                    SetStatusText(string.Format((string)App.Text.StringDecoder.ReadingStatusFormat(),
+                        Strings.ReadingDataText, Strings.Mode02FreezeFrameText));
+                    // Unlike the other reads this await keeps the captured context, so code after
+                    // it may resume on the calling thread.
+                    var freezeFrame = await RunOffThreadAsync(session.ResolveDocument);
+
+                    SetStatusText(string.Format((string)App.Text.StringDecoder.ReadingStatusFormat(),
+                        Strings.ReadingDataText, Strings.Mode05OxygenSensorsText));
+                    var oxygenSensors = await RunOffThreadAsync(context.Controller.GetOxygenSensorTests().Read).ConfigureAwait(false);
+
+                    SetStatusText(string.Format((string)App.Text.StringDecoder.ReadingStatusFormat(),
+                        Strings.ReadingDataText, Strings.Mode06OnBoardMonitoringText));
+                    var onBoardMonitoring = await RunOffThreadAsync(context.Controller.GetOnBoardMonitoring().Read).ConfigureAwait(false);
+
+                    SetStatusText(string.Format((string)App.Text.StringDecoder.ReadingStatusFormat(),
+                        Strings.ReadingDataText, Strings.Mode09VehicleInformationText));
+                    var vehicleInformation = await RunOffThreadAsync(context.Controller.GetVehicleInformation().Read).ConfigureAwait(false);
+
+                    var values = new Readings.PidValueCollection();
+                    List<Int32> keys = new List<Int32>();
+                    var pids = context.Controller.GetPidSet().GetSupportedPids();
+
+                    for (Int32 index = 0; index < pids.Length; index++) {
+                        RequestContext request = new RequestContext();
+                        request.stateContext = session;
+                        request.pid = pids[index];
+
+                        // Only read-only PIDs are de-duplicated by key and filtered; other PIDs
+                        // are always read.
+                        if (request.pid is PidModel.ReadOnlyPid) {
+                            // Skips a PID whose key was already read, composite PIDs, and the four
+                            // excluded PIDs of the editable instance.
+                            if (keys.Contains(request.pid.GetKey()) ||
+                                Changes.IScanToolDevice.IsComposite(request.pid) ||
+                                request.pid == PidModel.EditablePid.GetInstance().ExcludedPid1 ||
+                                request.pid == PidModel.EditablePid.GetInstance().ExcludedPid2 ||
+                                request.pid == PidModel.EditablePid.GetInstance().ExcludedPid3 ||
+                                request.pid == PidModel.EditablePid.GetInstance().ExcludedPid4) {
+                                continue;
+                            }
+
+                            keys.Add(request.pid.GetKey());
+                        }
+
+                        SetStatusText(string.Format((string)App.Text.StringDecoder.ReadingStatusFormat(),
+                            Strings.ReadingDataText, request.pid.GetDisplayName()));
+
+                        var value = await RunOffThreadAsync(request.ResolveRequest).ConfigureAwait(false);
+                        // A PID that yields no value is left out of the collection rather than
+                        // stored as null.
+                        if (value != null) {
+                            values.Add(value);
+                        }
+                    }
+
+                    // When this flag is set, every mode result is discarded and the document
+                    // carries only the version, protocol and live values.
+                    if (App.Options.MainForm.IsLicenseChecked) {
+                        monitorStatus = null;
+                        session.troubleCodes = null;
+                        freezeFrame = null;
+                        oxygenSensors = null;
+                        onBoardMonitoring = null;
+                        vehicleInformation = null;
+                    }
+
+                    // The version is kept in a field as well as passed to the document.
+                    lastVersion = context.Controller.GetConnection().GetVersion();
+                    session.loadContext.document = new VehicleCheckResult(lastVersion,
+                        (Changes.ProtocolKind)context.Controller.GetProtocol(),
+                        monitorStatus,
+                        session.troubleCodes,
+                        freezeFrame,
+                        oxygenSensors,
+                        onBoardMonitoring,
+                        vehicleInformation,
+                        values);
+                }
+                catch (Exception e) {
+                    // Errors are logged rather than rethrown, so the finally block still runs with
+                    // a null document.
+                    App.Options.ErrorLog.Report(e, null);
+                }
+            }
+            finally {
+                isBusy = false;
+                // The load context always runs, whether a document was built or not.
+                await Marshalling.TaskRunner.RunOnUiThread(new Func<Task>(loadContext.ExecuteAsync));
+            }
+        }
+
+
+        /// <summary>
+        /// Returns false without uploading when no batch can be resolved for the request; true
+        /// after the upload completes.
+        /// </summary>
+        private async Task<Boolean> TryStoreAsync(Object request, String tag) {
+            FileSearchContext searchContext = new FileSearchContext();
+            searchContext.viewer = this;
+            searchContext.request = request;
+
+            // The batch is resolved on a worker thread.
+            var batch = await Task.Run<ConfigurationStore.UploadBatch>(new Func<ConfigurationStore.UploadBatch>(searchContext.ResolveState));
+            if (batch == null) {
+                return false;
+            }
+
+            // The request is cast to a download request here, so a request of another type makes
+            // this throw.
+            await context.DataStore.GetClient().UploadAsync(
+                (ConfigurationStore.DownloadRequest)searchContext.request,
+                batch,
+                Markers.BatchMarkers.Diagnostics,
+                tag);
+            return true;
+        }
+
+
+        /// <summary>
+        /// Lets the user pick a stored diagnostics record for the current vehicle and loads it;
+        /// nothing happens when no vehicle is selected.
+        /// </summary>
+        private async void OnLoadClick(object sender, EventArgs e) {
+            try {
+                context.ErrorDisplay.ClearError();
+
+                var vehicle = context.DataStore.GetCurrentVehicle();
+                if (vehicle != null) {
+                    var records = await context.DataStore.GetClient().ListRecordsAsync(vehicle, Markers.BatchMarkers.Diagnostics);
+
+                    // The picker is shown inside a warning form, and the record is opened only
+                    // when the dialog returns OK.
+                    using (WelmeBex.PopupDialogForm warningForm = new WelmeBex.PopupDialogForm()) {
+                        Pickers.RecordPicker picker = new Pickers.RecordPicker();
+                        picker.Initialize((IErrorDisplay)context.ErrorDisplay, vehicle, records, DeviceListResources.ImageResources.Bitmap050);
+                        warningForm.SetUserControl(picker);
+
+                        if (warningForm.ShowDialog(this) == DialogResult.OK) {
+                            using (Stream stream = await context.DataStore.GetClient().OpenRecordAsync(picker.GetSelectedRecord())) {
+                                // A stream that cannot be read is skipped silently, leaving the
+                                // current document unchanged.
+                                if (stream.CanRead) {
+                                    var document = await VehicleCheckResult.LoadAsync(stream, (Devices.ScanController)context.Controller);
+                                    await SetDocumentAsync(document, false);
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+            catch (Exception ex) {
+                ShowError(ex);
+            }
+        }
+
+
+        private async void OnOpenClick(object sender, EventArgs e) {
+            try {
+                context.ErrorDisplay.ClearError();
+
+                using (OpenFileDialog dialog = new OpenFileDialog()) {
+                    // An empty remembered directory falls back to the default one.
+                    if (string.IsNullOrEmpty(lastDirectory)) {
+                        lastDirectory = DefaultDirectory;
+                    }
+
+                    dialog.InitialDirectory = lastDirectory;
+                    dialog.FileName = (string)App.Text.StringDecoder.DefaultFileName();
+                    dialog.DefaultExt = DefaultExtension;
+                    dialog.Filter = FileFilter;
+
+                    if (dialog.ShowDialog(this) == DialogResult.OK) {
+                        // The document is loaded and shown before the directory is remembered, so
+                        // a failed load keeps the previous directory.
+                        var document = await ReadDocumentAsync(dialog.FileName);
+                        await SetDocumentAsync(document, false);
+                        lastDirectory = Path.GetDirectoryName(dialog.FileName);
+                    }
+                }
+            }
+            catch (Exception ex) {
+                ShowError(ex);
+            }
+        }
+
+
+        /// <summary>
+        /// Asks the user to confirm functions that affect vehicle operation; the note about the
+        /// vehicle is shown only when the connection reports it is not verified.
+        /// </summary>
+        private async Task ResetViewAsync() {
+            Markers.ConfirmationDialog confirmation = new Markers.ConfirmationDialog();
+            confirmation.SetMessage(Strings.FunctionsAffectingVehicleOperationWarning);
+            confirmation.SetVehicleNoteVisible(!context.Controller.GetConnection().IsVerifiedVehicle());
+
+            using (WelmeBex.PopupDialogForm warningForm = new WelmeBex.PopupDialogForm(false)) {
+                warningForm.SetUserControl(confirmation);
+                // The choice is saved and the view reloaded only when the user answers Yes.
+                if (warningForm.ShowDialog(this) == DialogResult.Yes) {
+                    context.Settings.Vehicle.OperationWarning = confirmation.GetChoice();
+                    await ReloadAsync();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Updates the buttons for the document, then saves it only when it has data and a refresh
+        /// is pending.
+        /// </summary>
+        private async Task OnDocumentChanged(object sender, VehicleCheckResult document) {
+            ButtonUpdater updater = new ButtonUpdater();
+            updater.viewer = this;
+            updater.document = document;
+
+            try {
+                await Marshalling.TaskRunner.RunOnUiThread(new Action(updater.UpdateButtons));
+
+                if (updater.document.HasData()) {
+                    if (pendingRefresh) {
+                        await SaveIfNeededAsync();
+                    }
+                }
+                else {
+                    isBusy = false;
+                }
+            }
+            catch (Exception e) {
+                ShowError(e);
+            }
+        }
+
+
+        /// <summary>
+        /// Builds the HTML report for the given document and shows it in the embedded browser by
+        /// writing it to a temporary file and navigating there.
+        /// </summary>
+        private async Task StoreDocumentAsync(VehicleCheckResult document) {
+            var readiness = await Changes.ReadinessLoader.LoadAsync(context.Settings.Reports.ReadinessSource);
+            var report = Reports.ReportBuilder.Build(document,
+                (DiagnosticsResult.ResultSource)context.DataStore,
+                App.Options.MainForm.AppTitle,
+                CompanyName,
+                readiness,
+                context.Controller.GetProfile().GetDescription());
+
+            string path = TempFilePath;
+            // The writer is disposed before navigating so the file is complete and closed when the
+            // browser opens it.
+            using (StreamWriter writer = new StreamWriter(path)) {
+                writer.Write(report.ToHtml(false));
+            }
+
+            // Script errors in the generated page are hidden instead of raising dialogs over the
+            // view.
+            browser.ScriptErrorsSuppressed = true;
+            browser.Navigate(path);
+        }
+
+        private async Task<VehicleCheckResult> ReadDocumentAsync(String path) {
+            // The stream stays open until loading finishes, because the await runs inside the
+            // using block.
+            using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read)) {
+                return await VehicleCheckResult.LoadAsync(stream, (Devices.ScanController)context.Controller);
+            }
+        }
     }
 }

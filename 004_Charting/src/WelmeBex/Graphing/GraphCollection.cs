@@ -153,9 +153,16 @@ namespace WelmeBex.Graphing
             startTime = null;
         }
 
+        /// <summary>
+        /// Every series counts its time from the collection's start.
+        /// </summary>
         private void setStartTime(DateTime time)
         {
             startTime = time;
+            foreach (var graphData in graphDatas_.Values)
+            {
+                graphData.StartTime = time;
+            }
         }
 
         private void EndStorage(GraphDataSource graphData)
@@ -232,6 +239,11 @@ namespace WelmeBex.Graphing
                     : item.Item.GetPlotLabel();
             }
             graphData.TimeWindow = graphConfiguration_.TimeWindow;
+            // A series added while collecting counts from the same start as the others.
+            if (startTime != null)
+            {
+                graphData.StartTime = startTime.Value;
+            }
         }
 
         private void configureGraphDataSourceFromGraphItem(GraphDataSource graphData, GraphItem item)

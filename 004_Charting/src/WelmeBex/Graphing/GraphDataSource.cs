@@ -198,7 +198,7 @@ namespace WelmeBex.Graphing
             }
             else
             {
-                // This needs StartTime set. If it is not, the cast from a null difference throws.
+                // StartTime is the collection's start, which GraphCollection hands to every series.
                 double x = ((TimeSpan)(time - startTime)).TotalSeconds;
                 double y = (dataPoint * yScaleFactor) + yOffset;
 

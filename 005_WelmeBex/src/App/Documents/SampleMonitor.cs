@@ -48,13 +48,13 @@ namespace App.Documents
             // Only the job source, trip session, calibrator, status notifier and error log are
             // required; recorder control, sample store and route session may be null, so code
             // using them must check first.
-            _JobSource                          = jobSource             ?? throw new ArgumentNullException((string)ResourceUnpacker.DecodeSlice4798_16());
-            _TripSession                        = tripSession           ?? throw new ArgumentNullException((string)ResourceUnpacker.DecodeSlice4100_20());
+            _JobSource                          = jobSource             ?? throw new ArgumentNullException((string)ResourceUnpacker.ReadTextAt4798Len16());
+            _TripSession                        = tripSession           ?? throw new ArgumentNullException((string)ResourceUnpacker.ReadTextAt4100Len20());
             _Calibrator                         = calibrator            ?? throw new ArgumentNullException((string)ResourceUnpacker.ReadTextAt1370Len28());
             _RecorderControl                    = recorderControl;
-            _StatusNotifier                     = statusNotifier        ?? throw new ArgumentNullException((string)ResourceUnpacker.DecodeSlice2584_36());
+            _StatusNotifier                     = statusNotifier        ?? throw new ArgumentNullException((string)ResourceUnpacker.ReadTextAt2584Len36());
             _SampleStore                        = sampleStore;
-            _ErrorLog                           = errorLog              ?? throw new ArgumentNullException((string)ResourceUnpacker.DecodeSlice4652_34());
+            _ErrorLog                           = errorLog              ?? throw new ArgumentNullException((string)ResourceUnpacker.ReadTextAt4652Len34());
             _RouteSession                       = routeSession;
         }
 

@@ -26,7 +26,7 @@ namespace App.Records
 
         static CsvExporter()
         {
-            text = (string)ResourceUnpacker.DecodeSlice5582_62();
+            text = (string)ResourceUnpacker.ReadTextAt5582Len62();
         }
     }
 }

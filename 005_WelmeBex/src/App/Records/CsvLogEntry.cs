@@ -29,7 +29,7 @@ namespace App.Records
             // Checked after the lock handle and id are set.
             if (cursor == null)
             {
-                throw new ArgumentNullException(App.Resources.ResourceUnpacker.DecodeSlice854_14());
+                throw new ArgumentNullException((string)App.Resources.ResourceUnpacker.ReadTextAt854Len14());
             }
 
             var model = cursor.GetModel();

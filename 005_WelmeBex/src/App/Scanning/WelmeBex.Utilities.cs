@@ -22,7 +22,7 @@ namespace App.Scanning
             // Null throws ArgumentNullException instead of being stored, so the session never
             // holds a missing store.
             store = a ?? throw new ArgumentNullException(
-                App.Resources.ResourceUnpacker.ReadTextAt4696Len20()
+                (string)App.Resources.ResourceUnpacker.ReadTextAt4696Len20()
             );
         }
 

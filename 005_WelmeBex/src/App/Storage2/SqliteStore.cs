@@ -18,8 +18,8 @@ namespace App.Storage2
         {
             // Both defaults are read once, when the type is first used; if the resource read
             // throws, the type initializer fails and the class stays unusable.
-            DefaultPath = (string)Bootstrap.ResourceUnpacker.ReadTextAt14398Len30();
-            DefaultName = (string)Bootstrap.ResourceUnpacker.ReadTextAt2620Len48();
+            DefaultPath = (string)ResourceUnpacker.ReadTextAt14398Len30();
+            DefaultName = (string)ResourceUnpacker.ReadTextAt2620Len48();
         }
 
         /// <summary>

@@ -28,9 +28,9 @@ namespace App.Timing
         internal DownloadSession(IJobSource adapter, TraceRecorder recorder, ErrorLogSink logger)
         {
             this.attempt = 1;
-            this.Adapter = adapter ?? throw new ArgumentNullException((string)ResourceUnpacker.DecodeSlice4798_16());
-            this.recorder = recorder ?? throw new ArgumentNullException((string)ResourceUnpacker.DecodeSlice4100_20());
-            this.Logger = logger ?? throw new ArgumentNullException((string)ResourceUnpacker.DecodeSlice4652_34());
+            this.Adapter = adapter ?? throw new ArgumentNullException((string)ResourceUnpacker.ReadTextAt4798Len16());
+            this.recorder = recorder ?? throw new ArgumentNullException((string)ResourceUnpacker.ReadTextAt4100Len20());
+            this.Logger = logger ?? throw new ArgumentNullException((string)ResourceUnpacker.ReadTextAt4652Len34());
         }
 
         /// <summary>

@@ -19,9 +19,9 @@ namespace App.Timing
             // The lock handle is created first, so it exists even when a later argument check
             // throws.
             this.lockHandle = new LockHandle();
-            this.Adapter = adapter ?? throw new ArgumentNullException((string)ResourceUnpacker.DecodeSlice4798_16());
-            this.rangedMpgTracker = rangedMpgTracker ?? throw new ArgumentNullException((string)ResourceUnpacker.DecodeSlice4100_20());
-            this.Logger = logger ?? throw new ArgumentNullException((string)ResourceUnpacker.DecodeSlice4652_34());
+            this.Adapter = adapter ?? throw new ArgumentNullException((string)ResourceUnpacker.ReadTextAt4798Len16());
+            this.rangedMpgTracker = rangedMpgTracker ?? throw new ArgumentNullException((string)ResourceUnpacker.ReadTextAt4100Len20());
+            this.Logger = logger ?? throw new ArgumentNullException((string)ResourceUnpacker.ReadTextAt4652Len34());
         }
     }
 }

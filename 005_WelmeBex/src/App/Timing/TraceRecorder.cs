@@ -218,17 +218,17 @@ namespace App.Timing
             {
                 // Argument checks run after the stopwatch and smoother are created, so a null
                 // argument throws only after those two objects already exist.
-                throw new ArgumentNullException(ResourceUnpacker.DecodeSlice4798_16());
+                throw new ArgumentNullException((string)ResourceUnpacker.ReadTextAt4798Len16());
             }
 
             if (log == null)
             {
-                throw new ArgumentNullException(ResourceUnpacker.DecodeSlice4652_34());
+                throw new ArgumentNullException((string)ResourceUnpacker.ReadTextAt4652Len34());
             }
 
             if (config == null)
             {
-                throw new ArgumentNullException(ResourceUnpacker.ReadTextAt4100Len48());
+                throw new ArgumentNullException((string)ResourceUnpacker.ReadTextAt4100Len48());
             }
 
             // Whether collected data is stored is fixed from the configuration at construction; a

@@ -24,6 +24,14 @@ namespace WelmeBex.Utilities
         }
 
         /// <summary>
+        /// The name without the characters a file name cannot hold, e.g. "a/b:c" gives "abc".
+        /// </summary>
+        public static string RemoveInvalidFileCharacters( string name )
+        {
+            return string.Concat( name.Split( Path.GetInvalidFileNameChars() ) );
+        }
+
+        /// <summary>
         /// The absolute form of a path, with environment variables such as %APPDATA% expanded and
         /// a relative path taken from the current directory.
         /// </summary>

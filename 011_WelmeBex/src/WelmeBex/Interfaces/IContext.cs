@@ -41,7 +41,7 @@ namespace WelmeBex.Interfaces
 
         /// <summary>
         /// The full path of a file kept under the application data directory, for settings that
-        /// are the user's alone.
+        /// are the user's alone; fileName may hold a subfolder, which is created if missing.
         /// </summary>
         string GetPrivateLocalFilePath(string fileName);
     }

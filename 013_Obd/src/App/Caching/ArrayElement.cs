@@ -13,11 +13,16 @@ namespace App.Caching
     /// The unique id is derived from the number and index pair, so two elements with the same pair
     /// get the same id.
     /// </summary>
-    internal ArrayElement(string name, int number, int index, bool enabled, RecordSizeBase command, FuelQuality quality, MeasurementUnit unit, Scale scale, bool isOptional = false)
-      : base(name, number, enabled, command, quality, unit, scale, lvm(number, index))
+    internal ArrayElement(string name, int number, int index, bool isMultiByte, RecordSizeBase command, FuelQuality quality, MeasurementUnit unit, Scale scale, bool isOptional = false)
+      : base(name, number, isMultiByte, command, quality, unit, scale, lvm(number, index))
     {
       this.index = index;
       this.isOptional = isOptional;
+    }
+
+    internal ArrayElement(string name, int number, int index, bool isMultiByte, RecordSizeBase command, FuelQuality quality, MeasurementUnit unit)
+      : this(name, number, index, isMultiByte, command, quality, unit, null)
+    {
     }
   }
 }

@@ -20,7 +20,7 @@ namespace App.Caching
         /// The display range is fixed here and does not adapt to readings outside 0 to 500000.
         /// </summary>
         internal HybridEvBatteryPowerItem(int priority)
-            : base(Strings.HybridEVBatteryPowerCaption, priority, MeasurementUnit.ElectricPower, new Scale(new ValueRange(0d, 500000d), MeasurementUnit.ElectricPower), new UniqueId(StringDecoder.akqs()))
+            : base(Strings.HybridEVBatteryPowerCaption, priority, MeasurementUnit.ElectricPower, new Scale(new ValueRange(0d, 500000d), MeasurementUnit.ElectricPower), new UniqueId((string)StringDecoder.akqs()))
         {
         }
     }

@@ -9,6 +9,6 @@ namespace App.Caching
 
         Coefficients Status { get; }
 
-        Requests.IProtocolCapabilities Readings { get; }
+        global::Requests.IProtocolCapabilities Readings { get; }
     }
 }

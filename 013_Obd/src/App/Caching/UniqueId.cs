@@ -9,9 +9,17 @@ namespace App.Caching
       this.value = value;
     }
 
+    /// <summary>
+    /// A new identifier that no other item has (a GUID).
+    /// </summary>
+    public static UniqueId CreateId()
+    {
+      return new UniqueId(System.Guid.NewGuid().ToString());
+    }
+
     public override string ToString()
     {
-      return acjv;
+      return value;
     }
 
     /// <summary>
@@ -24,13 +32,13 @@ namespace App.Caching
         return true;
 
       UniqueId other = obj as UniqueId;
-      return other != null && other.acjv == acjv;
+      return other != null && other.value == value;
     }
 
     public override int GetHashCode()
     {
       // A null value throws here, while Equals treats two null values as equal.
-      return acjv.GetHashCode();
+      return value.GetHashCode();
     }
   }
 }

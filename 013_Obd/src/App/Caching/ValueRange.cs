@@ -14,5 +14,15 @@ namespace App.Caching
             this.minimum = minimum;
             this.maximum = maximum;
         }
+
+        public double Minimum
+        {
+            get { return minimum; }
+        }
+
+        public double Maximum
+        {
+            get { return maximum; }
+        }
     }
 }

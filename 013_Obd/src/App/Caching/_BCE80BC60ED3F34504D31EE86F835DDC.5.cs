@@ -137,7 +137,7 @@ namespace App.Caching
 {
     internal enum OnOffState
     {
-        Value0 = 0x00,
+        Off = 0x00,
         Value1 = 0x01
     }
 }

@@ -32,7 +32,7 @@ namespace App.Calibration
                     angle = measurementValue.Angle;
                     return;
                 }
-                throw new Exception(StringDecoder.GetString001());
+                throw new Exception((string)StringDecoder.GetString001());
             }
             if (this.posting.Kind == ValueKind.List)
             {
@@ -42,7 +42,7 @@ namespace App.Calibration
                     recordList = listValue;
                     return;
                 }
-                throw new Exception(StringDecoder.GetString002());
+                throw new Exception((string)StringDecoder.GetString002());
             }
             if (this.posting.Kind == ValueKind.Note)
             {
@@ -52,7 +52,7 @@ namespace App.Calibration
                     note = noteValue;
                     return;
                 }
-                throw new Exception(StringDecoder.GetString003());
+                throw new Exception((string)StringDecoder.GetString003());
             }
         }
     }

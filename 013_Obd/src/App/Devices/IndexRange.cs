@@ -31,7 +31,7 @@ namespace App.Devices
                 else
                 {
                     // The stage says measurement but the record is missing or of another type.
-                    throw new Exception(StringDecoder.GetString001());
+                    throw new Exception((string)StringDecoder.GetString001());
                 }
             }
             else if (this.record.Stage == EngineStage.Parent)
@@ -43,7 +43,7 @@ namespace App.Devices
                 }
                 else
                 {
-                    throw new Exception(StringDecoder.GetString002());
+                    throw new Exception((string)StringDecoder.GetString002());
                 }
             }
 

@@ -28,7 +28,7 @@ namespace App.Devices
             // once.
             if (levels.Count == 0)
             {
-                throw new Exception(StringDecoder.GetString004());
+                throw new Exception((string)StringDecoder.GetString004());
             }
             if (levels.Count == 1)
             {

@@ -78,7 +78,7 @@ namespace App.Diagnostics
 
         public override string ToString()
         {
-            return string.Format(StringDecoder.DecodeRecordPairFormat(), Key, Value);
+            return string.Format((string)StringDecoder.DecodeRecordPairFormat(), Key, Value);
         }
     }
 
@@ -138,7 +138,7 @@ namespace App.Diagnostics
             {
                 return Low;
             }
-            return string.Format(StringDecoder.DecodePairFormat(), Low, High);
+            return string.Format((string)StringDecoder.DecodePairFormat(), Low, High);
         }
     }
 
@@ -197,7 +197,7 @@ namespace App.Diagnostics
         {
             // Key comes before Text in the argument list; the decoded format decides how they
             // appear.
-            return string.Format(StringDecoder.DecodeEntryFormat(), Key, Text);
+            return string.Format((string)StringDecoder.DecodeEntryFormat(), Key, Text);
         }
     }
 

@@ -15,7 +15,7 @@ namespace App.Engine
         public override string ToString()
         {
             // Number is passed twice, so the format string can put it in two places.
-            return string.Format(StringDecoder.GetString008(), Number, ThirdText, FourthText, Number, FirstText, SecondText);
+            return string.Format((string)StringDecoder.GetString008(), Number, ThirdText, FourthText, Number, FirstText, SecondText);
         }
     }
 }

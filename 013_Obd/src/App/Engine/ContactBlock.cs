@@ -14,7 +14,7 @@ namespace App.Engine
         public override string ToString()
         {
             // Shows the number, primary text, extra text and secondary text, in that order.
-            return string.Format(StringDecoder.GetString013(), Number, PrimaryText, ExtraText, SecondaryText);
+            return string.Format((string)StringDecoder.GetString013(), Number, PrimaryText, ExtraText, SecondaryText);
         }
     }
 }

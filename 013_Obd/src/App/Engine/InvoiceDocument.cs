@@ -25,7 +25,7 @@ namespace App.Engine
         /// </summary>
         public override string ToString()
         {
-            return string.Format(StringDecoder.GetString010(), Description, StartCode, EndCode, Name);
+            return string.Format((string)StringDecoder.GetString010(), Description, StartCode, EndCode, Name);
         }
     }
 }

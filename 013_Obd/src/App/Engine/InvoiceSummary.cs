@@ -23,7 +23,7 @@ namespace App.Engine
         public override string ToString()
         {
             // Shows the number, caption and status through a format string.
-            return string.Format(StringDecoder.GetString011(), Number, Caption, Status);
+            return string.Format((string)StringDecoder.GetString011(), Number, Caption, Status);
         }
 
         private partial class SummaryLine

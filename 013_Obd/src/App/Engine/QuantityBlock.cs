@@ -14,7 +14,7 @@ namespace App.Engine
         public override string ToString()
         {
             // Shows the quantity and unit through a format string; position is not shown.
-            return string.Format(StringDecoder.GetString009(), Quantity, Unit);
+            return string.Format((string)StringDecoder.GetString009(), Quantity, Unit);
         }
     }
 }

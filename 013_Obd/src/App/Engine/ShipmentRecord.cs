@@ -30,7 +30,7 @@ namespace App.Engine
 
         public override string ToString()
         {
-            return string.Format(StringDecoder.GetString012(), Id, Name, Stage, StartAddress, EndAddress);
+            return string.Format((string)StringDecoder.GetString012(), Id, Name, Stage, StartAddress, EndAddress);
         }
     }
 }

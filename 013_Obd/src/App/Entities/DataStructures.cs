@@ -19,7 +19,7 @@ namespace App.Entities
             // The format string comes from the decoder at call time, so the order DiagnosticId
             // then LiveDataId is the only thing fixed here; swapping the arguments swaps their
             // places in the text.
-            return string.Format(StringDecoder.DecodePairFormat(), DiagnosticId, LiveDataId);
+            return string.Format((string)StringDecoder.DecodePairFormat(), DiagnosticId, LiveDataId);
         }
     }
 

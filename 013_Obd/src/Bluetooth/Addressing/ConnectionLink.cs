@@ -13,5 +13,15 @@ namespace Bluetooth.Addressing
         {
             this._entry = entry;
         }
+
+        public DeviceEntry Entry
+        {
+            get { return this._entry; }
+        }
+
+        internal override string Describe()
+        {
+            return this._entry.ToString();
+        }
     }
 }

@@ -24,6 +24,32 @@ namespace Bluetooth.Addressing
             this._addressAsUlong = a;
         }
 
+        public ulong AddressAsUlong
+        {
+            get { return this._addressAsUlong; }
+        }
+
+        /// <summary>
+        /// Two missing addresses are equal; a missing one equals no present one.
+        /// </summary>
+        internal static bool AreEqual(DeviceAddress a, DeviceAddress b)
+        {
+            return a == null ? b == null : a.Equals(b);
+        }
+
+        /// <summary>
+        /// The six address bytes in hex, most significant first, joined by colons.
+        /// </summary>
+        private string addressAsString()
+        {
+            var bytes = new string[6];
+            for (int i = 0; i < 6; i++)
+            {
+                bytes[i] = ((this._addressAsUlong >> (8 * (5 - i))) & 0xFF).ToString("X2");
+            }
+            return string.Join(":", bytes);
+        }
+
         public override string ToString()
         {
             return this.addressAsString();

@@ -17,6 +17,23 @@ namespace Bluetooth.Addressing
             this.IsPaired = isPaired;
         }
 
+        public string Description
+        {
+            get { return this._description; }
+            set { this._description = value; }
+        }
+
+        public DeviceAddress Address
+        {
+            get { return this._address; }
+        }
+
+        public bool IsPaired
+        {
+            get { return this._isPaired; }
+            set { this._isPaired = value; }
+        }
+
         public override string ToString()
         {
             return this.Description;

@@ -1,11 +1,13 @@
 using System;
+using System.IO;
+using System.Threading;
 using System.Threading.Tasks;
 using InTheHand.Net;
 using InTheHand.Net.Bluetooth;
 using InTheHand.Net.Sockets;
 using Communication;
 using Events;
-using WelmeBex.Resources;
+using WelmeBex.Resources.General;
 
 namespace Bluetooth.Addressing
 {
@@ -13,6 +15,8 @@ namespace Bluetooth.Addressing
     {
         private ConnectionLink _pairedDevice;
         private BluetoothClient _bluetoothClient;
+        private int _readTimeout = Timeout.Infinite;
+        private int _writeTimeout = Timeout.Infinite;
 
         public SocketConnection(EventSource logger) : base(logger)
         {
@@ -62,6 +66,76 @@ namespace Bluetooth.Addressing
                 // A successful connect marks the entry as paired, so lists show it as known.
                 this._pairedDevice.Entry.IsPaired = true;
             }
+        }
+
+        internal override bool IsConnected
+        {
+            get { return this._bluetoothClient != null && this._bluetoothClient.Connected; }
+        }
+
+        internal override int ReadTimeout
+        {
+            get { return this._readTimeout; }
+        }
+
+        internal override int WriteTimeout
+        {
+            get { return this._writeTimeout; }
+        }
+
+        internal override void PrepareTarget(DescribedTarget target)
+        {
+            this._pairedDevice = (ConnectionLink)target;
+        }
+
+        protected override Task ActionSendAsync(CancellationToken cancelActionToken)
+        {
+            return this.OpenAsync();
+        }
+
+        /// <summary>
+        /// Both directions share the socket's one stream, which takes the timeouts set last.
+        /// </summary>
+        internal override Stream GetReadStream()
+        {
+            var stream = this._bluetoothClient.GetStream();
+            stream.ReadTimeout = this._readTimeout;
+            stream.WriteTimeout = this._writeTimeout;
+            return stream;
+        }
+
+        internal override Stream GetWriteStream()
+        {
+            return this.GetReadStream();
+        }
+
+        /// <summary>
+        /// Nothing to set up: each open makes its own client.
+        /// </summary>
+        internal override void SetInstance()
+        {
+        }
+
+        /// <summary>
+        /// The socket has its own stream and takes none from outside.
+        /// </summary>
+        internal override bool TryUseStream(Stream stream)
+        {
+            return false;
+        }
+
+        internal override void SetTimeouts(int readTimeoutInMilliseconds, int writeTimeoutInMilliseconds)
+        {
+            this._readTimeout = readTimeoutInMilliseconds;
+            this._writeTimeout = writeTimeoutInMilliseconds;
+        }
+
+        /// <summary>
+        /// Releases the client; the connection can open again.
+        /// </summary>
+        internal override void CompleteScan()
+        {
+            this.Dispose();
         }
     }
 }

@@ -2,10 +2,8 @@ using App.Options;
 using App.Text;
 using App.Updates;
 using Client;
-using ConfigurationStore;
 using DeviceListResources;
 using Licensing;
-using Markers;
 using Marshalling;
 using WelmeBex.Resources;
 using WelmeBex.Resources.General;
@@ -235,7 +233,7 @@ namespace App.Activation
                 dialog.SetUserControl(progress);
                 // Background work is paused for the whole download and always resumed in the
                 // finally block, even if the download or the list refresh throws.
-                MainForm.ConfigurationHolder.BackgroundWork.Pause();
+                MainForm.ConfigurationHolder.PidMonitor.Pause();
                 try
                 {
                     using (CancellationTokenSource cancellation = new CancellationTokenSource())
@@ -261,7 +259,7 @@ namespace App.Activation
                 }
                 finally
                 {
-                    MainForm.ConfigurationHolder.BackgroundWork.Resume();
+                    MainForm.ConfigurationHolder.PidMonitor.Resume();
                 }
             }
         }
@@ -270,7 +268,7 @@ namespace App.Activation
         {
             try
             {
-                string language = MainForm.ConfigurationHolder.DataSource.Settings.Language;
+                string language = MainForm.ConfigurationHolder.DataSource.EngineSettings.Culture.Name;
                 for (int index = 0; index < items.Length; index++)
                 {
                     // Cancellation is checked only between items; an item already downloading
@@ -308,17 +306,17 @@ namespace App.Activation
                     catch (OperationCanceledException)
                     {
                     }
-                    catch (LicensingException ex)
+                    catch (LicenseLoadException ex)
                     {
                         // A licensing failure is shown to the user and reported, but the loop
                         // continues with the next item.
-                        host.Notifier.ShowMessage(string.Format((string)StringDecoder.DecodeText1429(), ex.Describe()), MessageSeverity.Warning);
-                        host.Notifier.ShowException(ex);
-                        ErrorReporter.Report(new Exception((string)StringDecoder.DecodeText1430()), null);
+                        host.Notifier.LogWarning(string.Format((string)StringDecoder.DecodeText1429(), UpdateClient.DescribeError(ex, out ActivationError code)));
+                        host.Notifier.LogError(ex.Message);
+                        UiHelpers.ShowError(new Exception((string)StringDecoder.DecodeText1430()), null);
                     }
                     catch (Exception ex2)
                     {
-                        ErrorReporter.Report(ex2, null);
+                        UiHelpers.ShowError(ex2, null);
                     }
                 }
 
@@ -329,7 +327,7 @@ namespace App.Activation
             }
             catch (Exception ex3)
             {
-                ErrorReporter.Report(ex3, DownloadFailedText);
+                UiHelpers.ShowError(ex3, DownloadFailedText);
             }
         }
 
@@ -423,7 +421,7 @@ namespace App.Activation
             try
             {
                 // Content cannot be downloaded while a session is connected.
-                if (MainForm.ConfigurationHolder.Connection.GetSession().IsConnected())
+                if (MainForm.ConfigurationHolder.ScanTool.Connected)
                 {
                     MessageBox.Show(this, Strings.MustDisconnectBeforeDownloadContentForProductText, Strings.DownloadRequiresDisconnectText, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
@@ -440,7 +438,7 @@ namespace App.Activation
                 {
                     // Only add-ons with an available update are kept; an empty result means there
                     // is nothing to download.
-                    plugins = await DocumentDownloader.FindUpdatesAsync(plugins, MainForm.ConfigurationHolder.DataSource.Settings.Language);
+                    plugins = await DocumentDownloader.FindUpdatesAsync(plugins, MainForm.ConfigurationHolder.DataSource.EngineSettings.Culture.Name);
                     if (plugins.Length != 0)
                     {
                         await DownloadAsync(plugins);
@@ -459,7 +457,7 @@ namespace App.Activation
             }
             catch (Exception ex)
             {
-                ErrorReporter.Report(ex, null);
+                UiHelpers.ShowError(ex, null);
             }
         }
 
@@ -481,7 +479,8 @@ namespace App.Activation
         {
             try
             {
-                CreditsPage page = new CreditsPage();
+                WelmeBex.OBD2.Applications.AboutPage page = new WelmeBex.OBD2.Applications.AboutPage();
+                page.Initialize(host);
                 using (WelmeBex.PopupDialogForm dialog = new WelmeBex.PopupDialogForm(WelmeBex.DialogButtons.OK))
                 {
                     dialog.SetUserControl(page);
@@ -490,7 +489,7 @@ namespace App.Activation
             }
             catch (Exception ex)
             {
-                ErrorReporter.Report(ex, null);
+                UiHelpers.ShowError(ex, null);
             }
         }
 

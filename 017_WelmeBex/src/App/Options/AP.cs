@@ -155,11 +155,11 @@ namespace App.Options
 		{
 			// Only the two fonts are saved; the content and the sub panel's other settings are not
 			// written.
-			writer.WriteStartElement(StringDecoder.FontElement());
+			writer.WriteStartElement((string)StringDecoder.FontElement());
 			writer.WriteString(FormSerializer.FontToString(this.Font, cultureToUse));
 			writer.WriteEndElement();
 
-			writer.WriteStartElement(StringDecoder.TitleFontElement());
+			writer.WriteStartElement((string)StringDecoder.TitleFontElement());
 			writer.WriteString(FormSerializer.FontToString(this.LabelFont, cultureToUse));
 			writer.WriteEndElement();
 		}
@@ -176,11 +176,11 @@ namespace App.Options
 			foreach (XmlNode theNode in thisNode)
 			{
 				string nodeName = theNode.Name;
-				if (nodeName == StringDecoder.FontElement())
+				if (nodeName == (string)StringDecoder.FontElement())
 				{
 					this.Font = FormSerializer.FontFromString(theNode.InnerText, cultureToUse);
 				}
-				else if (nodeName == StringDecoder.TitleFontElement())
+				else if (nodeName == (string)StringDecoder.TitleFontElement())
 				{
 					this.LabelFont = FormSerializer.FontFromString(theNode.InnerText, cultureToUse);
 				}
@@ -237,7 +237,7 @@ namespace App.Options
 			SuspendLayout();
 			AutoScaleDimensions = new SizeF(6f, 13f);
 			AutoScaleMode = AutoScaleMode.Font;
-			Name = StringDecoder.PanelName();
+			Name = (string)StringDecoder.PanelName();
 			Size = new Size(449, 88);
 			ResumeLayout(false);
 		}

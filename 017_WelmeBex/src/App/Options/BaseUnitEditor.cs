@@ -43,7 +43,7 @@ namespace App.Options
                     up.UnitType = bu.UnitType;
 
                     // Add to form:
-                    fDialog.SetContent(up);
+                    fDialog.SetUserControl(up);
 
                     // Show dialog:
                     if (fDialog.ShowDialog() == DialogResult.OK)

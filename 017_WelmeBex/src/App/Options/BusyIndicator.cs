@@ -1,7 +1,7 @@
 using System;
 using System.Threading;
 using System.Threading.Tasks;
-using Dispatching;
+using WelmeBex.Core;
 
 namespace App.Options
 {
@@ -10,7 +10,7 @@ namespace App.Options
 	/// </summary>
 	internal static class BusyIndicator
 	{
-		private static CompletionSignal busySignal;
+		private static TaskCompletionSource<bool> busySignal;
 
 		public static void SetBusy(bool busy)
 		{
@@ -18,27 +18,27 @@ namespace App.Options
 			{
 				// Calling this with true while already busy replaces the signal. Tasks already
 				// waiting keep the earlier signal.
-				BusyIndicator.busySignal = new CompletionSignal();
+				BusyIndicator.busySignal = new TaskCompletionSource<bool>();
 				return;
 			}
-			CompletionSignal completionSignal = BusyIndicator.busySignal;
+			TaskCompletionSource<bool> completionSignal = BusyIndicator.busySignal;
 			if (completionSignal != null)
 			{
-				completionSignal.Complete();
+				completionSignal.TrySetResult(true);
 			}
 			BusyIndicator.busySignal = null;
 		}
 
 		public static Task WaitForIdle()
 		{
-			CompletionSignal completionSignal = BusyIndicator.busySignal;
+			TaskCompletionSource<bool> completionSignal = BusyIndicator.busySignal;
 			if (completionSignal == null)
 			{
 				return Task.CompletedTask;
 			}
 			// A waiter is released after at most 30 seconds even if SetBusy(false) never comes.
 			// When nothing is busy, the returned task is already complete.
-			return TaskTimeouts.TimeoutAfter(completionSignal.Task, TimeSpan.FromSeconds(30.0), CancellationToken.None, false, false);
+			return TaskUtility.TimeoutAfter(completionSignal.Task, TimeSpan.FromSeconds(30.0), CancellationToken.None, false, false);
 		}
 	}
 }

@@ -22,14 +22,14 @@ namespace App.Options
 {
 	public partial class ConnectionPanel : UserControl, IImageReceiver, IApplyResources
 	{
-		private static readonly string documentTitle = StringDecoder.DecodeText246();
+		private static readonly string documentTitle = (string)StringDecoder.DecodeText246();
 
 		private static readonly string defaultExtension = "xml";
 
 		/// <summary>
 		/// The filter is built once from the decoded format and the "xml" extension.
 		/// </summary>
-		private static readonly string fileFilter = string.Format(StringDecoder.DecodeText520(), defaultExtension);
+		private static readonly string fileFilter = string.Format((string)StringDecoder.DecodeText520(), defaultExtension);
 
 		private IErrorNotifier errorReporter;
 
@@ -299,7 +299,7 @@ namespace App.Options
 					}
 					else
 					{
-						description = string.Format(StringDecoder.DecodeText564(), Strings.CalibrationIDText, calibrationData.GetEcu());
+						description = string.Format((string)StringDecoder.DecodeText564(), Strings.CalibrationIDText, calibrationData.GetEcu());
 					}
 					this.ecuDetailBindingSource.Add(new DetailRow(description, calibrationData.GetValue()));
 				}
@@ -312,7 +312,7 @@ namespace App.Options
 					}
 					else
 					{
-						description2 = string.Format(StringDecoder.DecodeText564(), Strings.CalibrationVerificationNumberText, calibrationData2.GetEcu());
+						description2 = string.Format((string)StringDecoder.DecodeText564(), Strings.CalibrationVerificationNumberText, calibrationData2.GetEcu());
 					}
 					this.ecuDetailBindingSource.Add(new DetailRow(description2, calibrationData2.GetValue()));
 				}
@@ -531,7 +531,7 @@ namespace App.Options
 						stringBuilderWithLineNumbers.AppendLine(new LineWithLineNumber());
 						// The date line uses the local clock and current culture, unlike the XML
 						// save, which uses the invariant culture.
-						stringBuilderWithLineNumbers.AppendLine(new LineWithLineNumber(string.Format(StringDecoder.DecodeText562(), Strings.DateText, DateTime.Now)));
+						stringBuilderWithLineNumbers.AppendLine(new LineWithLineNumber(string.Format((string)StringDecoder.DecodeText562(), Strings.DateText, DateTime.Now)));
 						stringBuilderWithLineNumbers.AppendLine(new LineWithLineNumber());
 						// Report body text uses the session's unit setting, like the info types
 						// grid.
@@ -609,7 +609,7 @@ namespace App.Options
 				using (SaveFileDialog saveFileDialog = new SaveFileDialog())
 				{
 					saveFileDialog.InitialDirectory = this.DefaultFolder;
-					saveFileDialog.FileName = StringDecoder.DecodeText560();
+					saveFileDialog.FileName = (string)StringDecoder.DecodeText560();
 					saveFileDialog.DefaultExt = ConnectionPanel.defaultExtension;
 					saveFileDialog.Filter = ConnectionPanel.fileFilter;
 					if (saveFileDialog.ShowDialog(this) == DialogResult.OK)
@@ -632,7 +632,7 @@ namespace App.Options
 				using (OpenFileDialog openFileDialog = new OpenFileDialog())
 				{
 					openFileDialog.InitialDirectory = this.DefaultFolder;
-					openFileDialog.FileName = StringDecoder.DecodeText560();
+					openFileDialog.FileName = (string)StringDecoder.DecodeText560();
 					openFileDialog.DefaultExt = ConnectionPanel.defaultExtension;
 					openFileDialog.Filter = ConnectionPanel.fileFilter;
 					if (openFileDialog.ShowDialog(this) == DialogResult.OK)
@@ -659,8 +659,8 @@ namespace App.Options
 				this.context.ErrorNotifier.ClearError();
 				using (SaveFileDialog saveFileDialog = new SaveFileDialog())
 				{
-					saveFileDialog.FileName = StringDecoder.DecodeText560();
-					saveFileDialog.Filter = StringDecoder.DecodeText561();
+					saveFileDialog.FileName = (string)StringDecoder.DecodeText560();
+					saveFileDialog.Filter = (string)StringDecoder.DecodeText561();
 					// The dialog can return OK with an empty name, so the export also requires a
 					// non-empty file name.
 					if (saveFileDialog.ShowDialog(this) == DialogResult.OK && !string.IsNullOrEmpty(saveFileDialog.FileName))

@@ -411,7 +411,7 @@ namespace App.Options
                 // message instead of whatever PidHelper would raise.
                 if (string.IsNullOrWhiteSpace(pidNumberBox.Text))
                 {
-                    ReportControlError(pidNumberBox, StringDecoder.DecodeText198());
+                    ReportControlError(pidNumberBox, (string)StringDecoder.DecodeText198());
                     return false;
                 }
                 if (doEnabled)
@@ -1161,30 +1161,30 @@ namespace App.Options
             this.obdModuleHintLabel.AutoSize = true;
             this.obdModuleHintLabel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.obdModuleHintLabel.Location = new System.Drawing.Point(93, 26);
-            this.obdModuleHintLabel.Name = StringDecoder.DecodeText165();
+            this.obdModuleHintLabel.Name = (string)StringDecoder.DecodeText165();
             this.obdModuleHintLabel.Size = new System.Drawing.Size(270, 20);
             this.obdModuleHintLabel.TabIndex = 27;
-            this.obdModuleHintLabel.Text = StringDecoder.DecodeText166();
+            this.obdModuleHintLabel.Text = (string)StringDecoder.DecodeText166();
             // 
             // obdModeHintLabel
             // 
             this.obdModeHintLabel.AutoSize = true;
             this.obdModeHintLabel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.obdModeHintLabel.Location = new System.Drawing.Point(93, 72);
-            this.obdModeHintLabel.Name = StringDecoder.DecodeText167();
+            this.obdModeHintLabel.Name = (string)StringDecoder.DecodeText167();
             this.obdModeHintLabel.Size = new System.Drawing.Size(270, 20);
             this.obdModeHintLabel.TabIndex = 28;
-            this.obdModeHintLabel.Text = StringDecoder.DecodeText168();
+            this.obdModeHintLabel.Text = (string)StringDecoder.DecodeText168();
             // 
             // pidNumberHintLabel
             // 
             this.pidNumberHintLabel.AutoSize = true;
             this.pidNumberHintLabel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pidNumberHintLabel.Location = new System.Drawing.Point(93, 118);
-            this.pidNumberHintLabel.Name = StringDecoder.DecodeText169();
+            this.pidNumberHintLabel.Name = (string)StringDecoder.DecodeText169();
             this.pidNumberHintLabel.Size = new System.Drawing.Size(270, 20);
             this.pidNumberHintLabel.TabIndex = 29;
-            this.pidNumberHintLabel.Text = StringDecoder.DecodeText170();
+            this.pidNumberHintLabel.Text = (string)StringDecoder.DecodeText170();
             // 
             // priorityLabel
             // 

@@ -140,9 +140,9 @@ namespace App.Options
 
 		#endregion
 
-		private readonly static string LogListExtension = StringDecoder.DecodeText833();
-		private readonly static string LogListFileName = StringDecoder.DecodeText834();
-		private readonly static string LogListFilterFormat = StringDecoder.DecodeText835();
+		private readonly static string LogListExtension = (string)StringDecoder.DecodeText833();
+		private readonly static string LogListFileName = (string)StringDecoder.DecodeText834();
+		private readonly static string LogListFilterFormat = (string)StringDecoder.DecodeText835();
 
 		private PriorityLevel[] LoggingTriggers
 		{
@@ -267,11 +267,11 @@ namespace App.Options
 		private string CreateCsvLogFilePath()
 		{
 			// Create the directory
-			var path = Path.Combine( context.ApplicationName, StringDecoder.DecodeText893() );
+			var path = Path.Combine( context.ApplicationName, (string)StringDecoder.DecodeText893() );
 			DirectoryHelper.EnsureExists( path );
 
 			// Create the file path
-			return Path.Combine( path, string.Format( StringDecoder.DecodeText899(), DirectoryHelper.FormatTimestamp( DateTime.Now ), LiveLogWriter.FileExtension ) );
+			return Path.Combine( path, string.Format( (string)StringDecoder.DecodeText899(), DirectoryHelper.FormatTimestamp( DateTime.Now ), LiveLogWriter.FileExtension ) );
 		}
 
 		private void ShowError( Exception ex )
@@ -314,8 +314,8 @@ namespace App.Options
 				{
 					importDialog = new OpenFileDialog();
 					importDialog.DefaultExt = LiveLogWriter.FileExtension;
-					importDialog.Filter = string.Format( StringDecoder.DecodeText892(), LiveLogWriter.FileExtension, DataLogFile.FileExtension, DataLogFile.AlternateExtension );
-					importDialog.InitialDirectory = Path.Combine( defaultPath, StringDecoder.DecodeText893() );
+					importDialog.Filter = string.Format( (string)StringDecoder.DecodeText892(), LiveLogWriter.FileExtension, DataLogFile.FileExtension, DataLogFile.AlternateExtension );
+					importDialog.InitialDirectory = Path.Combine( defaultPath, (string)StringDecoder.DecodeText893() );
 				}
 				if( importDialog.ShowDialog( parent ) == DialogResult.OK )
 				{
@@ -326,7 +326,7 @@ namespace App.Options
 					// anything else is handed to the player as it is.
 					if( IsConvertibleLogFile( filePath ) )
 					{
-						var dialogResult = MessageBox.Show( this, StringDecoder.DecodeText894(), StringDecoder.DecodeText895(), MessageBoxButtons.YesNo, MessageBoxIcon.Question );
+						var dialogResult = MessageBox.Show( this, (string)StringDecoder.DecodeText894(), (string)StringDecoder.DecodeText895(), MessageBoxButtons.YesNo, MessageBoxIcon.Question );
 						if( dialogResult == DialogResult.Yes )
 						{
 							var newFilePath = Path.ChangeExtension( filePath, LiveLogWriter.FileExtension );
@@ -334,7 +334,7 @@ namespace App.Options
 
 							// Backup file
 							File.Move( filePath, filePath + StringDecoder.DecodeText896() );
-							MessageBox.Show( this, StringDecoder.DecodeText897(), StringDecoder.DecodeText898(), MessageBoxButtons.OK, MessageBoxIcon.Information );
+							MessageBox.Show( this, (string)StringDecoder.DecodeText897(), (string)StringDecoder.DecodeText898(), MessageBoxButtons.OK, MessageBoxIcon.Information );
 
 							playback.GetPlayer().Open( newFilePath );
 						}
@@ -419,7 +419,7 @@ namespace App.Options
 			// The item list cannot be replaced while logging is running.
 			if( context.LogItems.IsRunning() )
 			{
-				MessageBox.Show( this, StringDecoder.DecodeText890(), Strings.ErrorText, MessageBoxButtons.OK, MessageBoxIcon.Error );
+				MessageBox.Show( this, (string)StringDecoder.DecodeText890(), Strings.ErrorText, MessageBoxButtons.OK, MessageBoxIcon.Error );
 
 				return;
 			}
@@ -440,7 +440,7 @@ namespace App.Options
 					}
 					catch( Exception )
 					{
-						MessageBox.Show( this, StringDecoder.DecodeText891(), Strings.ErrorText, MessageBoxButtons.OK, MessageBoxIcon.Error );
+						MessageBox.Show( this, (string)StringDecoder.DecodeText891(), Strings.ErrorText, MessageBoxButtons.OK, MessageBoxIcon.Error );
 					}
 					finally
 					{
@@ -1006,7 +1006,7 @@ namespace App.Options
 			toolStripContainer.ContentPanel.Size = new Size( 847, 428 );
 			toolStripContainer.Dock = DockStyle.Fill;
 			toolStripContainer.Location = new Point( 0, 0 );
-			toolStripContainer.Name = StringDecoder.DecodeText069();
+			toolStripContainer.Name = (string)StringDecoder.DecodeText069();
 			toolStripContainer.Size = new Size( 847, 467 );
 			toolStripContainer.TabIndex = 0;
 			toolStripContainer.TopToolStripPanel.Controls.Add( toolStrip );
@@ -1024,7 +1024,7 @@ namespace App.Options
 			mainLayout.Controls.Add( itemsLayout, 0, 5 );
 			mainLayout.Dock = DockStyle.Fill;
 			mainLayout.Location = new Point( 0, 3 );
-			mainLayout.Name = StringDecoder.DecodeText086();
+			mainLayout.Name = (string)StringDecoder.DecodeText086();
 			mainLayout.RowCount = 6;
 			mainLayout.RowStyles.Add( new RowStyle( SizeType.Absolute, 20f ) );
 			mainLayout.RowStyles.Add( new RowStyle() );
@@ -1039,14 +1039,14 @@ namespace App.Options
 			// selectItemsLabel
 			//
 			selectItemsLabel.Dock = DockStyle.Fill;
-			selectItemsLabel.Font = new Font( StringDecoder.DecodeText026(), 9.75f );
+			selectItemsLabel.Font = new Font( (string)StringDecoder.DecodeText026(), 9.75f );
 			selectItemsLabel.ImeMode = ImeMode.NoControl;
 			selectItemsLabel.Location = new Point( 1, 161 );
 			selectItemsLabel.Margin = new Padding( 0 );
-			selectItemsLabel.Name = StringDecoder.DecodeText836();
+			selectItemsLabel.Name = (string)StringDecoder.DecodeText836();
 			selectItemsLabel.Size = new Size( 845, 20 );
 			selectItemsLabel.TabIndex = 10;
-			selectItemsLabel.Text = StringDecoder.DecodeText837();
+			selectItemsLabel.Text = (string)StringDecoder.DecodeText837();
 			selectItemsLabel.TextAlign = ContentAlignment.MiddleCenter;
 			//
 			// formatLayout
@@ -1063,7 +1063,7 @@ namespace App.Options
 			formatLayout.Controls.Add( allRadio, 2, 0 );
 			formatLayout.Dock = DockStyle.Fill;
 			formatLayout.Location = new Point( 4, 25 );
-			formatLayout.Name = StringDecoder.DecodeText838();
+			formatLayout.Name = (string)StringDecoder.DecodeText838();
 			formatLayout.RowCount = 1;
 			formatLayout.RowStyles.Add( new RowStyle( SizeType.Percent, 100f ) );
 			formatLayout.Size = new Size( 839, 30 );
@@ -1076,11 +1076,11 @@ namespace App.Options
 			datalogRadio.Dock = DockStyle.Fill;
 			datalogRadio.ImeMode = ImeMode.NoControl;
 			datalogRadio.Location = new Point( 3, 3 );
-			datalogRadio.Name = StringDecoder.DecodeText839();
+			datalogRadio.Name = (string)StringDecoder.DecodeText839();
 			datalogRadio.Size = new Size( 121, 24 );
 			datalogRadio.TabIndex = 0;
 			datalogRadio.TabStop = true;
-			datalogRadio.Text = StringDecoder.DecodeText840();
+			datalogRadio.Text = (string)StringDecoder.DecodeText840();
 			datalogRadio.UseVisualStyleBackColor = true;
 			datalogRadio.CheckedChanged += DatalogRadio_CheckedChanged;
 			//
@@ -1090,10 +1090,10 @@ namespace App.Options
 			csvRadio.Dock = DockStyle.Fill;
 			csvRadio.ImeMode = ImeMode.NoControl;
 			csvRadio.Location = new Point( 130, 3 );
-			csvRadio.Name = StringDecoder.DecodeText841();
+			csvRadio.Name = (string)StringDecoder.DecodeText841();
 			csvRadio.Size = new Size( 98, 24 );
 			csvRadio.TabIndex = 1;
-			csvRadio.Text = StringDecoder.DecodeText842();
+			csvRadio.Text = (string)StringDecoder.DecodeText842();
 			csvRadio.UseVisualStyleBackColor = true;
 			csvRadio.CheckedChanged += CsvRadio_CheckedChanged;
 			//
@@ -1103,37 +1103,37 @@ namespace App.Options
 			allRadio.Dock = DockStyle.Fill;
 			allRadio.ImeMode = ImeMode.NoControl;
 			allRadio.Location = new Point( 234, 3 );
-			allRadio.Name = StringDecoder.DecodeText843();
+			allRadio.Name = (string)StringDecoder.DecodeText843();
 			allRadio.Size = new Size( 36, 24 );
 			allRadio.TabIndex = 2;
-			allRadio.Text = StringDecoder.DecodeText097();
+			allRadio.Text = (string)StringDecoder.DecodeText097();
 			allRadio.UseVisualStyleBackColor = true;
 			allRadio.CheckedChanged += AllRadio_CheckedChanged;
 			//
 			// typeLabel
 			//
 			typeLabel.Dock = DockStyle.Fill;
-			typeLabel.Font = new Font( StringDecoder.DecodeText026(), 9.75f );
+			typeLabel.Font = new Font( (string)StringDecoder.DecodeText026(), 9.75f );
 			typeLabel.ImeMode = ImeMode.NoControl;
 			typeLabel.Location = new Point( 1, 1 );
 			typeLabel.Margin = new Padding( 0 );
-			typeLabel.Name = StringDecoder.DecodeText844();
+			typeLabel.Name = (string)StringDecoder.DecodeText844();
 			typeLabel.Size = new Size( 845, 20 );
 			typeLabel.TabIndex = 11;
-			typeLabel.Text = StringDecoder.DecodeText845();
+			typeLabel.Text = (string)StringDecoder.DecodeText845();
 			typeLabel.TextAlign = ContentAlignment.MiddleCenter;
 			//
 			// csvOptionsLabel
 			//
 			csvOptionsLabel.Dock = DockStyle.Fill;
-			csvOptionsLabel.Font = new Font( StringDecoder.DecodeText026(), 9.75f );
+			csvOptionsLabel.Font = new Font( (string)StringDecoder.DecodeText026(), 9.75f );
 			csvOptionsLabel.ImeMode = ImeMode.NoControl;
 			csvOptionsLabel.Location = new Point( 1, 59 );
 			csvOptionsLabel.Margin = new Padding( 0 );
-			csvOptionsLabel.Name = StringDecoder.DecodeText846();
+			csvOptionsLabel.Name = (string)StringDecoder.DecodeText846();
 			csvOptionsLabel.Size = new Size( 845, 20 );
 			csvOptionsLabel.TabIndex = 11;
-			csvOptionsLabel.Text = StringDecoder.DecodeText847();
+			csvOptionsLabel.Text = (string)StringDecoder.DecodeText847();
 			csvOptionsLabel.TextAlign = ContentAlignment.MiddleCenter;
 			//
 			// csvLayout
@@ -1145,7 +1145,7 @@ namespace App.Options
 			csvLayout.Controls.Add( csvPathLayout, 0, 1 );
 			csvLayout.Dock = DockStyle.Fill;
 			csvLayout.Location = new Point( 4, 83 );
-			csvLayout.Name = StringDecoder.DecodeText848();
+			csvLayout.Name = (string)StringDecoder.DecodeText848();
 			csvLayout.RowCount = 2;
 			csvLayout.RowStyles.Add( new RowStyle( SizeType.Percent, 50f ) );
 			csvLayout.RowStyles.Add( new RowStyle( SizeType.Percent, 50f ) );
@@ -1174,7 +1174,7 @@ namespace App.Options
 			csvOptionsLayout.Controls.Add( decimalsCombo, 7, 0 );
 			csvOptionsLayout.Dock = DockStyle.Fill;
 			csvOptionsLayout.Location = new Point( 3, 3 );
-			csvOptionsLayout.Name = StringDecoder.DecodeText849();
+			csvOptionsLayout.Name = (string)StringDecoder.DecodeText849();
 			csvOptionsLayout.RowCount = 1;
 			csvOptionsLayout.RowStyles.Add( new RowStyle( SizeType.Percent, 100f ) );
 			csvOptionsLayout.Size = new Size( 833, 31 );
@@ -1186,10 +1186,10 @@ namespace App.Options
 			triggerLabel.Dock = DockStyle.Fill;
 			triggerLabel.Location = new Point( 0, 0 );
 			triggerLabel.Margin = new Padding( 0 );
-			triggerLabel.Name = StringDecoder.DecodeText850();
+			triggerLabel.Name = (string)StringDecoder.DecodeText850();
 			triggerLabel.Size = new Size( 40, 31 );
 			triggerLabel.TabIndex = 0;
-			triggerLabel.Text = StringDecoder.DecodeText851();
+			triggerLabel.Text = (string)StringDecoder.DecodeText851();
 			triggerLabel.TextAlign = ContentAlignment.MiddleRight;
 			//
 			// triggerCombo
@@ -1198,7 +1198,7 @@ namespace App.Options
 			triggerCombo.DropDownStyle = ComboBoxStyle.DropDownList;
 			triggerCombo.FormattingEnabled = true;
 			triggerCombo.Location = new Point( 43, 3 );
-			triggerCombo.Name = StringDecoder.DecodeText852();
+			triggerCombo.Name = (string)StringDecoder.DecodeText852();
 			triggerCombo.Size = new Size( 174, 21 );
 			triggerCombo.TabIndex = 1;
 			triggerCombo.SelectedIndexChanged += TriggerCombo_SelectedIndexChanged;
@@ -1208,11 +1208,11 @@ namespace App.Options
 			sampleTimeLabel.AutoSize = true;
 			sampleTimeLabel.Dock = DockStyle.Fill;
 			sampleTimeLabel.Location = new Point( 223, 0 );
-			sampleTimeLabel.Name = StringDecoder.DecodeText853();
+			sampleTimeLabel.Name = (string)StringDecoder.DecodeText853();
 			sampleTimeLabel.Padding = new Padding( 15, 0, 0, 0 );
 			sampleTimeLabel.Size = new Size( 83, 31 );
 			sampleTimeLabel.TabIndex = 2;
-			sampleTimeLabel.Text = StringDecoder.DecodeText854();
+			sampleTimeLabel.Text = (string)StringDecoder.DecodeText854();
 			sampleTimeLabel.TextAlign = ContentAlignment.MiddleRight;
 			//
 			// sampleTimeCombo
@@ -1221,7 +1221,7 @@ namespace App.Options
 			sampleTimeCombo.DropDownStyle = ComboBoxStyle.DropDownList;
 			sampleTimeCombo.FormattingEnabled = true;
 			sampleTimeCombo.Location = new Point( 312, 3 );
-			sampleTimeCombo.Name = StringDecoder.DecodeText855();
+			sampleTimeCombo.Name = (string)StringDecoder.DecodeText855();
 			sampleTimeCombo.Size = new Size( 114, 21 );
 			sampleTimeCombo.TabIndex = 3;
 			sampleTimeCombo.SelectedIndexChanged += SampleTimeCombo_SelectedIndexChanged;
@@ -1231,11 +1231,11 @@ namespace App.Options
 			timeFormatLabel.AutoSize = true;
 			timeFormatLabel.Dock = DockStyle.Fill;
 			timeFormatLabel.Location = new Point( 432, 0 );
-			timeFormatLabel.Name = StringDecoder.DecodeText856();
+			timeFormatLabel.Name = (string)StringDecoder.DecodeText856();
 			timeFormatLabel.Padding = new Padding( 15, 0, 0, 0 );
 			timeFormatLabel.Size = new Size( 80, 31 );
 			timeFormatLabel.TabIndex = 4;
-			timeFormatLabel.Text = StringDecoder.DecodeText857();
+			timeFormatLabel.Text = (string)StringDecoder.DecodeText857();
 			timeFormatLabel.TextAlign = ContentAlignment.MiddleRight;
 			//
 			// timeFormatCombo
@@ -1244,7 +1244,7 @@ namespace App.Options
 			timeFormatCombo.DropDownStyle = ComboBoxStyle.DropDownList;
 			timeFormatCombo.FormattingEnabled = true;
 			timeFormatCombo.Location = new Point( 518, 3 );
-			timeFormatCombo.Name = StringDecoder.DecodeText858();
+			timeFormatCombo.Name = (string)StringDecoder.DecodeText858();
 			timeFormatCombo.Size = new Size( 134, 21 );
 			timeFormatCombo.TabIndex = 5;
 			timeFormatCombo.SelectedIndexChanged += TimeFormatCombo_SelectedIndexChanged;
@@ -1260,7 +1260,7 @@ namespace App.Options
 			csvPathLayout.Controls.Add( csvPathTextBox, 1, 0 );
 			csvPathLayout.Dock = DockStyle.Fill;
 			csvPathLayout.Location = new Point( 3, 40 );
-			csvPathLayout.Name = StringDecoder.DecodeText859();
+			csvPathLayout.Name = (string)StringDecoder.DecodeText859();
 			csvPathLayout.RowCount = 1;
 			csvPathLayout.RowStyles.Add( new RowStyle( SizeType.Percent, 100f ) );
 			csvPathLayout.Size = new Size( 833, 31 );
@@ -1273,10 +1273,10 @@ namespace App.Options
 			csvPathLabel.ImeMode = ImeMode.NoControl;
 			csvPathLabel.Location = new Point( 0, 0 );
 			csvPathLabel.Margin = new Padding( 0 );
-			csvPathLabel.Name = StringDecoder.DecodeText860();
+			csvPathLabel.Name = (string)StringDecoder.DecodeText860();
 			csvPathLabel.Size = new Size( 93, 31 );
 			csvPathLabel.TabIndex = 2;
-			csvPathLabel.Text = StringDecoder.DecodeText861();
+			csvPathLabel.Text = (string)StringDecoder.DecodeText861();
 			csvPathLabel.TextAlign = ContentAlignment.MiddleRight;
 			//
 			// browseButton
@@ -1286,7 +1286,7 @@ namespace App.Options
 			browseButton.ImeMode = ImeMode.NoControl;
 			browseButton.Location = new Point( 794, 1 );
 			browseButton.Margin = new Padding( 1, 1, 1, 1 );
-			browseButton.Name = StringDecoder.DecodeText862();
+			browseButton.Name = (string)StringDecoder.DecodeText862();
 			browseButton.Size = new Size( 38, 29 );
 			browseButton.TabIndex = 3;
 			browseButton.TextImageRelation = TextImageRelation.ImageBeforeText;
@@ -1298,7 +1298,7 @@ namespace App.Options
 			csvPathTextBox.Dock = DockStyle.Fill;
 			csvPathTextBox.Location = new Point( 96, 3 );
 			csvPathTextBox.Multiline = true;
-			csvPathTextBox.Name = StringDecoder.DecodeText863();
+			csvPathTextBox.Name = (string)StringDecoder.DecodeText863();
 			csvPathTextBox.ReadOnly = true;
 			csvPathTextBox.Size = new Size( 694, 25 );
 			csvPathTextBox.TabIndex = 1;
@@ -1313,7 +1313,7 @@ namespace App.Options
 			itemsLayout.Dock = DockStyle.Fill;
 			itemsLayout.Location = new Point( 3, 184 );
 			itemsLayout.Margin = new Padding( 2, 2, 2, 2 );
-			itemsLayout.Name = StringDecoder.DecodeText864();
+			itemsLayout.Name = (string)StringDecoder.DecodeText864();
 			itemsLayout.RowCount = 3;
 			itemsLayout.RowStyles.Add( new RowStyle( SizeType.Percent, 45f ) );
 			itemsLayout.RowStyles.Add( new RowStyle( SizeType.Absolute, 26f ) );
@@ -1334,7 +1334,7 @@ namespace App.Options
 			itemButtonsLayout.Dock = DockStyle.Fill;
 			itemButtonsLayout.Location = new Point( 0, 95 );
 			itemButtonsLayout.Margin = new Padding( 0 );
-			itemButtonsLayout.Name = StringDecoder.DecodeText865();
+			itemButtonsLayout.Name = (string)StringDecoder.DecodeText865();
 			itemButtonsLayout.RowCount = 1;
 			itemButtonsLayout.RowStyles.Add( new RowStyle( SizeType.Percent, 100f ) );
 			itemButtonsLayout.Size = new Size( 841, 26 );
@@ -1347,7 +1347,7 @@ namespace App.Options
 			addButton.ImeMode = ImeMode.NoControl;
 			addButton.Location = new Point( 366, 1 );
 			addButton.Margin = new Padding( 1, 1, 1, 1 );
-			addButton.Name = StringDecoder.DecodeText866();
+			addButton.Name = (string)StringDecoder.DecodeText866();
 			addButton.Size = new Size( 48, 24 );
 			addButton.TabIndex = 0;
 			addButton.UseVisualStyleBackColor = true;
@@ -1360,7 +1360,7 @@ namespace App.Options
 			removeButton.ImeMode = ImeMode.NoControl;
 			removeButton.Location = new Point( 426, 1 );
 			removeButton.Margin = new Padding( 1, 1, 1, 1 );
-			removeButton.Name = StringDecoder.DecodeText867();
+			removeButton.Name = (string)StringDecoder.DecodeText867();
 			removeButton.Size = new Size( 48, 24 );
 			removeButton.TabIndex = 1;
 			removeButton.UseVisualStyleBackColor = true;
@@ -1371,7 +1371,7 @@ namespace App.Options
 			pidSelector.Dock = DockStyle.Fill;
 			pidSelector.Location = new Point( 3, 3 );
 			pidSelector.MultiSelect = false;
-			pidSelector.Name = StringDecoder.DecodeText868();
+			pidSelector.Name = (string)StringDecoder.DecodeText868();
 			pidSelector.FilterEnabled = true;
 			pidSelector.Size = new Size( 835, 89 );
 			pidSelector.TabIndex = 0;
@@ -1389,7 +1389,7 @@ namespace App.Options
 			itemsGrid.Dock = DockStyle.Fill;
 			itemsGrid.Location = new Point( 2, 123 );
 			itemsGrid.Margin = new Padding( 2, 2, 2, 2 );
-			itemsGrid.Name = StringDecoder.DecodeText009();
+			itemsGrid.Name = (string)StringDecoder.DecodeText009();
 			itemsGrid.ReadOnly = true;
 			itemsGrid.RowTemplate.Height = 33;
 			itemsGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
@@ -1400,33 +1400,33 @@ namespace App.Options
 			//
 			// nameColumn
 			//
-			nameColumn.DataPropertyName = StringDecoder.DecodeText014();
+			nameColumn.DataPropertyName = (string)StringDecoder.DecodeText014();
 			nameColumn.FillWeight = 20f;
-			nameColumn.HeaderText = StringDecoder.DecodeText014();
-			nameColumn.Name = StringDecoder.DecodeText869();
+			nameColumn.HeaderText = (string)StringDecoder.DecodeText014();
+			nameColumn.Name = (string)StringDecoder.DecodeText869();
 			nameColumn.ReadOnly = true;
 			//
 			// moduleColumn
 			//
-			moduleColumn.DataPropertyName = StringDecoder.DecodeText870();
+			moduleColumn.DataPropertyName = (string)StringDecoder.DecodeText870();
 			moduleColumn.FillWeight = 20f;
-			moduleColumn.HeaderText = StringDecoder.DecodeText870();
-			moduleColumn.Name = StringDecoder.DecodeText871();
+			moduleColumn.HeaderText = (string)StringDecoder.DecodeText870();
+			moduleColumn.Name = (string)StringDecoder.DecodeText871();
 			moduleColumn.ReadOnly = true;
 			//
 			// itemColumn
 			//
-			itemColumn.DataPropertyName = StringDecoder.DecodeText774();
-			itemColumn.HeaderText = StringDecoder.DecodeText113();
-			itemColumn.Name = StringDecoder.DecodeText872();
+			itemColumn.DataPropertyName = (string)StringDecoder.DecodeText774();
+			itemColumn.HeaderText = (string)StringDecoder.DecodeText113();
+			itemColumn.Name = (string)StringDecoder.DecodeText872();
 			itemColumn.ReadOnly = true;
 			//
 			// unitsColumn
 			//
-			unitsColumn.DataPropertyName = StringDecoder.DecodeText123();
+			unitsColumn.DataPropertyName = (string)StringDecoder.DecodeText123();
 			unitsColumn.FillWeight = 20f;
-			unitsColumn.HeaderText = StringDecoder.DecodeText123();
-			unitsColumn.Name = StringDecoder.DecodeText873();
+			unitsColumn.HeaderText = (string)StringDecoder.DecodeText123();
+			unitsColumn.Name = (string)StringDecoder.DecodeText873();
 			unitsColumn.ReadOnly = true;
 			//
 			// itemsBindingSource
@@ -1439,7 +1439,7 @@ namespace App.Options
 			toolStrip.ImageScalingSize = new Size( 32, 32 );
 			toolStrip.Items.AddRange( new ToolStripItem[] { saveButton, openButton, firstSeparator, recordButton, secondSeparator, playButton, pauseButton, fastForwardButton, stopButton } );
 			toolStrip.Location = new Point( 0, 0 );
-			toolStrip.Name = StringDecoder.DecodeText071();
+			toolStrip.Name = (string)StringDecoder.DecodeText071();
 			toolStrip.Size = new Size( 847, 39 );
 			toolStrip.Stretch = true;
 			toolStrip.TabIndex = 0;
@@ -1449,9 +1449,9 @@ namespace App.Options
 			recordButton.CheckOnClick = true;
 			recordButton.Image = ImageResources.Bitmap142;
 			recordButton.ImageTransparentColor = Color.Magenta;
-			recordButton.Name = StringDecoder.DecodeText874();
+			recordButton.Name = (string)StringDecoder.DecodeText874();
 			recordButton.Size = new Size( 80, 36 );
-			recordButton.Text = StringDecoder.DecodeText875();
+			recordButton.Text = (string)StringDecoder.DecodeText875();
 			recordButton.Click += RecordButton_Click;
 			//
 			// secondSeparator
@@ -1466,9 +1466,9 @@ namespace App.Options
 			//
 			playButton.Image = ImageResources.Bitmap123;
 			playButton.ImageTransparentColor = Color.Magenta;
-			playButton.Name = StringDecoder.DecodeText876();
+			playButton.Name = (string)StringDecoder.DecodeText876();
 			playButton.Size = new Size( 65, 36 );
-			playButton.Text = StringDecoder.DecodeText877();
+			playButton.Text = (string)StringDecoder.DecodeText877();
 			playButton.Click += PlayButton_Click;
 			//
 			// pauseButton
@@ -1476,9 +1476,9 @@ namespace App.Options
 			pauseButton.Enabled = false;
 			pauseButton.Image = ImageResources.Bitmap117;
 			pauseButton.ImageTransparentColor = Color.Magenta;
-			pauseButton.Name = StringDecoder.DecodeText878();
+			pauseButton.Name = (string)StringDecoder.DecodeText878();
 			pauseButton.Size = new Size( 74, 36 );
-			pauseButton.Text = StringDecoder.DecodeText879();
+			pauseButton.Text = (string)StringDecoder.DecodeText879();
 			pauseButton.Click += PauseButton_Click;
 			//
 			// fastForwardButton
@@ -1486,9 +1486,9 @@ namespace App.Options
 			fastForwardButton.Enabled = false;
 			fastForwardButton.Image = ImageResources.Bitmap071;
 			fastForwardButton.ImageTransparentColor = Color.Magenta;
-			fastForwardButton.Name = StringDecoder.DecodeText880();
+			fastForwardButton.Name = (string)StringDecoder.DecodeText880();
 			fastForwardButton.Size = new Size( 110, 36 );
-			fastForwardButton.Text = StringDecoder.DecodeText881();
+			fastForwardButton.Text = (string)StringDecoder.DecodeText881();
 			fastForwardButton.Click += FastForwardButton_Click;
 			//
 			// stopButton
@@ -1496,9 +1496,9 @@ namespace App.Options
 			stopButton.Enabled = false;
 			stopButton.Image = ImageResources.Bitmap163;
 			stopButton.ImageTransparentColor = Color.Magenta;
-			stopButton.Name = StringDecoder.DecodeText882();
+			stopButton.Name = (string)StringDecoder.DecodeText882();
 			stopButton.Size = new Size( 67, 36 );
-			stopButton.Text = StringDecoder.DecodeText883();
+			stopButton.Text = (string)StringDecoder.DecodeText883();
 			stopButton.Click += StopButton_Click;
 			//
 			// saveButton
@@ -1506,7 +1506,7 @@ namespace App.Options
 			saveButton.Image = ImageResources.Bitmap152;
 			saveButton.ImageTransparentColor = Color.Magenta;
 			saveButton.Size = new Size( 65, 36 );
-			saveButton.Text = StringDecoder.DecodeText884();
+			saveButton.Text = (string)StringDecoder.DecodeText884();
 			saveButton.Click += SaveButton_Click;
 			//
 			// openButton
@@ -1514,7 +1514,7 @@ namespace App.Options
 			openButton.Image = ImageResources.Bitmap113;
 			openButton.ImageTransparentColor = Color.Magenta;
 			openButton.Size = new Size( 65, 36 );
-			openButton.Text = StringDecoder.DecodeText885();
+			openButton.Text = (string)StringDecoder.DecodeText885();
 			openButton.Click += OpenButton_Click;
 			//
 			// decimalsLabel
@@ -1522,11 +1522,11 @@ namespace App.Options
 			decimalsLabel.AutoSize = true;
 			decimalsLabel.Dock = DockStyle.Fill;
 			decimalsLabel.Location = new Point( 658, 0 );
-			decimalsLabel.Name = StringDecoder.DecodeText886();
+			decimalsLabel.Name = (string)StringDecoder.DecodeText886();
 			decimalsLabel.Padding = new Padding( 15, 0, 0, 0 );
 			decimalsLabel.Size = new Size( 102, 31 );
 			decimalsLabel.TabIndex = 6;
-			decimalsLabel.Text = StringDecoder.DecodeText887();
+			decimalsLabel.Text = (string)StringDecoder.DecodeText887();
 			decimalsLabel.TextAlign = ContentAlignment.MiddleRight;
 			//
 			// decimalsCombo
@@ -1535,7 +1535,7 @@ namespace App.Options
 			decimalsCombo.DropDownStyle = ComboBoxStyle.DropDownList;
 			decimalsCombo.FormattingEnabled = true;
 			decimalsCombo.Location = new Point( 766, 3 );
-			decimalsCombo.Name = StringDecoder.DecodeText888();
+			decimalsCombo.Name = (string)StringDecoder.DecodeText888();
 			decimalsCombo.Size = new Size( 94, 21 );
 			decimalsCombo.TabIndex = 7;
 			decimalsCombo.SelectedIndexChanged += DecimalsCombo_SelectedIndexChanged;
@@ -1545,7 +1545,7 @@ namespace App.Options
 			AutoScaleDimensions = new SizeF( 6f, 13f );
 			AutoScaleMode = AutoScaleMode.Font;
 			Controls.Add( toolStripContainer );
-			Name = StringDecoder.DecodeText889();
+			Name = (string)StringDecoder.DecodeText889();
 			Size = new Size( 847, 467 );
 			toolStripContainer.ContentPanel.ResumeLayout( false );
 			toolStripContainer.TopToolStripPanel.ResumeLayout( false );

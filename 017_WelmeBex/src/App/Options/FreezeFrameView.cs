@@ -87,9 +87,9 @@ namespace App.Options
 			}
 		}
 
-		private static readonly string ToolVersion = StringDecoder.DecodeToolVersion();
-		private static readonly string DefaultExtension = StringDecoder.DecodeDefaultExtension();
-		private static readonly string FileFilter = string.Format(StringDecoder.DecodeFileFilterFormat(), DefaultExtension);
+		private static readonly string ToolVersion = (string)StringDecoder.DecodeToolVersion();
+		private static readonly string DefaultExtension = (string)StringDecoder.DecodeDefaultExtension();
+		private static readonly string FileFilter = string.Format((string)StringDecoder.DecodeFileFilterFormat(), DefaultExtension);
 
 		private IErrorNotifier errorReporter;
 		private IHostContext context;
@@ -263,7 +263,7 @@ namespace App.Options
 				{
 					ReadinessReport export = new ReadinessReport(Strings.Mode02FreezeFrameText);
 					export.AppendText(new ReportLine());
-					export.AppendText(new ReportLine(string.Format(StringDecoder.DecodeLabelValueFormat(), Strings.DateText, System.DateTime.Now)));
+					export.AppendText(new ReportLine(string.Format((string)StringDecoder.DecodeLabelValueFormat(), Strings.DateText, System.DateTime.Now)));
 					export.AppendText(new ReportLine());
 					export.AppendRange(ReportBuilder.Build(ffd));
 					writer.Write(export.ToXmlString(false));
@@ -271,18 +271,18 @@ namespace App.Options
 				else
 				{
 				writer.WriteLine(StringDecoder.DecodeSeparatorLine());
-				writer.WriteLine(string.Format(StringDecoder.DecodeTitleFormat(), Strings.Mode02FreezeFrameText));
+				writer.WriteLine(string.Format((string)StringDecoder.DecodeTitleFormat(), Strings.Mode02FreezeFrameText));
 				writer.WriteLine(StringDecoder.DecodeSeparatorLine());
-				writer.WriteLine(string.Format(StringDecoder.DecodeDateLineFormat(), Strings.DateText, System.DateTime.Now));
+				writer.WriteLine(string.Format((string)StringDecoder.DecodeDateLineFormat(), Strings.DateText, System.DateTime.Now));
 				writer.WriteLine();
-				writer.WriteLine(string.Format(StringDecoder.DecodeHeaderFormat(), Strings.DescriptionText, Strings.ValueText, Strings.UnitsText));
+				writer.WriteLine(string.Format((string)StringDecoder.DecodeHeaderFormat(), Strings.DescriptionText, Strings.ValueText, Strings.UnitsText));
 				writer.WriteLine(StringDecoder.DecodeHeaderUnderline());
 				foreach(FreezeFrameDataItem item in ffd.GetItems())
 				{
 					string frame = item.GetFrameText();
 					if(item.GetData() != null)
 					{
-						writer.WriteLine(StringDecoder.DecodeParameterLineFormat(), 
+						writer.WriteLine((string)StringDecoder.DecodeParameterLineFormat(), 
 							frame, 
 							((EditablePid)EditablePid.GetInstance().Current).GetDescription(),
 							item.GetData().GetCurrentValue());
@@ -295,7 +295,7 @@ namespace App.Options
 						{
 							foreach(ChangeInfo test in midData.GetTests())
 							{
-								writer.WriteLine(StringDecoder.DecodeTestLineFormat(), 
+								writer.WriteLine((string)StringDecoder.DecodeTestLineFormat(), 
 									new object[] {
 										frame, 
 										test.GetTestId().GetDescription(),
@@ -326,9 +326,9 @@ namespace App.Options
 					// The culture name goes into the root element, so LoadFreezeFrameXml can parse
 					// numbers back with the culture they were written in.
 					CultureInfo culture = CultureInfo.InvariantCulture;
-					writer.WriteStartElement(StringDecoder.DecodeRootElementName());
-					writer.WriteAttributeString(StringDecoder.DecodeText242(), culture.Name);
-					writer.WriteAttributeString(StringDecoder.DecodeText243(), ToolVersion);
+					writer.WriteStartElement((string)StringDecoder.DecodeRootElementName());
+					writer.WriteAttributeString((string)StringDecoder.DecodeText242(), culture.Name);
+					writer.WriteAttributeString((string)StringDecoder.DecodeText243(), ToolVersion);
 					ffd.WriteXml(writer, culture);
 					writer.WriteEndElement();
 					writer.Close();
@@ -347,7 +347,7 @@ namespace App.Options
 				document.Load(stream);
 				// A file without the expected root element returns null rather than throwing. The
 				// caller then clears the grid and disables save and export.
-				XmlElement docElement = document[StringDecoder.DecodeRootElementName()];
+				XmlElement docElement = document[(string)StringDecoder.DecodeRootElementName()];
 				if(docElement != null)
 				{
 					CultureInfo culture = XmlCultureReader.ReadCulture(docElement);
@@ -454,8 +454,8 @@ namespace App.Options
 				
 				using(SaveFileDialog dialog = new SaveFileDialog())
 				{
-					dialog.FileName = StringDecoder.DecodeFreezeFrameText();
-					dialog.Filter = StringDecoder.DecodeTextFileFilter();
+					dialog.FileName = (string)StringDecoder.DecodeFreezeFrameText();
+					dialog.Filter = (string)StringDecoder.DecodeTextFileFilter();
 					// A blank file name is skipped even when the dialog returns OK.
 					if(dialog.ShowDialog(this) == DialogResult.OK && !string.IsNullOrEmpty(dialog.FileName))
 					{
@@ -478,7 +478,7 @@ namespace App.Options
 				using(SaveFileDialog dialog = new SaveFileDialog())
 				{
 					dialog.InitialDirectory = InitialDirectory;
-					dialog.FileName = StringDecoder.DecodeFreezeFrameText();
+					dialog.FileName = (string)StringDecoder.DecodeFreezeFrameText();
 					dialog.DefaultExt = DefaultExtension;
 					dialog.Filter = FileFilter;
 					if(dialog.ShowDialog(this) == DialogResult.OK)
@@ -502,7 +502,7 @@ namespace App.Options
 				using(OpenFileDialog dialog = new OpenFileDialog())
 				{
 					dialog.InitialDirectory = InitialDirectory;
-					dialog.FileName = StringDecoder.DecodeFreezeFrameText();
+					dialog.FileName = (string)StringDecoder.DecodeFreezeFrameText();
 					dialog.DefaultExt = DefaultExtension;
 					dialog.Filter = FileFilter;
 					if(dialog.ShowDialog(this) == DialogResult.OK)
@@ -612,7 +612,7 @@ namespace App.Options
 			this.toolStripContainer.ContentPanel.Size = new System.Drawing.Size(508, 281);
 			this.toolStripContainer.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.toolStripContainer.Location = new System.Drawing.Point(0, 0);
-			this.toolStripContainer.Name = StringDecoder.DecodeText069();
+			this.toolStripContainer.Name = (string)StringDecoder.DecodeText069();
 			this.toolStripContainer.Size = new System.Drawing.Size(508, 320);
 			this.toolStripContainer.TabIndex = 1;
 			// 
@@ -629,7 +629,7 @@ namespace App.Options
 			this.dataGrid.BackgroundColor = System.Drawing.Color.WhiteSmoke;
 			dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
 			dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Control;
-			dataGridViewCellStyle1.Font = new System.Drawing.Font(StringDecoder.DecodeText026(), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			dataGridViewCellStyle1.Font = new System.Drawing.Font((string)StringDecoder.DecodeText026(), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			dataGridViewCellStyle1.ForeColor = System.Drawing.SystemColors.WindowText;
 			dataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
 			dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -646,7 +646,7 @@ namespace App.Options
 			this.dataGrid.Location = new System.Drawing.Point(0, 0);
 			this.dataGrid.Margin = new System.Windows.Forms.Padding(1);
 			this.dataGrid.MultiSelect = false;
-			this.dataGrid.Name = StringDecoder.DecodeText009();
+			this.dataGrid.Name = (string)StringDecoder.DecodeText009();
 			this.dataGrid.ReadOnly = true;
 			this.dataGrid.RowHeadersVisible = false;
 			this.dataGrid.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders;
@@ -673,7 +673,7 @@ namespace App.Options
             this.thirdSeparator,
             this.statusLabel});
 			this.toolStrip.Location = new System.Drawing.Point(0, 0);
-			this.toolStrip.Name = StringDecoder.DecodeText071();
+			this.toolStrip.Name = (string)StringDecoder.DecodeText071();
 			this.toolStrip.Size = new System.Drawing.Size(508, 39);
 			this.toolStrip.Stretch = true;
 			this.toolStrip.TabIndex = 0;
@@ -683,18 +683,18 @@ namespace App.Options
 			this.saveButton.Enabled = false;
 			this.saveButton.Image = ImageResources.Bitmap152;
 			this.saveButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.saveButton.Name = StringDecoder.DecodeText258();
+			this.saveButton.Name = (string)StringDecoder.DecodeText258();
 			this.saveButton.Size = new System.Drawing.Size(67, 36);
-			this.saveButton.Text = StringDecoder.DecodeText259();
+			this.saveButton.Text = (string)StringDecoder.DecodeText259();
 			this.saveButton.Click += new System.EventHandler(this.OnSaveXmlClick);
 			// 
 			// openButton
 			// 
 			this.openButton.Image = ImageResources.Bitmap113;
 			this.openButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.openButton.Name = StringDecoder.DecodeOpenButtonName();
+			this.openButton.Name = (string)StringDecoder.DecodeOpenButtonName();
 			this.openButton.Size = new System.Drawing.Size(72, 36);
-			this.openButton.Text = StringDecoder.DecodeText261();
+			this.openButton.Text = (string)StringDecoder.DecodeText261();
 			this.openButton.Click += new System.EventHandler(this.OnOpenClick);
 			// 
 			// exportButton
@@ -702,87 +702,87 @@ namespace App.Options
 			this.exportButton.Enabled = false;
 			this.exportButton.Image = ImageResources.Bitmap070;
 			this.exportButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.exportButton.Name = StringDecoder.DecodeText082();
+			this.exportButton.Name = (string)StringDecoder.DecodeText082();
 			this.exportButton.Size = new System.Drawing.Size(77, 36);
-			this.exportButton.Text = StringDecoder.DecodeText083();
+			this.exportButton.Text = (string)StringDecoder.DecodeText083();
 			this.exportButton.Click += new System.EventHandler(this.OnSaveClick);
 			// 
 			// firstSeparator
 			// 
-			this.firstSeparator.Name = StringDecoder.DecodeText076();
+			this.firstSeparator.Name = (string)StringDecoder.DecodeText076();
 			this.firstSeparator.Size = new System.Drawing.Size(6, 39);
 			// 
 			// refreshButton
 			// 
 			this.refreshButton.Image = ImageResources.Bitmap145;
 			this.refreshButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.refreshButton.Name = StringDecoder.DecodeRefreshButtonName();
+			this.refreshButton.Name = (string)StringDecoder.DecodeRefreshButtonName();
 			this.refreshButton.Size = new System.Drawing.Size(82, 36);
-			this.refreshButton.Text = StringDecoder.DecodeRefreshText();
+			this.refreshButton.Text = (string)StringDecoder.DecodeRefreshText();
 			this.refreshButton.Click += new System.EventHandler(this.OnRefreshClick);
 			// 
 			// secondSeparator
 			// 
-			this.secondSeparator.Name = StringDecoder.DecodeText079();
+			this.secondSeparator.Name = (string)StringDecoder.DecodeText079();
 			this.secondSeparator.Size = new System.Drawing.Size(6, 39);
 			// 
 			// clearCodesButton
 			// 
 			this.clearCodesButton.Image = ImageResources.Bitmap017;
 			this.clearCodesButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.clearCodesButton.Name = StringDecoder.DecodeClearCodesButtonName();
+			this.clearCodesButton.Name = (string)StringDecoder.DecodeClearCodesButtonName();
 			this.clearCodesButton.Size = new System.Drawing.Size(148, 36);
-			this.clearCodesButton.Text = StringDecoder.DecodeClearCodesText();
+			this.clearCodesButton.Text = (string)StringDecoder.DecodeClearCodesText();
 			this.clearCodesButton.Click += new System.EventHandler(this.OnClearCodesClick);
 			// 
 			// thirdSeparator
 			// 
-			this.thirdSeparator.Name = StringDecoder.DecodeThirdSeparatorName();
+			this.thirdSeparator.Name = (string)StringDecoder.DecodeThirdSeparatorName();
 			this.thirdSeparator.Size = new System.Drawing.Size(6, 39);
 			// 
 			// statusLabel
 			// 
-			this.statusLabel.Font = new System.Drawing.Font(StringDecoder.DecodeStatusFontName(), 9F, System.Drawing.FontStyle.Bold);
-			this.statusLabel.Name = StringDecoder.DecodeStatusLabelName();
+			this.statusLabel.Font = new System.Drawing.Font((string)StringDecoder.DecodeStatusFontName(), 9F, System.Drawing.FontStyle.Bold);
+			this.statusLabel.Name = (string)StringDecoder.DecodeStatusLabelName();
 			this.statusLabel.Size = new System.Drawing.Size(0, 36);
 			// 
 			// freezeFrameColumn
 			// 
-			this.freezeFrameColumn.DataPropertyName = StringDecoder.DecodeFramePropertyName();
+			this.freezeFrameColumn.DataPropertyName = (string)StringDecoder.DecodeFramePropertyName();
 			dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
 			this.freezeFrameColumn.DefaultCellStyle = dataGridViewCellStyle2;
 			this.freezeFrameColumn.FillWeight = 25F;
-			this.freezeFrameColumn.HeaderText = StringDecoder.DecodeFreezeFrameText();
-			this.freezeFrameColumn.Name = StringDecoder.DecodeFrameColumnName();
+			this.freezeFrameColumn.HeaderText = (string)StringDecoder.DecodeFreezeFrameText();
+			this.freezeFrameColumn.Name = (string)StringDecoder.DecodeFrameColumnName();
 			this.freezeFrameColumn.ReadOnly = true;
 			// 
 			// descriptionColumn
 			// 
-			this.descriptionColumn.DataPropertyName = StringDecoder.DecodeText113();
+			this.descriptionColumn.DataPropertyName = (string)StringDecoder.DecodeText113();
 			dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
 			this.descriptionColumn.DefaultCellStyle = dataGridViewCellStyle3;
-			this.descriptionColumn.HeaderText = StringDecoder.DecodeText113();
-			this.descriptionColumn.Name = StringDecoder.DecodeText210();
+			this.descriptionColumn.HeaderText = (string)StringDecoder.DecodeText113();
+			this.descriptionColumn.Name = (string)StringDecoder.DecodeText210();
 			this.descriptionColumn.ReadOnly = true;
 			// 
 			// valueColumn
 			// 
-			this.valueColumn.DataPropertyName = StringDecoder.DecodeValueText();
+			this.valueColumn.DataPropertyName = (string)StringDecoder.DecodeValueText();
 			dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
 			this.valueColumn.DefaultCellStyle = dataGridViewCellStyle4;
 			this.valueColumn.FillWeight = 40F;
-			this.valueColumn.HeaderText = StringDecoder.DecodeValueText();
-			this.valueColumn.Name = StringDecoder.DecodeValueColumnName();
+			this.valueColumn.HeaderText = (string)StringDecoder.DecodeValueText();
+			this.valueColumn.Name = (string)StringDecoder.DecodeValueColumnName();
 			this.valueColumn.ReadOnly = true;
 			// 
 			// unitsColumn
 			// 
-			this.unitsColumn.DataPropertyName = StringDecoder.DecodeText123();
+			this.unitsColumn.DataPropertyName = (string)StringDecoder.DecodeText123();
 			dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
 			this.unitsColumn.DefaultCellStyle = dataGridViewCellStyle5;
 			this.unitsColumn.FillWeight = 40F;
-			this.unitsColumn.HeaderText = StringDecoder.DecodeText123();
-			this.unitsColumn.Name = StringDecoder.DecodeUnitsColumnName();
+			this.unitsColumn.HeaderText = (string)StringDecoder.DecodeText123();
+			this.unitsColumn.Name = (string)StringDecoder.DecodeUnitsColumnName();
 			this.unitsColumn.ReadOnly = true;
 			// 
 			// FreezeFrameView
@@ -791,7 +791,7 @@ namespace App.Options
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.Controls.Add(this.toolStripContainer);
 			this.Margin = new System.Windows.Forms.Padding(2);
-			this.Name = StringDecoder.DecodeViewName();
+			this.Name = (string)StringDecoder.DecodeViewName();
 			this.Size = new System.Drawing.Size(508, 320);
 			this.toolStripContainer.ContentPanel.ResumeLayout(false);
 			this.toolStripContainer.TopToolStripPanel.ResumeLayout(false);
@@ -862,5 +862,79 @@ namespace App.Options
 		private System.Windows.Forms.DataGridViewTextBoxColumn descriptionColumn;
 		private System.Windows.Forms.DataGridViewTextBoxColumn valueColumn;
 		private System.Windows.Forms.DataGridViewTextBoxColumn unitsColumn;
+
+        internal class SettingValueItem : FreezeFrameRow
+        {
+            private readonly ChangeInfo change;
+
+            public SettingValueItem(String name, ChangeInfo change) :
+                base(name, change.GetDefinition().GetDescription())
+            {
+                this.change = change;
+            }
+
+            public override String Units => change.GetUnits();
+
+            public override String Value => Changes.ChangeInfo.FormatValue(change, false, ValueFormat.None);
+        }
+
+        private async Task LoadFreezeFrameAsync()
+        {
+            // A load already in progress makes this call return, so overlapping refreshes never
+            // read twice.
+            if (isBusy)
+                return;
+
+            isBusy = true;
+            try
+            {
+                var loadState = new FrameLoadState();
+                loadState.owner = this;
+                await TaskRunner.RunOnUiThread(BeginReadingData);
+                // Cleared before reading so a failed read leaves no earlier frame for FinishLoad
+                // to use.
+                loadState.data = null;
+                try
+                {
+                    loadState.data = await Task.Run<Changes.FreezeFrameData>(ReadFreezeFrame);
+                    lastKnownState = connection.GetCurrent().GetState();
+                    // A frame without freeze-frame codes counts as no frame; FreezeFrame and the
+                    // grid get null.
+                    if (!HasFreezeFrameCodes(loadState.data))
+                        loadState.data = null;
+                    FreezeFrame = loadState.data;
+                    await TaskRunner.RunOnUiThread(loadState.PopulateGridFromData);
+                }
+                finally
+                {
+                    // FinishLoad runs on the UI thread even when the read or grid fill throws.
+                    await TaskRunner.RunOnUiThread(loadState.FinishLoad);
+                }
+            }
+            finally
+            {
+                // Cleared in the outer finally so a failure never leaves later loads blocked.
+                isBusy = false;
+            }
+        }
+
+        private async Task SaveSettingsAsync(SettingValue setting)
+        {
+            var updater = new ButtonStateUpdater();
+            updater.owner = this;
+            updater.setting = setting;
+            try
+            {
+                await TaskRunner.RunOnUiThread(updater.UpdateButtonStates);
+                // Refreshes only when the setting is enabled and auto refresh is on; errors are
+                // shown instead of thrown.
+                if (updater.setting.IsEnabled() && autoRefreshEnabled)
+                    await RefreshFreezeFrameAsync();
+            }
+            catch (Exception ex)
+            {
+                ShowError(ex);
+            }
+        }
 	}
 }

@@ -91,7 +91,7 @@ namespace App.Options
 			}
 			else
 			{
-				this.DisplayName = string.Format(StringDecoder.LabelFormat(), ExtraShortPIDName, DigitalDisplayMultiplier);
+				this.DisplayName = string.Format((string)StringDecoder.LabelFormat(), ExtraShortPIDName, DigitalDisplayMultiplier);
 			}
 		}
 
@@ -232,7 +232,7 @@ namespace App.Options
 			get
 			{
 				// Joins the gauge description and the pid text with the pair format.
-				return string.Format(StringDecoder.PairFormat(), TitleLabel, pidDefinition.ToString());
+				return string.Format((string)StringDecoder.PairFormat(), TitleLabel, pidDefinition.ToString());
 			}
 		}
 
@@ -282,72 +282,72 @@ namespace App.Options
 		/// <param name="cultureToUse">The culture info for cross language data exchange.</param>
 		public void WriteReport(XmlWriter writer, CultureInfo cultureToUse)
 		{
-			writer.WriteStartElement(StringDecoder.DatabaseElement());
+			writer.WriteStartElement((string)StringDecoder.DatabaseElement());
 			// The pid definition is written first, and ReadReport restores it after all other
 			// settings.
 			SelectionResults.IListItem.Save(pidDefinition, writer, cultureToUse);
 			writer.WriteEndElement();
 
-			writer.WriteStartElement(StringDecoder.MinElement());
+			writer.WriteStartElement((string)StringDecoder.MinElement());
 			writer.WriteString(MinValue.ToString(cultureToUse));
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.MaxElement());
+			writer.WriteStartElement((string)StringDecoder.MaxElement());
 			writer.WriteString(MaxValue.ToString(cultureToUse));
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.RedLineElement());
+			writer.WriteStartElement((string)StringDecoder.RedLineElement());
 			writer.WriteString(RedLineStartValue.ToString(cultureToUse));
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.MultiplierElement());
+			writer.WriteStartElement((string)StringDecoder.MultiplierElement());
 			writer.WriteString(DigitalDisplayMultiplier.ToString(cultureToUse));
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.DecimalsElement());
+			writer.WriteStartElement((string)StringDecoder.DecimalsElement());
 			writer.WriteString(NumberOfDecimalsDisplay.ToString(cultureToUse));
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.TicksElement());
+			writer.WriteStartElement((string)StringDecoder.TicksElement());
 			writer.WriteString(NumberOfTicks.ToString(cultureToUse));
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.MinorTicksElement());
+			writer.WriteStartElement((string)StringDecoder.MinorTicksElement());
 			writer.WriteString(NumberOfMinorTicks.ToString(cultureToUse));
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.FontElement());
+			writer.WriteStartElement((string)StringDecoder.FontElement());
 			writer.WriteString(FormSerializer.FontToString(this.Font, cultureToUse));
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.NumberFontElement());
+			writer.WriteStartElement((string)StringDecoder.NumberFontElement());
 			writer.WriteString(FormSerializer.FontToString(NumberFont, cultureToUse));
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.StartAngleElement());
+			writer.WriteStartElement((string)StringDecoder.StartAngleElement());
 			writer.WriteString(StartAngle.ToString(cultureToUse));
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.SweepAngleElement());
+			writer.WriteStartElement((string)StringDecoder.SweepAngleElement());
 			writer.WriteString(SweepAngle.ToString(cultureToUse));
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.BottomLabelElement());
+			writer.WriteStartElement((string)StringDecoder.BottomLabelElement());
 			writer.WriteString(BottomLabel);
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.BorderWidthElement());
+			writer.WriteStartElement((string)StringDecoder.BorderWidthElement());
 			writer.WriteString(BorderWidth.ToString(cultureToUse));
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.TickLengthElement());
+			writer.WriteStartElement((string)StringDecoder.TickLengthElement());
 			writer.WriteString(TickLength.ToString(cultureToUse));
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.ZonesElement());
+			writer.WriteStartElement((string)StringDecoder.ZonesElement());
 			// The zones write their own child elements inside this element.
 			badWiringCheckAction.WriteXml(writer, cultureToUse);
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.ShowTicksElement());
+			writer.WriteStartElement((string)StringDecoder.ShowTicksElement());
 			// Booleans are written as True or False and read back with bool.Parse.
 			writer.WriteString(ShowTicks.ToString(cultureToUse));
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.ShowValueElement());
+			writer.WriteStartElement((string)StringDecoder.ShowValueElement());
 			writer.WriteString(ShowValue.ToString(cultureToUse));
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.ShowNameElement());
+			writer.WriteStartElement((string)StringDecoder.ShowNameElement());
 			writer.WriteString(ShowName.ToString(cultureToUse));
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.SquareElement());
+			writer.WriteStartElement((string)StringDecoder.SquareElement());
 			writer.WriteString(Square.ToString(cultureToUse));
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.RefreshIntervalElement());
+			writer.WriteStartElement((string)StringDecoder.RefreshIntervalElement());
 			writer.WriteString(RefreshInterval.ToString(cultureToUse));
 			writer.WriteEndElement();
 		}
@@ -363,102 +363,102 @@ namespace App.Options
 			foreach (XmlNode theNode in thisNode)
 			{
 				string nodeName = theNode.Name;
-				if (nodeName == StringDecoder.MinElement())
+				if (nodeName == (string)StringDecoder.MinElement())
 				{
 					// Min and max are parsed as whole numbers, so a saved value with a fraction
 					// throws here.
 					MinValue = Int32.Parse(theNode.InnerText, cultureToUse);
 				}
-				else if (nodeName == StringDecoder.MaxElement())
+				else if (nodeName == (string)StringDecoder.MaxElement())
 				{
 					MaxValue = Int32.Parse(theNode.InnerText, cultureToUse);
 				}
-				else if (nodeName == StringDecoder.RedLineElement())
+				else if (nodeName == (string)StringDecoder.RedLineElement())
 				{
 					RedLineStartValue = Single.Parse(theNode.InnerText, cultureToUse);
 				}
-				else if (nodeName == StringDecoder.MultiplierElement())
+				else if (nodeName == (string)StringDecoder.MultiplierElement())
 				{
 					// Read before the pid is set, so the restored name shows the right multiplier.
 					DigitalDisplayMultiplier = Double.Parse(theNode.InnerText, cultureToUse);
 				}
-				else if (nodeName == StringDecoder.DecimalsElement())
+				else if (nodeName == (string)StringDecoder.DecimalsElement())
 				{
 					NumberOfDecimalsDisplay = Int32.Parse(theNode.InnerText, cultureToUse);
 				}
-				else if (nodeName == StringDecoder.TicksElement())
+				else if (nodeName == (string)StringDecoder.TicksElement())
 				{
 					NumberOfTicks = Int32.Parse(theNode.InnerText, cultureToUse);
 				}
-				else if (nodeName == StringDecoder.MinorTicksElement())
+				else if (nodeName == (string)StringDecoder.MinorTicksElement())
 				{
 					NumberOfMinorTicks = Int32.Parse(theNode.InnerText, cultureToUse);
 				}
-				else if (nodeName == StringDecoder.FontElement())
+				else if (nodeName == (string)StringDecoder.FontElement())
 				{
 					this.Font = FormSerializer.FontFromString(theNode.InnerText, cultureToUse);
 				}
-				else if (nodeName == StringDecoder.NumberFontElement())
+				else if (nodeName == (string)StringDecoder.NumberFontElement())
 				{
 					NumberFont = FormSerializer.FontFromString(theNode.InnerText, cultureToUse);
 				}
-				else if (nodeName == StringDecoder.StartAngleElement())
+				else if (nodeName == (string)StringDecoder.StartAngleElement())
 				{
 					StartAngle = Single.Parse(theNode.InnerText, cultureToUse);
 				}
-				else if (nodeName == StringDecoder.SweepAngleElement())
+				else if (nodeName == (string)StringDecoder.SweepAngleElement())
 				{
 					SweepAngle = Single.Parse(theNode.InnerText, cultureToUse);
 				}
-				else if (nodeName == StringDecoder.BottomLabelElement())
+				else if (nodeName == (string)StringDecoder.BottomLabelElement())
 				{
 					BottomLabel = theNode.InnerText;
 				}
-				else if (nodeName == StringDecoder.BorderWidthElement())
+				else if (nodeName == (string)StringDecoder.BorderWidthElement())
 				{
 					BorderWidth = Int32.Parse(theNode.InnerText, cultureToUse);
 				}
-				else if (nodeName == StringDecoder.TickLengthElement())
+				else if (nodeName == (string)StringDecoder.TickLengthElement())
 				{
 					TickLength = Int32.Parse(theNode.InnerText, cultureToUse);
 				}
-				else if (nodeName == StringDecoder.ZonesElement())
+				else if (nodeName == (string)StringDecoder.ZonesElement())
 				{
 					// The zones read their own children from the zones element.
 					badWiringCheckAction.ReadXml(theNode);
 				}
-				else if (nodeName == StringDecoder.ShowTicksElement())
+				else if (nodeName == (string)StringDecoder.ShowTicksElement())
 				{
 					ShowTicks = bool.Parse(theNode.InnerText);
 				}
-				else if (nodeName == StringDecoder.ShowValueElement())
+				else if (nodeName == (string)StringDecoder.ShowValueElement())
 				{
 					ShowValue = bool.Parse(theNode.InnerText);
 				}
-				else if (nodeName == StringDecoder.ShowNameElement())
+				else if (nodeName == (string)StringDecoder.ShowNameElement())
 				{
 					ShowName = bool.Parse(theNode.InnerText);
 				}
-				else if (nodeName == StringDecoder.SquareElement())
+				else if (nodeName == (string)StringDecoder.SquareElement())
 				{
 					Square = bool.Parse(theNode.InnerText);
 				}
-				else if (nodeName == StringDecoder.RefreshIntervalElement())
+				else if (nodeName == (string)StringDecoder.RefreshIntervalElement())
 				{
 					RefreshInterval = Int32.Parse(theNode.InnerText, cultureToUse);
 				}
 			}
 
 			// A stored editable pid takes priority; a computed value is not looked for here.
-			if (thisNode[StringDecoder.DecodeText111()] != null)
+			if (thisNode[(string)StringDecoder.DecodeText111()] != null)
 			{
-				Value = new SelectionResults.PidItem(PidModel.EditablePid.Load(thisNode[StringDecoder.DecodeText111()], cultureToUse));
+				Value = new SelectionResults.PidItem(PidModel.EditablePid.Load(thisNode[(string)StringDecoder.DecodeText111()], cultureToUse));
 			}
 			else
 			{
 				// Setting Value refreshes the name and the requests when the host is already
 				// known.
-				Value = SelectionResults.IListItem.Restore(thisNode[StringDecoder.DatabaseElement()], cultureToUse);
+				Value = SelectionResults.IListItem.Restore(thisNode[(string)StringDecoder.DatabaseElement()], cultureToUse);
 			}
 
 			// Falls back to the default pid so the gauge never holds a null definition.

@@ -151,7 +151,7 @@ namespace App.Options
 		public string TypeName { get { return Resources.GaugeUtil_PowerBar; } }
 		public string DisplayText
 		{
-			get { return String.Format(StringDecoder.DisplayStringFormat(), TypeName, m_pDescr.ToString()); }
+			get { return String.Format((string)StringDecoder.DisplayStringFormat(), TypeName, m_pDescr.ToString()); }
 		}
 
 		public void Consume(IHostContext host)
@@ -178,19 +178,19 @@ namespace App.Options
 
 		public void Serialize(System.Xml.XmlWriter wsr, CultureInfo ci)
 		{
-			wsr.WriteStartElement(StringDecoder.PidParameterElement());
+			wsr.WriteStartElement((string)StringDecoder.PidParameterElement());
 			SelectionResults.IListItem.Serialize(m_pDescr, wsr, ci);
 			wsr.WriteEndElement();
 
-			wsr.WriteStartElement(StringDecoder.MinimumElement()); 
+			wsr.WriteStartElement((string)StringDecoder.MinimumElement()); 
 			wsr.WriteString(this.MinValue.ToString(ci)); 
 			wsr.WriteEndElement();
 
-			wsr.WriteStartElement(StringDecoder.MaximumElement()); 
+			wsr.WriteStartElement((string)StringDecoder.MaximumElement()); 
 			wsr.WriteString(this.MaxValue.ToString(ci));	
 			wsr.WriteEndElement();
 
-			wsr.WriteStartElement(StringDecoder.DisplayNameElement());
+			wsr.WriteStartElement((string)StringDecoder.DisplayNameElement());
 			wsr.WriteString(base.LabelText); 
 			wsr.WriteEndElement();			
 		}
@@ -201,21 +201,21 @@ namespace App.Options
 				string name = cn.Name;
 				// These setters apply no min/max check, so a saved min above the saved max is
 				// loaded as stored.
-				if (name == StringDecoder.MinimumElement())
+				if (name == (string)StringDecoder.MinimumElement())
 					this.MinValue = double.Parse(cn.InnerText, ci);
-				else if (name == StringDecoder.MaximumElement())
+				else if (name == (string)StringDecoder.MaximumElement())
 					this.MaxValue = double.Parse(cn.InnerText, ci);
-				else if (name == StringDecoder.DisplayNameElement())
+				else if (name == (string)StringDecoder.DisplayNameElement())
 					this.LabelText = cn.InnerText;
 			}
 			// An element from the older format takes priority over the current reading element.
-			if (node[StringDecoder.DecodeText111()] != null)
+			if (node[(string)StringDecoder.DecodeText111()] != null)
 			{	// For legacy compatibility
-				Value = new SelectionResults.PidItem(PidModel.EditablePid.Deserialize(node[StringDecoder.DecodeText111()], ci));
+				Value = new SelectionResults.PidItem(PidModel.EditablePid.Deserialize(node[(string)StringDecoder.DecodeText111()], ci));
 			}
 			else
 			{
-				Value = SelectionResults.IListItem.Deserialize(node[StringDecoder.PidParameterElement()], ci);
+				Value = SelectionResults.IListItem.Deserialize(node[(string)StringDecoder.PidParameterElement()], ci);
 			}
 			// A missing or unreadable reading falls back to the empty reading, so Value is never
 			// left null.
@@ -259,7 +259,7 @@ namespace App.Options
 			this.SuspendLayout();
 			this.AutoScaleDimensions = new SizeF(6f, 13f);
 			this.AutoScaleMode = AutoScaleMode.Font;
-			this.Name = StringDecoder.PowerBarControlName();
+			this.Name = (string)StringDecoder.PowerBarControlName();
 			this.Size = new Size(86, 202);
 			this.ResumeLayout(false);
 		}

@@ -42,20 +42,20 @@ namespace App.Options
 
         public void WriteXml(XmlWriter xmlwrt, System.Globalization.CultureInfo culture)
         {
-            xmlwrt.WriteStartElement(StringDecoder.fcs());
-            xmlwrt.WriteAttributeString(StringDecoder.epv(), HighlightTarget.Color.ToString());
+            xmlwrt.WriteStartElement((string)StringDecoder.fcs());
+            xmlwrt.WriteAttributeString((string)StringDecoder.epv(), HighlightTarget.Color.ToString());
             xmlwrt.WriteString(ColorSchemeBase.ColorToString(borderColor));
             xmlwrt.WriteEndElement();
-            xmlwrt.WriteStartElement(StringDecoder.fcy());
-            xmlwrt.WriteAttributeString(StringDecoder.epv(), HighlightTarget.Color.ToString());
+            xmlwrt.WriteStartElement((string)StringDecoder.fcy());
+            xmlwrt.WriteAttributeString((string)StringDecoder.epv(), HighlightTarget.Color.ToString());
             xmlwrt.WriteString(ColorSchemeBase.ColorToString(_ToolStripGradientBegin));
             xmlwrt.WriteEndElement();
-            xmlwrt.WriteStartElement(StringDecoder.fcz());
-            xmlwrt.WriteAttributeString(StringDecoder.epv(), HighlightTarget.Color.ToString());
+            xmlwrt.WriteStartElement((string)StringDecoder.fcz());
+            xmlwrt.WriteAttributeString((string)StringDecoder.epv(), HighlightTarget.Color.ToString());
             xmlwrt.WriteString(ColorSchemeBase.ColorToString(_ToolStripGradientMiddle));
             xmlwrt.WriteEndElement();
-            xmlwrt.WriteStartElement(StringDecoder.fda());
-            xmlwrt.WriteAttributeString(StringDecoder.epv(), HighlightTarget.Color.ToString());
+            xmlwrt.WriteStartElement((string)StringDecoder.fda());
+            xmlwrt.WriteAttributeString((string)StringDecoder.epv(), HighlightTarget.Color.ToString());
             xmlwrt.WriteString(ColorSchemeBase.ColorToString(_ToolStripGradientEnd));
             xmlwrt.WriteEndElement();
         }
@@ -67,7 +67,7 @@ namespace App.Options
                 return DefaultTheme;
             }
 
-            return new GradientColorTable(ColorSchemeBase.ParseColor(element[StringDecoder.fcs()].InnerText), ColorSchemeBase.ParseColor(element[StringDecoder.fcy()].InnerText), ColorSchemeBase.ParseColor(element[StringDecoder.fcz()].InnerText), ColorSchemeBase.ParseColor(element[StringDecoder.fda()].InnerText));
+            return new GradientColorTable(ColorSchemeBase.ParseColor(element[(string)StringDecoder.fcs()].InnerText), ColorSchemeBase.ParseColor(element[(string)StringDecoder.fcy()].InnerText), ColorSchemeBase.ParseColor(element[(string)StringDecoder.fcz()].InnerText), ColorSchemeBase.ParseColor(element[(string)StringDecoder.fda()].InnerText));
         }
 
         public static readonly GradientColorTable DefaultTheme = new GradientColorTable(Color.Black, SystemColors.ControlLightLight, SystemColors.Control, SystemColors.ControlDark);
@@ -128,42 +128,42 @@ namespace App.Options
 
         public static string ColorToString(Color value)
         {
-            return value.ToString().Replace(StringDecoder.fcv(), (string)null).Replace(StringDecoder.fcw(), (string)null).Replace(StringDecoder.fcx(), (string)null).Trim();
+            return value.ToString().Replace((string)StringDecoder.fcv(), (string)null).Replace((string)StringDecoder.fcw(), (string)null).Replace((string)StringDecoder.fcx(), (string)null).Trim();
         }
 
         public virtual void WriteXml(XmlWriter xmlwrt, System.Globalization.CultureInfo culture)
         {
-            xmlwrt.WriteStartElement(StringDecoder.fcs());
-            xmlwrt.WriteAttributeString(StringDecoder.epv(), HighlightTarget.Color.ToString());
+            xmlwrt.WriteStartElement((string)StringDecoder.fcs());
+            xmlwrt.WriteAttributeString((string)StringDecoder.epv(), HighlightTarget.Color.ToString());
             xmlwrt.WriteString(ColorToString(startColor));
             xmlwrt.WriteEndElement();
-            xmlwrt.WriteStartElement(StringDecoder.fct());
-            xmlwrt.WriteAttributeString(StringDecoder.epv(), HighlightTarget.Color.ToString());
+            xmlwrt.WriteStartElement((string)StringDecoder.fct());
+            xmlwrt.WriteAttributeString((string)StringDecoder.epv(), HighlightTarget.Color.ToString());
             xmlwrt.WriteString(ColorToString(middleColor));
             xmlwrt.WriteEndElement();
-            xmlwrt.WriteStartElement(StringDecoder.fcu());
-            xmlwrt.WriteAttributeString(StringDecoder.epv(), HighlightTarget.Color.ToString());
+            xmlwrt.WriteStartElement((string)StringDecoder.fcu());
+            xmlwrt.WriteAttributeString((string)StringDecoder.epv(), HighlightTarget.Color.ToString());
             xmlwrt.WriteString(ColorToString(endColor));
             xmlwrt.WriteEndElement();
         }
 
         public virtual void ReadXml(XmlNode element, System.Globalization.CultureInfo culture)
         {
-            startColor = ParseColor(element[StringDecoder.fcs()].InnerText);
-            middleColor = ParseColor(element[StringDecoder.fct()].InnerText);
-            endColor = ParseColor(element[StringDecoder.fcu()].InnerText);
+            startColor = ParseColor(element[(string)StringDecoder.fcs()].InnerText);
+            middleColor = ParseColor(element[(string)StringDecoder.fct()].InnerText);
+            endColor = ParseColor(element[(string)StringDecoder.fcu()].InnerText);
         }
     }
 
     internal class UpdateChecker
     {
-        private static readonly string baseUrl = StringDecoder.fco();
+        private static readonly string baseUrl = (string)StringDecoder.fco();
 
-        private static string ReleaseInfoUrl => string.Format(StringDecoder.fcr(), baseUrl, MainForm.AppTitle);
+        private static string ReleaseInfoUrl => string.Format((string)StringDecoder.fcr(), baseUrl, MainForm.AppTitle);
 
-        private static string ChangeLogUrl => string.Format(StringDecoder.fcq(), baseUrl, MainForm.AppTitle);
+        private static string ChangeLogUrl => string.Format((string)StringDecoder.fcq(), baseUrl, MainForm.AppTitle);
 
-        private static string MessageUrl => string.Format(StringDecoder.fcp(), baseUrl, MainForm.AppTitle);
+        private static string MessageUrl => string.Format((string)StringDecoder.fcp(), baseUrl, MainForm.AppTitle);
 
         internal static async Task<Downloader> CheckForUpdatesAsync(bool includePreRelease = true)
         {
@@ -177,23 +177,23 @@ namespace App.Options
             {
                 XmlDocument xmlDoc = new XmlDocument();
                 xmlDoc.Load(release);
-                XmlNode node = xmlDoc.SelectSingleNode(StringDecoder.fky());
+                XmlNode node = xmlDoc.SelectSingleNode((string)StringDecoder.fky());
                 if (node != null)
                 {
                     releaseVersion = new Version(node.InnerText);
                     updateAvailable = releaseVersion > MainForm.CurrentVersion;
                 }
 
-                if (xmlDoc.SelectSingleNode(StringDecoder.fkz()) != null)
+                if (xmlDoc.SelectSingleNode((string)StringDecoder.fkz()) != null)
                 {
-                    XmlNodeList Data = xmlDoc.SelectNodes(StringDecoder.fla());
+                    XmlNodeList Data = xmlDoc.SelectNodes((string)StringDecoder.fla());
                     if (Data != null)
                     {
                         string[] array = new string[Data.Count];
                         for (int i = 0; i < Data.Count; i++)
                         {
                             array[i] = Data[i].InnerText;
-                            if (Data[i].Attributes[StringDecoder.flb()] != null && Data[i].Attributes[StringDecoder.flb()].InnerText.Equals(StringDecoder.flc()))
+                            if (Data[i].Attributes[(string)StringDecoder.flb()] != null && Data[i].Attributes[(string)StringDecoder.flb()].InnerText.Equals(StringDecoder.flc()))
                             {
                                 downloadUrl = array[i];
                             }
@@ -264,20 +264,20 @@ namespace App.Options
             string msiNewInstalllocation = InstallerPath;
             if (string.IsNullOrEmpty(msiNewInstalllocation))
             {
-                throw new InvalidOperationException(StringDecoder.fck());
+                throw new InvalidOperationException((string)StringDecoder.fck());
             }
 
             using (Process process = new Process())
             {
-                process.StartInfo.FileName = Path.Combine(Application.StartupPath, StringDecoder.fcl());
-                process.StartInfo.Arguments = string.Format(StringDecoder.fcm(), msiNewInstalllocation, MainForm.AppTitle);
+                process.StartInfo.FileName = Path.Combine(Application.StartupPath, (string)StringDecoder.fcl());
+                process.StartInfo.Arguments = string.Format((string)StringDecoder.fcm(), msiNewInstalllocation, MainForm.AppTitle);
                 if (process.Start())
                 {
                     MainForm.CloseMainForm();
                     return;
                 }
 
-                throw new Exception(StringDecoder.fcn());
+                throw new Exception((string)StringDecoder.fcn());
             }
         }
 
@@ -358,7 +358,7 @@ namespace App.Options
             checksum = s;
         }
 
-        public void ReportProgress(int value, long total, long itemsDownloaded)
+        public override void ReportProgress(int value, long total, long itemsDownloaded)
         {
             RaiseProgressChanged(new System.ComponentModel.ProgressChangedEventArgs(value, null));
         }

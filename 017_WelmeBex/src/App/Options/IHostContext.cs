@@ -22,5 +22,9 @@ namespace App.Options
 		Hosting.IAnalytics GaugeLayout { get; }
 
 		WelmeBex.Utilities.Logging.DebugLogger Logger { get; }
+
+		Notifier Notifier { get; }
+
+		Marshalling.DownloadRequest DownloadRequest { get; }
 	}
 }

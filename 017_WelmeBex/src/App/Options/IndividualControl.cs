@@ -133,11 +133,11 @@ namespace App.Options
 		/// </summary>
 		public void Serialize(XmlWriter wsr, CultureInfo ci)
 		{
-			wsr.WriteStartElement(StringDecoder.FontElement());
+			wsr.WriteStartElement((string)StringDecoder.FontElement());
 			wsr.WriteString(FormSerializer.FontToString(Font, ci));
 			wsr.WriteEndElement();
 
-			wsr.WriteStartElement(StringDecoder.TitleFontElement());
+			wsr.WriteStartElement((string)StringDecoder.TitleFontElement());
 			wsr.WriteString(FormSerializer.FontToString(TitleFont, ci));
 			wsr.WriteEndElement();
 		}
@@ -148,9 +148,9 @@ namespace App.Options
 			foreach(XmlNode cn in node)
 			{
 				string name = cn.Name;
-				if (name == StringDecoder.FontElement())
+				if (name == (string)StringDecoder.FontElement())
 					this.Font = FormSerializer.FontFromString(cn.InnerText, ci);
-				else if (name == StringDecoder.TitleFontElement())
+				else if (name == (string)StringDecoder.TitleFontElement())
 					this.TitleFont = FormSerializer.FontFromString(cn.InnerText, ci);
 			}
 		}
@@ -185,7 +185,7 @@ namespace App.Options
 			this.SuspendLayout();
 			this.AutoScaleDimensions = new SizeF(6f, 13f);
 			this.AutoScaleMode = AutoScaleMode.Font;
-			this.Name = StringDecoder.TitledContainerName();
+			this.Name = (string)StringDecoder.TitledContainerName();
 			this.Size = new Size(449, 88);
 			this.ResumeLayout(false);
 		}

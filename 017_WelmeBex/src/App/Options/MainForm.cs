@@ -21,22 +21,7 @@ using Strings = WelmeBex.Resources.General.Strings;
 
 namespace App.Options {
     public partial class MainForm : Form, IErrorNotifier, WelmeBex.Interfaces.IErrorDisplay, Marshalling.DownloadRequest, WelmeBex.Plugin.IPluginHost, WelmeBex.Interfaces.IColorTheme, WelmeBex.Interfaces.IWindowManager, WelmeBex.Resources.IApplyResources, IRedrawable, WelmeBex.Utilities.IStatusLog, WelmeBex.Utilities.Logging.ILoggingManagerSettingsProvider, WelmeBex.Utilities.IReadPIDs, WelmeBex.PIDPlugin.IPIDPluginContext, WelmeBex.PIDPlugin.IErrorHandler {
-        private static string title;
-        private static Form mainForm;
         private static IHostContext configurationHolder;
-        private static bool licenseChecked;
-        private static string appDataDirectory;
-        private static string userDocumentsDirectory;
-        private static Version productVersion;
-        private static string privacyPolicyUrl;
-        private static string companyFolderName;
-        private static string editionName;
-        private static TimeSpan validationInterval;
-        private static string licensingAssemblyName;
-        private static byte[] licensingPublicKeyToken;
-        private static string licensingFileName;
-        private static string tamperNotice;
-        private static string pluginFolderName;
         private ServiceHost host;
         private PollingModel preferences;
         private WelmeBex.OBD2.ScanTool scanTool;
@@ -57,7 +42,6 @@ namespace App.Options {
         private bool isInitialized;
         private bool isFormLoading;
         private bool isClosing;
-        private bool isAppAutomaticallyClosing;
         private bool isShowingUpdateRequired;
         private bool isValidating;
         private bool isSkinEditorOpen;
@@ -128,7 +112,6 @@ namespace App.Options {
                 vehicleManagement.ActiveVehicleChanged += HandleVehicleListChanged;
                 SyncClient.IsValid.Changed += OnVehicleChanged;
                 ((UpdateClient)SyncClient.IsValid).Changed += HandleReactivationRequired;
-                Application.ApplicationExit += HandleApplicationExiting;
                 UpdateOnLicenseChanged();
                 UpdateDebugLogging();
                 UpdateVehicleName();
@@ -187,52 +170,9 @@ namespace App.Options {
             }
         }
 
-        internal static Version CurrentVersion {
-            get {
-                return productVersion;
-            }
-        }
-
-        /// <summary>
-        /// Cached after the first read. This assumes the assembly carries an
-        /// AssemblyTitleAttribute.
-        /// </summary>
-        public static string AppTitle {
-            get {
-                if (string.IsNullOrEmpty(title)) {
-                    var asmTitle = (AssemblyTitleAttribute[])Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyTitleAttribute), true);
-                    title = asmTitle[0].Title;
-                }
-
-                return title;
-            }
-        }
-
-        public static string AppCaption {
-            get {
-                return string.Format((string)StringDecoder.DecodeText773(), AppTitle);
-            }
-        }
-
-        public static Form MainFormReference {
-            get {
-                return mainForm;
-            }
-        }
-
         public static IHostContext ConfigurationHolder {
             get {
                 return configurationHolder;
-            }
-        }
-
-        internal static bool IsLicenseChecked {
-            get {
-                return licenseChecked;
-            }
-
-            private set {
-                licenseChecked = value;
             }
         }
 
@@ -407,14 +347,6 @@ namespace App.Options {
                 RecurseApplyResources(child);
         }
 
-        /// <summary>
-        /// Sets the flag first so OnClosing skips the close prompt.
-        /// </summary>
-        public static void CloseMainForm() {
-            ((MainForm)mainForm).isAppAutomaticallyClosing = true;
-            mainForm.Close();
-        }
-
         private void ApplyColorScheme(WelmeBex.OBD2.Applications.ColorTheme scheme) {
             navLinkBar.Receive(scheme);
             dashboardsPage.Receive(scheme);
@@ -471,14 +403,14 @@ namespace App.Options {
                         using (var childForm = new WelmeBex.PopupDialogForm(false)) {
                             childForm.StartPosition = FormStartPosition.CenterParent;
                             childForm.Owner = this;
-                            var childControl = new UpdateRequiredControl(StateFlag.Second, exception.Message, ((Changes.IDetailedException)exception).GetDetails(), exception.HelpLink);
+                            var childControl = new WelmeBex.OBD2.Applications.ConnectionErrorDisplay(StateFlag.Second, exception.Message, ((Changes.IDetailedException)exception).GetDetails(), exception.HelpLink);
                             childForm.SetUserControl(childControl);
                             childForm.ShowDialog(this);
                             ClearErrorText();
                             // The user's choice decides between showing the progress form and
                             // starting a scan. The error text is cleared first because the dialog
                             // has already handled the error.
-                            if (childControl.Choice == ChannelKind.Third)
+                            if (childControl.ConnectionErrorDisplayAction == ChannelKind.Third)
                                 DocumentLoader.Instance.ShowProgressForm(this, true, false, null);
                             else
                                 await DocumentLoader.Instance.BeginScan();
@@ -669,7 +601,7 @@ namespace App.Options {
             mnuUserDefinedSensors.Visible = isLicensed;
             mnuPluginManager.Visible = isLicensed;
             toolStripSeparator13.Visible = isLicensed;
-            if (pluginCollection == null || pluginCollection.Plugins.Count == 0 && !global::F.MonitorRegistry.HasPlugins)
+            if (pluginCollection == null || pluginCollection.Plugins.Count == 0 && !WelmeBex.OBD2.Plugins.PIDPluginManager.HasPlugins)
                 mnuPluginManager.Visible = false;
             // Data logging is a licensed feature.
             if (isLicensed)
@@ -812,45 +744,6 @@ namespace App.Options {
         private string LegacyPreferencesFilePath {
             get {
                 return Path.Combine(AppDataDirectory, (string)StringDecoder.DecodeText765());
-            }
-        }
-
-        /// <summary>
-        /// Cached after the first call. The folder under CommonApplicationData is created if it is
-        /// missing.
-        /// </summary>
-        public static string AppDataDirectory {
-            get {
-                if (string.IsNullOrEmpty(appDataDirectory)) {
-                    string folderRoot = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), AppTitle);
-                    Infrastructure.DirectoryHelper.EnsureDirectory(folderRoot);
-                    appDataDirectory = folderRoot;
-                }
-                return appDataDirectory;
-            }
-        }
-
-        /// <summary>
-        /// Not cached; the folder is ensured on every access.
-        /// </summary>
-        private static string DefaultUpdateHostRootDataPath {
-            get {
-                string folderPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), companyFolderName);
-                Infrastructure.DirectoryHelper.EnsureDirectory(folderPath);
-                return folderPath;
-            }
-        }
-
-        public static string UserDocumentsDirectory {
-            get {
-                if (string.IsNullOrEmpty(userDocumentsDirectory)) {
-                    string folderPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), AppTitle);
-                    DirectoryInfo directoryInfo = new DirectoryInfo(folderPath);
-                    if (!directoryInfo.Exists)
-                        directoryInfo.Create();
-                    userDocumentsDirectory = folderPath;
-                }
-                return userDocumentsDirectory;
             }
         }
 
@@ -1331,7 +1224,7 @@ namespace App.Options {
             try {
                 ClearError();
                 if (host.VehicleManagement != null) {
-                    host.VehicleManagement.ShowManager();
+                    host.VehicleManagement.ShowManager(this, host);
                     UpdateVehicleName();
                 }
             }
@@ -1417,7 +1310,7 @@ namespace App.Options {
             try {
                 ClearError();
                 using (var childForm = new WelmeBex.PopupDialogForm()) {
-                    WelmeBex.OBD2.Applications.PluginPreferenceEditor childControl = new WelmeBex.OBD2.Applications.PluginPreferenceEditor();
+                    WelmeBex.OBD2.Applications.Plugin.PluginPreferenceEditor childControl = new WelmeBex.OBD2.Applications.Plugin.PluginPreferenceEditor();
                     childControl.Initialize(host, pluginCollection);
                     childForm.SetUserControl(childControl);
                     if (childForm.ShowDialog() == DialogResult.OK)
@@ -1523,11 +1416,11 @@ namespace App.Options {
                 ClearError();
                 using (SaveFileDialog saveDialog = new SaveFileDialog()) {
                     saveDialog.InitialDirectory = host.MyDocumentsPath;
-                    saveDialog.DefaultExt = Reporting.LogFile.Extension();
-                    saveDialog.Filter = string.Format((string)StringDecoder.DecodeText762(), Reporting.LogFile.Extension());
-                    saveDialog.FileName = string.Format((string)StringDecoder.DecodeText763(), AppTitle, Infrastructure.DirectoryHelper.FormatTimestamp(DateTime.Now), Reporting.LogFile.Extension());
+                    saveDialog.DefaultExt = WelmeBex.Utilities.Logging.DebugLogger.DebugFileExtension;
+                    saveDialog.Filter = string.Format((string)StringDecoder.DecodeText762(), WelmeBex.Utilities.Logging.DebugLogger.DebugFileExtension);
+                    saveDialog.FileName = string.Format((string)StringDecoder.DecodeText763(), AppTitle, Infrastructure.DirectoryHelper.FormatTimestamp(DateTime.Now), WelmeBex.Utilities.Logging.DebugLogger.DebugFileExtension);
                     if (saveDialog.ShowDialog() == DialogResult.OK) {
-                        IEnumerable<Marshalling.VehicleIdentity> identities = host.VehicleManagement.GetAll().Select(CreateVehicleIdentity);
+                        IEnumerable<Marshalling.VehicleIdentity> identities = WelmeBex.Utilities.VehicleManagement.VehicleDatabase.GetAllVehicles().Select(CreateVehicleIdentity);
                         List<Marshalling.FeatureTag> addInformation = new List<Marshalling.FeatureTag>();
                         LicenseLoadResult license = ((UpdateClient)SyncClient.IsValid).Current;
                         if (license != null) {
@@ -1547,7 +1440,7 @@ namespace App.Options {
                                 }
                             }
                         }
-                        host.Logger.SaveLog(saveDialog.FileName, false, (IEnumerable<Marshalling.LogFilter>)null, (Dictionary<string, string>)null, identities, addInformation);
+                        Marshalling.DebugLogExport.SaveLog(host.Logger, saveDialog.FileName, identities, addInformation);
                     }
                 }
             }
@@ -1556,14 +1449,14 @@ namespace App.Options {
             }
         }
 
-        private static Marshalling.VehicleIdentity CreateVehicleIdentity(ConfigurationStore.UploadBatch vehicle) {
+        private static Marshalling.VehicleIdentity CreateVehicleIdentity(WelmeBex.Utilities.VehicleManagement.Vehicle vehicle) {
             Marshalling.VehicleIdentity identity = new Marshalling.VehicleIdentity();
-            identity.SetMake(vehicle.GetMake());
-            identity.SetModel(vehicle.GetModel());
-            identity.SetYear(vehicle.GetYear());
-            identity.SetVin(vehicle.GetVin());
-            identity.SetEngine(vehicle.GetEngine());
-            identity.SetProtocol(WelmeBex.Resources.EnumResourceExtensions.GetDescription((Enum)vehicle.GetProtocol()));
+            identity.SetMake(vehicle.Make);
+            identity.SetModel(vehicle.Model);
+            identity.SetYear(vehicle.Year);
+            identity.SetVin(vehicle.General.VIN);
+            identity.SetEngine(vehicle.EngineDisplacement.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            identity.SetProtocol(WelmeBex.Resources.EnumResourceExtensions.GetDescription((Enum)vehicle.Obd2Protocol));
             return identity;
         }
 
@@ -1676,7 +1569,7 @@ namespace App.Options {
             try {
                 ClearError();
                 if (host.VehicleManagement != null) {
-                    host.VehicleManagement.ShowManager();
+                    host.VehicleManagement.ShowManager(this, host);
                     UpdateVehicleName();
                 }
             }
@@ -1778,7 +1671,7 @@ namespace App.Options {
             }
         }
 
-        private void HandleUnhandledError(object sender, ThreadExceptionEventArgs e) {
+        internal void HandleUnhandledError(object sender, ThreadExceptionEventArgs e) {
             DisplayExceptionStatus(e.Exception);
         }
 
@@ -2431,8 +2324,8 @@ namespace App.Options {
         /// </summary>
         private void InitializeMonitors() {
             try {
-                global::F.MonitorRegistry.Initialize(host, global::F.MonitorPlugin.Discover(pluginDataPath));
-                global::F.MonitorRegistry.InitializePlugins(this);
+                WelmeBex.OBD2.Plugins.PIDPluginManager.Initialize(host, WelmeBex.OBD2.Plugins.PIDPluginDescriptor.Discover(pluginDataPath));
+                WelmeBex.OBD2.Plugins.PIDPluginManager.InitializePlugins(this);
             }
             catch (Exception ex) {
                 MessageBox.Show(ex.Message);
@@ -2443,9 +2336,9 @@ namespace App.Options {
         /// Each plugin is uninitialized separately, so one failure does not stop the rest.
         /// </summary>
         private void UninitializeMonitors() {
-            if (global::F.MonitorRegistry.Plugins == null)
+            if (WelmeBex.OBD2.Plugins.PIDPluginManager.Plugins == null)
                 return;
-            foreach (global::F.MonitorPlugin monitor in global::F.MonitorRegistry.Plugins) {
+            foreach (WelmeBex.OBD2.Plugins.PIDPluginDescriptor monitor in WelmeBex.OBD2.Plugins.PIDPluginManager.Plugins) {
                 try {
                     monitor.Plugin.UnInitialize();
                 }
@@ -2483,24 +2376,7 @@ namespace App.Options {
             }
         }
 
-        static MainForm() {
-            title = null;
-            mainForm = null;
-            configurationHolder = null;
-            productVersion = Assembly.GetExecutingAssembly().GetName().Version;
-            privacyPolicyUrl = (string)StringDecoder.DecodeText682();
-            companyFolderName = (string)StringDecoder.DecodeText683();
-            editionName = (string)StringDecoder.DecodeText684();
-            // 10 minutes between automatic licence revalidations.
-            validationInterval = new TimeSpan(0, 10, 0);
-            licensingAssemblyName = (string)StringDecoder.DecodeText685();
-            licensingPublicKeyToken = new byte[] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
-            licensingFileName = (string)StringDecoder.DecodeText686();
-            tamperNotice = (string)StringDecoder.DecodeText687();
-            pluginFolderName = (string)StringDecoder.DecodeText688();
-        }
-
-        private void HandleApplicationExiting(object sender, EventArgs e) {
+        internal void HandleApplicationExiting(object sender, EventArgs e) {
             isClosing = true;
         }
 

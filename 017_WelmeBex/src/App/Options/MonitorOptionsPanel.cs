@@ -83,7 +83,7 @@ namespace App.Options
                     value.NumberOfAllowedIncompleteMonitors() < _applyToComboBox.Items.Count)
                     _applyToComboBox.SelectedIndex = value.NumberOfAllowedIncompleteMonitors();
                 else
-                    throw new Exception(StringDecoder.DecodeText634());
+                    throw new Exception((string)StringDecoder.DecodeText634());
             }
         }
 
@@ -104,11 +104,11 @@ namespace App.Options
             _hasO2SensorCheckBox.Text = Hardware.Labels.O2SensorText();
             _hasAcSystemCheckBox.Text = Hardware.Labels.AcSystemText();
 
-            _hardwareGroupBox.Text = General.Strings.RequiredMonitorsText;
-            _stateLabel.Text = General.Strings.StateText;
-            _countyLabel.Text = General.Strings.CountyText;
-            _yearLabel.Text = General.Strings.YearsText;
-            _incompleteMonitorsLabel.Text = General.Strings.AllowedNotCompleteMonitorsText;
+            _hardwareGroupBox.Text = WelmeBex.Resources.General.Strings.RequiredMonitorsText;
+            _stateLabel.Text = WelmeBex.Resources.General.Strings.StateText;
+            _countyLabel.Text = WelmeBex.Resources.General.Strings.CountyText;
+            _yearLabel.Text = WelmeBex.Resources.General.Strings.YearsText;
+            _incompleteMonitorsLabel.Text = WelmeBex.Resources.General.Strings.AllowedNotCompleteMonitorsText;
         }
 
         #endregion
@@ -125,7 +125,7 @@ namespace App.Options
 
         public string TitleText
         {
-            get { return General.Strings.EmissionsReadinessStandardText; }
+            get { return WelmeBex.Resources.General.Strings.EmissionsReadinessStandardText; }
         }
 
         #endregion
@@ -172,7 +172,7 @@ namespace App.Options
             _tableLayoutPanel.Controls.Add(_filterFlowLayoutPanel, 0, 0);
             _tableLayoutPanel.Dock = DockStyle.Fill;
             _tableLayoutPanel.Location = new Point(0, 0);
-            _tableLayoutPanel.Name = StringDecoder.DecodeText087();
+            _tableLayoutPanel.Name = (string)StringDecoder.DecodeText087();
             _tableLayoutPanel.RowCount = 1;
             _tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 50f));
             _tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 50f));
@@ -182,11 +182,11 @@ namespace App.Options
             _hardwareGroupBox.Controls.Add(_hardwareFlowLayoutPanel);
             _hardwareGroupBox.Dock = DockStyle.Fill;
             _hardwareGroupBox.Location = new Point(233, 3);
-            _hardwareGroupBox.Name = StringDecoder.DecodeText606();
+            _hardwareGroupBox.Name = (string)StringDecoder.DecodeText606();
             _hardwareGroupBox.Size = new Size(225, 183);
             _hardwareGroupBox.TabIndex = 0;
             _hardwareGroupBox.TabStop = false;
-            _hardwareGroupBox.Text = StringDecoder.DecodeText607();
+            _hardwareGroupBox.Text = (string)StringDecoder.DecodeText607();
 
             _hardwareFlowLayoutPanel.Controls.Add(_hasCatalystCheckBox);
             _hardwareFlowLayoutPanel.Controls.Add(_hasHeatedCatalystCheckBox);
@@ -197,57 +197,57 @@ namespace App.Options
             _hardwareFlowLayoutPanel.Dock = DockStyle.Fill;
             _hardwareFlowLayoutPanel.FlowDirection = FlowDirection.TopDown;
             _hardwareFlowLayoutPanel.Location = new Point(3, 16);
-            _hardwareFlowLayoutPanel.Name = StringDecoder.DecodeText608();
+            _hardwareFlowLayoutPanel.Name = (string)StringDecoder.DecodeText608();
             _hardwareFlowLayoutPanel.Padding = new Padding(3);
             _hardwareFlowLayoutPanel.Size = new Size(219, 164);
             _hardwareFlowLayoutPanel.TabIndex = 0;
 
             _hasCatalystCheckBox.AutoSize = true;
             _hasCatalystCheckBox.Location = new Point(6, 6);
-            _hasCatalystCheckBox.Name = StringDecoder.DecodeText609();
+            _hasCatalystCheckBox.Name = (string)StringDecoder.DecodeText609();
             _hasCatalystCheckBox.Size = new Size(63, 17);
             _hasCatalystCheckBox.TabIndex = 0;
-            _hasCatalystCheckBox.Text = StringDecoder.DecodeText610();
+            _hasCatalystCheckBox.Text = (string)StringDecoder.DecodeText610();
             _hasCatalystCheckBox.UseVisualStyleBackColor = true;
 
             _hasHeatedCatalystCheckBox.AutoSize = true;
             _hasHeatedCatalystCheckBox.Location = new Point(6, 29);
-            _hasHeatedCatalystCheckBox.Name = StringDecoder.DecodeText611();
+            _hasHeatedCatalystCheckBox.Name = (string)StringDecoder.DecodeText611();
             _hasHeatedCatalystCheckBox.Size = new Size(88, 17);
             _hasHeatedCatalystCheckBox.TabIndex = 1;
-            _hasHeatedCatalystCheckBox.Text = StringDecoder.DecodeText612();
+            _hasHeatedCatalystCheckBox.Text = (string)StringDecoder.DecodeText612();
             _hasHeatedCatalystCheckBox.UseVisualStyleBackColor = true;
 
             _hasEvaporativeSystemCheckBox.AutoSize = true;
             _hasEvaporativeSystemCheckBox.Location = new Point(6, 52);
-            _hasEvaporativeSystemCheckBox.Name = StringDecoder.DecodeText613();
+            _hasEvaporativeSystemCheckBox.Name = (string)StringDecoder.DecodeText613();
             _hasEvaporativeSystemCheckBox.Size = new Size(129, 17);
             _hasEvaporativeSystemCheckBox.TabIndex = 2;
-            _hasEvaporativeSystemCheckBox.Text = StringDecoder.DecodeText614();
+            _hasEvaporativeSystemCheckBox.Text = (string)StringDecoder.DecodeText614();
             _hasEvaporativeSystemCheckBox.UseVisualStyleBackColor = true;
 
             _hasSecondaryAirSystemCheckBox.AutoSize = true;
             _hasSecondaryAirSystemCheckBox.Location = new Point(6, 75);
-            _hasSecondaryAirSystemCheckBox.Name = StringDecoder.DecodeText615();
+            _hasSecondaryAirSystemCheckBox.Name = (string)StringDecoder.DecodeText615();
             _hasSecondaryAirSystemCheckBox.Size = new Size(98, 17);
             _hasSecondaryAirSystemCheckBox.TabIndex = 3;
-            _hasSecondaryAirSystemCheckBox.Text = StringDecoder.DecodeText616();
+            _hasSecondaryAirSystemCheckBox.Text = (string)StringDecoder.DecodeText616();
             _hasSecondaryAirSystemCheckBox.UseVisualStyleBackColor = true;
 
             _hasAcSystemCheckBox.AutoSize = true;
             _hasAcSystemCheckBox.Location = new Point(6, 98);
-            _hasAcSystemCheckBox.Name = StringDecoder.DecodeText617();
+            _hasAcSystemCheckBox.Name = (string)StringDecoder.DecodeText617();
             _hasAcSystemCheckBox.Size = new Size(133, 17);
             _hasAcSystemCheckBox.TabIndex = 4;
-            _hasAcSystemCheckBox.Text = StringDecoder.DecodeText618();
+            _hasAcSystemCheckBox.Text = (string)StringDecoder.DecodeText618();
             _hasAcSystemCheckBox.UseVisualStyleBackColor = true;
 
             _hasO2SensorCheckBox.AutoSize = true;
             _hasO2SensorCheckBox.Location = new Point(6, 121);
-            _hasO2SensorCheckBox.Name = StringDecoder.DecodeText619();
+            _hasO2SensorCheckBox.Name = (string)StringDecoder.DecodeText619();
             _hasO2SensorCheckBox.Size = new Size(86, 17);
             _hasO2SensorCheckBox.TabIndex = 5;
-            _hasO2SensorCheckBox.Text = StringDecoder.DecodeText620();
+            _hasO2SensorCheckBox.Text = (string)StringDecoder.DecodeText620();
             _hasO2SensorCheckBox.UseVisualStyleBackColor = true;
 
             _filterFlowLayoutPanel.Controls.Add(_stateLabel);
@@ -261,65 +261,65 @@ namespace App.Options
             _filterFlowLayoutPanel.Dock = DockStyle.Fill;
             _filterFlowLayoutPanel.FlowDirection = FlowDirection.TopDown;
             _filterFlowLayoutPanel.Location = new Point(3, 3);
-            _filterFlowLayoutPanel.Name = StringDecoder.DecodeText025();
+            _filterFlowLayoutPanel.Name = (string)StringDecoder.DecodeText025();
             _filterFlowLayoutPanel.Size = new Size(224, 183);
             _filterFlowLayoutPanel.TabIndex = 1;
 
             _stateLabel.AutoSize = true;
             _stateLabel.Location = new Point(3, 0);
-            _stateLabel.Name = StringDecoder.DecodeText621();
+            _stateLabel.Name = (string)StringDecoder.DecodeText621();
             _stateLabel.Size = new Size(32, 13);
             _stateLabel.TabIndex = 2;
-            _stateLabel.Text = StringDecoder.DecodeText622();
+            _stateLabel.Text = (string)StringDecoder.DecodeText622();
 
             _stateTextBox.Location = new Point(3, 16);
-            _stateTextBox.Name = StringDecoder.DecodeText623();
+            _stateTextBox.Name = (string)StringDecoder.DecodeText623();
             _stateTextBox.Size = new Size(169, 20);
             _stateTextBox.TabIndex = 3;
 
             _countyLabel.AutoSize = true;
             _countyLabel.Location = new Point(3, 39);
-            _countyLabel.Name = StringDecoder.DecodeText624();
+            _countyLabel.Name = (string)StringDecoder.DecodeText624();
             _countyLabel.Size = new Size(40, 13);
             _countyLabel.TabIndex = 4;
-            _countyLabel.Text = StringDecoder.DecodeText625();
+            _countyLabel.Text = (string)StringDecoder.DecodeText625();
 
             _countyTextBox.Location = new Point(3, 55);
-            _countyTextBox.Name = StringDecoder.DecodeText626();
+            _countyTextBox.Name = (string)StringDecoder.DecodeText626();
             _countyTextBox.Size = new Size(169, 20);
             _countyTextBox.TabIndex = 5;
 
             _yearLabel.AutoSize = true;
             _yearLabel.Location = new Point(3, 78);
-            _yearLabel.Name = StringDecoder.DecodeText627();
+            _yearLabel.Name = (string)StringDecoder.DecodeText627();
             _yearLabel.Size = new Size(34, 13);
             _yearLabel.TabIndex = 6;
-            _yearLabel.Text = StringDecoder.DecodeText628();
+            _yearLabel.Text = (string)StringDecoder.DecodeText628();
 
             _yearTextBox.Location = new Point(3, 94);
-            _yearTextBox.Name = StringDecoder.DecodeText629();
+            _yearTextBox.Name = (string)StringDecoder.DecodeText629();
             _yearTextBox.Size = new Size(169, 20);
             _yearTextBox.TabIndex = 7;
 
             _incompleteMonitorsLabel.AutoSize = true;
             _incompleteMonitorsLabel.Location = new Point(3, 117);
-            _incompleteMonitorsLabel.Name = StringDecoder.DecodeText630();
+            _incompleteMonitorsLabel.Name = (string)StringDecoder.DecodeText630();
             _incompleteMonitorsLabel.Padding = new Padding(0, 6, 0, 0);
             _incompleteMonitorsLabel.Size = new Size(154, 19);
             _incompleteMonitorsLabel.TabIndex = 0;
-            _incompleteMonitorsLabel.Text = StringDecoder.DecodeText631();
+            _incompleteMonitorsLabel.Text = (string)StringDecoder.DecodeText631();
 
             _applyToComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
             _applyToComboBox.FormattingEnabled = true;
             _applyToComboBox.Location = new Point(3, 139);
-            _applyToComboBox.Name = StringDecoder.DecodeText632();
+            _applyToComboBox.Name = (string)StringDecoder.DecodeText632();
             _applyToComboBox.Size = new Size(169, 21);
             _applyToComboBox.TabIndex = 1;
 
             AutoScaleDimensions = new SizeF(6f, 13f);
             AutoScaleMode = AutoScaleMode.Font;
             Controls.Add(_tableLayoutPanel);
-            Name = StringDecoder.DecodeText633();
+            Name = (string)StringDecoder.DecodeText633();
             Size = new Size(461, 189);
             _tableLayoutPanel.ResumeLayout(false);
             _hardwareGroupBox.ResumeLayout(false);

@@ -63,7 +63,7 @@ namespace App.Options
                 if (this.value_ == null)
                     return string.Empty;
                 else
-                    return (this.IsContinuous ? General.Strings.YesText : General.Strings.NoText);
+                    return (this.IsContinuous ? WelmeBex.Resources.General.Strings.YesText : WelmeBex.Resources.General.Strings.NoText);
             }
         }
     }

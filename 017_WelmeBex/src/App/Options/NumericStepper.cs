@@ -161,7 +161,7 @@ namespace App.Options
             m_TableLayout.Controls.Add(m_DescriptionLabel, 1, 0);
             m_TableLayout.Dock = DockStyle.Fill;
             m_TableLayout.Location = new Point(0, 0);
-            m_TableLayout.Name = StringDecoder.DecodeText067();
+            m_TableLayout.Name = (string)StringDecoder.DecodeText067();
             m_TableLayout.RowCount = 1;
             m_TableLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
             m_TableLayout.Size = new Size(260, 34);
@@ -174,7 +174,7 @@ namespace App.Options
             m_DecreaseButton.Image = ImageResources.Bitmap056;
             m_DecreaseButton.Location = new Point(216, 0);
             m_DecreaseButton.Margin = new Padding(1, 0, 1, 0);
-            m_DecreaseButton.Name = StringDecoder.DecodeDecreaseButtonName();
+            m_DecreaseButton.Name = (string)StringDecoder.DecodeDecreaseButtonName();
             m_DecreaseButton.Size = new Size(43, 34);
             m_DecreaseButton.TabIndex = 1;
             m_DecreaseButton.UseVisualStyleBackColor = true;
@@ -187,7 +187,7 @@ namespace App.Options
             m_IncreaseButton.Image = ImageResources.Bitmap173;
             m_IncreaseButton.Location = new Point(171, 0);
             m_IncreaseButton.Margin = new Padding(1, 0, 1, 0);
-            m_IncreaseButton.Name = StringDecoder.DecodeIncreaseButtonName();
+            m_IncreaseButton.Name = (string)StringDecoder.DecodeIncreaseButtonName();
             m_IncreaseButton.Size = new Size(43, 34);
             m_IncreaseButton.TabIndex = 0;
             m_IncreaseButton.UseVisualStyleBackColor = true;
@@ -197,25 +197,25 @@ namespace App.Options
             // 
             m_NumberTextBox.Anchor = AnchorStyles.Left | AnchorStyles.Right;
             m_NumberTextBox.BackColor = Color.White;
-            m_NumberTextBox.Font = new Font(StringDecoder.DecodeText026(), 9F);
+            m_NumberTextBox.Font = new Font((string)StringDecoder.DecodeText026(), 9F);
             m_NumberTextBox.Location = new Point(3, 6);
-            m_NumberTextBox.Name = StringDecoder.DecodeValueTextBoxName();
+            m_NumberTextBox.Name = (string)StringDecoder.DecodeValueTextBoxName();
             m_NumberTextBox.ReadOnly = true;
             m_NumberTextBox.Size = new Size(132, 21);
             m_NumberTextBox.TabIndex = 2;
-            m_NumberTextBox.Text = StringDecoder.DecodeValueTextBoxText();
+            m_NumberTextBox.Text = (string)StringDecoder.DecodeValueTextBoxText();
             m_NumberTextBox.TextAlign = HorizontalAlignment.Right;
             // 
             // m_DescriptionLabel
             // 
             m_DescriptionLabel.AutoSize = true;
             m_DescriptionLabel.Dock = DockStyle.Fill;
-            m_DescriptionLabel.Font = new Font(StringDecoder.DecodeText026(), 9F);
+            m_DescriptionLabel.Font = new Font((string)StringDecoder.DecodeText026(), 9F);
             m_DescriptionLabel.Location = new Point(141, 0);
-            m_DescriptionLabel.Name = StringDecoder.DecodeUnitLabelName();
+            m_DescriptionLabel.Name = (string)StringDecoder.DecodeUnitLabelName();
             m_DescriptionLabel.Size = new Size(26, 34);
             m_DescriptionLabel.TabIndex = 3;
-            m_DescriptionLabel.Text = StringDecoder.DecodeUnitLabelText();
+            m_DescriptionLabel.Text = (string)StringDecoder.DecodeUnitLabelText();
             m_DescriptionLabel.TextAlign = ContentAlignment.MiddleLeft;
             // 
             // NumericStepper
@@ -224,7 +224,7 @@ namespace App.Options
             AutoScaleMode = AutoScaleMode.Dpi;
             BackColor = Color.Transparent;
             Controls.Add(m_TableLayout);
-            Name = StringDecoder.DecodeNumericStepperName();
+            Name = (string)StringDecoder.DecodeNumericStepperName();
             Size = new Size(260, 34);
             m_TableLayout.ResumeLayout(false);
             m_TableLayout.PerformLayout();

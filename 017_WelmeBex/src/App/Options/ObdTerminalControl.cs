@@ -26,7 +26,7 @@ namespace App.Options
         /// Read once per process and compared by value in SendCommand to detect the default
         /// selection.
         /// </summary>
-        private static readonly string DefaultModuleHeader = StringDecoder.DefaultModuleHeaderText();
+        private static readonly string DefaultModuleHeader = (string)StringDecoder.DefaultModuleHeaderText();
 
         private IHostContext host;
 
@@ -161,7 +161,7 @@ namespace App.Options
         private static bool IsCommFormatting(string data)
         {
             // Null, empty and whitespace-only text all count as formatting here.
-            if (string.IsNullOrWhiteSpace(data) || data.StartsWith(StringDecoder.NoDataPrefixText()))
+            if (string.IsNullOrWhiteSpace(data) || data.StartsWith((string)StringDecoder.NoDataPrefixText()))
                 return true;
 
             return false;
@@ -214,7 +214,7 @@ namespace App.Options
                 rtbResponse.AppendText(Environment.NewLine);
             }
             else
-                rtbResponse.AppendText(string.Format(StringDecoder.CommandResponseFormat(), command, Environment.NewLine, response));
+                rtbResponse.AppendText(string.Format((string)StringDecoder.CommandResponseFormat(), command, Environment.NewLine, response));
             // Scrolls to the bottom
             rtbResponse.ScrollToCaret();
         }
@@ -224,11 +224,11 @@ namespace App.Options
             using (SaveFileDialog saveFileDialog = new SaveFileDialog())
             {
                 saveFileDialog.InitialDirectory = host.ApplicationName;
-                saveFileDialog.DefaultExt = StringDecoder.LogFileExtension();
-                saveFileDialog.Filter = StringDecoder.LogFileFilter();
+                saveFileDialog.DefaultExt = (string)StringDecoder.LogFileExtension();
+                saveFileDialog.Filter = (string)StringDecoder.LogFileFilter();
                 // The default file name embeds the current local time, so repeated saves suggest
                 // distinct names.
-                saveFileDialog.FileName = string.Format(StringDecoder.LogFileNameFormat(), FileSystem.DirectoryHelper.ToTimestampString(DateTime.Now));
+                saveFileDialog.FileName = string.Format((string)StringDecoder.LogFileNameFormat(), FileSystem.DirectoryHelper.ToTimestampString(DateTime.Now));
 
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
@@ -237,7 +237,7 @@ namespace App.Options
                     {
                         // The output box separates lines with a bare line feed. The text is
                         // converted to CR LF so the saved file has normal Windows line endings.
-                        sw.WriteLine(rtbResponse.Text.Replace(StringDecoder.LineFeedText(), StringDecoder.CarriageReturnLineFeedText()));
+                        sw.WriteLine(rtbResponse.Text.Replace((string)StringDecoder.LineFeedText(), (string)StringDecoder.CarriageReturnLineFeedText()));
                     }
                 }
             }
@@ -448,7 +448,7 @@ namespace App.Options
             toolStripContainer.ContentPanel.Size = new Size(858, 390);
             toolStripContainer.Dock = DockStyle.Fill;
             toolStripContainer.Location = new Point(0, 0);
-            toolStripContainer.Name = StringDecoder.DecodeText069();
+            toolStripContainer.Name = (string)StringDecoder.DecodeText069();
             toolStripContainer.Size = new Size(858, 429);
             toolStripContainer.TabIndex = 7;
             toolStripContainer.TopToolStripPanel.Controls.Add(toolStrip);
@@ -456,9 +456,9 @@ namespace App.Options
             // rtbResponse
             //
             rtbResponse.Dock = DockStyle.Fill;
-            rtbResponse.Font = new Font(StringDecoder.ResponseFontName(), 11.25f);
+            rtbResponse.Font = new Font((string)StringDecoder.ResponseFontName(), 11.25f);
             rtbResponse.Location = new Point(3, 33);
-            rtbResponse.Name = StringDecoder.ResponseBoxName();
+            rtbResponse.Name = (string)StringDecoder.ResponseBoxName();
             rtbResponse.ReadOnly = true;
             rtbResponse.Size = new Size(852, 354);
             rtbResponse.TabIndex = 4;
@@ -470,7 +470,7 @@ namespace App.Options
             toolStrip.ImageScalingSize = new Size(32, 32);
             toolStrip.Items.AddRange(new ToolStripItem[] { btnNew, btnSave, sepPause, btnPause, sepPlayFile, btnOpenPlayFile, sepCommand, txtCommand, btnRead, sepModuleHeader, lblModuleHeader, combModuleHeaders });
             toolStrip.Location = new Point(0, 0);
-            toolStrip.Name = StringDecoder.DecodeText071();
+            toolStrip.Name = (string)StringDecoder.DecodeText071();
             toolStrip.Size = new Size(858, 39);
             toolStrip.Stretch = true;
             toolStrip.TabIndex = 0;
@@ -479,57 +479,57 @@ namespace App.Options
             //
             btnNew.Image = ImageResources.Bitmap104;
             btnNew.ImageTransparentColor = Color.Magenta;
-            btnNew.Name = StringDecoder.DecodeText256();
+            btnNew.Name = (string)StringDecoder.DecodeText256();
             btnNew.Size = new Size(67, 36);
-            btnNew.Text = StringDecoder.DecodeText257();
+            btnNew.Text = (string)StringDecoder.DecodeText257();
             btnNew.Click += OnClickToolStripButtonClear;
             //
             // btnSave
             //
             btnSave.Image = ImageResources.Bitmap152;
             btnSave.ImageTransparentColor = Color.Magenta;
-            btnSave.Name = StringDecoder.DecodeText258();
+            btnSave.Name = (string)StringDecoder.DecodeText258();
             btnSave.Size = new Size(67, 36);
-            btnSave.Text = StringDecoder.DecodeText259();
+            btnSave.Text = (string)StringDecoder.DecodeText259();
             btnSave.Click += OnClickToolStripButtonSave;
             //
             // sepPause
             //
-            sepPause.Name = StringDecoder.PauseSeparatorName();
+            sepPause.Name = (string)StringDecoder.PauseSeparatorName();
             sepPause.Size = new Size(6, 39);
             //
             // btnPause
             //
             btnPause.Image = ImageResources.Bitmap117;
             btnPause.ImageTransparentColor = Color.Magenta;
-            btnPause.Name = StringDecoder.PauseButtonName();
+            btnPause.Name = (string)StringDecoder.PauseButtonName();
             btnPause.Size = new Size(114, 36);
-            btnPause.Text = StringDecoder.PauseButtonText();
+            btnPause.Text = (string)StringDecoder.PauseButtonText();
             btnPause.Click += OnClickTogglePause;
             //
             // sepPlayFile
             //
-            sepPlayFile.Name = StringDecoder.DecodeText079();
+            sepPlayFile.Name = (string)StringDecoder.DecodeText079();
             sepPlayFile.Size = new Size(6, 39);
             //
             // btnOpenPlayFile
             //
             btnOpenPlayFile.Image = ImageResources.Bitmap025;
             btnOpenPlayFile.ImageTransparentColor = Color.Magenta;
-            btnOpenPlayFile.Name = StringDecoder.PlayFileButtonName();
+            btnOpenPlayFile.Name = (string)StringDecoder.PlayFileButtonName();
             btnOpenPlayFile.Size = new Size(86, 36);
-            btnOpenPlayFile.Text = StringDecoder.PlayFileButtonText();
+            btnOpenPlayFile.Text = (string)StringDecoder.PlayFileButtonText();
             btnOpenPlayFile.Click += OnClickToolStripButtonPlay;
             //
             // sepCommand
             //
-            sepCommand.Name = StringDecoder.DecodeText076();
+            sepCommand.Name = (string)StringDecoder.DecodeText076();
             sepCommand.Size = new Size(6, 39);
             //
             // txtCommand
             //
             txtCommand.BorderStyle = BorderStyle.FixedSingle;
-            txtCommand.Name = StringDecoder.CommandBoxName();
+            txtCommand.Name = (string)StringDecoder.CommandBoxName();
             txtCommand.Size = new Size(200, 39);
             txtCommand.KeyPress += OnTextBoxCommandKeyPress;
             //
@@ -538,25 +538,25 @@ namespace App.Options
             btnRead.DisplayStyle = ToolStripItemDisplayStyle.Image;
             btnRead.Image = ImageResources.Bitmap026;
             btnRead.ImageTransparentColor = Color.Magenta;
-            btnRead.Name = StringDecoder.ReadButtonName();
+            btnRead.Name = (string)StringDecoder.ReadButtonName();
             btnRead.Size = new Size(36, 36);
-            btnRead.Text = StringDecoder.ReadButtonText();
+            btnRead.Text = (string)StringDecoder.ReadButtonText();
             btnRead.Click += OnClickOKButton;
             //
             // sepModuleHeader
             //
-            sepModuleHeader.Name = StringDecoder.ModuleHeaderSeparatorName();
+            sepModuleHeader.Name = (string)StringDecoder.ModuleHeaderSeparatorName();
             sepModuleHeader.Size = new Size(6, 39);
             //
             // lblModuleHeader
             //
-            lblModuleHeader.Name = StringDecoder.ModuleHeaderLabelName();
+            lblModuleHeader.Name = (string)StringDecoder.ModuleHeaderLabelName();
             lblModuleHeader.Size = new Size(91, 36);
-            lblModuleHeader.Text = StringDecoder.ModuleHeaderLabelText();
+            lblModuleHeader.Text = (string)StringDecoder.ModuleHeaderLabelText();
             //
             // combModuleHeaders
             //
-            combModuleHeaders.Name = StringDecoder.ModuleHeaderComboName();
+            combModuleHeaders.Name = (string)StringDecoder.ModuleHeaderComboName();
             combModuleHeaders.Size = new Size(121, 39);
             //
             // tableLayoutMain
@@ -567,7 +567,7 @@ namespace App.Options
             tableLayoutMain.Controls.Add(tableLayoutWarning, 0, 0);
             tableLayoutMain.Dock = DockStyle.Fill;
             tableLayoutMain.Location = new Point(0, 0);
-            tableLayoutMain.Name = StringDecoder.DecodeText087();
+            tableLayoutMain.Name = (string)StringDecoder.DecodeText087();
             tableLayoutMain.RowCount = 2;
             tableLayoutMain.RowStyles.Add(new RowStyle(SizeType.Absolute, 60f));
             tableLayoutMain.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
@@ -585,7 +585,7 @@ namespace App.Options
             tableLayoutWarning.Dock = DockStyle.Fill;
             tableLayoutWarning.Location = new Point(3, 0);
             tableLayoutWarning.Margin = new Padding(3, 0, 3, 0);
-            tableLayoutWarning.Name = StringDecoder.DecodeText188();
+            tableLayoutWarning.Name = (string)StringDecoder.DecodeText188();
             tableLayoutWarning.RowCount = 1;
             tableLayoutWarning.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
             tableLayoutWarning.Size = new Size(852, 60);
@@ -596,7 +596,7 @@ namespace App.Options
             picWarning.Dock = DockStyle.Fill;
             picWarning.Image = ImageResources.Bitmap178;
             picWarning.Location = new Point(3, 3);
-            picWarning.Name = StringDecoder.DecodeText189();
+            picWarning.Name = (string)StringDecoder.DecodeText189();
             picWarning.Size = new Size(24, 24);
             picWarning.SizeMode = PictureBoxSizeMode.CenterImage;
             picWarning.TabIndex = 0;
@@ -607,7 +607,7 @@ namespace App.Options
             lblOrWarning.AutoSize = true;
             lblOrWarning.Dock = DockStyle.Fill;
             lblOrWarning.Location = new Point(33, 0);
-            lblOrWarning.Name = StringDecoder.DecodeText190();
+            lblOrWarning.Name = (string)StringDecoder.DecodeText190();
             lblOrWarning.Size = new Size(816, 30);
             lblOrWarning.TabIndex = 1;
             lblOrWarning.TextAlign = ContentAlignment.MiddleLeft;
@@ -615,7 +615,7 @@ namespace App.Options
             // ObdTerminalControl
             //
             Controls.Add(toolStripContainer);
-            Name = StringDecoder.ControlName();
+            Name = (string)StringDecoder.ControlName();
             Size = new Size(858, 429);
             toolStripContainer.ContentPanel.ResumeLayout(false);
             toolStripContainer.TopToolStripPanel.ResumeLayout(false);

@@ -34,8 +34,8 @@ namespace App.Options
         /// Loaded files must carry exactly this version in their version attribute.
         /// </summary>
         private static readonly Version _dataFileVersion = new Version(2, 0);
-        private static readonly string DataExtension = StringDecoder.eqa();
-        private static readonly string DataFileFilter = string.Format(StringDecoder.eqb(), DataExtension);
+        private static readonly string DataExtension = (string)StringDecoder.eqa();
+        private static readonly string DataFileFilter = string.Format((string)StringDecoder.eqb(), DataExtension);
 
         private readonly Dictionary<EditablePid, PidResultElement> _ascendingLookup;
         private readonly __n67294d0eff78c6dbf4ae9157 _syncTimer;
@@ -107,7 +107,7 @@ namespace App.Options
 
             // Setup loading and saving data menus to default path
             _saveFileDialog.InitialDirectory = DefaultPath;
-            _saveFileDialog.FileName = StringDecoder.eqh();
+            _saveFileDialog.FileName = (string)StringDecoder.eqh();
             _saveFileDialog.DefaultExt = DataExtension;
             _saveFileDialog.Filter = DataFileFilter;
 
@@ -238,7 +238,7 @@ namespace App.Options
         {
             get
             {
-                return Path.Combine(_host.ApplicationVersion, string.Format(StringDecoder.eqi(), ViewSettings.BZa));
+                return Path.Combine(_host.ApplicationVersion, string.Format((string)StringDecoder.eqi(), ViewSettings.BZa));
             }
         }
 
@@ -246,7 +246,7 @@ namespace App.Options
         {
             get
             {
-                return DirectoryHelper.__n1735d2c15d261be57d4bae9d(Path.Combine(_host.ApplicationName, StringDecoder.eqh()));
+                return DirectoryHelper.__n1735d2c15d261be57d4bae9d(Path.Combine(_host.ApplicationName, (string)StringDecoder.eqh()));
             }
         }
 
@@ -339,15 +339,15 @@ namespace App.Options
                 // Values are written with the invariant culture so they read back the same on any
                 // machine locale.
                 var c = System.Globalization.CultureInfo.InvariantCulture;
-                writer.WriteStartElement(StringDecoder.dxh());
+                writer.WriteStartElement((string)StringDecoder.dxh());
                 // The culture name is written alongside the data so the loader can parse numbers
                 // with the same culture that wrote them, regardless of the user's locale.
-                writer.WriteAttributeString(StringDecoder.DecodeText242(), c.Name);
-                writer.WriteAttributeString(StringDecoder.DecodeText243(), _dataFileVersion.ToString());
+                writer.WriteAttributeString((string)StringDecoder.DecodeText242(), c.Name);
+                writer.WriteAttributeString((string)StringDecoder.DecodeText243(), _dataFileVersion.ToString());
 
                 foreach (PidEntry p in _dgView)
                 {
-                    writer.WriteStartElement(StringDecoder.eql());
+                    writer.WriteStartElement((string)StringDecoder.eql());
                     p.r(writer, c);
                     writer.WriteEndElement();
                 }
@@ -372,7 +372,7 @@ namespace App.Options
                 xdoc.XmlResolver = null;
                 xdoc.Load(fs);
 
-                XmlElement xe = xdoc[StringDecoder.dxh()];
+                XmlElement xe = xdoc[(string)StringDecoder.dxh()];
                 if (xe != null)
                 {
                     _dgView.SuspendBinding();
@@ -383,18 +383,18 @@ namespace App.Options
                         _dgView.Clear();
 
                         var c = ConfigurationStore.__nafd335e41d3bbca938bfd9e1.__n9973a6a6cd5abc8a268f577d(xe);
-                        var versionAttr = xe.Attributes[StringDecoder.DecodeText243()];
+                        var versionAttr = xe.Attributes[(string)StringDecoder.DecodeText243()];
                         // Version equality is exact: Version.Parse("2.0.0") has Build = 0 while
                         // _dataFileVersion has Build = -1, so a file stamped "2.0.0" is rejected
                         // just like "1.0".
                         if (versionAttr == null || Version.Parse(versionAttr.Value) != _dataFileVersion)
                         {
-                            MessageBox.Show(this, StringDecoder.eqj(), StringDecoder.eqk(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show(this, (string)StringDecoder.eqj(), (string)StringDecoder.eqk(), MessageBoxButtons.OK, MessageBoxIcon.Error);
                             // ResumeBinding still runs in the finally block on this early return.
                             return;
                         }
 
-                        foreach (XmlNode p in xe.SelectNodes(StringDecoder.eql()))
+                        foreach (XmlNode p in xe.SelectNodes((string)StringDecoder.eql()))
                         {
                             // Entries the factory returns null for are skipped, so the loaded row
                             // count can be lower than the number of nodes in the file.
@@ -822,7 +822,7 @@ namespace App.Options
             _toolStripContainer.Dock = DockStyle.Fill;
             _toolStripContainer.Location = new Point(0, 0);
             _toolStripContainer.Margin = new Padding(6);
-            _toolStripContainer.Name = StringDecoder.DecodeText069();
+            _toolStripContainer.Name = (string)StringDecoder.DecodeText069();
             _toolStripContainer.Size = new Size(1188, 625);
             _toolStripContainer.TabIndex = 1;
             _toolStripContainer.TopToolStripPanel.Controls.Add(_toolStrip);
@@ -833,7 +833,7 @@ namespace App.Options
             _toolStrip.ImageScalingSize = new Size(32, 32);
             _toolStrip.Items.AddRange(new ToolStripItem[] { _mnuSave, _mnuLoad, _toolStripSeparator, _mnuConfigurePIDDisplay });
             _toolStrip.Location = new Point(0, 0);
-            _toolStrip.Name = StringDecoder.DecodeText071();
+            _toolStrip.Name = (string)StringDecoder.DecodeText071();
             _toolStrip.Size = new Size(1188, 39);
             _toolStrip.Stretch = true;
             _toolStrip.TabIndex = 0;
@@ -843,32 +843,32 @@ namespace App.Options
             _mnuSave.Enabled = false;
             _mnuSave.Image = ImageResources.Bitmap152;
             _mnuSave.ImageTransparentColor = Color.Magenta;
-            _mnuSave.Name = StringDecoder.eqc();
+            _mnuSave.Name = (string)StringDecoder.eqc();
             _mnuSave.Size = new Size(101, 36);
-            _mnuSave.Text = StringDecoder.DecodeText259();
+            _mnuSave.Text = (string)StringDecoder.DecodeText259();
             _mnuSave.Click += new EventHandler(OnSaveDataClick);
             //
             // _mnuLoad
             //
             _mnuLoad.Image = ImageResources.Bitmap113;
             _mnuLoad.ImageTransparentColor = Color.Magenta;
-            _mnuLoad.Name = StringDecoder.ead();
+            _mnuLoad.Name = (string)StringDecoder.ead();
             _mnuLoad.Size = new Size(110, 36);
-            _mnuLoad.Text = StringDecoder.DecodeText261();
+            _mnuLoad.Text = (string)StringDecoder.DecodeText261();
             _mnuLoad.Click += new EventHandler(OnLoadDataClick);
             //
             // _toolStripSeparator
             //
-            _toolStripSeparator.Name = StringDecoder.DecodeText076();
+            _toolStripSeparator.Name = (string)StringDecoder.DecodeText076();
             _toolStripSeparator.Size = new Size(6, 39);
             //
             // _mnuConfigurePIDDisplay
             //
             _mnuConfigurePIDDisplay.Image = ImageResources.Bitmap038;
             _mnuConfigurePIDDisplay.ImageTransparentColor = Color.Magenta;
-            _mnuConfigurePIDDisplay.Name = StringDecoder.eqd();
+            _mnuConfigurePIDDisplay.Name = (string)StringDecoder.eqd();
             _mnuConfigurePIDDisplay.Size = new Size(157, 36);
-            _mnuConfigurePIDDisplay.Text = StringDecoder.eqe();
+            _mnuConfigurePIDDisplay.Text = (string)StringDecoder.eqe();
             _mnuConfigurePIDDisplay.Click += new EventHandler(OnConfigureDisplayClick);
             //
             // dgPIDs
@@ -880,7 +880,7 @@ namespace App.Options
             dgPIDs.BackgroundColor = Color.WhiteSmoke;
             headerStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             headerStyle.BackColor = SystemColors.Control;
-            headerStyle.Font = new Font(StringDecoder.DecodeText026(), 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            headerStyle.Font = new Font((string)StringDecoder.DecodeText026(), 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             headerStyle.ForeColor = SystemColors.WindowText;
             headerStyle.SelectionBackColor = SystemColors.Highlight;
             headerStyle.SelectionForeColor = SystemColors.HighlightText;
@@ -893,7 +893,7 @@ namespace App.Options
             dgPIDs.Location = new Point(0, 0);
             dgPIDs.Margin = new Padding(6);
             dgPIDs.MultiSelect = false;
-            dgPIDs.Name = StringDecoder.DecodeText009();
+            dgPIDs.Name = (string)StringDecoder.DecodeText009();
             dgPIDs.ReadOnly = true;
             dgPIDs.RowHeadersVisible = false;
             dgPIDs.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders;
@@ -908,75 +908,75 @@ namespace App.Options
             //
             // PIDColumn
             //
-            PIDColumn.DataPropertyName = StringDecoder.DecodeText014();
+            PIDColumn.DataPropertyName = (string)StringDecoder.DecodeText014();
             pidCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             PIDColumn.DefaultCellStyle = pidCellStyle;
             PIDColumn.FillWeight = 30f;
-            PIDColumn.HeaderText = StringDecoder.DecodeText111();
-            PIDColumn.Name = StringDecoder.DecodeText015();
+            PIDColumn.HeaderText = (string)StringDecoder.DecodeText111();
+            PIDColumn.Name = (string)StringDecoder.DecodeText015();
             PIDColumn.ReadOnly = true;
             //
             // LabelColumn
             //
-            LabelColumn.DataPropertyName = StringDecoder.enc();
+            LabelColumn.DataPropertyName = (string)StringDecoder.enc();
             LabelColumn.FillWeight = 30f;
-            LabelColumn.HeaderText = StringDecoder.enc();
-            LabelColumn.Name = StringDecoder.end();
+            LabelColumn.HeaderText = (string)StringDecoder.enc();
+            LabelColumn.Name = (string)StringDecoder.end();
             LabelColumn.ReadOnly = true;
             //
             // NameColumn
             //
-            NameColumn.DataPropertyName = StringDecoder.DecodeText113();
-            NameColumn.HeaderText = StringDecoder.DecodeText113();
-            NameColumn.Name = StringDecoder.DecodeText210();
+            NameColumn.DataPropertyName = (string)StringDecoder.DecodeText113();
+            NameColumn.HeaderText = (string)StringDecoder.DecodeText113();
+            NameColumn.Name = (string)StringDecoder.DecodeText210();
             NameColumn.ReadOnly = true;
             //
             // ValueColumn
             //
-            ValueColumn.DataPropertyName = StringDecoder.dsw();
+            ValueColumn.DataPropertyName = (string)StringDecoder.dsw();
             valueCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             ValueColumn.DefaultCellStyle = valueCellStyle;
             ValueColumn.FillWeight = 30f;
-            ValueColumn.HeaderText = StringDecoder.dsw();
-            ValueColumn.Name = StringDecoder.dsx();
+            ValueColumn.HeaderText = (string)StringDecoder.dsw();
+            ValueColumn.Name = (string)StringDecoder.dsx();
             ValueColumn.ReadOnly = true;
             //
             // UnitsColumn
             //
-            UnitsColumn.DataPropertyName = StringDecoder.DecodeText123();
+            UnitsColumn.DataPropertyName = (string)StringDecoder.DecodeText123();
             UnitsColumn.FillWeight = 30f;
-            UnitsColumn.HeaderText = StringDecoder.DecodeText123();
-            UnitsColumn.Name = StringDecoder.eqf();
+            UnitsColumn.HeaderText = (string)StringDecoder.DecodeText123();
+            UnitsColumn.Name = (string)StringDecoder.eqf();
             UnitsColumn.ReadOnly = true;
             //
             // MinColumn
             //
-            MinColumn.DataPropertyName = StringDecoder.ebm();
+            MinColumn.DataPropertyName = (string)StringDecoder.ebm();
             minCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             MinColumn.DefaultCellStyle = minCellStyle;
             MinColumn.FillWeight = 30f;
-            MinColumn.HeaderText = StringDecoder.ebm();
-            MinColumn.Name = StringDecoder.ebm();
+            MinColumn.HeaderText = (string)StringDecoder.ebm();
+            MinColumn.Name = (string)StringDecoder.ebm();
             MinColumn.ReadOnly = true;
             //
             // MeanColumn
             //
-            MeanColumn.DataPropertyName = StringDecoder.ejm();
+            MeanColumn.DataPropertyName = (string)StringDecoder.ejm();
             meanCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             MeanColumn.DefaultCellStyle = meanCellStyle;
             MeanColumn.FillWeight = 30f;
-            MeanColumn.HeaderText = StringDecoder.ejm();
-            MeanColumn.Name = StringDecoder.ejm();
+            MeanColumn.HeaderText = (string)StringDecoder.ejm();
+            MeanColumn.Name = (string)StringDecoder.ejm();
             MeanColumn.ReadOnly = true;
             //
             // MaxColumn
             //
-            MaxColumn.DataPropertyName = StringDecoder.ebn();
+            MaxColumn.DataPropertyName = (string)StringDecoder.ebn();
             maxCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             MaxColumn.DefaultCellStyle = maxCellStyle;
             MaxColumn.FillWeight = 30f;
-            MaxColumn.HeaderText = StringDecoder.ebn();
-            MaxColumn.Name = StringDecoder.ebn();
+            MaxColumn.HeaderText = (string)StringDecoder.ebn();
+            MaxColumn.Name = (string)StringDecoder.ebn();
             MaxColumn.ReadOnly = true;
             //
             // PidGridControl
@@ -986,7 +986,7 @@ namespace App.Options
             Controls.Add(_toolStripContainer);
             DoubleBuffered = true;
             Margin = new Padding(6);
-            Name = StringDecoder.eqg();
+            Name = (string)StringDecoder.eqg();
             Size = new Size(1188, 625);
             _toolStripContainer.ContentPanel.ResumeLayout(false);
             _toolStripContainer.TopToolStripPanel.ResumeLayout(false);

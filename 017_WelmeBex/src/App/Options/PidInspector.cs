@@ -8,11 +8,8 @@ using WelmeBex;
 using WelmeBex.Resources;
 using WelmeBex.Resources.General;
 using App.Text;
-using Changes;
 using DeviceListResources;
-using Dispatching;
 using Marshalling;
-using PidModel;
 
 namespace App.Options
 {
@@ -64,17 +61,17 @@ namespace App.Options
         {
             instrumentation = p_Instrumentation;
 
-            if (instrumentation.ObdMonitor.LinkManager().IsConnected())
+            if (instrumentation.ScanTool.Connected)
             {
-                ReloadSupportedPIDs(instrumentation.ObdMonitor.ObdConfiguration().SupportedPIDs(), SupportedStatusStripItem);
+                ReloadSupportedPIDs(instrumentation.ScanTool.GetSupportedPIDs(), SupportedStatusStripItem);
             }
 
             // The monitored list loads even while the link is down, unlike the supported list
             // above, which loads only when connected.
-            ReloadSupportedPIDs(instrumentation.ObdPidMonitor.ObdConfiguration().SupportedPIDs(), MonitoringStatusStripItem);
+            ReloadSupportedPIDs(instrumentation.PidMonitor.MonitoredPIDs, MonitoringStatusStripItem);
 
-            instrumentation.ObdMonitor.LinkManager().Connected += new AsyncEventHandler<ChangeEventArgs>(OnObdLinkManagerConnected);
-            instrumentation.ObdPidMonitor.PIDListUpdated += PIDListManager_PIDListUpdated;
+            instrumentation.ScanTool.ConnectionStatusChanged += OnObdLinkManagerConnected;
+            instrumentation.PidMonitor.MonitoredPIDsChanged += PIDListManager_PIDListUpdated;
 
             // Unhooking on dispose stops the monitors from keeping this control alive or updating
             // a disposed grid.
@@ -103,7 +100,7 @@ namespace App.Options
             base.Dispose(disposing);
         }
 
-        private void ReloadSupportedPIDs(IEnumerable<EditablePid> source, BindingSource bSource)
+        private void ReloadSupportedPIDs(IEnumerable<WelmeBex.OBD2.PID> source, BindingSource bSource)
         {
             // Suspending binding stops the grid redrawing for every added row. The finally block
             // resumes it even if enumerating the source throws.
@@ -116,7 +113,7 @@ namespace App.Options
                 {
                     foreach (var val in source)
                     {
-                        bSource.Add(new PidRow { PID = val.PidCode(), Description = val.Description() });
+                        bSource.Add(new PidRow { PID = val.IdName, Description = val.Description });
                     }
                 }
             }
@@ -131,15 +128,14 @@ namespace App.Options
             instrumentation.ErrorNotifier.DisplayError(ex);
         }
 
-        private Task OnObdLinkManagerConnected(Object sender, ChangeEventArgs args)
+        private void OnObdLinkManagerConnected(Object sender, WelmeBex.OBD2.ConnectionStatusChangedEventArgs args)
         {
-            if (args.Connected)
+            if (args.ConnectionStatus == WelmeBex.Interfaces.ConnectionStatus.ConnectedToECU)
             {
                 // The event may arrive off the UI thread, so the reload is marshalled. A
                 // disconnect leaves the last list on screen.
                 TaskRunner.RunOnUiThread(new Action(ReloadSupportedList));
             }
-            return Task.CompletedTask;
         }
 
         private void PIDListManager_PIDListUpdated(object sender, EventArgs args)
@@ -151,8 +147,8 @@ namespace App.Options
         {
             // A fresh delegate still removes the handler, because delegates compare equal by
             // target and method.
-            instrumentation.ObdMonitor.LinkManager().Connected -= new AsyncEventHandler<ChangeEventArgs>(OnObdLinkManagerConnected);
-            instrumentation.ObdPidMonitor.PIDListUpdated -= PIDListManager_PIDListUpdated;
+            instrumentation.ScanTool.ConnectionStatusChanged -= OnObdLinkManagerConnected;
+            instrumentation.PidMonitor.MonitoredPIDsChanged -= PIDListManager_PIDListUpdated;
         }
 
         /// <summary>
@@ -163,7 +159,7 @@ namespace App.Options
         {
             try
             {
-                ReloadSupportedPIDs(instrumentation.ObdMonitor.ObdConfiguration().SupportedPIDs(), SupportedStatusStripItem);
+                ReloadSupportedPIDs(instrumentation.ScanTool.GetSupportedPIDs(), SupportedStatusStripItem);
             }
             catch (Exception ex)
             {
@@ -175,7 +171,7 @@ namespace App.Options
         {
             try
             {
-                ReloadSupportedPIDs(instrumentation.ObdPidMonitor.ObdConfiguration().SupportedPIDs(), MonitoringStatusStripItem);
+                ReloadSupportedPIDs(instrumentation.PidMonitor.MonitoredPIDs, MonitoringStatusStripItem);
             }
             catch (Exception ex)
             {
@@ -218,7 +214,7 @@ namespace App.Options
             PidTabControl.Controls.Add(MonitoredTab);
             PidTabControl.Dock = DockStyle.Fill;
             PidTabControl.Location = new Point(0, 0);
-            PidTabControl.Name = StringDecoder.DecodeText215();
+            PidTabControl.Name = (string)StringDecoder.DecodeText215();
             PidTabControl.SelectedIndex = 0;
             PidTabControl.Size = new Size(1064, 656);
             PidTabControl.TabIndex = 1;
@@ -227,11 +223,11 @@ namespace App.Options
             // 
             SupportedTab.Controls.Add(SupportedGrid);
             SupportedTab.Location = new Point(8, 39);
-            SupportedTab.Name = StringDecoder.DecodeText1187();
+            SupportedTab.Name = (string)StringDecoder.DecodeText1187();
             SupportedTab.Padding = new Padding(3);
             SupportedTab.Size = new Size(1048, 609);
             SupportedTab.TabIndex = 0;
-            SupportedTab.Text = StringDecoder.DecodeText1188();
+            SupportedTab.Text = (string)StringDecoder.DecodeText1188();
             SupportedTab.UseVisualStyleBackColor = true;
             // 
             // SupportedGrid
@@ -257,7 +253,7 @@ namespace App.Options
             SupportedGrid.Location = new Point(3, 3);
             SupportedGrid.Margin = new Padding(0);
             SupportedGrid.MultiSelect = false;
-            SupportedGrid.Name = StringDecoder.DecodeText1189();
+            SupportedGrid.Name = (string)StringDecoder.DecodeText1189();
             SupportedGrid.ReadOnly = true;
             SupportedGrid.RowHeadersVisible = false;
             SupportedGrid.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders;
@@ -270,19 +266,19 @@ namespace App.Options
             // 
             // PidColumn
             // 
-            PidColumn.DataPropertyName = StringDecoder.DecodeText111();
+            PidColumn.DataPropertyName = (string)StringDecoder.DecodeText111();
             PidColumn.FillWeight = 1f;
-            PidColumn.HeaderText = StringDecoder.DecodeText111();
-            PidColumn.Name = StringDecoder.DecodeText1190();
+            PidColumn.HeaderText = (string)StringDecoder.DecodeText111();
+            PidColumn.Name = (string)StringDecoder.DecodeText1190();
             PidColumn.ReadOnly = true;
             // 
             // DescriptionColumn
             // 
             DescriptionColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            DescriptionColumn.DataPropertyName = StringDecoder.DecodeText113();
+            DescriptionColumn.DataPropertyName = (string)StringDecoder.DecodeText113();
             DescriptionColumn.FillWeight = 5.076141f;
-            DescriptionColumn.HeaderText = StringDecoder.DecodeText113();
-            DescriptionColumn.Name = StringDecoder.DecodeText1191();
+            DescriptionColumn.HeaderText = (string)StringDecoder.DecodeText113();
+            DescriptionColumn.Name = (string)StringDecoder.DecodeText1191();
             DescriptionColumn.ReadOnly = true;
             // 
             // SupportedStatusStripItem
@@ -293,11 +289,11 @@ namespace App.Options
             // 
             MonitoredTab.Controls.Add(MonitoredGrid);
             MonitoredTab.Location = new Point(8, 39);
-            MonitoredTab.Name = StringDecoder.DecodeText1192();
+            MonitoredTab.Name = (string)StringDecoder.DecodeText1192();
             MonitoredTab.Padding = new Padding(3);
             MonitoredTab.Size = new Size(1048, 609);
             MonitoredTab.TabIndex = 1;
-            MonitoredTab.Text = StringDecoder.DecodeText1193();
+            MonitoredTab.Text = (string)StringDecoder.DecodeText1193();
             MonitoredTab.UseVisualStyleBackColor = true;
             // 
             // MonitoredGrid
@@ -323,7 +319,7 @@ namespace App.Options
             MonitoredGrid.Location = new Point(3, 3);
             MonitoredGrid.Margin = new Padding(0);
             MonitoredGrid.MultiSelect = false;
-            MonitoredGrid.Name = StringDecoder.DecodeText1194();
+            MonitoredGrid.Name = (string)StringDecoder.DecodeText1194();
             MonitoredGrid.ReadOnly = true;
             MonitoredGrid.RowHeadersVisible = false;
             MonitoredGrid.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders;
@@ -336,19 +332,19 @@ namespace App.Options
             // 
             // MonitoringPidColumn
             // 
-            MonitoringPidColumn.DataPropertyName = StringDecoder.DecodeText111();
+            MonitoringPidColumn.DataPropertyName = (string)StringDecoder.DecodeText111();
             MonitoringPidColumn.FillWeight = 1f;
-            MonitoringPidColumn.HeaderText = StringDecoder.DecodeText111();
-            MonitoringPidColumn.Name = StringDecoder.DecodeText1195();
+            MonitoringPidColumn.HeaderText = (string)StringDecoder.DecodeText111();
+            MonitoringPidColumn.Name = (string)StringDecoder.DecodeText1195();
             MonitoringPidColumn.ReadOnly = true;
             // 
             // MonitoringDescriptionColumn
             // 
             MonitoringDescriptionColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            MonitoringDescriptionColumn.DataPropertyName = StringDecoder.DecodeText113();
+            MonitoringDescriptionColumn.DataPropertyName = (string)StringDecoder.DecodeText113();
             MonitoringDescriptionColumn.FillWeight = 5.076141f;
-            MonitoringDescriptionColumn.HeaderText = StringDecoder.DecodeText113();
-            MonitoringDescriptionColumn.Name = StringDecoder.DecodeText1196();
+            MonitoringDescriptionColumn.HeaderText = (string)StringDecoder.DecodeText113();
+            MonitoringDescriptionColumn.Name = (string)StringDecoder.DecodeText1196();
             MonitoringDescriptionColumn.ReadOnly = true;
             // 
             // MonitoringStatusStripItem
@@ -361,7 +357,7 @@ namespace App.Options
             AutoScaleMode = AutoScaleMode.Font;
             Controls.Add(PidTabControl);
             Margin = new Padding(6);
-            Name = StringDecoder.DecodeText1197();
+            Name = (string)StringDecoder.DecodeText1197();
             Size = new Size(1064, 656);
             PidTabControl.ResumeLayout(false);
             SupportedTab.ResumeLayout(false);

@@ -17,16 +17,16 @@ namespace App.Options
 
 		public string MyDocumentsPath { get; private set; }
 
-		public Monitoring.IPidMonitorService PidMonitor { get; private set; }
+		public WelmeBex.Utilities.PIDMonitor PidMonitor { get; private set; }
 
-		public Changes.IScanToolDevice ScanTool { get; private set; }
+		public WelmeBex.OBD2.ScanTool ScanTool { get; private set; }
 
 		public IWindowManager WindowManager { get; private set; }
 
 		/// <summary>
 		/// pluginSettings is accepted here but not stored.
 		/// </summary>
-		internal PluginContext(IPreferences preferences, IErrorDisplay errorDisplay, Changes.IScanToolDevice scanTool, Monitoring.IPidMonitorService pidMonitor, string myDocumentsPath, string applicationDataDirectory, PluginSettings pluginSettings, IColorTheme theme, IWindowManager windowManager)
+		internal PluginContext(IPreferences preferences, IErrorDisplay errorDisplay, WelmeBex.OBD2.ScanTool scanTool, WelmeBex.Utilities.PIDMonitor pidMonitor, string myDocumentsPath, string applicationDataDirectory, WelmeBex.Plugin.PluginSettings pluginSettings, IColorTheme theme, IWindowManager windowManager)
 		{
 			IPreferences = preferences;
 			ErrorDisplay = errorDisplay;

@@ -2,7 +2,6 @@ using System.Globalization;
 using System.IO;
 using System.Xml;
 using App.Text;
-using ConfigurationStore;
 using WelmeBex.Interfaces;
 
 namespace App.Options
@@ -14,7 +13,7 @@ namespace App.Options
 	{
 		static PollingModel()
 		{
-			PollingModel.FormatVersion = StringDecoder.DecodeText246();
+			PollingModel.FormatVersion = (string)StringDecoder.DecodeText246();
 		}
 
 		public PollingModel(string location, string customLocation)
@@ -97,11 +96,11 @@ namespace App.Options
 				xmlTextWriter.Namespaces = false;
 				xmlTextWriter.WriteStartDocument();
 				CultureInfo invariantCulture = CultureInfo.InvariantCulture;
-				xmlTextWriter.WriteStartElement(StringDecoder.DecodePreferencesRoot());
+				xmlTextWriter.WriteStartElement((string)StringDecoder.DecodePreferencesRoot());
 				// The culture name written here is always the invariant one. Load reads it back
-				// through XmlCulture.FromNode, so numbers parse the way they were written.
-				xmlTextWriter.WriteAttributeString(StringDecoder.DecodeText242(), invariantCulture.Name);
-				xmlTextWriter.WriteAttributeString(StringDecoder.DecodeText243(), PollingModel.FormatVersion);
+				// through XmlHelper.ReadCultureInfoAttribute, so numbers parse the way they were written.
+				xmlTextWriter.WriteAttributeString((string)StringDecoder.DecodeText242(), invariantCulture.Name);
+				xmlTextWriter.WriteAttributeString((string)StringDecoder.DecodeText243(), PollingModel.FormatVersion);
 				this.WriteSections(xmlTextWriter, invariantCulture);
 				xmlTextWriter.WriteEndElement();
 				xmlTextWriter.Close();
@@ -154,10 +153,10 @@ namespace App.Options
 						xmlDocument.XmlResolver = null;
 						xmlDocument.Load(fileStream);
 						// If the root element is missing, every section falls back to its default.
-						XmlElement xmlElement = xmlDocument[StringDecoder.DecodePreferencesRoot()];
+						XmlElement xmlElement = xmlDocument[(string)StringDecoder.DecodePreferencesRoot()];
 						if (xmlElement != null)
 						{
-							CultureInfo cultureInfo = XmlCulture.FromNode(xmlElement);
+							CultureInfo cultureInfo = WelmeBex.Core.Xml.XmlHelper.ReadCultureInfoAttribute(xmlElement);
 							XmlElement xmlElement2 = xmlElement[PollingModel.ElementNames.ScanElement];
 							if (xmlElement2 != null)
 							{
@@ -261,11 +260,11 @@ namespace App.Options
 
 			static ElementNames()
 			{
-				ElementNames.ScanElement = StringDecoder.DecodeScanElement();
-				ElementNames.EngineElement = StringDecoder.DecodeEngineElement();
-				ElementNames.SensorElement = StringDecoder.DecodeSensorElement();
-				ElementNames.VehicleElement = StringDecoder.DecodeVehicleElement();
-				ElementNames.DisplayElement = StringDecoder.DecodeDisplayElement();
+				ElementNames.ScanElement = (string)StringDecoder.DecodeScanElement();
+				ElementNames.EngineElement = (string)StringDecoder.DecodeEngineElement();
+				ElementNames.SensorElement = (string)StringDecoder.DecodeSensorElement();
+				ElementNames.VehicleElement = (string)StringDecoder.DecodeVehicleElement();
+				ElementNames.DisplayElement = (string)StringDecoder.DecodeDisplayElement();
 			}
 		}
 	}

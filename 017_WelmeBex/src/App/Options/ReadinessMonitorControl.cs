@@ -136,7 +136,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
         SyncClient.IsValid.Changed += OnEditVisibilityChanged;
         // The refresh runs without being awaited; the observer routes any exception to the context
         // error log instead of losing it on a discarded task.
-        Dispatching.TaskObserver.Observe(RefreshStatusAsync(), context.ErrorLog);
+        Dispatching.TaskObserver.Observe(RefreshAvailabilityAsync(), context.ErrorLog);
     }
 
     /// <summary>
@@ -219,7 +219,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
     /// <summary>
     /// Fill fuel status and readiness statistics.
     /// </summary>
-    private async Task LoadStatusAsync()
+    private async Task LoadSummaryAsync()
     {
         noticeLabel.Text = Strings.RetrievingFuelStatusMessage;
         await Task.Run(delegate
@@ -242,12 +242,12 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
                 if (monitorStatus.IsMilOn())
                 {
                     string format = Strings.OnText;
-                    milStatusLabel.Text = string.Format(StringDecoder.DecodeText671(), format);
+                    milStatusLabel.Text = string.Format((string)StringDecoder.DecodeText671(), format);
                 }
                 else
                 {
                     string format = Strings.OffText;
-                    milStatusLabel.Text = string.Format(StringDecoder.DecodeText671(), format);
+                    milStatusLabel.Text = string.Format((string)StringDecoder.DecodeText671(), format);
                 }
             }
             // Called after the text is set so the orange highlight matches the reading just shown;
@@ -282,7 +282,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
 
     private string FormatMilStatus(MonitorStatus tis)
     {
-        return string.Format(StringDecoder.DecodeText671(), tis.IsMilOn() ? Strings.OnText : Strings.OffText);
+        return string.Format((string)StringDecoder.DecodeText671(), tis.IsMilOn() ? Strings.OnText : Strings.OffText);
     }
 
     private string FormatTroubleCodeCount(MonitorStatus tis)
@@ -321,7 +321,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
         {
             ReadinessReport pDFDoc = new ReadinessReport(Strings.MonitorStatusReportText);
             pDFDoc.Add(new PDFSpace());
-            pDFDoc.Add(new PDFSpace(string.Format(StringDecoder.DecodeText562(), Strings.DateText, DateTime.Now)));
+            pDFDoc.Add(new PDFSpace(string.Format((string)StringDecoder.DecodeText562(), Strings.DateText, DateTime.Now)));
             pDFDoc.Add(new PDFSpace());
             pDFDoc.AddRange(ReportBuilder.BuildMonitorStatus(tis, etd));
             streamWriter.Write(pDFDoc.ToStr(false));
@@ -329,11 +329,11 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
         else
         {
             streamWriter.WriteLine(StringDecoder.DecodeText666());
-            streamWriter.WriteLine(string.Format(StringDecoder.DecodeText667(), Strings.MonitorStatusReportText));
+            streamWriter.WriteLine(string.Format((string)StringDecoder.DecodeText667(), Strings.MonitorStatusReportText));
             streamWriter.WriteLine(StringDecoder.DecodeText666());
-            streamWriter.WriteLine(string.Format(StringDecoder.DecodeText668(), Strings.DateText, DateTime.Now));
+            streamWriter.WriteLine(string.Format((string)StringDecoder.DecodeText668(), Strings.DateText, DateTime.Now));
             streamWriter.WriteLine();
-            streamWriter.WriteLine(string.Format(StringDecoder.DecodeText669(), Strings.NameText, Strings.ContinuousText, Strings.AvailableText, Strings.CompleteText));
+            streamWriter.WriteLine(string.Format((string)StringDecoder.DecodeText669(), Strings.NameText, Strings.ContinuousText, Strings.AvailableText, Strings.CompleteText));
             streamWriter.WriteLine(StringDecoder.DecodeText670());
             // num counts modules in enumeration order and is passed to GetTitle, so the first
             // module gets index 0.
@@ -344,7 +344,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
                 foreach (MonitorItem item2 in item.GetMonitors().GetItems())
                 {
                     MonitorStatusView view = new MonitorStatusView(item2);
-                    streamWriter.WriteLine(string.Format(StringDecoder.DecodeText669(), view.Name, view.Continuous, ToYesNoText(view.IsAvailable), ToYesNoText(view.IsComplete)));
+                    streamWriter.WriteLine(string.Format((string)StringDecoder.DecodeText669(), view.Name, view.Continuous, ToYesNoText(view.IsAvailable), ToYesNoText(view.IsComplete)));
                 }
                 num++;
             }
@@ -377,9 +377,9 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
         // Values are written with the invariant culture and its name is stored as an attribute, so
         // the reader can parse them the same way on a machine with different regional settings.
         CultureInfo invariantCulture = CultureInfo.InvariantCulture;
-        xmlTextWriter.WriteStartElement(StringDecoder.DecodeText459());
-        xmlTextWriter.WriteAttributeString(StringDecoder.DecodeText242(), invariantCulture.Name);
-        xmlTextWriter.WriteAttributeString(StringDecoder.DecodeText243(), appVersion);
+        xmlTextWriter.WriteStartElement((string)StringDecoder.DecodeText459());
+        xmlTextWriter.WriteAttributeString((string)StringDecoder.DecodeText242(), invariantCulture.Name);
+        xmlTextWriter.WriteAttributeString((string)StringDecoder.DecodeText243(), appVersion);
         tis.WriteXml(xmlTextWriter, invariantCulture);
         xmlTextWriter.WriteEndElement();
         xmlTextWriter.Close();
@@ -399,7 +399,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
             xmlDocument.Load(stream);
             // The root is looked up by the same decoded name the writer uses; a file with another
             // root element yields null instead of an exception.
-            XmlElement xmlElement = xmlDocument[StringDecoder.DecodeText459()];
+            XmlElement xmlElement = xmlDocument[(string)StringDecoder.DecodeText459()];
             if (xmlElement is not null)
             {
                 var culture = ConfigurationStore.XmlHelper.GetCulture(xmlElement);
@@ -432,7 +432,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
         pDFDoc.AddRange(ReportBuilder.BuildDetails(etd));
         // The preview always goes to one fixed file name in the temp folder, so each preview
         // overwrites the last.
-        string path = Path.Combine(Path.GetTempPath(), StringDecoder.DecodeText664());
+        string path = Path.Combine(Path.GetTempPath(), (string)StringDecoder.DecodeText664());
         // The writer is disposed before navigating so the browser reads a fully flushed file.
         using (StreamWriter streamWriter = new StreamWriter(path))
         {
@@ -445,7 +445,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
         form.ShowDialog(this);
     }
 
-    private async Task RefreshStatusAsync()
+    private async Task RefreshAvailabilityAsync()
     {
         await UpdateAvailabilityAsync(connection.GetDiagnosticLink().DbConnectionState != DbConnectionState.Disconnected);
     }
@@ -513,7 +513,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
     {
         get
         {
-            return Path.Combine(appContext.ApplicationVersion, StringDecoder.DecodeText663());
+            return Path.Combine(appContext.ApplicationVersion, (string)StringDecoder.DecodeText663());
         }
     }
 
@@ -531,7 +531,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
             appContext.ErrorNotifier.ClearError();
             using SaveFileDialog saveFileDialog = new SaveFileDialog();
             saveFileDialog.InitialDirectory = DefaultFolder;
-            saveFileDialog.FileName = StringDecoder.DecodeText662();
+            saveFileDialog.FileName = (string)StringDecoder.DecodeText662();
             saveFileDialog.DefaultExt = defaultExtension;
             saveFileDialog.Filter = saveFilter;
             if (saveFileDialog.ShowDialog(this) == DialogResult.OK)
@@ -551,8 +551,10 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
         {
             appContext.ErrorNotifier.ClearError();
             using OpenFileDialog openFileDialog = new OpenFileDialog();
+            using WelmeBex.Resources;
+            using ConfigurationStore;
             openFileDialog.InitialDirectory = DefaultFolder;
-            openFileDialog.FileName = StringDecoder.DecodeText662();
+            openFileDialog.FileName = (string)StringDecoder.DecodeText662();
             openFileDialog.DefaultExt = defaultExtension;
             openFileDialog.Filter = saveFilter;
             if (openFileDialog.ShowDialog(this) == DialogResult.OK)
@@ -560,7 +562,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
                 // A file with an unknown root gives a null status, which the load below then shows
                 // as not available.
                 monitorStatus = LoadXmlStatus(openFileDialog.FileName);
-                await LoadStatusAsync();
+                await LoadSummaryAsync();
             }
         }
         catch (Exception ex)
@@ -634,7 +636,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
             // With nothing loaded there is nothing to redraw, so only the setting changes.
             if (monitorStatus is not null)
             {
-                await LoadStatusAsync();
+                await LoadSummaryAsync();
             }
         }
         catch (Exception ex)
@@ -739,7 +741,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
         this.toolStripContainer.Dock = System.Windows.Forms.DockStyle.Fill;
         this.toolStripContainer.Location = new System.Drawing.Point(0, 0);
         this.toolStripContainer.Margin = new System.Windows.Forms.Padding(6);
-        this.toolStripContainer.Name = StringDecoder.DecodeText069();
+        this.toolStripContainer.Name = (string)StringDecoder.DecodeText069();
         this.toolStripContainer.Size = new System.Drawing.Size(1600, 777);
         this.toolStripContainer.TabIndex = 1;
         // 
@@ -756,7 +758,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
         this.gridLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
         this.gridLayoutPanel.Location = new System.Drawing.Point(0, 0);
         this.gridLayoutPanel.Margin = new System.Windows.Forms.Padding(6);
-        this.gridLayoutPanel.Name = StringDecoder.DecodeText067();
+        this.gridLayoutPanel.Name = (string)StringDecoder.DecodeText067();
         this.gridLayoutPanel.RowCount = 2;
         this.gridLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
         this.gridLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 170F));
@@ -772,7 +774,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
         this.readinessGrid.BackgroundColor = System.Drawing.Color.WhiteSmoke;
         dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
         dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Control;
-        dataGridViewCellStyle1.Font = new System.Drawing.Font(StringDecoder.DecodeText026(), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+        dataGridViewCellStyle1.Font = new System.Drawing.Font((string)StringDecoder.DecodeText026(), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
         dataGridViewCellStyle1.ForeColor = System.Drawing.SystemColors.WindowText;
         dataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
         dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -788,51 +790,51 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
         this.readinessGrid.Dock = System.Windows.Forms.DockStyle.Fill;
         this.readinessGrid.Location = new System.Drawing.Point(0, 2);
         this.readinessGrid.Margin = new System.Windows.Forms.Padding(0, 2, 0, 0);
-        this.readinessGrid.Name = StringDecoder.DecodeText638();
+        this.readinessGrid.Name = (string)StringDecoder.DecodeText638();
         this.readinessGrid.RowHeadersVisible = false;
         this.readinessGrid.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders;
-        this.readinessGrid.RowTemplate.DefaultCellStyle.Font = new System.Drawing.Font(StringDecoder.DecodeText026(), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+        this.readinessGrid.RowTemplate.DefaultCellStyle.Font = new System.Drawing.Font((string)StringDecoder.DecodeText026(), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
         this.readinessGrid.RowTemplate.Height = 36;
         this.readinessGrid.Size = new System.Drawing.Size(1600, 545);
         this.readinessGrid.TabIndex = 8;
         // 
         // statusIconColumn
         // 
-        this.statusIconColumn.DataPropertyName = StringDecoder.DecodeText639();
+        this.statusIconColumn.DataPropertyName = (string)StringDecoder.DecodeText639();
         this.statusIconColumn.FillWeight = 16F;
         this.statusIconColumn.HeaderText = "";
-        this.statusIconColumn.Name = StringDecoder.DecodeText640();
+        this.statusIconColumn.Name = (string)StringDecoder.DecodeText640();
         this.statusIconColumn.ReadOnly = true;
         this.statusIconColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
         // 
         // nameColumn
         // 
-        this.nameColumn.DataPropertyName = StringDecoder.DecodeText014();
+        this.nameColumn.DataPropertyName = (string)StringDecoder.DecodeText014();
         dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
         this.nameColumn.DefaultCellStyle = dataGridViewCellStyle2;
         this.nameColumn.FillWeight = 75F;
-        this.nameColumn.HeaderText = StringDecoder.DecodeText014();
-        this.nameColumn.Name = StringDecoder.DecodeText015();
+        this.nameColumn.HeaderText = (string)StringDecoder.DecodeText014();
+        this.nameColumn.Name = (string)StringDecoder.DecodeText015();
         this.nameColumn.ReadOnly = true;
         // 
         // continuousColumn
         // 
-        this.continuousColumn.DataPropertyName = StringDecoder.DecodeText641();
+        this.continuousColumn.DataPropertyName = (string)StringDecoder.DecodeText641();
         dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
         this.continuousColumn.DefaultCellStyle = dataGridViewCellStyle3;
         this.continuousColumn.FillWeight = 35F;
-        this.continuousColumn.HeaderText = StringDecoder.DecodeText641();
-        this.continuousColumn.Name = StringDecoder.DecodeText642();
+        this.continuousColumn.HeaderText = (string)StringDecoder.DecodeText641();
+        this.continuousColumn.Name = (string)StringDecoder.DecodeText642();
         this.continuousColumn.ReadOnly = true;
         // 
         // statusColumn
         // 
-        this.statusColumn.DataPropertyName = StringDecoder.DecodeText643();
+        this.statusColumn.DataPropertyName = (string)StringDecoder.DecodeText643();
         dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
         this.statusColumn.DefaultCellStyle = dataGridViewCellStyle4;
         this.statusColumn.FillWeight = 200F;
-        this.statusColumn.HeaderText = StringDecoder.DecodeText643();
-        this.statusColumn.Name = StringDecoder.DecodeText644();
+        this.statusColumn.HeaderText = (string)StringDecoder.DecodeText643();
+        this.statusColumn.Name = (string)StringDecoder.DecodeText644();
         this.statusColumn.ReadOnly = true;
         // 
         // readinessBindingSource
@@ -851,7 +853,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
         this.summaryPanel.Dock = System.Windows.Forms.DockStyle.Fill;
         this.summaryPanel.Location = new System.Drawing.Point(0, 549);
         this.summaryPanel.Margin = new System.Windows.Forms.Padding(0, 2, 0, 0);
-        this.summaryPanel.Name = StringDecoder.DecodeText645();
+        this.summaryPanel.Name = (string)StringDecoder.DecodeText645();
         this.summaryPanel.RowCount = 2;
         this.summaryPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
         this.summaryPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
@@ -864,28 +866,28 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
         // 
         this.milStatusLabel.AutoSize = true;
         this.milStatusLabel.Dock = System.Windows.Forms.DockStyle.Fill;
-        this.milStatusLabel.Font = new System.Drawing.Font(StringDecoder.DecodeText026(), 10.8F);
+        this.milStatusLabel.Font = new System.Drawing.Font((string)StringDecoder.DecodeText026(), 10.8F);
         this.milStatusLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         this.milStatusLabel.Location = new System.Drawing.Point(1, 1);
         this.milStatusLabel.Margin = new System.Windows.Forms.Padding(0);
-        this.milStatusLabel.Name = StringDecoder.DecodeText646();
+        this.milStatusLabel.Name = (string)StringDecoder.DecodeText646();
         this.milStatusLabel.Size = new System.Drawing.Size(160, 92);
         this.milStatusLabel.TabIndex = 0;
-        this.milStatusLabel.Text = StringDecoder.DecodeText647();
+        this.milStatusLabel.Text = (string)StringDecoder.DecodeText647();
         this.milStatusLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
         // 
         // storedCodesLabel
         // 
         this.storedCodesLabel.AutoSize = true;
         this.storedCodesLabel.Dock = System.Windows.Forms.DockStyle.Fill;
-        this.storedCodesLabel.Font = new System.Drawing.Font(StringDecoder.DecodeText026(), 10.8F);
+        this.storedCodesLabel.Font = new System.Drawing.Font((string)StringDecoder.DecodeText026(), 10.8F);
         this.storedCodesLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         this.storedCodesLabel.Location = new System.Drawing.Point(166, 1);
         this.storedCodesLabel.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-        this.storedCodesLabel.Name = StringDecoder.DecodeText648();
+        this.storedCodesLabel.Name = (string)StringDecoder.DecodeText648();
         this.storedCodesLabel.Size = new System.Drawing.Size(1429, 92);
         this.storedCodesLabel.TabIndex = 1;
-        this.storedCodesLabel.Text = StringDecoder.DecodeText649();
+        this.storedCodesLabel.Text = (string)StringDecoder.DecodeText649();
         this.storedCodesLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
         // 
         // iconPanel
@@ -901,7 +903,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
         this.iconPanel.Dock = System.Windows.Forms.DockStyle.Fill;
         this.iconPanel.Location = new System.Drawing.Point(1, 94);
         this.iconPanel.Margin = new System.Windows.Forms.Padding(0);
-        this.iconPanel.Name = StringDecoder.DecodeText650();
+        this.iconPanel.Name = (string)StringDecoder.DecodeText650();
         this.iconPanel.RowCount = 2;
         this.iconPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 70F));
         this.iconPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
@@ -914,7 +916,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
         this.infoIconBox.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         this.infoIconBox.Location = new System.Drawing.Point(6, 6);
         this.infoIconBox.Margin = new System.Windows.Forms.Padding(6);
-        this.infoIconBox.Name = StringDecoder.DecodeText651();
+        this.infoIconBox.Name = (string)StringDecoder.DecodeText651();
         this.infoIconBox.Size = new System.Drawing.Size(148, 58);
         this.infoIconBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
         this.infoIconBox.TabIndex = 1;
@@ -924,11 +926,11 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
         // 
         this.noticeLabel.AutoSize = true;
         this.noticeLabel.Dock = System.Windows.Forms.DockStyle.Fill;
-        this.noticeLabel.Font = new System.Drawing.Font(StringDecoder.DecodeText026(), 11.25F);
+        this.noticeLabel.Font = new System.Drawing.Font((string)StringDecoder.DecodeText026(), 11.25F);
         this.noticeLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         this.noticeLabel.Location = new System.Drawing.Point(166, 0);
         this.noticeLabel.Margin = new System.Windows.Forms.Padding(6, 0, 6, 0);
-        this.noticeLabel.Name = StringDecoder.DecodeText652();
+        this.noticeLabel.Name = (string)StringDecoder.DecodeText652();
         this.noticeLabel.Size = new System.Drawing.Size(1266, 70);
         this.noticeLabel.TabIndex = 0;
         this.noticeLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -942,7 +944,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
         this.helpButton.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         this.helpButton.Location = new System.Drawing.Point(1444, 6);
         this.helpButton.Margin = new System.Windows.Forms.Padding(6);
-        this.helpButton.Name = StringDecoder.DecodeText653();
+        this.helpButton.Name = (string)StringDecoder.DecodeText653();
         this.helpButton.Size = new System.Drawing.Size(148, 58);
         this.helpButton.TabIndex = 2;
         this.helpButton.UseVisualStyleBackColor = true;
@@ -966,7 +968,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
             this.editButton,
             this.editSeparator});
         this.toolStrip.Location = new System.Drawing.Point(0, 0);
-        this.toolStrip.Name = StringDecoder.DecodeText071();
+        this.toolStrip.Name = (string)StringDecoder.DecodeText071();
         this.toolStrip.Size = new System.Drawing.Size(1600, 40);
         this.toolStrip.Stretch = true;
         this.toolStrip.TabIndex = 0;
@@ -976,18 +978,18 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
         this.saveButton.Enabled = false;
         this.saveButton.Image = ImageResources.Bitmap152;
         this.saveButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-        this.saveButton.Name = StringDecoder.DecodeText258();
+        this.saveButton.Name = (string)StringDecoder.DecodeText258();
         this.saveButton.Size = new System.Drawing.Size(101, 37);
-        this.saveButton.Text = StringDecoder.DecodeText259();
+        this.saveButton.Text = (string)StringDecoder.DecodeText259();
         this.saveButton.Click += new System.EventHandler(OnSaveClick);
         // 
         // openButton
         // 
         this.openButton.Image = ImageResources.Bitmap113;
         this.openButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-        this.openButton.Name = StringDecoder.DecodeText533();
+        this.openButton.Name = (string)StringDecoder.DecodeText533();
         this.openButton.Size = new System.Drawing.Size(110, 37);
-        this.openButton.Text = StringDecoder.DecodeText261();
+        this.openButton.Text = (string)StringDecoder.DecodeText261();
         this.openButton.Click += new System.EventHandler(OnOpenClick);
         // 
         // exportButton
@@ -995,54 +997,54 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
         this.exportButton.Enabled = false;
         this.exportButton.Image = ImageResources.Bitmap070;
         this.exportButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-        this.exportButton.Name = StringDecoder.DecodeText534();
+        this.exportButton.Name = (string)StringDecoder.DecodeText534();
         this.exportButton.Size = new System.Drawing.Size(118, 37);
-        this.exportButton.Text = StringDecoder.DecodeText083();
+        this.exportButton.Text = (string)StringDecoder.DecodeText083();
         this.exportButton.Click += new System.EventHandler(OnExportClick);
         // 
         // saveSeparator
         // 
-        this.saveSeparator.Name = StringDecoder.DecodeText076();
+        this.saveSeparator.Name = (string)StringDecoder.DecodeText076();
         this.saveSeparator.Size = new System.Drawing.Size(6, 40);
         // 
         // refreshButton
         // 
         this.refreshButton.Image = ImageResources.Bitmap145;
         this.refreshButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-        this.refreshButton.Name = StringDecoder.DecodeText372();
+        this.refreshButton.Name = (string)StringDecoder.DecodeText372();
         this.refreshButton.Size = new System.Drawing.Size(130, 37);
-        this.refreshButton.Text = StringDecoder.DecodeText373();
+        this.refreshButton.Text = (string)StringDecoder.DecodeText373();
         this.refreshButton.Click += new System.EventHandler(OnRefreshClick);
         // 
         // refreshSeparator
         // 
-        this.refreshSeparator.Name = StringDecoder.DecodeText079();
+        this.refreshSeparator.Name = (string)StringDecoder.DecodeText079();
         this.refreshSeparator.Size = new System.Drawing.Size(6, 40);
         // 
         // clearCodesButton
         // 
         this.clearCodesButton.Image = ImageResources.Bitmap017;
         this.clearCodesButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-        this.clearCodesButton.Name = StringDecoder.DecodeText654();
+        this.clearCodesButton.Name = (string)StringDecoder.DecodeText654();
         this.clearCodesButton.Size = new System.Drawing.Size(265, 37);
-        this.clearCodesButton.Text = StringDecoder.DecodeText655();
+        this.clearCodesButton.Text = (string)StringDecoder.DecodeText655();
         this.clearCodesButton.Click += new System.EventHandler(OnClearCodesClick);
         // 
         // clearSeparator
         // 
-        this.clearSeparator.Name = StringDecoder.DecodeText323();
+        this.clearSeparator.Name = (string)StringDecoder.DecodeText323();
         this.clearSeparator.Size = new System.Drawing.Size(6, 40);
         // 
         // readinessStandardLabel
         // 
-        this.readinessStandardLabel.Name = StringDecoder.DecodeText656();
+        this.readinessStandardLabel.Name = (string)StringDecoder.DecodeText656();
         this.readinessStandardLabel.Size = new System.Drawing.Size(109, 37);
-        this.readinessStandardLabel.Text = StringDecoder.DecodeText657();
+        this.readinessStandardLabel.Text = (string)StringDecoder.DecodeText657();
         // 
         // vehicleSelector
         // 
         this.vehicleSelector.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-        this.vehicleSelector.Name = StringDecoder.DecodeText658();
+        this.vehicleSelector.Name = (string)StringDecoder.DecodeText658();
         this.vehicleSelector.Size = new System.Drawing.Size(220, 40);
         this.vehicleSelector.SelectedIndexChanged += new System.EventHandler(OnVehicleChanged);
         // 
@@ -1052,14 +1054,14 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
         this.editButton.Image = ImageResources.Bitmap061;
         this.editButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
         this.editButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-        this.editButton.Name = StringDecoder.DecodeText659();
+        this.editButton.Name = (string)StringDecoder.DecodeText659();
         this.editButton.Size = new System.Drawing.Size(23, 37);
-        this.editButton.Text = StringDecoder.DecodeText078();
+        this.editButton.Text = (string)StringDecoder.DecodeText078();
         this.editButton.Click += new System.EventHandler(OnEditClick);
         // 
         // editSeparator
         // 
-        this.editSeparator.Name = StringDecoder.DecodeText660();
+        this.editSeparator.Name = (string)StringDecoder.DecodeText660();
         this.editSeparator.Size = new System.Drawing.Size(6, 40);
         // 
         // balloonToolTip
@@ -1073,7 +1075,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.Controls.Add(this.toolStripContainer);
         this.Margin = new System.Windows.Forms.Padding(6);
-        this.Name = StringDecoder.DecodeText661();
+        this.Name = (string)StringDecoder.DecodeText661();
         this.Size = new System.Drawing.Size(1600, 777);
         this.toolStripContainer.ContentPanel.ResumeLayout(false);
         this.toolStripContainer.TopToolStripPanel.ResumeLayout(false);
@@ -1103,10 +1105,10 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
     /// </summary>
     static ReadinessMonitorControl()
     {
-        appVersion = StringDecoder.DecodeText246();
-        defaultExtension = StringDecoder.DecodeText635();
-        saveFilter = string.Format(StringDecoder.DecodeText636(), defaultExtension);
-        reportTitleFormat = StringDecoder.DecodeText637();
+        appVersion = (string)StringDecoder.DecodeText246();
+        defaultExtension = (string)StringDecoder.DecodeText635();
+        saveFilter = string.Format((string)StringDecoder.DecodeText636(), defaultExtension);
+        reportTitleFormat = (string)StringDecoder.DecodeText637();
     }
 
     private void OnEditVisibilityChanged(object? sender, EventArgs e)
@@ -1114,6 +1116,261 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
         // The change event may fire off the UI thread, so the update is handed to TaskRunner
         // instead of running inline.
         TaskRunner.RunOnUiThread(UpdateEditVisibility);
+    }
+
+    private async Task LoadStatusAsync()
+    {
+        // With no data read yet, the existing display is left untouched.
+        ReadinessStatus status = readinessData;
+        if (status == null)
+            return;
+
+        // Binding is suspended while rows are rebuilt so the grid is not refreshed for every
+        // added row; ResumeBinding sits in the finally so a failing module does not leave the
+        // grid frozen.
+        readinessBindingSource.SuspendBinding();
+        try
+        {
+            readinessBindingSource.Clear();
+            int index = 0;
+            // Each module contributes one header row, numbered by its position, followed by
+            // its monitor rows, so the list is flat with headers interleaved.
+            foreach (ModuleReadiness module in status)
+            {
+                readinessBindingSource.Add(new MonitorStatusView(module.CreateHeader(index)));
+                foreach (MonitorItem item in module.GetMonitorGroup().GetItems())
+                {
+                    readinessBindingSource.Add(new MonitorStatusView(item));
+                }
+                index++;
+            }
+        }
+        finally
+        {
+            readinessBindingSource.ResumeBinding();
+        }
+
+        milStatusLabel.Text = FormatMilStatus(status);
+        UpdateMilBackColor();
+        storedCodesLabel.Text = FormatTroubleCodeCount(status);
+
+        ReadinessValue value = await GetMonitorStatusAsync();
+        ReadinessResult result;
+        // The result from TryEvaluate is stored whether or not the vehicle is judged ready.
+        if (status.TryEvaluate(value, out result))
+        {
+            noticeLabel.Text = WelmeBex.Resources.General.Strings.ReadinessVehicleReady;
+            infoIconBox.Image = ImageResources.Bitmap063;
+        }
+        else
+        {
+            noticeLabel.Text = WelmeBex.Resources.General.Strings.ReadinessVehicleNotReady;
+            infoIconBox.Image = ImageResources.Bitmap179;
+        }
+        CurrentStatus = result;
+        // Save and export become usable only once a status has been loaded.
+        saveButton.Enabled = true;
+        exportButton.Enabled = true;
+    }
+
+    private async void OnEditClick(object sender, EventArgs e)
+    {
+
+        try
+        {
+            // Nothing happens unless the HTTP client is currently valid.
+            if (!SyncClient.IsValid.Current.Http)
+                return;
+
+            ReadinessValue info = await GetMonitorStatusAsync();
+            using (WelmeBex.PopupDialogForm dlg = new WelmeBex.PopupDialogForm())
+            {
+                VehicleSourceSelector selector = new VehicleSourceSelector();
+                selector.Vehicle = info;
+                dlg.SetUserControl(selector);
+
+                if (dlg.ShowDialog(this) == DialogResult.Cancel)
+                {
+                    return;
+                }
+
+                ValueSource source = selector.Source;
+                // Second keeps the current vehicle as it is: it is selected and saved without
+                // opening the editor.
+                if (source == ValueSource.Second)
+                {
+                    VehicleStore.SelectVehicle(info);
+                    VehicleStore.Save(DefaultFilePath);
+                    await RefreshStatusAsync();
+                }
+                else
+                {
+                    MonitorOptionsPanel editor = new MonitorOptionsPanel();
+                    // First edits the current vehicle; any other source starts the editor from
+                    // a new default value.
+                    if (source == ValueSource.First)
+                    {
+                        editor.Options = info;
+                    }
+                    else
+                    {
+                        editor.Options = new ReadinessValue((string)StringDecoder.DecodeText257(),
+                            string.Empty,
+                            (string)StringDecoder.DecodeText097(),
+                            false,
+                            false,
+                            false,
+                            false,
+                            false,
+                            false,
+                            2);
+                    }
+
+                    using (WelmeBex.PopupDialogForm dlgEV = new WelmeBex.PopupDialogForm())
+                    {
+                        dlgEV.SetUserControl(editor);
+                        // The store is changed and saved only when the editor is confirmed
+                        // with OK; cancelling leaves it untouched.
+                        if (dlgEV.ShowDialog(this) == DialogResult.OK)
+                        {
+                            VehicleStore.UpdateVehicle(editor.Options);
+                            VehicleStore.Save(DefaultFilePath);
+                            await RefreshStatusAsync();
+                        }
+                    }
+                }
+            }
+        }
+        catch(Exception ex)
+        {
+            ShowError(ex);
+        }
+        
+    }
+    
+
+    private async void OnExportClick(object sender, EventArgs e)
+    {
+        try
+        {
+            appContext.ErrorDisplay.ClearError();
+
+            using (SaveFileDialog dlg = new SaveFileDialog())
+            {
+                dlg.FileName = (string)StringDecoder.DecodeReportFileName();
+                dlg.Filter = (string)StringDecoder.DecodeReportFilter();
+                if (dlg.ShowDialog(this) == DialogResult.OK && !String.IsNullOrEmpty(dlg.FileName))
+                {
+                    ReadinessValue info = await GetMonitorStatusAsync();
+                    WriteTextReport(dlg.FileName, info);
+                }
+            }
+        }
+        catch (Exception ex)
+        {
+            ShowError(ex);
+        }
+
+    }
+
+    private async Task PopulateVehicleListAsync()
+    {
+        // Filling the selector raises selection changes; this flag is set so those changes do
+        // not trigger status updates, and it is reset even if loading the list fails.
+        suppressStatusUpdate = true;
+        try
+        {
+            string lastid;
+
+            lastid = appContext.Settings.LastVehicle.Id;
+
+            vehicleSelector.Items.Clear();
+
+            foreach (VehicleOption testinfo in await VehicleStore.GetVehiclesAsync())
+            {
+                int index = vehicleSelector.Items.Add(testinfo);
+                if (ReadinessValue.IdsEqual(testinfo.GetId(), lastid))
+                {
+                    vehicleSelector.SelectedIndex = index;
+                }
+            }
+
+            // If the last used vehicle is not in the list, the first entry is selected so the
+            // list is never left without a selection when it has items.
+            if (vehicleSelector.SelectedIndex == -1 && vehicleSelector.Items.Count > 0)
+                vehicleSelector.SelectedIndex = 0;
+        }
+        finally
+        {
+            suppressStatusUpdate = false;
+        }
+    }
+
+    /// <summary>
+    /// Reentrancy guard: a refresh requested while one is running is dropped rather than
+    /// queued, and the flag is always cleared in the finally so later refreshes are not blocked
+    /// after a failure.
+    /// </summary>
+    private async Task RefreshStatusAsync()
+    {
+        if (pendingRefresh)
+            return;
+
+        pendingRefresh = true;
+
+        try
+        {
+            try
+            {
+                // When this flag is set, the cached status is discarded, the method waits five
+                // seconds and then fails, so the display is cleared and no status is read.
+                if (MainForm.IsLicenseChecked)
+                {
+                    readinessData = null;
+                    await Task.Delay(5000);
+                    throw new Exception(reportTitleFormat);
+                }
+
+                // The read runs on a worker thread; only the loading of the result into the
+                // controls goes through TaskRunner.
+                readinessData = await Task.Run<ReadinessStatus>(dataProvider.GetReader().ReadReadiness);
+
+                await TaskRunner.RunOnUiThread(LoadStatusAsync);
+            }
+            catch
+            {
+                await TaskRunner.RunOnUiThread(ClearDisplay);
+                throw;
+            }
+        }
+        finally
+        {
+            pendingRefresh = false;
+        }
+
+    }
+
+    private async Task UpdateConnectionAsync(IVehicleConnection connection)
+    {
+        ButtonStateUpdater updater = new ButtonStateUpdater();
+        updater.owner = this;
+        updater.connection = connection;
+
+        try
+        {
+            await TaskRunner.RunOnUiThread(updater.UpdateButtons);
+
+            // A status read follows only when the connection is up and the last availability
+            // check succeeded.
+            if (updater.connection.IsConnected() && lastAvailability)
+            {
+                await ReadStatusAsync();
+            }
+        }
+        catch (Exception ex)
+        {
+            ShowError(ex);
+        }
     }
 
     /// <summary>

@@ -1,5 +1,4 @@
 using App.Text;
-using Controls;
 using WelmeBex.Interfaces;
 using WelmeBex.Resources;
 using System;
@@ -21,14 +20,14 @@ namespace App.Options
         private System.ComponentModel.IContainer components;
         private TabControl _tabControlMain;
         private System.Windows.Forms.TabPage _monitoringTestPage;
-        private ReadinessMonitorControl readinessMonitorTestControl;
+        private WelmeBex.OBD2.Applications.EmissionsReadiness readinessMonitorTestControl;
         private System.Windows.Forms.TabPage _oxygenSensorTestPage;
-        private DataLoadPanel2 readinessOxygenSensorTestControl;
+        private WelmeBex.OBD2.Applications.OxygenSensors readinessOxygenSensorTestControl;
         private ImageList _imageList;
         private System.Windows.Forms.TabPage _tabPageObd;
-        private VehicleSettingsPanel readinessTestControl;
+        private WelmeBex.OBD2.Applications.OnBoardMonitoring readinessTestControl;
         private System.Windows.Forms.TabPage _tabPageMisc;
-        private ConnectionPanel vehicleInformationControl;
+        private WelmeBex.OBD2.Applications.VehicleInformation vehicleInformationControl;
 
         /// <summary>
         /// InitializeComponent must run first, because the child controls it creates are used right
@@ -39,18 +38,18 @@ namespace App.Options
             InitializeComponent();
             ApplyResourceStrings();
             _hostContext = hostContext;
-            readinessMonitorTestControl.AttachContext(hostContext);
-            readinessOxygenSensorTestControl.Setup(hostContext);
-            readinessTestControl.Setup(hostContext);
+            readinessMonitorTestControl.Initialize(hostContext);
+            readinessOxygenSensorTestControl.Initialize(hostContext);
+            readinessTestControl.Initialize(hostContext);
             vehicleInformationControl.Initialize(hostContext);
         }
 
         public void ApplyResourceStrings()
         {
-            _monitoringTestPage.Text = General.Strings.MonitorTestsText;
-            _oxygenSensorTestPage.Text = General.Strings.OxygenSensorsText;
-            _tabPageObd.Text = General.Strings.OnBoardMonitoringText;
-            _tabPageMisc.Text = General.Strings.VehicleInformationText;
+            _monitoringTestPage.Text = WelmeBex.Resources.General.Strings.MonitorTestsText;
+            _oxygenSensorTestPage.Text = WelmeBex.Resources.General.Strings.OxygenSensorsText;
+            _tabPageObd.Text = WelmeBex.Resources.General.Strings.OnBoardMonitoringText;
+            _tabPageMisc.Text = WelmeBex.Resources.General.Strings.VehicleInformationText;
         }
 
         public void Receive(WelmeBex.OBD2.Applications.ColorTheme update)
@@ -65,25 +64,22 @@ namespace App.Options
 
         /// <summary>
         /// Every tab is updated on each call: exactly one gets true and the rest get false, so
-        /// leaving a tab deactivates it. All four run at once, and any failure surfaces through the
-        /// returned task.
+        /// leaving a tab deactivates it.
         /// </summary>
         private Task UpdateTabsAsync()
         {
-            return Task.WhenAll(new List<Task>
-            {
-                readinessMonitorTestControl.UpdateAvailabilityAsync(_isPageActive && SelectedTabPage == TabPage.MonitoringTests),
-                readinessOxygenSensorTestControl.SetActiveAsync(_isPageActive && SelectedTabPage == TabPage.OxygenSensors),
-                readinessTestControl.SetActiveAsync(_isPageActive && SelectedTabPage == TabPage.OnBoardMonitoring),
-                vehicleInformationControl.LoadDataAsync(_isPageActive && SelectedTabPage == TabPage.VehicleInformation)
-            });
+            readinessMonitorTestControl.PageActive = _isPageActive && SelectedTabPage == TabPage.MonitoringTests;
+            readinessOxygenSensorTestControl.PageActive = _isPageActive && SelectedTabPage == TabPage.OxygenSensors;
+            readinessTestControl.PageActive = _isPageActive && SelectedTabPage == TabPage.OnBoardMonitoring;
+            vehicleInformationControl.PageActive = _isPageActive && SelectedTabPage == TabPage.VehicleInformation;
+            return Task.CompletedTask;
         }
 
         public void Reset()
         {
             // Builds the title from a fixed prefix and the current tab's text. It needs
             // SelectedTab to be non-null.
-            _hostContext.GaugeLayout.ShowTitle(StringDecoder.DecodeText605() + _tabControlMain.SelectedTab.Text);
+            _hostContext.GaugeLayout.TrackPage(StringDecoder.DecodeText605() + _tabControlMain.SelectedTab.Text);
         }
 
         TabPage SelectedTabPage
@@ -146,13 +142,13 @@ namespace App.Options
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ReadinessPage));
             _tabControlMain = new TabControl();
             _monitoringTestPage = new System.Windows.Forms.TabPage();
-            readinessMonitorTestControl = new ReadinessMonitorControl();
+            readinessMonitorTestControl = new WelmeBex.OBD2.Applications.EmissionsReadiness();
             _oxygenSensorTestPage = new System.Windows.Forms.TabPage();
-            readinessOxygenSensorTestControl = new DataLoadPanel2();
+            readinessOxygenSensorTestControl = new WelmeBex.OBD2.Applications.OxygenSensors();
             _tabPageObd = new System.Windows.Forms.TabPage();
-            readinessTestControl = new VehicleSettingsPanel();
+            readinessTestControl = new WelmeBex.OBD2.Applications.OnBoardMonitoring();
             _tabPageMisc = new System.Windows.Forms.TabPage();
-            vehicleInformationControl = new ConnectionPanel();
+            vehicleInformationControl = new WelmeBex.OBD2.Applications.VehicleInformation();
             _imageList = new ImageList(components);
             _tabControlMain.SuspendLayout();
             _monitoringTestPage.SuspendLayout();
@@ -167,11 +163,11 @@ namespace App.Options
             _tabControlMain.Controls.Add(_tabPageObd);
             _tabControlMain.Controls.Add(_tabPageMisc);
             _tabControlMain.Dock = DockStyle.Fill;
-            _tabControlMain.Font = new Font(StringDecoder.DecodeText026(), 9.75f);
+            _tabControlMain.Font = new Font((string)StringDecoder.DecodeText026(), 9.75f);
             _tabControlMain.ImageList = _imageList;
             _tabControlMain.ItemSize = new Size(58, 38);
             _tabControlMain.Location = new Point(1, 2);
-            _tabControlMain.Name = StringDecoder.DecodeText215();
+            _tabControlMain.Name = (string)StringDecoder.DecodeText215();
             _tabControlMain.SelectedIndex = 0;
             _tabControlMain.Size = new Size(680, 422);
             _tabControlMain.TabIndex = 1;
@@ -179,89 +175,89 @@ namespace App.Options
 
             _monitoringTestPage.BackColor = SystemColors.MenuBar;
             _monitoringTestPage.Controls.Add(readinessMonitorTestControl);
-            _monitoringTestPage.Font = new Font(StringDecoder.DecodeText026(), 10.2f);
-            _monitoringTestPage.ImageKey = StringDecoder.DecodeText588();
+            _monitoringTestPage.Font = new Font((string)StringDecoder.DecodeText026(), 10.2f);
+            _monitoringTestPage.ImageKey = (string)StringDecoder.DecodeText588();
             _monitoringTestPage.Location = new Point(4, 42);
             _monitoringTestPage.Margin = new Padding(2);
-            _monitoringTestPage.Name = StringDecoder.DecodeText589();
+            _monitoringTestPage.Name = (string)StringDecoder.DecodeText589();
             _monitoringTestPage.Padding = new Padding(3);
             _monitoringTestPage.Size = new Size(672, 376);
             _monitoringTestPage.TabIndex = 6;
-            _monitoringTestPage.Text = StringDecoder.DecodeText590();
+            _monitoringTestPage.Text = (string)StringDecoder.DecodeText590();
             _monitoringTestPage.UseVisualStyleBackColor = true;
 
             readinessMonitorTestControl.Dock = DockStyle.Fill;
             readinessMonitorTestControl.Location = new Point(3, 3);
             readinessMonitorTestControl.Margin = new Padding(4);
-            readinessMonitorTestControl.Name = StringDecoder.DecodeText591();
+            readinessMonitorTestControl.Name = (string)StringDecoder.DecodeText591();
             readinessMonitorTestControl.Size = new Size(666, 370);
             readinessMonitorTestControl.TabIndex = 0;
 
             _oxygenSensorTestPage.Controls.Add(readinessOxygenSensorTestControl);
-            _oxygenSensorTestPage.ImageKey = StringDecoder.DecodeText592();
+            _oxygenSensorTestPage.ImageKey = (string)StringDecoder.DecodeText592();
             _oxygenSensorTestPage.Location = new Point(4, 42);
-            _oxygenSensorTestPage.Name = StringDecoder.DecodeText593();
+            _oxygenSensorTestPage.Name = (string)StringDecoder.DecodeText593();
             _oxygenSensorTestPage.Padding = new Padding(3);
             _oxygenSensorTestPage.Size = new Size(672, 376);
             _oxygenSensorTestPage.TabIndex = 8;
-            _oxygenSensorTestPage.Text = StringDecoder.DecodeText594();
+            _oxygenSensorTestPage.Text = (string)StringDecoder.DecodeText594();
             _oxygenSensorTestPage.UseVisualStyleBackColor = true;
 
             readinessOxygenSensorTestControl.AutoScroll = true;
             readinessOxygenSensorTestControl.Dock = DockStyle.Fill;
             readinessOxygenSensorTestControl.Location = new Point(3, 3);
             readinessOxygenSensorTestControl.Margin = new Padding(2);
-            readinessOxygenSensorTestControl.Name = StringDecoder.DecodeText595();
+            readinessOxygenSensorTestControl.Name = (string)StringDecoder.DecodeText595();
             readinessOxygenSensorTestControl.Size = new Size(666, 370);
             readinessOxygenSensorTestControl.TabIndex = 0;
 
             _tabPageObd.Controls.Add(readinessTestControl);
-            _tabPageObd.ImageKey = StringDecoder.DecodeText596();
+            _tabPageObd.ImageKey = (string)StringDecoder.DecodeText596();
             _tabPageObd.Location = new Point(4, 42);
-            _tabPageObd.Name = StringDecoder.DecodeText597();
+            _tabPageObd.Name = (string)StringDecoder.DecodeText597();
             _tabPageObd.Padding = new Padding(3);
             _tabPageObd.Size = new Size(672, 376);
             _tabPageObd.TabIndex = 10;
-            _tabPageObd.Text = StringDecoder.DecodeText598();
+            _tabPageObd.Text = (string)StringDecoder.DecodeText598();
             _tabPageObd.UseVisualStyleBackColor = true;
 
             readinessTestControl.Dock = DockStyle.Fill;
             readinessTestControl.Location = new Point(3, 3);
             readinessTestControl.Margin = new Padding(2);
-            readinessTestControl.Name = StringDecoder.DecodeText599();
+            readinessTestControl.Name = (string)StringDecoder.DecodeText599();
             readinessTestControl.Size = new Size(666, 370);
             readinessTestControl.TabIndex = 0;
 
             _tabPageMisc.Controls.Add(vehicleInformationControl);
-            _tabPageMisc.ImageKey = StringDecoder.DecodeText600();
+            _tabPageMisc.ImageKey = (string)StringDecoder.DecodeText600();
             _tabPageMisc.Location = new Point(4, 42);
-            _tabPageMisc.Name = StringDecoder.DecodeText601();
+            _tabPageMisc.Name = (string)StringDecoder.DecodeText601();
             _tabPageMisc.Padding = new Padding(3);
             _tabPageMisc.Size = new Size(672, 376);
             _tabPageMisc.TabIndex = 11;
-            _tabPageMisc.Text = StringDecoder.DecodeText602();
+            _tabPageMisc.Text = (string)StringDecoder.DecodeText602();
             _tabPageMisc.UseVisualStyleBackColor = true;
 
             vehicleInformationControl.Dock = DockStyle.Fill;
             vehicleInformationControl.Location = new Point(3, 3);
             vehicleInformationControl.Margin = new Padding(3, 2, 3, 2);
-            vehicleInformationControl.Name = StringDecoder.DecodeText603();
+            vehicleInformationControl.Name = (string)StringDecoder.DecodeText603();
             vehicleInformationControl.Size = new Size(666, 370);
             vehicleInformationControl.TabIndex = 0;
 
-            _imageList.ImageStream = (ImageListStreamer)resources.GetObject(StringDecoder.DecodeText236());
+            _imageList.ImageStream = (ImageListStreamer)resources.GetObject((string)StringDecoder.DecodeText236());
             _imageList.TransparentColor = Color.Transparent;
-            _imageList.Images.SetKeyName(0, StringDecoder.DecodeText588());
-            _imageList.Images.SetKeyName(1, StringDecoder.DecodeText592());
-            _imageList.Images.SetKeyName(2, StringDecoder.DecodeText596());
-            _imageList.Images.SetKeyName(3, StringDecoder.DecodeText600());
+            _imageList.Images.SetKeyName(0, (string)StringDecoder.DecodeText588());
+            _imageList.Images.SetKeyName(1, (string)StringDecoder.DecodeText592());
+            _imageList.Images.SetKeyName(2, (string)StringDecoder.DecodeText596());
+            _imageList.Images.SetKeyName(3, (string)StringDecoder.DecodeText600());
 
             AutoScaleDimensions = new SizeF(6f, 13f);
             AutoScaleMode = AutoScaleMode.Font;
             AutoScroll = true;
             Controls.Add(_tabControlMain);
             Margin = new Padding(2);
-            Name = StringDecoder.DecodeText604();
+            Name = (string)StringDecoder.DecodeText604();
             Padding = new Padding(1, 2, 0, 0);
             Size = new Size(681, 424);
             _tabControlMain.ResumeLayout(false);

@@ -148,7 +148,7 @@ namespace App.Options
 			}
 			else
 			{
-				this.Caption = string.Format(StringDecoder.PairFormat(), pidName, displayText);
+				this.Caption = string.Format((string)StringDecoder.PairFormat(), pidName, displayText);
 			}
 		}
 
@@ -235,7 +235,7 @@ namespace App.Options
 			get
 			{
 				return string.Format(
-					StringDecoder.PairFormat(),
+					(string)StringDecoder.PairFormat(),
 					TitleText,
 					pidDefinition.ToString());
 			}
@@ -277,31 +277,31 @@ namespace App.Options
 		/// <param name="cultureToUse">The culture info for cross language data exchange.</param>
 		public void WriteReport(XmlWriter writer, CultureInfo cultureToUse)
 		{
-			writer.WriteStartElement(StringDecoder.DatabaseElement());
+			writer.WriteStartElement((string)StringDecoder.DatabaseElement());
 			// The pid definition is written first, inside its own element, and is read back after
 			// all other settings.
 			SelectionResults.IListItem.Save(pidDefinition, writer, cultureToUse);
 			writer.WriteEndElement();
 
-			writer.WriteStartElement(StringDecoder.NameElement());
+			writer.WriteStartElement((string)StringDecoder.NameElement());
 			writer.WriteString(pidName);
 			writer.WriteEndElement();
 
-			writer.WriteStartElement(StringDecoder.DecimalsElement());
+			writer.WriteStartElement((string)StringDecoder.DecimalsElement());
 			// Numbers are written in the given culture; ReadReport must parse them with the same
 			// culture.
 			writer.WriteString(DecimalPlaces.ToString(cultureToUse));
 			writer.WriteEndElement();
 
-			writer.WriteStartElement(StringDecoder.FontElement());
+			writer.WriteStartElement((string)StringDecoder.FontElement());
 			writer.WriteString(FormSerializer.FontToString(Font, cultureToUse));
 			writer.WriteEndElement();
 
-			writer.WriteStartElement(StringDecoder.TitleFontElement());
+			writer.WriteStartElement((string)StringDecoder.TitleFontElement());
 			writer.WriteString(FormSerializer.FontToString(TitleFont, cultureToUse));
 			writer.WriteEndElement();
 
-			writer.WriteStartElement(StringDecoder.BorderWidthElement());
+			writer.WriteStartElement((string)StringDecoder.BorderWidthElement());
 			writer.WriteString(BorderWidth.ToString(cultureToUse));
 			writer.WriteEndElement();
 		}
@@ -318,45 +318,45 @@ namespace App.Options
 			foreach (XmlNode theNode in thisNode)
 			{
 				string nodeName = theNode.Name;
-				if (nodeName == StringDecoder.NameElement())
+				if (nodeName == (string)StringDecoder.NameElement())
 				{
 					pidName = theNode.InnerText;
 				}
-				else if (nodeName == StringDecoder.DecimalsElement())
+				else if (nodeName == (string)StringDecoder.DecimalsElement())
 				{
 					// A malformed number throws here and stops the rest of the restore.
 					DecimalPlaces = Int32.Parse(theNode.InnerText, cultureToUse);
 				}
-				else if (nodeName == StringDecoder.FontElement())
+				else if (nodeName == (string)StringDecoder.FontElement())
 				{
 					Font = FormSerializer.FontFromString(theNode.InnerText, cultureToUse);
 				}
-				else if (nodeName == StringDecoder.TitleFontElement())
+				else if (nodeName == (string)StringDecoder.TitleFontElement())
 				{
 					TitleFont = FormSerializer.FontFromString(theNode.InnerText, cultureToUse);
 				}
-				else if (nodeName == StringDecoder.BorderWidthElement())
+				else if (nodeName == (string)StringDecoder.BorderWidthElement())
 				{
 					BorderWidth = Int32.Parse(theNode.InnerText, cultureToUse);
 				}
 			}
 
 			// Do the Database Definition next - That way when you do the rest, any events that fire, fire
-			if (thisNode[StringDecoder.DecodeText111()] != null)
+			if (thisNode[(string)StringDecoder.DecodeText111()] != null)
 			{
 				// A stored editable pid takes priority over a computed value and over the database
 				// element.
-				Value = new SelectionResults.PidItem(PidModel.EditablePid.Load(thisNode[StringDecoder.DecodeText111()], cultureToUse));
+				Value = new SelectionResults.PidItem(PidModel.EditablePid.Load(thisNode[(string)StringDecoder.DecodeText111()], cultureToUse));
 			}
 			else
 			{
-				if (thisNode[StringDecoder.ComputedElement()] != null)
+				if (thisNode[(string)StringDecoder.ComputedElement()] != null)
 				{
 					Value = SelectionResults.ComputedValue.GetFactory().Load(thisNode, cultureToUse);
 				}
 				else
 				{
-					Value = SelectionResults.IListItem.Restore(thisNode[StringDecoder.DatabaseElement()], cultureToUse);
+					Value = SelectionResults.IListItem.Restore(thisNode[(string)StringDecoder.DatabaseElement()], cultureToUse);
 				}
 			}
 

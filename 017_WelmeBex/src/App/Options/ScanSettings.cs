@@ -2,13 +2,6 @@ using System;
 using System.Globalization;
 using System.Xml;
 using App.Text;
-using Devices;
-using Dispatching;
-using Display;
-using Localization;
-using Persistence;
-using Telemetry;
-using Units;
 
 namespace App.Options
 {
@@ -213,19 +206,19 @@ namespace App.Options
 
 		public void WriteXml(XmlWriter writer, CultureInfo culture)
 		{
-			writer.WriteStartElement(StringDecoder.DecodeModeElement());
+			writer.WriteStartElement((string)StringDecoder.DecodeModeElement());
 			writer.WriteString(this.mode.ToString());
 			writer.WriteEndElement();
 			// The header is written straight into the section with no wrapper element of its own.
 			// That is why ParseXml reads it from the section node itself.
 			this.header.WriteXml(writer, culture);
-			writer.WriteStartElement(StringDecoder.DecodeRangesElement());
+			writer.WriteStartElement((string)StringDecoder.DecodeRangesElement());
 			this.ranges.WriteXml(writer, culture);
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.DecodeLimitsElement());
+			writer.WriteStartElement((string)StringDecoder.DecodeLimitsElement());
 			this.limits.WriteXml(writer, culture);
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.DecodeFilterElement());
+			writer.WriteStartElement((string)StringDecoder.DecodeFilterElement());
 			this.filter.WriteXml(writer, culture);
 			writer.WriteEndElement();
 			// The identity element is written only when there is an address. On load, an absent
@@ -233,29 +226,29 @@ namespace App.Options
 			string text = this.IdentityAddress;
 			if (!string.IsNullOrEmpty(text))
 			{
-				writer.WriteStartElement(StringDecoder.DecodeIdentityElement());
+				writer.WriteStartElement((string)StringDecoder.DecodeIdentityElement());
 				writer.WriteString(text);
 				writer.WriteEndElement();
 			}
-			writer.WriteStartElement(StringDecoder.DecodeSourceElement());
+			writer.WriteStartElement((string)StringDecoder.DecodeSourceElement());
 			// Stored as the enum's integer value. On read, int.Parse and the cast accept any
 			// integer, including ones that match no named value.
 			writer.WriteString(((int)this.source).ToString(culture));
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.DecodeTargetElement());
+			writer.WriteStartElement((string)StringDecoder.DecodeTargetElement());
 			writer.WriteString(((int)this.Target).ToString(culture));
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.DecodeEnabledElement());
+			writer.WriteStartElement((string)StringDecoder.DecodeEnabledElement());
 			// Writes True or False. bool.Parse accepts either, in any case.
 			writer.WriteString(this.Enabled.ToString(culture));
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.DecodeNotesElement());
+			writer.WriteStartElement((string)StringDecoder.DecodeNotesElement());
 			writer.WriteString(this.notes);
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.DecodeVerboseElement());
+			writer.WriteStartElement((string)StringDecoder.DecodeVerboseElement());
 			writer.WriteString(this.verbose.ToString(culture));
 			writer.WriteEndElement();
-			writer.WriteStartElement(StringDecoder.DecodeTimingElement());
+			writer.WriteStartElement((string)StringDecoder.DecodeTimingElement());
 			this.timing.WriteXml(writer, culture);
 			writer.WriteEndElement();
 		}
@@ -274,7 +267,7 @@ namespace App.Options
 				{
 					continue;
 				}
-				if (name == StringDecoder.DecodeModeElement())
+				if (name == (string)StringDecoder.DecodeModeElement())
 				{
 					SaveModes result;
 					// Text that doesn't parse keeps the default Always. Enum.TryParse also accepts
@@ -284,43 +277,43 @@ namespace App.Options
 						settings.mode = result;
 					}
 				}
-				else if (name == StringDecoder.DecodeRangesElement())
+				else if (name == (string)StringDecoder.DecodeRangesElement())
 				{
 					settings.ranges = UnitSettings.ReadXml(xmlNode, culture);
 				}
-				else if (name == StringDecoder.DecodeLimitsElement())
+				else if (name == (string)StringDecoder.DecodeLimitsElement())
 				{
 					settings.limits = TelemetrySettings.ReadXml(xmlNode, culture);
 				}
-				else if (name == StringDecoder.DecodeFilterElement())
+				else if (name == (string)StringDecoder.DecodeFilterElement())
 				{
 					settings.filter = ResolutionSettings.ReadXml(xmlNode, culture);
 				}
-				else if (name == StringDecoder.DecodeIdentityElement())
+				else if (name == (string)StringDecoder.DecodeIdentityElement())
 				{
 					settings.IdentityAddress = xmlNode.InnerText;
 				}
-				else if (name == StringDecoder.DecodeSourceElement())
+				else if (name == (string)StringDecoder.DecodeSourceElement())
 				{
 					settings.source = (UISizes)int.Parse(xmlNode.InnerText, culture);
 				}
-				else if (name == StringDecoder.DecodeTargetElement())
+				else if (name == (string)StringDecoder.DecodeTargetElement())
 				{
 					settings.Target = (UISizes)int.Parse(xmlNode.InnerText, culture);
 				}
-				else if (name == StringDecoder.DecodeEnabledElement())
+				else if (name == (string)StringDecoder.DecodeEnabledElement())
 				{
 					settings.Enabled = bool.Parse(xmlNode.InnerText);
 				}
-				else if (name == StringDecoder.DecodeNotesElement())
+				else if (name == (string)StringDecoder.DecodeNotesElement())
 				{
 					settings.notes = xmlNode.InnerText;
 				}
-				else if (name == StringDecoder.DecodeVerboseElement())
+				else if (name == (string)StringDecoder.DecodeVerboseElement())
 				{
 					settings.verbose = bool.Parse(xmlNode.InnerText);
 				}
-				else if (name == StringDecoder.DecodeTimingElement())
+				else if (name == (string)StringDecoder.DecodeTimingElement())
 				{
 					settings.timing = ShutdownHandlingAfterBackgrounding.ReadXml(xmlNode, culture);
 				}

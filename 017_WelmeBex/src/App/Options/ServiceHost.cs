@@ -24,7 +24,7 @@ namespace App.Options
 		private readonly ScanTool scanToolDevice;
 		private readonly PIDMonitor pidMonitorService;
 		private readonly FuelCalculator fuelCalculator;
-		private readonly VehicleManagementBase vehicleManagement;
+		private readonly VehicleManagement vehicleManagement;
 		private readonly DebugLogger traceManager;
 		private readonly LoggingManager loggingManager;
 		private readonly DataLoggingPlayback playback;
@@ -51,7 +51,7 @@ namespace App.Options
 			ScanTool scanToolDevice,
 			PIDMonitor pidMonitorService,
 			FuelCalculator fuelCalculator,
-			VehicleManagementBase vehicleManagement,
+			VehicleManagement vehicleManagement,
 			DebugLogger traceManager,
 			LoggingManager loggingManager,
 			DataLoggingPlayback playback,
@@ -149,7 +149,15 @@ namespace App.Options
 			}
 		}
 
-		public VehicleManagementBase VehicleManagement
+		public VehicleManagement VehicleManagement
+		{
+			get
+			{
+				return this.vehicleManagement;
+			}
+		}
+
+		VehicleManagementBase IContext.VehicleManagement
 		{
 			get
 			{

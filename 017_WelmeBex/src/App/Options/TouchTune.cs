@@ -158,7 +158,7 @@ namespace App.Options
 			get 
 			{ 
 				// The cast reads the base label's TypeName, not the hidden decimal count.
-				return String.Format(StringDecoder.DisplayStringFormat(), 
+				return String.Format((string)StringDecoder.DisplayStringFormat(), 
 										((LabelControl)this).TypeName, m_wPrm.ToString());
 			}
 		}
@@ -204,16 +204,16 @@ namespace App.Options
 		{
 			base.Serialize(wsr, ci);
 
-			wsr.WriteStartElement(StringDecoder.PidParameterElement());
+			wsr.WriteStartElement((string)StringDecoder.PidParameterElement());
 			SelectionResults.IListItem.Serialize(m_wPrm, wsr, ci);
 			wsr.WriteEndElement();
 
-			wsr.WriteStartElement(StringDecoder.DisplayValueOnlyElement());
+			wsr.WriteStartElement((string)StringDecoder.DisplayValueOnlyElement());
 			// Values are written with the given culture, so loading must use the same culture.
 			wsr.WriteString(m_bDisplayValueOnly.ToString(ci)); 
 			wsr.WriteEndElement();
 
-			wsr.WriteStartElement(StringDecoder.DecimalsDisplayElement());
+			wsr.WriteStartElement((string)StringDecoder.DecimalsDisplayElement());
 			wsr.WriteString(m_iNumDecimals.ToString(ci)); 
 			wsr.WriteEndElement();
 		}

@@ -155,8 +155,8 @@ namespace App.Options
 			string	fuelUnit	= UnitConversion.VolumeUnits.GetTripFuelUnitName(settings);
 			string	tripUnit	= UnitConversion.VolumeUnits.GetFuelUnitName(settings);
 
-			tripFuelUsed.Caption	= string.Format(StringDecoder.DecodeFuelCaptionFormat(), WelmeBex.Resources.General.Strings.FuelText, fuelUnit);
-			fuelUsed.Caption		= string.Format(StringDecoder.DecodeTripCaptionFormat(), WelmeBex.Resources.General.Strings.TripText, tripUnit);
+			tripFuelUsed.Caption	= string.Format((string)StringDecoder.DecodeFuelCaptionFormat(), WelmeBex.Resources.General.Strings.FuelText, fuelUnit);
+			fuelUsed.Caption		= string.Format((string)StringDecoder.DecodeTripCaptionFormat(), WelmeBex.Resources.General.Strings.TripText, tripUnit);
             // Re-running the setters with the stored raw values redraws every gauge in the new
             // units.
             fuelUsedMetric = fuelUsedValue;
@@ -188,7 +188,7 @@ namespace App.Options
 
 			// The button shows the next trip number, one past the stored count; with no vehicle or
 			// log it shows 1.
-			ultraLabel1.Text		= string.Format(StringDecoder.DecodeTripCaptionFormat(), WelmeBex.Resources.General.Strings.TripText, c + 1);
+			ultraLabel1.Text		= string.Format((string)StringDecoder.DecodeTripCaptionFormat(), WelmeBex.Resources.General.Strings.TripText, c + 1);
 		}
 
 		private void	Calculate()
@@ -349,7 +349,7 @@ namespace App.Options
 			this.tableLayoutPanel1.Dock = DockStyle.Fill;
 			this.tableLayoutPanel1.Location = new Point(0, 0);
 			this.tableLayoutPanel1.Margin = new Padding(2, 0, 2, 2);
-			this.tableLayoutPanel1.Name = StringDecoder.DecodeText067();
+			this.tableLayoutPanel1.Name = (string)StringDecoder.DecodeText067();
 			this.tableLayoutPanel1.RowCount = 2;
 			this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 50F));
 			this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 50F));
@@ -359,28 +359,28 @@ namespace App.Options
 			// ultraLabel1
 			// 
 			this.ultraLabel1.Dock = DockStyle.Fill;
-			this.ultraLabel1.Font = new Font(StringDecoder.DecodeText026(), 11.25F);
+			this.ultraLabel1.Font = new Font((string)StringDecoder.DecodeText026(), 11.25F);
 			this.ultraLabel1.ImeMode = ImeMode.NoControl;
 			this.ultraLabel1.Location = new Point(287, 2);
 			this.ultraLabel1.Margin = new Padding(2);
-			this.ultraLabel1.Name = StringDecoder.DecodeNewTripButtonName();
+			this.ultraLabel1.Name = (string)StringDecoder.DecodeNewTripButtonName();
 			this.ultraLabel1.Size = new Size(81, 46);
 			this.ultraLabel1.TabIndex = 12;
-			this.ultraLabel1.Text = StringDecoder.DecodeNewTripButtonText();
+			this.ultraLabel1.Text = (string)StringDecoder.DecodeNewTripButtonText();
 			this.ultraLabel1.UseVisualStyleBackColor = true;
 			this.ultraLabel1.Click += new EventHandler(this.ultraLabel1_Click);
 			// 
 			// resetTrip
 			// 
 			this.resetTrip.Dock = DockStyle.Fill;
-			this.resetTrip.Font = new Font(StringDecoder.DecodeText026(), 11.25F);
+			this.resetTrip.Font = new Font((string)StringDecoder.DecodeText026(), 11.25F);
 			this.resetTrip.ImeMode = ImeMode.NoControl;
 			this.resetTrip.Location = new Point(287, 52);
 			this.resetTrip.Margin = new Padding(2);
-			this.resetTrip.Name = StringDecoder.DecodeResetButtonName();
+			this.resetTrip.Name = (string)StringDecoder.DecodeResetButtonName();
 			this.resetTrip.Size = new Size(81, 47);
 			this.resetTrip.TabIndex = 5;
-			this.resetTrip.Text = StringDecoder.DecodeResetButtonText();
+			this.resetTrip.Text = (string)StringDecoder.DecodeResetButtonText();
 			this.resetTrip.UseVisualStyleBackColor = true;
 			this.resetTrip.Click += new EventHandler(this.resetTripMeter_Click);
 			// 
@@ -397,18 +397,18 @@ namespace App.Options
 			this.distance.BackgroundColor = Color.Transparent;
 			this.distance.GradientStart = Color.MidnightBlue;
 			this.distance.GradientEnd = Color.DodgerBlue;
-			this.distance.Caption = StringDecoder.DecodeDistanceTitle();
+			this.distance.Caption = (string)StringDecoder.DecodeDistanceTitle();
 			this.distance.TitleBackColorStart = Color.WhiteSmoke;
 			this.distance.TitleBackColorEnd = Color.Gray;
 			this.distance.TitleTextColor = Color.Empty;
-			this.distance.DisplayText = StringDecoder.DecodeDefaultDisplayText();
+			this.distance.DisplayText = (string)StringDecoder.DecodeDefaultDisplayText();
 			this.distance.Dock = DockStyle.Fill;
-			this.distance.Font = new Font(StringDecoder.DecodeText026(), 27.75F, FontStyle.Bold);
+			this.distance.Font = new Font((string)StringDecoder.DecodeText026(), 27.75F, FontStyle.Bold);
 			this.distance.ForeColor = SystemColors.ControlText;
 			this.distance.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal;
 			this.distance.Location = new Point(99, 2);
 			this.distance.Margin = new Padding(4, 2, 4, 4);
-			this.distance.Name = StringDecoder.DecodeDistanceName();
+			this.distance.Name = (string)StringDecoder.DecodeDistanceName();
 			this.distance.DecimalPlaces = 1;
 			this.tableLayoutPanel1.SetRowSpan(this.distance, 2);
 			this.distance.Size = new Size(87, 95);
@@ -416,9 +416,9 @@ namespace App.Options
 			this.distance.TitleBackColor1 = Color.WhiteSmoke;
 			this.distance.TitleBackColor2 = Color.Gray;
 			this.distance.TitleColor = Color.Empty;
-			this.distance.TitleFont = new Font(StringDecoder.DecodeText026(), 12F);
+			this.distance.TitleFont = new Font((string)StringDecoder.DecodeText026(), 12F);
 			this.distance.TitleGradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
-			this.distance.TitleText = StringDecoder.DecodeDistanceTitle();
+			this.distance.TitleText = (string)StringDecoder.DecodeDistanceTitle();
 			this.distance.ForegroundColor = SystemColors.ControlText;
 			// 
 			// tripFuelUsed
@@ -434,18 +434,18 @@ namespace App.Options
 			this.tripFuelUsed.BackgroundColor = Color.Transparent;
 			this.tripFuelUsed.GradientStart = Color.MidnightBlue;
 			this.tripFuelUsed.GradientEnd = Color.DodgerBlue;
-			this.tripFuelUsed.Caption = StringDecoder.DecodeTripFuelUsedTitle();
+			this.tripFuelUsed.Caption = (string)StringDecoder.DecodeTripFuelUsedTitle();
 			this.tripFuelUsed.TitleBackColorStart = Color.WhiteSmoke;
 			this.tripFuelUsed.TitleBackColorEnd = Color.Gray;
 			this.tripFuelUsed.TitleTextColor = Color.Empty;
-			this.tripFuelUsed.DisplayText = StringDecoder.DecodeDefaultDisplayText();
+			this.tripFuelUsed.DisplayText = (string)StringDecoder.DecodeDefaultDisplayText();
 			this.tripFuelUsed.Dock = DockStyle.Fill;
-			this.tripFuelUsed.Font = new Font(StringDecoder.DecodeText026(), 27.75F, FontStyle.Bold);
+			this.tripFuelUsed.Font = new Font((string)StringDecoder.DecodeText026(), 27.75F, FontStyle.Bold);
 			this.tripFuelUsed.ForeColor = SystemColors.ControlText;
 			this.tripFuelUsed.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal;
 			this.tripFuelUsed.Location = new Point(194, 2);
 			this.tripFuelUsed.Margin = new Padding(4, 2, 4, 4);
-			this.tripFuelUsed.Name = StringDecoder.DecodeTripFuelUsedName();
+			this.tripFuelUsed.Name = (string)StringDecoder.DecodeTripFuelUsedName();
 			this.tripFuelUsed.DecimalPlaces = 1;
 			this.tableLayoutPanel1.SetRowSpan(this.tripFuelUsed, 2);
 			this.tripFuelUsed.Size = new Size(87, 95);
@@ -453,9 +453,9 @@ namespace App.Options
 			this.tripFuelUsed.TitleBackColor1 = Color.WhiteSmoke;
 			this.tripFuelUsed.TitleBackColor2 = Color.Gray;
 			this.tripFuelUsed.TitleColor = Color.Empty;
-			this.tripFuelUsed.TitleFont = new Font(StringDecoder.DecodeText026(), 12F);
+			this.tripFuelUsed.TitleFont = new Font((string)StringDecoder.DecodeText026(), 12F);
 			this.tripFuelUsed.TitleGradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
-			this.tripFuelUsed.TitleText = StringDecoder.DecodeTripFuelUsedTitle();
+			this.tripFuelUsed.TitleText = (string)StringDecoder.DecodeTripFuelUsedTitle();
 			this.tripFuelUsed.ForegroundColor = SystemColors.ControlText;
 			// 
 			// fuelUsed
@@ -471,18 +471,18 @@ namespace App.Options
 			this.fuelUsed.BackgroundColor = Color.Transparent;
 			this.fuelUsed.GradientStart = Color.MidnightBlue;
 			this.fuelUsed.GradientEnd = Color.DodgerBlue;
-			this.fuelUsed.Caption = StringDecoder.DecodeFuelUsedTitle();
+			this.fuelUsed.Caption = (string)StringDecoder.DecodeFuelUsedTitle();
 			this.fuelUsed.TitleBackColorStart = Color.WhiteSmoke;
 			this.fuelUsed.TitleBackColorEnd = Color.Gray;
 			this.fuelUsed.TitleTextColor = Color.Empty;
-			this.fuelUsed.DisplayText = StringDecoder.DecodeDefaultDisplayText();
+			this.fuelUsed.DisplayText = (string)StringDecoder.DecodeDefaultDisplayText();
 			this.fuelUsed.Dock = DockStyle.Fill;
-			this.fuelUsed.Font = new Font(StringDecoder.DecodeText026(), 27.75F, FontStyle.Bold);
+			this.fuelUsed.Font = new Font((string)StringDecoder.DecodeText026(), 27.75F, FontStyle.Bold);
 			this.fuelUsed.ForeColor = SystemColors.ControlText;
 			this.fuelUsed.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal;
 			this.fuelUsed.Location = new Point(4, 2);
 			this.fuelUsed.Margin = new Padding(4, 2, 4, 4);
-			this.fuelUsed.Name = StringDecoder.DecodeFuelUsedName();
+			this.fuelUsed.Name = (string)StringDecoder.DecodeFuelUsedName();
 			this.fuelUsed.DecimalPlaces = 1;
 			this.tableLayoutPanel1.SetRowSpan(this.fuelUsed, 2);
 			this.fuelUsed.Size = new Size(87, 95);
@@ -490,9 +490,9 @@ namespace App.Options
 			this.fuelUsed.TitleBackColor1 = Color.WhiteSmoke;
 			this.fuelUsed.TitleBackColor2 = Color.Gray;
 			this.fuelUsed.TitleColor = Color.Empty;
-			this.fuelUsed.TitleFont = new Font(StringDecoder.DecodeText026(), 12F);
+			this.fuelUsed.TitleFont = new Font((string)StringDecoder.DecodeText026(), 12F);
 			this.fuelUsed.TitleGradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
-			this.fuelUsed.TitleText = StringDecoder.DecodeFuelUsedTitle();
+			this.fuelUsed.TitleText = (string)StringDecoder.DecodeFuelUsedTitle();
 			this.fuelUsed.ForegroundColor = SystemColors.ControlText;
 			// 
 			// TripMeterPanel
@@ -500,7 +500,7 @@ namespace App.Options
 			this.AutoScaleMode = AutoScaleMode.Inherit;
 			this.BackColor = Color.Transparent;
 			this.Controls.Add(this.tableLayoutPanel1);
-			this.Name = StringDecoder.DecodeTripMeterName();
+			this.Name = (string)StringDecoder.DecodeTripMeterName();
 			this.Size = new Size(370, 101);
 			this.tableLayoutPanel1.ResumeLayout(false);
 			this.ResumeLayout(false);

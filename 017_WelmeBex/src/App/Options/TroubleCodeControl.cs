@@ -11,6 +11,12 @@ using App.Text;
 using DeviceListResources;
 using WelmeBex.Resources;
 using WelmeBex.Resources.General;
+using System.Collections.Generic;
+using Markers;
+using ConfigurationStore;
+using Marshalling;
+using PidModel;
+using AxisScalingType;
 
 namespace App.Options
 {
@@ -19,16 +25,16 @@ namespace App.Options
         /// <summary>
         /// The DocType attribute to embed in XML trouble code reports.
         /// </summary>
-        private static readonly string ExportAppName = StringDecoder.DecodeText246();
+        private static readonly string ExportAppName = (string)StringDecoder.DecodeText246();
         /// <summary>
         /// The default extension that trouble code report files should have.
         /// </summary>
-        private static readonly string DefaultExtension = StringDecoder.DecodeText902();
+        private static readonly string DefaultExtension = (string)StringDecoder.DecodeText902();
         /// <summary>
         /// The filter that trouble code report files should conform to.
         /// </summary>
         private static readonly string FileDialogFilter =
-            string.Format(StringDecoder.DecodeText903(), DefaultExtension);
+            string.Format((string)StringDecoder.DecodeText903(), DefaultExtension);
 
         /// <summary>
         /// The keys of the images shown beside the trouble codes of each type.
@@ -67,12 +73,12 @@ namespace App.Options
             {
                 // The image keys use the same decoded strings as the group names, so each type's
                 // image key equals its group name.
-                Default = StringDecoder.DecodeText1483();
-                Current = StringDecoder.DecodeText1484();
-                Pending = StringDecoder.DecodeText1485();
-                Historical = StringDecoder.DecodeText1486();
-                Permanent = StringDecoder.DecodeText1487();
-                Warning = StringDecoder.DecodeText1488();
+                Default = (string)StringDecoder.DecodeText1483();
+                Current = (string)StringDecoder.DecodeText1484();
+                Pending = (string)StringDecoder.DecodeText1485();
+                Historical = (string)StringDecoder.DecodeText1486();
+                Permanent = (string)StringDecoder.DecodeText1487();
+                Warning = (string)StringDecoder.DecodeText1488();
             }
         } // ImageKeys
 
@@ -113,12 +119,12 @@ namespace App.Options
             {
                 // These must stay equal to the names used when the groups are created, or
                 // AddCodeItem's lookup fails.
-                Default = StringDecoder.DecodeText1483();
-                Current = StringDecoder.DecodeText1484();
-                Pending = StringDecoder.DecodeText1485();
-                Historical = StringDecoder.DecodeText1486();
-                Permanent = StringDecoder.DecodeText1487();
-                Warning = StringDecoder.DecodeText1488();
+                Default = (string)StringDecoder.DecodeText1483();
+                Current = (string)StringDecoder.DecodeText1484();
+                Pending = (string)StringDecoder.DecodeText1485();
+                Historical = (string)StringDecoder.DecodeText1486();
+                Permanent = (string)StringDecoder.DecodeText1487();
+                Warning = (string)StringDecoder.DecodeText1488();
             }
         } // GroupKeys
 
@@ -323,7 +329,7 @@ namespace App.Options
                 new string[] { troubleCodesResName }); // CheckedItems
             using (var inputDlg = new WelmeBex.PopupDialogForm(true))
             {
-                inputDlg.SetContent(selectorControl);
+                inputDlg.SetUserControl(selectorControl);
                 if (inputDlg.ShowDialog(this) == DialogResult.OK)
                 {
                     // Obtain the selected set of trouble codes.
@@ -417,19 +423,19 @@ namespace App.Options
                     else
                     {
                         writer.WriteLine(StringDecoder.DecodeText666());
-                        writer.WriteLine(string.Format(StringDecoder.DecodeText667(), Strings.TroubleCodeReportText));
+                        writer.WriteLine(string.Format((string)StringDecoder.DecodeText667(), Strings.TroubleCodeReportText));
                         writer.WriteLine(StringDecoder.DecodeText666());
-                        writer.WriteLine(string.Format(StringDecoder.DecodeText788(),
+                        writer.WriteLine(string.Format((string)StringDecoder.DecodeText788(),
                             Strings.DateText, DateTime.Now));
-                        writer.WriteLine(string.Format(StringDecoder.DecodeText788(),
+                        writer.WriteLine(string.Format((string)StringDecoder.DecodeText788(),
                             EnumResourceExtensions.GetDescription(
                                 AxisScalingType.TroubleCodeType.Current),
                             troubleCodeReport.GetCurrentCount()));
-                        writer.WriteLine(string.Format(StringDecoder.DecodeText788(),
+                        writer.WriteLine(string.Format((string)StringDecoder.DecodeText788(),
                             EnumResourceExtensions.GetDescription(
                                 AxisScalingType.TroubleCodeType.Pending),
                             troubleCodeReport.GetPendingCount()));
-                        writer.WriteLine(string.Format(StringDecoder.DecodeText788(),
+                        writer.WriteLine(string.Format((string)StringDecoder.DecodeText788(),
                             EnumResourceExtensions.GetDescription(
                                 AxisScalingType.TroubleCodeType.Historical),
                             troubleCodeReport.GetHistoricalCount()));
@@ -439,13 +445,13 @@ namespace App.Options
                         // heading or rows.
                         if (troubleCodeReport.GetCodeCount() > 0)
                         {
-                            writer.WriteLine(string.Format(StringDecoder.DecodeText919(),
+                            writer.WriteLine(string.Format((string)StringDecoder.DecodeText919(),
                                 Strings.CodeText, Strings.TypeText,
                                 Strings.StatusText, Strings.DescriptionText));
                             writer.WriteLine(StringDecoder.DecodeText920());
                             foreach (var infoItem in troubleCodeReport.GetCodes())
                             {
-                                writer.WriteLine(StringDecoder.DecodeText921(),
+                                writer.WriteLine((string)StringDecoder.DecodeText921(),
                                     infoItem.GetText(),
                                     infoItem.GetCategory().ToString().PadRight(10),
                                     infoItem.GetCodeType(), infoItem.GetDescription());
@@ -476,10 +482,10 @@ namespace App.Options
                     writer.Namespaces = false;
                     writer.WriteStartDocument();
                     CultureInfo ci = CultureInfo.InvariantCulture;
-                    writer.WriteStartElement(StringDecoder.DecodeText459());
+                    writer.WriteStartElement((string)StringDecoder.DecodeText459());
                     writer.WriteAttributeString(
-                        StringDecoder.DecodeText242(), ci.Name);
-                    writer.WriteAttributeString(StringDecoder.DecodeText243(),
+                        (string)StringDecoder.DecodeText242(), ci.Name);
+                    writer.WriteAttributeString((string)StringDecoder.DecodeText243(),
                         ExportAppName);
                     // Values are written with the invariant culture so the file reads back the
                     // same on machines with other regional settings.
@@ -513,7 +519,7 @@ namespace App.Options
                 xmlDoc.XmlResolver = null;
                 xmlDoc.Load(fileStream);
                 XmlElement rootElem =
-                    xmlDoc[StringDecoder.DecodeText459()];
+                    xmlDoc[(string)StringDecoder.DecodeText459()];
                 // A document whose root element has another name yields null rather than an
                 // exception.
                 if (rootElem != null)
@@ -838,7 +844,7 @@ namespace App.Options
                 using (SaveFileDialog dialog = new SaveFileDialog())
                 {
                     dialog.InitialDirectory = this.CodesDirectory;
-                    dialog.FileName = StringDecoder.DecodeText918();
+                    dialog.FileName = (string)StringDecoder.DecodeText918();
                     dialog.DefaultExt = DefaultExtension;
                     dialog.Filter = FileDialogFilter;
                     if (dialog.ShowDialog(this) == DialogResult.OK)
@@ -861,7 +867,7 @@ namespace App.Options
                 using (OpenFileDialog dialog = new OpenFileDialog())
                 {
                     dialog.InitialDirectory = this.CodesDirectory;
-                    dialog.FileName = StringDecoder.DecodeText918();
+                    dialog.FileName = (string)StringDecoder.DecodeText918();
                     dialog.DefaultExt = DefaultExtension;
                     dialog.Filter = FileDialogFilter;
                     if (dialog.ShowDialog(this) == DialogResult.OK)
@@ -884,8 +890,8 @@ namespace App.Options
                 this.errorDisplay.ClearError();
                 using (SaveFileDialog dialog = new SaveFileDialog())
                 {
-                    dialog.FileName = StringDecoder.DecodeText918();
-                    dialog.Filter = StringDecoder.DecodeText561();
+                    dialog.FileName = (string)StringDecoder.DecodeText918();
+                    dialog.Filter = (string)StringDecoder.DecodeText561();
                     // An empty file name from the dialog is skipped even when it returns OK.
                     if (dialog.ShowDialog(this) == DialogResult.OK && !string.IsNullOrEmpty(dialog.FileName))
                     {
@@ -1013,7 +1019,7 @@ namespace App.Options
             this.toolStripContainer.ContentPanel.Size = new Size(743, 340);
             this.toolStripContainer.Dock = DockStyle.Fill;
             this.toolStripContainer.Location = new Point(0, 0);
-            this.toolStripContainer.Name = StringDecoder.DecodeText069();
+            this.toolStripContainer.Name = (string)StringDecoder.DecodeText069();
             this.toolStripContainer.Size = new Size(743, 379);
             this.toolStripContainer.TabIndex = 9;
             this.toolStripContainer.TopToolStripPanel.Controls.Add(this.mainToolStrip);
@@ -1022,7 +1028,7 @@ namespace App.Options
             this.contentPanel.Dock = DockStyle.Fill;
             this.contentPanel.Location = new Point(0, 0);
             this.contentPanel.Margin = new Padding(0);
-            this.contentPanel.Name = StringDecoder.DecodeText904();
+            this.contentPanel.Name = (string)StringDecoder.DecodeText904();
             this.contentPanel.Size = new Size(743, 190);
             this.contentPanel.TabIndex = 11;
             // codesLayout
@@ -1037,7 +1043,7 @@ namespace App.Options
             this.codesLayout.Controls.Add(this.codesListView, 0, 1);
             this.codesLayout.Dock = DockStyle.Fill;
             this.codesLayout.Location = new Point(0, 0);
-            this.codesLayout.Name = StringDecoder.DecodeText905();
+            this.codesLayout.Name = (string)StringDecoder.DecodeText905();
             this.codesLayout.Padding = new Padding(0, 3, 0, 0);
             this.codesLayout.RowCount = 2;
             this.codesLayout.RowStyles.Add(new RowStyle(SizeType.Absolute, 22F));
@@ -1048,38 +1054,38 @@ namespace App.Options
             this.detailsLabel.TextAlign = ContentAlignment.MiddleCenter;
             this.detailsLabel.AutoSize = true;
             this.detailsLabel.Dock = DockStyle.Fill;
-            this.detailsLabel.Font = new Font(StringDecoder.DecodeText026(), 9.75F);
+            this.detailsLabel.Font = new Font((string)StringDecoder.DecodeText026(), 9.75F);
             this.detailsLabel.ImeMode = ImeMode.NoControl;
             this.detailsLabel.Location = new Point(138, 4);
             this.detailsLabel.Margin = new Padding(0);
-            this.detailsLabel.Name = StringDecoder.DecodeText906();
+            this.detailsLabel.Name = (string)StringDecoder.DecodeText906();
             this.detailsLabel.Size = new Size(604, 22);
             this.detailsLabel.TabIndex = 10;
-            this.detailsLabel.Text = StringDecoder.DecodeText907();
+            this.detailsLabel.Text = (string)StringDecoder.DecodeText907();
             // messagePanel
             this.messagePanel.BorderStyle = BorderStyle.FixedSingle;
             this.messagePanel.Dock = DockStyle.Fill;
             this.messagePanel.Location = new Point(138, 27);
             this.messagePanel.Margin = new Padding(0);
-            this.messagePanel.Name = StringDecoder.DecodeText908();
+            this.messagePanel.Name = (string)StringDecoder.DecodeText908();
             this.messagePanel.Size = new Size(604, 162);
             this.messagePanel.TabIndex = 9;
             // codesLabel
             this.codesLabel.TextAlign = ContentAlignment.MiddleCenter;
             this.codesLabel.AutoSize = true;
             this.codesLabel.Dock = DockStyle.Fill;
-            this.codesLabel.Font = new Font(StringDecoder.DecodeText026(), 9.75F);
+            this.codesLabel.Font = new Font((string)StringDecoder.DecodeText026(), 9.75F);
             this.codesLabel.ImeMode = ImeMode.NoControl;
             this.codesLabel.Location = new Point(1, 4);
             this.codesLabel.Margin = new Padding(0);
-            this.codesLabel.Name = StringDecoder.DecodeText909();
+            this.codesLabel.Name = (string)StringDecoder.DecodeText909();
             this.codesLabel.Size = new Size(136, 22);
             this.codesLabel.TabIndex = 8;
-            this.codesLabel.Text = StringDecoder.DecodeText910();
+            this.codesLabel.Text = (string)StringDecoder.DecodeText910();
             // codesListView
             this.codesListView.AutoArrange = false;
             this.codesListView.Dock = DockStyle.Fill;
-            this.codesListView.Font = new Font(StringDecoder.DecodeText026(), 9.75F);
+            this.codesListView.Font = new Font((string)StringDecoder.DecodeText026(), 9.75F);
             this.codesListView.GridLines = true;
             this.codesListView.HeaderStyle = ColumnHeaderStyle.Nonclickable;
             // The selection stays highlighted after focus moves to the details panel.
@@ -1089,7 +1095,7 @@ namespace App.Options
             // A single selection keeps SelectedIndices to at most one entry, which
             // OnCodeSelectionChanged relies on.
             this.codesListView.MultiSelect = false;
-            this.codesListView.Name = StringDecoder.DecodeText911();
+            this.codesListView.Name = (string)StringDecoder.DecodeText911();
             this.codesListView.Size = new Size(136, 162);
             this.codesListView.SmallImageList = this.statusImages;
             this.codesListView.TabIndex = 9;
@@ -1117,7 +1123,7 @@ namespace App.Options
             this.additionalLayout.Controls.Add(this.additionalInfoListView, 0, 1);
             this.additionalLayout.Dock = DockStyle.Bottom;
             this.additionalLayout.Location = new Point(0, 200);
-            this.additionalLayout.Name = StringDecoder.DecodeText912();
+            this.additionalLayout.Name = (string)StringDecoder.DecodeText912();
             this.additionalLayout.RowCount = 2;
             this.additionalLayout.RowStyles.Add(new RowStyle(SizeType.Absolute, 22F));
             this.additionalLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
@@ -1127,29 +1133,29 @@ namespace App.Options
             this.additionalInfoLabel.TextAlign = ContentAlignment.MiddleCenter;
             this.additionalLayout.SetColumnSpan(this.additionalInfoLabel, 2);
             this.additionalInfoLabel.Dock = DockStyle.Fill;
-            this.additionalInfoLabel.Font = new Font(StringDecoder.DecodeText026(), 9.75F);
+            this.additionalInfoLabel.Font = new Font((string)StringDecoder.DecodeText026(), 9.75F);
             this.additionalInfoLabel.ImeMode = ImeMode.NoControl;
             this.additionalInfoLabel.Location = new Point(2, 2);
             this.additionalInfoLabel.Margin = new Padding(0);
-            this.additionalInfoLabel.Name = StringDecoder.DecodeText913();
+            this.additionalInfoLabel.Name = (string)StringDecoder.DecodeText913();
             this.additionalInfoLabel.Size = new Size(739, 22);
             this.additionalInfoLabel.TabIndex = 11;
-            this.additionalInfoLabel.Text = StringDecoder.DecodeText914();
+            this.additionalInfoLabel.Text = (string)StringDecoder.DecodeText914();
             // additionalInfoListView
             this.additionalInfoListView.Columns.AddRange(new ColumnHeader[] { this.descriptionColumn, this.valueColumn });
             this.additionalInfoListView.Dock = DockStyle.Fill;
             this.additionalInfoListView.Location = new Point(2, 27);
             this.additionalInfoListView.Margin = new Padding(0, 1, 0, 0);
-            this.additionalInfoListView.Name = StringDecoder.DecodeText915();
+            this.additionalInfoListView.Name = (string)StringDecoder.DecodeText915();
             this.additionalInfoListView.Size = new Size(739, 111);
             this.additionalInfoListView.TabIndex = 12;
             this.additionalInfoListView.UseCompatibleStateImageBehavior = false;
             this.additionalInfoListView.View = View.Details;
             // descriptionColumn
-            this.descriptionColumn.Text = StringDecoder.DecodeText113();
+            this.descriptionColumn.Text = (string)StringDecoder.DecodeText113();
             this.descriptionColumn.Width = 461;
             // valueColumn
-            this.valueColumn.Text = StringDecoder.DecodeText344();
+            this.valueColumn.Text = (string)StringDecoder.DecodeText344();
             this.valueColumn.Width = 259;
             // mainToolStrip
             this.mainToolStrip.Dock = DockStyle.None;
@@ -1165,7 +1171,7 @@ namespace App.Options
                 this.thirdSeparator,
                 this.statusLabel });
             this.mainToolStrip.Location = new Point(0, 0);
-            this.mainToolStrip.Name = StringDecoder.DecodeText071();
+            this.mainToolStrip.Name = (string)StringDecoder.DecodeText071();
             this.mainToolStrip.Size = new Size(743, 39);
             this.mainToolStrip.Stretch = true;
             this.mainToolStrip.TabIndex = 0;
@@ -1173,60 +1179,60 @@ namespace App.Options
             this.saveButton.Enabled = false;
             this.saveButton.Image = ImageResources.Bitmap152;
             this.saveButton.ImageTransparentColor = Color.Magenta;
-            this.saveButton.Name = StringDecoder.DecodeText258();
+            this.saveButton.Name = (string)StringDecoder.DecodeText258();
             this.saveButton.Size = new Size(67, 36);
-            this.saveButton.Text = StringDecoder.DecodeText259();
+            this.saveButton.Text = (string)StringDecoder.DecodeText259();
             // The button labelled save runs the XML export handler, and the button labelled export
             // (below) runs the file-filter save handler.
             this.saveButton.Click += new EventHandler(this.OnExportXmlClicked);
             // openButton
             this.openButton.Image = ImageResources.Bitmap113;
             this.openButton.ImageTransparentColor = Color.Magenta;
-            this.openButton.Name = StringDecoder.DecodeText533();
+            this.openButton.Name = (string)StringDecoder.DecodeText533();
             this.openButton.Size = new Size(72, 36);
-            this.openButton.Text = StringDecoder.DecodeText261();
+            this.openButton.Text = (string)StringDecoder.DecodeText261();
             this.openButton.Click += new EventHandler(this.OnOpenClicked);
             // exportButton
             this.exportButton.Enabled = false;
             this.exportButton.Image = ImageResources.Bitmap070;
             this.exportButton.ImageTransparentColor = Color.Magenta;
-            this.exportButton.Name = StringDecoder.DecodeText534();
+            this.exportButton.Name = (string)StringDecoder.DecodeText534();
             this.exportButton.Size = new Size(76, 36);
-            this.exportButton.Text = StringDecoder.DecodeText083();
+            this.exportButton.Text = (string)StringDecoder.DecodeText083();
             this.exportButton.Click += new EventHandler(this.OnSaveClicked);
             // firstSeparator
-            this.firstSeparator.Name = StringDecoder.DecodeText079();
+            this.firstSeparator.Name = (string)StringDecoder.DecodeText079();
             this.firstSeparator.Size = new Size(6, 39);
             // refreshButton
             this.refreshButton.Enabled = false;
             this.refreshButton.Image = ImageResources.Bitmap145;
             this.refreshButton.ImageTransparentColor = Color.Magenta;
-            this.refreshButton.Name = StringDecoder.DecodeText372();
+            this.refreshButton.Name = (string)StringDecoder.DecodeText372();
             this.refreshButton.Size = new Size(82, 36);
-            this.refreshButton.Text = StringDecoder.DecodeText373();
-            this.refreshButton.ToolTipText = StringDecoder.DecodeText916();
+            this.refreshButton.Text = (string)StringDecoder.DecodeText373();
+            this.refreshButton.ToolTipText = (string)StringDecoder.DecodeText916();
             this.refreshButton.Click += new EventHandler(this.OnRefreshClicked);
             // secondSeparator
-            this.secondSeparator.Name = StringDecoder.DecodeText076();
+            this.secondSeparator.Name = (string)StringDecoder.DecodeText076();
             this.secondSeparator.Size = new Size(6, 39);
             // clearButton
             this.clearButton.Enabled = false;
             this.clearButton.Image = ImageResources.Bitmap017;
             this.clearButton.ImageTransparentColor = Color.Magenta;
-            this.clearButton.Name = StringDecoder.DecodeText798();
+            this.clearButton.Name = (string)StringDecoder.DecodeText798();
             this.clearButton.Size = new Size(149, 36);
-            this.clearButton.Text = StringDecoder.DecodeText655();
+            this.clearButton.Text = (string)StringDecoder.DecodeText655();
             this.clearButton.Click += new EventHandler(this.OnClearClicked);
             // thirdSeparator
-            this.thirdSeparator.Name = StringDecoder.DecodeText538();
+            this.thirdSeparator.Name = (string)StringDecoder.DecodeText538();
             this.thirdSeparator.Size = new Size(6, 39);
             // statusLabel
-            this.statusLabel.Font = new Font(StringDecoder.DecodeText535(), 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.statusLabel.Name = StringDecoder.DecodeText539();
+            this.statusLabel.Font = new Font((string)StringDecoder.DecodeText535(), 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.statusLabel.Name = (string)StringDecoder.DecodeText539();
             this.statusLabel.Size = new Size(0, 36);
             // TroubleCodeControl
             this.Controls.Add(this.toolStripContainer);
-            this.Name = StringDecoder.DecodeText917();
+            this.Name = (string)StringDecoder.DecodeText917();
             this.Size = new Size(743, 379);
             this.toolStripContainer.ContentPanel.ResumeLayout(false);
             this.toolStripContainer.TopToolStripPanel.ResumeLayout(false);
@@ -1262,6 +1268,87 @@ namespace App.Options
             // busyIndicator is created at the end of the constructor, so this must not run before
             // construction finishes.
             this.busyIndicator.Running = true;
+        }
+    
+
+
+        private async Task ConfirmClearCodesAsync() {
+            ConfirmationDialog confirmation = new ConfirmationDialog();
+            confirmation.SetMessage(WelmeBex.Resources.General.Strings.FunctionsAffectingVehicleOperationWarning);
+            // Confirmation is disabled on a simulated protocol, so the clear can only proceed
+            // against a real connection.
+            confirmation.SetConfirmationEnabled(!vehicleSession.ConnectionManager.GetProtocol().IsSimulated());
+            using (WelmeBex.PopupDialogForm warningForm = new WelmeBex.PopupDialogForm(false)) {
+                warningForm.SetUserControl(confirmation);
+                if (warningForm.ShowDialog(this) == DialogResult.Yes) {
+                    // The "don't show again" choice is saved only when the user confirms with Yes.
+                    vehicleSession.Settings.General.SkipOperationWarning = confirmation.IsDontShowAgainChecked();
+                    await ClearCodesAsync();
+                }
+            }
+        }
+
+        private async Task<VehicleCheckResult> FetchCodesAsync() {
+            List<VehicleModule> modules = await Task.Run(() => LoadModules());
+            if (modules == null) return null;
+            return await TaskRunner.RunOnUiThread(() => SelectModulesAndRead(modules));
+        }
+
+        private async Task ReadCodesAsync() {
+                // The flag stops overlapping reads when the handler fires again before the
+                // previous read finishes; it is only touched on the calling context, so a plain
+                // bool suffices.
+                if (hasPendingRead) return;
+                hasPendingRead = true;
+                try {
+                    try {
+                        VehicleCheckResult checkResult = await FetchCodesAsync();
+                        try {
+                            try {
+                                await TaskRunner.RunOnUiThread(BeginReadingCodes);
+                                // Cleared before reading so a failed or skipped read leaves no
+                                // stale codes from the previous pass.
+                                moduleCodes = null;
+                                if (MainForm.IsLicenseChecked) {
+                                    await Task.Delay(10000);
+                                } else {
+                                    // Monitoring is stopped before the module codes are read, and
+                                    // the version is taken only after a successful read.
+                                    await connectionManager.GetProtocol().StopMonitoringAsync();
+                                    ModuleCodeResult codes = await Task.Run(() => ReadModuleCodes(checkResult));
+                                    moduleCodes = codes;
+                                    lastVersion = connectionManager.GetProtocol().GetVersion();
+                                }
+                            } catch (Exception ex) {
+                                Logger.LogError(ex, null);
+                            }
+                        } finally {
+                            // CompleteRead runs even when reading threw, so the panel always
+                            // leaves its reading state; checkResult may be null here if no modules
+                            // were loaded.
+                            await TaskRunner.RunOnUiThread(() => CompleteRead(checkResult));
+                        }
+                    } catch (OperationCanceledException) {
+                    }
+                } finally {
+                    // Reset in the outer finally so a cancelled or failed read never leaves
+                    // further reads blocked.
+                    hasPendingRead = false;
+                }
+        }
+
+        private async Task OnConnectionChangedAsync(ConnectionInfo connection) {
+                try {
+                    await TaskRunner.RunOnUiThread(() => UpdateButtonsFromConnection(connection));
+                    // Codes are reloaded only on a reconnect while the adapter is idle, so a
+                    // reload never competes with work already in progress.
+                    if (connection.IsConnected() && lastConnectionState && !connectionManager.GetAdapter().GetState().IsBusy()) {
+                        await ReloadCodesAsync();
+                    }
+                }
+                catch (Exception ex) {
+                    ShowError(ex);
+                }
         }
     }
 }

@@ -27,7 +27,7 @@ namespace App.Options
 		{
 			// The error is logged on the calling thread before the box is queued, so it is
 			// recorded even if the UI is slow to show it.
-			MainForm.ConfigurationHolder.Trace.LogError(exception);
+			MainForm.ConfigurationHolder.Logger.AddDebugException(exception);
 			if (caption == null)
 			{
 				caption = global::WelmeBex.Resources.General.Strings.ErrorText;

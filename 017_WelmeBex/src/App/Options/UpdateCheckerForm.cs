@@ -91,7 +91,7 @@ namespace App.Options
             }
             catch (Exception ex)
             {
-                LogFile.Error(ex, null);
+                UiHelpers.ShowError(ex, null);
             }
         }
 
@@ -114,7 +114,7 @@ namespace App.Options
             m_TableLayout.Dock = DockStyle.Fill;
             m_TableLayout.Location = new Point(0, 0);
             m_TableLayout.Margin = new Padding(4, 4, 4, 4);
-            m_TableLayout.Name = StringDecoder.DecodeText067();
+            m_TableLayout.Name = (string)StringDecoder.DecodeText067();
             m_TableLayout.RowCount = 2;
             m_TableLayout.RowStyles.Add(new RowStyle(SizeType.Absolute, 43F));
             m_TableLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
@@ -126,13 +126,13 @@ namespace App.Options
             m_StatusLabel.AutoSize = true;
             m_StatusLabel.BackColor = Color.White;
             m_StatusLabel.Dock = DockStyle.Fill;
-            m_StatusLabel.Font = new Font(StringDecoder.DecodeText026(), 8.25F, FontStyle.Bold);
+            m_StatusLabel.Font = new Font((string)StringDecoder.DecodeText026(), 8.25F, FontStyle.Bold);
             m_StatusLabel.Location = new Point(1, 1);
             m_StatusLabel.Margin = new Padding(0);
-            m_StatusLabel.Name = StringDecoder.DecodeStatusLabelName();
+            m_StatusLabel.Name = (string)StringDecoder.DecodeStatusLabelName();
             m_StatusLabel.Size = new Size(451, 43);
             m_StatusLabel.TabIndex = 0;
-            m_StatusLabel.Text = StringDecoder.DecodeStatusLabelText();
+            m_StatusLabel.Text = (string)StringDecoder.DecodeStatusLabelText();
             m_StatusLabel.TextAlign = ContentAlignment.MiddleLeft;
             // 
             // m_UpToDateLabel
@@ -141,7 +141,7 @@ namespace App.Options
             m_UpToDateLabel.Dock = DockStyle.Fill;
             m_UpToDateLabel.Location = new Point(21, 57);
             m_UpToDateLabel.Margin = new Padding(20, 12, 20, 2);
-            m_UpToDateLabel.Name = StringDecoder.DecodeReasonLabelName();
+            m_UpToDateLabel.Name = (string)StringDecoder.DecodeReasonLabelName();
             m_UpToDateLabel.Size = new Size(411, 91);
             m_UpToDateLabel.TabIndex = 1;
             // 
@@ -151,7 +151,7 @@ namespace App.Options
             AutoScaleMode = AutoScaleMode.Font;
             Controls.Add(m_TableLayout);
             Margin = new Padding(0);
-            Name = StringDecoder.DecodeUpdateCheckerFormName();
+            Name = (string)StringDecoder.DecodeUpdateCheckerFormName();
             Size = new Size(453, 151);
             m_TableLayout.ResumeLayout(false);
             m_TableLayout.PerformLayout();
@@ -276,7 +276,7 @@ namespace App.Options
 
                     try
                     {
-                        await m_Update.DownloadAsync(m_Program.Settings, cancellationSource.Token);
+                        await m_Update.Update(this, cancellationSource.Token);
 
                         m_CancelButton.Enabled = false;
 

@@ -1,4 +1,7 @@
 using System;
+using System.Windows.Forms;
+using WelmeBex.Interfaces;
+using WelmeBex.Interfaces.OBD2;
 using WelmeBex.OBD2;
 using WelmeBex.Utilities;
 using WelmeBex.Utilities.Fuel;
@@ -15,6 +18,21 @@ namespace App.Options
 		internal VehicleManagement(ScanTool scanTool, PIDMonitor pidMonitor, FuelCalculator fuelCalculator, IStatusLog statusLog)
 			: base(scanTool, pidMonitor, fuelCalculator, new EnhancedDiagnosticManager(), statusLog)
 		{
+		}
+
+		/// <summary>
+		/// Shows the vehicle manager; the vehicle chosen there becomes the active one.
+		/// </summary>
+		internal void ShowManager(IWin32Window owner, IContext context)
+		{
+			using (WelmeBex.PopupDialogForm dialog = new WelmeBex.PopupDialogForm(WelmeBex.DialogButtons.OKCancel))
+			{
+				VehicleManager manager = new VehicleManager();
+				manager.Initialize(context.StatusDisplay, context.MyDocumentsPath, context.ScanTool.Connected ? ActiveVehicle?.General.VIN : null, ActiveVehicle, context.ScanTool.UnitSystem);
+				dialog.SetUserControl(manager);
+				if (dialog.ShowDialog(owner) == DialogResult.OK && manager.ActiveVehicle != null)
+					SetActiveVehicle(manager.ActiveVehicle);
+			}
 		}
 
 		protected override void HandleException(Exception ex)

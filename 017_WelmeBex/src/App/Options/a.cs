@@ -397,81 +397,81 @@ namespace App.Options
         /// <param name="fmi">Format provider.</param>
         public void WriteXml(System.Xml.XmlWriter xw, CultureInfo fmi)
         {
-            xw.WriteStartElement(StringDecoder.fev());
+            xw.WriteStartElement((string)StringDecoder.fev());
             // Booleans and integers are formatted with fmi. Enums and the culture use their own
             // ToString.
             xw.WriteString(this.enabled.ToString(fmi));
             xw.WriteEndElement();
-            xw.WriteStartElement(StringDecoder.drw());
+            xw.WriteStartElement((string)StringDecoder.drw());
             xw.WriteString(retryCount.ToString(fmi));
             xw.WriteEndElement();
-            xw.WriteStartElement(StringDecoder.fey());
+            xw.WriteStartElement((string)StringDecoder.fey());
             xw.WriteString(autoStart.ToString(fmi));
             xw.WriteEndElement();
-            xw.WriteStartElement(StringDecoder.few());
+            xw.WriteStartElement((string)StringDecoder.few());
             xw.WriteString(autoRefresh.ToString(fmi));
             xw.WriteEndElement();
-            xw.WriteStartElement(StringDecoder.ffa());
+            xw.WriteStartElement((string)StringDecoder.ffa());
             xw.WriteString(showGrid.ToString(fmi));
             xw.WriteEndElement();
-            xw.WriteStartElement(StringDecoder.ffd());
+            xw.WriteStartElement((string)StringDecoder.ffd());
             xw.WriteString(exportMetadata.ToString(fmi));
             xw.WriteEndElement();
-            xw.WriteStartElement(StringDecoder.fff());
+            xw.WriteStartElement((string)StringDecoder.fff());
             xw.WriteString(IncludeHidden.ToString(fmi));
             xw.WriteEndElement();
-            xw.WriteStartElement(StringDecoder.ffg());
+            xw.WriteStartElement((string)StringDecoder.ffg());
             // Enums are stored by member name. Renaming a member means older files fall back to
             // the default on read.
             xw.WriteString(period.ToString());
             xw.WriteEndElement();
-            xw.WriteStartElement(StringDecoder.fez());
+            xw.WriteStartElement((string)StringDecoder.fez());
             schedule.WriteXml(xw, fmi);
             xw.WriteEndElement();
-            xw.WriteStartElement(StringDecoder.ffh());
+            xw.WriteStartElement((string)StringDecoder.ffh());
             xw.WriteString(Timeout.ToString(fmi));
             xw.WriteEndElement();
-            xw.WriteStartElement(StringDecoder.ffj());
+            xw.WriteStartElement((string)StringDecoder.ffj());
             xw.WriteString(sampleRate.ToString());
             xw.WriteEndElement();
-            xw.WriteStartElement(StringDecoder.ffe());
+            xw.WriteStartElement((string)StringDecoder.ffe());
             paths.WriteXml(xw, fmi);
             xw.WriteEndElement();
-            xw.WriteStartElement(StringDecoder.ffk());
+            xw.WriteStartElement((string)StringDecoder.ffk());
             xw.WriteString(ShowToolbar.ToString(fmi));
             xw.WriteEndElement();
-            xw.WriteStartElement(StringDecoder.ffl());
+            xw.WriteStartElement((string)StringDecoder.ffl());
             // Culture must not be null when saving, or this call throws.
             xw.WriteString(Culture.ToString());
             xw.WriteEndElement();
-            xw.WriteStartElement(StringDecoder.ffi());
+            xw.WriteStartElement((string)StringDecoder.ffi());
             xw.WriteString(UseDarkTheme.ToString(fmi));
             xw.WriteEndElement();
-            xw.WriteStartElement(StringDecoder.ffm());
+            xw.WriteStartElement((string)StringDecoder.ffm());
             xw.WriteString(ShowTooltips.ToString(fmi));
             xw.WriteEndElement();
-            xw.WriteStartElement(StringDecoder.ffn());
+            xw.WriteStartElement((string)StringDecoder.ffn());
             xw.WriteString(CheckUpdates.ToString(fmi));
             xw.WriteEndElement();
-            xw.WriteStartElement(StringDecoder.ffb());
+            xw.WriteStartElement((string)StringDecoder.ffb());
             xw.WriteString(LogErrors.ToString(fmi));
             xw.WriteEndElement();
-            xw.WriteStartElement(StringDecoder.fex());
+            xw.WriteStartElement((string)StringDecoder.fex());
             xw.WriteString(CompressOutput.ToString(fmi));
             xw.WriteEndElement();
-            xw.WriteStartElement(StringDecoder.ffo());
+            xw.WriteStartElement((string)StringDecoder.ffo());
             xw.WriteString(EnableSound.ToString(fmi));
             xw.WriteEndElement();
-            xw.WriteStartElement(StringDecoder.ffp());
+            xw.WriteStartElement((string)StringDecoder.ffp());
             xw.WriteString(ConfirmExit.ToString(fmi));
             xw.WriteEndElement();
-            xw.WriteStartElement(StringDecoder.ffc());
+            xw.WriteStartElement((string)StringDecoder.ffc());
             xw.WriteString(ShowPreview.ToString(fmi));
             xw.WriteEndElement();
-            xw.WriteStartElement(StringDecoder.ffq());
+            xw.WriteStartElement((string)StringDecoder.ffq());
             xw.WriteString(AllowBackup.ToString(fmi));
             xw.WriteEndElement();
-            xw.WriteStartElement(StringDecoder.ffr());
+            xw.WriteStartElement((string)StringDecoder.ffr());
             xw.WriteString(DateHelper.FormatUtc(LastSync));
             xw.WriteEndElement();
 
@@ -481,7 +481,7 @@ namespace App.Options
             string t = this.Signature;
             if (!string.IsNullOrEmpty(t))
             {
-                xw.WriteStartElement(StringDecoder.ffs());
+                xw.WriteStartElement((string)StringDecoder.ffs());
                 xw.WriteString(t);
                 xw.WriteEndElement();
             }
@@ -508,33 +508,33 @@ namespace App.Options
             {
                 switch (xn.Name)
                 {
-                    case string name when name == StringDecoder.fev():
+                    case string name when name == (string)StringDecoder.fev():
                         // bool.Parse takes only "True" or "False", in any letter case and with
                         // surrounding white space. This matches what bool.ToString writes. Any
                         // other text throws FormatException.
                         instance.enabled = bool.Parse(xn.InnerText);
                         break;
-                    case string name when name == StringDecoder.drw():
+                    case string name when name == (string)StringDecoder.drw():
                         // This writes the field, not the property, so the setter's range check is
                         // not applied here. Non-numeric text throws FormatException.
                         instance.retryCount = int.Parse(xn.InnerText, fmi);
                         break;
-                    case string name when name == StringDecoder.fey():
+                    case string name when name == (string)StringDecoder.fey():
                         instance.autoStart = bool.Parse(xn.InnerText);
                         break;
-                    case string name when name == StringDecoder.ffa():
+                    case string name when name == (string)StringDecoder.ffa():
                         instance.showGrid = bool.Parse(xn.InnerText);
                         break;
-                    case string name when name == StringDecoder.few():
+                    case string name when name == (string)StringDecoder.few():
                         instance.autoRefresh = bool.Parse(xn.InnerText);
                         break;
-                    case string name when name == StringDecoder.ffd():
+                    case string name when name == (string)StringDecoder.ffd():
                         instance.exportMetadata = bool.Parse(xn.InnerText);
                         break;
-                    case string name when name == StringDecoder.fff():
+                    case string name when name == (string)StringDecoder.fff():
                         instance.IncludeHidden = bool.Parse(xn.InnerText);
                         break;
-                    case string name when name == StringDecoder.ffg():
+                    case string name when name == (string)StringDecoder.ffg():
                         {
                             // Enum.TryParse leaves the default when the text is not a known name.
                             // It also accepts a numeric string, even one that matches no defined
@@ -547,15 +547,15 @@ namespace App.Options
                             break;
                         }
 
-                    case string name when name == StringDecoder.fez():
+                    case string name when name == (string)StringDecoder.fez():
                         // Schedule and Paths have no setter. Their data is read into the objects
                         // the instance already owns, not replaced.
                         instance.schedule.ReadXml(xn, fmi);
                         break;
-                    case string name when name == StringDecoder.ffh():
+                    case string name when name == (string)StringDecoder.ffh():
                         instance.Timeout = int.Parse(xn.InnerText, fmi);
                         break;
-                    case string name when name == StringDecoder.ffj():
+                    case string name when name == (string)StringDecoder.ffj():
                         {
                             if (Enum.TryParse(xn.InnerText, out RefreshRate type))
                             {
@@ -565,50 +565,50 @@ namespace App.Options
                             break;
                         }
 
-                    case string name when name == StringDecoder.ffe():
+                    case string name when name == (string)StringDecoder.ffe():
                         instance.paths.ReadXml(xn, fmi);
                         break;
-                    case string name when name == StringDecoder.ffk():
+                    case string name when name == (string)StringDecoder.ffk():
                         instance.ShowToolbar = bool.Parse(xn.InnerText);
                         break;
-                    case string name when name == StringDecoder.ffl():
+                    case string name when name == (string)StringDecoder.ffl():
                         // The name written by Culture.ToString, for example "de-DE", is read back
                         // here. A name the system doesn't know throws CultureNotFoundException.
                         // The invariant culture is written as an empty string and reads back as
                         // invariant.
                         instance.Culture = new CultureInfo(xn.InnerText);
                         break;
-                    case string name when name == StringDecoder.ffi():
+                    case string name when name == (string)StringDecoder.ffi():
                         instance.UseDarkTheme = bool.Parse(xn.InnerText);
                         break;
-                    case string name when name == StringDecoder.ffm():
+                    case string name when name == (string)StringDecoder.ffm():
                         instance.ShowTooltips = bool.Parse(xn.InnerText);
                         break;
-                    case string name when name == StringDecoder.ffn():
+                    case string name when name == (string)StringDecoder.ffn():
                         instance.CheckUpdates = bool.Parse(xn.InnerText);
                         break;
-                    case string name when name == StringDecoder.ffb():
+                    case string name when name == (string)StringDecoder.ffb():
                         instance.LogErrors = bool.Parse(xn.InnerText);
                         break;
-                    case string name when name == StringDecoder.fex():
+                    case string name when name == (string)StringDecoder.fex():
                         instance.CompressOutput = bool.Parse(xn.InnerText);
                         break;
-                    case string name when name == StringDecoder.ffo():
+                    case string name when name == (string)StringDecoder.ffo():
                         instance.EnableSound = bool.Parse(xn.InnerText);
                         break;
-                    case string name when name == StringDecoder.ffp():
+                    case string name when name == (string)StringDecoder.ffp():
                         instance.ConfirmExit = bool.Parse(xn.InnerText);
                         break;
-                    case string name when name == StringDecoder.ffc():
+                    case string name when name == (string)StringDecoder.ffc():
                         instance.ShowPreview = bool.Parse(xn.InnerText);
                         break;
-                    case string name when name == StringDecoder.ffq():
+                    case string name when name == (string)StringDecoder.ffq():
                         instance.AllowBackup = bool.Parse(xn.InnerText);
                         break;
-                    case string name when name == StringDecoder.ffr():
+                    case string name when name == (string)StringDecoder.ffr():
                         instance.LastSync = DateHelper.ParseUtc(xn.InnerText);
                         break;
-                    case string name when name == StringDecoder.ffs():
+                    case string name when name == (string)StringDecoder.ffs():
                         instance.Signature = xn.InnerText;
                         break;
                 }
@@ -620,24 +620,24 @@ namespace App.Options
 
     public class SettingsFile
     {
-        private ResourceKeys.SettingsStore store;
+        private Units.UnitOptions store;
 
         /// <summary>Initializes a new instance of the <see cref="SettingsFile"/> class.</summary>
         public SettingsFile()
         {
             // Every new SettingsFile gets its own store from this call, so Store is never left
             // unset by this constructor.
-            Store = ResourceKeys.SettingsStore.__n125a93a51c35b7d8dae2ab57().__n9e6357541f0b9f6f59a2ce5b();
+            Store = Units.UnitOptions.GetDefault().Clone();
         }
 
         /// <summary>Initializes a new instance of the <see cref="SettingsFile"/> class.</summary>
         /// <param name="f">The settings store.</param>
-        private SettingsFile(ResourceKeys.SettingsStore f)
+        private SettingsFile(Units.UnitOptions f)
         {
             this.Store = f;
         }
 
-        public ResourceKeys.SettingsStore Store
+        public Units.UnitOptions Store
         {
             get
             {
@@ -653,7 +653,7 @@ namespace App.Options
         internal void SaveTo(string fileName)
         {
             // Saving is handed wholly to the store; this class adds no checks of its own.
-            this.Store.__nf28d707115f4f2e48125d85a(fileName);
+            this.Store.Save(fileName);
         }
 
         internal static SettingsFile Load(string fileName)
@@ -663,7 +663,7 @@ namespace App.Options
             // call surfaces from the store call.
             if (System.IO.File.Exists(fileName))
             {
-                return new SettingsFile(ResourceKeys.SettingsStore.__n25e8ff26ab9bccffd1bf3232(fileName));
+                return new SettingsFile(Units.UnitOptions.Load(fileName));
             }
 
             return new SettingsFile();
@@ -736,7 +736,7 @@ namespace App.Options
         {
             // Active is written before the times. Reading matches by name, so order doesn't matter
             // when reading.
-            xw.WriteStartElement(StringDecoder.fes());
+            xw.WriteStartElement((string)StringDecoder.fes());
             xw.WriteString(this.Active.ToString(fmi));
             xw.WriteEndElement();
 
@@ -748,14 +748,14 @@ namespace App.Options
             try
             {
                 System.Threading.Thread.CurrentThread.CurrentCulture = fmi;
-                xw.WriteStartElement(StringDecoder.fet());
+                xw.WriteStartElement((string)StringDecoder.fet());
                 // Only the time of day is written, and in fmi's long time pattern. The date part
                 // of Start and End is lost. DateTime.Parse of a time-only string fills in the
                 // current date, so after a load Start and End carry the load day, not the 2009
                 // date of the field initializers.
                 xw.WriteString(this.Start.ToLongTimeString());
                 xw.WriteEndElement();
-                xw.WriteStartElement(StringDecoder.feu());
+                xw.WriteStartElement((string)StringDecoder.feu());
                 xw.WriteString(this.End.ToLongTimeString());
                 xw.WriteEndElement();
             }
@@ -780,15 +780,15 @@ namespace App.Options
                 switch (xn.Name)
                 {
                     // Unknown children are ignored, and repeated ones overwrite earlier values.
-                    case string name when name == StringDecoder.fes():
+                    case string name when name == (string)StringDecoder.fes():
                         this.Active = bool.Parse(xn.InnerText);
                         break;
-                    case string name when name == StringDecoder.fet():
+                    case string name when name == (string)StringDecoder.fet():
                         // Parsing uses fmi and must match the culture WriteXml was given. A string
                         // that doesn't fit throws FormatException out of ReadXml.
                         this.Start = DateTime.Parse(xn.InnerText, fmi);
                         break;
-                    case string name when name == StringDecoder.feu():
+                    case string name when name == (string)StringDecoder.feu():
                         this.End = DateTime.Parse(xn.InnerText, fmi);
                         break;
                 }
@@ -834,7 +834,7 @@ namespace App.Options
         /// <param name="fmi">Format provider.</param>
         public void WriteXml(System.Xml.XmlWriter xw, CultureInfo fmi)
         {
-            xw.WriteStartElement(StringDecoder.fer());
+            xw.WriteStartElement((string)StringDecoder.fer());
             // XmlWriter.WriteString writes nothing for a null string, so a null path is saved as
             // an empty element. ReadXml then reads it back as an empty string, not null.
             xw.WriteString(this.path);
@@ -852,7 +852,7 @@ namespace App.Options
             foreach (XmlNode xn in x.ChildNodes)
             {
                 // Only the matching child is used. If it is repeated, the last one wins.
-                if (xn.Name == StringDecoder.fer())
+                if (xn.Name == (string)StringDecoder.fer())
                 {
                     this.path = xn.InnerText;
                 }
@@ -997,38 +997,38 @@ namespace App.Options
         /// <param name="fmi">Format provider.</param>
         public void WriteXml(System.Xml.XmlWriter xw, CultureInfo fmi)
         {
-            xw.WriteStartElement(StringDecoder.feg());
+            xw.WriteStartElement((string)StringDecoder.feg());
             // A null title is written as an empty element and comes back as an empty string.
             xw.WriteString(this.Title);
             xw.WriteEndElement();
-            xw.WriteStartElement(StringDecoder.feh());
+            xw.WriteStartElement((string)StringDecoder.feh());
             xw.WriteString(isDocked.ToString(fmi));
             xw.WriteEndElement();
-            xw.WriteStartElement(StringDecoder.fei());
+            xw.WriteStartElement((string)StringDecoder.fei());
             xw.WriteString(isResizable.ToString(fmi));
             xw.WriteEndElement();
-            xw.WriteStartElement(StringDecoder.fej());
+            xw.WriteStartElement((string)StringDecoder.fej());
             xw.WriteString(windowState.ToString());
             xw.WriteEndElement();
             // Width and height sit nested under one element. ReadXml expects this nesting and
             // ignores them at the top level.
-            xw.WriteStartElement(StringDecoder.fek());
-            xw.WriteStartElement(StringDecoder.fen());
+            xw.WriteStartElement((string)StringDecoder.fek());
+            xw.WriteStartElement((string)StringDecoder.fen());
             xw.WriteString(windowSize.Width.ToString(fmi));
             xw.WriteEndElement();
-            xw.WriteStartElement(StringDecoder.feo());
+            xw.WriteStartElement((string)StringDecoder.feo());
             xw.WriteString(windowSize.Height.ToString(fmi));
             xw.WriteEndElement();
             xw.WriteEndElement();
-            xw.WriteStartElement(StringDecoder.fel());
-            xw.WriteStartElement(StringDecoder.fep());
+            xw.WriteStartElement((string)StringDecoder.fel());
+            xw.WriteStartElement((string)StringDecoder.fep());
             xw.WriteString(location.X.ToString(fmi));
             xw.WriteEndElement();
-            xw.WriteStartElement(StringDecoder.feq());
+            xw.WriteStartElement((string)StringDecoder.feq());
             xw.WriteString(location.Y.ToString(fmi));
             xw.WriteEndElement();
             xw.WriteEndElement();
-            xw.WriteStartElement(StringDecoder.fem());
+            xw.WriteStartElement((string)StringDecoder.fem());
             // The raw field is written here, not the ShowOnStart getter, so that the stored value
             // doesn't depend on isResizable.
             xw.WriteString(showOnStart.ToString(fmi));
@@ -1052,16 +1052,16 @@ namespace App.Options
             {
                 switch (xn.Name)
                 {
-                    case string name when name == StringDecoder.feg():
+                    case string name when name == (string)StringDecoder.feg():
                         instance.Title = xn.InnerText;
                         break;
-                    case string name when name == StringDecoder.feh():
+                    case string name when name == (string)StringDecoder.feh():
                         instance.isDocked = bool.Parse(xn.InnerText);
                         break;
-                    case string name when name == StringDecoder.fei():
+                    case string name when name == (string)StringDecoder.fei():
                         instance.isResizable = bool.Parse(xn.InnerText);
                         break;
-                    case string name when name == StringDecoder.fej():
+                    case string name when name == (string)StringDecoder.fej():
                         {
                             // An unknown state name keeps Maximized.
                             if (Enum.TryParse(xn.InnerText, out System.Windows.Forms.FormWindowState state))
@@ -1072,7 +1072,7 @@ namespace App.Options
                             break;
                         }
 
-                    case string name when name == StringDecoder.fek():
+                    case string name when name == (string)StringDecoder.fek():
                         {
                             // A size element that lacks one of its children gets 200 for that
                             // side. With no size element at all, the field keeps its (0, 0)
@@ -1084,14 +1084,14 @@ namespace App.Options
                             {
                                 switch (xn2.Name)
                                 {
-                                    case string childName when childName == StringDecoder.fen():
+                                    case string childName when childName == (string)StringDecoder.fen():
                                         // This parse uses the thread's current culture, while
                                         // WriteXml formats with fmi. For plain integers the two
                                         // normally agree. Text that is not an integer throws
                                         // FormatException, and the exception leaves ReadXml.
                                         width = int.Parse(xn2.InnerText);
                                         break;
-                                    case string childName when childName == StringDecoder.feo():
+                                    case string childName when childName == (string)StringDecoder.feo():
                                         height = int.Parse(xn2.InnerText);
                                         break;
                                 }
@@ -1103,7 +1103,7 @@ namespace App.Options
                             break;
                         }
 
-                    case string name when name == StringDecoder.fel():
+                    case string name when name == (string)StringDecoder.fel():
                         {
                             // A location element with a missing child gets 0 for that coordinate.
                             // With no location element, the field keeps its (-1, -1) initializer.
@@ -1113,10 +1113,10 @@ namespace App.Options
                             {
                                 switch (xn2.Name)
                                 {
-                                    case string childName when childName == StringDecoder.fep():
+                                    case string childName when childName == (string)StringDecoder.fep():
                                         left = int.Parse(xn2.InnerText);
                                         break;
-                                    case string childName when childName == StringDecoder.feq():
+                                    case string childName when childName == (string)StringDecoder.feq():
                                         top = int.Parse(xn2.InnerText);
                                         break;
                                 }
@@ -1126,7 +1126,7 @@ namespace App.Options
                             break;
                         }
 
-                    case string name when name == StringDecoder.fem():
+                    case string name when name == (string)StringDecoder.fem():
                         instance.showOnStart = bool.Parse(xn.InnerText);
                         break;
                 }
@@ -1247,25 +1247,25 @@ namespace App.Options
         /// <param name="fmi">Format provider.</param>
         public void WriteXml(System.Xml.XmlWriter xw, CultureInfo fmi)
         {
-            xw.WriteStartElement(StringDecoder.feb());
+            xw.WriteStartElement((string)StringDecoder.feb());
             xw.WriteString(this.enabled.ToString(fmi));
             xw.WriteEndElement();
-            xw.WriteStartElement(StringDecoder.fec());
+            xw.WriteStartElement((string)StringDecoder.fec());
             xw.WriteString(this.verbose.ToString(fmi));
             xw.WriteEndElement();
-            xw.WriteStartElement(StringDecoder.fed());
+            xw.WriteStartElement((string)StringDecoder.fed());
             // Mode is never set by the constructors, so an unsaved instance writes the enum's zero
             // value by name.
             xw.WriteString(this.mode.ToString());
             xw.WriteEndElement();
-            xw.WriteStartElement(StringDecoder.fee());
+            xw.WriteStartElement((string)StringDecoder.fee());
             // A null host is written as an empty element and reads back as an empty string.
             xw.WriteString(this.Host);
             xw.WriteEndElement();
-            xw.WriteStartElement(StringDecoder.emj());
+            xw.WriteStartElement((string)StringDecoder.emj());
             xw.WriteString(this.Priority.ToString());
             xw.WriteEndElement();
-            xw.WriteStartElement(StringDecoder.fef());
+            xw.WriteStartElement((string)StringDecoder.fef());
             xw.WriteString(this.Limit.ToString());
             xw.WriteEndElement();
         }
@@ -1287,14 +1287,14 @@ namespace App.Options
             {
                 switch (xn.Name)
                 {
-                    case string name when name == StringDecoder.feb():
+                    case string name when name == (string)StringDecoder.feb():
                         // Non-boolean text throws FormatException and stops the read.
                         instance.enabled = bool.Parse(xn.InnerText);
                         break;
-                    case string name when name == StringDecoder.fec():
+                    case string name when name == (string)StringDecoder.fec():
                         instance.verbose = bool.Parse(xn.InnerText);
                         break;
-                    case string name when name == StringDecoder.fed():
+                    case string name when name == (string)StringDecoder.fed():
                         {
                             // Unknown names leave mode at its default. Numeric strings are
                             // accepted by Enum.TryParse.
@@ -1306,10 +1306,10 @@ namespace App.Options
                             break;
                         }
 
-                    case string name when name == StringDecoder.fee():
+                    case string name when name == (string)StringDecoder.fee():
                         instance.Host = xn.InnerText;
                         break;
-                    case string name when name == StringDecoder.emj():
+                    case string name when name == (string)StringDecoder.emj():
                         {
                             // If the text is not a level name, the Normal default from the
                             // constructor stays.
@@ -1321,7 +1321,7 @@ namespace App.Options
                             break;
                         }
 
-                    case string name when name == StringDecoder.fef():
+                    case string name when name == (string)StringDecoder.fef():
                         {
                             // If the text is not a limit name, Default stays.
                             if (Enum.TryParse(xn.InnerText, out WelmeBex.Utilities.Logging.SampleTime queueLimit))

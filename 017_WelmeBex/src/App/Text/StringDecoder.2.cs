@@ -2,7 +2,7 @@ using System.Text;
 
 namespace App.Text
 {
-	internal sealed partial class StringDecoder
+	internal partial class StringDecoder
 	{
 		/// <summary>
 		/// Each accessor returns the text held in one fixed slice of EncryptedData, decoded with

@@ -4,7 +4,7 @@ using System.Text;
 
 namespace App.Text
 {
-    internal sealed partial class StringDecoder
+    internal partial class StringDecoder
     {
         internal static object DecodeText01()
         {

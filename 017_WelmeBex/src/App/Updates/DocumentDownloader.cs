@@ -7,8 +7,6 @@ namespace App.Updates
     using System.Threading.Tasks;
     using System.Xml;
     using App.Text;
-    using Dispatching;
-    using Hosting;
     using Licensing;
     using ResourceKeys;
     using Security;
@@ -18,6 +16,7 @@ namespace App.Updates
         private static readonly string ApiRoot;
         private static readonly string DownloadUrlFormat;
         private static string cacheDirectory;
+        private static ServiceSettings configuration;
 
         /// <summary>
         /// Initializes static members of the <see cref="DocumentDownloader"/> class.
@@ -34,7 +33,7 @@ namespace App.Updates
             private set => cacheDirectory = value;
         }
 
-        public static void Initialize(AppPaths paths, ServiceSettings settings)
+        public static void Initialize(App.Options.MainForm.AppPaths paths, ServiceSettings settings)
         {
             if (paths == null)
             {
@@ -42,7 +41,7 @@ namespace App.Updates
             }
 
             configuration = settings ?? throw new ArgumentNullException((string)StringDecoder.SettingsArgumentName());
-            CacheDirectory = paths.GetDocumentsDirectory();
+            CacheDirectory = paths.DocumentsPath;
         }
 
         public static bool IsCached(LicenseInfo package)
@@ -194,6 +193,36 @@ namespace App.Updates
             // contain the package's own top-level folder.
             FileOps.ExtractArchive(archivePath, CacheDirectory);
             File.Delete(archivePath);
+        }
+
+        /// <summary>
+        /// Downloads the package's archive into the cache folder and returns its path. The progress
+        /// handler hears of every block received; the token stops the download between blocks.
+        /// </summary>
+        public static async Task<string> DownloadPackageAsync(LicenseInfo package, ProgressHandler progress, Marshalling.DownloadRequest request, System.Threading.CancellationToken cancellationToken, string language)
+        {
+            string query = BuildDownloadUrl(string.Empty, language, false);
+            string url = string.Format((string)StringDecoder.PackageUrlFormat(), ApiRoot, package.Key, query);
+            string archivePath = Path.Combine(CacheDirectory, package.Key + (string)StringDecoder.PackageArchiveExtension());
+            using (var response = await App.Updates.HttpClientProvider.GetClient().GetAsync(url, System.Net.Http.HttpCompletionOption.ResponseHeadersRead, cancellationToken))
+            {
+                response.EnsureSuccessStatusCode();
+                long total = response.Content.Headers.ContentLength ?? -1L;
+                using (Stream source = await response.Content.ReadAsStreamAsync())
+                using (Stream target = new FileStream(archivePath, FileMode.Create, FileAccess.Write))
+                {
+                    byte[] buffer = new byte[81920];
+                    long received = 0;
+                    int count;
+                    while ((count = await source.ReadAsync(buffer, 0, buffer.Length, cancellationToken)) > 0)
+                    {
+                        await target.WriteAsync(buffer, 0, count, cancellationToken);
+                        received += count;
+                        progress.Report(received, total);
+                    }
+                }
+            }
+            return archivePath;
         }
 
         private static string GetPackageDirectory(LicenseInfo package)

@@ -1,7 +1,6 @@
 using System.Resources;
 
 using WelmeBex.OBD2;
-using WelmeBex.OBD2.Vehicle;
 
 namespace WelmeBex.Utilities.Fuel
 {

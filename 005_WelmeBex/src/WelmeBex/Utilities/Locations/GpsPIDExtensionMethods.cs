@@ -1,5 +1,4 @@
 using WelmeBex.OBD2;
-using WelmeBex.OBD2.PIDs;
 
 namespace WelmeBex.Utilities.Locations
 {

@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using WelmeBex.OBD2.Logging;
+using WelmeBex.Core.Logging;
 using WelmeBex.Resources;
-using WelmeBex.WebServices;
-using WelmeBex.WebServices.RequestPackaging;
-using WelmeBex.WebServices.Reporting.Reports;
 using Newtonsoft.Json;
-using WelmeBex.WebServices.Reporting.Reports.Debug;
 using WelmeBex.Debug;
 
 #if __ANDROID__
@@ -56,6 +52,9 @@ namespace WelmeBex.Utilities.Logging
 			this.debugDirectory = debugDirectoryPath;
 
 			createDebugResources();
+
+			messageLog.DebugMessageAvailable += MessageLog_DebugMessageAvailable;
+			messageLog.DebugExceptionAvailable += MessageLog_DebugExceptionAvailable;
 		}		
 
 		public string DebugDirectory
@@ -73,14 +72,16 @@ namespace WelmeBex.Utilities.Logging
 				{
 					lock(debugFile)
 					{
-						if (!debugFile.IsOpen)
-						{
-							debugFile.Open();
-						}
-
+						// A thread stopped by disabling is started again with fresh resources
+						// before the new file is opened.
 						if (debugThread == null)
 						{
 							createDebugResources();
+						}
+
+						if (!debugFile.IsOpen)
+						{
+							debugFile.Open();
 						}
 
 						debugFile.WriteGeneralInformation(applicationName, applicationVersion, libraryVersion, Platform);
@@ -90,7 +91,7 @@ namespace WelmeBex.Utilities.Logging
 							debugFile.WriteStatusMessages(statusMessages);
 						}
 
-						debugFile.WriteLicenseFeatures(WelmeBex.Authorization.License.CurrentLicense.Features);
+						debugFile.WriteLicenseFeatures(CollectLicenseFeatures());
 
 						debugFile.WritePreferences(CollectPreferences());
 
@@ -103,7 +104,10 @@ namespace WelmeBex.Utilities.Logging
 					{
 						destroyDebugResources(true);
 
-						debugFile.Close();
+						if (debugFile.IsOpen)
+						{
+							debugFile.Close();
+						}
 					}
 				}
 			}
@@ -126,14 +130,13 @@ namespace WelmeBex.Utilities.Logging
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void destroyDebugResources(bool waitForThreads)
 		{
-			this.statusMessageSyncLock = null;
-			this.debugMessageSyncLock = null;
-
+			// The locks stay: status and debug messages still arrive while file logging is off.
 			this.shutdownRequested = true;
 
 			if (waitForThreads && debugThread != null)
 			{
 				debugThread.Join(500);
+				debugThread = null;
 			}
 		}
 
@@ -192,7 +195,7 @@ namespace WelmeBex.Utilities.Logging
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void AddDebugMessage(string message)
 		{
-			AddDebugMessage(new DebugMessage(message));
+			AddDebugMessage(new DebugMessage(message, DebugMessageType.Information, DateTime.Now));
 		}
 
 		#region Debug Messages

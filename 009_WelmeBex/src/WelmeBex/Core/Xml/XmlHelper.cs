@@ -27,6 +27,25 @@ namespace WelmeBex.Core.Xml
         }
 
         /// <summary>
+        /// The culture WriteCultureInfoAttribute wrote on the element; the invariant culture when
+        /// the element has none or names an unknown one.
+        /// </summary>
+        public static CultureInfo ReadCultureInfoAttribute(XmlNode node)
+        {
+            string name = node?.Attributes?[CultureAttributeName]?.Value;
+            if (name == null)
+                return CultureInfo.InvariantCulture;
+            try
+            {
+                return CultureInfo.GetCultureInfo(name);
+            }
+            catch (CultureNotFoundException)
+            {
+                return CultureInfo.InvariantCulture;
+            }
+        }
+
+        /// <summary>
         /// Writes one element holding the value as text; a null value gives an empty element.
         /// </summary>
         public static void WriteElement(XmlWriter writer, string name, string value)

@@ -227,8 +227,9 @@ namespace WelmeBex.Interfaces.Plotting
     /// </summary>
     private void _FormatDateAxis(BarGraphData barGraphData, GraphPane pane)
     {
-      Scale scale = pane.XAxis.Scale;
+      // Setting the type gives the axis a new Scale, so the scale is taken after it.
       pane.XAxis.Type = AxisType.Date;
+      Scale scale = pane.XAxis.Scale;
 
       DateUnit unit = DateUnit.Day;
       double step = 1;

@@ -154,6 +154,7 @@ namespace WelmeBex.Interfaces.Plotting
 			}
 			cursor.Set(curve, index);
 			cursor.Place(this.graphPane, this.graphSettings.DisplayCursorLine);
+			this.zedGraph.Invalidate();
 		}
 
 		private Axis GetYAxis(bool isY2Axis, int index)

@@ -432,23 +432,26 @@ namespace WelmeBex.Interfaces.Plotting
 					}
 				}
 
-				double allMin = double.MaxValue, allMax = double.MinValue;
+				double allMin = double.MaxValue, allMax = 0;
 				double[] min = new double[this.paneHelper.Count], max = new double[this.paneHelper.Count];
 				for (int i = 0; i < this.paneHelper.Count; i++)
 				{
 					this.paneHelper[i].Plot();
-					this.GetXRange(this.paneHelper[i].GraphPane, out min[i], out max[i]);
+					GetDataRange(this.paneHelper[i].GraphPane, out min[i], out max[i]);
 					allMin = Math.Min(allMin, min[i]);
 					allMax = Math.Max(allMax, max[i]);
 				}
 				for (int i = 0; i < this.paneHelper.Count; i++)
 				{
 					if (this.graphSettings.AlignXAxes)
-						this.paneHelper[i].SetXRange(allMin, allMax);
+						this.SetXRange(this.paneHelper[i], allMin, allMax);
 					else
-						this.paneHelper[i].SetXRange(min[i], max[i]);
+						this.SetXRange(this.paneHelper[i], min[i], max[i]);
 				}
 
+				// The charts are laid out anew each time; AlignCharts then fixes their edges.
+				foreach (GraphPane graphPane in this.zedGraph.MasterPane.PaneList)
+					graphPane.Chart.IsRectAuto = true;
 				this.zedGraph.AxisChange();
 				if (this.graphSettings.AlignYAxes)
 					this.AlignCharts();
@@ -463,7 +466,11 @@ namespace WelmeBex.Interfaces.Plotting
 			}
 		}
 
-		private void GetXRange(GraphPane graphPane, out double min, out double max)
+		/// <summary>
+		/// The span of the pane's series, each within its own time window; an empty pane gives a
+		/// minimum above its maximum.
+		/// </summary>
+		private static void GetDataRange(GraphPane graphPane, out double min, out double max)
 		{
 			min = double.MaxValue;
 			max = 0;
@@ -475,11 +482,16 @@ namespace WelmeBex.Interfaces.Plotting
 				min = Math.Min(min, data.XMin);
 				max = Math.Max(max, data.XMax);
 			}
+		}
+
+		private void SetXRange(GraphPaneHelper helper, double min, double max)
+		{
 			if (!this.graphSettings.AutoScaleXAxis || min > max)
 			{
 				min = Math.Max(0, max - this.xAxisScaleMax);
 				max = min + this.xAxisScaleMax;
 			}
+			helper.SetXRange(min, max);
 		}
 
 		/// <summary>
@@ -491,7 +503,6 @@ namespace WelmeBex.Interfaces.Plotting
 			float left = 0, right = float.MaxValue;
 			foreach (GraphPane graphPane in this.zedGraph.MasterPane.PaneList)
 			{
-				graphPane.Chart.IsRectAuto = true;
 				left = Math.Max(left, graphPane.Chart.Rect.Left);
 				right = Math.Min(right, graphPane.Chart.Rect.Right);
 			}
@@ -540,7 +551,6 @@ namespace WelmeBex.Interfaces.Plotting
 					return;
 				GraphPaneHelper helper = this.paneHelper[this.zedGraph.MasterPane.PaneList.IndexOf(graphPane)];
 				helper.MoveCursor(e.Button == MouseButtons.Left ? helper.LeftCursor : helper.RightCursor, e.Location);
-				this.zedGraph.Invalidate();
 			}
 			catch (Exception ex)
 			{

@@ -7,6 +7,11 @@ using System.Windows.Forms;
 using App.Options;
 using App.Text;
 using DeviceListResources;
+using System.Collections.ObjectModel;
+using WelmeBex.Interfaces;
+using WelmeBex.Resources;
+using WelmeBex.Resources.General;
+using __n5dc3fea3890dcf88c183a102;
 
 namespace App.Settings.Views
 {
@@ -72,7 +77,7 @@ namespace App.Settings.Views
 
             ApplyResourceStrings();
             iconUpdater = AnimationTimer.Create(SetStatusImage);
-            titleLabel.Text = StringDecoder.DecodeText1556();
+            titleLabel.Text = (string)StringDecoder.DecodeText1556();
 
             // The handler stays registered for the life of the page; Dispose does not remove it.
             context.Communications.GetModuleSelection().AddModuleChangedHandler(OnModuleChangedAsync);
@@ -445,7 +450,7 @@ namespace App.Settings.Views
             // Exporting with no panels throws, and OnExportClicked reports the exception through
             // HandleError instead of writing an empty file.
             if (panels.Count == 0)
-                throw new InvalidOperationException(StringDecoder.DecodeText1552());
+                throw new InvalidOperationException((string)StringDecoder.DecodeText1552());
 
             using (var stream = new System.IO.FileStream(fileName, System.IO.FileMode.Create))
             {
@@ -463,16 +468,16 @@ namespace App.Settings.Views
                 var culture = System.Globalization.CultureInfo.InvariantCulture;
 
                 // Create top element.
-                writer.WriteStartElement(StringDecoder.DecodeText459());
-                writer.WriteAttributeString(StringDecoder.DecodeText242(), culture.Name);
+                writer.WriteStartElement((string)StringDecoder.DecodeText459());
+                writer.WriteAttributeString((string)StringDecoder.DecodeText242(), culture.Name);
 
                 // Create test element.
-                writer.WriteStartElement(StringDecoder.DecodeText1553());
+                writer.WriteStartElement((string)StringDecoder.DecodeText1553());
 
                 // Every panel is exported, including panels hidden by the category filter.
                 foreach (var panel in panels)
                 {
-                    writer.WriteStartElement(StringDecoder.DecodeText1554());
+                    writer.WriteStartElement((string)StringDecoder.DecodeText1554());
                     panel.Model.WriteXml(writer, culture);
                     writer.WriteEndElement();
                 }
@@ -538,7 +543,7 @@ namespace App.Settings.Views
             
             ClearPanels(true);
             
-            ShowMessage(StringDecoder.DecodeText1551());
+            ShowMessage((string)StringDecoder.DecodeText1551());
         }
         /// <summary>
         /// Sets the given message on the status bar and makes it visible.
@@ -714,8 +719,10 @@ namespace App.Settings.Views
 
         void OnApplyClickedAsync(object sender, EventArgs e)
         {
-            // Apply does not write anything itself; it only starts a history reload without
-            // awaiting it, so any exception from that reload is not passed to HandleError.
+            // ApplyChanges writes the chosen settings to the modules. The history reload starts
+            // without being awaited, so any exception from that reload is not passed to
+            // HandleError.
+            ApplyChanges();
             LoadHistoryAsync();
         }
 
@@ -789,7 +796,7 @@ namespace App.Settings.Views
 
                     // When no module is selected the dialog proposes a fixed default name;
                     // otherwise it proposes the customization name with a fixed suffix.
-                    saveFileDialog.FileName = customization is null ? StringDecoder.DecodeText1550() : customization.GetName() + StringDecoder.DecodeText1549();
+                    saveFileDialog.FileName = customization is null ? (string)StringDecoder.DecodeText1550() : customization.GetName() + StringDecoder.DecodeText1549();
 
                     if (saveFileDialog.ShowDialog() == DialogResult.OK)
                         ExportToXml(saveFileDialog.FileName);
@@ -861,7 +868,7 @@ namespace App.Settings.Views
             mainContainer.ContentPanel.Size = new Size(905, 495);
             mainContainer.Dock = DockStyle.Fill;
             mainContainer.Location = new Point(0, 0);
-            mainContainer.Name = StringDecoder.DecodeText069();
+            mainContainer.Name = (string)StringDecoder.DecodeText069();
             mainContainer.Size = new Size(905, 534);
             mainContainer.TabIndex = 0;
             // 
@@ -877,7 +884,7 @@ namespace App.Settings.Views
             pageTabs.Dock = DockStyle.Fill;
             pageTabs.ItemSize = new Size(42, 28);
             pageTabs.Location = new Point(0, 0);
-            pageTabs.Name = StringDecoder.DecodeText215();
+            pageTabs.Name = (string)StringDecoder.DecodeText215();
             pageTabs.SelectedIndex = 0;
             pageTabs.Size = new Size(905, 495);
             pageTabs.TabIndex = 0;
@@ -888,11 +895,11 @@ namespace App.Settings.Views
             activeTab.AutoScroll = true;
             activeTab.Controls.Add(pageLayout);
             activeTab.Location = new Point(4, 4);
-            activeTab.Name = StringDecoder.DecodeText1526();
+            activeTab.Name = (string)StringDecoder.DecodeText1526();
             activeTab.Padding = new Padding(3);
             activeTab.Size = new Size(897, 459);
             activeTab.TabIndex = 0;
-            activeTab.Text = StringDecoder.DecodeText1527();
+            activeTab.Text = (string)StringDecoder.DecodeText1527();
             activeTab.UseVisualStyleBackColor = true;
             // 
             // pageLayout
@@ -908,7 +915,7 @@ namespace App.Settings.Views
             pageLayout.Controls.Add(contentPanel, 0, 1);
             pageLayout.Dock = DockStyle.Fill;
             pageLayout.Location = new Point(3, 3);
-            pageLayout.Name = StringDecoder.DecodeText1528();
+            pageLayout.Name = (string)StringDecoder.DecodeText1528();
             pageLayout.RowCount = 2;
             pageLayout.RowStyles.Add(new RowStyle(SizeType.Absolute, 40F));
             pageLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
@@ -924,7 +931,7 @@ namespace App.Settings.Views
             headerLayout.Controls.Add(titleLabel, 1, 0);
             headerLayout.Dock = DockStyle.Fill;
             headerLayout.Location = new Point(4, 4);
-            headerLayout.Name = StringDecoder.DecodeText188();
+            headerLayout.Name = (string)StringDecoder.DecodeText188();
             headerLayout.RowCount = 1;
             headerLayout.RowStyles.Add(new RowStyle());
             headerLayout.Size = new Size(883, 34);
@@ -937,7 +944,7 @@ namespace App.Settings.Views
             iconPicture.Image = ImageResources.Bitmap178;
             iconPicture.InitialImage = null;
             iconPicture.Location = new Point(3, 3);
-            iconPicture.Name = StringDecoder.DecodeText189();
+            iconPicture.Name = (string)StringDecoder.DecodeText189();
             iconPicture.Size = new Size(24, 28);
             iconPicture.SizeMode = PictureBoxSizeMode.CenterImage;
             iconPicture.TabIndex = 0;
@@ -948,9 +955,9 @@ namespace App.Settings.Views
             titleLabel.AutoSize = true;
             titleLabel.BackColor = Color.Transparent;
             titleLabel.Dock = DockStyle.Fill;
-            titleLabel.Font = new Font(StringDecoder.DecodeText026(), 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            titleLabel.Font = new Font((string)StringDecoder.DecodeText026(), 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             titleLabel.Location = new Point(33, 0);
-            titleLabel.Name = StringDecoder.DecodeText1529();
+            titleLabel.Name = (string)StringDecoder.DecodeText1529();
             titleLabel.Size = new Size(847, 34);
             titleLabel.TabIndex = 1;
             titleLabel.TextAlign = ContentAlignment.MiddleLeft;
@@ -962,7 +969,7 @@ namespace App.Settings.Views
             contentPanel.BackColor = Color.Transparent;
             contentPanel.Dock = DockStyle.Fill;
             contentPanel.Location = new Point(4, 45);
-            contentPanel.Name = StringDecoder.DecodeText1530();
+            contentPanel.Name = (string)StringDecoder.DecodeText1530();
             contentPanel.Size = new Size(883, 404);
             contentPanel.TabIndex = 8;
             // 
@@ -970,11 +977,11 @@ namespace App.Settings.Views
             // 
             historyTab.Controls.Add(historyGrid);
             historyTab.Location = new Point(4, 4);
-            historyTab.Name = StringDecoder.DecodeText1531();
+            historyTab.Name = (string)StringDecoder.DecodeText1531();
             historyTab.Padding = new Padding(3);
             historyTab.Size = new Size(1087, 480);
             historyTab.TabIndex = 1;
-            historyTab.Text = StringDecoder.DecodeText1532();
+            historyTab.Text = (string)StringDecoder.DecodeText1532();
             historyTab.UseVisualStyleBackColor = true;
             // 
             // historyGrid
@@ -989,7 +996,7 @@ namespace App.Settings.Views
             historyGrid.Dock = DockStyle.Fill;
             historyGrid.Location = new Point(3, 3);
             historyGrid.MultiSelect = false;
-            historyGrid.Name = StringDecoder.DecodeText1533();
+            historyGrid.Name = (string)StringDecoder.DecodeText1533();
             historyGrid.ReadOnly = true;
             historyGrid.RowHeadersVisible = false;
             historyGrid.Size = new Size(1081, 474);
@@ -1001,7 +1008,7 @@ namespace App.Settings.Views
             commandStrip.ImageScalingSize = new Size(32, 32);
             commandStrip.Items.AddRange(new ToolStripItem[] { exportButton, refreshButton, refreshSeparator, applyChangesButton, clearChangesButton, applySeparator, moduleLabel, moduleComboBox, categoryLabel, categoryComboBox, endSeparator, statusLabel });
             commandStrip.Location = new Point(0, 0);
-            commandStrip.Name = StringDecoder.DecodeText071();
+            commandStrip.Name = (string)StringDecoder.DecodeText071();
             commandStrip.Size = new Size(905, 39);
             commandStrip.Stretch = true;
             commandStrip.TabIndex = 0;
@@ -1010,119 +1017,119 @@ namespace App.Settings.Views
             // 
             exportButton.Image = ImageResources.Bitmap152;
             exportButton.ImageTransparentColor = Color.Magenta;
-            exportButton.Name = StringDecoder.DecodeText258();
+            exportButton.Name = (string)StringDecoder.DecodeText258();
             exportButton.Size = new Size(67, 36);
-            exportButton.Text = StringDecoder.DecodeText259();
+            exportButton.Text = (string)StringDecoder.DecodeText259();
             exportButton.Click += OnExportClicked;
             // 
             // refreshButton
             // 
             refreshButton.Image = ImageResources.Bitmap145;
             refreshButton.ImageTransparentColor = Color.Magenta;
-            refreshButton.Name = StringDecoder.DecodeText372();
+            refreshButton.Name = (string)StringDecoder.DecodeText372();
             refreshButton.Size = new Size(82, 36);
-            refreshButton.Text = StringDecoder.DecodeText373();
+            refreshButton.Text = (string)StringDecoder.DecodeText373();
             refreshButton.Click += OnRefreshClickedAsync;
             // 
             // refreshSeparator
             // 
-            refreshSeparator.Name = StringDecoder.DecodeText079();
+            refreshSeparator.Name = (string)StringDecoder.DecodeText079();
             refreshSeparator.Size = new Size(6, 39);
             // 
             // applyChangesButton
             // 
             applyChangesButton.Image = ImageResources.Bitmap012;
             applyChangesButton.ImageTransparentColor = Color.Magenta;
-            applyChangesButton.Name = StringDecoder.DecodeText1534();
+            applyChangesButton.Name = (string)StringDecoder.DecodeText1534();
             applyChangesButton.Size = new Size(123, 36);
-            applyChangesButton.Text = StringDecoder.DecodeText1535();
+            applyChangesButton.Text = (string)StringDecoder.DecodeText1535();
             applyChangesButton.Click += OnApplyClickedAsync;
             // 
             // clearChangesButton
             // 
             clearChangesButton.Image = ImageResources.Bitmap171;
             clearChangesButton.ImageTransparentColor = Color.Magenta;
-            clearChangesButton.Name = StringDecoder.DecodeText1536();
+            clearChangesButton.Name = (string)StringDecoder.DecodeText1536();
             clearChangesButton.Size = new Size(119, 36);
-            clearChangesButton.Text = StringDecoder.DecodeText1537();
+            clearChangesButton.Text = (string)StringDecoder.DecodeText1537();
             clearChangesButton.Click += OnClearChangesClicked;
             // 
             // applySeparator
             // 
             applySeparator.Margin = new Padding(3, 0, 3, 0);
-            applySeparator.Name = StringDecoder.DecodeText076();
+            applySeparator.Name = (string)StringDecoder.DecodeText076();
             applySeparator.Size = new Size(6, 39);
             // 
             // moduleLabel
             // 
-            moduleLabel.Name = StringDecoder.DecodeText1018();
+            moduleLabel.Name = (string)StringDecoder.DecodeText1018();
             moduleLabel.Size = new Size(48, 36);
-            moduleLabel.Text = StringDecoder.DecodeText870();
+            moduleLabel.Text = (string)StringDecoder.DecodeText870();
             // 
             // moduleComboBox
             // 
             moduleComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
-            moduleComboBox.Name = StringDecoder.DecodeText1020();
+            moduleComboBox.Name = (string)StringDecoder.DecodeText1020();
             moduleComboBox.Size = new Size(200, 39);
             moduleComboBox.SelectedIndexChanged += OnModuleSelectedAsync;
             // 
             // categoryLabel
             // 
             categoryLabel.Margin = new Padding(6, 1, 0, 2);
-            categoryLabel.Name = StringDecoder.DecodeText1538();
+            categoryLabel.Name = (string)StringDecoder.DecodeText1538();
             categoryLabel.Size = new Size(55, 36);
-            categoryLabel.Text = StringDecoder.DecodeText089();
+            categoryLabel.Text = (string)StringDecoder.DecodeText089();
             // 
             // categoryComboBox
             // 
             categoryComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
-            categoryComboBox.Name = StringDecoder.DecodeText1539();
+            categoryComboBox.Name = (string)StringDecoder.DecodeText1539();
             categoryComboBox.Size = new Size(160, 39);
             categoryComboBox.SelectedIndexChanged += OnCategoryChanged;
             // 
             // endSeparator
             // 
-            endSeparator.Name = StringDecoder.DecodeText323();
+            endSeparator.Name = (string)StringDecoder.DecodeText323();
             endSeparator.Size = new Size(6, 39);
             // 
             // statusLabel
             // 
-            statusLabel.Name = StringDecoder.DecodeText539();
+            statusLabel.Name = (string)StringDecoder.DecodeText539();
             statusLabel.Size = new Size(0, 36);
             // 
             // keyColumn
             // 
-            keyColumn.DataPropertyName = StringDecoder.DecodeText460();
-            keyColumn.HeaderText = StringDecoder.DecodeText460();
-            keyColumn.Name = StringDecoder.DecodeText1540();
+            keyColumn.DataPropertyName = (string)StringDecoder.DecodeText460();
+            keyColumn.HeaderText = (string)StringDecoder.DecodeText460();
+            keyColumn.Name = (string)StringDecoder.DecodeText1540();
             keyColumn.ReadOnly = true;
             // 
             // moduleColumn
             // 
-            moduleColumn.DataPropertyName = StringDecoder.DecodeText870();
-            moduleColumn.HeaderText = StringDecoder.DecodeText870();
-            moduleColumn.Name = StringDecoder.DecodeText1541();
+            moduleColumn.DataPropertyName = (string)StringDecoder.DecodeText870();
+            moduleColumn.HeaderText = (string)StringDecoder.DecodeText870();
+            moduleColumn.Name = (string)StringDecoder.DecodeText1541();
             moduleColumn.ReadOnly = true;
             // 
             // valueColumn
             // 
-            valueColumn.DataPropertyName = StringDecoder.DecodeText014();
-            valueColumn.HeaderText = StringDecoder.DecodeText014();
-            valueColumn.Name = StringDecoder.DecodeText015();
+            valueColumn.DataPropertyName = (string)StringDecoder.DecodeText014();
+            valueColumn.HeaderText = (string)StringDecoder.DecodeText014();
+            valueColumn.Name = (string)StringDecoder.DecodeText015();
             valueColumn.ReadOnly = true;
             // 
             // dateColumn
             // 
-            dateColumn.DataPropertyName = StringDecoder.DecodeText1542();
-            dateColumn.HeaderText = StringDecoder.DecodeText1543();
-            dateColumn.Name = StringDecoder.DecodeText1544();
+            dateColumn.DataPropertyName = (string)StringDecoder.DecodeText1542();
+            dateColumn.HeaderText = (string)StringDecoder.DecodeText1543();
+            dateColumn.Name = (string)StringDecoder.DecodeText1544();
             dateColumn.ReadOnly = true;
             // 
             // userColumn
             // 
-            userColumn.DataPropertyName = StringDecoder.DecodeText1545();
-            userColumn.HeaderText = StringDecoder.DecodeText1546();
-            userColumn.Name = StringDecoder.DecodeText1547();
+            userColumn.DataPropertyName = (string)StringDecoder.DecodeText1545();
+            userColumn.HeaderText = (string)StringDecoder.DecodeText1546();
+            userColumn.Name = (string)StringDecoder.DecodeText1547();
             userColumn.ReadOnly = true;
             // 
             // historyBindingSource
@@ -1134,7 +1141,7 @@ namespace App.Settings.Views
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
             Controls.Add(mainContainer);
-            Name = StringDecoder.DecodeText1548();
+            Name = (string)StringDecoder.DecodeText1548();
             Size = new Size(905, 534);
             mainContainer.ContentPanel.ResumeLayout(false);
             mainContainer.TopToolStripPanel.ResumeLayout(false);
@@ -1214,6 +1221,155 @@ namespace App.Settings.Views
                 // The combo box shows this text for each module entry. A null customization would
                 // throw here.
                 return Customization.GetDisplayName();
+            }
+        }
+
+
+        /// <summary>
+        /// Async void because it is started from UI events; loading state and status text are
+        /// always reset in finally.
+        /// </summary>
+        private async void LoadCustomizations()
+        {
+            this.moduleComboBox.Items.Clear();
+            var customization = this.ActiveCustomization;
+            if (customization == null || !customization.__n70970a8eff89de09276faf7b())
+            {
+                this.ShowRequirementMessage();
+                return;
+            }
+            this.SetLoading(true);
+            this.SetStatusText(Strings.ReadingDataText);
+            try
+            {
+                // A fresh store replaces any earlier one on every load, so groups cached for a
+                // previous vehicle are dropped.
+                this.configurationStore = new ConfigurationStore();
+                foreach (var module in customization.__n421f3ad5e2a32eee962550ab())
+                {
+                    // Modules are read one after another, each on a worker thread, so the UI stays
+                    // responsive; a module is stored only if it returned at least one group, so
+                    // empty modules never appear in the combo box.
+                    var groups = await Task.Run(() => ReadSettingGroups(module.__nb74ea98354e532073bd218af()));
+                    if (groups.Count > 0) this.configurationStore.__n3ac12dbd11f9d02a6e425e22(module, groups);
+                }
+                this.lastModuleId = this.context.cZCiA.__n53381d6cafd77548990024b4().__n3e7a7dc355930d9343cd6bd5();
+                var modules = this.configurationStore.__n421f3ad5e2a32eee962550ab();
+                if (modules.Count == 0)
+                {
+                    this.ShowMessage(Strings.NoAvailableCustomizationsForThisVehicleText);
+                    return;
+                }
+                this.moduleComboBox.Items.AddRange(modules.Select(module => new CustomizationItem(module)).ToArray());
+                // Selecting the first entry raises the selection change that loads that module's
+                // settings.
+                if (this.moduleComboBox.Items.Count > 0)
+                    this.moduleComboBox.SelectedIndex = 0;
+            }
+            finally
+            {
+                this.SetStatusText(null);
+                this.SetLoading(false);
+            }
+        }
+        private async Task ReloadHistory()
+        {
+            // Binding is suspended while the list is rebuilt so the grid does not refresh for
+            // every added record; it resumes even if reading fails.
+            this.historyBindingSource.SuspendBinding();
+            try
+            {
+                this.historyBindingSource.Clear();
+                // Newest entries come first.
+                var records = (await this.context.cZCif.__n812ae1ee29a4df132d49170b()).OrderByDescending(entry => entry.__n2bb3be4633c56244e206f700);
+                foreach (var record in records)
+                    this.historyBindingSource.Add(new SettingChange(record));
+            }
+            finally
+            {
+                this.historyBindingSource.ResumeBinding();
+            }
+        }
+
+        private async Task LoadModuleSettings(__n68aa2e2ee5dff96e3355e6c7 module, bool reload)
+
+        {
+            if (this.ActiveCustomization != null)
+            {
+                var store = this.configurationStore;
+                if (store != null)
+                {
+                    ReadOnlyCollection<SettingGroup> groups;
+                    // Cached groups are reused unless the caller asks for a reload; a reload
+                    // overwrites the stored groups for this module.
+                    if ((groups = store.__n8b00377494151ef9691f0979(module)) == null || reload)
+                    {
+                        var loaded = await Task.Run(() => ReadModuleSettingGroups(module.__nb74ea98354e532073bd218af()));
+                        store.__n3ac12dbd11f9d02a6e425e22(module, loaded);
+                        // The groups are read back from the store after adding, so the page shows
+                        // what the store holds.
+                        this.PopulateCustomizations(store.__n8b00377494151ef9691f0979(module));
+                    }
+                    else
+                        this.PopulateCustomizations(groups);
+                }
+            }
+        }
+        private async void ApplyChanges()
+        {
+            try
+            {
+                if (this.ActiveCustomization == null)
+                    return;
+                // Only visible panels with a chosen setting count; the confirmation shows this
+                // count, and nothing happens when it is zero.
+                var selected = this.panels.VisiblePanels.Where(panel => panel.SelectedSetting != null).ToList();
+                if (selected.Count > 0 &&
+                    MessageBox.Show(this, string.Format((string)StringDecoder.fje(),
+                                                           selected.Count), Strings.ApplyChangesCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
+                {
+                    this.SetStatusText(Strings.ApplyingChangesEllipsisText);
+                    this.SetLoading(true);
+                    try
+                    {
+                        var updates = new List<StatusUpdate>(selected.Count);
+                        var failures = 0;
+                        try
+                        {
+                            foreach (var panel in selected)
+                            {
+                                var setting = panel.SelectedSetting;
+                                // Settings are applied one at a time in panel order, and each
+                                // result is shown on its panel as soon as it arrives.
+                                var status = await Task.Run(() => ApplySetting(setting));
+                                panel.ShowStatus(status);
+                                updates.Add(status);
+                                if (!status.__n3637c4e41f92194b90b55167())
+                                    failures++;
+                            }
+                        }
+                        finally
+                        {
+                            // Runs in a finally block so results already collected are recorded
+                            // even if a later setting throws partway through.
+                            await this.context.cZCif.__nd745af42639b459cd2e9de18(updates);
+                        }
+                        // Failures are counted and reported together once after all settings have
+                        // been tried, instead of stopping at the first one.
+                        if (failures > 0)
+                            MessageBox.Show(this, string.Format((string)StringDecoder.fjf(), failures), (string)StringDecoder.fjg(),
+                                            MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                    finally
+                    {
+                        this.SetStatusText(null);
+                        this.SetLoading(false);
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                this.HandleError(e);
             }
         }
     }

@@ -58,26 +58,26 @@ namespace WelmeBex.OBD2.Applications {
 				// the designer's gauge settings in place.
 				using (MemoryStream ms = new MemoryStream()) 
                 using (StreamWriter sw = new StreamWriter(ms)) {
-					sw.Write(Files.DefaultRadialGauge);
+					sw.Write(WelmeBex.Utilities.Properties.Files.DefaultRadialGauge);
 					sw.Flush();
 					ms.Seek(0, SeekOrigin.Begin);
 					versionGauge.LoadPreset(ms);
-					versionGauge.ShowDigitalDisplay = false;
+					versionGauge.ShowValue = false;
 				}
 			} catch { }
 
 			lProductName.Text = App.Options.MainForm.AppTitle;
 			lCopyright.Text = Copyright;
 			lCompany.Text = Company;
-			lWebsite.Text = WelmeBex.Utilities.Properties.NonTranslatableText.WebsiteUrl;
+			lWebsite.Text = WelmeBex.Utilities.Html.HTMLGenerator.WebsiteUrl;
 
 			// If it is a demo version, disables the check for updates button.
-			if (Program.LicenseManager.IsDemoVersion == true) {
+			if (Client.SyncClient.IsValid.Current?.IsValid != true) {
 				btnCheckForUpdates.Enabled = false;
 				// This handler is attached only when the program starts as a demo. It re-checks
 				// the license on every key update, so entering a valid key enables the button
 				// without reopening the page.
-				Program.LicenseManager.LicenseKeyUpdated += new EventHandler(delegate(object sender, EventArgs e) { btnCheckForUpdates.Enabled = !Program.LicenseManager.IsDemoVersion; });
+				Client.SyncClient.IsValid.Changed += new EventHandler(delegate(object sender, EventArgs e) { btnCheckForUpdates.Enabled = Client.SyncClient.IsValid.Current?.IsValid == true; });
 			}
 		}
 
@@ -102,15 +102,15 @@ namespace WelmeBex.OBD2.Applications {
 		}
 
 		private String Copyright {
-			get { return WelmeBex.Utilities.Reflection.GetCopyright(assembly); }
+			get { return Infrastructure.AssemblyInfo.GetCopyright(assembly); }
 		}
 
 		private String Company {
-			get { return WelmeBex.Utilities.Reflection.GetCompanyName(assembly); }
+			get { return Infrastructure.AssemblyInfo.GetCompany(assembly); }
 		}
 
 		private Version Version {
-			get { return WelmeBex.Utilities.Reflection.GetVersion(assembly); }
+			get { return assembly.GetName().Version; }
 		}
 
 		private void DisplayError(Exception e) {
@@ -150,7 +150,7 @@ namespace WelmeBex.OBD2.Applications {
 			process.StartInfo.CreateNoWindow = false;
 			process.StartInfo.FileName = WelmeBex.OBD2.Applications.Properties.Resources.HelpProcessStartInfoFileName;
 			string baseDirectory = Application.StartupPath;
-			string helpFileLocation = Path.Combine(baseDirectory, MainForm.HelpFileName);
+			string helpFileLocation = Path.Combine(baseDirectory, App.Options.MainForm.HelpFileName);
 			string argument = string.Format(WelmeBex.OBD2.Applications.Properties.Resources.HelpProcessStartInfoArgument, helpFileLocation);
 			process.StartInfo.Arguments = argument;
 			process.Start();
@@ -163,36 +163,16 @@ namespace WelmeBex.OBD2.Applications {
 			// If the updateURL is not populated then run the embedded update checker.
 			if (!String.IsNullOrEmpty(UpdateURL)) {
 				Process.Start(new ProcessStartInfo(UpdateURL));
-			} else {				
-				// The finally block disposes the dialog even if creating the checker or showing
-				// the dialog throws.
-				PopupDialogForm dialog = new PopupDialogForm(DialogButtons.Close);
-				try {
-					UpdateChecker checker = new UpdateChecker();
-					dialog.SetUserControl(checker);
-					dialog.ShowDialog(owner);
-				} finally {
-					if (dialog != null) {
-						dialog.Dispose();
-						dialog = null;
-					}
-				}
+			} else {
+				// The program's update checker; the host that hands this page its context is the
+				// program's host context too.
+				App.Options.HelpActions.CheckForUpdates(owner, (App.Options.IHostContext)context);
 			}
 		}
 
 		// Shows the license manager/validation popup
 		public static void ShowLicenseManager(System.Windows.Forms.IWin32Window owner) {
-			PopupDialogForm dialog = new PopupDialogForm(false);
-			try {
-				LicenseKeyValidation validation = new LicenseKeyValidation(true);
-				dialog.SetUserControl(validation);
-				dialog.ShowDialog(owner);
-			} finally {
-				if (dialog != null) {
-					dialog.Dispose();
-					dialog = null;
-				}
-			}
+			App.Options.HelpActions.ShowLicense(owner, App.Options.MainForm.ConfigurationHolder);
 		}
 
 		private void btnLicense_Click(Object sender, EventArgs e) {
@@ -297,7 +277,7 @@ namespace WelmeBex.OBD2.Applications {
 			this.versionGauge.NumberOfDecimalsDisplay = 2;
 			this.versionGauge.NumberOfMinorTicks = 4;
 			this.versionGauge.NumberOfTicks = 10;
-			this.versionGauge.RedLineColorHigh = System.Drawing.Color.Red;
+			this.versionGauge.RedLineColor = System.Drawing.Color.Red;
 			this.versionGauge.RedLineColorLow = System.Drawing.Color.Yellow;
 			this.versionGauge.RedLineStartValue = 0F;
 			this.versionGauge.ShowName = true;

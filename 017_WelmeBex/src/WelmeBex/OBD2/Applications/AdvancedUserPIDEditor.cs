@@ -15,10 +15,13 @@ using WelmeBex.Common;
 using WelmeBex.Controls;
 using WelmeBex.OBD2;
 using WelmeBex.Interfaces;
+using UniqueId = App.Caching.UniqueId;
+using Bounds = App.Caching.ValueRange;
+using WelmeBex.Resources;
 
 namespace WelmeBex.OBD2.Applications
 {
-    public class AdvancedUserPIDEditor : UserControl, IHasIcon, IEnablesButton, IHasDisplayOptions
+    public class AdvancedUserPIDEditor : UserControl, IEnablesButton, IHasDisplayOptions, IEditableUserPID
     {
         /// <summary>
         /// Supplies the status display used for error reporting and the scan tool used by the test
@@ -158,6 +161,44 @@ namespace WelmeBex.OBD2.Applications
                     (int)cbReceiveDataOffset.SelectedItem,
                     txtNotes.Text, uniqueId, _updatePriorities[cbUpdatePriority.SelectedIndex]);
             }
+        }
+        /// <summary>
+        /// Shows the PID to edit, or leaves the fields blank for a new one, then checks every
+        /// field so the host's button starts in the right state. An edited PID keeps its unique
+        /// id, and its own name and manufacturer pair is exempt from the duplicate check.
+        /// </summary>
+        internal void Initialize(IContext context, AdvancedUserPID userPID)
+        {
+            this.context = context;
+            this._userPID = userPID;
+            if (userPID != null)
+            {
+                _invalidName = userPID.Name;
+                _invalidManufacturer = userPID.Manufacturer;
+                txtName.Text = userPID.Name;
+                txtDescription.Text = userPID.Description;
+                txtCategory.Text = userPID.Category;
+                txbManufacturer.Text = userPID.Manufacturer;
+                txtMetricUnits.Text = userPID.Units.MetricName;
+                txtEnglishUnits.Text = userPID.Units.EnglishName;
+                txtMinimum.Text = userPID.MinimumValue.ToString();
+                txtMaximum.Text = userPID.MaximumValue.ToString();
+                txtScaleFactor.Text = userPID.ScaleFactor.ToString();
+                txtOffset.Text = userPID.ValueOffset.ToString();
+                txbOBD2Header.Text = userPID.Header;
+                txtOBD2Mode.Text = userPID.Mode;
+                txtPIDNumber.Text = userPID.Identifier;
+                tbFormula.Text = userPID.Formula.ToString();
+                cbReceiveDataOffset.SelectedItem = userPID.ReceiveDataOffset;
+                txtNotes.Text = userPID.Notes;
+                cbUpdatePriority.SelectedIndex = _updatePriorities.IndexOf(userPID.UpdatePriority);
+            }
+            ValidateNameAndManufacturer();
+            txtDescription_TextChanged(this, EventArgs.Empty);
+            ValidateDoubleTextBox(txtMinimum);
+            ValidateDoubleTextBox(txtMaximum);
+            ValidateDoubleTextBox(txtScaleFactor);
+            ValidateDoubleTextBox(txtOffset);
         }
         public System.Drawing.Icon Icon { get { return null; } }
         public string TitleText { get { return Properties.Resources.UserDefinedPIDEditorCaption; } }

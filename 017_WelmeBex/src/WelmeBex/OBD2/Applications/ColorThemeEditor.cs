@@ -74,7 +74,7 @@ namespace WelmeBex.OBD2.Applications {
         /// </summary>
         private void BindData() {
             this.themeFilesComboBox.Items.Clear();
-            string[] _Skins = Directory.GetFiles(Themer.ThemeDirectory, string.Format("*{0}", ".xml"));
+            string[] _Skins = Directory.GetFiles(Themer.ThemeDirectory, string.Format("*.{0}", Themer.ThemeExtension));
             ColorTheme _ColorTheme;
             foreach (string _filePath in _Skins) {
                 try {
@@ -294,9 +294,9 @@ namespace WelmeBex.OBD2.Applications {
             try {
                 DialogResult _result = MessageBox.Show(this, Resources.ResetColorThemeMessage, Resources.ResetColorThemeCaption, MessageBoxButtons.YesNo);
                 if (_result == DialogResult.Yes) {
-                    // The theme's display name must match a ColorMode name exactly, otherwise
-                    // Enum.Parse throws and the error is shown.
-                    ThemeMode _CurrentColorMode = (ThemeMode)Enum.Parse(typeof(ThemeMode), themeFilesComboBox.SelectedItem.ToString());
+                    // The theme's display name ends in its mode's name (Themes/Day), which picks
+                    // the theme to reset.
+                    ThemeMode _CurrentColorMode = (ThemeMode)Enum.Parse(typeof(ThemeMode), Path.GetFileName(themeFilesComboBox.SelectedItem.ToString()));
                     Themer.ResetTheme(_CurrentColorMode);
                     // Reloading the same path discards in-memory edits and clears the modified
                     // flag.

@@ -131,6 +131,75 @@ namespace WelmeBex.OBD2.Applications
             }
         }
 
+        /// <summary>
+        /// Rebuilds the port panel: one radio button per serial port present, then the
+        /// low-latency port option with its text box and the latency button. The button of the
+        /// port in use, if that port is still present, comes up checked; mCurrentComPort keeps
+        /// that name for the callers to assign back.
+        /// </summary>
+        void _NewPortList()
+        {
+            mCurrentComPort = ComPort;
+            _FlowLayoutPanel.SuspendLayout();
+            try
+            {
+                _FlowLayoutPanel.Controls.Clear();
+                mComPortRadioButtons.Clear();
+                foreach (string portName in System.IO.Ports.SerialPort.GetPortNames())
+                {
+                    if (mComPortRadioButtons.ContainsKey(portName))
+                        continue;
+                    RadioButton radioButton = new RadioButton();
+                    radioButton.Text = portName;
+                    radioButton.Font = mFont;
+                    radioButton.AutoSize = true;
+                    radioButton.Checked = portName == mCurrentComPort;
+                    radioButton.CheckedChanged += ComPortRadioButton_CheckedChanged;
+                    mComPortRadioButtons.Add(portName, radioButton);
+                    _FlowLayoutPanel.Controls.Add(radioButton);
+                }
+                _FlowLayoutPanel.Controls.Add(_LowLatencyPortRadioButton);
+                _FlowLayoutPanel.Controls.Add(_otherLatencyTextBox);
+                _FlowLayoutPanel.SetFlowBreak(_otherLatencyTextBox, true);
+                _FlowLayoutPanel.Controls.Add(_decreasePortLatencyButton);
+            }
+            finally
+            {
+                _FlowLayoutPanel.ResumeLayout();
+            }
+        }
+
+        /// <summary>
+        /// One radio button per rate of mBaudRates, then the auto-raise box; the current rate's
+        /// button comes up checked.
+        /// </summary>
+        void _InitBaudRatePanel()
+        {
+            _FlowLayoutPanelBaudRateRB.SuspendLayout();
+            try
+            {
+                _FlowLayoutPanelBaudRateRB.Controls.Clear();
+                _BaudRateButton.Clear();
+                foreach (int rate in mBaudRates)
+                {
+                    RadioButton radioButton = new RadioButton();
+                    radioButton.Text = rate.ToString();
+                    radioButton.Tag = rate;
+                    radioButton.Font = mFont;
+                    radioButton.AutoSize = true;
+                    radioButton.CheckedChanged += BaudRateRadioButton_CheckedChanged;
+                    _BaudRateButton.Add(rate, radioButton);
+                    _FlowLayoutPanelBaudRateRB.Controls.Add(radioButton);
+                }
+                _FlowLayoutPanelBaudRateRB.Controls.Add(_AutoPortConfigurationCheckBox);
+                _InitBaudRateRaioButton(mBaudRate);
+            }
+            finally
+            {
+                _FlowLayoutPanelBaudRateRB.ResumeLayout();
+            }
+        }
+
         void _DecreasePortLatency(string portName)
         {
             Process process = new Process();
@@ -214,6 +283,65 @@ namespace WelmeBex.OBD2.Applications
             }
         }
 
+        /// <summary>
+        /// A checked port becomes the port in use and is written into the settings.
+        /// </summary>
+        void ComPortRadioButton_CheckedChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                RadioButton radioButton = (RadioButton)sender;
+                if (radioButton.Checked)
+                {
+                    ComPort = radioButton.Text;
+                    mConnectionSettings.ComPort = ComPort;
+                }
+            }
+            catch (Exception ex)
+            {
+                mContext.StatusDisplay.DisplayError(ex);
+            }
+        }
+
+        /// <summary>
+        /// Checking the low-latency option takes its port name from the text box; the text box is
+        /// usable only while the option is checked.
+        /// </summary>
+        void LowLatencyPortRadioButton_CheckedChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                _otherLatencyTextBox.Enabled = _LowLatencyPortRadioButton.Checked;
+                if (_LowLatencyPortRadioButton.Checked)
+                {
+                    ComPort = string.Format(Strings.LowLatencyPortFormat, _otherLatencyTextBox.Text);
+                    mConnectionSettings.ComPort = ComPort;
+                }
+            }
+            catch (Exception ex)
+            {
+                mContext.StatusDisplay.DisplayError(ex);
+            }
+        }
+
+        /// <summary>
+        /// A checked rate button sets the rate; while _InitBaudRateRaioButton itself is checking a
+        /// button, nothing is done again.
+        /// </summary>
+        void BaudRateRadioButton_CheckedChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                RadioButton radioButton = (RadioButton)sender;
+                if (radioButton.Checked && !mBaudRateChanging)
+                    _InitBaudRateRaioButton((int)radioButton.Tag);
+            }
+            catch (Exception ex)
+            {
+                mContext.StatusDisplay.DisplayError(ex);
+            }
+        }
+
         private void MessageDispatcher_MessageReceived(object sender, EventArgs e)
         {
             try
@@ -288,7 +416,7 @@ namespace WelmeBex.OBD2.Applications
         /// True only while _InitBaudRateRaioButton is changing the checked button.
         /// </summary>
         bool mBaudRateChanging;
-        Dictionary<ComPort, RadioButton> mComPortRadioButtons = new Dictionary<ComPort, RadioButton>();
+        Dictionary<string, RadioButton> mComPortRadioButtons = new Dictionary<string, RadioButton>();
         /// <summary>
         /// Map from rate to radio button; a rate with no entry cannot be selected.
         /// </summary>
@@ -297,7 +425,7 @@ namespace WelmeBex.OBD2.Applications
         /// Starting rate until the settings or a selection replace it.
         /// </summary>
         int mBaudRate = 38400;
-        static readonly int[] defaultRate;
+        static readonly int[] defaultRate = { 9600, 38400, 57600, 115200 };
         /// <summary>
         /// Rates passed to Initialize, used to build the baud-rate panel.
         /// </summary>

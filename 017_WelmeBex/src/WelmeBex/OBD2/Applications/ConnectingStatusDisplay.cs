@@ -31,7 +31,7 @@ namespace WelmeBex.OBD2.Applications
       /// requesting cancellation.
       /// </summary>
       private bool mErrorOccured;
-      private ConnectingStatusAnimation mConnectingStatusAnimation;
+      private App.Options.AnimationTimer mConnectingStatusAnimation;
       private System.ComponentModel.IContainer components;
       private System.Windows.Forms.TableLayoutPanel titleLayout;
       private System.Windows.Forms.Label titleLabel;
@@ -50,12 +50,12 @@ namespace WelmeBex.OBD2.Applications
          mContext = context;
          // Both handlers touch controls only inside SyncExecute delegates.
          mContext.ScanTool.ConnectionDebugMessageAvailable += new System.EventHandler<WelmeBex.OBD2.Interfaces.ConnectingEventArgs>(DebugMessageHandler);
-         mContext.ScanTool.ConnectionStatusChanged += new System.EventHandler<WelmeBex.OBD2.Interfaces.ConnectionStatusChangedEventArgs>(EventHandler);
+         mContext.ScanTool.ConnectionStatusChanged += new System.EventHandler<WelmeBex.OBD2.ConnectionStatusChangedEventArgs>(EventHandler);
          titleLabel.Text = Properties.Resources.ConnectingToInterfaceText;
          // The delegate gets each frame from the animation and shows it in iconBox. Enabled on the
          // next line starts the cycle.
-         mConnectingStatusAnimation = new ConnectingStatusAnimation(new Image[] { Properties.Resources.ConnectingA32x32, Properties.Resources.ConnectingB32x32 }, delegate(Image e) { HandleAnimationTick(e); }, 1000);
-         mConnectingStatusAnimation.Enabled = true;
+         mConnectingStatusAnimation = new App.Options.AnimationTimer(new Image[] { Properties.Resources.ConnectingA32x32, Properties.Resources.ConnectingB32x32 }, delegate(Image e) { HandleAnimationTick(e); }, 1000);
+         mConnectingStatusAnimation.Running = true;
       }
 
       private void HandleAnimationTick(Image e)
@@ -86,7 +86,7 @@ namespace WelmeBex.OBD2.Applications
 
                // The animation is stopped before the error icon is set, so a later tick cannot
                // replace that icon.
-               mConnectingStatusAnimation.Enabled = false;
+               mConnectingStatusAnimation.Running = false;
                iconBox.BackgroundImage = Properties.Resources.Error.ToBitmap();
 
                titleLabel.Text = Properties.Resources.ErrorConnectingCaption;
@@ -155,18 +155,18 @@ namespace WelmeBex.OBD2.Applications
          }
       }
 
-      private void EventHandler(object e, WelmeBex.OBD2.Interfaces.ConnectionStatusChangedEventArgs args)
+      private void EventHandler(object e, WelmeBex.OBD2.ConnectionStatusChangedEventArgs args)
       {
          WelmeBex.Common.ThreadHelper.SyncExecute(this, delegate()
          {
             try
             {
                // Any status other than these two is ignored.
-               if (args.ConnectionStatus == WelmeBex.OBD2.Interfaces.ConnectionStatus.CommunicatingWithECU)
+               if (args.ConnectionStatus == WelmeBex.Interfaces.ConnectionStatus.ConnectedToECU)
                {
                   Close();
                }
-               else if (args.ConnectionStatus == WelmeBex.OBD2.Interfaces.ConnectionStatus.Connected)
+               else if (args.ConnectionStatus == WelmeBex.Interfaces.ConnectionStatus.ConnectedToInterface)
                {
                   titleLabel.Text = Properties.Resources.ConnectingToECUText;
                }

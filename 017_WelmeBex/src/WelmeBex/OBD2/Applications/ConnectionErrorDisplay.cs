@@ -14,17 +14,17 @@ namespace WelmeBex.OBD2.Applications
 	using WelmeBex.OBD2.Applications.Properties;
 	public partial class ConnectionErrorDisplay : UserControl, IHasDisplayOptions
 	{
-		ConnectionErrorType errorType;
+		App.Options.StateFlag errorType;
 		#region Init
 
-		public ConnectionErrorDisplay(ConnectionErrorType errorType, string errorMessage, string errorResolution, string helpLink)
+		public ConnectionErrorDisplay(App.Options.StateFlag errorType, string errorMessage, string errorResolution, string helpLink)
 		{
 			InitializeComponent();
 			this.errorType = errorType;
 			// For Connect, a fixed lead-in comes before the passed message on its own line, and
 			// the buttons keep the text applied by InitializeComponent. Any other type shows the
 			// message alone and relabels both buttons.
-			if (errorType == ConnectionErrorType.Connect)
+			if (errorType == App.Options.StateFlag.First)
 			{
 				this.labelErrorMessage.Text = String.Format("{0}{1}{2}",
 					Properties.Resources.ConnectionErrorMessage,
@@ -55,7 +55,7 @@ namespace WelmeBex.OBD2.Applications
 			{
 				string result = "";
 
-				if (this.errorType == ConnectionErrorType.Connect)
+				if (this.errorType == App.Options.StateFlag.First)
 				{
 					result = Resources.ErrorConnectingCaption;
 				}
@@ -81,13 +81,13 @@ namespace WelmeBex.OBD2.Applications
 		/// </summary>
 		private void retryBtn_Click(object sender, EventArgs e)
 		{
-			if (this.errorType == ConnectionErrorType.Connect)
+			if (this.errorType == App.Options.StateFlag.First)
 			{
-				this.ConnectionErrorDisplayAction = ConnectionErrorDisplayAction.Retry;
+				this.ConnectionErrorDisplayAction = App.Options.ChannelKind.First;
 			}
 			else
 			{
-				this.ConnectionErrorDisplayAction = ConnectionErrorDisplayAction.Reconnect;
+				this.ConnectionErrorDisplayAction = App.Options.ChannelKind.Second;
 			}
 			PopupDialogForm.CloseDialog(this);
 		}
@@ -97,13 +97,13 @@ namespace WelmeBex.OBD2.Applications
 		/// </summary>
 		private void cancelBtn_Click(object sender, EventArgs e)
 		{
-			if (this.errorType == ConnectionErrorType.Connect)
+			if (this.errorType == App.Options.StateFlag.First)
 			{
-				this.ConnectionErrorDisplayAction = ConnectionErrorDisplayAction.Cancel;
+				this.ConnectionErrorDisplayAction = App.Options.ChannelKind.Third;
 			}
 			else
 			{
-				this.ConnectionErrorDisplayAction = ConnectionErrorDisplayAction.Disconnect;
+				this.ConnectionErrorDisplayAction = App.Options.ChannelKind.Fourth;
 			}
 			PopupDialogForm.CloseDialog(this);
 		}
@@ -120,7 +120,7 @@ namespace WelmeBex.OBD2.Applications
 		/// <summary>
 		/// Holds the enum's default value until one of the two buttons is clicked.
 		/// </summary>
-		public ConnectionErrorDisplayAction ConnectionErrorDisplayAction
+		public App.Options.ChannelKind ConnectionErrorDisplayAction
 		{
 			get;
 			private set;

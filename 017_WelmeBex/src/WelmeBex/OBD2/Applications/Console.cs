@@ -10,14 +10,12 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Windows.Forms;
-using a.ae;
 using WelmeBex.Common;
 using WelmeBex.Interfaces;
 using WelmeBex.Utilities;
 using WelmeBex.Controls;
 using ConnectionStatusChangedEventArgs = WelmeBex.OBD2.ConnectionStatusChangedEventArgs;
 using System.IO;
-using a;
 namespace WelmeBex.OBD2.Applications
 {
     /// <summary>
@@ -62,7 +60,7 @@ namespace WelmeBex.OBD2.Applications
         private System.Windows.Forms.ToolStripSeparator m_moduleSeparator;
         private System.Windows.Forms.ToolStripLabel m_moduleLabel;
         /// <summary>
-        /// Filled and shown only when af.IsProVersion is true; its text picks the module that
+        /// Filled and shown only in the Pro edition (the licence rules' IsEnabled); its text picks the module that
         /// HandleGo passes to ReadData.
         /// </summary>
         private System.Windows.Forms.ToolStripComboBox m_moduleEntry;
@@ -103,7 +101,7 @@ namespace WelmeBex.OBD2.Applications
             m_context.PidMonitor.PausedStateChanged += delegate { UpdateControlStates(); };
 
             // add the values to the ComboBox in the "pro" version only
-            if (!af.IsProVersion)
+            if (Client.SyncClient.IsValid.Current?.IsEnabled != true)
             {
                 m_moduleSeparator.Visible = false;
                 m_moduleLabel.Visible = false;
@@ -193,7 +191,7 @@ namespace WelmeBex.OBD2.Applications
             //noinspection AccessToModifiedClosure
             string request = m_requestEntry.Text;
             string module = null;
-            if (af.IsProVersion)
+            if (Client.SyncClient.IsValid.Current?.IsEnabled == true)
             {
                 module = m_moduleEntry.Text;
                 // Choosing Auto32 maps to null, and so does an empty combo, so both take the

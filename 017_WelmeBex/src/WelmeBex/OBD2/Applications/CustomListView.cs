@@ -13,6 +13,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
+using ListViewItemSpacing = App.Options.LayoutOption;
 
 namespace WelmeBex.OBD2.Applications
 {

@@ -16,6 +16,7 @@ using WelmeBex.OBD2.Applications.Diagnostics;
 
 using WelmeBex.Utilities;
 using WelmeBex.Interfaces;
+using App.Options;
 
 namespace WelmeBex.OBD2.Applications
 {
@@ -108,12 +109,12 @@ namespace WelmeBex.OBD2.Applications
 				}
 
 				loggableItemSelector.Initialize(context, false);
-				loggableItemSelector.OnViewableLoggableItemAdded += new EventHandler<Logs.LoggableItemEventArgs>(loggableItemSelector_LoggableItemAdded);
+				loggableItemSelector.LoggableItemDoubleClicked += new EventHandler<Logs.LoggableItemEventArgs>(loggableItemSelector_LoggableItemAdded);
 
 				modeComboBox.Items.Add(Properties.Resources.SimpleText);
 				modeComboBox.Items.Add(Properties.Resources.AdvancedText);
 
-				if (aSimpleConfigurationSettings.ConfigurationMode == GridConfigurationMode.Simple)
+				if (aSimpleConfigurationSettings.ConfigurationMode == DetailLevel.Simple)
 				{
 					modeComboBox.SelectedIndex = 0;
 				}
@@ -134,11 +135,11 @@ namespace WelmeBex.OBD2.Applications
 		/// Writes the mode into the configuration, then shows one panel and hides the other; the
 		/// filter controls follow the advanced panel because they only affect its item selector.
 		/// </summary>
-		private void SetConfigurationMode(GridConfigurationMode aMode)
+		private void SetConfigurationMode(DetailLevel aMode)
 		{
 			configuration.ConfigurationMode = aMode;
 
-			if (aMode == GridConfigurationMode.Simple)
+			if (aMode == DetailLevel.Simple)
 			{
 				simpleConfiguration.Visible = true;
 				advancedLayoutPanel.Visible = false;
@@ -157,7 +158,7 @@ namespace WelmeBex.OBD2.Applications
 			isUpdating = true;
 			try
 			{
-				if (aMode == GridConfigurationMode.Simple)
+				if (aMode == DetailLevel.Simple)
 				{
 					modeComboBox.SelectedIndex = 0;
 				}
@@ -206,7 +207,7 @@ namespace WelmeBex.OBD2.Applications
 				itemsGridView.Rows[0].Selected = true;
 			}
 
-			simpleConfiguration.Initialize(configuration.SimpleConfigurationSettings);
+			simpleConfiguration.SetConfiguration(configuration.SimpleConfigurationSettings);
 
 			// Runs last so the visible panel and the mode box match the loaded configuration.
 			SetConfigurationMode(configuration.ConfigurationMode);
@@ -220,7 +221,7 @@ namespace WelmeBex.OBD2.Applications
 		{
 			DataGridConfiguration result = configuration;
 
-			result.SimpleConfigurationSettings = simpleConfiguration.GetSettings();
+			result.SimpleConfigurationSettings = simpleConfiguration.GetConfiguration();
 			return result;
 		}
 
@@ -291,7 +292,7 @@ namespace WelmeBex.OBD2.Applications
 				itemsBindingSource.SuspendBinding();
 				try
 				{
-					foreach (WelmeBex.Utilities.LoggableItem li in loggableItemSelector.GetSelectedLoggableItems())
+					foreach (WelmeBex.Utilities.LoggableItem li in loggableItemSelector.GetSelectedItems())
 					{
 						if (!((LoggableItemConfiguration)configuration).Contains(li))
 						{
@@ -405,13 +406,13 @@ namespace WelmeBex.OBD2.Applications
 			{
 				if (!isUpdating)
 				{
-					GridConfigurationMode cfgMode = GridConfigurationMode.Simple;
+					DetailLevel cfgMode = DetailLevel.Simple;
 
 					// Index 1 means Advanced; any other index, including -1 when nothing is
 					// selected, means Simple.
 					if (modeComboBox.SelectedIndex == 1)
 					{
-						cfgMode = GridConfigurationMode.Advanced;
+						cfgMode = DetailLevel.Advanced;
 					}
 
 					SetConfigurationMode(cfgMode);

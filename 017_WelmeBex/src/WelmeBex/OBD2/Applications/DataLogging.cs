@@ -23,6 +23,7 @@ using WelmeBex.Interfaces;
 using WelmeBex.Utilities.Fuel;
 using WelmeBex.OBD2.Applications.Logs;
 using WelmeBex.OBD2.Applications.Properties;
+using App.Options;
 
 namespace WelmeBex.OBD2.Applications
 {
@@ -66,8 +67,8 @@ namespace WelmeBex.OBD2.Applications
 				// Example: RecordData true with type All gives true, and with TDLRecording gives
 				// false; RecordData false always gives false.
 				return preferences.Logs.RecordData && 
-					(preferences.Logs.DataRecordingType == DataRecordingType.CSVRecording ||
-					preferences.Logs.DataRecordingType == DataRecordingType.All);
+					(preferences.Logs.DataRecordingType == ExportFormat.Csv ||
+					preferences.Logs.DataRecordingType == ExportFormat.All);
 			}
 		}
 
@@ -132,14 +133,14 @@ namespace WelmeBex.OBD2.Applications
 			// CheckedChanged handler, which writes the same type back to preferences.
 			switch (preferences.Logs.DataRecordingType)
 			{
-				case DataRecordingType.TDLRecording:
+				case ExportFormat.Datalog:
 				default:
 					rbTdl.Checked = true;
 					break;
-				case DataRecordingType.CSVRecording:
+				case ExportFormat.Csv:
 					rbCsv.Checked = true;
 					break;
-				case DataRecordingType.All:
+				case ExportFormat.All:
 					rbAll.Checked = true;
 					break;
 			}
@@ -306,15 +307,15 @@ namespace WelmeBex.OBD2.Applications
 		{
 			if (rbCsv.Checked)
 			{
-				preferences.Logs.DataRecordingType = DataRecordingType.CSVRecording;
+				preferences.Logs.DataRecordingType = ExportFormat.Csv;
 			}
 			else if (rbAll.Checked)
 			{
-				preferences.Logs.DataRecordingType = DataRecordingType.All;
+				preferences.Logs.DataRecordingType = ExportFormat.All;
 			}
 			else
 			{
-				preferences.Logs.DataRecordingType = DataRecordingType.TDLRecording;
+				preferences.Logs.DataRecordingType = ExportFormat.Datalog;
 			}
 		}
 
@@ -392,8 +393,8 @@ namespace WelmeBex.OBD2.Applications
 			// TDL capture by the scan tool runs independently of CSV: with CSV only,
 			// scanTool.RecordData is false while the CSV caches are filled.
 			scanTool.RecordData = preferences.Logs.RecordData &&
-								  (preferences.Logs.DataRecordingType == DataRecordingType.TDLRecording ||
-								   preferences.Logs.DataRecordingType == DataRecordingType.All);
+								  (preferences.Logs.DataRecordingType == ExportFormat.Datalog ||
+								   preferences.Logs.DataRecordingType == ExportFormat.All);
 
 			// Folder-format choices and item selection are locked while recording so a running log
 			// keeps one configuration.
@@ -578,7 +579,7 @@ namespace WelmeBex.OBD2.Applications
 				try
 				{
 					// Same rule as in Initialize: Play only while disconnected.
-					btnPlay.Enabled = (e.ConnectionStatus == ConnectionStatus.Disconnected);
+					btnPlay.Enabled = (e.ConnectionStatus == WelmeBex.Interfaces.ConnectionStatus.NotConnected);
 				}
 				catch (Exception error)
 				{

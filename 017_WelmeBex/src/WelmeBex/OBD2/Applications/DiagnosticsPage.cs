@@ -78,7 +78,7 @@ namespace WelmeBex.OBD2.Applications
             rawDataPage.Initialize(context);
 		
 			// Only enable the Reports and On Board Tests pages if running the Pro version
-			if (ProductInfo.IsProVersion)
+			if (Client.SyncClient.IsValid.Current?.IsEnabled == true)
 			{
 				report.Initialize(context);
 				onBoardTests1.Initialize(context);

@@ -99,6 +99,21 @@ namespace WelmeBex.OBD2.Applications
             this._isRunning = false;
 		}
 		
+		/// <summary>
+		/// One ECUItem per ECU the scan tool found, each reporting its selection to
+		/// ECUItem_SelectionChanged; the ECU in use comes up selected.
+		/// </summary>
+		private void LoadECUItems()
+		{
+			foreach (SupportedPIDs ecu in this._selectedEventArgs.ECUs)
+			{
+				ECUItem ecuItem = new ECUItem(ecu.ECU, ecu.ECUName, ecu);
+				ecuItem.Selected = ecu.ECU == this._selectedEventArgs.ActiveECU;
+				ecuItem.SelectionChanged += new System.EventHandler(this.ECUItem_SelectionChanged);
+				this._ecuPanel.Controls.Add(ecuItem);
+			}
+		}
+
 		private void ECUItem_SelectionChanged(object sender, System.EventArgs e)
 		{
 			// Each item's radio button sits in its own container, so the buttons do not group;

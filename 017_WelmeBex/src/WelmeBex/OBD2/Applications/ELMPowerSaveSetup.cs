@@ -55,9 +55,32 @@ namespace WelmeBex.OBD2.Applications
         }
         #endregion
         #region methods
+        /// <summary>
+        /// Shows the options the connected adapter holds; when reading them fails the controls keep
+        /// their designer state and the error goes to the status display.
+        /// </summary>
         public void Initialize(IContext context)
         {
             m_context = context;
+            try
+            {
+                if (context.ScanTool != null && context.ScanTool.Connected)
+                {
+                    PowerSaveSettings = context.ScanTool.ReadELMPowerSaveSettings();
+                }
+            }
+            catch (Exception ex)
+            {
+                DisplayError(ex);
+            }
+        }
+
+        /// <summary>
+        /// Writes the edited options to the adapter (they take effect at its next reset).
+        /// </summary>
+        public void Save()
+        {
+            m_context.ScanTool.WritePowerSaveSettings(PowerSaveSettings);
         }
         private void DisplayError(Exception e)
         {

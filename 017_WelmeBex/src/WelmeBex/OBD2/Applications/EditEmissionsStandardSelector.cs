@@ -137,3 +137,16 @@ namespace WelmeBex.OBD2.Applications
         private System.Windows.Forms.RadioButton fRemoveStandardRadioButton;
     }
 }
+
+namespace WelmeBex.OBD2.Applications
+{
+    /// <summary>
+    /// What to do with the readiness standard chosen in EditEmissionsStandardSelector.
+    /// </summary>
+    internal enum EmissionsConstantsEditorSelectorOption
+    {
+        RemoveExisting,
+        EditExisting,
+        CreateNew
+    }
+}

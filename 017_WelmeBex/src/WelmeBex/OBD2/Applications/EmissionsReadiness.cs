@@ -21,6 +21,7 @@ using System.Xml;
 using WelmeBex.Common;
 using WelmeBex.Interfaces;
 using WelmeBex.OBD2;
+using WelmeBex.OBD2.Metadata;
 using WelmeBex.Utilities.Html;
 using Infragistics.Win;
 using System.IO;
@@ -161,7 +162,7 @@ namespace WelmeBex.OBD2.Applications
 
 			// The editing button is hidden when the pro check fails; OnManageStandardClicked
 			// repeats the check.
-			if( !WelmeBex.OBD2.Applications.Common.IsProVersion )
+			if( Client.SyncClient.IsValid.Current?.IsEnabled != true )
 			{
 				settingsButton.Visible = false;
 			}
@@ -189,7 +190,7 @@ namespace WelmeBex.OBD2.Applications
 
 			// Custom standards are loaded before PopulateStandards so that they appear in the
 			// combo and a saved custom preference can be reselected.
-			if( WelmeBex.OBD2.Applications.Common.IsProVersion )
+			if( Client.SyncClient.IsValid.Current?.IsEnabled == true )
 			{
 				try
 				{
@@ -436,6 +437,34 @@ namespace WelmeBex.OBD2.Applications
                // Closing the writer flushes buffered XML into the stream before the using block
                // disposes it.
                writer.Close();
+            }
+         }
+      }
+
+      /// <summary>
+      /// Writes the shown monitor status as an HTML page: the MIL line, the number of trouble
+      /// codes and one table row per monitor. With no status, no file is created.
+      /// </summary>
+      private void ExportReport( string fileName )
+      {
+         MonitorStatusInfo monitorStatus = m_MonitorStatus;
+         if( monitorStatus != null )
+         {
+            HTMLPage page = new HTMLPage( WelmeBex.Resources.General.Strings.MonitorStatusReportText );
+            page.Add( new HTMLLine( GetMILText( monitorStatus ) ) );
+            page.Add( new HTMLLine( string.Format( "{0} {1}", WelmeBex.Resources.General.Strings.NumberOfTroubleCodesText, monitorStatus.NumberOfTroubleCodes ) ) );
+            HTMLTable table = new HTMLTable( new string[] { WelmeBex.Resources.General.Strings.NameText,
+               WelmeBex.Resources.General.Strings.AvailableText, WelmeBex.Resources.General.Strings.CompleteText } );
+            foreach( TestStatus test in monitorStatus.MonitorStatus.GetTests() )
+            {
+               table.AddRow( new string[] { test.Name,
+                  test.IsAvailable ? WelmeBex.Resources.General.Strings.YesText : WelmeBex.Resources.General.Strings.NoText,
+                  test.IsComplete ? WelmeBex.Resources.General.Strings.YesText : WelmeBex.Resources.General.Strings.NoText } );
+            }
+            page.Add( table );
+            using( StreamWriter writer = new StreamWriter( fileName ) )
+            {
+               writer.Write( page.ToHTML() );
             }
          }
       }
@@ -997,7 +1026,7 @@ namespace WelmeBex.OBD2.Applications
       {
          try
          {
-            if( WelmeBex.OBD2.Applications.Common.IsProVersion )
+            if( Client.SyncClient.IsValid.Current?.IsEnabled == true )
             {
                // Captured before any dialog opens; the remove and edit paths both act on this
                // object.
@@ -1015,8 +1044,8 @@ namespace WelmeBex.OBD2.Applications
                   }
 
                   // Remove the existing standard.
-                  EditEmissionsStandardSelector.EditOption option = editStandardSelector.SelectedOption;
-                  if( option == EditEmissionsStandardSelector.EditOption.RemoveExisting )
+                  EmissionsConstantsEditorSelectorOption option = editStandardSelector.SelectedOption;
+                  if( option == EmissionsConstantsEditorSelectorOption.RemoveExisting )
                   {
                      // Removal is written to the custom file at once and the standard list is
                      // reloaded, so the combo rebuilds from the new set.
@@ -1037,7 +1066,7 @@ namespace WelmeBex.OBD2.Applications
                   EmissionsStandardConfiguration emissionsStandardConfiguration = new EmissionsStandardConfiguration();
                   // Editing passes the current standard to the editor; any other option starts
                   // from a new standard with placeholder name and description texts.
-                  if( option == EditEmissionsStandardSelector.EditOption.EditExisting )
+                  if( option == EmissionsConstantsEditorSelectorOption.EditExisting )
                   {
                      // Populate with current setting.
                      emissionsStandardConfiguration.ReadinessStandard = currentStandard;

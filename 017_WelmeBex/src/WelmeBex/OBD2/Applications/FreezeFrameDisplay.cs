@@ -48,7 +48,7 @@ namespace WelmeBex.OBD2.Applications
         /// nothing usable; the background read and its UI callbacks share it.
         /// </summary>
         private FreezeFrame _freezeFrame;
-        private BusyAnimation m_busyAnimation;
+        private App.Options.AnimationTimer m_busyAnimation;
         private bool _isActive;
         /// <summary>
         /// Snapshot that save and export work from, set either by a vehicle read or by opening a
@@ -64,7 +64,7 @@ namespace WelmeBex.OBD2.Applications
         {
             InitializeComponent();
             SetLabelText(null);
-            m_busyAnimation = BusyAnimation.Create(new ImageHandler(SetImage));
+            m_busyAnimation = App.Options.AnimationTimer.Create(new App.Options.ImageHandler(SetImage));
         }
         private string FolderPath
         {
@@ -286,7 +286,7 @@ namespace WelmeBex.OBD2.Applications
                 toolStripSaveButton.Enabled = false;
                 SetLabelText(ApplicationResources.ReadingDataText);
                 SetImage(null);
-                m_busyAnimation.Enabled = true;
+                m_busyAnimation.Running = true;
                 m_bindingSource.Clear();
                 // The body below runs as a separate unit of work, and every control update inside
                 // it is wrapped in SyncExecute.
@@ -316,7 +316,7 @@ namespace WelmeBex.OBD2.Applications
                         _connected = !ReferenceEquals(_freezeFrame, null);
                         ThreadHelper.SyncExecute(this, () =>
                         {
-                            m_busyAnimation.Enabled = false;
+                            m_busyAnimation.Running = false;
                             string text = null;
                             if (ReferenceEquals(_freezeFrame, null))
                             {
@@ -331,6 +331,19 @@ namespace WelmeBex.OBD2.Applications
                 });
             }
         }
+        /// <summary>
+        /// Shows one row per PID of the frame; a null frame leaves the grid empty.
+        /// </summary>
+        private void DisplayFreezeFrame(FreezeFrame freezeFrame)
+        {
+            m_bindingSource.Clear();
+            if (freezeFrame != null)
+            {
+                foreach (PIDResponse pidResponse in freezeFrame.Data)
+                    m_bindingSource.Add(new PIDDisplayItem(pidResponse));
+            }
+        }
+
         private void SetImage(Image image)
         {
             m_generalLabelToolStripLabel.Image = image;

@@ -17,7 +17,6 @@ using WelmeBex.Utilities.Fuel;
 
 namespace WelmeBex.OBD2.Applications
 {
-	using Utilities = WelmeBex.Utilities.Utilities;
 
 	public class FuelCalculatorSetup : UserControl, ISupportColorThemes
 	{
@@ -75,8 +74,8 @@ namespace WelmeBex.OBD2.Applications
 			// Item order is the fuel-type mapping used elsewhere: index 0 is gasoline and index 1
 			// is diesel.
 			_EngineTypeComboBox.Items.Clear();
-			_EngineTypeComboBox.Items.Add(Utilities.GetDescription(FuelType.Gasoline));
-			_EngineTypeComboBox.Items.Add(Utilities.GetDescription(FuelType.Diesel));
+			_EngineTypeComboBox.Items.Add(WelmeBex.Resources.ResourceUtilities.GetDescription(FuelType.Gasoline));
+			_EngineTypeComboBox.Items.Add(WelmeBex.Resources.ResourceUtilities.GetDescription(FuelType.Diesel));
 			// No SelectedIndexChanged handler is attached yet, so this default does not write to
 			// the calculator.
 			_EngineTypeComboBox.SelectedIndex = 0;
@@ -108,16 +107,16 @@ namespace WelmeBex.OBD2.Applications
 			// method back to the calculator.
 			switch (_context.FuelCalculator.FuelRateCalculationMethod)
 			{
-				case FuelRateCalculationMethod.DistanceTraveled:
+				case FuelRateCalculationMethod.MassAirFlow:
 					_AutoCalculateMethodRadioButton.Checked = true;
 					break;
-				case FuelRateCalculationMethod.IMAP:
+				case FuelRateCalculationMethod.IntakeManifoldPressure:
 					_ManualCalculateMethodRadioButton.Checked = true;
 					break;
-				case FuelRateCalculationMethod.MAP:
+				case FuelRateCalculationMethod.DirectFuelRate:
 					_MAPFuelCalculationRadioButton.Checked = true;
 					break;
-				case FuelRateCalculationMethod.Tank:
+				case FuelRateCalculationMethod.None:
 					_TankBasedFuelCalculationRadioButton.Checked = true;
 					break;
 			}
@@ -149,9 +148,9 @@ namespace WelmeBex.OBD2.Applications
 
 			// Outside this edition the fuel-type panel is never disabled, because the vehicle
 			// handler is never attached.
-			if (OBD2.Edition.IsProVersion)
+			if (Client.SyncClient.IsValid.Current?.IsEnabled == true)
 			{
-				_context.VehicleManagement.VehicleChanged += VehicleChanged_Evt;
+				_context.VehicleManagement.ActiveVehicleChanged += VehicleChanged_Evt;
 			}
 		}
 
@@ -191,7 +190,7 @@ namespace WelmeBex.OBD2.Applications
 			// Clearing first removes the IMAP panel whenever any other method is chosen.
 			_IMAPSettingsGroupBox.Controls.Clear();
 
-			if (_context.FuelCalculator.FuelRateCalculationMethod == FuelRateCalculationMethod.IMAP)
+			if (_context.FuelCalculator.FuelRateCalculationMethod == FuelRateCalculationMethod.IntakeManifoldPressure)
 			{
 				_IMAPSettingsGroupBox.Controls.Add(_IMAPFuelSetup);
 
@@ -208,8 +207,8 @@ namespace WelmeBex.OBD2.Applications
 				// button writes its method.
 				if (_AutoCalculateMethodRadioButton.Checked)
 				{
-					_context.FuelCalculator.FuelRateCalculationMethod = FuelRateCalculationMethod.DistanceTraveled;
-					SetFuelMethod(FuelRateCalculationMethod.DistanceTraveled);
+					_context.FuelCalculator.FuelRateCalculationMethod = FuelRateCalculationMethod.MassAirFlow;
+					SetFuelMethod(FuelRateCalculationMethod.MassAirFlow);
 				}
 			}
 			catch (Exception excep)
@@ -224,8 +223,8 @@ namespace WelmeBex.OBD2.Applications
 			{
 				if (_ManualCalculateMethodRadioButton.Checked)
 				{
-					_context.FuelCalculator.FuelRateCalculationMethod = FuelRateCalculationMethod.IMAP;
-					SetFuelMethod(FuelRateCalculationMethod.IMAP);
+					_context.FuelCalculator.FuelRateCalculationMethod = FuelRateCalculationMethod.IntakeManifoldPressure;
+					SetFuelMethod(FuelRateCalculationMethod.IntakeManifoldPressure);
 				}
 			}
 			catch (Exception excep)
@@ -240,8 +239,8 @@ namespace WelmeBex.OBD2.Applications
 			{
 				if (_MAPFuelCalculationRadioButton.Checked)
 				{
-					_context.FuelCalculator.FuelRateCalculationMethod = FuelRateCalculationMethod.MAP;
-					SetFuelMethod(FuelRateCalculationMethod.MAP);
+					_context.FuelCalculator.FuelRateCalculationMethod = FuelRateCalculationMethod.DirectFuelRate;
+					SetFuelMethod(FuelRateCalculationMethod.DirectFuelRate);
 				}
 			}
 			catch (Exception excep)
@@ -256,8 +255,8 @@ namespace WelmeBex.OBD2.Applications
 			{
 				if (_TankBasedFuelCalculationRadioButton.Checked)
 				{
-					_context.FuelCalculator.FuelRateCalculationMethod = FuelRateCalculationMethod.Tank;
-					SetFuelMethod(FuelRateCalculationMethod.Tank);
+					_context.FuelCalculator.FuelRateCalculationMethod = FuelRateCalculationMethod.None;
+					SetFuelMethod(FuelRateCalculationMethod.None);
 				}
 			}
 			catch (Exception excep)

@@ -15,6 +15,7 @@ using WelmeBex.Controls;
 using WelmeBex.Interfaces;
 using WelmeBex.Utilities;
 using WelmeBex.Utilities.Fuel;
+using FuelSystemStatus = App.Caching.FuelSystemStatus;
 
 namespace WelmeBex.OBD2.Applications
 {
@@ -125,19 +126,19 @@ namespace WelmeBex.OBD2.Applications
                         // detail label empty.
                         switch (fuelSystemStatus)
                         {
-                            case FuelSystemStatus.OpenInsufficientEngineTemp:
+                            case FuelSystemStatus.OpenLoopInSufficientConditions:
                                 fuelSystemStatusLabel.Text = Resources.OpenInsufficientEgineTempText;
                                 break;
-                            case FuelSystemStatus.OpenLoadOrDecelFault:
+                            case FuelSystemStatus.OpenLoopDueToDrivingConditions:
                                 fuelSystemStatusLabel.Text = Resources.OpenLoadOrDecelFaultText;
                                 break;
-                            case FuelSystemStatus.OpenSystemFailure:
+                            case FuelSystemStatus.OpenLoopDueToSystemFailure:
                                 fuelSystemStatusLabel.Text = Resources.OpenSystemFailureText;
                                 break;
-                            case FuelSystemStatus.OpenSystemFault:
+                            case FuelSystemStatus.ClosedLoopWithSystemFeedbackFault:
                                 fuelSystemStatusLabel.Text = Resources.OpenSystemFaultText;
                                 break;
-                            case FuelSystemStatus.ClosedLoop:
+                            case FuelSystemStatus.ClosedLoopNormalSensorFeedback:
                                 fuelSystemStatusLabel.Text = Resources.ClosedLoopText;
                                 break;
                             default:
@@ -236,9 +237,9 @@ namespace WelmeBex.OBD2.Applications
             {
                 // OpenSystemFault is left out of this test, so that status is treated as closed
                 // for the label text and colour.
-                return ((fuelSystemStatus == FuelSystemStatus.OpenInsufficientEngineTemp) ||
-                     (fuelSystemStatus == FuelSystemStatus.OpenLoadOrDecelFault) ||
-                     (fuelSystemStatus == FuelSystemStatus.OpenSystemFailure));
+                return ((fuelSystemStatus == FuelSystemStatus.OpenLoopInSufficientConditions) ||
+                     (fuelSystemStatus == FuelSystemStatus.OpenLoopDueToDrivingConditions) ||
+                     (fuelSystemStatus == FuelSystemStatus.OpenLoopDueToSystemFailure));
             }
         }
 

@@ -32,8 +32,8 @@ namespace WelmeBex.OBD2.Applications {
             this.configurationLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
             this.volumetricEfficiencyLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
             this.displacementLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
-            this.displacementUpDownTextBox = new UpDownTextBox();
-            this.volumetricEfficiencyUpDownTextBox = new UpDownTextBox();
+            this.displacementUpDownTextBox = new App.Options.NumericStepper();
+            this.volumetricEfficiencyUpDownTextBox = new App.Options.NumericStepper();
             this.configurationLayoutPanel.SuspendLayout();
             this.volumetricEfficiencyLayoutPanel.SuspendLayout();
             this.displacementLayoutPanel.SuspendLayout();
@@ -74,25 +74,25 @@ namespace WelmeBex.OBD2.Applications {
             // 
             resources.ApplyResources(this.displacementUpDownTextBox, "displacementUpDownTextBox");
             this.displacementUpDownTextBox.BackColor = System.Drawing.Color.Transparent;
-            this.displacementUpDownTextBox.Increment = 0.1D;
-            this.displacementUpDownTextBox.MaxValue = 10D;
-            this.displacementUpDownTextBox.MinValue = 0.5D;
+            this.displacementUpDownTextBox.Step = 0.1D;
+            this.displacementUpDownTextBox.Maximum = 10D;
+            this.displacementUpDownTextBox.Minimum = 0.5D;
             this.displacementUpDownTextBox.Name = "displacementUpDownTextBox";
-            this.displacementUpDownTextBox.Units = "in³";
+            this.displacementUpDownTextBox.Unit = "in³";
             this.displacementUpDownTextBox.Value = 3.4D;
-            this.displacementUpDownTextBox.ValueChanged += new System.EventHandler<ValueChangedEventArgs>(this.DisplacementValueChanged);
+            this.displacementUpDownTextBox.ValueChanged += new System.EventHandler<App.Options.ValueChangedEventArgs>(this.DisplacementValueChanged);
             // 
             // volumetricEfficiencyUpDownTextBox
             // 
             resources.ApplyResources(this.volumetricEfficiencyUpDownTextBox, "volumetricEfficiencyUpDownTextBox");
             this.volumetricEfficiencyUpDownTextBox.BackColor = System.Drawing.Color.Transparent;
-            this.volumetricEfficiencyUpDownTextBox.Increment = 5D;
-            this.volumetricEfficiencyUpDownTextBox.MaxValue = 150D;
-            this.volumetricEfficiencyUpDownTextBox.MinValue = 5D;
+            this.volumetricEfficiencyUpDownTextBox.Step = 5D;
+            this.volumetricEfficiencyUpDownTextBox.Maximum = 150D;
+            this.volumetricEfficiencyUpDownTextBox.Minimum = 5D;
             this.volumetricEfficiencyUpDownTextBox.Name = "volumetricEfficiencyUpDownTextBox";
-            this.volumetricEfficiencyUpDownTextBox.Units = "lbs/in³";
+            this.volumetricEfficiencyUpDownTextBox.Unit = "lbs/in³";
             this.volumetricEfficiencyUpDownTextBox.Value = 65D;
-            this.volumetricEfficiencyUpDownTextBox.ValueChanged += new System.EventHandler<ValueChangedEventArgs>(this.VolumetricEfficiencyValueChanged);
+            this.volumetricEfficiencyUpDownTextBox.ValueChanged += new System.EventHandler<App.Options.ValueChangedEventArgs>(this.VolumetricEfficiencyValueChanged);
             // 
             // IMAPFuelSetup
             // 
@@ -110,9 +110,9 @@ namespace WelmeBex.OBD2.Applications {
         }
 
         private System.Windows.Forms.Label label2;
-        private UpDownTextBox volumetricEfficiencyUpDownTextBox;
+        private App.Options.NumericStepper volumetricEfficiencyUpDownTextBox;
         private System.Windows.Forms.Label label1;
-        private UpDownTextBox displacementUpDownTextBox;
+        private App.Options.NumericStepper displacementUpDownTextBox;
         private System.Windows.Forms.TableLayoutPanel configurationLayoutPanel;
         private System.Windows.Forms.TableLayoutPanel volumetricEfficiencyLayoutPanel;
         private System.Windows.Forms.TableLayoutPanel displacementLayoutPanel;

@@ -34,7 +34,7 @@ namespace WelmeBex.OBD2.Applications {
             context.StatusDisplay.DisplayError(e);
         }
 
-        private void VolumetricEfficiencyValueChanged(object sender, ValueChangedEventArgs e) {
+        private void VolumetricEfficiencyValueChanged(object sender, App.Options.ValueChangedEventArgs e) {
             try {
                 // This reverses the scaling in Initialize, so 85 is stored as 0.85. A value the
                 // settings reject is sent to the status display instead of escaping the event
@@ -46,7 +46,7 @@ namespace WelmeBex.OBD2.Applications {
             }
         }
 
-        private void DisplacementValueChanged(object sender, ValueChangedEventArgs e) {
+        private void DisplacementValueChanged(object sender, App.Options.ValueChangedEventArgs e) {
             try {
                 calculatorSettings.EngineDisplacement = displacementUpDownTextBox.Value;
             }

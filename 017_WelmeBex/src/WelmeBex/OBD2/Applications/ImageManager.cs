@@ -16,6 +16,7 @@ namespace WelmeBex.OBD2.Applications
     using System.Xml;
     using System.Windows.Forms;
     using WelmeBex.OBD2.Applications.Properties;
+    using ImageStorageFormat = App.Options.StorageFormat;
 
     /// <summary>
     /// Image Manager and Editor 

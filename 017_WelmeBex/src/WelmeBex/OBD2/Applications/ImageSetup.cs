@@ -13,6 +13,7 @@ namespace WelmeBex.OBD2.Applications
 	using System.ComponentModel;
 	using System.Windows.Forms;
     using WelmeBex.OBD2.Applications.Properties;
+    using ImageStorageFormat = App.Options.StorageFormat;
 
 	/// <summary>
 	/// Summary description for ImageSetup.

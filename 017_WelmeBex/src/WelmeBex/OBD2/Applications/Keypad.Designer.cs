@@ -48,7 +48,7 @@ namespace WelmeBex.OBD2.Applications
 			// tableLayoutPanel1
 			// 
 			resources.ApplyResources(this.tableLayoutPanel1, "tableLayoutPanel1");
-			this.tableLayoutPanel1.Controls.Add(this.btnBackspace, 0, 3);
+			this.tableLayoutPanel1.Controls.Add(this.btnBackspace, 2, 3);
 			this.tableLayoutPanel1.Controls.Add(this.btnClear, 0, 3);
 			this.tableLayoutPanel1.Controls.Add(this.btnPanelKey5, 1, 3);
 			this.tableLayoutPanel1.Controls.Add(this.btnPanelKey8, 2, 2);

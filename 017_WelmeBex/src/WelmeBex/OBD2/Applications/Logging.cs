@@ -6,6 +6,7 @@
  * default.
  */
 using System;
+using App.Options;
 
 namespace WelmeBex.OBD2.Applications
 {
@@ -17,7 +18,7 @@ namespace WelmeBex.OBD2.Applications
     {
         private bool _recordData;
         private bool _playbackRecordedDataInRealTime;
-        private DataRecordingType _dataRecordingType;
+        private ExportFormat _dataRecordingType;
 
         /// <summary>
         /// Both flags start false, the recording type starts as the enum's zero value and the log
@@ -46,7 +47,7 @@ namespace WelmeBex.OBD2.Applications
             set { _playbackRecordedDataInRealTime = value; }
         }
 
-        public DataRecordingType DataRecordingType
+        public ExportFormat DataRecordingType
         {
             get { return _dataRecordingType; }
             set { _dataRecordingType = value; }
@@ -101,7 +102,7 @@ namespace WelmeBex.OBD2.Applications
                         break;
                     case "DataRecordingType":
                         result.DataRecordingType =
-                            (DataRecordingType)Enum.Parse(typeof(DataRecordingType), xmlChildNode.InnerText);
+                            (ExportFormat)Enum.Parse(typeof(ExportFormat), xmlChildNode.InnerText);
                         break;
                     case "CsvLogFileDirectory":
                         result.CsvLogFileDirectory = xmlChildNode.InnerText;

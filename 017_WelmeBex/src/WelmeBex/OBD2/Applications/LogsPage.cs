@@ -75,7 +75,7 @@ namespace WelmeBex.OBD2.Applications
       this.tca.Initialize(this.context);
 
       // Initialize Pro components
-      if (AppEdition.IsProVersion)
+      if (Client.SyncClient.IsValid.Current?.IsEnabled == true)
       {
         this.gp.Initialize(this.context);
         this.dm.Initialize(this.context);

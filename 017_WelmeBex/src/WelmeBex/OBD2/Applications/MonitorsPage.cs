@@ -9,6 +9,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using WelmeBex.Interfaces;
 using WelmeBex.OBD2;
@@ -129,6 +130,26 @@ namespace WelmeBex.OBD2.Applications
     public void PageReactivated()
     {
       // Nothing to do
+    }
+
+    /// <summary><see cref="IPage.IsPageActive"/>.</summary>
+    public bool IsPageActive
+    {
+      get { return PageActive; }
+    }
+
+    /// <summary><see cref="IPage.SetPageActiveAsync"/>: the host awaits it when it shows or hides the page.</summary>
+    public Task SetPageActiveAsync(bool isActive)
+    {
+      PageActive = isActive;
+      return Task.CompletedTask;
+    }
+
+    /// <summary><see cref="IPage.SetPageReactivatedAsync"/>.</summary>
+    public Task SetPageReactivatedAsync()
+    {
+      PageReactivated();
+      return Task.CompletedTask;
     }
 
     #endregion

@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using WelmeBex.Interfaces;
-using WelmeBex.Applications;
 
 namespace WelmeBex.OBD2.Applications
 {
@@ -27,7 +26,7 @@ namespace WelmeBex.OBD2.Applications
             protocols = new List<CommunicationProtocol>((CommunicationProtocol[])Enum.GetValues(typeof(CommunicationProtocol)));
             foreach (CommunicationProtocol protocol in protocols)
             {
-                ProtocolComboBox.Items.Add(Utilities.GetDescription(protocol));
+                ProtocolComboBox.Items.Add(WelmeBex.Resources.ResourceUtilities.GetDescription(protocol));
             }
             // This runs before Initialize, so context is still null and the SelectedIndexChanged
             // it raises saves nothing.

@@ -110,6 +110,73 @@ namespace WelmeBex.OBD2.Applications
 
         #endregion
 
+        #region Text Box Handlers
+
+        // Each box keeps the last number typed into it in its field; text that is not a number
+        // of the field's size leaves the field as it was and shows why.
+
+        private void UartSleepTimeoutTextBox_TextChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                m_uartSleepTimeout = UInt16.Parse(UartSleepTimeoutTextBox.Text);
+            }
+            catch (Exception ex)
+            {
+                DisplayException(ex);
+            }
+        }
+
+        private void UartPulseMinTextBox_TextChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                m_uartWakeupPulseMin = UInt32.Parse(UartPulseMinTextBox.Text);
+            }
+            catch (Exception ex)
+            {
+                DisplayException(ex);
+            }
+        }
+
+        private void UartPulseMaxTextBox_TextChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                m_uartWakeupPulseMax = UInt32.Parse(UartPulseMaxTextBox.Text);
+            }
+            catch (Exception ex)
+            {
+                DisplayException(ex);
+            }
+        }
+
+        private void ExternalTriggerSleepMinActiveTime_TextChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                m_externalSleepMinActiveTime = UInt32.Parse(ExternalTriggerSleepMinActiveTime.Text);
+            }
+            catch (Exception ex)
+            {
+                DisplayException(ex);
+            }
+        }
+
+        private void ExternalTriggerWakeMinInactiveTime_TextChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                m_externalWakeMinInactiveTime = UInt32.Parse(ExternalTriggerWakeMinInactiveTime.Text);
+            }
+            catch (Exception ex)
+            {
+                DisplayException(ex);
+            }
+        }
+
+        #endregion
+
         #region Load / Dispose
 
         protected override void Dispose(Boolean disposing)

@@ -42,6 +42,22 @@ namespace WelmeBex.OBD2.Applications
         private const string SaveFileHeaderElement = "s06";
 
         /// <summary>
+        /// Default file name of the save, load and export dialogs.
+        /// </summary>
+        private const string FileNameS06 = SaveFileHeaderElement;
+
+        private const string XmlFileExtension = "xml";
+
+        private const string FilterAllXmlFile = "FilterAllXmlFile|*.{0}";
+
+        private const string FilterHTMLFile = "FilterHTMLFile|*.*";
+
+        /// <summary>
+        /// The report's date line: the date caption, then the date.
+        /// </summary>
+        private const string DateTimeStringFormat = "{0} {1}";
+
+        /// <summary>
         /// Filter used by the save and load dialogs.
         /// </summary>
         private static readonly string xmlFileFilter = string.Format(FilterAllXmlFile, XmlFileExtension);
@@ -69,7 +85,7 @@ namespace WelmeBex.OBD2.Applications
         /// <summary>
         /// Progress indicator shown while reading data.
         /// </summary>
-        private ProgressAnimation progressAnimation;
+        private App.Options.AnimationTimer progressAnimation;
 
         /// <summary>
         /// See comment in PageActive.
@@ -121,7 +137,7 @@ namespace WelmeBex.OBD2.Applications
             this.ClearDisplay(null);
             // The animation is given DisplayImage, so any image it produces is shown on the
             // results label.
-            this.progressAnimation = ProgressAnimation.Create(this.DisplayImage);
+            this.progressAnimation = App.Options.AnimationTimer.Create(this.DisplayImage);
         }
 
         /// <summary>
@@ -166,6 +182,31 @@ namespace WelmeBex.OBD2.Applications
                         ThreadHelper.AsyncExecute(new MethodInvoker(this.TryUpdateDisplay));
                     }
                 }
+            }
+        }
+
+        /// <summary>
+        /// Fills the list with one row per test result: the test, its value, minimum, maximum,
+        /// units and pass or fail. Null results leave the list empty.
+        /// </summary>
+        private void ConvertData(Service06Results results)
+        {
+            this.dtcListView.BeginUpdate();
+            try
+            {
+                this.dtcListView.Items.Clear();
+                if (results != null)
+                {
+                    foreach (GlobalResultItem item in results)
+                    {
+                        this.dtcListView.Items.Add(new ListViewItem(new string[] { item.Name, item.TestValueString,
+                            item.MinimumValueString, item.MaximumValueString, item.Units, item.TestStatus }));
+                    }
+                }
+            }
+            finally
+            {
+                this.dtcListView.EndUpdate();
             }
         }
 
@@ -345,7 +386,7 @@ namespace WelmeBex.OBD2.Applications
                         // Disabling update stops a second read from starting from the button while
                         // this one runs.
                         this.updateToolStripButton.Enabled = false;
-                        this.progressAnimation.Enabled = true;
+                        this.progressAnimation.Running = true;
                         this.dtcListView.Items.Clear();
                     }
                     catch(Exception exception)
@@ -386,7 +427,7 @@ namespace WelmeBex.OBD2.Applications
                 {
                     try
                     {
-                        this.progressAnimation.Enabled = false;
+                        this.progressAnimation.Running = false;
                         string failText = null;
                         // With null or zero results, the error icon is set first and
                         // ClearDisplay(failText) then keeps it, because a non-empty text leaves

@@ -45,7 +45,7 @@ namespace WelmeBex.OBD2.Applications
         private IErrorDisplay StatusDisplay;
         private ScanTool theScanTool;
         private IContext theContext;
-        private BusyIndicator busyIndicator;
+        private App.Options.AnimationTimer busyIndicator;
 
         private bool pageActive;
 
@@ -58,9 +58,8 @@ namespace WelmeBex.OBD2.Applications
             // Hides the status message and its icon until a read has something to report.
             SetMessage(null);
 
-            // Errors raised by the busy indicator are sent to the same status display as every
-            // other error here.
-            busyIndicator = BusyIndicator.Create(new ErrorCallback(ShowError));
+            // The busy animation's frames are shown where the status picture goes.
+            busyIndicator = App.Options.AnimationTimer.Create(new App.Options.ImageHandler(ShowPicture));
         }
 
         #region Properties
@@ -189,6 +188,41 @@ namespace WelmeBex.OBD2.Applications
         }
 
         /// <summary>
+        /// Starts the list afresh with one group per oxygen sensor the vehicle has; null leaves
+        /// it empty.
+        /// </summary>
+        private void PopulateSensors(List<OxygenSensorLocation> sensors)
+        {
+            OxygenSensorsListView.Items.Clear();
+            OxygenSensorsListView.Groups.Clear();
+            if (sensors != null)
+            {
+                foreach (OxygenSensorLocation sensor in sensors)
+                    OxygenSensorsListView.Groups.Add(sensor.Name, sensor.Name);
+            }
+        }
+
+        /// <summary>
+        /// Lists every test result under its sensor's group: the test, its value, minimum,
+        /// maximum, units and pass or fail; the grid gets the same results. Null results show
+        /// nothing.
+        /// </summary>
+        private void PopulateGlobal(Service05Results results)
+        {
+            oxygenSensorsBindingSource.Clear();
+            if (results == null)
+                return;
+            foreach (GlobalResultItem item in results.GlobalResults)
+            {
+                ListViewItem row = new ListViewItem(new string[] { item.Name, item.TestValueString,
+                    item.MinimumValueString, item.MaximumValueString, item.Units, item.TestStatus });
+                row.Group = OxygenSensorsListView.Groups[item.Sensor];
+                OxygenSensorsListView.Items.Add(row);
+                oxygenSensorsBindingSource.Add(item);
+            }
+        }
+
+        /// <summary>
         /// Entry point for background reads: any exception from RunTest ends here and goes to the
         /// status display, not to the thread.
         /// </summary>
@@ -218,7 +252,7 @@ namespace WelmeBex.OBD2.Applications
                         SetMessage(WelmeBex.OBD2.Applications.Properties.Resources.ReadingDataText);
                         ShowPicture(null);
                         toolStripButtonRefresh.Enabled = false;
-                        busyIndicator.Enabled = true;
+                        busyIndicator.Running = true;
 
                         oxygenSensorsBindingSource.Clear();
                         OxygenSensorsListView.Items.Clear();
@@ -244,7 +278,7 @@ namespace WelmeBex.OBD2.Applications
                     {
                         Service05Results res = RetrievedData;
 
-                        busyIndicator.Enabled = false;
+                        busyIndicator.Running = false;
                         string message = null;
                         // Null results, a null list and an empty list all show the same
                         // not-available message with an error icon; with any results, message

@@ -41,18 +41,18 @@ namespace WelmeBex.OBD2.Applications
         /// incoming readings get rows. The configuration dialog edits a clone and then copies the
         /// result back into this same instance.
         /// </summary>
-        private a.ay configurationData;
+        private DataGridConfiguration configurationData;
 
         /// <summary>
         /// Holds one entry per PID that has produced a row, so later responses for that PID update
         /// the existing entry instead of adding a second row. Cleared when the scan tool connects.
         /// </summary>
-        private Dictionary<PID, a.aw> dataGridMap = new Dictionary<PID, a.aw>();
+        private Dictionary<PID, PIDMeasurement> dataGridMap = new Dictionary<PID, PIDMeasurement>();
         /// <summary>
         /// Holds one entry per fuel display type that has a row, used the same way as dataGridMap
         /// and cleared at the same time.
         /// </summary>
-        private Dictionary<FuelDisplayType, a.av> fuelDataGridMap = new Dictionary<FuelDisplayType, a.av>();
+        private Dictionary<FuelDisplayType, FuelMeasurement> fuelDataGridMap = new Dictionary<FuelDisplayType, FuelMeasurement>();
 
         /// <summary>
         /// Shared by PID and fuel updates. dataGrid.Refresh runs only when ShouldRefresh is true,
@@ -78,7 +78,7 @@ namespace WelmeBex.OBD2.Applications
         private bool ascending = true;
 
         private System.ComponentModel.IContainer components;
-        private c.bn dataGrid;
+        private System.Windows.Forms.DataGridView dataGrid;
         private System.Windows.Forms.BindingSource fulePIDResponses;
         private System.Windows.Forms.ToolStripContainer toolStripContainer;
         private System.Windows.Forms.ToolStrip toolStrip;
@@ -134,14 +134,14 @@ namespace WelmeBex.OBD2.Applications
 
                 if (File.Exists(fileName))
                 {
-                    configurationData = a.ay.Load(fileName);
+                    configurationData = DataGridConfiguration.Load(fileName);
                 }
             }
             catch { }
 
             if (configurationData == null)
             {
-                configurationData = new a.ay();
+                configurationData = new DataGridConfiguration();
             }
 
             // Handlers are attached only after configurationData is set, since each of them reads
@@ -170,8 +170,8 @@ namespace WelmeBex.OBD2.Applications
             get
             {
                 // The file sits in the application data directory. Its name is the
-                // DataGridConfigurationFile resource formatted with a.ay.FileExtension.
-                return Path.Combine(context.ApplicationDataDirectory, String.Format(Resources.DataGridConfigurationFile, a.ay.FileExtension));
+                // DataGridConfigurationFile resource formatted with DataGridConfiguration.FileExtension.
+                return Path.Combine(context.ApplicationDataDirectory, String.Format(Resources.DataGridConfigurationFile, DataGridConfiguration.FileExtension));
             }
         }
 
@@ -214,7 +214,7 @@ namespace WelmeBex.OBD2.Applications
         {
             if (fuelDataGridMap.ContainsKey(fuelDisplayType))
             {
-                a.av fuelRow = fuelDataGridMap[fuelDisplayType];
+                FuelMeasurement fuelRow = fuelDataGridMap[fuelDisplayType];
 
                 fuelRow.ValueEnglish = value;
 
@@ -228,7 +228,7 @@ namespace WelmeBex.OBD2.Applications
             }
             else
             {
-                a.av row = new a.av(fuelDisplayType, context.ScanTool);
+                FuelMeasurement row = new FuelMeasurement(fuelDisplayType, context.ScanTool);
 
                 fuelDataGridMap.Add(fuelDisplayType, row);
 
@@ -267,7 +267,7 @@ namespace WelmeBex.OBD2.Applications
                 writer.WriteAttributeString(Resources.XmlCulture, culture.Name);
                 writer.WriteAttributeString(Resources.XmlVersion, Resources.XmlMajorMinorVersion);
 
-                foreach (a.au measurement in fulePIDResponses)
+                foreach (DataGridMeasurement measurement in fulePIDResponses)
                 {
                     writer.WriteStartElement(Resources.XmlMeasurement);
                     measurement.ToXml(writer, culture);
@@ -319,9 +319,9 @@ namespace WelmeBex.OBD2.Applications
 
                         foreach (XmlNode node in configNode.SelectNodes(Resources.XmlMeasurement))
                         {
-                            a.au measurement = a.au.FromXml(node, culture, context.ScanTool);
+                            DataGridMeasurement measurement = DataGridMeasurement.FromXml(node, culture, context.ScanTool);
 
-                            // Elements for which a.au.FromXml returns null are skipped.
+                            // Elements for which DataGridMeasurement.FromXml returns null are skipped.
                             if (measurement != null)
                             {
                                 this.fulePIDResponses.Add(measurement);
@@ -361,8 +361,8 @@ namespace WelmeBex.OBD2.Applications
 
                     case ColumnHeader.Name:
                         {
-                            ColumnComparer sortNameComparer = new ColumnComparer(a.au.CompareByName);
-                            ColumnComparer sortDescriptionComparer = new ColumnComparer(a.au.CompareByDescription);
+                            ColumnComparer sortNameComparer = new ColumnComparer(DataGridMeasurement.CompareByName);
+                            ColumnComparer sortDescriptionComparer = new ColumnComparer(DataGridMeasurement.CompareByDescription);
 
                             for (int boundCounter = 0; boundCounter < fulePIDResponses.Count; boundCounter++)
                             {
@@ -370,8 +370,8 @@ namespace WelmeBex.OBD2.Applications
                                 {
                                     // Both rows are re-read on every comparison because a swap
                                     // changes which row sits at boundCounter.
-                                    a.au boundPr = (a.au)fulePIDResponses.List[boundCounter];
-                                    a.au deltaPr = (a.au)fulePIDResponses.List[delta];
+                                    DataGridMeasurement boundPr = (DataGridMeasurement)fulePIDResponses.List[boundCounter];
+                                    DataGridMeasurement deltaPr = (DataGridMeasurement)fulePIDResponses.List[delta];
 
                                     int result = sortNameComparer(boundPr, deltaPr);
 
@@ -406,15 +406,15 @@ namespace WelmeBex.OBD2.Applications
                         {
                             // Same algorithm as the Name case with the keys reversed: description
                             // first, name as the tie-breaker.
-                            ColumnComparer sortDescriptionComparer = new ColumnComparer(a.au.CompareByDescription);
-                            ColumnComparer sortNameComparer = new ColumnComparer(a.au.CompareByName);
+                            ColumnComparer sortDescriptionComparer = new ColumnComparer(DataGridMeasurement.CompareByDescription);
+                            ColumnComparer sortNameComparer = new ColumnComparer(DataGridMeasurement.CompareByName);
 
                             for (int boundCounter = 0; boundCounter < fulePIDResponses.Count; boundCounter++)
                             {
                                 for (int delta = boundCounter + 1; delta < fulePIDResponses.Count; delta++)
                                 {
-                                    a.au boundPr = (a.au)fulePIDResponses.List[boundCounter];
-                                    a.au deltaPr = (a.au)fulePIDResponses.List[delta];
+                                    DataGridMeasurement boundPr = (DataGridMeasurement)fulePIDResponses.List[boundCounter];
+                                    DataGridMeasurement deltaPr = (DataGridMeasurement)fulePIDResponses.List[delta];
 
                                     int result = sortDescriptionComparer(boundPr, deltaPr);
 
@@ -462,10 +462,10 @@ namespace WelmeBex.OBD2.Applications
         }
 
         /// <summary>
-        /// Matches a.au.CompareByName and a.au.CompareByDescription, so each sort case holds its
+        /// Matches DataGridMeasurement.CompareByName and DataGridMeasurement.CompareByDescription, so each sort case holds its
         /// primary and tie-break comparers in the same form.
         /// </summary>
-        private delegate int ColumnComparer(a.au row1, a.au row2);
+        private delegate int ColumnComparer(DataGridMeasurement row1, DataGridMeasurement row2);
 
         /// <summary>
         /// On connect, clears all rows and both maps so the new session builds fresh rows. Load is
@@ -505,7 +505,7 @@ namespace WelmeBex.OBD2.Applications
 
                 // Advanced mode needs no request here, since its RequiredPIDs answer does not
                 // depend on the connection.
-                if (e.Connected && this.PageActive && this.configurationData.ConfigurationMode == GridConfigurationMode.Simple)
+                if (e.Connected && this.PageActive && this.configurationData.ConfigurationMode == App.Options.DetailLevel.Simple)
                 {
                     ThreadHelper.AsyncExecute(
                         refreshRequest ??
@@ -552,7 +552,7 @@ namespace WelmeBex.OBD2.Applications
                                 // response and adds it to the binding source.
                                 if (this.dataGridMap.ContainsKey(e.PIDResponse.PID))
                                 {
-                                    a.aw pr = this.dataGridMap[e.PIDResponse.PID];
+                                    PIDMeasurement pr = this.dataGridMap[e.PIDResponse.PID];
 
                                     pr.PIDResponse = e.PIDResponse;
 
@@ -568,7 +568,7 @@ namespace WelmeBex.OBD2.Applications
                                 }
                                 else
                                 {
-                                    a.aw row = new a.aw(e.PIDResponse);
+                                    PIDMeasurement row = new PIDMeasurement(e.PIDResponse);
 
                                     this.dataGridMap.Add(e.PIDResponse.PID, row);
 
@@ -728,7 +728,7 @@ namespace WelmeBex.OBD2.Applications
                 {
                     DataGridConfigurationDisplay dataGridConfigurationControl = new DataGridConfigurationDisplay();
 
-                    dataGridConfigurationControl.InitializeData(context, configurationData.Clone());
+                    dataGridConfigurationControl.Initialize(context, configurationData.Clone());
 
                     dataGridConfigurationDialog.SetUserControl(dataGridConfigurationControl);
 
@@ -736,7 +736,7 @@ namespace WelmeBex.OBD2.Applications
                     {
                         // Copy rather than assignment keeps the same object that the event
                         // handlers and RequiredPIDs read.
-                        configurationData.Copy(dataGridConfigurationControl.Configuration);
+                        configurationData.Copy(dataGridConfigurationControl.GetConfiguration());
 
                         OnRequiredPIDsChanged(EventArgs.Empty);
                         Application.DoEvents();
@@ -861,6 +861,26 @@ namespace WelmeBex.OBD2.Applications
         }
 
         /// <summary>
+        /// Empties the grid and both row maps after a configuration change, so the rows are built
+        /// again from the readings the new configuration selects.
+        /// </summary>
+        private void ResetDataGrid()
+        {
+            this.fulePIDResponses.SuspendBinding();
+            try
+            {
+                this.fulePIDResponses.Clear();
+                this.dataGridMap.Clear();
+                this.fuelDataGridMap.Clear();
+                this.saveDataGridToolStripButton.Enabled = false;
+            }
+            finally
+            {
+                this.fulePIDResponses.ResumeBinding();
+            }
+        }
+
+        /// <summary>
         /// Returns the required PIDs used on this display.
         /// </summary>
         /// <remarks>
@@ -876,7 +896,7 @@ namespace WelmeBex.OBD2.Applications
                 // list even while disconnected.
                 if (this.PageActive)
                 {
-                    if (this.configurationData.ConfigurationMode == GridConfigurationMode.Advanced)
+                    if (this.configurationData.ConfigurationMode == App.Options.DetailLevel.Advanced)
                     {
                         return configurationData.GetRequiredPIDs();
                     }
@@ -977,7 +997,7 @@ namespace WelmeBex.OBD2.Applications
             System.Windows.Forms.DataGridViewCellStyle maximumCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle averageCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
             this.toolStripContainer = new System.Windows.Forms.ToolStripContainer();
-            this.dataGrid = new c.bn();
+            this.dataGrid = new System.Windows.Forms.DataGridView();
             this.nameColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.descriptionColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.valueColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -1109,7 +1129,7 @@ namespace WelmeBex.OBD2.Applications
             // 
             // fulePIDResponses
             // 
-            this.fulePIDResponses.DataSource = typeof(a.au);
+            this.fulePIDResponses.DataSource = typeof(DataGridMeasurement);
             // 
             // toolStrip
             // 

@@ -67,6 +67,34 @@ namespace WelmeBex.OBD2.Applications
             if (SetButtonState != null) SetButtonState(this, e); 
         }
 
+        /// <summary>
+        /// A digit replaces the selected text, or goes in at the caret; Backspace takes off the
+        /// last character and Clear empties the box. The host's button is usable only while the
+        /// box holds a value.
+        /// </summary>
+        private void keypad_NumericKeyPressed(object sender, KeypadEventArgs e)
+        {
+            switch (e.Key)
+            {
+                case global::Key.Backspace:
+                    if (textBox.Text.Length > 0)
+                        textBox.Text = textBox.Text.Substring(0, textBox.Text.Length - 1);
+                    break;
+                case global::Key.Clear:
+                    textBox.Text = string.Empty;
+                    break;
+                default:
+                    textBox.SelectedText = ((int)e.Key).ToString();
+                    break;
+            }
+            bool enabled = textBox.Text.Length > 0;
+            if (enabled != buttonEnabled)
+            {
+                buttonEnabled = enabled;
+                OnSetButtonStateEnable(new SetButtonStateEventArgs(enabled));
+            }
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

@@ -50,7 +50,7 @@ namespace WelmeBex.OBD2.Applications
             return new PIDPluginLoggableItem ( this.descriptor );
         }
 
-        public override string GetUnitsName ( ScanTool scantool, UnitSystem unitSystem )
+        public override string GetUnitsName ( UnitSystem unitSystem )
         {
             // we are overriding this function so that individual plugin developers can customize the "units" field to
             // display at the onset

@@ -22,9 +22,9 @@ namespace WelmeBex.OBD2.Applications
 
         /// <summary>
         /// Filled only by setSupportedPIDs, and read by _updatePIDList when it lists supported
-        /// parameters.
+        /// parameters; empty until then, as when the scan tool is not connected.
         /// </summary>
-        private List<PID> supportedPIDs;
+        private List<PID> supportedPIDs = new List<PID>();
         private IContext _applicationContext;
         private bool _showAdvancedUserPids;
 
@@ -49,8 +49,8 @@ namespace WelmeBex.OBD2.Applications
         #region Properties
 
         /// <summary>
-        /// Returns null when nothing is selected. The as cast also gives null when the selected
-        /// entry is not a PIDLoggableItem.
+        /// Returns null when nothing is selected; otherwise the chosen entry, a supported, SAE or
+        /// user-defined PID, as a loggable item.
         /// </summary>
         internal Utilities.PIDLoggableItem SelectedItem
         {
@@ -59,7 +59,7 @@ namespace WelmeBex.OBD2.Applications
             
                 if (searchableListBox1.SelectedItems.Count > 0)
                 {
-                    return searchableListBox1.SelectedItems [0] as Utilities.PIDLoggableItem;
+                    return new Utilities.PIDLoggableItem ((PID) searchableListBox1.SelectedItems [0]);
                 }
                 return null;
             }
@@ -97,7 +97,6 @@ namespace WelmeBex.OBD2.Applications
                 this.searchableListBox1.Clear ();
 
              
-                   this.filterMenuItem.Checked = true;
                 
               
                 // The checked path lists the stored supported parameters, then the user-defined

@@ -73,6 +73,8 @@ namespace WelmeBex.OBD2.Applications
                         }
                         plotTable.RowStyles.Add( style );
                     }
+                    // The plots go back in their order, one a row, under the new row styles.
+                    plotTable.Controls.AddRange( controls );
                 }
             }
         }
@@ -267,7 +269,7 @@ namespace WelmeBex.OBD2.Applications
         private void SetPlotColors( LinePlot plot, int index )
         {
             // Even rows use LineColor1 and odd rows LineColor2.
-            if( Utilities.IsEven( index ) )
+            if( WelmeBex.Interfaces.Utility.IsEven( index ) )
             {
                 plot.PlotColor = LineColor1;
             }

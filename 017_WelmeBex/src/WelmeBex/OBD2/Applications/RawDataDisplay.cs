@@ -9,11 +9,14 @@
  */
 using System;
 using System.Drawing;
+using System.IO;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using WelmeBex.Utilities;
 using WelmeBex.Common;
 using WelmeBex.Interfaces;
 using System.Collections.Generic;
+using WelmeBex.OBD2.Interfaces;
 
 namespace WelmeBex.OBD2.Applications
 {
@@ -73,7 +76,7 @@ namespace WelmeBex.OBD2.Applications
             InitializeComponent();
         }
 
-        public void SetColorMode(WelmeBex.Common.ColorTheme theme)
+        public void SetColorMode(ColorTheme theme)
         {
             Themer.RecurseControlColorTheme(this, theme);
             // Set after theming so the log keeps light grey text on black under any theme.
@@ -106,7 +109,7 @@ namespace WelmeBex.OBD2.Applications
             // store in the master log
             lock (SyncLock)
             {
-                ResponseList.Add(new LogData(PreciseTime.UTCNow, message));
+                ResponseList.Add(new LogData(DateTime.UtcNow, message));
             }
             LogText(message);
 
@@ -244,6 +247,38 @@ namespace WelmeBex.OBD2.Applications
 
 
         /// <summary>
+        /// Writes every entry of the master list, displayed or not, one line each: its time stamp
+        /// and its text. An existing file of the name is replaced.
+        /// </summary>
+        private void ShowLogToFile(string fileName)
+        {
+            lock (SyncLock)
+            {
+                using (StreamWriter writer = new StreamWriter(fileName, false))
+                {
+                    foreach (LogData entry in ResponseList)
+                        writer.WriteLine("{0:yyyy-MM-dd HH:mm:ss.fff}\t{1}", entry.TimeStamp, entry.Text);
+                }
+            }
+        }
+
+        /// <summary>
+        /// One entry of the master list: when it happened and what was sent or received.
+        /// </summary>
+        private class LogData
+        {
+            public LogData(DateTime timeStamp, string text)
+            {
+                TimeStamp = timeStamp;
+                Text = text;
+            }
+
+            public DateTime TimeStamp { get; private set; }
+
+            public string Text { get; private set; }
+        }
+
+        /// <summary>
         /// Clears the Diagnostic Log
         /// </summary>
         /// <param name="sender"></param>
@@ -302,6 +337,23 @@ namespace WelmeBex.OBD2.Applications
 
         public void PageReactivated()
         {
+        }
+
+        public bool IsPageActive
+        {
+            get { return PageActive; }
+        }
+
+        public Task SetPageActiveAsync(bool isActive)
+        {
+            PageActive = isActive;
+            return Task.CompletedTask;
+        }
+
+        public Task SetPageReactivatedAsync()
+        {
+            PageReactivated();
+            return Task.CompletedTask;
         }
 
 

@@ -121,6 +121,18 @@ namespace WelmeBex.OBD2.Applications
             }
         }
 
+        /// <summary>
+        /// The table can be changed only while calibration is on: adding and the grid follow the
+        /// flag, and deleting also needs a selected row.
+        /// </summary>
+        private void EnableControls()
+        {
+            bool enabled = this.CalibrationEnabled;
+            this.addToolStripButton.Enabled = enabled;
+            this.gridData.Enabled = enabled;
+            this.deleteToolStripButton.Enabled = enabled && this.gridData.SelectedRows.Count > 0;
+        }
+
         private bool CalibrationEnabled
         {
             get

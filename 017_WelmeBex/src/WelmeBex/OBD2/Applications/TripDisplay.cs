@@ -12,7 +12,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using WelmeBex.OBD2.Applications.Properties;
 using WelmeBex.Interfaces;
-using WelmeBex.PluginInterface;
 using WelmeBex.Utilities;
 using WelmeBex.Utilities.Fuel;
 using WelmeBex.Controls;

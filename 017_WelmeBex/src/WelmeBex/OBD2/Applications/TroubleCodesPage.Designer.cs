@@ -42,12 +42,12 @@ namespace WelmeBex.OBD2.Applications
 			troubleCodeInformationLabel = new Infragistics.Win.Misc.UltraLabel();
 			troubleCodeInformation = new WelmeBex.OBD2.Applications.TroubleCodeInformation();
 			troubleCodesLabel = new Infragistics.Win.Misc.UltraLabel();
-			troubleCodesListView = new WelmeBex.Controls.ThemedListView();
+			troubleCodesListView = new WelmeBex.OBD2.Applications.ThemedListView();
 			troubleCodesImageList = new System.Windows.Forms.ImageList(components);
 			splitter = new Infragistics.Win.Misc.UltraSplitter();
 			tableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
 			troubleCodeAdditionalInformationLabel = new Infragistics.Win.Misc.UltraLabel();
-			troubleCodeAdditionalInformationListView = new WelmeBex.Controls.ThemedListView();
+			troubleCodeAdditionalInformationListView = new WelmeBex.OBD2.Applications.ThemedListView();
 			columnHeaderName = new System.Windows.Forms.ColumnHeader();
 			columnHeaderValue = new System.Windows.Forms.ColumnHeader();
 			toolStrip = new System.Windows.Forms.ToolStrip();
@@ -205,7 +205,7 @@ namespace WelmeBex.OBD2.Applications
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.TableLayoutPanel statusLayoutPanel;
         private Infragistics.Win.Misc.UltraLabel troubleCodesLabel;
-        private WelmeBex.Controls.ThemedListView troubleCodesListView;
+        private WelmeBex.OBD2.Applications.ThemedListView troubleCodesListView;
         private System.Windows.Forms.ImageList troubleCodesImageList;
         private WelmeBex.OBD2.Applications.TroubleCodeInformation troubleCodeInformation;
         private Infragistics.Win.Misc.UltraLabel troubleCodeInformationLabel;
@@ -214,7 +214,7 @@ namespace WelmeBex.OBD2.Applications
         private Infragistics.Win.Misc.UltraLabel troubleCodeAdditionalInformationLabel;
         private Infragistics.Win.Misc.UltraSplitter splitter;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel;
-        private WelmeBex.Controls.ThemedListView troubleCodeAdditionalInformationListView;
+        private WelmeBex.OBD2.Applications.ThemedListView troubleCodeAdditionalInformationListView;
         private System.Windows.Forms.ColumnHeader columnHeaderName;
         private System.Windows.Forms.ColumnHeader columnHeaderValue;
         private Infragistics.Win.Misc.UltraPanel statusBar;

@@ -20,6 +20,7 @@ using WelmeBex.Interfaces;
 using Infragistics.Win.Misc;
 using WelmeBex.Utilities.Html;
 using WelmeBex.Utilities;
+using TroubleCodeStatus = Readiness.TroubleCodeStatus;
 
 namespace WelmeBex.OBD2.Applications
 {
@@ -105,10 +106,10 @@ namespace WelmeBex.OBD2.Applications
             // The four groups are added in a fixed order, each keyed by its category string and
             // titled with the status description.
             troubleCodesListView.Items.Clear();
-            troubleCodesListView.Groups.Add(new ListViewGroup(NoDtcCatName, Utilities.GetDescription(TroubleCodeStatus.None)));
-            troubleCodesListView.Groups.Add(new ListViewGroup(WarningDtcCatName, Utilities.GetDescription(TroubleCodeStatus.Stored)));
-            troubleCodesListView.Groups.Add(new ListViewGroup(PendingDtcCatName, Utilities.GetDescription(TroubleCodeStatus.Pending)));
-            troubleCodesListView.Groups.Add(new ListViewGroup(PermanentDtcCatName, Utilities.GetDescription(TroubleCodeStatus.Permanent)));
+            troubleCodesListView.Groups.Add(new ListViewGroup(NoDtcCatName, WelmeBex.Resources.ResourceUtilities.GetDescription(TroubleCodeStatus.None)));
+            troubleCodesListView.Groups.Add(new ListViewGroup(WarningDtcCatName, WelmeBex.Resources.ResourceUtilities.GetDescription(TroubleCodeStatus.Stored)));
+            troubleCodesListView.Groups.Add(new ListViewGroup(PendingDtcCatName, WelmeBex.Resources.ResourceUtilities.GetDescription(TroubleCodeStatus.Pending)));
+            troubleCodesListView.Groups.Add(new ListViewGroup(PermanentDtcCatName, WelmeBex.Resources.ResourceUtilities.GetDescription(TroubleCodeStatus.Permanent)));
 
             // Image keys match the group keys above, which lets AddTroubleCodeToList pass the
             // category string as the item's image key.
@@ -142,8 +143,8 @@ namespace WelmeBex.OBD2.Applications
             scantool.ConnectionStatusChanged += OnConnectionStatusChanged;
             // The unlock event is only subscribed in the demo edition, since only there can
             // unlocking change the button state.
-            if (ProductEdition.IsDemoVersion)
-                ProductEdition.DemoCodeUnlocked += OnDemoCodeUnlocked;
+            if (Client.SyncClient.IsValid.Current?.IsValid != true)
+                Client.SyncClient.IsValid.Changed += OnDemoCodeUnlocked;
 
             // Sets the initial button state, as the connection may already be open when the page
             // is initialized.
@@ -151,7 +152,7 @@ namespace WelmeBex.OBD2.Applications
 
             // In the pro edition, the decoder is pointed at a custom trouble code file in the
             // user's documents folder.
-            if (ProductEdition.IsProVersion)
+            if (Client.SyncClient.IsValid.Current?.IsEnabled == true)
                 DTCDecoder.CustomTroubleCodeFileName = Path.Combine(this.context.MyDocumentsPath, TroubleCodesLoader.TroubleCodesFileName);
         }
 
@@ -200,6 +201,33 @@ namespace WelmeBex.OBD2.Applications
                     });
                 }
             });
+        }
+
+        /// <summary>
+        /// Refills the list from troubleCodes in the order of its Codes, so a row's index is its
+        /// code's index; with no codes it shows the single "no codes" row. Saving is possible
+        /// again once there are codes to save.
+        /// </summary>
+        private void DisplayTroubleCodes()
+        {
+            troubleCodesListView.BeginUpdate();
+            try
+            {
+                troubleCodesListView.Items.Clear();
+                if (troubleCodes != null)
+                {
+                    if (troubleCodes.TotalCodes == 0)
+                        AddTroubleCodeToList(TroubleCode.None);
+                    else
+                        foreach (TroubleCode tc in troubleCodes.Codes)
+                            AddTroubleCodeToList(tc);
+                }
+                saveButton.Enabled = troubleCodes != null;
+            }
+            finally
+            {
+                troubleCodesListView.EndUpdate();
+            }
         }
 
         /// <summary>
@@ -261,9 +289,9 @@ namespace WelmeBex.OBD2.Applications
                         // Header lines use the MILStatusText format with a label and a value; here
                         // the label is the date text and the value is the current time.
                         sw.WriteLine(string.Format(WelmeBex.Resources.General.Strings.MILStatusText, WelmeBex.Resources.General.Strings.DateText, DateTime.Now));
-                        sw.WriteLine(string.Format(WelmeBex.Resources.General.Strings.MILStatusText, Utilities.GetDescription(TroubleCodeStatus.Stored), tc.StoredCodes));
-                        sw.WriteLine(string.Format(WelmeBex.Resources.General.Strings.MILStatusText, Utilities.GetDescription(TroubleCodeStatus.Pending), tc.PendingCodes));
-                        sw.WriteLine(string.Format(WelmeBex.Resources.General.Strings.MILStatusText, Utilities.GetDescription(TroubleCodeStatus.Permanent), tc.PermanentCodes));
+                        sw.WriteLine(string.Format(WelmeBex.Resources.General.Strings.MILStatusText, WelmeBex.Resources.ResourceUtilities.GetDescription(TroubleCodeStatus.Stored), tc.StoredCodes));
+                        sw.WriteLine(string.Format(WelmeBex.Resources.General.Strings.MILStatusText, WelmeBex.Resources.ResourceUtilities.GetDescription(TroubleCodeStatus.Pending), tc.PendingCodes));
+                        sw.WriteLine(string.Format(WelmeBex.Resources.General.Strings.MILStatusText, WelmeBex.Resources.ResourceUtilities.GetDescription(TroubleCodeStatus.Permanent), tc.PermanentCodes));
                         sw.WriteLine(WelmeBex.Resources.General.Strings.TroubleCodeReportText);
                         sw.WriteLine();
                         // The column header and per-code rows are written only when there is at
@@ -354,8 +382,8 @@ namespace WelmeBex.OBD2.Applications
         /// </summary>
         private void UpdateStatus(bool engineconnected)
         {
-            readButton.Enabled = engineconnected && !ProductEdition.IsDemoVersion;
-            stopButton.Enabled = engineconnected && !ProductEdition.IsDemoVersion;
+            readButton.Enabled = engineconnected && Client.SyncClient.IsValid.Current?.IsValid == true;
+            stopButton.Enabled = engineconnected && Client.SyncClient.IsValid.Current?.IsValid == true;
             loadButton.Enabled = !engineconnected;
         }
 
@@ -445,7 +473,7 @@ namespace WelmeBex.OBD2.Applications
                     UpdateStatus(e.Connected);
                     // An automatic read follows a connect only while the page is active and
                     // outside the demo edition; a disconnect just updates the buttons.
-                    if (e.Connected && pageactive && !ProductEdition.IsDemoVersion)
+                    if (e.Connected && pageactive && Client.SyncClient.IsValid.Current?.IsValid == true)
                         ReadTroubleCodes();
                 }
                 catch (Exception ex)

@@ -14,7 +14,6 @@ using System.Windows.Forms;
 
 using WelmeBex.Common;
 using WelmeBex.Controls;
-using WelmeBex.OBD2.Controls;
 using WelmeBex.Utilities;
 using WelmeBex.Interfaces;
 
@@ -116,7 +115,7 @@ namespace WelmeBex.OBD2.Applications {
                 if (e.ColumnIndex == dataGridViewCheckBoxColumn1.Index) {
                     bsUsbDevices.SuspendBinding();
                     try {
-                        m_Context.Preferences.Communications.UsbSettings = new UsbConnectionSettings((UsbDevice) bsUsbDevices[e.RowIndex]);
+                        m_Context.Preferences.Communications.UsbSettings = new UsbConnectionSettings(((UsbDeviceWrapper) bsUsbDevices[e.RowIndex]).Device);
                         // Walks every row so that the clicked one ends up as the only ticked row,
                         // making the check box column behave like a radio group.
                         for (int i = 0; i < dgUsbDevices.Rows.Count; i++) {

@@ -13,6 +13,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using WelmeBex.Interfaces;
+using UniqueId = App.Caching.UniqueId;
 using WelmeBex.OBD2;
 using WelmeBex.Utilities;
 
@@ -22,7 +23,7 @@ namespace WelmeBex.OBD2.Applications
     /// <summary>
     /// A user-control for editing a user-defined PID.
     /// </summary>
-    public partial class UserDefinedPIDEditor : UserControl, IHasDisplayOptions, IEnablesButton
+    public partial class UserDefinedPIDEditor : UserControl, IHasDisplayOptions, IEnablesButton, IEditableUserPID
     {
         /// <summary>
         /// The user-defined PID being edited.

@@ -9,6 +9,8 @@
  * status display.
  */
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -124,8 +126,8 @@ namespace WelmeBex.OBD2.Applications
             // Index 0 means no type filter. Indices 1 and 2 must keep this order because
             // RefreshDisplay maps 1 to AdvancedUserPID and 2 to CombinationUserPID.
             this.m_PidTypeCombo.Items.Add(WelmeBex.OBD2.Applications.Properties.Resources.AllText);
-            this.m_PidTypeCombo.Items.Add(Utilities.GetDescription(UserPidType.AdvancedUserPid));
-            this.m_PidTypeCombo.Items.Add(Utilities.GetDescription(UserPidType.CombinationPid));
+            this.m_PidTypeCombo.Items.Add(WelmeBex.Resources.ResourceUtilities.GetDescription(UserPidType.AdvancedUserPid));
+            this.m_PidTypeCombo.Items.Add(WelmeBex.Resources.ResourceUtilities.GetDescription(UserPidType.CombinationPid));
             this.m_PidTypeCombo.EndUpdate();
             this.m_PidTypeCombo.SelectedIndex = 0;
 
@@ -137,6 +139,42 @@ namespace WelmeBex.OBD2.Applications
             this.m_PidTypeCombo.SelectedIndexChanged += new System.EventHandler(m_PidType_SelectedIndexChanged);
             this.m_CategoryCombo.SelectedIndexChanged += new System.EventHandler(m_Category_SelectedIndexChanged);
             this.m_ManufacturerCombo.SelectedIndexChanged += new System.EventHandler(m_Manufacturer_SelectedIndexChanged);
+        }
+
+        /// <summary>
+        /// Fills the category filter: "all" first, then each category the user PIDs have, once.
+        /// The category chosen before stays chosen while some PID still has it.
+        /// </summary>
+        private void RefreshDisplayCategories()
+        {
+            RefreshFilterCombo(m_CategoryCombo, UserPIDManager.GetPIDs().Select(pid => pid.Category));
+        }
+
+        /// <summary>
+        /// Fills the manufacturer filter the same way, from the advanced user PIDs.
+        /// </summary>
+        private void RefreshDisplayManufacturers()
+        {
+            RefreshFilterCombo(m_ManufacturerCombo, UserPIDManager.GetPIDs().OfType<AdvancedUserPID>().Select(pid => pid.Manufacturer));
+        }
+
+        private static void RefreshFilterCombo(ComboBox combo, IEnumerable<string> values)
+        {
+            object selected = combo.SelectedItem;
+            combo.BeginUpdate();
+            try
+            {
+                combo.Items.Clear();
+                combo.Items.Add(WelmeBex.OBD2.Applications.Properties.Resources.AllText);
+                foreach (string value in values.Where(value => !string.IsNullOrEmpty(value)).Distinct().OrderBy(value => value))
+                    combo.Items.Add(value);
+                int index = selected == null ? 0 : combo.Items.IndexOf(selected);
+                combo.SelectedIndex = index < 0 ? 0 : index;
+            }
+            finally
+            {
+                combo.EndUpdate();
+            }
         }
 
         /// <summary>
@@ -221,12 +259,12 @@ namespace WelmeBex.OBD2.Applications
                                 
                                 if (userPid is AdvancedUserPID)
                                 {
-                                    pidType = Utilities.GetDescription(UserPidType.AdvancedUserPid);
+                                    pidType = WelmeBex.Resources.ResourceUtilities.GetDescription(UserPidType.AdvancedUserPid);
                                     manufacturer = ((AdvancedUserPID)userPid).Manufacturer;
                                 }
                                 else if (userPid is CombinationUserPID)
                                 {
-                                    pidType = Utilities.GetDescription(UserPidType.CombinationPid);
+                                    pidType = WelmeBex.Resources.ResourceUtilities.GetDescription(UserPidType.CombinationPid);
                                 }
 
                                 // Populate into array to avoid prolonged ListView load time

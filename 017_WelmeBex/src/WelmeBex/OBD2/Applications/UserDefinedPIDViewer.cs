@@ -43,6 +43,13 @@ namespace WelmeBex.OBD2.Applications
         private OpenFileDialog dialogImportPID_;
         private UserDefinedPIDList pidList_;
 
+        private const string PidFileNameExtension = UserPIDManager.PidFileExtension;
+
+        /// <summary>
+        /// The import dialog's filter; the PID file extension goes into the placeholder.
+        /// </summary>
+        private const string PidSearchFilterFormatSpecifier = "PidSearchFilterFormatSpecifier|*.{0}";
+
         public UserDefinedPIDViewer(IContext context)
             {
             // Must run first, because pidList_ and the toolbar buttons are only created inside
@@ -50,13 +57,13 @@ namespace WelmeBex.OBD2.Applications
             InitializeComponent();
             context_ = context;
 
-            pidList_.Initialize(context, true);
+            pidList_.Init(context, true);
             // The handlers are attached after this first refresh, so a selection event raised
             // during it does not reach OnSelectedIndexChanged.
             RefreshView();
 
             // hook up event handling
-            pidList_.SelectedIndexChanged += OnSelectedIndexChanged;
+            pidList_.SelectionChanged += OnSelectedIndexChanged;
             pidList_.ItemDoubleClicked += OnItemDoubleClicked;
             }
 
@@ -280,8 +287,8 @@ namespace WelmeBex.OBD2.Applications
                 dialog.SetUserControl(control);
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                     {
-                    // Only an editor that implements IEditableUserPID yields a result; otherwise
-                    // the OK click changes nothing.
+                    // Both editors give their result through IEditableUserPID; a null result,
+                    // from fields that make no PID, changes nothing.
                     IEditableUserPID newPid = control as IEditableUserPID;
                     if (newPid != null)
                         {
@@ -309,7 +316,7 @@ namespace WelmeBex.OBD2.Applications
 
         void RefreshView()
             {
-            pidList_.RefreshList(true);
+            pidList_.RefreshDisplay(true);
             }
 
         void EditSelectedItem()
@@ -467,6 +474,7 @@ namespace WelmeBex.OBD2.Applications
                                         // loaded values, then is saved.
                                         pidToOverwrite.Apply(pid);
                                         UserPIDManager.Save(pidToOverwrite);
+                                        RefreshView();
                                         }
                                     }
                                 }

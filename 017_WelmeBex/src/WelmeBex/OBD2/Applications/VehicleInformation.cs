@@ -40,7 +40,7 @@ namespace WelmeBex.OBD2.Applications
       /// <summary>
       /// Filter used by the save and load dialogs.
       /// </summary>
-      private static readonly string fileFilter = FileHelper.BuildSaveLoadFilter(Properties.Resources.Service09XmlDescription, Properties.Resources.Service09XmlFileExtension);
+      private static readonly string fileFilter = string.Format("{0}|*.{1}", Properties.Resources.Service09XmlDescription, Properties.Resources.Service09XmlFileExtension);
 
       /// <summary>
       /// Set true only at the end of a RetrieveData that did not throw, and cleared on disconnect;
@@ -58,7 +58,7 @@ namespace WelmeBex.OBD2.Applications
       /// Created in the constructor with InvokeStatusImage as its callback; RetrieveData turns it
       /// on for the length of a read.
       /// </summary>
-      private StatusAnimation statusAnimation;
+      private App.Options.AnimationTimer statusAnimation;
       /// <summary>
       /// Backing value of PageActive; OnConnectionStatusChanged also reads it to decide whether to
       /// read as soon as a connection appears.
@@ -86,7 +86,7 @@ namespace WelmeBex.OBD2.Applications
          this.SetStatus(null);
 
          // Create the busy animation shown in the status label.
-         this.statusAnimation = StatusAnimation.Create(this.InvokeStatusImage);
+         this.statusAnimation = App.Options.AnimationTimer.Create(this.InvokeStatusImage);
 
          // Set the control text.
          this.vehicleInfoLabel.Text = WelmeBex.Resources.General.Strings.GeneralInformationText;
@@ -270,7 +270,7 @@ namespace WelmeBex.OBD2.Applications
                      // the animation takes over.
                      this.InvokeStatusImage(null);
                      this.retrieveToolStripButton.Enabled = false;
-                     this.statusAnimation.Enabled = true;
+                     this.statusAnimation.Running = true;
                   }
                   catch (Exception e)
                   {
@@ -310,7 +310,7 @@ namespace WelmeBex.OBD2.Applications
                   {
                      // The animation is stopped before the status is cleared so it cannot put a
                      // frame back after SetStatus(null) has removed the image.
-                     this.statusAnimation.Enabled = false;
+                     this.statusAnimation.Running = false;
                      this.SetStatus(null);
                      // Re-enabled after both success and failure, so the user can always retry.
                      this.retrieveToolStripButton.Enabled = true;
@@ -508,6 +508,15 @@ namespace WelmeBex.OBD2.Applications
          }
 
          return results;
+      }
+
+      /// <summary>
+      /// Lays the two grids side by side while the control is wider than it is tall, and one
+      /// above the other otherwise.
+      /// </summary>
+      private void CornerButtonCheck()
+      {
+         this.splitContainer.Orientation = this.Width > this.Height ? Orientation.Vertical : Orientation.Horizontal;
       }
 
       /// <summary>

@@ -39,16 +39,17 @@ namespace WelmeBex.OBD2
             return RequiredPIDs;
         }
 
+        public override bool IsCalculated
+        {
+            get { return true; }
+        }
+
         public bool Requires(PID pid)
         {
             return requiredPIDs.Contains(pid);
         }
 
-        /// <summary>
-        /// Takes the value of one required PID. Returns the calculated response once every
-        /// required PID has a value, else null (also for responses of other PIDs).
-        /// </summary>
-        public GenericPIDResponse AddPIDResponse(GenericPIDResponse response)
+        public override GenericPIDResponse AddPIDResponse(GenericPIDResponse response)
         {
             if (response == null || !Requires(response.PID))
             {

@@ -30,7 +30,7 @@ namespace WelmeBex.OBD2
         #region Fields
 
         private readonly PID pid;
-        private readonly double value;
+        private double value;
         private readonly DateTime time;
         private UnitSystem unitSystem = UnitSystem.Metric;
 
@@ -139,6 +139,14 @@ namespace WelmeBex.OBD2
         #endregion
 
         #region Methods
+
+        /// <summary>
+        /// Replaces the value with its calibrated one (see PIDCalibrationTable).
+        /// </summary>
+        internal void Calibrate(double calibratedValue)
+        {
+            value = calibratedValue;
+        }
 
         public double GetValue(UnitSystem unitSystem)
         {

@@ -55,7 +55,7 @@ namespace WelmeBex.OBD2
             this.identifier = string.Empty;
             this.requestData = string.Empty;
             this.module = string.Empty;
-            this.units = Units.None;
+            this.units = Units.Empty;
             this.type = GetType().Name;
             this.Byte0ScaleFactor = 1.0;
         }
@@ -75,7 +75,7 @@ namespace WelmeBex.OBD2
             this.identifier = identifier ?? string.Empty;
             this.requestData = this.mode + this.identifier;
             this.module = module ?? string.Empty;
-            this.units = units ?? Units.None;
+            this.units = units ?? Units.Empty;
             this.MinimumValue = minimumValue;
             this.MaximumValue = maximumValue;
             this.Byte0ScaleFactor = byte0ScaleFactor;
@@ -95,7 +95,7 @@ namespace WelmeBex.OBD2
             double minimumValue, double maximumValue,
             double byte0ScaleFactor, double byte1ScaleFactor, double byte2ScaleFactor, double byte3ScaleFactor, double valueOffset,
             string type)
-            : this(name, name, mode, identifier, module, Units.None, minimumValue, maximumValue,
+            : this(name, name, mode, identifier, module, Units.Empty, minimumValue, maximumValue,
                    byte0ScaleFactor, byte1ScaleFactor, byte2ScaleFactor, byte3ScaleFactor, valueOffset)
         {
             if (!string.IsNullOrEmpty(requestData))
@@ -237,7 +237,7 @@ namespace WelmeBex.OBD2
         public Units Units
         {
             get { return units; }
-            protected set { units = value ?? Units.None; }
+            protected set { units = value ?? Units.Empty; }
         }
 
         public virtual PIDResponseEncoding Encoding
@@ -327,6 +327,28 @@ namespace WelmeBex.OBD2
 
         #endregion
 
+        #region Calculated values
+
+        /// <summary>
+        /// True for values the program calculates from other PIDs (GetRequiredPIDs) instead of
+        /// reading them.
+        /// </summary>
+        public virtual bool IsCalculated
+        {
+            get { return false; }
+        }
+
+        /// <summary>
+        /// Takes a new value of one of the PIDs a calculated value needs, and returns the new
+        /// calculated value once every such PID has one (else null; always null for read PIDs).
+        /// </summary>
+        public virtual GenericPIDResponse AddPIDResponse(GenericPIDResponse response)
+        {
+            return null;
+        }
+
+        #endregion
+
         #region Methods
 
         public string GetDescription()
@@ -380,9 +402,9 @@ namespace WelmeBex.OBD2
                 }
                 if (typeName == typeof(CombinationUserPID).Name)
                 {
-                    return new CombinationUserPID(name, ParseHex(identifier), Units.None, null);
+                    return new CombinationUserPID(name, ParseHex(identifier), Units.Empty, null);
                 }
-                return new AdvancedUserPID(name, name, string.Empty, string.Empty, ParseHex(identifier), Units.None,
+                return new AdvancedUserPID(name, name, string.Empty, string.Empty, ParseHex(identifier), Units.Empty,
                     null, 1.0, 0.0, module, mode, identifier, null, 0, string.Empty, null, UpdatePriority.Normal);
             }
 

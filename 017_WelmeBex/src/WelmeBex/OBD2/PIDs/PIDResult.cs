@@ -93,13 +93,17 @@ namespace WelmeBex.OBD2
     /// </summary>
     public class SupportedPIDs : List<PID>
     {
-        public SupportedPIDs()
+        public SupportedPIDs(string ecu, string ecuName)
         {
+            ECU = ecu ?? string.Empty;
+            ECUName = ecuName ?? string.Empty;
         }
 
-        public SupportedPIDs(IEnumerable<PID> pids)
-            : base(pids)
-        {
-        }
+        /// <summary>
+        /// The ECU's address (CAN ID or source address; empty when headers were off).
+        /// </summary>
+        public string ECU { get; private set; }
+
+        public string ECUName { get; set; }
     }
 }

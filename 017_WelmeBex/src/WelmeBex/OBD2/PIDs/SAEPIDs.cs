@@ -38,9 +38,9 @@ namespace WelmeBex.OBD2
 
             SupportedPIDs01To20 = AddBitmap(0x00, "PIDsSupported01To20", "PIDs supported [01 - 20]", 4);
             MonitorStatus = AddBitmap(0x01, "MonitorStatus", "Monitor status since DTCs cleared", 4);
-            FreezeFrameDTC = Add(new SAEPID(0x02, "FreezeFrameDTC", "DTC that caused the freeze frame", Units.None, 0, 0, 1, 0, 0, 0, 0,
+            FreezeFrameDTC = Add(new SAEPID(0x02, "FreezeFrameDTC", "DTC that caused the freeze frame", Units.Empty, 0, 0, 1, 0, 0, 0, 0,
                 PIDResponseEncoding.Text, 2, null));
-            FuelSystemStatus = Add(new SAEPID(0x03, "FuelSystemStatus", "Fuel system status", Units.None, 0, 0, 1, 0, 0, 0, 0,
+            FuelSystemStatus = Add(new SAEPID(0x03, "FuelSystemStatus", "Fuel system status", Units.Empty, 0, 0, 1, 0, 0, 0, 0,
                 PIDResponseEncoding.Bitmapped, 2, (pid, data, ecu, time) => new FuelSystemStatusPIDResponse(pid, data, ecu, time)));
             CalculatedEngineLoad = AddNumeric(0x04, "CalculatedEngineLoad", "Calculated engine load", Units.Percent, 0, 100, Percent, 0, 0);
             EngineCoolantTemperature = AddNumeric(0x05, "EngineCoolantTemperature", "Engine coolant temperature", Units.Temperature, -40, 215, 1, 0, -40);
@@ -64,7 +64,7 @@ namespace WelmeBex.OBD2
                 Add(new SAEPID(0x14 + sensor, "OxygenSensorVoltage" + (sensor + 1), "Oxygen sensor voltage - " + location,
                     Units.Volts, 0, 1.275, 0.005, 0, 0, 0, 0, PIDResponseEncoding.Numeric, 2, null));
             }
-            OBDStandard = Add(new SAEPID(0x1C, "OBDStandard", "OBD standards this vehicle conforms to", Units.None, 0, 0, 1, 0, 0, 0, 0,
+            OBDStandard = Add(new SAEPID(0x1C, "OBDStandard", "OBD standards this vehicle conforms to", Units.Empty, 0, 0, 1, 0, 0, 0, 0,
                 PIDResponseEncoding.Enumerated, 1, (pid, data, ecu, time) => new OBDStandardPIDResponse(pid, data, ecu, time)));
             AddBitmap(0x1D, "OxygenSensorsPresent4Banks", "Oxygen sensors present (4 banks)", 1);
             AddBitmap(0x1E, "AuxiliaryInputStatus", "Auxiliary input status", 1);
@@ -110,7 +110,7 @@ namespace WelmeBex.OBD2
             AddNumeric(0x4C, "CommandedThrottleActuator", "Commanded throttle actuator", Units.Percent, 0, 100, Percent, 0, 0);
             AddNumeric(0x4D, "TimeRunWithMIL", "Time run with MIL on", Units.Minutes, 0, 65535, 256, 1, 0);
             AddNumeric(0x4E, "TimeSinceCodesCleared", "Time since trouble codes cleared", Units.Minutes, 0, 65535, 256, 1, 0);
-            Add(new SAEPID(0x51, "FuelType", "Fuel type", Units.None, 0, 0, 1, 0, 0, 0, 0, PIDResponseEncoding.Enumerated, 1, null));
+            Add(new SAEPID(0x51, "FuelType", "Fuel type", Units.Empty, 0, 0, 1, 0, 0, 0, 0, PIDResponseEncoding.Enumerated, 1, null));
             AddNumeric(0x52, "EthanolFuelPercent", "Ethanol fuel %", Units.Percent, 0, 100, Percent, 0, 0);
             AddNumeric(0x5A, "RelativeAcceleratorPedalPosition", "Relative accelerator pedal position", Units.Percent, 0, 100, Percent, 0, 0);
             AddNumeric(0x5B, "HybridBatteryRemainingLife", "Hybrid battery pack remaining life", Units.Percent, 0, 100, Percent, 0, 0);
@@ -210,7 +210,7 @@ namespace WelmeBex.OBD2
 
         private SAEPID AddBitmap(int number, string name, string description, int dataLength)
         {
-            return Add(new SAEPID(number, name, description, Units.None, 0, 0, 1, 0, 0, 0, 0,
+            return Add(new SAEPID(number, name, description, Units.Empty, 0, 0, 1, 0, 0, 0, 0,
                 PIDResponseEncoding.Bitmapped, dataLength, null));
         }
     }

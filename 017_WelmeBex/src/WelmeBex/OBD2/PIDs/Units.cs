@@ -45,7 +45,7 @@ namespace WelmeBex.OBD2
 
         #region Known units
 
-        public static Units None { get { return new Units(string.Empty, string.Empty); } }
+        public static Units Empty { get { return new Units(string.Empty, string.Empty); } }
         public static Units Percent { get { return new Units("%", "%"); } }
         public static Units Count { get { return new Units(UnitNames.Counts, UnitNames.Counts); } }
         public static Units Seconds { get { return new Units(UnitNames.SecondsShort, UnitNames.SecondsShort); } }
@@ -83,9 +83,6 @@ namespace WelmeBex.OBD2
 
         #region Methods
 
-        /// <summary>
-        /// MKS values are the stored (metric) values, so they carry the metric name.
-        /// </summary>
         public string GetName(UnitSystem unitSystem)
         {
             return unitSystem == UnitSystem.English ? englishName : metricName;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using WelmeBex.OBD2;
-using WelmeBex.OBD2.PIDs;
 using WelmeBex.Utilities.Sql;
 using SQLite;
 

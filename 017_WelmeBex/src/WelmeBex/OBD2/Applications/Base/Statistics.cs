@@ -9,10 +9,10 @@ using System.Globalization;
 using System.Windows.Forms;
 using WelmeBex.Interfaces;
 using WelmeBex.Utilities;
-using Strings = WelmeBex.Resources.General.Strings;
 
 namespace WelmeBex.OBD2.Applications.Base
 {
+    using Strings = WelmeBex.Resources.General.Strings;
     public class Statistics : UserControl, ISupportColorThemes
     {
         private IContext context;

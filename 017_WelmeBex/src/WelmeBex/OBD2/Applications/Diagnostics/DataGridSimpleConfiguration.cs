@@ -1,9 +1,9 @@
 /*
  * Shows six checkboxes inside a group box and a flow panel, and converts between their checked
- * states and a d.br object. InitializeComponent builds the controls and attaches the all-supported
+ * states and a SimpleConfigurationSettings object. InitializeComponent builds the controls and attaches the all-supported
  * handler. The constructor then hides the user-defined and plugin boxes depending on
- * a.af.IsProVersion and g.ck.AreAnyPluginPIDsAvailable. SetConfiguration pushes the six flags of a
- * d.br into the boxes, and GetConfiguration reads them back into a new d.br. Checking the
+ * the licence's Pro flag and WelmeBex.OBD2.Plugins.PIDPluginManager.AreAnyPluginPIDsAvailable. SetConfiguration pushes the six flags of a
+ * SimpleConfigurationSettings into the boxes, and GetConfiguration reads them back into a new SimpleConfigurationSettings. Checking the
  * all-supported box disables the numeric box, and every control access goes through the nested
  * Helper, whose static methods cast an object argument to the needed control type.
  */
@@ -51,17 +51,17 @@ namespace WelmeBex.OBD2.Applications.Diagnostics
             InitializeComponent();
             // Hiding a box does not clear its Checked value, so hidden boxes still round-trip
             // whatever SetConfiguration wrote into them.
-            if (!a.af.IsProVersion)
+            if (Client.SyncClient.IsValid.Current?.IsEnabled != true)
             {
                 this.userDefinedPidsCheckBox.Visible = false;
                 this.pluginPidsCheckBox.Visible = false;
             }
             else
             {
-                // Even when a.af.IsProVersion is true, the plugin box shows only while
-                // g.ck.AreAnyPluginPIDsAvailable is true at construction time; later changes to it
+                // Even in the Pro edition, the plugin box shows only while
+                // WelmeBex.OBD2.Plugins.PIDPluginManager.AreAnyPluginPIDsAvailable is true at construction time; later changes to it
                 // are not picked up.
-                this.pluginPidsCheckBox.Visible = g.ck.AreAnyPluginPIDsAvailable;
+                this.pluginPidsCheckBox.Visible = WelmeBex.OBD2.Plugins.PIDPluginManager.AreAnyPluginPIDsAvailable;
             }
         }
 
@@ -72,7 +72,7 @@ namespace WelmeBex.OBD2.Applications.Diagnostics
         /// AllSupportedSAEPIDs true with NumericSupportedSAEPIDs false leaves numeric disabled and
         /// unchecked.
         /// </summary>
-        internal void SetConfiguration(d.br configuration)
+        internal void SetConfiguration(SimpleConfigurationSettings configuration)
         {
             if (configuration != null)
             {
@@ -86,14 +86,14 @@ namespace WelmeBex.OBD2.Applications.Diagnostics
         }
 
         /// <summary>
-        /// Builds a new d.br on every call, passing the six Checked values in the order
+        /// Builds a new SimpleConfigurationSettings on every call, passing the six Checked values in the order
         /// all-supported, numeric, fuel usage, user-defined, plugin, custom. They are all bool, so
         /// a reordered argument would compile and silently swap groups. Disabled or hidden boxes
         /// are still read, so their stored values come back unchanged.
         /// </summary>
-        internal d.br GetConfiguration()
+        internal SimpleConfigurationSettings GetConfiguration()
         {
-            return new d.br(Helper.GetAllSupportedChecked((object)this.allSupportedSaePidsCheckBox), Helper.GetNumericSupportedChecked((object)this.numericSupportedSaePidsCheckBox), Helper.GetFuelUsageChecked((object)this.fuelUsageCheckBox), Helper.GetUserDefinedChecked((object)this.userDefinedPidsCheckBox), Helper.GetPluginChecked((object)this.pluginPidsCheckBox), Helper.GetCustomChecked((object)this.customPidsCheckBox));
+            return new SimpleConfigurationSettings(Helper.GetAllSupportedChecked((object)this.allSupportedSaePidsCheckBox), Helper.GetNumericSupportedChecked((object)this.numericSupportedSaePidsCheckBox), Helper.GetFuelUsageChecked((object)this.fuelUsageCheckBox), Helper.GetUserDefinedChecked((object)this.userDefinedPidsCheckBox), Helper.GetPluginChecked((object)this.pluginPidsCheckBox), Helper.GetCustomChecked((object)this.customPidsCheckBox));
         }
 
         /// <summary>
@@ -140,8 +140,8 @@ namespace WelmeBex.OBD2.Applications.Diagnostics
             Helper.SuspendControlLayout((object)this);
             Helper.AddToGroupBox((object)Helper.GetGroupBoxControls((object)this.pidGroupBox), (System.Windows.Forms.Control)this.pidFlowLayoutPanel);
 
-            Helper.ApplyGroupBoxResources((object)resources, (object)this.pidGroupBox, a.gd.esr());
-            Helper.SetGroupBoxName((object)this.pidGroupBox, a.gd.esr());
+            Helper.ApplyGroupBoxResources((object)resources, (object)this.pidGroupBox, (string)a.gd.esr());
+            Helper.SetGroupBoxName((object)this.pidGroupBox, (string)a.gd.esr());
             Helper.SetGroupBoxTabStop((object)this.pidGroupBox, false);
 
             Helper.AddAllSupportedToPanel((object)Helper.GetPanelControlsForAllSupported((object)this.pidFlowLayoutPanel), (System.Windows.Forms.Control)this.allSupportedSaePidsCheckBox);
@@ -150,36 +150,36 @@ namespace WelmeBex.OBD2.Applications.Diagnostics
             Helper.AddUserDefinedToPanel((object)Helper.GetPanelControlsForUserDefined((object)this.pidFlowLayoutPanel), (System.Windows.Forms.Control)this.userDefinedPidsCheckBox);
             Helper.AddPluginToPanel((object)Helper.GetPanelControlsForPlugin((object)this.pidFlowLayoutPanel), (System.Windows.Forms.Control)this.pluginPidsCheckBox);
             Helper.AddCustomToPanel((object)Helper.GetPanelControlsForCustom((object)this.pidFlowLayoutPanel), (System.Windows.Forms.Control)this.customPidsCheckBox);
-            Helper.ApplyPanelResources((object)resources, (object)this.pidFlowLayoutPanel, a.gd.epu());
-            Helper.SetPanelName((object)this.pidFlowLayoutPanel, a.gd.epu());
+            Helper.ApplyPanelResources((object)resources, (object)this.pidFlowLayoutPanel, (string)a.gd.epu());
+            Helper.SetPanelName((object)this.pidFlowLayoutPanel, (string)a.gd.epu());
 
-            Helper.ApplyAllSupportedResources((object)resources, (object)this.allSupportedSaePidsCheckBox, a.gd.ess());
-            Helper.SetAllSupportedName((object)this.allSupportedSaePidsCheckBox, a.gd.ess());
+            Helper.ApplyAllSupportedResources((object)resources, (object)this.allSupportedSaePidsCheckBox, (string)a.gd.ess());
+            Helper.SetAllSupportedName((object)this.allSupportedSaePidsCheckBox, (string)a.gd.ess());
             Helper.SetAllSupportedVisualStyle((object)this.allSupportedSaePidsCheckBox, true);
 
             Helper.AddCheckedChangedHandler((object)this.allSupportedSaePidsCheckBox, new System.EventHandler(this.AllSupportedSaePidsCheckBox_CheckedChanged));
-            Helper.ApplyNumericResources((object)resources, (object)this.numericSupportedSaePidsCheckBox, a.gd.est());
+            Helper.ApplyNumericResources((object)resources, (object)this.numericSupportedSaePidsCheckBox, (string)a.gd.est());
             Helper.SetNumericInitialChecked((object)this.numericSupportedSaePidsCheckBox, true);
             Helper.SetCheckState((object)this.numericSupportedSaePidsCheckBox, System.Windows.Forms.CheckState.Checked);
-            Helper.SetNumericName((object)this.numericSupportedSaePidsCheckBox, a.gd.est());
+            Helper.SetNumericName((object)this.numericSupportedSaePidsCheckBox, (string)a.gd.est());
             Helper.SetNumericVisualStyle((object)this.numericSupportedSaePidsCheckBox, true);
-            Helper.ApplyFuelUsageResources((object)resources, (object)this.fuelUsageCheckBox, a.gd.esu());
-            Helper.SetFuelUsageName((object)this.fuelUsageCheckBox, a.gd.esu());
+            Helper.ApplyFuelUsageResources((object)resources, (object)this.fuelUsageCheckBox, (string)a.gd.esu());
+            Helper.SetFuelUsageName((object)this.fuelUsageCheckBox, (string)a.gd.esu());
             Helper.SetFuelUsageVisualStyle((object)this.fuelUsageCheckBox, true);
-            Helper.ApplyUserDefinedResources((object)resources, (object)this.userDefinedPidsCheckBox, a.gd.esv());
-            Helper.SetUserDefinedName((object)this.userDefinedPidsCheckBox, a.gd.esv());
+            Helper.ApplyUserDefinedResources((object)resources, (object)this.userDefinedPidsCheckBox, (string)a.gd.esv());
+            Helper.SetUserDefinedName((object)this.userDefinedPidsCheckBox, (string)a.gd.esv());
             Helper.SetUserDefinedVisualStyle((object)this.userDefinedPidsCheckBox, true);
-            Helper.ApplyPluginResources((object)resources, (object)this.pluginPidsCheckBox, a.gd.esw());
-            Helper.SetPluginName((object)this.pluginPidsCheckBox, a.gd.esw());
+            Helper.ApplyPluginResources((object)resources, (object)this.pluginPidsCheckBox, (string)a.gd.esw());
+            Helper.SetPluginName((object)this.pluginPidsCheckBox, (string)a.gd.esw());
             Helper.SetPluginVisualStyle((object)this.pluginPidsCheckBox, true);
-            Helper.ApplyCustomResources((object)resources, (object)this.customPidsCheckBox, a.gd.esx());
-            Helper.SetCustomName((object)this.customPidsCheckBox, a.gd.esx());
+            Helper.ApplyCustomResources((object)resources, (object)this.customPidsCheckBox, (string)a.gd.esx());
+            Helper.SetCustomName((object)this.customPidsCheckBox, (string)a.gd.esx());
             Helper.SetCustomVisualStyle((object)this.customPidsCheckBox, true);
 
-            Helper.ApplyControlResources((object)resources, (object)this, a.gd.eku());
+            Helper.ApplyControlResources((object)resources, (object)this, (string)a.gd.eku());
             Helper.SetAutoScaleMode((object)this, System.Windows.Forms.AutoScaleMode.Font);
             Helper.AddToOwnControls((object)Helper.GetOwnControls((object)this), (System.Windows.Forms.Control)this.pidGroupBox);
-            Helper.SetControlName((object)this, a.gd.esy());
+            Helper.SetControlName((object)this, (string)a.gd.esy());
             Helper.ResumeGroupBoxLayout((object)this.pidGroupBox, false);
             Helper.ResumePanelLayout((object)this.pidFlowLayoutPanel, false);
             Helper.PerformPanelLayout((object)this.pidFlowLayoutPanel);

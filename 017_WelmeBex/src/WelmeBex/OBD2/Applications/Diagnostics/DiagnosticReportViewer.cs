@@ -58,10 +58,10 @@ namespace WelmeBex.OBD2.Applications.Diagnostics
 		/// </summary>
 		private bool mReportDataValid;
         /// <summary>
-        /// Enabled while ReadReport is collecting data and disabled in its finally block. It is
-        /// built with DisplayException as its exception handler.
+        /// Running while ReadReport is collecting data and stopped in its finally block; its
+        /// frames show on the status label.
         /// </summary>
-        private ActionCycle mReadReport;
+        private App.Options.AnimationTimer mReadReport;
 		/// <summary>
 		/// Last value given to PageActive. ProcessConnectionStatusChanged reads it so that a
 		/// connect event only starts a read while the page is shown.
@@ -109,7 +109,7 @@ namespace WelmeBex.OBD2.Applications.Diagnostics
             UpdateUIStrings();
 
             // Initialize background work threads
-            mReadReport = new ActionCycle(new ActionCycle.ExceptionHandler(this.DisplayException));
+            mReadReport = App.Options.AnimationTimer.Create(new App.Options.ImageHandler(this.DisplayStatusImage));
         }
 
         #endregion Constructors
@@ -163,13 +163,13 @@ namespace WelmeBex.OBD2.Applications.Diagnostics
 
         /// <summary>
         /// Replaces the designer texts of the print, print preview and export buttons with the
-        /// strings from UIResources.
+        /// strings from the general strings.
         /// </summary>
         private void UpdateUIStrings()
         {
-            this.printToolStripButton.Text = WelmeBex.OBD2.Applications.Properties.UIResources.PrintText;
-            this.printPreviewToolStripButton.Text = WelmeBex.OBD2.Applications.Properties.UIResources.PrintPreviewText;
-            this.exportToolStripButton.Text = WelmeBex.OBD2.Applications.Properties.UIResources.ExportText;
+            this.printToolStripButton.Text = WelmeBex.Resources.General.Strings.PrintText;
+            this.printPreviewToolStripButton.Text = WelmeBex.Resources.General.Strings.PrintPreviewText;
+            this.exportToolStripButton.Text = WelmeBex.Resources.General.Strings.ExportText;
         }
         /// <summary>
         /// Folder path for file dialog
@@ -195,7 +195,7 @@ namespace WelmeBex.OBD2.Applications.Diagnostics
             mContext = context;
             mContext.ScanTool.ConnectionStatusChanged += this.ProcessConnectionStatusChanged;
             // Subscribe to active vehicle changes
-            mContext.VehicleManagement.ActiveVehicleChanged += new EventHandler(ProcessSelectedVehicleChanged);
+            mContext.VehicleManagement.ActiveVehicleChanged += ProcessSelectedVehicleChanged;
             // Initialize some stuff
             reReadToolStripButton.Enabled = mContext.ScanTool.Connected;
         }
@@ -277,7 +277,7 @@ namespace WelmeBex.OBD2.Applications.Diagnostics
                         reReadToolStripButton.Enabled = false;
                         saveToolStripButton.Enabled = false;
                         exportToolStripButton.Enabled = false;
-                        mReadReport.Enabled = true;
+                        mReadReport.Running = true;
                     }
                     catch (Exception exception)
                     {
@@ -365,7 +365,7 @@ namespace WelmeBex.OBD2.Applications.Diagnostics
                         }
                         finally
                         {
-                            mReadReport.Enabled = false;
+                            mReadReport.Running = false;
                             SetStatus(null);
                             reReadToolStripButton.Enabled = true;
                         }
@@ -397,7 +397,8 @@ namespace WelmeBex.OBD2.Applications.Diagnostics
         {
             // Get readiness standard to use for display purpose
             ReadinessStandard readinessStandard = null;
-            ReadinessStandard[] standards = EmissionsReadiness.Find(mContext.Preferences.Configuration.ReadinessStandard);
+            ReadinessStandard[] standards = Array.FindAll(WelmeBex.OBD2.EmissionsReadiness.ReadinessStandards,
+                standard => standard.Name == mContext.Preferences.Configuration.ReadinessStandard);
             if (standards != null && standards.Length > 0)
             {
                 readinessStandard = standards[0];

@@ -55,7 +55,7 @@ namespace WelmeBex.OBD2.Applications.Logs
         {
             get
             {
-                return new ColorMap(new double[] { 0.0,0.1, 50.0 },
+                return new ColorMap(new double[] { 0.0,0.1, 25.0, 50.0 },
                     new Color[] {Color.LightGreen,Color.Yellow, Color.Orange, Color.Red });
             }
         }

@@ -112,15 +112,16 @@ namespace WelmeBex.OBD2.Applications.Logs
             {
                 DataMapConfiguration dataMapConfiguration = new DataMapConfiguration();
                 dataMapConfiguration.Name = Properties.Resources.FuelDisplayType_InstantFuelEconomy;
-                dataMapConfiguration.RowItem = new LoggableItem(PID.SAE.VehicleSpeed);
-                dataMapConfiguration.ColumnItem = new LoggableItem(PID.SAE.EngineRPM);
-                dataMapConfiguration.CellItem = new LoggableItem(PID.SAE.FuelEconomyInstant);
-                dataMapConfiguration.ColorMap = new ColorMap(new Color[] { Color.Red, Color.Orange, Color.Yellow, Color.LightGreen });
-                dataMapConfiguration.RowPrecision = 10;
-                dataMapConfiguration.ColumnPrecision = 1000;
-                dataMapConfiguration.CellPrecision = 100;
-                dataMapConfiguration.RowScale = new LinearScale(new ScaleBarData(10, 1000, 20));
-                dataMapConfiguration.ColumnScale = new LinearScale(new ScaleBarData(500, 3500, 15));
+                dataMapConfiguration.RowItem = new PIDLoggableItem(PID.SAE.VehicleSpeed);
+                dataMapConfiguration.ColumnItem = new PIDLoggableItem(PID.SAE.EngineRPM);
+                dataMapConfiguration.CellItem = new PIDLoggableItem(PID.SAE.FuelEconomyInstant);
+                dataMapConfiguration.ColorMap = new ColorMap(ColorMap.Default.BreakPoints, new Color[] { Color.Red, Color.Orange, Color.Yellow, Color.LightGreen });
+                // Precisions are the decimals kept when rounding (Math.Round digits, 0 to 15).
+                dataMapConfiguration.RowPrecision = 0;
+                dataMapConfiguration.ColumnPrecision = 0;
+                dataMapConfiguration.CellPrecision = 1;
+                dataMapConfiguration.RowScale = new LinearScale(10, 1000, 20);
+                dataMapConfiguration.ColumnScale = new LinearScale(500, 3500, 15);
                 dataMapConfiguration.StatisticalValue = StatisticalValue.Mean;
                 dataMapConfiguration.CellWidth = 60;
                 dataMapConfiguration.CellHeight = 30;

@@ -15,6 +15,7 @@ using System.Windows.Forms;
 using WelmeBex.OBD2.Applications.Properties;
 using WelmeBex.Interfaces;
 using WelmeBex.Interfaces.Plotting;
+using WelmeBex.Resources;
 
 namespace WelmeBex.OBD2.Applications.Logs
 {
@@ -166,6 +167,53 @@ namespace WelmeBex.OBD2.Applications.Logs
         }
 
         /// <summary>
+        /// Shows the configuration in every box: the name, the three items, each scale's range
+        /// and points, the precisions, the statistic, and the colour map's thresholds and colours.
+        /// Text written to the range, point and threshold boxes goes back through their
+        /// TextChanged handlers, which store the same values.
+        /// </summary>
+        private void LoadConfiguration(DataMapConfiguration dataMapConfiguration)
+        {
+            configuration = dataMapConfiguration;
+            nameTextBox.Text = configuration.Name;
+            RowItem = configuration.RowItem;
+            ColumnItem = configuration.ColumnItem;
+            CellItem = configuration.CellItem;
+            rowMinTextBox.Text = configuration.RowScale.Min.ToString();
+            rowMaxTextBox.Text = configuration.RowScale.Max.ToString();
+            rowPointsTextBox.Text = configuration.RowScale.NumberOfPoints.ToString();
+            columnMinTextBox.Text = configuration.ColumnScale.Min.ToString();
+            columnMaxTextBox.Text = configuration.ColumnScale.Max.ToString();
+            columnPointsTextBox.Text = configuration.ColumnScale.NumberOfPoints.ToString();
+            rowPrecisionComboBox.SelectedItem = configuration.RowPrecision.ToString();
+            columnPrecisionComboBox.SelectedItem = configuration.ColumnPrecision.ToString();
+            cellPrecisionComboBox.SelectedItem = configuration.CellPrecision.ToString();
+            statisticComboBox.SelectedIndex = Array.IndexOf(statisticalValues, configuration.StatisticalValue);
+            colorValue0TextBox.Text = configuration.ColorMap.BreakPoints[0].ToString();
+            colorValue1TextBox.Text = configuration.ColorMap.BreakPoints[1].ToString();
+            colorValue2TextBox.Text = configuration.ColorMap.BreakPoints[2].ToString();
+            colorValue3TextBox.Text = configuration.ColorMap.BreakPoints[3].ToString();
+            color0Picker.Color = configuration.ColorMap.Colors[0];
+            color1Picker.Color = configuration.ColorMap.Colors[1];
+            color2Picker.Color = configuration.ColorMap.Colors[2];
+            color3Picker.Color = configuration.ColorMap.Colors[3];
+        }
+
+        /// <summary>
+        /// Puts a PID item's value range into the two range boxes; other items leave them as they
+        /// are.
+        /// </summary>
+        private void UpdateRange(WelmeBex.Utilities.LoggableItem item, TextBox minTextBox, TextBox maxTextBox)
+        {
+            WelmeBex.Utilities.PIDLoggableItem pidItem = item as WelmeBex.Utilities.PIDLoggableItem;
+            if (pidItem != null)
+            {
+                minTextBox.Text = RoundValue(pidItem.PID.MinimumValue).ToString();
+                maxTextBox.Text = RoundValue(pidItem.PID.MaximumValue).ToString();
+            }
+        }
+
+        /// <summary>
         /// Picks decimal places by magnitude: 123.456 gives 123, 5.6789 gives 5.68, 0.123456 gives
         /// 0.1235. Exactly 10 falls in the two-place band and exactly 1 in the four-place band.
         /// Math.Round uses banker's rounding by default, so 2.5 rounds to 2.
@@ -261,7 +309,7 @@ namespace WelmeBex.OBD2.Applications.Logs
                     if (dialog.ShowDialog(this) ==
                         DialogResult.OK)
                     {
-                        WelmeBex.Utilities.LoggableItem[] items = selector.GetLoggableItems();
+                        WelmeBex.Utilities.LoggableItem[] items = selector.GetSelectedItems();
                         // Cancel, a null result or an empty array leaves the current row item
                         // untouched.
                         if ((null != items) &&
@@ -306,7 +354,7 @@ namespace WelmeBex.OBD2.Applications.Logs
                     if (dialog.ShowDialog(this) ==
                         DialogResult.OK)
                     {
-                        WelmeBex.Utilities.LoggableItem[] items = selector.GetLoggableItems();
+                        WelmeBex.Utilities.LoggableItem[] items = selector.GetSelectedItems();
                         if ((null != items) &&
                             (items.Length > 0))
                         {
@@ -348,7 +396,7 @@ namespace WelmeBex.OBD2.Applications.Logs
                     if (dialog.ShowDialog(this) ==
                         DialogResult.OK)
                     {
-                        WelmeBex.Utilities.LoggableItem[] items = selector.GetLoggableItems();
+                        WelmeBex.Utilities.LoggableItem[] items = selector.GetSelectedItems();
                         if ((null != items) &&
                             (items.Length > 0))
                         {

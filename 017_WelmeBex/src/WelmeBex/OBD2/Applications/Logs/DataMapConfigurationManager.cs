@@ -149,6 +149,24 @@ namespace WelmeBex.OBD2.Applications.Logs
             }
         }
 
+        /// <summary>
+        /// Puts an edited table in the list at the place of the one it was cloned from (appended
+        /// if that one is not listed). Files are not touched: the caller has saved the new table
+        /// and deleted the old file on a rename.
+        /// </summary>
+        internal static void ReplaceConfiguration(DataMapConfiguration oldConfiguration, DataMapConfiguration newConfiguration)
+        {
+            int index = _configurations.IndexOf(oldConfiguration);
+            if (index >= 0)
+            {
+                _configurations[index] = newConfiguration;
+            }
+            else
+            {
+                _configurations.Add(newConfiguration);
+            }
+        }
+
         public static DataMapConfiguration[] GetConfigurations()
         {
             return _configurations.ToArray();

@@ -41,10 +41,10 @@ namespace WelmeBex.OBD2.Applications.Logs
     private System.ComponentModel.IContainer components;
     private System.Windows.Forms.DataGridView dataMapTable;
     private System.Windows.Forms.TableLayoutPanel mapLayoutPanel;
-    private WelmeBex.OBD2.RotatableLabel rowLabel;
-    private WelmeBex.OBD2.RotatableLabel columnLabel;
+    private RotatableLabel rowLabel;
+    private RotatableLabel columnLabel;
     private System.Windows.Forms.TableLayoutPanel outerLayoutPanel;
-    private WelmeBex.OBD2.RotatableLabel cellLabel;
+    private RotatableLabel cellLabel;
     /// <summary>
     /// Digits kept when rounding a cell for display; applying a configuration replaces it with the
     /// configuration's value.
@@ -103,6 +103,31 @@ namespace WelmeBex.OBD2.Applications.Logs
         this.cellData.Table3D.TablePointUpdated += this.UpdateCellValue;
         this.CreateTable();
         this.UpdateAxisLabels();
+      }
+    }
+
+    /// <summary>
+    /// Lays the grid out for the configuration: one column per point of the column scale and one
+    /// row per point of the row scale, headed by the scale values rounded to their precision, in
+    /// cells of the configured size.
+    /// </summary>
+    private void CreateTable()
+    {
+      this.dataMapTable.Rows.Clear();
+      this.dataMapTable.Columns.Clear();
+      foreach (double columnValue in this.dataMapConfiguration.ColumnScale.GetScaleValues())
+      {
+        DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
+        column.HeaderText = Math.Round(columnValue, this.dataMapConfiguration.ColumnPrecision).ToString();
+        column.Width = this.dataMapConfiguration.CellWidth;
+        column.SortMode = DataGridViewColumnSortMode.NotSortable;
+        this.dataMapTable.Columns.Add(column);
+      }
+      foreach (double rowValue in this.dataMapConfiguration.RowScale.GetScaleValues())
+      {
+        DataGridViewRow row = this.dataMapTable.Rows[this.dataMapTable.Rows.Add()];
+        row.HeaderCell.Value = Math.Round(rowValue, this.dataMapConfiguration.RowPrecision).ToString();
+        row.Height = this.dataMapConfiguration.CellHeight;
       }
     }
 
@@ -237,7 +262,7 @@ namespace WelmeBex.OBD2.Applications.Logs
     private string FormatLoggableLabel(LoggableItem e)
     {
       string name = e.Name;
-      string units = e.GetUnitsName(this.context.ScanTool, this.selectedUnitSystem);
+      string units = e.GetUnitsName(this.selectedUnitSystem);
       // Units are appended only when the item reports some, for example "Speed (km/h)"; otherwise
       // the bare name is used.
       if (!string.IsNullOrEmpty(units))
@@ -515,10 +540,10 @@ namespace WelmeBex.OBD2.Applications.Logs
           System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
           this.dataMapTable = new System.Windows.Forms.DataGridView();
           this.mapLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
-          this.rowLabel = new WelmeBex.OBD2.RotatableLabel();
-          this.columnLabel = new WelmeBex.OBD2.RotatableLabel();
+          this.rowLabel = new RotatableLabel();
+          this.columnLabel = new RotatableLabel();
           this.outerLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
-          this.cellLabel = new WelmeBex.OBD2.RotatableLabel();
+          this.cellLabel = new RotatableLabel();
           ((System.ComponentModel.ISupportInitialize)(this.dataMapTable)).BeginInit();
           this.mapLayoutPanel.SuspendLayout();
           this.outerLayoutPanel.SuspendLayout();

@@ -108,7 +108,7 @@ namespace WelmeBex.OBD2.Applications.Logs
         statisticalValuesTable = (StatisticalValue[])Enum.GetValues(typeof(StatisticalValue));
         foreach(StatisticalValue statisticalValue in statisticalValuesTable)
         {
-          int index = _statisticalValueComboBox.Items.Add(Utilities.GetDescription(statisticalValue));
+          int index = _statisticalValueComboBox.Items.Add(WelmeBex.Resources.ResourceUtilities.GetDescription(statisticalValue));
           // Setting the selection fires the combo handler, which reads _context; that is why
           // _context is assigned first. No tabs exist yet, so no view is changed.
           if(statisticalValue == StatisticalValue.Minimum) _statisticalValueComboBox.SelectedIndex = index;
@@ -280,6 +280,9 @@ namespace WelmeBex.OBD2.Applications.Logs
                 selectedTab.Text = newConfiguration.Name;
                 dataMapViewer.Configuration.Delete();
               } // if
+              // The manager's list takes the edited setup in the old one's place, so name checks
+              // see the current names.
+              DataMapConfigurationManager.ReplaceConfiguration(dataMapViewer.Configuration, newConfiguration);
               dataMapViewer.Configuration = newConfiguration;
               // The edited setup may carry a different statistic, so the combo is moved to match.
               // Setting it re-runs the combo handler, which writes the same value back to the
@@ -349,7 +352,8 @@ namespace WelmeBex.OBD2.Applications.Logs
             TabPage tabPage = _tabControl.SelectedTab;
             tabPage.Controls.Remove(dataMapViewer);
             _tabControl.Controls.Remove(tabPage);
-            dataMapConfiguration.Delete();
+            // Removes the setup from the manager's list and deletes its file.
+            DataMapConfigurationManager.RemoveConfiguration(dataMapConfiguration);
           } // if
         } // if
       } // try

@@ -95,7 +95,7 @@ namespace WelmeBex.OBD2.Applications.Logs
         {
             LoggableItem li = LoggableItem.LoadItem(node["LoggableItem"], cultureInfo);
             if (li == null) return null;
-            GraphItem result = new GraphItem(li, Interfaces.Utility.StringToColor(node["PlotColor"].InnerText));
+            GraphItem result = new GraphItem(li, WelmeBex.Interfaces.Utility.StringToColor(node["PlotColor"].InnerText));
             if (node["YScaleFactor"] != null)
             {
                 result.yScaleFactor = float.Parse(node["YScaleFactor"].InnerText, cultureInfo);
@@ -132,7 +132,7 @@ namespace WelmeBex.OBD2.Applications.Logs
             writer.WriteEndElement();
 
             writer.WriteStartElement("PlotColor");
-            writer.WriteString(Interfaces.Utility.ColorToString(PlotColor));
+            writer.WriteString(WelmeBex.Interfaces.Utility.ColorToString(PlotColor));
             writer.WriteEndElement();
 
             writer.WriteStartElement("YScaleFactor");

@@ -202,7 +202,7 @@ namespace WelmeBex.OBD2.Applications.Logs
             m_Context.FuelCalculator.NewFuelRateArrived += new EventHandler<WelmeBex.Utilities.Fuel.FuelRateEventArgs>(OnNewFuelRateArrived);
             m_Context.FuelCalculator.NewFuelEfficiencyArrived += new EventHandler<WelmeBex.Utilities.Fuel.FuelEfficiencyEventArgs>(OnNewFuelEfficiencyArrived);
             m_Context.ScanTool.ConnectionStatusChanged += new EventHandler<ConnectionStatusChangedEventArgs>(OnConnectionStatusChanged);
-            m_Context.VehicleManagement.ActiveVehicleChanged += new EventHandler(OnActiveVehicleChanged);
+            m_Context.VehicleManagement.ActiveVehicleChanged += OnActiveVehicleChanged;
             m_Context.PidMonitor.Playback.RecordedPlaybackChanged += new EventHandler<RecordedDataPlayBackEventArgs>(OnRecordedPlaybackChanged);
 
             // Load the stored configuration
@@ -596,7 +596,7 @@ namespace WelmeBex.OBD2.Applications.Logs
                             // system.
                             if (data.YPlotLabel == null)
                             {
-                                data.YPlotLabel = new WelmeBex.Plotting.PlotLabel(Utilities.GetDescription(response.PID), response.Units.GetName(m_Config.UnitSystem));
+                                data.YPlotLabel = new WelmeBex.Plotting.PlotLabel(WelmeBex.Resources.ResourceUtilities.GetDescription(response.PID), response.Units.GetName(m_Config.UnitSystem));
                             }
                             // The value is converted to the collection's unit system and narrowed
                             // to float before it is added at the response time.
@@ -640,7 +640,7 @@ namespace WelmeBex.OBD2.Applications.Logs
                     {
                         if (data.YPlotLabel == null)
                         {
-                          data.YPlotLabel = new WelmeBex.Plotting.PlotLabel(Utilities.GetDescription(WelmeBex.Utilities.Fuel.FuelDisplayType.InstantFuelEconomy), WelmeBex.Utilities.Fuel.FuelCalculator.GetFuelEfficiencyUnitsName(m_Config.UnitSystem));
+                          data.YPlotLabel = new WelmeBex.Plotting.PlotLabel(WelmeBex.Resources.ResourceUtilities.GetDescription(WelmeBex.Utilities.Fuel.FuelDisplayType.InstantFuelEconomy), WelmeBex.Utilities.Fuel.FuelCalculator.GetFuelEfficiencyUnitsName(m_Config.UnitSystem));
                         }
 
                         // InstantMPG is converted into the collection's unit system before it is
@@ -661,7 +661,7 @@ namespace WelmeBex.OBD2.Applications.Logs
                     {
                         if (data.YPlotLabel == null)
                       {
-                        data.YPlotLabel = new WelmeBex.Plotting.PlotLabel(Utilities.GetDescription(WelmeBex.Utilities.Fuel.FuelDisplayType.TotalFuelEconomy), WelmeBex.Utilities.Fuel.FuelCalculator.GetFuelEfficiencyUnitsName(m_Config.UnitSystem));
+                        data.YPlotLabel = new WelmeBex.Plotting.PlotLabel(WelmeBex.Resources.ResourceUtilities.GetDescription(WelmeBex.Utilities.Fuel.FuelDisplayType.TotalFuelEconomy), WelmeBex.Utilities.Fuel.FuelCalculator.GetFuelEfficiencyUnitsName(m_Config.UnitSystem));
                       }
                         // The total sample uses TotalMPG with the same time stamp as the instant
                         // sample.
@@ -700,7 +700,7 @@ namespace WelmeBex.OBD2.Applications.Logs
                     {
                         if (data.YPlotLabel == null)
                         {
-                            data.YPlotLabel = new WelmeBex.Plotting.PlotLabel(Utilities.GetDescription(WelmeBex.Utilities.Fuel.FuelDisplayType.FuelRate), WelmeBex.Utilities.Fuel.FuelCalculator.GetFuelRateUnitsName(m_Config.UnitSystem));
+                            data.YPlotLabel = new WelmeBex.Plotting.PlotLabel(WelmeBex.Resources.ResourceUtilities.GetDescription(WelmeBex.Utilities.Fuel.FuelDisplayType.FuelRate), WelmeBex.Utilities.Fuel.FuelCalculator.GetFuelRateUnitsName(m_Config.UnitSystem));
                         }
 
                         data.Add(e.Time, (float)WelmeBex.Utilities.Fuel.FuelCalculator.ConvertFuelRateUnits(e.NewValue, m_Config.UnitSystem));

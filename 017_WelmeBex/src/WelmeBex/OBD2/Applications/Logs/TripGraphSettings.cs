@@ -19,7 +19,6 @@ using WelmeBex.Utilities;
 using WelmeBex.Interfaces.Plotting;
 using WelmeBex.Interfaces;
 
-using NorveTec.RalvaRo.TouchScan.Resources;
 
 
 namespace WelmeBex.OBD2.Applications.Logs
@@ -34,6 +33,8 @@ namespace WelmeBex.OBD2.Applications.Logs
         private const string                    GraphFileVersion = "1.00";
         /// <summary>Trip File Extension</summary>
         public const string                     FileExtension = "tcfg";
+        /// <summary>Name of the settings file the viewer keeps</summary>
+        public const string                     FileName = "TripGraphSettings." + FileExtension;
         #endregion
 
         #region Data members

@@ -72,20 +72,20 @@ namespace WelmeBex.OBD2.Applications.Logs
             this.graphSettings.BackgroundColor = this.ultraColorPickerBackGround.Color;
             this.graphSettings.ButtonSelectedColor = this.ultraColorPickerButtonSelectedBackColor.Color;
 
-            // Steps is checked first, then Spline; if neither is checked the type falls back to
-            // Regular, which matches the Bars button checked by default.
+            // Trend (line area) is checked first, then Spline (line); if neither is checked the type falls back to
+            // Bar, which matches the Bars button checked by default.
             if (this.radioButtonTrend.Checked)
             {
-                this.graphSettings.GraphType = WelmeBex.Interfaces.Plotting.GraphType.Steps;
+                this.graphSettings.GraphType = WelmeBex.Interfaces.Plotting.GraphType.LineArea;
             }
             else if (this.radioButtonShowSplines.Checked)
             {
-                this.graphSettings.GraphType = WelmeBex.Interfaces.Plotting.GraphType.Spline;
+                this.graphSettings.GraphType = WelmeBex.Interfaces.Plotting.GraphType.Line;
 
             }
             else
             {
-                this.graphSettings.GraphType = WelmeBex.Interfaces.Plotting.GraphType.Regular;
+                this.graphSettings.GraphType = WelmeBex.Interfaces.Plotting.GraphType.Bar;
             }
 
             return this.graphSettings;
@@ -101,15 +101,15 @@ namespace WelmeBex.OBD2.Applications.Logs
             this.ultraColorPickerBackGround.Color = this.graphSettings.BackgroundColor;
             this.ultraColorPickerButtonSelectedBackColor.Color = this.graphSettings.ButtonSelectedColor;
 
-            // Any GraphType other than Steps or Spline checks the Bars button, so exactly one
+            // Any GraphType other than LineArea or Line checks the Bars button, so exactly one
             // chart choice is always shown.
             switch (this.graphSettings.GraphType)
             {
-                case WelmeBex.Interfaces.Plotting.GraphType.Steps:
+                case WelmeBex.Interfaces.Plotting.GraphType.LineArea:
                     this.radioButtonTrend.Checked = true; break;
-                case WelmeBex.Interfaces.Plotting.GraphType.Spline:
+                case WelmeBex.Interfaces.Plotting.GraphType.Line:
                     this.radioButtonShowSplines.Checked = true; break;
-                case WelmeBex.Interfaces.Plotting.GraphType.Regular:
+                case WelmeBex.Interfaces.Plotting.GraphType.Bar:
                 default:
                     this.radioButtonRegular.Checked = true;
                     break;

@@ -33,7 +33,7 @@ namespace WelmeBex.OBD2.Applications.Logs
 	public partial class TripStatisticsViewer : System.Windows.Forms.UserControl, ISupportColorThemes
 	{
 		/// <summary>
-		/// Layout stays suspended until every control is set up. The panel starts with Week and Log
+		/// Layout stays suspended until every control is set up. The panel starts with Week and fuel used
 		/// checked and Next disabled.
 		/// </summary>
 		private void InitializeComponent()
@@ -87,221 +87,221 @@ namespace WelmeBex.OBD2.Applications.Logs
 			Infragistics.Win.UltraWinDataSource.UltraDataColumn ultraDataColumn9 = new Infragistics.Win.UltraWinDataSource.UltraDataColumn("MPG");
 			Infragistics.Win.UltraWinTabControl.UltraTab ultraTab1 = new Infragistics.Win.UltraWinTabControl.UltraTab();
 			Infragistics.Win.UltraWinTabControl.UltraTab ultraTab2 = new Infragistics.Win.UltraWinTabControl.UltraTab();
-			this.ultraTabPageControl2 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
-			this.tableLayoutPanelMain = new System.Windows.Forms.TableLayoutPanel();
-			this.graphTripStats = new WelmeBex.Interfaces.Plotting.BarGraph();
-			this.tableLayoutMetricButtons = new System.Windows.Forms.TableLayoutPanel();
-			this.tableLayoutPanelStatsButtons = new System.Windows.Forms.TableLayoutPanel();
-			this.radioMPG = new System.Windows.Forms.RadioButton();
-			this.radioCFM = new System.Windows.Forms.RadioButton();
-			this.radioBytes = new System.Windows.Forms.RadioButton();
-			this.radioMillage = new System.Windows.Forms.RadioButton();
-			this.radioDur = new System.Windows.Forms.RadioButton();
-			this.radioLog = new System.Windows.Forms.RadioButton();
-			this.ultraTabPageControl3 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
-			this.gridTripLog = new Infragistics.Win.UltraWinGrid.UltraGrid();
-			this.ultraDataSource1 = new Infragistics.Win.UltraWinDataSource.UltraDataSource(this.components);
-			this.tableLayoutPanelTrip = new System.Windows.Forms.TableLayoutPanel();
-			this.tableLayoutPanelSizeButtons = new System.Windows.Forms.TableLayoutPanel();
-			this.buttonYear = new System.Windows.Forms.RadioButton();
-			this.buttonMonth = new System.Windows.Forms.RadioButton();
-			this.buttonWeek = new System.Windows.Forms.RadioButton();
-			this.buttonDay = new System.Windows.Forms.RadioButton();
-			this.buttonPrevious = new System.Windows.Forms.Button();
-			this.buttonNext = new System.Windows.Forms.Button();
-			this.buttonReset = new System.Windows.Forms.Button();
-			this.buttonDelete = new System.Windows.Forms.Button();
-			this.ultraTabControl1 = new Infragistics.Win.UltraWinTabControl.UltraTabControl();
-			this.ultraTabSharedControlsPage1 = new Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage();
-			this.ultraTabPageControl2.SuspendLayout();
-			this.tableLayoutPanelMain.SuspendLayout();
-			this.tableLayoutMetricButtons.SuspendLayout();
-			this.tableLayoutPanelStatsButtons.SuspendLayout();
-			this.ultraTabPageControl3.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.gridTripLog)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.ultraDataSource1)).BeginInit();
-			this.tableLayoutPanelTrip.SuspendLayout();
-			this.tableLayoutPanelSizeButtons.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.ultraTabControl1)).BeginInit();
-			this.ultraTabControl1.SuspendLayout();
+			this.graphTabPage = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
+			this.gridTableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
+			this.barGraph = new WelmeBex.Interfaces.Plotting.BarGraph();
+			this.buttonsTableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
+			this.displayItemTableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
+			this.fuelEconomyRadioButton = new System.Windows.Forms.RadioButton();
+			this.maxRpmRadioButton = new System.Windows.Forms.RadioButton();
+			this.maxSpeedRadioButton = new System.Windows.Forms.RadioButton();
+			this.distanceRadioButton = new System.Windows.Forms.RadioButton();
+			this.idleRadioButton = new System.Windows.Forms.RadioButton();
+			this.fuelUsedRadioButton = new System.Windows.Forms.RadioButton();
+			this.gridTabPage = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
+			this.grid = new Infragistics.Win.UltraWinGrid.UltraGrid();
+			this.dataSource = new Infragistics.Win.UltraWinDataSource.UltraDataSource(this.components);
+			this.mainTableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
+			this.timeFrameTableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
+			this.yearsRadioButton = new System.Windows.Forms.RadioButton();
+			this.monthsRadioButton = new System.Windows.Forms.RadioButton();
+			this.weeksRadioButton = new System.Windows.Forms.RadioButton();
+			this.daysRadioButton = new System.Windows.Forms.RadioButton();
+			this.previousButton = new System.Windows.Forms.Button();
+			this.nextButton = new System.Windows.Forms.Button();
+			this.settingsButton = new System.Windows.Forms.Button();
+			this.deleteButton = new System.Windows.Forms.Button();
+			this.tabControl = new Infragistics.Win.UltraWinTabControl.UltraTabControl();
+			this.sharedControlsPage = new Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage();
+			this.graphTabPage.SuspendLayout();
+			this.gridTableLayoutPanel.SuspendLayout();
+			this.buttonsTableLayoutPanel.SuspendLayout();
+			this.displayItemTableLayoutPanel.SuspendLayout();
+			this.gridTabPage.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.grid)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.dataSource)).BeginInit();
+			this.mainTableLayoutPanel.SuspendLayout();
+			this.timeFrameTableLayoutPanel.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.tabControl)).BeginInit();
+			this.tabControl.SuspendLayout();
 			this.SuspendLayout();
 			// 
-			// ultraTabPageControl2
+			// graphTabPage
 			// 
-			this.ultraTabPageControl2.Controls.Add(this.tableLayoutPanelMain);
-			this.ultraTabPageControl2.Location = new System.Drawing.Point(-10000, -10000);
-			this.ultraTabPageControl2.Name = "ultraTabPageControl2";
-			this.ultraTabPageControl2.Size = new System.Drawing.Size(638, 308);
+			this.graphTabPage.Controls.Add(this.gridTableLayoutPanel);
+			this.graphTabPage.Location = new System.Drawing.Point(-10000, -10000);
+			this.graphTabPage.Name = "graphTabPage";
+			this.graphTabPage.Size = new System.Drawing.Size(638, 308);
 			// 
-			// tableLayoutPanelMain
+			// gridTableLayoutPanel
 			// 
-			this.tableLayoutPanelMain.ColumnCount = 2;
-			this.tableLayoutPanelMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-			this.tableLayoutPanelMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 60F));
-			this.tableLayoutPanelMain.Controls.Add(this.graphTripStats, 0, 0);
-			this.tableLayoutPanelMain.Controls.Add(this.tableLayoutMetricButtons, 1, 0);
-			this.tableLayoutPanelMain.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.tableLayoutPanelMain.Location = new System.Drawing.Point(0, 0);
-			this.tableLayoutPanelMain.Name = "tableLayoutPanelMain";
-			this.tableLayoutPanelMain.RowCount = 1;
-			this.tableLayoutPanelMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-			this.tableLayoutPanelMain.Size = new System.Drawing.Size(638, 308);
-			this.tableLayoutPanelMain.TabIndex = 0;
+			this.gridTableLayoutPanel.ColumnCount = 2;
+			this.gridTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+			this.gridTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 60F));
+			this.gridTableLayoutPanel.Controls.Add(this.barGraph, 0, 0);
+			this.gridTableLayoutPanel.Controls.Add(this.buttonsTableLayoutPanel, 1, 0);
+			this.gridTableLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.gridTableLayoutPanel.Location = new System.Drawing.Point(0, 0);
+			this.gridTableLayoutPanel.Name = "gridTableLayoutPanel";
+			this.gridTableLayoutPanel.RowCount = 1;
+			this.gridTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+			this.gridTableLayoutPanel.Size = new System.Drawing.Size(638, 308);
+			this.gridTableLayoutPanel.TabIndex = 0;
 			// 
-			// graphTripStats
+			// barGraph
 			// 
-			this.graphTripStats.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.graphTripStats.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.graphTripStats.Location = new System.Drawing.Point(3, 3);
-			this.graphTripStats.Name = "graphTripStats";
-			this.graphTripStats.Size = new System.Drawing.Size(572, 302);
-			this.graphTripStats.TabIndex = 0;
+			this.barGraph.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.barGraph.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.barGraph.Location = new System.Drawing.Point(3, 3);
+			this.barGraph.Name = "barGraph";
+			this.barGraph.Size = new System.Drawing.Size(572, 302);
+			this.barGraph.TabIndex = 0;
 			// 
-			// tableLayoutMetricButtons
+			// buttonsTableLayoutPanel
 			// 
-			this.tableLayoutMetricButtons.ColumnCount = 1;
-			this.tableLayoutMetricButtons.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-			this.tableLayoutMetricButtons.Controls.Add(this.tableLayoutPanelStatsButtons, 0, 0);
-			this.tableLayoutMetricButtons.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.tableLayoutMetricButtons.Location = new System.Drawing.Point(578, 0);
-			this.tableLayoutMetricButtons.Margin = new System.Windows.Forms.Padding(0);
-			this.tableLayoutMetricButtons.Name = "tableLayoutMetricButtons";
-			this.tableLayoutMetricButtons.RowCount = 2;
-			this.tableLayoutMetricButtons.RowStyles.Add(new System.Windows.Forms.RowStyle());
-			this.tableLayoutMetricButtons.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-			this.tableLayoutMetricButtons.Size = new System.Drawing.Size(60, 308);
-			this.tableLayoutMetricButtons.TabIndex = 3;
+			this.buttonsTableLayoutPanel.ColumnCount = 1;
+			this.buttonsTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+			this.buttonsTableLayoutPanel.Controls.Add(this.displayItemTableLayoutPanel, 0, 0);
+			this.buttonsTableLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.buttonsTableLayoutPanel.Location = new System.Drawing.Point(578, 0);
+			this.buttonsTableLayoutPanel.Margin = new System.Windows.Forms.Padding(0);
+			this.buttonsTableLayoutPanel.Name = "buttonsTableLayoutPanel";
+			this.buttonsTableLayoutPanel.RowCount = 2;
+			this.buttonsTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle());
+			this.buttonsTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+			this.buttonsTableLayoutPanel.Size = new System.Drawing.Size(60, 308);
+			this.buttonsTableLayoutPanel.TabIndex = 3;
 			// 
-			// tableLayoutPanelStatsButtons
+			// displayItemTableLayoutPanel
 			// 
-			this.tableLayoutPanelStatsButtons.CellBorderStyle = System.Windows.Forms.TableLayoutPanelCellBorderStyle.Single;
-			this.tableLayoutPanelStatsButtons.ColumnCount = 1;
-			this.tableLayoutPanelStatsButtons.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-			this.tableLayoutPanelStatsButtons.Controls.Add(this.radioMPG, 0, 5);
-			this.tableLayoutPanelStatsButtons.Controls.Add(this.radioCFM, 0, 4);
-			this.tableLayoutPanelStatsButtons.Controls.Add(this.radioBytes, 0, 3);
-			this.tableLayoutPanelStatsButtons.Controls.Add(this.radioMillage, 0, 2);
-			this.tableLayoutPanelStatsButtons.Controls.Add(this.radioDur, 0, 1);
-			this.tableLayoutPanelStatsButtons.Controls.Add(this.radioLog, 0, 0);
-			this.tableLayoutPanelStatsButtons.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.tableLayoutPanelStatsButtons.Location = new System.Drawing.Point(3, 3);
-			this.tableLayoutPanelStatsButtons.Name = "tableLayoutPanelStatsButtons";
-			this.tableLayoutPanelStatsButtons.RowCount = 6;
-			this.tableLayoutPanelStatsButtons.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 43F));
-			this.tableLayoutPanelStatsButtons.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 43F));
-			this.tableLayoutPanelStatsButtons.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 43F));
-			this.tableLayoutPanelStatsButtons.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 43F));
-			this.tableLayoutPanelStatsButtons.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 43F));
-			this.tableLayoutPanelStatsButtons.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 43F));
-			this.tableLayoutPanelStatsButtons.Size = new System.Drawing.Size(54, 266);
-			this.tableLayoutPanelStatsButtons.TabIndex = 2;
+			this.displayItemTableLayoutPanel.CellBorderStyle = System.Windows.Forms.TableLayoutPanelCellBorderStyle.Single;
+			this.displayItemTableLayoutPanel.ColumnCount = 1;
+			this.displayItemTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+			this.displayItemTableLayoutPanel.Controls.Add(this.fuelEconomyRadioButton, 0, 5);
+			this.displayItemTableLayoutPanel.Controls.Add(this.maxRpmRadioButton, 0, 4);
+			this.displayItemTableLayoutPanel.Controls.Add(this.maxSpeedRadioButton, 0, 3);
+			this.displayItemTableLayoutPanel.Controls.Add(this.distanceRadioButton, 0, 2);
+			this.displayItemTableLayoutPanel.Controls.Add(this.idleRadioButton, 0, 1);
+			this.displayItemTableLayoutPanel.Controls.Add(this.fuelUsedRadioButton, 0, 0);
+			this.displayItemTableLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.displayItemTableLayoutPanel.Location = new System.Drawing.Point(3, 3);
+			this.displayItemTableLayoutPanel.Name = "displayItemTableLayoutPanel";
+			this.displayItemTableLayoutPanel.RowCount = 6;
+			this.displayItemTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 43F));
+			this.displayItemTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 43F));
+			this.displayItemTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 43F));
+			this.displayItemTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 43F));
+			this.displayItemTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 43F));
+			this.displayItemTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 43F));
+			this.displayItemTableLayoutPanel.Size = new System.Drawing.Size(54, 266);
+			this.displayItemTableLayoutPanel.TabIndex = 2;
 			// 
-			// radioMPG
+			// fuelEconomyRadioButton
 			// 
-			this.radioMPG.Appearance = System.Windows.Forms.Appearance.Button;
-			this.radioMPG.AutoSize = true;
-			this.radioMPG.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.radioMPG.FlatAppearance.BorderSize = 0;
-			this.radioMPG.Location = new System.Drawing.Point(4, 224);
-			this.radioMPG.Name = "radioMPG";
-			this.radioMPG.Size = new System.Drawing.Size(46, 38);
-			this.radioMPG.TabIndex = 6;
-			this.radioMPG.Text = "MPG";
-			this.radioMPG.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			this.radioMPG.UseVisualStyleBackColor = true;
-			this.radioMPG.Click += new System.EventHandler(this.radioMPG_Click);
+			this.fuelEconomyRadioButton.Appearance = System.Windows.Forms.Appearance.Button;
+			this.fuelEconomyRadioButton.AutoSize = true;
+			this.fuelEconomyRadioButton.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.fuelEconomyRadioButton.FlatAppearance.BorderSize = 0;
+			this.fuelEconomyRadioButton.Location = new System.Drawing.Point(4, 224);
+			this.fuelEconomyRadioButton.Name = "fuelEconomyRadioButton";
+			this.fuelEconomyRadioButton.Size = new System.Drawing.Size(46, 38);
+			this.fuelEconomyRadioButton.TabIndex = 6;
+			this.fuelEconomyRadioButton.Text = "MPG";
+			this.fuelEconomyRadioButton.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.fuelEconomyRadioButton.UseVisualStyleBackColor = true;
+			this.fuelEconomyRadioButton.CheckedChanged += new System.EventHandler(this.fuelEconomyRadioButton_CheckedChanged);
 			// 
-			// radioCFM
+			// maxRpmRadioButton
 			// 
-			this.radioCFM.Appearance = System.Windows.Forms.Appearance.Button;
-			this.radioCFM.AutoSize = true;
-			this.radioCFM.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.radioCFM.FlatAppearance.BorderSize = 0;
-			this.radioCFM.Location = new System.Drawing.Point(4, 180);
-			this.radioCFM.Name = "radioCFM";
-			this.radioCFM.Size = new System.Drawing.Size(46, 37);
-			this.radioCFM.TabIndex = 5;
-			this.radioCFM.Text = "CFM";
-			this.radioCFM.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			this.radioCFM.UseVisualStyleBackColor = true;
-			this.radioCFM.Click += new System.EventHandler(this.radioCFM_Click);
+			this.maxRpmRadioButton.Appearance = System.Windows.Forms.Appearance.Button;
+			this.maxRpmRadioButton.AutoSize = true;
+			this.maxRpmRadioButton.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.maxRpmRadioButton.FlatAppearance.BorderSize = 0;
+			this.maxRpmRadioButton.Location = new System.Drawing.Point(4, 180);
+			this.maxRpmRadioButton.Name = "maxRpmRadioButton";
+			this.maxRpmRadioButton.Size = new System.Drawing.Size(46, 37);
+			this.maxRpmRadioButton.TabIndex = 5;
+			this.maxRpmRadioButton.Text = "CFM";
+			this.maxRpmRadioButton.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.maxRpmRadioButton.UseVisualStyleBackColor = true;
+			this.maxRpmRadioButton.CheckedChanged += new System.EventHandler(this.maxRpmRadioButton_CheckedChanged);
 			// 
-			// radioBytes
+			// maxSpeedRadioButton
 			// 
-			this.radioBytes.Appearance = System.Windows.Forms.Appearance.Button;
-			this.radioBytes.AutoSize = true;
-			this.radioBytes.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.radioBytes.FlatAppearance.BorderSize = 0;
-			this.radioBytes.Location = new System.Drawing.Point(4, 136);
-			this.radioBytes.Name = "radioBytes";
-			this.radioBytes.Size = new System.Drawing.Size(46, 37);
-			this.radioBytes.TabIndex = 4;
-			this.radioBytes.Text = "Bytes";
-			this.radioBytes.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			this.radioBytes.UseVisualStyleBackColor = true;
-			this.radioBytes.Click += new System.EventHandler(this.radioBytes_Click);
+			this.maxSpeedRadioButton.Appearance = System.Windows.Forms.Appearance.Button;
+			this.maxSpeedRadioButton.AutoSize = true;
+			this.maxSpeedRadioButton.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.maxSpeedRadioButton.FlatAppearance.BorderSize = 0;
+			this.maxSpeedRadioButton.Location = new System.Drawing.Point(4, 136);
+			this.maxSpeedRadioButton.Name = "maxSpeedRadioButton";
+			this.maxSpeedRadioButton.Size = new System.Drawing.Size(46, 37);
+			this.maxSpeedRadioButton.TabIndex = 4;
+			this.maxSpeedRadioButton.Text = "Bytes";
+			this.maxSpeedRadioButton.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.maxSpeedRadioButton.UseVisualStyleBackColor = true;
+			this.maxSpeedRadioButton.CheckedChanged += new System.EventHandler(this.maxSpeedRadioButton_CheckedChanged);
 			// 
-			// radioMillage
+			// distanceRadioButton
 			// 
-			this.radioMillage.Appearance = System.Windows.Forms.Appearance.Button;
-			this.radioMillage.AutoSize = true;
-			this.radioMillage.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.radioMillage.FlatAppearance.BorderSize = 0;
-			this.radioMillage.Location = new System.Drawing.Point(4, 92);
-			this.radioMillage.Name = "radioMillage";
-			this.radioMillage.Size = new System.Drawing.Size(46, 37);
-			this.radioMillage.TabIndex = 3;
-			this.radioMillage.Text = "Millage";
-			this.radioMillage.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			this.radioMillage.UseVisualStyleBackColor = true;
-			this.radioMillage.Click += new System.EventHandler(this.radioMillage_Click);
+			this.distanceRadioButton.Appearance = System.Windows.Forms.Appearance.Button;
+			this.distanceRadioButton.AutoSize = true;
+			this.distanceRadioButton.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.distanceRadioButton.FlatAppearance.BorderSize = 0;
+			this.distanceRadioButton.Location = new System.Drawing.Point(4, 92);
+			this.distanceRadioButton.Name = "distanceRadioButton";
+			this.distanceRadioButton.Size = new System.Drawing.Size(46, 37);
+			this.distanceRadioButton.TabIndex = 3;
+			this.distanceRadioButton.Text = "Millage";
+			this.distanceRadioButton.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.distanceRadioButton.UseVisualStyleBackColor = true;
+			this.distanceRadioButton.CheckedChanged += new System.EventHandler(this.distanceRadioButton_CheckedChanged);
 			// 
-			// radioDur
+			// idleRadioButton
 			// 
-			this.radioDur.Appearance = System.Windows.Forms.Appearance.Button;
-			this.radioDur.AutoSize = true;
-			this.radioDur.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.radioDur.FlatAppearance.BorderSize = 0;
-			this.radioDur.Location = new System.Drawing.Point(4, 48);
-			this.radioDur.Name = "radioDur";
-			this.radioDur.Size = new System.Drawing.Size(46, 37);
-			this.radioDur.TabIndex = 2;
-			this.radioDur.Text = "Dur.";
-			this.radioDur.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			this.radioDur.UseVisualStyleBackColor = true;
-			this.radioDur.Click += new System.EventHandler(this.radioDur_Click);
+			this.idleRadioButton.Appearance = System.Windows.Forms.Appearance.Button;
+			this.idleRadioButton.AutoSize = true;
+			this.idleRadioButton.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.idleRadioButton.FlatAppearance.BorderSize = 0;
+			this.idleRadioButton.Location = new System.Drawing.Point(4, 48);
+			this.idleRadioButton.Name = "idleRadioButton";
+			this.idleRadioButton.Size = new System.Drawing.Size(46, 37);
+			this.idleRadioButton.TabIndex = 2;
+			this.idleRadioButton.Text = "Dur.";
+			this.idleRadioButton.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.idleRadioButton.UseVisualStyleBackColor = true;
+			this.idleRadioButton.CheckedChanged += new System.EventHandler(this.idleRadioButton_CheckedChanged);
 			// 
-			// radioLog
+			// fuelUsedRadioButton
 			// 
-			this.radioLog.Appearance = System.Windows.Forms.Appearance.Button;
-			this.radioLog.AutoSize = true;
-			this.radioLog.Checked = true;
-			this.radioLog.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.radioLog.FlatAppearance.BorderSize = 0;
-			this.radioLog.Location = new System.Drawing.Point(4, 4);
-			this.radioLog.Name = "radioLog";
-			this.radioLog.Size = new System.Drawing.Size(46, 37);
-			this.radioLog.TabIndex = 1;
-			this.radioLog.TabStop = true;
-			this.radioLog.Text = "Log";
-			this.radioLog.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			this.radioLog.UseVisualStyleBackColor = true;
-			this.radioLog.Click += new System.EventHandler(this.radioLog_Click);
+			this.fuelUsedRadioButton.Appearance = System.Windows.Forms.Appearance.Button;
+			this.fuelUsedRadioButton.AutoSize = true;
+			this.fuelUsedRadioButton.Checked = true;
+			this.fuelUsedRadioButton.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.fuelUsedRadioButton.FlatAppearance.BorderSize = 0;
+			this.fuelUsedRadioButton.Location = new System.Drawing.Point(4, 4);
+			this.fuelUsedRadioButton.Name = "fuelUsedRadioButton";
+			this.fuelUsedRadioButton.Size = new System.Drawing.Size(46, 37);
+			this.fuelUsedRadioButton.TabIndex = 1;
+			this.fuelUsedRadioButton.TabStop = true;
+			this.fuelUsedRadioButton.Text = "Log";
+			this.fuelUsedRadioButton.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.fuelUsedRadioButton.UseVisualStyleBackColor = true;
+			this.fuelUsedRadioButton.CheckedChanged += new System.EventHandler(this.fuelUsedRadioButton_CheckedChanged);
 			// 
-			// ultraTabPageControl3
+			// gridTabPage
 			// 
-			this.ultraTabPageControl3.Controls.Add(this.gridTripLog);
-			this.ultraTabPageControl3.Location = new System.Drawing.Point(2, 2);
-			this.ultraTabPageControl3.Name = "ultraTabPageControl3";
-			this.ultraTabPageControl3.Size = new System.Drawing.Size(638, 308);
+			this.gridTabPage.Controls.Add(this.grid);
+			this.gridTabPage.Location = new System.Drawing.Point(2, 2);
+			this.gridTabPage.Name = "gridTabPage";
+			this.gridTabPage.Size = new System.Drawing.Size(638, 308);
 			// 
-			// gridTripLog
+			// grid
 			// 
-			this.gridTripLog.DataSource = this.ultraDataSource1;
+			this.grid.DataSource = this.dataSource;
 			appearance1.BackColor = System.Drawing.SystemColors.Window;
 			appearance1.BorderColor = System.Drawing.SystemColors.InactiveCaption;
-			this.gridTripLog.DisplayLayout.Appearance = appearance1;
-			this.gridTripLog.DisplayLayout.AutoFitStyle = Infragistics.Win.UltraWinGrid.AutoFitStyle.ResizeAllColumns;
+			this.grid.DisplayLayout.Appearance = appearance1;
+			this.grid.DisplayLayout.AutoFitStyle = Infragistics.Win.UltraWinGrid.AutoFitStyle.ResizeAllColumns;
 			ultraGridColumn1.Header.VisiblePosition = 8;
 			ultraGridColumn1.Width = 74;
 			appearance2.TextHAlignAsString = "Left";
@@ -359,80 +359,79 @@ namespace WelmeBex.OBD2.Applications.Logs
             ultraGridColumn7,
             ultraGridColumn8,
             ultraGridColumn9});
-			this.gridTripLog.DisplayLayout.BandsSerializer.Add(ultraGridBand1);
-			this.gridTripLog.DisplayLayout.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
-			this.gridTripLog.DisplayLayout.CaptionVisible = Infragistics.Win.DefaultableBoolean.False;
+			this.grid.DisplayLayout.BandsSerializer.Add(ultraGridBand1);
+			this.grid.DisplayLayout.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
+			this.grid.DisplayLayout.CaptionVisible = Infragistics.Win.DefaultableBoolean.False;
 			appearance16.BackColor = System.Drawing.SystemColors.ActiveBorder;
 			appearance16.BackColor2 = System.Drawing.SystemColors.ControlDark;
 			appearance16.BackGradientStyle = Infragistics.Win.GradientStyle.Vertical;
 			appearance16.BorderColor = System.Drawing.SystemColors.Window;
-			this.gridTripLog.DisplayLayout.GroupByBox.Appearance = appearance16;
+			this.grid.DisplayLayout.GroupByBox.Appearance = appearance16;
 			appearance17.ForeColor = System.Drawing.SystemColors.GrayText;
-			this.gridTripLog.DisplayLayout.GroupByBox.BandLabelAppearance = appearance17;
-			this.gridTripLog.DisplayLayout.GroupByBox.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
-			this.gridTripLog.DisplayLayout.GroupByBox.Hidden = true;
+			this.grid.DisplayLayout.GroupByBox.BandLabelAppearance = appearance17;
+			this.grid.DisplayLayout.GroupByBox.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
+			this.grid.DisplayLayout.GroupByBox.Hidden = true;
 			appearance18.BackColor = System.Drawing.SystemColors.ControlLightLight;
 			appearance18.BackColor2 = System.Drawing.SystemColors.Control;
 			appearance18.BackGradientStyle = Infragistics.Win.GradientStyle.Horizontal;
 			appearance18.ForeColor = System.Drawing.SystemColors.GrayText;
-			this.gridTripLog.DisplayLayout.GroupByBox.PromptAppearance = appearance18;
-			this.gridTripLog.DisplayLayout.MaxColScrollRegions = 1;
-			this.gridTripLog.DisplayLayout.MaxRowScrollRegions = 1;
+			this.grid.DisplayLayout.GroupByBox.PromptAppearance = appearance18;
+			this.grid.DisplayLayout.MaxColScrollRegions = 1;
+			this.grid.DisplayLayout.MaxRowScrollRegions = 1;
 			appearance19.BackColor = System.Drawing.SystemColors.Window;
 			appearance19.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.gridTripLog.DisplayLayout.Override.ActiveCellAppearance = appearance19;
+			this.grid.DisplayLayout.Override.ActiveCellAppearance = appearance19;
 			appearance20.BackColor = System.Drawing.SystemColors.Highlight;
 			appearance20.ForeColor = System.Drawing.SystemColors.HighlightText;
-			this.gridTripLog.DisplayLayout.Override.ActiveRowAppearance = appearance20;
-			this.gridTripLog.DisplayLayout.Override.AllowAddNew = Infragistics.Win.UltraWinGrid.AllowAddNew.No;
-			this.gridTripLog.DisplayLayout.Override.AllowDelete = Infragistics.Win.DefaultableBoolean.True;
-			this.gridTripLog.DisplayLayout.Override.AllowUpdate = Infragistics.Win.DefaultableBoolean.False;
-			this.gridTripLog.DisplayLayout.Override.BorderStyleCell = Infragistics.Win.UIElementBorderStyle.Dotted;
-			this.gridTripLog.DisplayLayout.Override.BorderStyleRow = Infragistics.Win.UIElementBorderStyle.Dotted;
+			this.grid.DisplayLayout.Override.ActiveRowAppearance = appearance20;
+			this.grid.DisplayLayout.Override.AllowAddNew = Infragistics.Win.UltraWinGrid.AllowAddNew.No;
+			this.grid.DisplayLayout.Override.AllowDelete = Infragistics.Win.DefaultableBoolean.True;
+			this.grid.DisplayLayout.Override.AllowUpdate = Infragistics.Win.DefaultableBoolean.False;
+			this.grid.DisplayLayout.Override.BorderStyleCell = Infragistics.Win.UIElementBorderStyle.Dotted;
+			this.grid.DisplayLayout.Override.BorderStyleRow = Infragistics.Win.UIElementBorderStyle.Dotted;
 			appearance21.BackColor = System.Drawing.SystemColors.Window;
-			this.gridTripLog.DisplayLayout.Override.CardAreaAppearance = appearance21;
+			this.grid.DisplayLayout.Override.CardAreaAppearance = appearance21;
 			appearance22.BorderColor = System.Drawing.Color.Silver;
 			appearance22.TextTrimming = Infragistics.Win.TextTrimming.EllipsisCharacter;
-			this.gridTripLog.DisplayLayout.Override.CellAppearance = appearance22;
-			this.gridTripLog.DisplayLayout.Override.CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction.RowSelect;
-			this.gridTripLog.DisplayLayout.Override.CellPadding = 0;
+			this.grid.DisplayLayout.Override.CellAppearance = appearance22;
+			this.grid.DisplayLayout.Override.CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction.RowSelect;
+			this.grid.DisplayLayout.Override.CellPadding = 0;
 			appearance23.BackColor = System.Drawing.SystemColors.Control;
 			appearance23.BackColor2 = System.Drawing.SystemColors.ControlDark;
 			appearance23.BackGradientAlignment = Infragistics.Win.GradientAlignment.Element;
 			appearance23.BackGradientStyle = Infragistics.Win.GradientStyle.Horizontal;
 			appearance23.BorderColor = System.Drawing.SystemColors.Window;
-			this.gridTripLog.DisplayLayout.Override.GroupByRowAppearance = appearance23;
-			this.gridTripLog.DisplayLayout.Override.GroupByRowInitialExpansionState = Infragistics.Win.UltraWinGrid.GroupByRowInitialExpansionState.Expanded;
+			this.grid.DisplayLayout.Override.GroupByRowAppearance = appearance23;
+			this.grid.DisplayLayout.Override.GroupByRowInitialExpansionState = Infragistics.Win.UltraWinGrid.GroupByRowInitialExpansionState.Expanded;
 			appearance24.TextHAlignAsString = "Left";
-			this.gridTripLog.DisplayLayout.Override.HeaderAppearance = appearance24;
-			this.gridTripLog.DisplayLayout.Override.HeaderClickAction = Infragistics.Win.UltraWinGrid.HeaderClickAction.SortMulti;
-			this.gridTripLog.DisplayLayout.Override.HeaderStyle = Infragistics.Win.HeaderStyle.WindowsXPCommand;
+			this.grid.DisplayLayout.Override.HeaderAppearance = appearance24;
+			this.grid.DisplayLayout.Override.HeaderClickAction = Infragistics.Win.UltraWinGrid.HeaderClickAction.SortMulti;
+			this.grid.DisplayLayout.Override.HeaderStyle = Infragistics.Win.HeaderStyle.WindowsXPCommand;
 			appearance25.BackColor = System.Drawing.SystemColors.Window;
 			appearance25.BorderColor = System.Drawing.Color.Silver;
-			this.gridTripLog.DisplayLayout.Override.RowAppearance = appearance25;
-			this.gridTripLog.DisplayLayout.Override.RowSelectors = Infragistics.Win.DefaultableBoolean.True;
-			this.gridTripLog.DisplayLayout.Override.SelectTypeCell = Infragistics.Win.UltraWinGrid.SelectType.None;
-			this.gridTripLog.DisplayLayout.Override.SelectTypeCol = Infragistics.Win.UltraWinGrid.SelectType.None;
-			this.gridTripLog.DisplayLayout.Override.SelectTypeGroupByRow = Infragistics.Win.UltraWinGrid.SelectType.Extended;
-			this.gridTripLog.DisplayLayout.Override.SelectTypeRow = Infragistics.Win.UltraWinGrid.SelectType.Extended;
+			this.grid.DisplayLayout.Override.RowAppearance = appearance25;
+			this.grid.DisplayLayout.Override.RowSelectors = Infragistics.Win.DefaultableBoolean.True;
+			this.grid.DisplayLayout.Override.SelectTypeCell = Infragistics.Win.UltraWinGrid.SelectType.None;
+			this.grid.DisplayLayout.Override.SelectTypeCol = Infragistics.Win.UltraWinGrid.SelectType.None;
+			this.grid.DisplayLayout.Override.SelectTypeGroupByRow = Infragistics.Win.UltraWinGrid.SelectType.Extended;
+			this.grid.DisplayLayout.Override.SelectTypeRow = Infragistics.Win.UltraWinGrid.SelectType.Extended;
 			appearance26.BackColor = System.Drawing.SystemColors.ControlLight;
-			this.gridTripLog.DisplayLayout.Override.TemplateAddRowAppearance = appearance26;
-			this.gridTripLog.DisplayLayout.ScrollBounds = Infragistics.Win.UltraWinGrid.ScrollBounds.ScrollToFill;
-			this.gridTripLog.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
-			this.gridTripLog.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-			this.gridTripLog.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.gridTripLog.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.gridTripLog.Location = new System.Drawing.Point(0, 0);
-			this.gridTripLog.Name = "gridTripLog";
-			this.gridTripLog.Size = new System.Drawing.Size(638, 308);
-			this.gridTripLog.TabIndex = 0;
-			this.gridTripLog.BeforeRowsDeleted += new Infragistics.Win.UltraWinGrid.BeforeRowsDeletedEventHandler(this.OnGridTripBeforeRowsDeleted);
-			this.gridTripLog.DoubleClick += new System.EventHandler(this.OnGridTripDoubleClick);
-			this.gridTripLog.AfterSelectChange += new Infragistics.Win.UltraWinGrid.AfterSelectChangeEventHandler(this.OnGridTripAfterSelectChange);
+			this.grid.DisplayLayout.Override.TemplateAddRowAppearance = appearance26;
+			this.grid.DisplayLayout.ScrollBounds = Infragistics.Win.UltraWinGrid.ScrollBounds.ScrollToFill;
+			this.grid.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
+			this.grid.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
+			this.grid.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.grid.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.grid.Location = new System.Drawing.Point(0, 0);
+			this.grid.Name = "grid";
+			this.grid.Size = new System.Drawing.Size(638, 308);
+			this.grid.TabIndex = 0;
+			this.grid.BeforeRowsDeleted += new Infragistics.Win.UltraWinGrid.BeforeRowsDeletedEventHandler(this.grid_BeforeRowsDeleted);
+			this.grid.AfterSelectChange += new Infragistics.Win.UltraWinGrid.AfterSelectChangeEventHandler(this.grid_AfterSelectChange);
 			// 
-			// ultraDataSource1
+			// dataSource
 			// 
-			this.ultraDataSource1.Band.Columns.AddRange(new object[] {
+			this.dataSource.Band.Columns.AddRange(new object[] {
             ultraDataColumn1,
             ultraDataColumn2,
             ultraDataColumn3,
@@ -443,221 +442,221 @@ namespace WelmeBex.OBD2.Applications.Logs
             ultraDataColumn8,
             ultraDataColumn9});
 			// 
-			// tableLayoutPanelTrip
+			// mainTableLayoutPanel
 			// 
-			this.tableLayoutPanelTrip.ColumnCount = 1;
-			this.tableLayoutPanelTrip.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-			this.tableLayoutPanelTrip.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 20F));
-			this.tableLayoutPanelTrip.Controls.Add(this.tableLayoutPanelSizeButtons, 0, 0);
-			this.tableLayoutPanelTrip.Controls.Add(this.ultraTabControl1, 0, 1);
-			this.tableLayoutPanelTrip.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.tableLayoutPanelTrip.Location = new System.Drawing.Point(0, 0);
-			this.tableLayoutPanelTrip.Name = "tableLayoutPanelTrip";
-			this.tableLayoutPanelTrip.RowCount = 2;
-			this.tableLayoutPanelTrip.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 43F));
-			this.tableLayoutPanelTrip.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-			this.tableLayoutPanelTrip.Size = new System.Drawing.Size(648, 380);
-			this.tableLayoutPanelTrip.TabIndex = 1;
+			this.mainTableLayoutPanel.ColumnCount = 1;
+			this.mainTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+			this.mainTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 20F));
+			this.mainTableLayoutPanel.Controls.Add(this.timeFrameTableLayoutPanel, 0, 0);
+			this.mainTableLayoutPanel.Controls.Add(this.tabControl, 0, 1);
+			this.mainTableLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.mainTableLayoutPanel.Location = new System.Drawing.Point(0, 0);
+			this.mainTableLayoutPanel.Name = "mainTableLayoutPanel";
+			this.mainTableLayoutPanel.RowCount = 2;
+			this.mainTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 43F));
+			this.mainTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+			this.mainTableLayoutPanel.Size = new System.Drawing.Size(648, 380);
+			this.mainTableLayoutPanel.TabIndex = 1;
 			// 
-			// tableLayoutPanelSizeButtons
+			// timeFrameTableLayoutPanel
 			// 
-			this.tableLayoutPanelSizeButtons.ColumnCount = 8;
-			this.tableLayoutPanelSizeButtons.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-			this.tableLayoutPanelSizeButtons.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 48F));
-			this.tableLayoutPanelSizeButtons.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 50F));
-			this.tableLayoutPanelSizeButtons.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 50F));
-			this.tableLayoutPanelSizeButtons.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 50F));
-			this.tableLayoutPanelSizeButtons.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 50F));
-			this.tableLayoutPanelSizeButtons.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 48F));
-			this.tableLayoutPanelSizeButtons.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-			this.tableLayoutPanelSizeButtons.Controls.Add(this.buttonYear, 5, 0);
-			this.tableLayoutPanelSizeButtons.Controls.Add(this.buttonMonth, 4, 0);
-			this.tableLayoutPanelSizeButtons.Controls.Add(this.buttonWeek, 3, 0);
-			this.tableLayoutPanelSizeButtons.Controls.Add(this.buttonDay, 2, 0);
-			this.tableLayoutPanelSizeButtons.Controls.Add(this.buttonPrevious, 1, 0);
-			this.tableLayoutPanelSizeButtons.Controls.Add(this.buttonNext, 6, 0);
-			this.tableLayoutPanelSizeButtons.Controls.Add(this.buttonReset, 0, 0);
-			this.tableLayoutPanelSizeButtons.Controls.Add(this.buttonDelete, 7, 0);
-			this.tableLayoutPanelSizeButtons.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.tableLayoutPanelSizeButtons.Location = new System.Drawing.Point(0, 0);
-			this.tableLayoutPanelSizeButtons.Margin = new System.Windows.Forms.Padding(0);
-			this.tableLayoutPanelSizeButtons.Name = "tableLayoutPanelSizeButtons";
-			this.tableLayoutPanelSizeButtons.RowCount = 1;
-			this.tableLayoutPanelSizeButtons.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-			this.tableLayoutPanelSizeButtons.Size = new System.Drawing.Size(648, 43);
-			this.tableLayoutPanelSizeButtons.TabIndex = 1;
+			this.timeFrameTableLayoutPanel.ColumnCount = 8;
+			this.timeFrameTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+			this.timeFrameTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 48F));
+			this.timeFrameTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 50F));
+			this.timeFrameTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 50F));
+			this.timeFrameTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 50F));
+			this.timeFrameTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 50F));
+			this.timeFrameTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 48F));
+			this.timeFrameTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+			this.timeFrameTableLayoutPanel.Controls.Add(this.yearsRadioButton, 5, 0);
+			this.timeFrameTableLayoutPanel.Controls.Add(this.monthsRadioButton, 4, 0);
+			this.timeFrameTableLayoutPanel.Controls.Add(this.weeksRadioButton, 3, 0);
+			this.timeFrameTableLayoutPanel.Controls.Add(this.daysRadioButton, 2, 0);
+			this.timeFrameTableLayoutPanel.Controls.Add(this.previousButton, 1, 0);
+			this.timeFrameTableLayoutPanel.Controls.Add(this.nextButton, 6, 0);
+			this.timeFrameTableLayoutPanel.Controls.Add(this.settingsButton, 0, 0);
+			this.timeFrameTableLayoutPanel.Controls.Add(this.deleteButton, 7, 0);
+			this.timeFrameTableLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.timeFrameTableLayoutPanel.Location = new System.Drawing.Point(0, 0);
+			this.timeFrameTableLayoutPanel.Margin = new System.Windows.Forms.Padding(0);
+			this.timeFrameTableLayoutPanel.Name = "timeFrameTableLayoutPanel";
+			this.timeFrameTableLayoutPanel.RowCount = 1;
+			this.timeFrameTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+			this.timeFrameTableLayoutPanel.Size = new System.Drawing.Size(648, 43);
+			this.timeFrameTableLayoutPanel.TabIndex = 1;
 			// 
-			// buttonYear
+			// yearsRadioButton
 			// 
-			this.buttonYear.Appearance = System.Windows.Forms.Appearance.Button;
-			this.buttonYear.AutoSize = true;
-			this.buttonYear.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.buttonYear.FlatAppearance.BorderSize = 0;
-			this.buttonYear.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.buttonYear.Image = global::WelmeBex.OBD2.Applications.Properties.Resources.YearTimeFrame32x32;
-			this.buttonYear.Location = new System.Drawing.Point(377, 3);
-			this.buttonYear.Name = "buttonYear";
-			this.buttonYear.Size = new System.Drawing.Size(44, 37);
-			this.buttonYear.TabIndex = 3;
-			this.buttonYear.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			this.buttonYear.UseVisualStyleBackColor = true;
-			this.buttonYear.Click += new System.EventHandler(this.onYear_Click);
+			this.yearsRadioButton.Appearance = System.Windows.Forms.Appearance.Button;
+			this.yearsRadioButton.AutoSize = true;
+			this.yearsRadioButton.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.yearsRadioButton.FlatAppearance.BorderSize = 0;
+			this.yearsRadioButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.yearsRadioButton.Image = global::WelmeBex.OBD2.Applications.Properties.Resources.YearTimeFrame32x32;
+			this.yearsRadioButton.Location = new System.Drawing.Point(377, 3);
+			this.yearsRadioButton.Name = "yearsRadioButton";
+			this.yearsRadioButton.Size = new System.Drawing.Size(44, 37);
+			this.yearsRadioButton.TabIndex = 3;
+			this.yearsRadioButton.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.yearsRadioButton.UseVisualStyleBackColor = true;
+			this.yearsRadioButton.CheckedChanged += new System.EventHandler(this.yearsRadioButton_CheckedChanged);
 			// 
-			// buttonMonth
+			// monthsRadioButton
 			// 
-			this.buttonMonth.Appearance = System.Windows.Forms.Appearance.Button;
-			this.buttonMonth.AutoSize = true;
-			this.buttonMonth.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.buttonMonth.FlatAppearance.BorderSize = 0;
-			this.buttonMonth.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.buttonMonth.Image = global::WelmeBex.OBD2.Applications.Properties.Resources.MonthTimeFrame32x32;
-			this.buttonMonth.Location = new System.Drawing.Point(327, 3);
-			this.buttonMonth.Name = "buttonMonth";
-			this.buttonMonth.Size = new System.Drawing.Size(44, 37);
-			this.buttonMonth.TabIndex = 2;
-			this.buttonMonth.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			this.buttonMonth.UseVisualStyleBackColor = true;
-			this.buttonMonth.Click += new System.EventHandler(this.onMonth_Click);
+			this.monthsRadioButton.Appearance = System.Windows.Forms.Appearance.Button;
+			this.monthsRadioButton.AutoSize = true;
+			this.monthsRadioButton.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.monthsRadioButton.FlatAppearance.BorderSize = 0;
+			this.monthsRadioButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.monthsRadioButton.Image = global::WelmeBex.OBD2.Applications.Properties.Resources.MonthTimeFrame32x32;
+			this.monthsRadioButton.Location = new System.Drawing.Point(327, 3);
+			this.monthsRadioButton.Name = "monthsRadioButton";
+			this.monthsRadioButton.Size = new System.Drawing.Size(44, 37);
+			this.monthsRadioButton.TabIndex = 2;
+			this.monthsRadioButton.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.monthsRadioButton.UseVisualStyleBackColor = true;
+			this.monthsRadioButton.CheckedChanged += new System.EventHandler(this.monthsRadioButton_CheckedChanged);
 			// 
-			// buttonWeek
+			// weeksRadioButton
 			// 
-			this.buttonWeek.Appearance = System.Windows.Forms.Appearance.Button;
-			this.buttonWeek.AutoSize = true;
-			this.buttonWeek.Checked = true;
-			this.buttonWeek.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.buttonWeek.FlatAppearance.BorderSize = 0;
-			this.buttonWeek.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.buttonWeek.Image = global::WelmeBex.OBD2.Applications.Properties.Resources.WeekTimeFrame32x32;
-			this.buttonWeek.Location = new System.Drawing.Point(277, 3);
-			this.buttonWeek.Name = "buttonWeek";
-			this.buttonWeek.Size = new System.Drawing.Size(44, 37);
-			this.buttonWeek.TabIndex = 1;
-			this.buttonWeek.TabStop = true;
-			this.buttonWeek.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			this.buttonWeek.UseVisualStyleBackColor = true;
-			this.buttonWeek.Click += new System.EventHandler(this.onWeek_Click);
+			this.weeksRadioButton.Appearance = System.Windows.Forms.Appearance.Button;
+			this.weeksRadioButton.AutoSize = true;
+			this.weeksRadioButton.Checked = true;
+			this.weeksRadioButton.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.weeksRadioButton.FlatAppearance.BorderSize = 0;
+			this.weeksRadioButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.weeksRadioButton.Image = global::WelmeBex.OBD2.Applications.Properties.Resources.WeekTimeFrame32x32;
+			this.weeksRadioButton.Location = new System.Drawing.Point(277, 3);
+			this.weeksRadioButton.Name = "weeksRadioButton";
+			this.weeksRadioButton.Size = new System.Drawing.Size(44, 37);
+			this.weeksRadioButton.TabIndex = 1;
+			this.weeksRadioButton.TabStop = true;
+			this.weeksRadioButton.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.weeksRadioButton.UseVisualStyleBackColor = true;
+			this.weeksRadioButton.CheckedChanged += new System.EventHandler(this.weeksRadioButton_CheckedChanged);
 			// 
-			// buttonDay
+			// daysRadioButton
 			// 
-			this.buttonDay.Appearance = System.Windows.Forms.Appearance.Button;
-			this.buttonDay.AutoSize = true;
-			this.buttonDay.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.buttonDay.FlatAppearance.BorderSize = 0;
-			this.buttonDay.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.buttonDay.Image = global::WelmeBex.OBD2.Applications.Properties.Resources.DayTimeFrame32x32;
-			this.buttonDay.Location = new System.Drawing.Point(227, 3);
-			this.buttonDay.Name = "buttonDay";
-			this.buttonDay.Size = new System.Drawing.Size(44, 37);
-			this.buttonDay.TabIndex = 0;
-			this.buttonDay.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			this.buttonDay.UseVisualStyleBackColor = true;
-			this.buttonDay.Click += new System.EventHandler(this.onDay_Click);
+			this.daysRadioButton.Appearance = System.Windows.Forms.Appearance.Button;
+			this.daysRadioButton.AutoSize = true;
+			this.daysRadioButton.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.daysRadioButton.FlatAppearance.BorderSize = 0;
+			this.daysRadioButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.daysRadioButton.Image = global::WelmeBex.OBD2.Applications.Properties.Resources.DayTimeFrame32x32;
+			this.daysRadioButton.Location = new System.Drawing.Point(227, 3);
+			this.daysRadioButton.Name = "daysRadioButton";
+			this.daysRadioButton.Size = new System.Drawing.Size(44, 37);
+			this.daysRadioButton.TabIndex = 0;
+			this.daysRadioButton.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.daysRadioButton.UseVisualStyleBackColor = true;
+			this.daysRadioButton.CheckedChanged += new System.EventHandler(this.daysRadioButton_CheckedChanged);
 			// 
-			// buttonPrevious
+			// previousButton
 			// 
-			this.buttonPrevious.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.buttonPrevious.FlatAppearance.BorderSize = 0;
-			this.buttonPrevious.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.buttonPrevious.Image = global::WelmeBex.OBD2.Applications.Properties.Resources.Previous32x32;
-			this.buttonPrevious.Location = new System.Drawing.Point(179, 3);
-			this.buttonPrevious.Name = "buttonPrevious";
-			this.buttonPrevious.Size = new System.Drawing.Size(42, 37);
-			this.buttonPrevious.TabIndex = 5;
-			this.buttonPrevious.UseVisualStyleBackColor = true;
-			this.buttonPrevious.Click += new System.EventHandler(this.onPrevious_Click);
+			this.previousButton.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.previousButton.FlatAppearance.BorderSize = 0;
+			this.previousButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.previousButton.Image = global::WelmeBex.OBD2.Applications.Properties.Resources.Previous32x32;
+			this.previousButton.Location = new System.Drawing.Point(179, 3);
+			this.previousButton.Name = "previousButton";
+			this.previousButton.Size = new System.Drawing.Size(42, 37);
+			this.previousButton.TabIndex = 5;
+			this.previousButton.UseVisualStyleBackColor = true;
+			this.previousButton.Click += new System.EventHandler(this.previousButton_Click);
 			// 
-			// buttonNext
+			// nextButton
 			// 
-			this.buttonNext.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.buttonNext.Enabled = false;
-			this.buttonNext.FlatAppearance.BorderSize = 0;
-			this.buttonNext.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.buttonNext.Image = global::WelmeBex.OBD2.Applications.Properties.Resources.Next32x32;
-			this.buttonNext.Location = new System.Drawing.Point(427, 3);
-			this.buttonNext.Name = "buttonNext";
-			this.buttonNext.Size = new System.Drawing.Size(42, 37);
-			this.buttonNext.TabIndex = 6;
-			this.buttonNext.UseVisualStyleBackColor = true;
-			this.buttonNext.Click += new System.EventHandler(this.onNext_Click);
+			this.nextButton.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.nextButton.Enabled = false;
+			this.nextButton.FlatAppearance.BorderSize = 0;
+			this.nextButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.nextButton.Image = global::WelmeBex.OBD2.Applications.Properties.Resources.Next32x32;
+			this.nextButton.Location = new System.Drawing.Point(427, 3);
+			this.nextButton.Name = "nextButton";
+			this.nextButton.Size = new System.Drawing.Size(42, 37);
+			this.nextButton.TabIndex = 6;
+			this.nextButton.UseVisualStyleBackColor = true;
+			this.nextButton.Click += new System.EventHandler(this.nextButton_Click);
 			// 
-			// buttonReset
+			// settingsButton
 			// 
-			this.buttonReset.Dock = System.Windows.Forms.DockStyle.Left;
-			this.buttonReset.FlatAppearance.BorderSize = 0;
-			this.buttonReset.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.buttonReset.Image = global::WelmeBex.OBD2.Applications.Properties.Resources.Configuration32x32;
-			this.buttonReset.Location = new System.Drawing.Point(3, 3);
-			this.buttonReset.Name = "buttonReset";
-			this.buttonReset.Size = new System.Drawing.Size(40, 37);
-			this.buttonReset.TabIndex = 7;
-			this.buttonReset.UseVisualStyleBackColor = true;
-			this.buttonReset.Click += new System.EventHandler(this.onReset_Click);
+			this.settingsButton.Dock = System.Windows.Forms.DockStyle.Left;
+			this.settingsButton.FlatAppearance.BorderSize = 0;
+			this.settingsButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.settingsButton.Image = global::WelmeBex.OBD2.Applications.Properties.Resources.Configuration32x32;
+			this.settingsButton.Location = new System.Drawing.Point(3, 3);
+			this.settingsButton.Name = "settingsButton";
+			this.settingsButton.Size = new System.Drawing.Size(40, 37);
+			this.settingsButton.TabIndex = 7;
+			this.settingsButton.UseVisualStyleBackColor = true;
+			this.settingsButton.Click += new System.EventHandler(this.settingsButton_Click);
 			// 
-			// buttonDelete
+			// deleteButton
 			// 
-			this.buttonDelete.Dock = System.Windows.Forms.DockStyle.Right;
-			this.buttonDelete.FlatAppearance.BorderSize = 0;
-			this.buttonDelete.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.buttonDelete.Image = global::WelmeBex.OBD2.Applications.Properties.Resources.Delete32x32;
-			this.buttonDelete.Location = new System.Drawing.Point(605, 3);
-			this.buttonDelete.Name = "buttonDelete";
-			this.buttonDelete.Size = new System.Drawing.Size(40, 37);
-			this.buttonDelete.TabIndex = 8;
-			this.buttonDelete.UseVisualStyleBackColor = true;
-			this.buttonDelete.Click += new System.EventHandler(this.onDelete_Click);
+			this.deleteButton.Dock = System.Windows.Forms.DockStyle.Right;
+			this.deleteButton.FlatAppearance.BorderSize = 0;
+			this.deleteButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.deleteButton.Image = global::WelmeBex.OBD2.Applications.Properties.Resources.Delete32x32;
+			this.deleteButton.Location = new System.Drawing.Point(605, 3);
+			this.deleteButton.Name = "deleteButton";
+			this.deleteButton.Size = new System.Drawing.Size(40, 37);
+			this.deleteButton.TabIndex = 8;
+			this.deleteButton.UseVisualStyleBackColor = true;
+			this.deleteButton.Click += new System.EventHandler(this.deleteButton_Click);
 			// 
-			// ultraTabControl1
+			// tabControl
 			// 
-			this.ultraTabControl1.CausesValidation = false;
-			this.ultraTabControl1.Controls.Add(this.ultraTabSharedControlsPage1);
-			this.ultraTabControl1.Controls.Add(this.ultraTabPageControl2);
-			this.ultraTabControl1.Controls.Add(this.ultraTabPageControl3);
-			this.ultraTabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.ultraTabControl1.Location = new System.Drawing.Point(3, 46);
-			this.ultraTabControl1.Name = "ultraTabControl1";
-			this.ultraTabControl1.SharedControlsPage = this.ultraTabSharedControlsPage1;
-			this.ultraTabControl1.ShowTabListButton = Infragistics.Win.DefaultableBoolean.False;
-			this.ultraTabControl1.Size = new System.Drawing.Size(642, 331);
-			this.ultraTabControl1.TabIndex = 8;
-			this.ultraTabControl1.TabOrientation = Infragistics.Win.UltraWinTabs.TabOrientation.BottomLeft;
+			this.tabControl.CausesValidation = false;
+			this.tabControl.Controls.Add(this.sharedControlsPage);
+			this.tabControl.Controls.Add(this.graphTabPage);
+			this.tabControl.Controls.Add(this.gridTabPage);
+			this.tabControl.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.tabControl.Location = new System.Drawing.Point(3, 46);
+			this.tabControl.Name = "tabControl";
+			this.tabControl.SharedControlsPage = this.sharedControlsPage;
+			this.tabControl.ShowTabListButton = Infragistics.Win.DefaultableBoolean.False;
+			this.tabControl.Size = new System.Drawing.Size(642, 331);
+			this.tabControl.TabIndex = 8;
+			this.tabControl.TabOrientation = Infragistics.Win.UltraWinTabs.TabOrientation.BottomLeft;
 			ultraTab1.Key = "Graph";
-			ultraTab1.TabPage = this.ultraTabPageControl2;
+			ultraTab1.TabPage = this.graphTabPage;
 			ultraTab1.Text = "Graph";
 			ultraTab2.Key = "Log";
-			ultraTab2.TabPage = this.ultraTabPageControl3;
+			ultraTab2.TabPage = this.gridTabPage;
 			ultraTab2.Text = "Log";
-			this.ultraTabControl1.Tabs.AddRange(new Infragistics.Win.UltraWinTabControl.UltraTab[] {
+			this.tabControl.Tabs.AddRange(new Infragistics.Win.UltraWinTabControl.UltraTab[] {
             ultraTab1,
             ultraTab2});
-			this.ultraTabControl1.ViewStyle = Infragistics.Win.UltraWinTabControl.ViewStyle.Office2003;
-			this.ultraTabControl1.SelectedTabChanged += new Infragistics.Win.UltraWinTabControl.SelectedTabChangedEventHandler(this.SwitchedViews);
+			this.tabControl.ViewStyle = Infragistics.Win.UltraWinTabControl.ViewStyle.Office2003;
+			this.tabControl.SelectedTabChanged += new Infragistics.Win.UltraWinTabControl.SelectedTabChangedEventHandler(this.tabControl_SelectedTabChanged);
 			// 
-			// ultraTabSharedControlsPage1
+			// sharedControlsPage
 			// 
-			this.ultraTabSharedControlsPage1.Location = new System.Drawing.Point(-10000, -10000);
-			this.ultraTabSharedControlsPage1.Name = "ultraTabSharedControlsPage1";
-			this.ultraTabSharedControlsPage1.Size = new System.Drawing.Size(638, 308);
+			this.sharedControlsPage.Location = new System.Drawing.Point(-10000, -10000);
+			this.sharedControlsPage.Name = "sharedControlsPage";
+			this.sharedControlsPage.Size = new System.Drawing.Size(638, 308);
 			// 
 			// TripStatisticsViewer
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.Controls.Add(this.tableLayoutPanelTrip);
+			this.Controls.Add(this.mainTableLayoutPanel);
 			this.Name = "TripStatisticsViewer";
 			this.Size = new System.Drawing.Size(648, 380);
-			this.ultraTabPageControl2.ResumeLayout(false);
-			this.tableLayoutPanelMain.ResumeLayout(false);
-			this.tableLayoutMetricButtons.ResumeLayout(false);
-			this.tableLayoutPanelStatsButtons.ResumeLayout(false);
-			this.tableLayoutPanelStatsButtons.PerformLayout();
-			this.ultraTabPageControl3.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(this.gridTripLog)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.ultraDataSource1)).EndInit();
-			this.tableLayoutPanelTrip.ResumeLayout(false);
-			this.tableLayoutPanelSizeButtons.ResumeLayout(false);
-			this.tableLayoutPanelSizeButtons.PerformLayout();
-			((System.ComponentModel.ISupportInitialize)(this.ultraTabControl1)).EndInit();
-			this.ultraTabControl1.ResumeLayout(false);
+			this.graphTabPage.ResumeLayout(false);
+			this.gridTableLayoutPanel.ResumeLayout(false);
+			this.buttonsTableLayoutPanel.ResumeLayout(false);
+			this.displayItemTableLayoutPanel.ResumeLayout(false);
+			this.displayItemTableLayoutPanel.PerformLayout();
+			this.gridTabPage.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)(this.grid)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.dataSource)).EndInit();
+			this.mainTableLayoutPanel.ResumeLayout(false);
+			this.timeFrameTableLayoutPanel.ResumeLayout(false);
+			this.timeFrameTableLayoutPanel.PerformLayout();
+			((System.ComponentModel.ISupportInitialize)(this.tabControl)).EndInit();
+			this.tabControl.ResumeLayout(false);
 			this.ResumeLayout(false);
 
 		}

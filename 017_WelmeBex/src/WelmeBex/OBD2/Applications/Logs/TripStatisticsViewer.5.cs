@@ -1,13 +1,13 @@
 /*
  * Shows trip statistics in a user control. Initialize stores the context, subscribes to vehicle
- * changes when Licensing.IsProVersion is true, and gives the bar graph saved or default settings.
- * It redraws at once only if IsActive was already set. UpdateVisibility refreshes the saved trip
- * source's time before delegating.
+ * changes when the licence's Pro flag is set and to the trips the trip manager stores, and gives
+ * the bar graph saved or default settings. It redraws at once only if IsActive was already set.
  */
 using System;
 using System.Windows.Forms;
 
 using WelmeBex.Interfaces;
+using WelmeBex.Utilities;
 
 namespace WelmeBex.OBD2.Applications.Logs
 {
@@ -17,17 +17,17 @@ namespace WelmeBex.OBD2.Applications.Logs
 
         /// <summary>
         /// Every assignment of true redraws, even if the control was already active; false only
-        /// records the state.
+        /// records the state. PageActive sets it.
         /// </summary>
         internal bool IsActive
         {
-            get { return this.isActive; }
+            get { return this.pageActive; }
             set
             {
-                this.isActive = value;
+                this.pageActive = value;
 
-                if (this.isActive)
-                    this.UpdateDisplay();
+                if (this.pageActive)
+                    this.RefreshStatistics();
             }
         }
 
@@ -35,14 +35,21 @@ namespace WelmeBex.OBD2.Applications.Logs
 
         #region IContext
 
-        internal void Initialize(IContext context )
+        /// <summary>
+        /// Initializes this form for use
+        /// </summary>
+        /// <param name="context">Global application context (caller must dispose)</param>
+        public void Initialize(IContext context )
         {
-            this.context = context;
+            this.appContext = context;
 
-            if (WelmeBex.OBD2.Applications.Licensing.IsProVersion)
-                this.context.VehicleManagement.SelectedVehicleChanged += new EventHandler(this.VehicleManagement_SelectedVehicleChanged);
+            if (Client.SyncClient.IsValid.Current?.IsEnabled == true)
+                this.appContext.VehicleManagement.ActiveVehicleChanged += this.VehicleManagement_SelectedVehicleChanged;
 
-            this.statisticsDisplay.Initialize( (IErrorDisplay)context.StatusDisplay );
+            // The trip manager reports each trip it stores through this event.
+            TripManager.ErrorOccurred += this.OnStatisticsUpdated;
+
+            this.barGraph.Initialize(context.StatusDisplay);
 
             try
             {
@@ -58,43 +65,40 @@ namespace WelmeBex.OBD2.Applications.Logs
             if (this.graphSettings == null)
                 this.graphSettings = new TripGraphSettings();
 
-            this.statisticsDisplay.BarGraph.GraphSettings = this.graphSettings;
+            this.barGraph.GraphSettings.Apply(this.graphSettings);
 
-            this.UpdateGroupTabs();
+            this.ApplyColors();
 
-            // Errors here go to AddError instead of escaping Initialize.
-            if (this.isActive == true)
+            // Errors here go to the status display instead of escaping Initialize.
+            if (this.pageActive == true)
             {
                 try
                 {
-                    this.UpdateDisplay();
+                    this.RefreshStatistics();
                 }
                 catch (Exception ex)
                 {
-                    this.AddError(ex);
+                    this.ShowError(ex);
                 }
             }
         }
 
-        #endregion
-
-        #region Visibility
-
-        internal void UpdateVisibility(bool value)
+        private void VehicleManagement_SelectedVehicleChanged(object sender, EventArgs e)
         {
-            // Refreshes only when being shown and a saved trip source exists.
-            if (value && this.savedTripSource != null)
-                this.savedTripSource.RefreshTime();
-
-            this.UpdateVisibilityCore(value);
+            this.OnStatisticsUpdated(sender, e);
         }
 
         #endregion
 
         #region IColorTheme
 
+        /// <summary>
+        /// Themes the controls, then puts the trip graph settings' own colours back on top.
+        /// </summary>
         public void ApplyColorTheme(ColorTheme theme)
         {
+            Themer.SetPageTheme(this, theme);
+            this.ApplyColors();
         }
 
         #endregion

@@ -9,6 +9,7 @@
  */
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
 using WelmeBex.Interfaces;
 using WelmeBex.Interfaces.Plotting;
@@ -20,6 +21,7 @@ using WelmeBex;
 using Infragistics.Win.UltraWinTabControl;
 using WelmeBex.Utilities;
 using WelmeBex.Utilities.VehicleManagement;
+using WelmeBex.Common;
 
 namespace WelmeBex.OBD2.Applications.Logs
 {
@@ -88,7 +90,7 @@ namespace WelmeBex.OBD2.Applications.Logs
             : idleRadioButton.Checked ? TripDisplayItem.Idle
             : maxSpeedRadioButton.Checked ? TripDisplayItem.MaxSpeed
             : fuelEconomyRadioButton.Checked ? TripDisplayItem.FuelEconomy
-            : fuelUsedRadioButton.Checked ? TripDisplayItem.FuelUsed : TripDisplayItem.Distance;
+            : fuelUsedRadioButton.Checked ? TripDisplayItem.FuelConsumed : TripDisplayItem.Distance;
 
         /// <summary>
         /// Falls back to Days when no other time frame button is checked.
@@ -103,7 +105,7 @@ namespace WelmeBex.OBD2.Applications.Logs
         /// Keeps the settings file in its own subfolder named after this control, under the
         /// application's private local storage.
         /// </summary>
-        private string SettingsFilePath => appContext.GetPrivateLocalFilePath($@"{nameof(TripStatisticsViewer)}\{TripGraphSettings.FileName}");
+        private string SettingsFilePath => appContext.GetPrivateLocalFilePath(Path.Combine(nameof(TripStatisticsViewer), TripGraphSettings.FileName));
 
         /// <summary>
         /// Gets/sets a value indicating if this page is the active/current page being displayed to the user
@@ -112,30 +114,12 @@ namespace WelmeBex.OBD2.Applications.Logs
         public bool PageActive
         {
             get => pageActive;
-            set => pageActive = value;
-        }
-
-        /// <summary>
-        /// Initializes this form for use
-        /// </summary>
-        /// <param name="context">Global application context (caller must dispose)</param>
-        public void Initialize(IContext context)
-        {
-            appContext = context;
-        }
-
-        private void SetToolTip(BarGraphData data, TripDisplayItem displayItem)
-        {
-            // Null data gives an empty string instead of an exception; the quoted colons in the
-            // format string are written as literal characters.
-            string value = data.Data?.ToString("h':'mm':'ss") ?? string.Empty,
-                description = displayItem.ToDescription();
-            data.ToolTip = string.Format(Resources.GraphTooltipFormat, description, value);
+            set => IsActive = value;
         }
 
         /// <summary>
         /// The vehicle filter depends on the mode: test mode uses the configured VIN, the pro
-        /// version uses the active vehicle's Id, and otherwise vehicleId stays null. The pro
+        /// version uses the active vehicle's VIN, and otherwise vehicleId stays null. The pro
         /// version with no active vehicle also leaves it null.
         /// </summary>
         private void RefreshStatistics()
@@ -143,22 +127,63 @@ namespace WelmeBex.OBD2.Applications.Logs
             string vehicleId = null;
             if (appContext.ScanTool.IsTestMode)
             {
-                vehicleId = appContext.ScanTool.VehicleConfiguration.VehicleVIN;
+                vehicleId = appContext.ScanTool.VehicleIdentification?.VIN;
             }
-            else if (AboutBox.IsProVersion)
+            else if (Client.SyncClient.IsValid.Current?.IsEnabled == true)
             {
                 Vehicle vehicle = appContext.VehicleManagement.ActiveVehicle;
                 if (vehicle != null)
-                    vehicleId = vehicle.Id.ToString();
+                    vehicleId = vehicle.Vin;
             }
-            TripStatisticsCollection statistics = TripStatisticsCollection.GetStatistics(TimeFrame, timeFrameOffset, vehicleId);
+            TripStatisticsCollection statistics = TripManager.GetTripStatistics(TimeFrame, timeFrameOffset, vehicleId);
             ShowStatistics(statistics);
+        }
+
+        /// <summary>
+        /// Plots the average trip of each group in the period and lists every trip of the period in
+        /// the grid, one row each in time order with the trip in the row's Tag.
+        /// </summary>
+        private void ShowStatistics(TripStatisticsCollection statistics)
+        {
+            barGraph.Clear();
+            var data = new BarGraphData();
+            data.YPlotLabel = GetValueLabel();
+            data.TimeFrame = statistics.TimeFrame;
+            data.MinDate = statistics.MinDate;
+            data.MaxDate = statistics.MaxDate;
+            data.Color = graphSettings.GraphColor;
+            data.SecondaryColor = graphSettings.GraphColor2;
+            foreach (TripStatisticsGroup group in statistics)
+                data.AddPoint(group.StartTime, GetValue(group.GetAverageStatistics()));
+            data.Title = TripStatistics.GetTimeFrameString(statistics.TimeFrame, statistics.MinDate, statistics.MaxDate);
+            barGraph.PlotData(data, 0);
+
+            dataSource.SuspendBindingNotifications();
+            dataSource.Rows.Clear();
+            foreach (TripStatisticsGroup group in statistics)
+            {
+                foreach (TripStatistics trip in group)
+                {
+                    UltraDataRow row = dataSource.Rows.Add(new object[] {
+                        trip.StartTime.ToShortDateString(),
+                        trip.StartTime.ToString("dddd"),
+                        trip.StartTime.ToShortTimeString(),
+                        trip.IsInProgress ? string.Empty : trip.Duration.ToString(@"h\:mm\:ss"),
+                        string.Empty,
+                        GetDataLabel(trip, TripDisplayItem.Distance),
+                        GetDataLabel(trip, TripDisplayItem.FuelConsumed),
+                        string.Empty,
+                        GetDataLabel(trip, TripDisplayItem.FuelEconomy) });
+                    row.Tag = trip;
+                }
+            }
+            dataSource.ResumeBindingNotifications();
         }
 
         private PlotLabel GetValueLabel()
         {
-            var nameUnits = TripDisplayItem.ToNameUnits(UnitSystem);
-            return new PlotLabel(nameUnits.Name, nameUnits.Units);
+            var nameUnits = TripStatistics.GetNameUnits(TripDisplayItem, UnitSystem);
+            return new PlotLabel(nameUnits.Name, nameUnits.UnitName);
         }
 
         /// <summary>
@@ -169,34 +194,25 @@ namespace WelmeBex.OBD2.Applications.Logs
         {
             switch (displayItem)
             {
-                case TripDisplayItem.FuelUsed:
-                    return string.Format(Resources.TripDataLabelFormat, (trip.FuelUsed * trip.ConvertFuelVolumeTo(UnitSystem)).ToString(2),
-                        trip.FuelUnits(UnitSystem));
+                case TripDisplayItem.FuelConsumed:
                 case TripDisplayItem.FuelEconomy:
-                    return string.Format(Resources.TripDataLabelFormat, (trip.FuelEconomy.ToString(2)), trip.FuelEconomyUnits(UnitSystem));
                 case TripDisplayItem.MaxSpeed:
-                    // Max speed is scaled by the kilometer-to-mile factor only for English units.
-                    // The unit text is km/h for Metric and mph for any other system.
-                    double speed = trip.MaxSpeed;
-                    if (UnitSystem == UnitSystem.English)
-                        speed *= UnitsConvert.KilometerToMileFactor;
-                    return string.Format(Resources.TripDataLabelFormat, (speed.ToString(2)), (UnitSystem == UnitSystem.Metric ?
-                        Resources.SpeedKiloMetersPerHourUnits : Resources.SpeedMilesPerHourUnits));
+                    // The trip converts its stored fuel, economy and speed into the unit system
+                    // and names the matching units.
+                    return string.Format(Resources.TripDataLabelFormat, trip.GetDisplayItemValue(displayItem, UnitSystem).ToString("F2"),
+                        TripStatistics.GetNameUnits(displayItem, UnitSystem).UnitName);
                 case TripDisplayItem.MaxRpm:
+                    // Engine speed is the same in every unit system.
+                    return string.Format(Resources.TripDataLabelFormat, trip.MaxRpm.ToString("F2"), Resources.RpmUnits);
                 case TripDisplayItem.Idle:
-                    // MaxRpm and Idle share this branch and differ only in which trip property
-                    // supplies the value.
-                    double value = displayItem == TripDisplayItem.MaxRpm ? trip.MaxRpm : trip.IdleTime;
-                    if (UnitSystem == UnitSystem.English)
-                        value *= UnitsConvert.KilometerToMileFactor;
-                    return string.Format(Resources.TripDataLabelFormat, (value.ToString(2)),
-                        (UnitSystem == UnitSystem.Metric ? Resources.RpmUnits : Resources.RotationsPerSecondUnits));
+                    return string.Format(Resources.TripDataLabelFormat, trip.IdleTime.ToString("F2"),
+                        WelmeBex.Resources.Units.Strings.SecondsShort);
                 case TripDisplayItem.Distance:
                 // Distance and any display item not matched above use this branch, so every enum
                 // value gets a label.
                 default:
-                    return string.Format(Resources.TripDataLabelFormat, (trip.Distance * trip.ConvertDistanceTo(UnitSystem)).ToString(2),
-                        trip.DistanceUnits(UnitSystem));
+                    return string.Format(Resources.TripDataLabelFormat, trip.GetDisplayItemValue(TripDisplayItem.Distance, UnitSystem).ToString("F2"),
+                        TripStatistics.GetNameUnits(TripDisplayItem.Distance, UnitSystem).UnitName);
             }
         }
 
@@ -205,7 +221,7 @@ namespace WelmeBex.OBD2.Applications.Logs
             // A null trip yields 0, so a missing trip gives a zero value instead of throwing.
             if (trip == null)
                 return 0d;
-            return trip.ConvertTo(TripDisplayItem, UnitSystem);
+            return trip.GetDisplayItemValue(TripDisplayItem, UnitSystem);
         }
 
         /// <summary>
@@ -228,19 +244,17 @@ namespace WelmeBex.OBD2.Applications.Logs
             {
                 var radioButton = (RadioButton)control;
                 radioButton.FlatStyle = FlatStyle.Flat;
-                radioButton.BackColor = graphSettings.ButtonBackgroundColor;
+                radioButton.BackColor = graphSettings.BackgroundColor;
                 radioButton.FlatAppearance.CheckedBackColor = selectedColor;
                 radioButton.Font = new Font(radioButton.Font, FontStyle.Bold);
             }
             grid.DisplayLayout.Appearance.BackColor = mainTableLayoutPanel.BackColor;
-            // The tab control takes its back color from the application settings and not from
-            // graphSettings, so the trip graph settings do not change it.
-            tabControl.Appearance.BackColor = Settings.Default.ButtonBackColor;
+            tabControl.Appearance.BackColor = mainTableLayoutPanel.BackColor;
         }
 
         private void ShowError(Exception ex)
         {
-            appContext.StatusDisplay.ShowError(ex);
+            appContext.StatusDisplay.DisplayError(ex);
         }
 
         /// <summary>
@@ -252,7 +266,7 @@ namespace WelmeBex.OBD2.Applications.Logs
         {
             try
             {
-                appContext.StatusDisplay.OperationStarted();
+                appContext.StatusDisplay.ClearError();
                 timeFrameOffset = 0;
                 nextButton.Enabled = false;
                 previousButton.Enabled = true;
@@ -270,7 +284,7 @@ namespace WelmeBex.OBD2.Applications.Logs
         {
             try
             {
-                appContext.StatusDisplay.OperationStarted();
+                appContext.StatusDisplay.ClearError();
                 timeFrameOffset = 0;
                 nextButton.Enabled = false;
                 previousButton.Enabled = true;
@@ -288,7 +302,7 @@ namespace WelmeBex.OBD2.Applications.Logs
         {
             try
             {
-                appContext.StatusDisplay.OperationStarted();
+                appContext.StatusDisplay.ClearError();
                 timeFrameOffset = 0;
                 nextButton.Enabled = false;
                 previousButton.Enabled = true;
@@ -306,7 +320,7 @@ namespace WelmeBex.OBD2.Applications.Logs
         {
             try
             {
-                appContext.StatusDisplay.OperationStarted();
+                appContext.StatusDisplay.ClearError();
                 timeFrameOffset = 0;
                 nextButton.Enabled = false;
                 previousButton.Enabled = true;
@@ -416,7 +430,7 @@ namespace WelmeBex.OBD2.Applications.Logs
         {
             try
             {
-                appContext.StatusDisplay.OperationStarted();
+                appContext.StatusDisplay.ClearError();
                 timeFrameOffset++;
                 nextButton.Enabled = true;
                 RefreshStatistics();
@@ -431,7 +445,7 @@ namespace WelmeBex.OBD2.Applications.Logs
         {
             try
             {
-                appContext.StatusDisplay.OperationStarted();
+                appContext.StatusDisplay.ClearError();
                 // Example: offset 1 becomes 0, the clamp runs and Next is disabled, because 0 is
                 // the current period and nothing later exists to page to.
                 timeFrameOffset--;
@@ -458,7 +472,7 @@ namespace WelmeBex.OBD2.Applications.Logs
                     // The dialog edits a clone, so Cancel leaves graphSettings as it was; only OK
                     // copies the result back.
                     configuration.Initialize(appContext, graphSettings.Clone());
-                    dialog.SetChild(configuration);
+                    dialog.SetUserControl(configuration);
                     if (dialog.ShowDialog(this) == DialogResult.OK)
                     {
                         var settings = configuration.GetSettings();
@@ -466,7 +480,7 @@ namespace WelmeBex.OBD2.Applications.Logs
                         // so the file holds the settings now on screen before the refresh redraws
                         // with them.
                         graphSettings.Apply(settings);
-                        barGraph.Options.Settings = settings;
+                        barGraph.GraphSettings.Apply(settings);
                         ApplyColors();
                         graphSettings.Save(SettingsFilePath);
                         RefreshStatistics();
@@ -484,7 +498,7 @@ namespace WelmeBex.OBD2.Applications.Logs
             // The refresh and its error handling both run inside the SafeInvoke delegate, so a
             // failure is shown through the status display instead of escaping to the event's
             // sender.
-            this.SafeInvoke(delegate
+            ThreadHelper.SyncExecute(this, delegate
             {
                 try
                 {
@@ -514,6 +528,12 @@ namespace WelmeBex.OBD2.Applications.Logs
                     if (MessageBox.Show(this, Resources.DeleteSelectedItemMessage, Resources.DeleteDashboardControlCaption,
                         MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                         e.Cancel = true;
+                    else
+                    {
+                        // Confirmed: the trips' stored files go with their rows.
+                        foreach (var trip in tripsToDelete)
+                            trip.Delete();
+                    }
                 }
             }
             catch (Exception ex)
@@ -524,8 +544,8 @@ namespace WelmeBex.OBD2.Applications.Logs
 
         /// <summary>
         /// Each row's list object is an UltraDataRow whose Tag holds its TripStatistics. A single
-        /// trip with TripID below 1 empties the list, so nothing is deleted. Example: selected IDs
-        /// 5, 0, 7 stop at 0 and return an empty list.
+        /// trip that can't be deleted (still in progress, or with no stored file) empties the list,
+        /// so nothing is deleted.
         /// </summary>
         private List<TripStatistics> GetTripsToDelete(UltraGridRow[] rows)
         {
@@ -533,7 +553,7 @@ namespace WelmeBex.OBD2.Applications.Logs
             foreach (var row in rows)
             {
                 var trip = (TripStatistics)((UltraDataRow)row.ListObject).Tag;
-                if (trip.TripID < 1)
+                if (!trip.CanDelete)
                 {
                     trips.Clear();
                     break;
@@ -541,6 +561,21 @@ namespace WelmeBex.OBD2.Applications.Logs
                 trips.Add(trip);
             }
             return trips;
+        }
+
+        /// <summary>
+        /// Deletes the selected trips through the grid, whose BeforeRowsDeleted asks first.
+        /// </summary>
+        private void deleteButton_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                grid.DeleteSelectedRows();
+            }
+            catch (Exception ex)
+            {
+                ShowError(ex);
+            }
         }
 
         private void tabControl_SelectedTabChanged(object sender, SelectedTabChangedEventArgs e)
@@ -577,8 +612,6 @@ namespace WelmeBex.OBD2.Applications.Logs
         /// <param name="theme">Color theme to use in display</param>
         public void SetColorMode(ColorTheme theme)
         {
-            // Hands the theme to the shared ApplyColorTheme extension; graphSettings colors are
-            // not touched here.
             this.ApplyColorTheme(theme);
         }
 

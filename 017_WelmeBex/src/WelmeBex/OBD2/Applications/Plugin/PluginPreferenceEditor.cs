@@ -18,7 +18,7 @@ namespace WelmeBex.OBD2.Applications.Plugin
     {
         #region Fields
         private IContext m_context;
-        private PluginManager m_manager;
+        private App.Options.PluginCollection m_plugins;
       
         private List<PluginRow> m_rows = new List<PluginRow>();
         private List<Type> m_types = new List<Type>();
@@ -31,8 +31,67 @@ namespace WelmeBex.OBD2.Applications.Plugin
             InitializeComponent();
         }
 
-        public void ApplyChanges()
+        /// <summary>
+        /// Fills the plugins tab with one row per plug-in found at start-up and the session logs tab
+        /// with the messages of the plug-in files that failed to load. Called by the host before
+        /// the editor is shown.
+        /// </summary>
+        public void Initialize(IContext context, App.Options.PluginCollection plugins)
         {
+            m_context = context;
+            m_plugins = plugins;
+            try
+            {
+                m_primaryLayout.SuspendLayout();
+                m_primaryLayout.Controls.Clear();
+                m_primaryLayout.RowStyles.Clear();
+                m_rows.Clear();
+                List<c.PluginDescriptor> descriptors = plugins != null ? plugins.Plugins : null;
+                int count = descriptors != null ? descriptors.Count : 0;
+                m_primaryLayout.RowCount = count + 1;
+                m_primaryLayout.AutoScroll = true;
+                for (int i = 0; i < count; i++)
+                {
+                    PluginRow row = new PluginRow(context, descriptors[i].Plugin);
+                    row.Dock = DockStyle.Top;
+                    m_rows.Add(row);
+                    m_primaryLayout.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+                    m_primaryLayout.Controls.Add(row, 0, i);
+                }
+                // The last row takes the spare height, so the plug-in rows stay at the top.
+                m_primaryLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+                m_primaryLayout.ResumeLayout(true);
+
+                TextBox log = new TextBox();
+                log.Multiline = true;
+                log.ReadOnly = true;
+                log.ScrollBars = ScrollBars.Both;
+                log.WordWrap = false;
+                log.Dock = DockStyle.Fill;
+                log.Lines = c.PluginDescriptor.Errors.ToArray();
+                m_secondaryLayout.Controls.Clear();
+                m_secondaryLayout.Controls.Add(log, 0, 0);
+            }
+            catch (Exception ex)
+            {
+                DisplayError(ex);
+            }
+        }
+
+        /// <summary>
+        /// Copies each row's enable box to its plug-in; true when any plug-in changed.
+        /// </summary>
+        public bool ApplyChanges()
+        {
+            bool changed = false;
+            foreach (PluginRow row in m_rows)
+            {
+                if (row.ApplyChanges())
+                {
+                    changed = true;
+                }
+            }
+            return changed;
         }
 
         private void DisplayError( Exception e )

@@ -13,7 +13,6 @@ using WelmeBex.PIDPlugin;
 using WelmeBex.Plugin;
 using WelmeBex.Controls;
 using WelmeBex.Interfaces;
-using WelmeBex.OBD2.Applications.Plugin.Interfaces;
 
 namespace WelmeBex.OBD2.Applications.Plugin
 {

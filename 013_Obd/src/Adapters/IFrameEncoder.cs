@@ -1,0 +1,7 @@
+namespace Adapters
+{
+    internal interface IFrameEncoder
+    {
+        PacketFrame Encode(params byte[] data);
+    }
+}

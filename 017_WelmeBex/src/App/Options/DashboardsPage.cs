@@ -1,0 +1,118 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using WelmeBex.Interfaces;
+using WelmeBex.OBD2.Applications;
+
+namespace App.Options
+{
+	/// <summary>
+	/// The Dashboards page: shows one dashboard layout from the dashboard folder, the one the
+	/// Settings page chose, and steps through the others on ShowNextDashboard. It is the layout
+	/// holder the dashboard editor changes.
+	/// </summary>
+	public class DashboardsPage : UserControl, IPage, IImageReceiver
+	{
+		private readonly IHostContext host;
+		private DashboardLayout dashboardLayout;
+		private bool isPageActive;
+
+		public DashboardsPage(IHostContext host)
+		{
+			this.host = host;
+			Dock = DockStyle.Fill;
+		}
+
+		public DashboardLayout DashboardLayout
+		{
+			get
+			{
+				return dashboardLayout;
+			}
+		}
+
+		public bool IsPageActive
+		{
+			get
+			{
+				return isPageActive;
+			}
+		}
+
+		/// <summary>
+		/// Replaces the layout shown; the new one takes the page's whole area.
+		/// </summary>
+		public void SetDashboard(DashboardLayout layout)
+		{
+			if (dashboardLayout != null)
+				Controls.Remove(dashboardLayout);
+			dashboardLayout = layout;
+			if (layout != null)
+			{
+				layout.Dock = DockStyle.Fill;
+				Controls.Add(layout);
+				host.Preferences.General.DashboardSettings.CustomDashboardFilePath = layout.FileName;
+			}
+		}
+
+		/// <summary>
+		/// Shows the dashboard after (or before) the current one in the folder, going round at the
+		/// ends.
+		/// </summary>
+		public void ShowNextDashboard(bool goForward)
+		{
+			try
+			{
+				DashFileInfo[] files = DashboardEditor.GetAllDashboardFiles();
+				if (files.Length == 0)
+					return;
+				int current = Array.FindIndex(files, file => dashboardLayout != null && string.Equals(file.FullName, dashboardLayout.FileName, StringComparison.OrdinalIgnoreCase));
+				int next = goForward ? current + 1 : current - 1;
+				next = (next % files.Length + files.Length) % files.Length;
+				Open(files[next].FullName);
+			}
+			catch (Exception ex)
+			{
+				host.ErrorNotifier.DisplayError(ex);
+			}
+		}
+
+		/// <summary>
+		/// The first activation opens the dashboard the Settings page chose, if its file is there.
+		/// </summary>
+		public Task SetPageActiveAsync(bool isActive)
+		{
+			isPageActive = isActive;
+			try
+			{
+				string fileName = host.Preferences.General.DashboardSettings.CustomDashboardFilePath;
+				if (isActive && dashboardLayout == null && File.Exists(fileName))
+					Open(fileName);
+			}
+			catch (Exception ex)
+			{
+				host.ErrorNotifier.DisplayError(ex);
+			}
+			return Task.CompletedTask;
+		}
+
+		public Task SetPageReactivatedAsync()
+		{
+			return Task.CompletedTask;
+		}
+
+		public void Receive(ColorTheme image)
+		{
+			Themer.RecurseControlColorTheme(this, image);
+		}
+
+		private void Open(string fileName)
+		{
+			DashboardLayout layout = DashboardLayout.Load(fileName);
+			layout.Initialize(host);
+			SetDashboard(layout);
+		}
+	}
+}

@@ -1,0 +1,85 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+using System.IO;
+using System.Reflection;
+using System.Text;
+using System.Threading.Tasks;
+using Discovery;
+using Xunit;
+
+namespace WelmeBex.Tests
+{
+    /// <summary>
+    /// The link to the adapter: the engine's Wi-Fi (TCP) connection, opened against a listener on
+    /// this machine that plays the adapter. The connection classes are internal, so they are
+    /// reached through reflection. (The serial connection cannot be tried here: Mono's SerialPort
+    /// sets the DTR line on open, which a pty refuses.)
+    /// </summary>
+    public class ObdLinkTests
+    {
+        private const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        [Fact]
+        public async Task WifiLinkCarriesBytesBothWaysAndCloses()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            try
+            {
+                Assembly engine = typeof(IpEndpoint).Assembly;
+                object events = Activator.CreateInstance(engine.GetType("Events.EventSource"), Members, null, new object[] { new LogLevel2.Session() }, null);
+                object link = Activator.CreateInstance(engine.GetType("Discovery.DeviceScanner"), events);
+                Call(link, "PrepareTarget", new IpEndpoint(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port));
+                Task<TcpClient> accepted = listener.AcceptTcpClientAsync();
+                await (Task)Call(link, "OpenAsync");
+                Call(link, "SetTimeouts", 3000, 3000);
+                Assert.True(IsConnected(link));
+
+                using (TcpClient adapter = await accepted)
+                {
+                    NetworkStream adapterStream = adapter.GetStream();
+                    Stream write = (Stream)Call(link, "GetWriteStream");
+                    byte[] request = Encoding.ASCII.GetBytes("ATZ\r");
+                    write.Write(request, 0, request.Length);
+                    Assert.Equal("ATZ\r", ReadUntil(adapterStream, '\r'));
+
+                    byte[] answer = Encoding.ASCII.GetBytes("ELM327 v1.5\r\r>");
+                    adapterStream.Write(answer, 0, answer.Length);
+                    Assert.Equal("ELM327 v1.5\r\r>", ReadUntil((Stream)Call(link, "GetReadStream"), '>'));
+                }
+
+                Call(link, "CompleteScan");
+                Assert.False(IsConnected(link));
+                ((IDisposable)link).Dispose();
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
+
+        private static object Call(object target, string name, params object[] args)
+        {
+            return target.GetType().GetMethod(name, Members).Invoke(target, args);
+        }
+
+        private static bool IsConnected(object link)
+        {
+            return (bool)link.GetType().GetProperty("IsConnected", Members).GetValue(link);
+        }
+
+        private static string ReadUntil(Stream stream, char last)
+        {
+            StringBuilder text = new StringBuilder();
+            byte[] buffer = new byte[64];
+            while (text.Length == 0 || text[text.Length - 1] != last)
+            {
+                int count = stream.Read(buffer, 0, buffer.Length);
+                Assert.NotEqual(0, count);
+                text.Append(Encoding.ASCII.GetString(buffer, 0, count));
+            }
+            return text.ToString();
+        }
+    }
+}
