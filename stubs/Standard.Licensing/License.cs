@@ -133,6 +133,10 @@ namespace Standard.Licensing
             {
                 return false;
             }
+            catch (System.Security.XmlSyntaxException)
+            {
+                return false;
+            }
             catch (FormatException)
             {
                 return false;

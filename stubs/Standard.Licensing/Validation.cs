@@ -21,16 +21,8 @@ namespace Standard.Licensing.Validation
         public string HowToResolve { get; set; }
     }
 
-    public class LicenseExpiredValidationFailure : GeneralValidationFailure
-    {
-    }
-
-    public class InvalidSignatureValidationFailure : GeneralValidationFailure
-    {
-    }
-
     /// <summary>
-    /// The checks added so far. A check whose When condition is false is skipped.
+    /// The checks added so far, run in order by AssertValidLicense.
     /// </summary>
     public class ValidationChain
     {
@@ -44,7 +36,7 @@ namespace Standard.Licensing.Validation
 
         public ValidationChain ExpirationDate()
         {
-            return AssertThat(l => l.Expiration > DateTime.UtcNow, new LicenseExpiredValidationFailure
+            return AssertThat(l => l.Expiration > DateTime.UtcNow, new GeneralValidationFailure
             {
                 Message = "Licence expired.",
                 HowToResolve = "The licence has expired and must be renewed."
@@ -53,7 +45,7 @@ namespace Standard.Licensing.Validation
 
         public ValidationChain Signature(string publicKey)
         {
-            return AssertThat(l => l.VerifySignature(publicKey), new InvalidSignatureValidationFailure
+            return AssertThat(l => l.VerifySignature(publicKey), new GeneralValidationFailure
             {
                 Message = "Licence signature validation error!",
                 HowToResolve = "The licence signature and data does not match. This usually happens when a licence file is corrupted or has been altered."
@@ -63,19 +55,6 @@ namespace Standard.Licensing.Validation
         public ValidationChain AssertThat(Predicate<License> predicate, IValidationFailure failure)
         {
             checks.Add(l => predicate(l) ? null : failure);
-            return this;
-        }
-
-        /// <summary>
-        /// Makes the check added last run only when the condition holds for the licence.
-        /// </summary>
-        public ValidationChain When(Predicate<License> condition)
-        {
-            if (checks.Count > 0)
-            {
-                Func<License, IValidationFailure> check = checks[checks.Count - 1];
-                checks[checks.Count - 1] = l => condition(l) ? check(l) : null;
-            }
             return this;
         }
 

@@ -2,15 +2,6 @@ using System.Collections.Generic;
 using App.Resources;
 using App.Storage2;
 
-namespace WelmeBex {
-    /// <summary>
-    /// Declared locally so the Preserve attribute can be applied without referencing a library that
-    /// defines it. AllMembers asks a member-trimming linker to keep every member, and Conditional
-    /// keeps the type only if the type itself is otherwise used.
-    /// </summary>
-    internal sealed class PreserveAttribute : System.Attribute { public bool AllMembers; public bool Conditional; }
-}
-
 namespace App.Resources {
     public partial class SearchQuery : QueryBase {
         internal static readonly string DefaultText;

@@ -26,7 +26,7 @@ namespace Obd
         public override string ToString()
         {
             // The text comes from a format string decoded at call time.
-            return Address.ToString((string)StringDecoder.DecodeAddressFormat());
+            return _Address.ToString((string)StringDecoder.DecodeAddressFormat());
         }
 
         public override bool Equals(object obj)
@@ -41,7 +41,23 @@ namespace Obd
         /// </summary>
         public override int GetHashCode()
         {
-            return Address + Extension * 65535 + SubAddress * 248187342;
+            return _Address + _Extension * 65535 + _SubAddress * 248187342;
+        }
+
+        /// <summary>
+        /// Equal when address, extension and sub-address all match, the parts the hash is made of.
+        /// </summary>
+        private bool IsSameAs(EcuAddress other)
+        {
+            return _Address == other._Address && _Extension == other._Extension && _SubAddress == other._SubAddress;
+        }
+
+        /// <summary>
+        /// Orders by address, then extension, then sub-address.
+        /// </summary>
+        private static long SortKey(EcuAddress address)
+        {
+            return ((long)address._Address << 16) | ((long)address._Extension << 8) | address._SubAddress;
         }
 
         public int CompareTo(object obj)

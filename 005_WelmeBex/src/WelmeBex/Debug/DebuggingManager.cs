@@ -9,7 +9,7 @@ namespace WelmeBex.Debug
     /// </summary>
     internal static class DebuggingManager
     {
-        internal static readonly int DatabaseVersion = 1;
+        internal static readonly int DatabaseVersion = 2;
 
         internal static readonly CreateFlags CreateFlags = CreateFlags.None;
 

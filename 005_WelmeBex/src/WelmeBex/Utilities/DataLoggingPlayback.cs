@@ -2,6 +2,8 @@ using WelmeBex.OBD2;
 using System;
 using System.Diagnostics;
 using System.Globalization;
+using System.Linq;
+using System.Threading;
 
 namespace WelmeBex.Utilities
 {
@@ -46,9 +48,9 @@ namespace WelmeBex.Utilities
         {
             get
             {
-                // Inactive is the default whenever playback is not active or a stop has been
+                // Stopped is the default whenever playback is not active or a stop has been
                 // requested, even if the pause flag is still set.
-                PlaybackState playbackState = PlaybackState.Inactive;
+                PlaybackState playbackState = PlaybackState.Stopped;
                 if (IsPlaybackActive && !stopRecordedDataPlayback)
                 {
                     // Pause only matters while playback is active and not stopping; otherwise it
@@ -56,6 +58,10 @@ namespace WelmeBex.Utilities
                     if (pauseRecordedDataPlayback)
                     {
                         playbackState = PlaybackState.Paused;
+                    }
+                    else if (!playbackInRealTime)
+                    {
+                        playbackState = PlaybackState.FastForward;
                     }
                     else
                     {
@@ -134,6 +140,10 @@ namespace WelmeBex.Utilities
             this.scanTool = scanTool;
             this.pidMonitor = pidMonitor;
             this.debugLog = debugLogger;
+            this.playbackInRealTime = true;
+
+            // The monitor's pages reach the playback through PIDMonitor.Playback.
+            pidMonitor.Playback = this;
         }
 
         /// <summary>
@@ -156,25 +166,106 @@ namespace WelmeBex.Utilities
         public void GetButtonStates(PlaybackState playbackState, out bool recordButtonEnabled,
                                     out bool stopButtonEnabled, out bool playButtonEnabled, out bool pauseButtonEnabled, out bool fastForwardButtonEnabled)
         {
-            // Every button starts disabled; the playback state argument is not consulted before
-            // returning.
-            recordButtonEnabled = false;
-            stopButtonEnabled = false;
-            playButtonEnabled = false;
-            pauseButtonEnabled = false;
-            fastForwardButtonEnabled = false;
+            // Recording is offered only while nothing plays; a running playback can be stopped,
+            // paused while it moves and resumed or played while paused.
+            bool running = playbackState != PlaybackState.Stopped;
+
+            recordButtonEnabled = !running;
+            stopButtonEnabled = running;
+            playButtonEnabled = !running || playbackState == PlaybackState.Paused;
+            pauseButtonEnabled = playbackState == PlaybackState.Playing || playbackState == PlaybackState.FastForward;
+            fastForwardButtonEnabled = running;
         }
 
-        private void playbackRecordedData(DataPlayer dataPlayer)
+        /// <summary>
+        /// Feeds the recorded responses to the PID monitor in their order, one frame after the
+        /// other, keeping the recorded pace unless fast forward is on.
+        /// </summary>
+        private void playbackRecordedData(RecordedData dataPlayer)
         {
+            VehicleIdentifier vehicleIdentifier = new VehicleIdentifier(dataPlayer.VIN, null, null, null, null);
+
+            try
+            {
+                var responses = dataPlayer.Responses;
+                DateTime startTime = responses.Count > 0 ? responses[0].Time : DateTime.Now;
+                double totalSeconds = responses.Count > 0 ? (responses[responses.Count - 1].Time - startTime).TotalSeconds : 0;
+                double lastSecondsFromStart = 0;
+                bool firstPoint = true;
+                int frame = 0;
+                var pidsOfFrame = new System.Collections.Generic.HashSet<PID>();
+
+                RaiseRecordedPlaybackChangedEvent(vehicleIdentifier);
+
+                foreach (PIDResponse response in responses)
+                {
+                    checkForAndPausePlayback(vehicleIdentifier);
+
+                    if (stopRecordedDataPlayback)
+                    {
+                        break;
+                    }
+
+                    double secondsFromStart = (response.Time - startTime).TotalSeconds;
+                    slowDownPlayback(secondsFromStart, lastSecondsFromStart, ref firstPoint);
+                    lastSecondsFromStart = secondsFromStart;
+                    playbackTimeRemaining = totalSeconds - secondsFromStart;
+
+                    // The recording keeps no frame numbers: a PID read again starts the next frame.
+                    if (!pidsOfFrame.Add(response.PID))
+                    {
+                        pidMonitor.DispatchFrameComplete(frame, true);
+                        frame++;
+                        pidsOfFrame.Clear();
+                        pidsOfFrame.Add(response.PID);
+                    }
+
+                    response.UnitSystem = UnitSystem;
+                    pidMonitor.DispatchPIDResponse(new GenericPIDResponse[] { response }, frame, true);
+                }
+
+                pidMonitor.DispatchFrameComplete(frame, true);
+            }
+            catch (Exception ex)
+            {
+                debugLog.AddDebugException(ex);
+            }
+            finally
+            {
+                playbackActive = false;
+                playbackTimeRemaining = 0;
+                RaiseRecordedPlaybackChangedEvent(vehicleIdentifier);
+            }
         }
 
+        /// <summary>
+        /// Waits as long as the recording took between two responses; fast forward does not wait.
+        /// </summary>
         private void slowDownPlayback(double secondsFromStart, double lastSecondsFromStart, ref bool firstPoint)
         {
+            if (firstPoint)
+            {
+                firstPoint = false;
+                return;
+            }
+
+            double waitSeconds = secondsFromStart - lastSecondsFromStart;
+
+            if (playbackInRealTime && waitSeconds > 0)
+            {
+                Thread.Sleep(TimeSpan.FromSeconds(waitSeconds));
+            }
         }
 
+        /// <summary>
+        /// Holds the playback while it is paused, until it is resumed or stopped.
+        /// </summary>
         private void checkForAndPausePlayback(VehicleIdentifier vehicleIdentifier)
         {
+            while (pauseRecordedDataPlayback && !stopRecordedDataPlayback)
+            {
+                Thread.Sleep(50);
+            }
         }
 
         /// <summary>
@@ -185,10 +276,33 @@ namespace WelmeBex.Utilities
         /// </param>
         public void Play(String dataLogPath)
         {
+            if (playbackActive)
+            {
+                return;
+            }
+
+            RecordedData recordedData = RecordedData.Load(dataLogPath);
+
+            FileName = dataLogPath;
+            UnitSystem = scanTool.UnitSystem;
+            stopRecordedDataPlayback = false;
+            pauseRecordedDataPlayback = false;
+            playbackActive = true;
+
+            Thread playbackThread = new Thread(() => playbackRecordedData(recordedData)) { IsBackground = true, Name = "DataLoggingPlayback" };
+
+            if (lastSetCulture != null)
+            {
+                playbackThread.CurrentCulture = lastSetCulture;
+                playbackThread.CurrentUICulture = lastSetCulture;
+            }
+
+            playbackThread.Start();
         }
 
         public void Stop()
         {
+            stopRecordedDataPlayback = true;
         }
 
         /// <summary>
@@ -196,6 +310,8 @@ namespace WelmeBex.Utilities
         /// </summary>
         public void Pause()
         {
+            pauseRecordedDataPlayback = true;
+            RaiseRecordedPlaybackChangedEvent(new VehicleIdentifier());
         }
 
         /// <summary>
@@ -203,6 +319,8 @@ namespace WelmeBex.Utilities
         /// </summary>
         public void Resume()
         {
+            pauseRecordedDataPlayback = false;
+            RaiseRecordedPlaybackChangedEvent(new VehicleIdentifier());
         }
 
         /// <summary>
@@ -211,6 +329,8 @@ namespace WelmeBex.Utilities
         /// <param name="on">If set to <c>true</c> then playback is sent to the PIDMonitor at speeds that the PIDMonitor can handle.</param>
         public void FastForward(bool on)
         {
+            playbackInRealTime = !on;
+            RaiseRecordedPlaybackChangedEvent(new VehicleIdentifier());
         }
         #endregion
 
@@ -238,6 +358,11 @@ namespace WelmeBex.Utilities
 
         private void RaiseRecordedPlaybackChangedEvent(VehicleIdentifier vehicleIdentifier)
         {
+            PlaybackState playbackState = PlaybackState;
+
+            OnRecordedPlaybackChanged(new RecordedDataPlayBackEventArgs(IsPlaybackActive, playbackState, lastPlaybackState, FileName, vehicleIdentifier));
+
+            lastPlaybackState = playbackState;
         }
         #endregion
     }

@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.CompilerServices;
 using WelmeBex.OBD2;
 
@@ -9,5 +10,10 @@ namespace WelmeBex.Utilities
 	public interface IReadPIDs
 	{
 		PID[] RequiredPIDs { [MethodImpl(MethodImplOptions.NoInlining)] get; }
+
+		/// <summary>
+		/// Raised when RequiredPIDs may give another answer; the PID monitor reads it again.
+		/// </summary>
+		event EventHandler RequiredPIDsChanged;
 	}
 }

@@ -13,6 +13,15 @@ namespace WelmeBex.Utilities
         /// </summary>
         private static Dictionary<string, LoggableItemLoader> xmlLoaders = new Dictionary<string, LoggableItemLoader>();
 
+        /// <summary>
+        /// The items of this library read themselves back through their loaders.
+        /// </summary>
+        static LoggableItem()
+        {
+            RegisterLoggableItem( PIDLoggableItem.Loader );
+            RegisterLoggableItem( FuelLoggableItem.Loader );
+        }
+
         private string name;
 
         public abstract string ItemTypeName { get; }
@@ -44,15 +53,33 @@ namespace WelmeBex.Utilities
         }
 
         /// <summary>
-        /// Wraps each item in a UnitQueryItem element whose Type attribute names the loader used to
-        /// read it back.
+        /// Wraps each item in a UnitQueryItem element whose ItemType attribute names the loader
+        /// used to read it back (the item writes its own attributes, a PID's Type among them).
         /// </summary>
         public static void SaveItem( LoggableItem item, XmlWriter writer, CultureInfo cultureInfo )
         {
             writer.WriteStartElement( KeyedAttributeNames.UnitQueryItem );
-            writer.WriteAttributeString( KeyedAttributeNames.Type, item.ItemTypeName );
+            writer.WriteAttributeString( KeyedAttributeNames.ItemType, item.ItemTypeName );
             item.ToXml( writer, cultureInfo );
             writer.WriteEndElement();
+        }
+
+        /// <summary>
+        /// Reads an item SaveItem wrote: the node is its UnitQueryItem element or the element
+        /// around it. Null when no loader knows the item's type.
+        /// </summary>
+        public static LoggableItem LoadItem( XmlNode xmlNode, CultureInfo cultureInfo )
+        {
+            XmlNode itemNode = xmlNode == null || xmlNode.Name == KeyedAttributeNames.UnitQueryItem ? xmlNode : xmlNode[KeyedAttributeNames.UnitQueryItem];
+            XmlAttribute itemType = itemNode == null ? null : itemNode.Attributes[KeyedAttributeNames.ItemType];
+            LoggableItemLoader loader;
+
+            if ( itemType == null || !xmlLoaders.TryGetValue( itemType.Value, out loader ) )
+            {
+                return null;
+            }
+
+            return loader.Load( itemNode, cultureInfo );
         }
 
         public abstract PID[] GetRequiredPIDs();

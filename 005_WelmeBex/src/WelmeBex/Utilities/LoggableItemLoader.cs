@@ -18,5 +18,10 @@ namespace WelmeBex.Utilities
             this.ItemTypeName = itemTypeName;
             this.fromXml = fromXmlDelegate;
         }
+
+        internal Utilities.LoggableItem Load( XmlNode itemNode, CultureInfo cultureInfo )
+        {
+            return this.fromXml( itemNode, cultureInfo );
+        }
     }
 }

@@ -18,7 +18,49 @@ namespace WelmeBex.Utilities
             get { return this.PID.Module; }
         }
 
-        public static LoggableItemLoader Loader { get; private set; }
+        public static LoggableItemLoader Loader { get; private set; } = new LoggableItemLoader( ItemTypeNameValue, FromXml );
+
+        public PIDLoggableItem( PID pid )
+            : base( pid.Name )
+        {
+            this.PID = pid;
+        }
+
+        /// <summary>
+        /// The PID is found again from the attributes ToXml wrote, or from the PID element a
+        /// derived item (a user PID) wrote.
+        /// </summary>
+        private static LoggableItem FromXml( XmlNode itemNode, CultureInfo cultureInfo )
+        {
+            PID pid = PID.FromXml( itemNode[KeyedAttributeNames.PIDElement] ?? itemNode, cultureInfo );
+
+            return pid == null ? null : new PIDLoggableItem( pid );
+        }
+
+        public override LoggableItem Clone()
+        {
+            return new PIDLoggableItem( this.PID );
+        }
+
+        public override string GetUnitsName( UnitSystem unitSystem )
+        {
+            return this.PID.Units.GetName( unitSystem );
+        }
+
+        /// <summary>
+        /// The PID itself: the PID monitor reads it, or calculates it from the PIDs it needs.
+        /// </summary>
+        public override PID[] GetRequiredPIDs()
+        {
+            return new PID[] { this.PID };
+        }
+
+        public override bool IsEqualTo( LoggableItem loggableItem )
+        {
+            PIDLoggableItem other = loggableItem as PIDLoggableItem;
+
+            return other != null && other.ItemTypeName == this.ItemTypeName && other.PID.Equals( this.PID );
+        }
 
         /// <summary>
         /// Numbers are written with the given culture. Reading them back with a different culture

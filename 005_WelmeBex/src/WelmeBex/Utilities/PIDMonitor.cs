@@ -5,8 +5,10 @@ using System.Diagnostics;
 using System.Globalization;
 using System.Linq;
 using System.Threading;
+using System.Xml;
 using WelmeBex.Utilities.Logging;
 using WelmeBex.Utilities.Filter;
+using ConnectionState = Bluetooth.ConnectionState;
 
 namespace WelmeBex.Utilities
 {
@@ -16,7 +18,7 @@ namespace WelmeBex.Utilities
     /// </summary>
     public class PIDMonitor
     {
-        private static readonly string SettingsFileVersion;
+        private static readonly string SettingsFileVersion = "1";
 
         #region Helper Classes
         /// <summary>
@@ -30,6 +32,10 @@ namespace WelmeBex.Utilities
 
             public PIDResult Result
             {
+                get
+                {
+                    return result;
+                }
                 set
                 {
                     result = value;
@@ -38,6 +44,10 @@ namespace WelmeBex.Utilities
 
             public int FrameNumber
             {
+                get
+                {
+                    return frameNumber;
+                }
                 set
                 {
                     frameNumber = value;
@@ -84,6 +94,7 @@ namespace WelmeBex.Utilities
         private bool keepAliveRunning;
         private bool keepAliveEnabledOverride;
         private bool keepAliveEnabledUser;
+        private CultureInfo culture;
         #endregion
 
         #region Public Members
@@ -103,6 +114,10 @@ namespace WelmeBex.Utilities
 		/// </summary>
 		public static int DwellTimeMSec 
         { 
+            get
+            {
+                return updateRateMSec;
+            }
             set 
             { 
                 updateRateMSec = value; 
@@ -114,6 +129,10 @@ namespace WelmeBex.Utilities
 		/// </summary>
 		public bool PollingPIDs
         {
+            get
+            {
+                return pollingPIDs;
+            }
             set
             {
                 // The flag is stored even when not paused; the single read below only happens
@@ -128,9 +147,9 @@ namespace WelmeBex.Utilities
                     // does not invalidate the enumeration.
                     var pidReadersTemp = new List<IReadPIDs>(pidReaders);
 
-                    foreach (IReadPIDs pidReader in pidReadersTemp)
+                    foreach (PID pid in pidReadersTemp.Where(reader => reader.RequiredPIDs != null).SelectMany(reader => reader.RequiredPIDs).Distinct())
                     {
-                        PIDResult pidResult = pidReader.ReadPID();
+                        PIDResult pidResult = scanTool.ReadPID(pid);
 
                         if (pidResult != null && pidResult.PIDResponses != null)
                         {
@@ -141,7 +160,7 @@ namespace WelmeBex.Utilities
                             // normal polled reading.
                             DispatchPIDResponse(pidResult.PIDResponses, frameNumber, false);
                             DispatchFrameComplete(frameNumber, false);
-                            Logger.PrePendMessage(null, "Get a single PID Result");
+                            debugLog.AddDebugMessage("Get a single PID Result");
                         }
                         else
                         {
@@ -173,6 +192,10 @@ namespace WelmeBex.Utilities
                     pidReaderThread = null;
                     pidDispatcherThread = null;
                 }
+                else
+                {
+                    startThreads();
+                }
             }
         }
 
@@ -187,6 +210,25 @@ namespace WelmeBex.Utilities
                 return pidPriorityMap;
             }
         }
+
+        /// <summary>
+        /// The PIDs polled now (MonitoredPIDsChanged tells of changes).
+        /// </summary>
+        public PID[] MonitoredPIDs
+        {
+            get
+            {
+                lock (pidListLock)
+                {
+                    return autoModeConfig.PIDsToMonitor.Keys.ToArray();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The playback of recorded data that feeds this monitor (it hands itself on when created).
+        /// </summary>
+        public DataLoggingPlayback Playback { get; internal set; }
 
         /// <summary>
         /// Gets or sets a value indicating whether this <see cref="WelmeBex.Utilities.PIDMonitor"/> keep alive enabled.
@@ -241,52 +283,238 @@ namespace WelmeBex.Utilities
             // Any priority change rebuilds the auto-mode configuration, same as an explicit
             // refresh.
             pidPriorityMap.PIDPriorityChanged += pidPriorityMap_PIDPriorityChanged;
+            averageMonitorPIDsPerSecondFilter = new SinglePoleIIRFilter(0.9);
+            scanTool.ConnectionStatusChanged += HandleConnectionChanged;
         }
         #endregion
 
         #region Public Methods
         public void Shutdown ()
         {
+            shutdownRequested = true;
+            keepAliveRunning = false;
+
+            Thread readerThread = pidReaderThread;
+            Thread dispatcherThread = pidDispatcherThread;
+
+            if (readerThread != null)
+            {
+                readerThread.Join(1000);
+            }
+
+            if (dispatcherThread != null)
+            {
+                dispatcherThread.Join(1000);
+            }
         }
 
         public void SetCulture (CultureInfo cultureInfo)
         {
+            // The polling threads take the culture on their next pass.
+            culture = cultureInfo;
+        }
+
+        /// <summary>
+        /// Starts the reader and dispatcher threads while connected and not paused; a thread whose
+        /// reference is dropped (pause, disconnect) ends on its next pass.
+        /// </summary>
+        private void startThreads ()
+        {
+            if (shutdownRequested || paused || !scanTool.Connected)
+            {
+                return;
+            }
+
+            lock (pidListLock)
+            {
+                if (pidReaderThread == null)
+                {
+                    pidReaderThread = new Thread(monitorRun) { IsBackground = true, Name = "PIDMonitor" };
+                    pidReaderThread.Start();
+                }
+
+                if (pidDispatcherThread == null)
+                {
+                    pidDispatcherThread = new Thread(pidDispatcherRun) { IsBackground = true, Name = "PIDDispatcher" };
+                    pidDispatcherThread.Start();
+                }
+            }
         }
 
         private void monitorRun ()
         {
+            Thread thisThread = Thread.CurrentThread;
+
+            while (!shutdownRequested && pidReaderThread == thisThread)
+            {
+                try
+                {
+                    if (culture != null)
+                    {
+                        thisThread.CurrentCulture = culture;
+                        thisThread.CurrentUICulture = culture;
+                    }
+
+                    PIDUpdate[] updates;
+
+                    lock (pidListLock)
+                    {
+                        updates = autoModeConfig.PIDsToMonitor.Values.ToArray();
+                    }
+
+                    if (pollingPIDs && updates.Length > 0)
+                    {
+                        // One frame: every PID whose update cycle is due is read once, then the
+                        // dispatcher is told the frame is complete.
+                        int frame = frameNumber + 1;
+                        int pidsRead = 0;
+
+                        stopWatch.Restart();
+
+                        foreach (PIDUpdate update in updates.Where(u => u.IsDue(frame)))
+                        {
+                            PIDResult result = scanTool.ReadPID(update.PID);
+                            pidsRead++;
+
+                            lock (pidResultQueue.SyncLock)
+                            {
+                                pidResultQueue.Enqueue(new PIDResultQueueItem { Result = result, FrameNumber = frame });
+                            }
+                        }
+
+                        frameNumber = frame;
+
+                        lock (pidResultQueue.SyncLock)
+                        {
+                            pidResultQueue.Enqueue(new PIDResultQueueItem { Result = null, FrameNumber = frame });
+                        }
+
+                        stopWatch.Stop();
+
+                        double pidsPerSecond = pidsRead / Math.Max(stopWatch.Elapsed.TotalSeconds, 0.001);
+                        OnNewPIDTimingAvailable(new PIDMonitorTimingEventArgs(stopWatch.Elapsed, pidsPerSecond, averageMonitorPIDsPerSecondFilter.AddSample(pidsPerSecond)));
+
+                        throttleReadingPidsIfNecessary();
+                    }
+                    else
+                    {
+                        keepAlive();
+                        Thread.Sleep(100);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    handleException(ex);
+                    Thread.Sleep(1000);
+                }
+            }
         }
 
         private void pidDispatcherRun ()
         {
+            Thread thisThread = Thread.CurrentThread;
+
+            while (!shutdownRequested && pidDispatcherThread == thisThread)
+            {
+                PIDResultQueueItem item = null;
+
+                lock (pidResultQueue.SyncLock)
+                {
+                    if (pidResultQueue.Count > 0)
+                    {
+                        item = pidResultQueue.Dequeue();
+                    }
+                }
+
+                if (item == null)
+                {
+                    Thread.Sleep(5);
+                    continue;
+                }
+
+                try
+                {
+                    // An item without a result marks the end of its frame.
+                    if (item.Result == null)
+                    {
+                        DispatchFrameComplete(item.FrameNumber, false);
+                    }
+                    else
+                    {
+                        DispatchPIDResponse(item.Result.PIDResponses, item.FrameNumber, false);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    handleException(ex);
+                }
+            }
         }
 
-        private void updateAllCalculatedPIDs (List<Tuple<CalculatedPID, bool>> calculatedPidsToRead, GenericPIDResponse response, int frameNumber)
+        private void updateAllCalculatedPIDs (List<Tuple<PID, bool>> calculatedPidsToRead, GenericPIDResponse response, int frameNumber)
         {
+            updateAllCalculatedPIDRecursively(calculatedPidsToRead, 0, response, frameNumber);
         }
 
-        private void updateAllCalculatedPIDRecursively (List<Tuple<CalculatedPID, bool>> calculatedPidsToRead, int index, PIDResponse pidResponse, int frameNumber)
+        /// <summary>
+        /// Offers the response to each calculated PID from index on; a new calculated value is
+        /// dispatched and offered again, since one calculated PID may need another.
+        /// </summary>
+        private void updateAllCalculatedPIDRecursively (List<Tuple<PID, bool>> calculatedPidsToRead, int index, GenericPIDResponse pidResponse, int frameNumber)
         {
+            if (index >= calculatedPidsToRead.Count)
+            {
+                return;
+            }
+
+            GenericPIDResponse calculated = calculatedPidsToRead[index].Item1.AddPIDResponse(pidResponse);
+
+            if (calculated != null)
+            {
+                calculated.Frame = frameNumber;
+                OnNewPIDResponseArrived(new PIDResponseEventArgs(calculated, frameNumber, calculatedPidsToRead[index].Item2));
+                updateAllCalculatedPIDs(calculatedPidsToRead, calculated, frameNumber);
+            }
+
+            updateAllCalculatedPIDRecursively(calculatedPidsToRead, index + 1, pidResponse, frameNumber);
         }
 
         private void startKeepAlive ()
         {
+            keepAliveRunning = true;
         }
 
+        /// <summary>
+        /// While nothing is polled, a request now and then keeps the adapter and bus awake.
+        /// </summary>
         private void keepAlive ()
         {
+            if (keepAliveRunning && KeepAliveEnabledInternal && scanTool.Connected)
+            {
+                scanTool.KeepAlive(false);
+            }
         }
 
         private void handleException (Exception ex)
         {
+            debugLog.AddDebugException(ex);
+            OnLostCommunicationErrorOccurred(new ExceptionEventArgs(ex));
         }
 
+        /// <summary>
+        /// Waits the dwell time between two frames.
+        /// </summary>
         private void throttleReadingPidsIfNecessary ()
         {
+            if (updateRateMSec > 0)
+            {
+                Thread.Sleep(updateRateMSec);
+            }
         }
 
         public void DispatchPIDResponse (params GenericPIDResponse[] pidResponses)
         {
+            DispatchPIDResponse(pidResponses, frameNumber, false);
         }
 
         /// <summary>
@@ -294,10 +522,26 @@ namespace WelmeBex.Utilities
         /// </summary>
         internal void DispatchPIDResponse (IEnumerable<GenericPIDResponse> responses, int frame, bool isPlaybackData)
         {
+            List<Tuple<PID, bool>> calculatedPidsToRead;
+
+            // Deeper calculated PIDs come first, so a value is ready before the PID needing it.
+            lock (pidListLock)
+            {
+                calculatedPidsToRead = autoModeConfig.CalculatedPIDs.OrderByDescending(entry => entry.Value)
+                    .Select(entry => Tuple.Create(entry.Key, isPlaybackData)).ToList();
+            }
+
+            foreach (GenericPIDResponse response in responses)
+            {
+                response.Frame = frame;
+                OnNewPIDResponseArrived(new PIDResponseEventArgs(response, frame, isPlaybackData));
+                updateAllCalculatedPIDs(calculatedPidsToRead, response, frame);
+            }
         }
 
         internal void DispatchFrameComplete (int frameNumber, bool isPlaybackData)
         {
+            OnPIDFrameCompleted(new PIDFrameCompletedEventArgs(frameNumber, isPlaybackData));
         }
 
         /// <summary>
@@ -306,6 +550,14 @@ namespace WelmeBex.Utilities
 		/// <param name="applicationDataPath">Application data path.</param>
 		public void LoadSettings (string applicationDataPath)
         {
+            string fileName = System.IO.Path.Combine(applicationDataPath, SettingsFileName);
+
+            if (System.IO.File.Exists(fileName))
+            {
+                XmlDocument document = new XmlDocument();
+                document.Load(fileName);
+                pidPriorityMap.FromXml(document.DocumentElement, CultureInfo.InvariantCulture);
+            }
         }
 
         /// <summary>
@@ -314,10 +566,31 @@ namespace WelmeBex.Utilities
 		/// <param name="applicationDataPath">Application data path.</param>
 		public void SaveSettings (string applicationDataPath)
         {
+            using (XmlWriter writer = XmlWriter.Create(System.IO.Path.Combine(applicationDataPath, SettingsFileName), new XmlWriterSettings { Indent = true }))
+            {
+                writer.WriteStartElement("PIDMonitor");
+                writer.WriteAttributeString("Version", SettingsFileVersion);
+                pidPriorityMap.ToXml(writer, CultureInfo.InvariantCulture);
+                writer.WriteEndElement();
+            }
         }
+
+        private const string SettingsFileName = "PIDMonitor.xml";
 
         public void RegisterPIDReader (IReadPIDs pidReader)
         {
+            lock (pidListLock)
+            {
+                if (pidReaders.Contains(pidReader))
+                {
+                    return;
+                }
+
+                pidReaders.Add(pidReader);
+            }
+
+            pidReader.RequiredPIDsChanged += pidReader_RequiredPIDsChanged;
+            updateAutoModeConfig();
         }
 
         public void RefreshMonitoredPids ()
@@ -327,18 +600,94 @@ namespace WelmeBex.Utilities
 
         public void UnRegisterPIDReader (IReadPIDs pidReader)
         {
+            lock (pidListLock)
+            {
+                pidReaders.Remove(pidReader);
+            }
+
+            pidReader.RequiredPIDsChanged -= pidReader_RequiredPIDsChanged;
+            updateAutoModeConfig();
         }
         
+        /// <summary>
+        /// Rebuilds the PIDs to poll from what every registered reader requires now.
+        /// </summary>
         private void updateAutoModeConfig ()
         {
+            lock (pidListLock)
+            {
+                if (updatingAutoModeConfig)
+                {
+                    return;
+                }
+
+                updatingAutoModeConfig = true;
+
+                try
+                {
+                    autoModeConfig.Clear();
+
+                    foreach (IReadPIDs pidReader in pidReaders)
+                    {
+                        PID[] requiredPIDs = pidReader.RequiredPIDs;
+
+                        if (requiredPIDs != null)
+                        {
+                            foreach (PID pid in requiredPIDs)
+                            {
+                                addAutoModePIDRecursive(pid, 0);
+                            }
+                        }
+                    }
+
+                    autoModeConfig.Purge();
+                }
+                finally
+                {
+                    updatingAutoModeConfig = false;
+                }
+            }
+
+            OnMonitoredPIDsChanged(EventArgs.Empty);
         }
 
+        /// <summary>
+        /// A read PID is polled; a calculated one is kept at its depth and its required PIDs are
+        /// added one level deeper.
+        /// </summary>
         private void addAutoModePIDRecursive (PID pid, int level)
         {
+            if (pid == null)
+            {
+                return;
+            }
+
+            if (pid.IsCalculated)
+            {
+                int knownLevel;
+
+                if (!autoModeConfig.CalculatedPIDs.TryGetValue(pid, out knownLevel) || knownLevel < level)
+                {
+                    autoModeConfig.CalculatedPIDs[pid] = level;
+                }
+
+                foreach (PID requiredPID in pid.GetRequiredPIDs())
+                {
+                    if (!requiredPID.Equals(pid))
+                    {
+                        addAutoModePIDRecursive(requiredPID, level + 1);
+                    }
+                }
+            }
+            else
+            {
+                autoModeConfig.AddPID(pid, pidPriorityMap.GetPIDPriority(pid), level);
+            }
         }
 
         private void pidReader_RequiredPIDsChanged (object sender, EventArgs e)
         {
+            updateAutoModeConfig();
         }
 
         /// <summary>
@@ -463,7 +812,20 @@ namespace WelmeBex.Utilities
 
         private void HandleConnectionChanged (object sender, ConnectionStateEventArgs e)
         {
-
+            switch (e.ConnectionState)
+            {
+                case ConnectionState.Connected:
+                    // Readers may require other PIDs once the vehicle's supported PIDs are known.
+                    updateAutoModeConfig();
+                    startKeepAlive();
+                    startThreads();
+                    break;
+                case ConnectionState.Disconnected:
+                    keepAliveRunning = false;
+                    pidReaderThread = null;
+                    pidDispatcherThread = null;
+                    break;
+            }
         }
 
         private void HandleAfterConnectionChanged (object sender, ConnectionStateEventArgs e)
@@ -498,7 +860,7 @@ namespace WelmeBex.Utilities
         }
 
 		//PIDs that are deemed important AND have CalcPIDs
-        internal Dictionary<CalculatedPID, int> CalculatedPIDs 
+        internal Dictionary<PID, int> CalculatedPIDs 
         { 
             private set; 
             get; 
@@ -510,7 +872,7 @@ namespace WelmeBex.Utilities
         public PIDMonitorConfig ()
         {
             PIDsToMonitor = new Dictionary<PID, PIDUpdate>();
-            CalculatedPIDs = new Dictionary<CalculatedPID, int>();
+            CalculatedPIDs = new Dictionary<PID, int>();
         }
         #endregion
 
@@ -530,6 +892,11 @@ namespace WelmeBex.Utilities
         /// </summary>
         public void Purge ()
         {
+            // Calculated values and PIDs without a request are never read from the vehicle.
+            foreach (PID pid in PIDsToMonitor.Keys.Where(pid => pid.IsCalculated || string.IsNullOrEmpty(pid.RequestData)).ToList())
+            {
+                PIDsToMonitor.Remove(pid);
+            }
         }
 
         /// <summary>
@@ -538,10 +905,16 @@ namespace WelmeBex.Utilities
 		/// <param name="pid">Pid.</param>
 		public void AddPID (PID pid, uint updateCycles, int level)
         {
+            if (!PIDsToMonitor.ContainsKey(pid))
+            {
+                PIDsToMonitor[pid] = new PIDUpdate(pid, updateCycles);
+            }
         }
 
         public void Clear ()
         {
+            PIDsToMonitor.Clear();
+            CalculatedPIDs.Clear();
         }
         #endregion
     }

@@ -9,7 +9,7 @@ namespace App.Options {
     /// The main window's static part: the program's title, version and folders, which the rest of
     /// the program reads without a window.
     /// </summary>
-    public partial class MainForm {
+    public partial class MainForm : Form {
         private static string title;
         private static Form mainForm;
         private static bool licenseChecked;

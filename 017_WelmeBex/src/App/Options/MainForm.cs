@@ -128,12 +128,14 @@ namespace App.Options {
         }
 
         /// <summary>
-        /// Keeps the status bar's interface and ECU lamps and the Connect and Disconnect items in
-        /// step with the adapter.
+        /// Keeps the status bar's interface and ECU lamps, the Connect and Disconnect items and the
+        /// PIDs the monitor reads for the status bar in step with the adapter.
         /// </summary>
         private void HandleConnectionStatusChanged(object sender, WelmeBex.OBD2.ConnectionStatusChangedEventArgs e) {
             ConnectionStateValue = e.ConnectionStatus;
             InvokeOnUiThread(new Action(UpdateDeviceButtons));
+            // Whether the battery voltage can be read is known only once connected.
+            RaiseRequiredPIDsChanged(EventArgs.Empty);
         }
 
         /// <summary>
@@ -1789,10 +1791,10 @@ namespace App.Options {
             }
         }
 
-        public event EventHandler Refreshed;
+        public event EventHandler RequiredPIDsChanged;
 
-        protected void RaiseRefreshed(EventArgs e) {
-            EventHandler handler = Refreshed;
+        protected void RaiseRequiredPIDsChanged(EventArgs e) {
+            EventHandler handler = RequiredPIDsChanged;
             if (handler != null)
                 handler(this, e);
         }

@@ -379,7 +379,6 @@ namespace WelmeBex.OBD2
             Comment(identity);
             SendCommand("ATE0");
             SendCommand("ATL0");
-            SendCommand("ATS1");
             SendCommand("ATH1");
             SendCommand("ATSP" + ToElmProtocolNumber(defaultProtocol));
             foreach (string command in CommunicationSettings.InterfaceInitializationCommands)
@@ -549,7 +548,6 @@ namespace WelmeBex.OBD2
             {
                 SendCommand("ATE0");
                 SendCommand("ATL0");
-                SendCommand("ATS1");
                 SendCommand("ATH1");
                 SendCommand("ATSP" + ToElmProtocolNumber(protocol));
             }
@@ -583,7 +581,9 @@ namespace WelmeBex.OBD2
             }
             try
             {
-                if (Connected && (force || (DateTime.Now - lastRequestTime).TotalMilliseconds >= KeepAliveIdleTime))
+                // Also while the connection waits for the user's ECU choice.
+                bool vehicleAnswered = Connected || connecting && protocol != CommunicationProtocol.Automatic;
+                if (elm != null && vehicleAnswered && (force || (DateTime.Now - lastRequestTime).TotalMilliseconds >= KeepAliveIdleTime))
                 {
                     SafeRead(() => Request("0100"));
                 }

@@ -64,6 +64,17 @@ namespace WelmeBex.Utilities.Filter
             }
         }
 
+        /// <summary>
+        /// Filters one sample: the output moves from its last value toward the sample by the
+        /// weight b.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public double AddSample(double value)
+        {
+            this.filterOutput = (this.a * this.filterOutput) + (this.b * value);
+            return this.filterOutput;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetFilterOutput(double value)
         {

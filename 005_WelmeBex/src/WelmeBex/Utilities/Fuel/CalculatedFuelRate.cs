@@ -19,5 +19,10 @@ namespace WelmeBex.Utilities.Fuel
         {
             get { return fuelRate; }
         }
+
+        /// <summary>
+        /// The time of the response the rate was worked out from.
+        /// </summary>
+        public DateTime QueryTime { get; private set; }
     }
 }

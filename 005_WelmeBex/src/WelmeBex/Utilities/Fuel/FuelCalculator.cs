@@ -1,8 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using WelmeBex.Utilities.VehicleManagement;
 using WelmeBex.OBD2;
-using System.Timers;
+using WelmeBex.Resources.Units;
 using ConnectionState = Bluetooth.ConnectionState;
 
 namespace WelmeBex.Utilities.Fuel
@@ -15,6 +16,18 @@ namespace WelmeBex.Utilities.Fuel
 
         bool speedReceived;
         double lastSpeedEnglish;
+        DateTime lastSpeedTime;
+        DateTime lastFuelRateTime;
+
+        // Totals since the last ResetTotalMPG, in miles and gallons, and the totals at the last
+        // efficiency report (the instant efficiency is taken over the difference).
+        double calculatedFuel;
+        double calculatedDistance;
+        double lastCalculatedFuel;
+        double lastCalculatedDistance;
+
+        FuelRateCalculationMethod fuelRateCalculationMethod;
+        FuelType fuelType = FuelType.Gasoline;
 
         FuelRateCalculator fuelRateCalculator;
         Dictionary<FuelRateCalculationMethod, FuelRateCalculator> fuelRateCalculators;
@@ -33,177 +46,162 @@ namespace WelmeBex.Utilities.Fuel
             this.pidMonitor = pidMonitor;
             this.scanTool = scanTool;
 
+            distanceLock = new object();
+            fuelLock = new object();
+            mpgLock = new object();
+
+            fuelRateCalculators = new Dictionary<FuelRateCalculationMethod, FuelRateCalculator>
+            {
+                { FuelRateCalculationMethod.MassAirFlow, new MassAirFlowFuelRateCalculator() },
+                { FuelRateCalculationMethod.IntakeManifoldPressure, new IMAPFuelRateCalculator() },
+                { FuelRateCalculationMethod.DirectFuelRate, new DirectFuelRateCalculator() }
+            };
+            defaultTripMeterState = new VehicleTripMeterState();
+            FuelRateCalculationMethod = FuelRateCalculationMethod.MassAirFlow;
+
             pidMonitor.NewPIDResponseArrived += pidMonitor_NewPIDResponseArrived;
             scanTool.ConnectionStatusChanged += scantool_ConnectionChanged;
+            // The PIDs the chosen method needs are polled whenever the vehicle is connected.
+            pidMonitor.RegisterPIDReader(this);
         }
 
         private void pidMonitor_NewPIDResponseArrived(object sender, PIDResponseEventArgs e)
         {
-            // Speed readings are passed on before the calculator is chosen, so they are counted
-            // whatever the injection type.
-            switch ((PID)e.PIDResponse.PIDInformation.PIDNumber)
+            try
             {
-                case PID.Mode1PID0D_VehicleSpeed:
-                    addSpeed(e.PIDResponse);
-                    break;
-            }
+                // Speed readings are passed on before the calculator is used, so they are counted
+                // whatever the calculation method.
+                switch (e.PIDResponse.PIDInformation.PIDNumber)
+                {
+                    case PID.Mode1PID0D_VehicleSpeed:
+                        if (e.PIDResponse.PID.Equals(PID.SAE.VehicleSpeed))
+                            addSpeed(e.PIDResponse);
+                        break;
+                }
 
-            // The calculator is picked again on every response. Port and indirect injection use
-            // the IMAP method, and every other type uses mass airflow.
-            switch (pidMonitor.FuelSystemValues.Injection)
-            {
-                case InjectionType.Indirect1:
-                case InjectionType.Indirect2:
-                case InjectionType.Port1:
-                case InjectionType.Port2:
+                // The method chosen on the Settings page (FuelRateCalculationMethod) turns the
+                // responses it needs into a fuel rate; None calculates nothing.
+                var pidResponse = e.PIDResponse as PIDResponse;
+                var calculator = fuelRateCalculator;
+
+                if (pidResponse != null && calculator != null)
+                {
+                    CalculatedFuelRate fuelRate = calculator.AddPIDResponse(pidResponse);
+
+                    if (fuelRate != null)
                     {
-                        setFuelRateCalculationMethod(FuelRateCalculationMethod.IMAP);
-
-                        // This cast needs the IMAP entry in the calculator map to be an
-                        // IMAPFuelRateCalculator.
-                        IMAPFuelRateCalculator imapFuelRateCalculator = (IMAPFuelRateCalculator)fuelRateCalculator;
-
-                        switch (e.PIDResponse.PIDInformation.PIDNumber)
-                        {
-                            // A MAF reading switches this response to the direct calculator even
-                            // on port-injected engines, so the MAF path wins when the sensor
-                            // reports.
-                            case PID.Mode1PID10_MAFairFlowRate:
-                                usePIDMAFFuelRateCalculator();
-                                var directFuelRateCalculator = (DirectFuelRateCalculator)fuelRateCalculator;
-                                directFuelRateCalculator.AddPIDResponse(e.PIDResponse);
-                                break;
-                            default:
-                                imapFuelRateCalculator.AddPIDResponse(e.PIDResponse);
-                                break;
-                        }
+                        addNewFuelRate(fuelRate.FuelRate, fuelRate.QueryTime);
                     }
-                    break;
-                default:
-                    {
-                        setFuelRateCalculationMethod(FuelRateCalculationMethod.MassAirflow);
-                        var directFuelRateCalculator = (DirectFuelRateCalculator) fuelRateCalculator;
-                        directFuelRateCalculator.AddPIDResponse(e.PIDResponse);
-                    }
-                    break;
+                }
+
+                // The field is copied to a local once, so the null check and its use see the same
+                // vehicle if SetVehicle runs in between.
+                var vehicle = activeVehicle;
+
+                if (vehicle != null)
+                {
+                    var fuelType = vehicle.FuelType;
+
+                    setFuelType(fuelType);
+                }
             }
-
-            // The field is copied to a local once, so the null check and its use see the same
-            // vehicle if SetVehicle runs in between.
-            var vehicle = activeVehicle;
-
-            if (vehicle != null)
+            catch (Exception ex)
             {
-                var fuelType = vehicle.ConnectionSettings.FuelType;
-
-                setFuelType(fuelType);
+                handleException(ex);
             }
         }
         private void scantool_ConnectionChanged(object sender, ConnectionStateEventArgs e)
         {
             switch (e.ConnectionState)
             {
-                // On connect, the live trip meters are restored from the totals saved for the
-                // active vehicle; nothing happens when no vehicle is set.
+                // On connect the trip meters of the active vehicle (or the calculator's own) count
+                // again; the first speed of the new connection starts the distance anew.
                 case ConnectionState.Connected:
-                    // Check to see if there is an active vehicle
-                    if (activeVehicle != null)
+                    lock (distanceLock)
                     {
-                        // Get the default trip meter state for this car
-                        defaultTripMeterState = activeVehicle.TripMeterState;
-
-                        // Get the current trip meter state
-                        var currentVehicleTripMeterState = VehicleTripMeterState;
-
-                        // Set the new SetTotalDistance and SetTotalFuel
-                        currentVehicleTripMeterState.SetTotalDistance(defaultTripMeterState.TotalDistance);
-                        // This runs on the same object that was just read as the defaults, since
-                        // VehicleTripMeterState also returns activeVehicle.TripMeterState.
-                        currentVehicleTripMeterState.SetTotalFuel(defaultTripMeterState.TotalFuel);
-
-                        // Refresh the VehicleTripMeterState Trip Meter Container
-
-                        foreach (var kvp in TripMeters)
-                        {
-                            string key = kvp.Key;
-                            TripMeter tripMeter = kvp.Value;
-                            TripMeter defaultTripMeter;
-
-                            // Each known key is matched to its saved meter; any key not listed
-                            // here keeps its current values.
-                            switch (key)
-                            {
-                                case VehicleTripMeterState.LAST_CHARGE_KEY:
-                                    defaultTripMeter = defaultTripMeterState.LastChargeTrip;
-                                    tripMeter.TotalDistance = defaultTripMeter.TotalDistance;
-                                    tripMeter.TotalFuel = defaultTripMeter.TotalFuel;
-                                    break;
-                                case VehicleTripMeterState.HIGH_MPG_KEY:
-                                    defaultTripMeter = defaultTripMeterState.HighMilesPerGallonTrip;
-                                    tripMeter.TotalDistance = defaultTripMeter.TotalDistance;
-                                    tripMeter.TotalFuel = defaultTripMeter.TotalFuel;
-                                    break;
-                                case VehicleTripMeterState.TRIP_A_KEY:
-                                    defaultTripMeter = defaultTripMeterState.TripA;
-                                    tripMeter.TotalDistance = defaultTripMeter.TotalDistance;
-                                    tripMeter.TotalFuel = defaultTripMeter.TotalFuel;
-                                    break;
-                                case VehicleTripMeterState.TRIP_B_KEY:
-                                    defaultTripMeter = defaultTripMeterState.TripB;
-                                    tripMeter.TotalDistance = defaultTripMeter.TotalDistance;
-                                    tripMeter.TotalFuel = defaultTripMeter.TotalFuel;
-                                    break;
-                                case VehicleTripMeterState.TRIP_C_KEY:
-                                    defaultTripMeter = defaultTripMeterState.TripC;
-                                    tripMeter.TotalDistance = defaultTripMeter.TotalDistance;
-                                    tripMeter.TotalFuel = defaultTripMeter.TotalFuel;
-                                    break;
-                                case VehicleTripMeterState.TOTAL_TRIP_KEY:
-                                    defaultTripMeter = defaultTripMeterState.TotalTrip;
-                                    tripMeter.TotalDistance = defaultTripMeter.TotalDistance;
-                                    tripMeter.TotalFuel = defaultTripMeter.TotalFuel;
-                                    break;
-                                case VehicleTripMeterState.TRIP_VENDOR_1_KEY:
-                                    defaultTripMeter = defaultTripMeterState.TripVendor1;
-                                    tripMeter.TotalDistance = defaultTripMeter.TotalDistance;
-                                    tripMeter.TotalFuel = defaultTripMeter.TotalFuel;
-                                    break;
-                                case VehicleTripMeterState.TRIP_VENDOR_2_KEY:
-                                    defaultTripMeter = defaultTripMeterState.TripVendor2;
-                                    tripMeter.TotalDistance = defaultTripMeter.TotalDistance;
-                                    tripMeter.TotalFuel = defaultTripMeter.TotalFuel;
-                                    break;
-                                case VehicleTripMeterState.TRIP_VENDOR_3_KEY:
-                                    defaultTripMeter = defaultTripMeterState.TripVendor3;
-                                    tripMeter.TotalDistance = defaultTripMeter.TotalDistance;
-                                    tripMeter.TotalFuel = defaultTripMeter.TotalFuel;
-                                    break;
-                                default:
-                                    break;
-                            }
-                        }
+                        speedReceived = false;
                     }
+
+                    OnDataLoaded(EventArgs.Empty);
                     break;
             }
         }
+        /// <summary>
+        /// Adds the distance driven since the last speed (miles, at the mean of both speeds) to
+        /// the totals and the active trip meter.
+        /// </summary>
+        private void addSpeed(GenericPIDResponse speedResponse)
+        {
+            double speedEnglish = speedResponse.ValueEnglish;
+            double increment = 0;
+
+            lock (distanceLock)
+            {
+                if (speedReceived && speedResponse.Time > lastSpeedTime)
+                {
+                    increment = (speedEnglish + lastSpeedEnglish) / 2.0 * (speedResponse.Time - lastSpeedTime).TotalHours;
+                    calculatedDistance += increment;
+                    TripMeters.AddDistanceIncrement(increment);
+                }
+
+                speedReceived = true;
+                lastSpeedEnglish = speedEnglish;
+                lastSpeedTime = speedResponse.Time;
+            }
+
+            if (increment > 0)
+            {
+                OnNewDistanceIncrementArrived(new FuelCalculatorEventArgs(increment));
+            }
+        }
+        /// <summary>
+        /// Reports the rate (gallons per hour), adds the fuel burned since the last rate to the
+        /// totals and the active trip meter, and reports the efficiency.
+        /// </summary>
         private void addNewFuelRate(double fuelRate, DateTime time)
         {
-            // Zero and negative rates are dropped, so the fuel total never decreases.
-            if (fuelRate > 0)
+            IsCalculatingFuel = true;
+            this.OnNewFuelRateArrived(new FuelRateEventArgs(fuelRate, time));
+
+            double increment = 0;
+
+            lock (fuelLock)
             {
-                calculatedFuel += fuelRate;
-                // The meter passed with the event ignores distance writes, so handlers can reset
-                // the fuel total but not the distance.
-                this.OnNewFuelIncrementArrived(new FuelCalculatorEventArgs(new TripMeter(() => calculatedDistance, (volume) => { }, () => calculatedFuel, (updatedFuel) => { calculatedFuel = updatedFuel; })));
+                // Zero and negative rates are dropped, so the fuel total never decreases.
+                if (fuelRate > 0 && lastFuelRateTime != default(DateTime) && time > lastFuelRateTime)
+                {
+                    increment = fuelRate * (time - lastFuelRateTime).TotalHours;
+                    calculatedFuel += increment;
+                    TripMeters.AddFuelIncrement(increment);
+                }
+
+                lastFuelRateTime = time;
+            }
+
+            if (increment > 0)
+            {
+                this.OnNewFuelIncrementArrived(new FuelCalculatorEventArgs(increment));
+
+                double instantMPG;
+
+                lock (mpgLock)
+                {
+                    instantMPG = (calculatedDistance - lastCalculatedDistance) / (calculatedFuel - lastCalculatedFuel);
+                    lastCalculatedDistance = calculatedDistance;
+                    lastCalculatedFuel = calculatedFuel;
+                }
+
+                this.OnNewFuelEfficiencyArrived(new FuelEfficiencyEventArgs(instantMPG, AverageTotalMPG, time));
             }
         }
         public void SetVehicle(Vehicle vehicle)
         {
             activeVehicle = vehicle;
+            OnDataLoaded(EventArgs.Empty);
         }
         private void handleException(Exception ex)
         {
-            this.OnErrorOccurred(new ExceptionEventArgs(new FuelCalculatorException("Error in Fuel Calculator", ex.Message, "Define what to do when this error occurs", ex)));
+            this.OnErrorOccurred(new ExceptionEventArgs(new Exception("Error in Fuel Calculator", ex)));
         }
         /// <summary>
         /// Clears speed state, running totals and every calculator. The calculator map and the
@@ -221,9 +219,9 @@ namespace WelmeBex.Utilities.Fuel
                 calculator.Value.Reset();
             }
 
-            defaultTripMeterState.Reset();
+            defaultTripMeterState.ResetTotal();
         }
-        private void setFuelType(UserFuelType fuelType)
+        private void setFuelType(FuelType fuelType)
         {
             foreach (var calculator in fuelRateCalculators)
             {
@@ -238,29 +236,148 @@ namespace WelmeBex.Utilities.Fuel
         {
             fuelRateCalculator = getFuelRateCalculator(method);
         }
+        private FuelRateCalculator getFuelRateCalculator(FuelRateCalculationMethod method)
+        {
+            FuelRateCalculator calculator;
+
+            return fuelRateCalculators.TryGetValue(method, out calculator) ? calculator : null;
+        }
+        /// <summary>
+        /// The trip meter state of the active vehicle, or the calculator's own while there is none.
+        /// </summary>
         VehicleTripMeterState VehicleTripMeterState
         {
             get
             {
-                return activeVehicle != null ? activeVehicle.TripMeterState : null;
+                return activeVehicle != null && activeVehicle.TripMeterState != null ? activeVehicle.TripMeterState : defaultTripMeterState;
             }
         }
         public double AverageTotalMPG
         {
             get
             {
-                // No zero guard here: with no fuel counted this gives infinity, or NaN when
-                // distance is also zero. TripMeter.TripFuelEfficiency returns 0 instead.
-                return calculatedDistance / calculatedFuel;
+                // With no fuel counted yet the efficiency is 0, as TripMeter.TripFuelEfficiency
+                // gives.
+                return calculatedFuel == 0 ? 0 : calculatedDistance / calculatedFuel;
             }
         }
         public TripMeterContainer TripMeters
         {
             get
             {
-                return activeVehicle != null ? activeVehicle.TripMeters : null;
+                return VehicleTripMeterState.TripMeters;
             }
         }
+        /// <summary>
+        /// How the fuel rate is worked out (Settings page); the PIDs it needs are polled.
+        /// </summary>
+        public FuelRateCalculationMethod FuelRateCalculationMethod
+        {
+            get
+            {
+                return fuelRateCalculationMethod;
+            }
+            set
+            {
+                fuelRateCalculationMethod = value;
+                setFuelRateCalculationMethod(value);
+
+                // Vehicle speed gives the distance; the calculator names the PIDs of the rate.
+                RequiredPIDs = new PID[] { PID.SAE.VehicleSpeed }
+                    .Concat(fuelRateCalculator != null ? fuelRateCalculator.RequiredPIDs() : new PID[0]).ToArray();
+                OnRequiredPIDsChanged(EventArgs.Empty);
+            }
+        }
+        public FuelType FuelType
+        {
+            get
+            {
+                return fuelType;
+            }
+            set
+            {
+                fuelType = value;
+                setFuelType(value);
+                OnFuelTypeChanged(EventArgs.Empty);
+            }
+        }
+        public IMAPFuelRateCalculatorSettings IMAPFuelRateCalculatorSettings
+        {
+            get
+            {
+                return ((IMAPFuelRateCalculator)fuelRateCalculators[FuelRateCalculationMethod.IntakeManifoldPressure]).Settings;
+            }
+        }
+        /// <summary>
+        /// Shown as kilometers per liter or liters per 100 km in the metric unit system.
+        /// </summary>
+        public static MetricFuelEfficiencyUnits MetricFuelEfficiencyUnits { get; set; }
+        /// <summary>
+        /// Starts the total fuel economy anew.
+        /// </summary>
+        public void ResetTotalMPG()
+        {
+            lock (mpgLock)
+            {
+                calculatedDistance = calculatedFuel = 0;
+                lastCalculatedDistance = lastCalculatedFuel = 0;
+            }
+        }
+
+        #region Units
+
+        // The calculator counts in miles, gallons, gallons per hour and miles per gallon; these
+        // give the values and unit names of the unit system shown.
+
+        public static double ConvertFuelEfficiencyUnits(double milesPerGallon, UnitSystem unitSystem)
+        {
+            if (unitSystem == UnitSystem.English)
+                return milesPerGallon;
+
+            double kilometersPerLiter = milesPerGallon * UnitConverter.KilometersPerMile / UnitConverter.LitersPerGallon;
+
+            if (MetricFuelEfficiencyUnits == MetricFuelEfficiencyUnits.LitersPer100Km)
+                return kilometersPerLiter == 0 ? 0 : 100.0 / kilometersPerLiter;
+
+            return kilometersPerLiter;
+        }
+
+        public static double ConvertFuelRateUnits(double gallonsPerHour, UnitSystem unitSystem)
+        {
+            return unitSystem == UnitSystem.English ? gallonsPerHour : gallonsPerHour * UnitConverter.LitersPerGallon;
+        }
+
+        public static double ConvertFuelVolumeUnits(double gallons, UnitSystem unitSystem)
+        {
+            return unitSystem == UnitSystem.English ? gallons : gallons * UnitConverter.LitersPerGallon;
+        }
+
+        public static double ConvertDistanceUnits(double miles, UnitSystem unitSystem)
+        {
+            return unitSystem == UnitSystem.English ? miles : miles * UnitConverter.KilometersPerMile;
+        }
+
+        public static string GetFuelEfficiencyUnitsName(UnitSystem unitSystem)
+        {
+            return unitSystem == UnitSystem.English ? Strings.MPG : GetMetricFuelEfficiencyUnitsName(MetricFuelEfficiencyUnits);
+        }
+
+        public static string GetMetricFuelEfficiencyUnitsName(MetricFuelEfficiencyUnits units)
+        {
+            return units == MetricFuelEfficiencyUnits.LitersPer100Km ? Strings.LitersPer100KilometersShort : Strings.KilometersPerLiterShort;
+        }
+
+        public static string GetFuelRateUnitsName(UnitSystem unitSystem)
+        {
+            return unitSystem == UnitSystem.English ? Strings.GallonsPerHourShort : Strings.LitersPerHourShort;
+        }
+
+        public static string GetFuelVolumeUnitsName(UnitSystem unitSystem)
+        {
+            return unitSystem == UnitSystem.English ? Strings.GallonsShort : Strings.LitersShort;
+        }
+
+        #endregion
         public bool IsCalculatingFuel { get; private set; }
         internal event EventHandler<FuelCalculatorEventArgs> NewDistanceIncrementArrived;
 
@@ -274,6 +391,37 @@ namespace WelmeBex.Utilities.Fuel
         protected void OnNewFuelIncrementArrived(FuelCalculatorEventArgs e)
         {
             EventHandler<FuelCalculatorEventArgs> handler = NewFuelIncrementArrived;
+            if (handler != null) handler(this, e);
+        }
+        public event EventHandler<FuelRateEventArgs> NewFuelRateArrived;
+
+        protected void OnNewFuelRateArrived(FuelRateEventArgs e)
+        {
+            EventHandler<FuelRateEventArgs> handler = NewFuelRateArrived;
+            if (handler != null) handler(this, e);
+        }
+        public event EventHandler<FuelEfficiencyEventArgs> NewFuelEfficiencyArrived;
+
+        protected void OnNewFuelEfficiencyArrived(FuelEfficiencyEventArgs e)
+        {
+            EventHandler<FuelEfficiencyEventArgs> handler = NewFuelEfficiencyArrived;
+            if (handler != null) handler(this, e);
+        }
+        /// <summary>
+        /// Raised when other trip meters are in use (vehicle set, connection made).
+        /// </summary>
+        public event EventHandler DataLoaded;
+
+        protected void OnDataLoaded(EventArgs e)
+        {
+            EventHandler handler = DataLoaded;
+            if (handler != null) handler(this, e);
+        }
+        public event EventHandler FuelTypeChanged;
+
+        protected void OnFuelTypeChanged(EventArgs e)
+        {
+            EventHandler handler = FuelTypeChanged;
             if (handler != null) handler(this, e);
         }
         public event EventHandler<ExceptionEventArgs> ErrorOccurred;

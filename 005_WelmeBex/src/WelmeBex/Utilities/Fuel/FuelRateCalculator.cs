@@ -8,7 +8,12 @@ namespace WelmeBex.Utilities.Fuel
     /// </summary>
     abstract class FuelRateCalculator
     {
-        UserFuelType fuelType;
+        /// <summary>
+        /// Diesel's density in grams per liter; every other fuel counts as gasoline.
+        /// </summary>
+        const double DieselDensity = 832.0;
+
+        FuelType fuelType = FuelType.Gasoline;
 
         internal abstract CalculatedFuelRate AddPIDResponse(PIDResponse pidResponse);
         internal abstract PID[] RequiredPIDs();
@@ -18,12 +23,24 @@ namespace WelmeBex.Utilities.Fuel
         /// </summary>
         internal virtual void Reset() { }
 
-        internal UserFuelType FuelType
+        internal FuelType FuelType
         {
+            get
+            {
+                return fuelType;
+            }
             set
             {
                 fuelType = value;
             }
+        }
+
+        /// <summary>
+        /// Grams per liter of the fuel burned.
+        /// </summary>
+        protected double FuelDensity
+        {
+            get { return fuelType == FuelType.Diesel ? DieselDensity : CustomPIDs.GasolineDensity; }
         }
     }
 }

@@ -2,14 +2,21 @@ namespace WelmeBex.Utilities.Fuel
 {
     public class IMAPFuelRateCalculatorSettings
     {
-        public static readonly double DefaultEngineDisplacement ;
-        public static readonly double DefaultVolumetricEfficiency ;
+        /// <summary>
+        /// Liters, and the share of the displacement filled each intake stroke.
+        /// </summary>
+        public static readonly double DefaultEngineDisplacement = 2.0;
+        public static readonly double DefaultVolumetricEfficiency = 0.85;
 
-        double engineDisplacement;
-        double volumetricEfficiency;
+        double engineDisplacement = DefaultEngineDisplacement;
+        double volumetricEfficiency = DefaultVolumetricEfficiency;
 
         public double EngineDisplacement
         {
+            get
+            {
+                return engineDisplacement;
+            }
             set
             {
                 engineDisplacement = value;
@@ -18,6 +25,10 @@ namespace WelmeBex.Utilities.Fuel
 
         public double VolumetricEfficiency
         {
+            get
+            {
+                return volumetricEfficiency;
+            }
             set
             {
                 volumetricEfficiency = value;

@@ -27,6 +27,11 @@ namespace WelmeBex.Utilities.Fuel
             this.fuelSetter = fuelSetter;
         }
 
+        /// <summary>
+        /// Open while the meter is the one counting; NextTrip closes it.
+        /// </summary>
+        public TripState TripState { get; set; }
+
         public double TotalDistance
         {
             get { return distanceGetter(); }

@@ -55,6 +55,11 @@ namespace WelmeBex.Utilities.Fuel
         internal int ActiveTripMeterIndex
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return this.activeTripMeterIndex;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.activeTripMeterIndex = value;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.IO;
 using WelmeBex.Core.Logging;
 using WelmeBex.Resources;
@@ -254,6 +255,60 @@ namespace WelmeBex.Utilities.Logging
 		private void createDebugFile()
 		{
 			
+		}
+
+		/// <summary>
+		/// The preferences live with the host program, which hands none to the logger, so the
+		/// preference section stays empty.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private IEnumerable<PreferenceEntry> CollectPreferences()
+		{
+			return new PreferenceEntry[0];
+		}
+
+		/// <summary>
+		/// The vehicles of the vehicle database, once it is open.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private IEnumerable<VehicleEntry> CollectVehicles()
+		{
+			if (!VehicleManagement.VehicleDatabase.IsInitialized)
+			{
+				return new VehicleEntry[0];
+			}
+
+			return VehicleManagement.VehicleDatabase.GetAllVehicles().Select(vehicle => new VehicleEntry()
+			{
+				FingerPrint = vehicle.Fingerprint,
+				Year = int.TryParse(vehicle.Year, out int year) ? year : 0,
+				Make = vehicle.Make,
+				Model = vehicle.Model,
+				Option = vehicle.Option,
+				Obd2Protocol = vehicle.Obd2Protocol.ToString()
+			}).ToList();
+		}
+
+		/// <summary>
+		/// The features of the loaded licence (none before one is loaded).
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private IEnumerable<LicenseFeatureEntry> CollectLicenseFeatures()
+		{
+			var rules = Client.SyncClient.IsValid.Current;
+
+			if (rules == null)
+			{
+				return new LicenseFeatureEntry[0];
+			}
+
+			return rules.Rules.Select(feature => new LicenseFeatureEntry()
+			{
+				FeatureIdentifier = feature.Key,
+				Purchased = feature.IsUsable,
+				Downloaded = feature.Active,
+				Version = string.Empty
+			}).ToList();
 		}
 
 		public static string DebugFileExtension

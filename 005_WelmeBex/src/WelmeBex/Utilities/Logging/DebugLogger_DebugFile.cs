@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.IO;
 using System.Security.Cryptography;
-using WelmeBex.Authorization;
 using WelmeBex.Debug;
 using SQLite;
+using WelmeBex.Core.Logging;
 using WelmeBex.OBD2.Logging;
 using WelmeBex.OBD2;
 using System.Runtime.CompilerServices;
@@ -301,7 +301,7 @@ namespace WelmeBex.Utilities.Logging
 					// The header's time range is the earliest and latest message time, not the
 					// first and last in queue order. For times 10:00:02, 10:00:01 and 10:00:03 the
 					// header reads 10:00:01 to 10:00:03.
-					start = itemsToSave.Peek().Time;
+					start = itemsToSave.Peek().TimeStamp;
 					// Starting from MinValue means any real message time replaces this on the
 					// first pass.
 					end = DateTime.MinValue;
@@ -313,14 +313,14 @@ namespace WelmeBex.Utilities.Logging
 
 				foreach (DebugMessage message in itemsToSave)
 				{
-					if (message.Time < start)
+					if (message.TimeStamp < start)
 					{
-						start = message.Time;
+						start = message.TimeStamp;
 					}
 
-					if (message.Time > end)
+					if (message.TimeStamp > end)
 					{
-						end = message.Time;
+						end = message.TimeStamp;
 					}
 				}
 
@@ -354,7 +354,7 @@ namespace WelmeBex.Utilities.Logging
 				{
 					// Calls Value.ToString() directly, so a preference with a null Value throws
 					// here.
-					writer.WriteLine(preference.Key + "\t" + preference.Value.ToString());
+					writer.WriteLine(preference.Category + "." + preference.Name + "\t" + preference.Value.ToString());
 				}
 			}
 
@@ -364,12 +364,12 @@ namespace WelmeBex.Utilities.Logging
 				checkIsOpen();
 
 				writer.WriteLine("========================================");
-				writer.WriteLine("Vehicles (min-max)");
+				writer.WriteLine("Vehicles");
 				writer.WriteLine("========================================");
 
 				foreach (var vehicle in vehicles)
 				{
-					writer.WriteLine(vehicle.Model + "\t" + vehicle.FromYear + "-" + vehicle.ToYear);
+					writer.WriteLine(vehicle.Model + "\t" + vehicle.Year);
 				}
 			}
 
@@ -383,10 +383,9 @@ namespace WelmeBex.Utilities.Logging
 				writer.WriteLine("========================================");
 				foreach (var feature in licenseFeatures)
 				{
-					// Each feature is written as its key, its raw value in hexadecimal, and then
-					// the decoded feature set.
-					writer.WriteLine(feature.Key + "\t(0x" + feature.Value.ToString("X") + ")\t"
-						+ new LicenseFeatures(feature.Value).ToString());
+					// Each feature is written as its identifier, then whether it was purchased and
+					// downloaded.
+					writer.WriteLine(feature.FeatureIdentifier + "\t" + feature.Purchased + "\t" + feature.Downloaded);
 				}
 			}
 
@@ -442,11 +441,8 @@ namespace WelmeBex.Utilities.Logging
 
 				database = new DebugDatabase(Path + FileNameExtension);
 
-				database.AddIntEntry(new IntEntry()
-				{
-					Key = IntEntryKeys.Version,
-					Value = DatabaseVersion
-				});
+				// Opening a new file writes its version (DebuggingManager.DatabaseVersion).
+				database.Open();
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -474,10 +470,10 @@ namespace WelmeBex.Utilities.Logging
 			{
 				checkIsOpen();
 
-				database.AddStringEntry(new StringEntry() { Key = "App", Value = applicationName });
-				database.AddStringEntry(new StringEntry() { Key = "App Version", Value = applicationVersion });
-				database.AddStringEntry(new StringEntry() { Key = "Lib Version", Value = libraryVersion });
-				database.AddStringEntry(new StringEntry() { Key = "Platform", Value = platform });
+				database.Log(new StringEntry() { Name = "App", Value = applicationName });
+				database.Log(new StringEntry() { Name = "App Version", Value = applicationVersion });
+				database.Log(new StringEntry() { Name = "Lib Version", Value = libraryVersion });
+				database.Log(new StringEntry() { Name = "Platform", Value = platform });
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -488,9 +484,9 @@ namespace WelmeBex.Utilities.Logging
 				foreach (string key in generalInfo.Keys)
 				{
 					// Unlike the text file, entries with a null value are stored as they are.
-					database.AddStringEntry(new StringEntry()
+					database.Log(new StringEntry()
 					{
-						Key = key,
+						Name = key,
 						Value = generalInfo[key]
 					});
 				}
@@ -503,11 +499,11 @@ namespace WelmeBex.Utilities.Logging
 
 				foreach (var statusMessage in statusMessages)
 				{
-					database.AddMessageEntryBlock(new MessageEntryBlock()
+					database.Log(new MessageEntry()
 					{
-						LogTime = statusMessage.Time,
+						Time = statusMessage.Time,
 						Message = statusMessage.Message,
-						MessageType = (int)statusMessage.MessageType
+						MessageType = DebugMessageType.ApplicationStatus
 					});
 				}
 			}
@@ -520,27 +516,23 @@ namespace WelmeBex.Utilities.Logging
 				// Communication messages go to their own block with their request and response,
 				// and every other message goes to the message block, so each message is stored
 				// exactly once.
-				database.AddCommunicationEntryBlock(from message in itemsToSave
+				database.LogAll(from message in itemsToSave
 													let communicationMessage = message as CommunicationDebugMessage
 													where communicationMessage != null
 													select new CommunicationEntry()
 				{
-					CommunicationReceivedTime = communicationMessage.CommunicationReceivedTime,
-					CommunicationSuccessful = communicationMessage.CommunicationSuccessful,
-					Message = communicationMessage.Message,
-					MessageType = (int)communicationMessage.MessageType,
-					ParentMessageLogTime = communicationMessage.ParentMessageLogTime,
-					RequestMessage = communicationMessage.CommunicationMessage,
-					ResponseMessage = communicationMessage.CommunicationResponseMessage
+					Time = communicationMessage.ParentMessageLogTime,
+					Sent = communicationMessage.CommunicationMessage,
+					Received = communicationMessage.CommunicationResponseMessage
 				});
 
 				// The selection is deferred, so itemsToSave must not change until the database has
 				// enumerated it.
-				database.AddMessageEntryBlock(itemsToSave.Where(message => (!(message is CommunicationDebugMessage))).Select(message => new MessageEntry()
+				database.LogAll(itemsToSave.Where(message => (!(message is CommunicationDebugMessage))).Select(message => new MessageEntry()
 				{
-					LogTime = message.Time,
+					Time = message.TimeStamp,
 					Message = message.Message,
-					MessageType = (int)message.MessageType
+					MessageType = message.MessageType
 				}));
 			}
 
@@ -549,7 +541,7 @@ namespace WelmeBex.Utilities.Logging
 			{
 				checkIsOpen();
 
-				database.AddPreferenceEntryBlock(preferences);
+				database.LogAll(preferences);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -557,7 +549,7 @@ namespace WelmeBex.Utilities.Logging
 			{
 				checkIsOpen();
 
-				database.AddVehicleEntryBlock(vehicles);
+				database.LogAll(vehicles);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -565,7 +557,7 @@ namespace WelmeBex.Utilities.Logging
 			{
 				checkIsOpen();
 
-				database.AddLicenseFeaturesBlock(licenseFeatures);
+				database.LogAll(licenseFeatures);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]

@@ -4,7 +4,6 @@ using System.Globalization;
 using System.IO;
 using System.Xml;
 using WelmeBex.OBD2;
-using WelmeBex.OBD2.Enhanced;
 using WelmeBex.Utilities.Fuel;
 using WelmeBex.Utilities.Json;
 using Newtonsoft.Json;
@@ -195,7 +194,7 @@ namespace WelmeBex.Utilities.VehicleManagement
 
 		[Preserve(Conditional = true)]
 		[JsonConverter(typeof(IntEnumConverter))]
-		public UserFuelType FuelType { get; set; }
+		public FuelType FuelType { get; set; }
 
 		/// <summary>
 		/// Left out of the table but not marked JsonIgnore, so the integer fuel type is written to
@@ -275,10 +274,6 @@ namespace WelmeBex.Utilities.VehicleManagement
 
 			set
 			{
-				// Rejects null so the build fields are never partly overwritten.
-				if (value == null)
-					throw new ArgumentNullException("value");
-
 				Year = value.Year;
 				Make = value.Make;
 				Model = value.Model;

@@ -4,8 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Xml.Serialization;
 using WelmeBex.OBD2;
-using WelmeBex.OBD2.Enhanced;
-using WelmeBex.OBD2.Enhanced.Toyota;
 using WelmeBex.Utilities.VehicleManagement.Repository;
 using WelmeBex.Utilities.VehicleManagement.V1;
 
@@ -419,7 +417,7 @@ namespace WelmeBex.Utilities.VehicleManagement
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void SaveSupportedEnhancedPids(Vehicle vehicle, IList<EnhancedPID> supportedPids)
+        public static void SaveSupportedEnhancedPids(Vehicle vehicle, IList<VehicleEnhancedPid> supportedPids)
         {
             if (vehicle == null)
                 throw new ArgumentNullException(nameof(vehicle));
@@ -438,7 +436,6 @@ namespace WelmeBex.Utilities.VehicleManagement
             // the rows just removed from the repository.
             var existingPidFilter = new DuplicateEnhancedPIDFilter(Repository.GetEnhancedPids(vehicle));
             var allPids = supportedPids
-                .Select(p => p.ToVehicleEnhancedPid())
                 .Where(p => !existingPidFilter.IsDuplicate(p))
                 .ToList();
 
@@ -449,7 +446,7 @@ namespace WelmeBex.Utilities.VehicleManagement
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void SaveScannedEnhancedModules(Vehicle vehicle, IList<EnhancedModule> modules, bool scannedForPids = true)
+        public static void SaveScannedEnhancedModules(Vehicle vehicle, IList<VehicleEnhancedModule> modules, bool scannedForPids = true)
         {
             if (vehicle == null)
                 throw new ArgumentNullException(nameof(vehicle));
@@ -463,7 +460,6 @@ namespace WelmeBex.Utilities.VehicleManagement
                 VehicleDatabase.Repository.Items<VehicleEnhancedModule>(vehicle.VehicleId));
 
             var allModules = modules
-                .Select(module => module.ToVehicleEnhancedModule())
                 .Where(module => !existingModulesFilter.IsDuplicate(module))
                 .ToList();
 
@@ -485,7 +481,7 @@ namespace WelmeBex.Utilities.VehicleManagement
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void RemoveScannedModulesAndParameters(Vehicle vehicle, IList<EnhancedModule> modules)
+        internal static void RemoveScannedModulesAndParameters(Vehicle vehicle, IList<VehicleEnhancedModule> modules)
         {
             // Despite its name, this only adds the non-duplicate modules. It passes false so that
             // nothing is removed.

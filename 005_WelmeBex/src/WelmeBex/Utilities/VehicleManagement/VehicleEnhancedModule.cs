@@ -1,4 +1,3 @@
-using WelmeBex.OBD2.Enhanced;
 using Newtonsoft.Json;
 using SQLite;
 
@@ -17,7 +16,7 @@ namespace WelmeBex.Utilities.VehicleManagement
 		public int ExtendedAddress { get; set; }
 
 		[Preserve(Conditional = true)]
-		public CANBusPins CANBusPins { get; set; }
+		public int CANBusPins { get; set; }
 
 		[Preserve(Conditional = true)]
 		public int BaudRate { get; set; }

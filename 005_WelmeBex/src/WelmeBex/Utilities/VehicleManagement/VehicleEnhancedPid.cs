@@ -1,4 +1,3 @@
-using WelmeBex.OBD2.Enhanced;
 using SQLite;
 
 namespace WelmeBex.Utilities.VehicleManagement

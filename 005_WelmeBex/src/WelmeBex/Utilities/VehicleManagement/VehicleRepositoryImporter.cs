@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using WelmeBex.Utilities.VehicleManagement.Repository;
-using WelmeBex.OBD2.Enhanced;
-using WelmeBex.OBD2.Enhanced.Toyota;
 
 namespace WelmeBex.Utilities.VehicleManagement
 {
@@ -45,16 +43,6 @@ namespace WelmeBex.Utilities.VehicleManagement
 
                 // Stored reports and graphs are copied without filtering.
                 toRepository.Insert(fromRepository.Items<StoredVehicleDataItem>(vehicleToImport.VehicleId));
-
-                // Toyota response rows count as duplicates when vehicle id, PID code and response
-                // all match. For example, rows "V1:21:41" and "V1:21:42" are both kept.
-                var existingToyotaItemsFilter = new HashSet<string>(
-                    toRepository.Items<ToyotaPIDResponseDataMap>(vehicleToImport.VehicleId).Select(t => $"{t.VehicleId}:{t.PIDCode}:{t.Response}"));
-
-                var importToyotaItems = fromRepository.Items<ToyotaPIDResponseDataMap>(vehicleToImport.VehicleId).Where(
-                    toyotaItem => !existingToyotaItemsFilter.Contains($"{toyotaItem.VehicleId}:{toyotaItem.PIDCode}:{toyotaItem.Response}")).ToList();
-
-                toRepository.Insert(importToyotaItems);
             }
         }
     }
@@ -72,13 +60,13 @@ namespace WelmeBex.Utilities.VehicleManagement
         {
             existingPIDFilter = new HashSet<string>(
                 from p in existingPids
-                let toyotaFunctionID = p.ModuleFunctionalIdentifier == ToyotaFunctionalCodes.EngineModuleFunctionalPhysicalResponseId ? "Toyota" : p.ModuleFunctionalIdentifier
+                let toyotaFunctionID = p.ModuleFunctionalIdentifier
                 select $"{p.PhysicalHeader}:{p.DataIdentifier}:{toyotaFunctionID}:{p.BytesToReturn}");
         }
 
         public bool IsDuplicate(VehicleEnhancedPid pid)
         {
-            string toyotaFunctionID = pid.ModuleFunctionalIdentifier == ToyotaFunctionalCodes.EngineModuleFunctionalPhysicalResponseId ? "Toyota" : pid.ModuleFunctionalIdentifier;
+            string toyotaFunctionID = pid.ModuleFunctionalIdentifier;
             return existingPIDFilter.Contains($"{pid.PhysicalHeader}:{pid.DataIdentifier}:{toyotaFunctionID}:{pid.BytesToReturn}");
         }
     }

@@ -150,12 +150,25 @@ public class VehicleTripMeterState : VehicleChildOneToOne
 	public VehicleTripMeterState(Vehicle parent)
 		: base(parent)
 	{
+		createTripMeters();
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public VehicleTripMeterState()
 		: base()
 	{
+		createTripMeters();
+	}
+
+	/// <summary>
+	/// The three trip meters read and write the trip totals of this state.
+	/// </summary>
+	private void createTripMeters()
+	{
+		TripMeters = new TripMeterContainer(
+			new TripMeter(() => Trip0TotalDistance, SetTrip0TotalDistance, () => Trip0TotalFuel, SetTrip0TotalFuel),
+			new TripMeter(() => Trip1TotalDistance, SetTrip1TotalDistance, () => Trip1TotalFuel, SetTrip1TotalFuel),
+			new TripMeter(() => Trip2TotalDistance, SetTrip2TotalDistance, () => Trip2TotalFuel, SetTrip2TotalFuel));
 	}
 
 	/// <summary>
@@ -164,6 +177,8 @@ public class VehicleTripMeterState : VehicleChildOneToOne
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public void ResetTotal()
 	{
+		TotalDistance = 0;
+		TotalFuel = 0;
 	}
 
 	/// <summary>
@@ -172,30 +187,36 @@ public class VehicleTripMeterState : VehicleChildOneToOne
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	private void SetTrip0TotalDistance(double v)
 	{
+		Trip0TotalDistance = v;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	private void SetTrip0TotalFuel(double v)
 	{
+		Trip0TotalFuel = v;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	private void SetTrip1TotalDistance(double v)
 	{
+		Trip1TotalDistance = v;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	private void SetTrip1TotalFuel(double v)
 	{
+		Trip1TotalFuel = v;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	private void SetTrip2TotalDistance(double v)
 	{
+		Trip2TotalDistance = v;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	private void SetTrip2TotalFuel(double v)
 	{
+		Trip2TotalFuel = v;
 	}
 }

@@ -13,8 +13,8 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using WelmeBex.Controls;
-using WelmeBex.IO;
 using WelmeBex.Interfaces;
+using IDashboardItem = App.Options.IReportExporter;
 
 namespace WelmeBex.OBD2.Applications
 {
@@ -57,23 +57,26 @@ namespace WelmeBex.OBD2.Applications
             // A null entry becomes a separator in both Add Item menus. A non-null entry becomes a
             // menu entry whose text is also its key in mMappings, so two items with the same
             // ItemName would make the constructor throw.
+            // The items are the dashboard widgets of App.Options: dial gauge, linear gauge, power
+            // bar, digital readout, touch-tune value; text label, picture; trip meter and fuel
+            // panel.
             mDashboardControls = new IDashboardItem[]
             {
-                new TextData(true), 
-                new TextItem(),
-                new TerminalControl(),
-                new EnhancedDataDisplayItem(),
-                new DataTrendDisplayItem(),
+                new App.Options.GaugePanel(),
+                new App.Options.LinearGaugeControl(),
+                new App.Options.PowerBarControl(),
+                new App.Options.ReadoutPanel(),
+                new App.Options.NumericValueEditor(),
                 null,
-                new BitmapItem(),
-                new ScreenItem(), 
-                null, 
-                new BitmapList(),
-                new DashboardList(),
+                new App.Options.LabelControl(),
+                new App.Options.GaugeControl(),
+                null,
+                new App.Options.TitledControlContainer(),
+                new App.Options.FontPanel(),
             };
         }
 
-        internal static void Show(IContext context, DashboardChanger layout)
+        internal static void Show(IContext context, App.Options.DashboardsPage layout)
         {
             // While DesignTime is true this call does nothing, so only one editor window can be
             // open at a time.
@@ -122,7 +125,7 @@ namespace WelmeBex.OBD2.Applications
         /// <summary>
         /// Told first about every replacement layout, in NewDash.
         /// </summary>
-        private DashboardChanger mCurrentLayout;
+        private App.Options.DashboardsPage mCurrentLayout;
         /// <summary>
         /// Chooses the scope of the arrow buttons. It starts as true and is flipped by ToggleState.
         /// </summary>
@@ -141,9 +144,9 @@ namespace WelmeBex.OBD2.Applications
                 {
                     // Both Add Item menus get the same entries and share one handler, which finds
                     // the type to create from the clicked entry's text.
-                    this.addItemToolStripMenuItem.DropDownItems.Add(item.ItemName, null, this.AddItemClicked);
-                    this.addItemToolStripButton.DropDownItems.Add(item.ItemName, null, this.AddItemClicked);
-                    this.mMappings.Add(item.ItemName, item.Control.GetType());
+                    this.addItemToolStripMenuItem.DropDownItems.Add(item.Title, null, this.AddItemClicked);
+                    this.addItemToolStripButton.DropDownItems.Add(item.Title, null, this.AddItemClicked);
+                    this.mMappings.Add(item.Title, item.OwnerControl.GetType());
                 }
             }
             propertyGrid1.PropertyValueChanged += this.PropertyValueChanged;
@@ -152,7 +155,7 @@ namespace WelmeBex.OBD2.Applications
             treeView1.AfterSelect += this.PropertyValueChanged;
 
         }
-        private void AttachToLayout(IContext context, DashboardLayout layout, DashboardChanger changer)
+        private void AttachToLayout(IContext context, DashboardLayout layout, App.Options.DashboardsPage changer)
         {
             _display = context.StatusDisplay;
             mCurrentLayout = changer;
@@ -321,6 +324,30 @@ namespace WelmeBex.OBD2.Applications
             }
         }
 
+        /// <summary>
+        /// Adds a Dashboard node for the layout, with one node per item (text: the item's title,
+        /// tag: the item), under the given node or as a root when it is null.
+        /// </summary>
+        private void AddNodes(TreeNode parent, DashboardLayout layout)
+        {
+            TreeNode dashboardNode = new TreeNode(Resources.DashboardText);
+            dashboardNode.Tag = layout;
+            foreach (IDashboardItem item in layout.Items)
+            {
+                TreeNode itemNode = new TreeNode(item.Title);
+                itemNode.Tag = item;
+                dashboardNode.Nodes.Add(itemNode);
+            }
+            if (parent == null)
+            {
+                this.treeView1.Nodes.Add(dashboardNode);
+            }
+            else
+            {
+                parent.Nodes.Add(dashboardNode);
+            }
+        }
+
         public static DashFileInfo[] GetAllDashboardFiles()
         {
             var files = new List<DashFileInfo>();
@@ -471,7 +498,7 @@ namespace WelmeBex.OBD2.Applications
                 var item = e.Node.Tag as IDashboardItem;
                 if (item != null)
                 {
-                    item.Control.Focus();
+                    item.OwnerControl.Focus();
                 }
             }
             catch (Exception ex)

@@ -293,6 +293,24 @@ namespace WelmeBex.OBD2.Applications
 			scanTool.SaveRecordedData(LogFile, compressTdl);
 		}
 
+		/// <summary>
+		/// Ends a recording: the PID responses the scan tool kept go to a new log file (written by
+		/// StartDataLog, named by the current time) and the CSV lines to a new file in the CSV
+		/// folder. With no recording running nothing is written.
+		/// </summary>
+		private void StopDataLog()
+		{
+			if (scanTool.RecordData)
+			{
+				StartDataLog();
+			}
+			if (!csvFile.IsEmpty)
+			{
+				string csvFileName = string.Format(Local.TdlFileName, GetDateTimeStamp(DateTime.Now), CsvFile.Extension);
+				csvFile.Save(Path.Combine(logFileDirectory, csvFileName));
+			}
+		}
+
 		private void DisplayError(Exception e)
 		{
 			statusDisplay.DisplayError(e);

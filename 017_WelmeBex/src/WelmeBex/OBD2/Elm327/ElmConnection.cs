@@ -97,10 +97,13 @@ namespace WelmeBex.OBD2.Elm327
 
         /// <summary>
         /// Sends one command and returns the reply without the prompt. Throws TimeoutException
-        /// when no prompt comes in time and IOException when the link is closed.
+        /// when no prompt comes in time and IOException when the link is closed. The exchange is
+        /// reported after the lock is left, so a listener may wait on another thread.
         /// </summary>
         public string Send(string command, int timeoutMilliseconds)
         {
+            string reply = null;
+            DateTime sent;
             lock (sendLock)
             {
                 if (closed || readerThread == null)
@@ -111,12 +114,11 @@ namespace WelmeBex.OBD2.Elm327
                 {
                     received.Length = 0;
                 }
-                DateTime sent = DateTime.Now;
+                sent = DateTime.Now;
                 byte[] bytes = Encoding.ASCII.GetBytes(command + "\r");
                 writeStream.Write(bytes, 0, bytes.Length);
                 writeStream.Flush();
 
-                string reply = null;
                 DateTime deadline = DateTime.UtcNow.AddMilliseconds(timeoutMilliseconds);
                 lock (receiveLock)
                 {
@@ -138,21 +140,21 @@ namespace WelmeBex.OBD2.Elm327
                         Monitor.Wait(receiveLock, left);
                     }
                 }
-                Action<string, string, DateTime> transaction = Transaction;
-                if (transaction != null)
-                {
-                    transaction(command, reply, sent);
-                }
-                if (reply == null)
-                {
-                    if (closed)
-                    {
-                        throw new IOException("The adapter closed the connection.");
-                    }
-                    throw new TimeoutException(string.Format("No reply from the adapter to {0}.", command));
-                }
-                return reply;
             }
+            Action<string, string, DateTime> transaction = Transaction;
+            if (transaction != null)
+            {
+                transaction(command, reply, sent);
+            }
+            if (reply == null)
+            {
+                if (closed)
+                {
+                    throw new IOException("The adapter closed the connection.");
+                }
+                throw new TimeoutException(string.Format("No reply from the adapter to {0}.", command));
+            }
+            return reply;
         }
 
         public void Dispose()

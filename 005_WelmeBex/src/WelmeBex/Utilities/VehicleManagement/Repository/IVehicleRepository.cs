@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using WelmeBex.OBD2;
-using WelmeBex.OBD2.Enhanced;
 using System.Reflection;
 
 namespace WelmeBex.Utilities.VehicleManagement.Repository

@@ -220,7 +220,7 @@ namespace WelmeBex.OBD2.Applications.Logs
             {
                 string myDocs = Context.MyDocumentsPath;
                 string graphConfigurationDirectory =
-                    System.IO.Path.Combine(myDocs, Settings.Default.ApplicationName);
+                    System.IO.Path.Combine(myDocs, App.Options.MainForm.AppTitle);
                 graphConfigurationDirectory =
                     System.IO.Path.Combine(graphConfigurationDirectory, "GraphConfigurations");
 
@@ -249,8 +249,34 @@ namespace WelmeBex.OBD2.Applications.Logs
             SetGraphSettings(graphSettings);
             loggableItemSelector.Initialize(context);
 
-            loggableItemSelector.ItemsUpdated += new EventHandler<LoggableItemEventArgs>(loggableItemSelector_ItemsUpdated);
+            loggableItemSelector.LoggableItemDoubleClicked += new EventHandler<LoggableItemEventArgs>(loggableItemSelector_ItemsUpdated);
 		}
+
+        /// <summary>
+        /// Shows the configuration to edit: its items as grid rows, its time window in the combo,
+        /// and the colour rotation moved past the colours already used.
+        /// </summary>
+        private void SetTimeWindow(GraphConfiguration window)
+        {
+            timeWindow = window;
+            dataSource.SuspendBindingNotifications();
+            try
+            {
+                dataSource.Rows.Clear();
+                int count = 0;
+                foreach (GraphItem graphItem in window)
+                {
+                    AddRowToGrid(graphItem);
+                    count++;
+                }
+                plotColorSource.SetCounter(count);
+            }
+            finally
+            {
+                dataSource.ResumeBindingNotifications();
+            }
+            timeWindowComboBox.Text = window.TimeWindow.ToString();
+        }
 
         private void SetAvailableItems(PID[] items)
         {
@@ -404,8 +430,8 @@ namespace WelmeBex.OBD2.Applications.Logs
             {
                 using (OpenFileDialog ofd = new OpenFileDialog())
                 {
-                    ofd.DefaultExt = "xml";
-                    ofd.Filter = String.Format(Resources.GraphConfigurationOpenFileDialogFilter, "xml");
+                    ofd.DefaultExt = GraphConfiguration.FileExtension;
+                    ofd.Filter = String.Format(Resources.GraphConfigurationOpenFileDialogFilter, GraphConfiguration.FileExtension);
                     ofd.InitialDirectory = GraphConfigurationDirectory;
 
                     if (ofd.ShowDialog(this) == DialogResult.OK)
@@ -413,7 +439,7 @@ namespace WelmeBex.OBD2.Applications.Logs
                         // Builds a configuration from the chosen XML file and passes it to
                         // SetTimeWindow. A read or parse failure lands in the catch block and is
                         // shown as an error.
-                        SetTimeWindow(GraphConfiguration.Deserialize(ofd.FileName));
+                        SetTimeWindow(GraphConfiguration.Load(ofd.FileName));
                     }
                 }
             }
@@ -430,13 +456,13 @@ namespace WelmeBex.OBD2.Applications.Logs
                 using (SaveFileDialog sfd = new SaveFileDialog())
                 {
                     sfd.InitialDirectory = GraphConfigurationDirectory;
-                    sfd.DefaultExt = "xml";
-                    sfd.Filter = String.Format(Resources.GraphConfigurationSaveFileDialogFilter, "xml");
+                    sfd.DefaultExt = GraphConfiguration.FileExtension;
+                    sfd.Filter = String.Format(Resources.GraphConfigurationSaveFileDialogFilter, GraphConfiguration.FileExtension);
 
                     if (sfd.ShowDialog(this) == DialogResult.OK)
                     {
                         // Writes the current timeWindow object to the chosen file.
-                        timeWindow.Serialize(sfd.FileName);
+                        timeWindow.Save(sfd.FileName);
                     }
                 }
             }
@@ -459,10 +485,10 @@ namespace WelmeBex.OBD2.Applications.Logs
                     {
                         // Items already in the configuration are skipped. As a result, a colour is
                         // drawn from the rotation only when an item is actually added.
-                        if (timeWindow.GraphItemExists(item) == false)
+                        if (timeWindow.Contains(item) == false)
                         {
                             GraphItem graph = new GraphItem(item, plotColorSource.GetNextColor());
-                            timeWindow.AddGraphItem(graph);
+                            timeWindow.AddItem(graph);
                             AddRowToGrid(graph);
                         }
                     }
@@ -495,7 +521,7 @@ namespace WelmeBex.OBD2.Applications.Logs
                             // be removed from the configuration.
                             UltraDataRow rowToDelete = (UltraDataRow)row.ListObject;
                             GraphItem graph = (GraphItem)rowToDelete.Tag;
-                            timeWindow.RemoveGraphItem(graph);
+                            timeWindow.RemoveItem(graph);
                             dataSource.Rows.Remove(rowToDelete);
                         }
                     }
@@ -523,15 +549,15 @@ namespace WelmeBex.OBD2.Applications.Logs
                     GraphItem graph = (GraphItem)row.Tag;
                     using (PopupDialogForm form = new PopupDialogForm())
                     {
-                        GraphItemEditor editor = new GraphItemEditor();
-                        editor.SetData(Context, graph);
+                        DataMapEditing.GraphItemEditor editor = new DataMapEditing.GraphItemEditor();
+                        editor.LoadItem((App.Options.IHostContext)Context, graph);
                         form.SetUserControl(editor);
                         if (form.ShowDialog(this) == DialogResult.OK)
                         {
                             // The editor writes its changes into the GraphItem. The three cells
                             // are then set from that item so the grid shows the new number, colour
                             // and enabled state.
-                            editor.ApplyChanges();
+                            editor.SaveItem();
                             row.SetCellValue(AppContextDbConstants.GraphNumber, graph.GraphNumber);
                             row.SetCellValue(AppContextDbConstants.GraphColor, graph.PlotColor);
                             row.SetCellValue(AppContextDbConstants.GraphEnabled, graph.Enabled);
@@ -606,10 +632,10 @@ namespace WelmeBex.OBD2.Applications.Logs
             try
             {
                 LoggableItem item = e.Item;
-                if (timeWindow.GraphItemExists(item) == false)
+                if (timeWindow.Contains(item) == false)
                 {
                     GraphItem graph = new GraphItem(item, plotColorSource.GetNextColor());
-                    timeWindow.AddGraphItem(graph);
+                    timeWindow.AddItem(graph);
                     AddRowToGrid(graph);
                 }
             }

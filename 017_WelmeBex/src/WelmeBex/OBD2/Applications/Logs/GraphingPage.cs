@@ -18,6 +18,7 @@ using WelmeBex.Interfaces.Plotting;
 using WelmeBex.Utilities;
 using WelmeBex.Utilities.VehicleManagement;
 using WelmeBex.Interfaces;
+using CollectionType = WelmeBex.Graphing.CollectionType;
 
 namespace WelmeBex.OBD2.Applications.Logs
 {
@@ -214,7 +215,7 @@ namespace WelmeBex.OBD2.Applications.Logs
                 string configurationFile = GraphConfigurationFile;
                 if (System.IO.File.Exists(configurationFile))
                 {
-                    configuration = GraphConfiguration.ReadXML(configurationFile);
+                    configuration = GraphConfiguration.Load(configurationFile);
                 }
             }
             catch
@@ -225,7 +226,7 @@ namespace WelmeBex.OBD2.Applications.Logs
             if (configuration == null)
             {
                 configuration = new GraphConfiguration();
-                configuration.Add(new GraphParameters(new PIDLoggableItem(PID.SAE.VehicleSpeed), Color.Red));
+                configuration.AddItem(new GraphItem(new PIDLoggableItem(PID.SAE.VehicleSpeed), Color.Red));
             }
 
             // The run-time collection is bound to the scan tool. Its CollectionStateChanged event
@@ -537,6 +538,38 @@ namespace WelmeBex.OBD2.Applications.Logs
             m_ZoomToolButton.Checked = false;
             m_PanToolButton.Checked = false;
         }
+
+        /// <summary>
+        /// Replaces the plot with one that has a pane per graph of the collection, the page's graph
+        /// settings and the collection's time window, showing the collection's series on their
+        /// panes.
+        /// </summary>
+        /// <param name="collection">The collection to plot</param>
+        private void ResetPlot(GraphCollection collection)
+        {
+            Plotter plotter = new Plotter(collection.NumberOfGraphs);
+            plotter.Initialize(m_Context.StatusDisplay);
+            plotter.Dock = DockStyle.Fill;
+            plotter.GraphSettings.Apply(m_Settings);
+            plotter.XAxisScaleMax = collection.Configuration.TimeWindow;
+            plotter.BeginUpdate();
+            foreach (System.Collections.Generic.KeyValuePair<GraphItem, GraphData> series in collection.GetPlottedData())
+            {
+                if (series.Key.GraphNumber < plotter.NumberOfGraphPanes)
+                {
+                    plotter.PlotData(series.Value, (int)series.Key.GraphNumber);
+                }
+            }
+            plotter.EndUpdate();
+            if (m_Plotter != null)
+            {
+                m_ToolStripContainer.ContentPanel.Controls.Remove(m_Plotter);
+                m_Plotter.Dispose();
+            }
+            m_Plotter = plotter;
+            m_ToolStripContainer.ContentPanel.Controls.Add(plotter);
+            collection.RequiresReplot = false;
+        }
         #endregion
 
         #region Event Handlers
@@ -587,7 +620,7 @@ namespace WelmeBex.OBD2.Applications.Logs
                     if (response != null)
                     {
 
-                        GraphParameters choice;
+                        GraphItem choice;
                         GraphData data = m_Config.GetGraphData(response.PID, response.Time, out choice);
                         if (data != null)
                         {
@@ -596,7 +629,7 @@ namespace WelmeBex.OBD2.Applications.Logs
                             // system.
                             if (data.YPlotLabel == null)
                             {
-                                data.YPlotLabel = new WelmeBex.Plotting.PlotLabel(WelmeBex.Resources.ResourceUtilities.GetDescription(response.PID), response.Units.GetName(m_Config.UnitSystem));
+                                data.YPlotLabel = new WelmeBex.Plotting.PlotLabel(response.PID.GetDescription(), response.Units.GetName(m_Config.UnitSystem));
                             }
                             // The value is converted to the collection's unit system and narrowed
                             // to float before it is added at the response time.
@@ -606,7 +639,7 @@ namespace WelmeBex.OBD2.Applications.Logs
                             m_Config.AddGraphData(data);
                             // After the sample is added, the series is passed back to the
                             // collection and plotted on the pane chosen for it.
-                            m_Plotter.PlotData(data, choice.GraphNumber);
+                            m_Plotter.PlotData(data, (int)choice.GraphNumber);
                         }
                     }
                 }
@@ -632,7 +665,7 @@ namespace WelmeBex.OBD2.Applications.Logs
                 if (!e.Initializing && m_Config.IsCollecting)
                 {
                     // Process Instant MPG Graph Data
-                    GraphParameters choice;
+                    GraphItem choice;
 
                     GraphData data = m_Config.GetGraphData(WelmeBex.Utilities.Fuel.FuelDisplayType.InstantFuelEconomy,
                                                             e.Time, out choice);
@@ -650,7 +683,7 @@ namespace WelmeBex.OBD2.Applications.Logs
 
                         // Update the graph
                         m_Config.AddGraphData(data);
-                        m_Plotter.PlotData(data, choice.GraphNumber);
+                        m_Plotter.PlotData(data, (int)choice.GraphNumber);
                     }
 
                     // Process Total MPG Graph Data
@@ -669,7 +702,7 @@ namespace WelmeBex.OBD2.Applications.Logs
 
                         // Update the graph
                         m_Config.AddGraphData(data);
-                        m_Plotter.PlotData(data, choice.GraphNumber);
+                        m_Plotter.PlotData(data, (int)choice.GraphNumber);
                     }
                 }
             }
@@ -693,7 +726,7 @@ namespace WelmeBex.OBD2.Applications.Logs
                 if (m_Config.IsCollecting)
                 {
                     // Process Fuel Rate DAta
-                    GraphParameters choice;
+                    GraphItem choice;
 
                     GraphData data = m_Config.GetGraphData(WelmeBex.Utilities.Fuel.FuelDisplayType.FuelRate, e.Time, out choice);
                     if (data != null)
@@ -707,7 +740,7 @@ namespace WelmeBex.OBD2.Applications.Logs
 
                         // Update the graph
                         m_Config.AddGraphData(data);
-                        m_Plotter.PlotData(data, choice.GraphNumber);
+                        m_Plotter.PlotData(data, (int)choice.GraphNumber);
                     }
                 }
             }
@@ -909,12 +942,12 @@ namespace WelmeBex.OBD2.Applications.Logs
                 using (PopupDialogForm dlg = new PopupDialogForm())
                 {
                     GraphConfigurationDisplay display = new GraphConfigurationDisplay();
-                    display.ApplyConfiguration(m_Context, m_Config.Configuration.GetSelectionList(), m_Settings.Clone());
+                    display.SetControlData(m_Context, m_Config.Configuration.Clone(), m_Settings.Clone());
                     dlg.SetUserControl(display);
                     if (dlg.ShowDialog(this) == DialogResult.OK)
                     {
                         // Get New Settings
-                        m_Config.UpdateConfiguration(display.GetSelectionList(), m_Context.ScanTool);
+                        m_Config.UpdateConfiguration(display.GetTimeWindow(), m_Context.ScanTool);
                         // The configuration has already been updated from the dialog, while
                         // m_Settings still holds the old values until Apply below, which the
                         // comparison relies on.
@@ -966,7 +999,7 @@ namespace WelmeBex.OBD2.Applications.Logs
                             // the status display.
                             try
                             {
-                                m_Config.Configuration.WriteXML(GraphConfigurationFile);
+                                m_Config.Configuration.Save(GraphConfigurationFile);
                                 m_Settings.Save(GraphSettingsFile);
                             }
                             catch (Exception ex)

@@ -25,8 +25,8 @@ namespace WelmeBex.OBD2.Applications.Logs
 		private System.Windows.Forms.TableLayoutPanel tableLayoutPanelContainer;
 		private System.Windows.Forms.TableLayoutPanel tableLayoutPanelSettings;
 		private Label labelSampleTime;
-		private UpDownTextBox txtSampleTime;
-		private UpDownTextBox txtDisplayWindow;
+		private App.Options.NumericStepper txtSampleTime;
+		private App.Options.NumericStepper txtDisplayWindow;
 		private Label labelDuration;
 		private LoggableItemGridSelector loggableItemGridSelector;
 
@@ -92,9 +92,9 @@ namespace WelmeBex.OBD2.Applications.Logs
 			this.context = context;
 			this.loggableItemGridSelector.Initialize(this.context);
 			this.txtSampleTime.Value = sampleTimeS;
-			this.txtSampleTime.Units = WelmeBex.Resources.Units.Strings.SecondsShort;
+			this.txtSampleTime.Unit = WelmeBex.Resources.Units.Strings.SecondsShort;
 			this.txtDisplayWindow.Value = windowTimeS;
-			this.txtDisplayWindow.Units = WelmeBex.Resources.Units.Strings.SecondsShort;
+			this.txtDisplayWindow.Unit = WelmeBex.Resources.Units.Strings.SecondsShort;
 		}
 
 		#endregion
@@ -139,8 +139,8 @@ namespace WelmeBex.OBD2.Applications.Logs
 			this.tableLayoutPanelSettings = new System.Windows.Forms.TableLayoutPanel();
 			this.labelSampleTime = new System.Windows.Forms.Label();
 			this.labelDuration = new System.Windows.Forms.Label();
-			this.txtSampleTime = new UpDownTextBox();
-			this.txtDisplayWindow = new UpDownTextBox();
+			this.txtSampleTime = new App.Options.NumericStepper();
+			this.txtDisplayWindow = new App.Options.NumericStepper();
 			this.loggableItemGridSelector = new LoggableItemGridSelector();
 			this.tableLayoutPanelContainer.SuspendLayout();
 			this.tableLayoutPanelSettings.SuspendLayout();
@@ -176,22 +176,22 @@ namespace WelmeBex.OBD2.Applications.Logs
 			// 
 			this.txtSampleTime.BackColor = Color.Transparent;
 			resources.ApplyResources(this.txtSampleTime, "txtSampleTime");
-			this.txtSampleTime.Increment = 0.25D;
-			this.txtSampleTime.MaxValue = 10D;
-			this.txtSampleTime.MinValue = 0D;
+			this.txtSampleTime.Step = 0.25D;
+			this.txtSampleTime.Maximum = 10D;
+			this.txtSampleTime.Minimum = 0D;
 			this.txtSampleTime.Name = "txtSampleTime";
-			this.txtSampleTime.Units = "s";
+			this.txtSampleTime.Unit = "s";
 			this.txtSampleTime.Value = 1D;
 			// 
 			// txtDisplayWindow
 			// 
 			this.txtDisplayWindow.BackColor = Color.Transparent;
 			resources.ApplyResources(this.txtDisplayWindow, "txtDisplayWindow");
-			this.txtDisplayWindow.Increment = 10D;
-			this.txtDisplayWindow.MaxValue = 1400D;
-			this.txtDisplayWindow.MinValue = 10D;
+			this.txtDisplayWindow.Step = 10D;
+			this.txtDisplayWindow.Maximum = 1400D;
+			this.txtDisplayWindow.Minimum = 10D;
 			this.txtDisplayWindow.Name = "txtDisplayWindow";
-			this.txtDisplayWindow.Units = "s";
+			this.txtDisplayWindow.Unit = "s";
 			this.txtDisplayWindow.Value = 30D;
 			// 
 			// loggableItemGridSelector
