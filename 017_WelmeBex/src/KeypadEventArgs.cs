@@ -4,7 +4,6 @@
  */
 using System;
 using WelmeBex.Controls;
-using WelmeBex.Controls.TouchPad;
 
 public class KeypadEventArgs : EventArgs
 {

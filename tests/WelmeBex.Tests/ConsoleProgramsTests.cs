@@ -51,12 +51,13 @@ namespace WelmeBex.Tests
             File.WriteAllText(target, "#!/bin/sh\ntouch '" + marker + "'\n");
             Process.Start("chmod", "+x '" + target + "'").WaitForExit();
             // Started through a shell, so the process to wait for is not one this runtime started.
-            Process.Start("/bin/sh", "-c \"'" + waiter + "' 2 &\"").WaitForExit();
-
             var clock = Stopwatch.StartNew();
+            Process.Start("/bin/sh", "-c \"'" + waiter + "' 3 &\"").WaitForExit();
+            while (Process.GetProcessesByName("wbxwait").Length == 0) System.Threading.Thread.Sleep(20);
+
             RunMain("ProcessLauncher", target, "wbxwait");
 
-            Assert.True(clock.Elapsed.TotalSeconds > 1.5, "returned after " + clock.Elapsed);
+            Assert.True(clock.Elapsed.TotalSeconds > 2.5, "returned after " + clock.Elapsed);
             for (int i = 0; i < 50 && !File.Exists(marker); i++) System.Threading.Thread.Sleep(100);
             Assert.True(File.Exists(marker));
         }

@@ -7,6 +7,7 @@ namespace WelmeBex.Tests
     /// <summary>
     /// The round dial of the dashboards and the About page.
     /// </summary>
+    [Collection("WinForms")]
     public class GaugeTests
     {
         private static Bitmap Render(Gauge gauge)

@@ -27,9 +27,7 @@ namespace WelmeBex.Tests
             listener.Start();
             try
             {
-                Assembly engine = typeof(IpEndpoint).Assembly;
-                object events = Activator.CreateInstance(engine.GetType("Events.EventSource"), Members, null, new object[] { new LogLevel2.Session() }, null);
-                object link = Activator.CreateInstance(engine.GetType("Discovery.DeviceScanner"), events);
+                object link = NewLink("Discovery.DeviceScanner");
                 Call(link, "PrepareTarget", new IpEndpoint(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port));
                 Task<TcpClient> accepted = listener.AcceptTcpClientAsync();
                 await (Task)Call(link, "OpenAsync");
@@ -57,6 +55,59 @@ namespace WelmeBex.Tests
             {
                 listener.Stop();
             }
+        }
+
+        /// <summary>
+        /// Adapter auto-detect over Wi-Fi: the scan tries the endpoint the Wi-Fi setting gives
+        /// first, keeps it when the caller says so (so it never goes on to the fixed address the
+        /// code names) and leaves the link closed for the real connection.
+        /// </summary>
+        [Fact]
+        public async Task WifiScanKeepsTheSetEndpointAndClosesTheLink()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            IpEndpoint saved = IpEndpoint.Default;
+            try
+            {
+                IpEndpoint.Default = new IpEndpoint(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port);
+                object link = NewLink("Discovery.DeviceScanner");
+                int asked = 0;
+                Func<bool> keep = () => { asked++; return IsConnected(link); };
+                Adapters.StatusMessageHandler log = (status, isDebugMessage) => { };
+                IpEndpoint found = await (Task<IpEndpoint>)Call(link, "ScanAsync", log, keep);
+                Assert.Same(IpEndpoint.Default, found);
+                Assert.Equal(1, asked);
+                Assert.False(IsConnected(link));
+            }
+            finally
+            {
+                IpEndpoint.Default = saved;
+                listener.Stop();
+            }
+        }
+
+        /// <summary>
+        /// A connection error: with nothing listening, opening the link throws and leaves it closed.
+        /// </summary>
+        [Fact]
+        public async Task WifiLinkWithNoAdapterFailsToOpen()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            object link = NewLink("Discovery.DeviceScanner");
+            Call(link, "PrepareTarget", new IpEndpoint(IPAddress.Loopback, port));
+            await Assert.ThrowsAsync<SocketException>(() => (Task)Call(link, "OpenAsync"));
+            Assert.False(IsConnected(link));
+        }
+
+        private static object NewLink(string typeName)
+        {
+            Assembly engine = typeof(IpEndpoint).Assembly;
+            object events = Activator.CreateInstance(engine.GetType("Events.EventSource"), Members, null, new object[] { new LogLevel2.Session() }, null);
+            return Activator.CreateInstance(engine.GetType(typeName), events);
         }
 
         private static object Call(object target, string name, params object[] args)

@@ -19,6 +19,7 @@ namespace WelmeBex.Tests
     /// The graphs of the Logs screens: the live time graph (Plotter), its settings file, the saved
     /// series and data maps, and the trip-statistics bar graph.
     /// </summary>
+    [Collection("WinForms")]
     public class PlottingTests
     {
         private class Errors : IErrorDisplay

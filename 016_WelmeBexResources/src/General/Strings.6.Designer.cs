@@ -1848,5 +1848,50 @@ namespace WelmeBex.Resources.General {
                 return ResourceManager.GetString("DEVICE_MAC_ADDRESS_MISSING", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a text of the readiness screen (App.Options.ReadinessMonitorControl); it has no text but its key.
+        /// </summary>
+        public static string RetrievingStoredCodesCountMessage {
+            get {
+                return ResourceManager.GetString("RetrievingStoredCodesCountMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a text of the readiness screen (App.Options.ReadinessMonitorControl); it has no text but its key.
+        /// </summary>
+        public static string RetrievingFuelStatusMessage {
+            get {
+                return ResourceManager.GetString("RetrievingFuelStatusMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a text of the readiness screen (App.Options.ReadinessMonitorControl); it has no text but its key.
+        /// </summary>
+        public static string RetrievingMILStatusMessage {
+            get {
+                return ResourceManager.GetString("RetrievingMILStatusMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a text of the readiness screen (App.Options.ReadinessMonitorControl); it has no text but its key.
+        /// </summary>
+        public static string EmissionsLabel {
+            get {
+                return ResourceManager.GetString("EmissionsLabel", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a text of the readiness screen (App.Options.ReadinessMonitorControl); it has no text but its key.
+        /// </summary>
+        public static string EmissionsText {
+            get {
+                return ResourceManager.GetString("EmissionsText", resourceCulture);
+            }
+        }
     }
 }

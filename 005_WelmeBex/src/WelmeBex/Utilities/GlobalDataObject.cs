@@ -32,7 +32,7 @@ namespace WelmeBex.Utilities
         public void SetIdIfNull()
         {
             if (String.IsNullOrEmpty(Id))
-                Id = PlatformToolbox.NewGuid();
+                Id = Guid.NewGuid().ToString();
         }
 
     }

@@ -362,7 +362,7 @@ namespace WelmeBex.Utilities
                         updates = autoModeConfig.PIDsToMonitor.Values.ToArray();
                     }
 
-                    if (pollingPIDs && updates.Length > 0)
+                    if (updates.Length > 0)
                     {
                         // One frame: every PID whose update cycle is due is read once, then the
                         // dispatcher is told the frame is complete.

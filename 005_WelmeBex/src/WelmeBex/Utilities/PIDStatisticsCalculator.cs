@@ -1,6 +1,7 @@
 using WelmeBex.OBD2;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace WelmeBex.Utilities
 {
@@ -65,8 +66,20 @@ namespace WelmeBex.Utilities
             }
         }
 
+        /// <summary>
+        /// A copy of the figures collected so far, one for each PID seen.
+        /// </summary>
+        public PIDStatistics[] GetStatistics()
+        {
+            lock (statisticsSyncLock)
+            {
+                return statistics.Values.ToArray();
+            }
+        }
+
         private void handleError(Exception ex)
         {
+            System.Diagnostics.Trace.WriteLine(ex);
         }
 
         #region EventHandlers
@@ -75,9 +88,30 @@ namespace WelmeBex.Utilities
 
         }
 
+        /// <summary>
+        /// Adds each value, in metric units, to the figures of its PID.
+        /// </summary>
         private void PidMonitor_NewPIDResponseArrived(object sender, PIDResponseEventArgs e)
         {
+            try
+            {
+                lock (statisticsSyncLock)
+                {
+                    PIDStatistics pidStatistics;
 
+                    if (!statistics.TryGetValue(e.PIDResponse.PID, out pidStatistics))
+                    {
+                        pidStatistics = new PIDStatistics(e.PIDResponse.PID);
+                        statistics.Add(e.PIDResponse.PID, pidStatistics);
+                    }
+
+                    pidStatistics.AddSample(e.PIDResponse.Value);
+                }
+            }
+            catch (Exception ex)
+            {
+                handleError(ex);
+            }
         }
         #endregion
         #endregion

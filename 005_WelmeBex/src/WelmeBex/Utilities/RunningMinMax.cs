@@ -22,9 +22,9 @@ namespace WelmeBex.Utilities
         /// <value><c>true</c> if this instance has min; otherwise, <c>false</c>.</value>
         public bool HasMin
         {
-            // Getter-only with no assignment shown, so it stays false; Min is only meaningful when
-            // this is true.
+            // False until the first sample; Min is only meaningful when this is true.
             get;
+            private set;
         }
 
         /// <summary>
@@ -34,6 +34,7 @@ namespace WelmeBex.Utilities
         public bool HasMax
         {
             get;
+            private set;
         }
 
         /// <summary>
@@ -71,6 +72,17 @@ namespace WelmeBex.Utilities
         /// <param name="value">Value.</param>
         public void AddSample(double value)
         {
+            if (!HasMin || value < minValue)
+            {
+                minValue = value;
+                HasMin = true;
+            }
+
+            if (!HasMax || value > maxValue)
+            {
+                maxValue = value;
+                HasMax = true;
+            }
         }
 
         /// <summary>

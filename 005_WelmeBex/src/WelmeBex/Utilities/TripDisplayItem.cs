@@ -22,5 +22,9 @@ namespace WelmeBex.Utilities
         Distance,
         [UtilitiesResourcefulDescription("FuelDisplayType_FuelCost")]
         FuelCost,
+        [UtilitiesResourcefulDescription("MaxRpmText")]
+        MaxRpm,
+        [UtilitiesResourcefulDescription("IdleTimeText")]
+        Idle,
     }
 }

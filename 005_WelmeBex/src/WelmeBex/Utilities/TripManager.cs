@@ -188,7 +188,7 @@ namespace WelmeBex.Utilities
                             // Every file in an in-range directory is loaded before the VIN test,
                             // and the empty catch skips any file that fails to load, dropping only
                             // that trip.
-                            TripStatistics statistics = TripStatistics.Load(fileName);
+                            TripStatistics statistics = TripStatistics.Load(Path.Combine(entry.Directory, fileName));
                             // Exact, case-sensitive comparison; a null or empty filter keeps the
                             // trips of all vehicles.
                             if (string.IsNullOrEmpty(vehicleVIN) || (vehicleVIN == statistics.VIN))
@@ -251,8 +251,10 @@ namespace WelmeBex.Utilities
                     if (tripStatisticsForCurrentTrip != null)
                     {
                         // Stop runs before the notification, so subscribers get the completed
-                        // trip; the field is cleared only afterwards.
+                        // trip; the field is cleared only afterwards. The finished trip is saved
+                        // first, so the stored statistics the UI reads hold all of it.
                         tripStatisticsForCurrentTrip.Stop();
+                        tripStatisticsForCurrentTrip.Save();
 
                         // Notify any UI that new stats have been stored!
                         StatsErrorOccurred(tripStatisticsForCurrentTrip);
@@ -330,8 +332,9 @@ namespace WelmeBex.Utilities
         /// <returns></returns>
         private static FileListEntry GetTotalFileListEntry()
         {
-			// Yields "*.trip", so only files with that extension are listed.
-			string filePattern = string.Format("*.{0}", "trip");
+			// FileListEntry matches the end of each file's extension, so only ".trip" files are
+			// listed.
+			string filePattern = TripStatistics.Trip;
             return new FileListEntry(TripStatisticsDirectory, new string[] { filePattern });
         }
 

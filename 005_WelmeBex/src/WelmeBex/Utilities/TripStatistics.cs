@@ -55,6 +55,14 @@ namespace WelmeBex.Utilities
         private double maxSpeed = 0;
         private double fuelConsumed = 0;
         /// <summary>
+        /// The highest engine speed read (rpm) and the seconds spent standing with the vehicle
+        /// connected; lastSpeedTime and lastSpeed time the standing.
+        /// </summary>
+        private double maxRpm = 0;
+        private double idleTime = 0;
+        private DateTime lastSpeedTime;
+        private double lastSpeed = -1;
+        /// <summary>
         /// True from InitializeEventHandlers until Stop. Instances built by Load or the internal
         /// constructor leave it false.
         /// </summary>
@@ -148,8 +156,8 @@ namespace WelmeBex.Utilities
         {
             try
             {
-                // Only vehicle-speed responses matter here; every other PID that the monitor
-                // reports is ignored.
+                // Only vehicle-speed and engine-speed responses matter here; every other PID that
+                // the monitor reports is ignored.
                 if (e.PIDResponse.PID == PID.SAE.VehicleSpeed)
                 {
                     // ValueEnglish gives the speed in English units, so maxSpeed stays in mph and
@@ -158,6 +166,12 @@ namespace WelmeBex.Utilities
 
                     if (speed > maxSpeed)
                         maxSpeed = speed;
+
+                    if (lastSpeed == 0)
+                        idleTime += (e.PIDResponse.Time - lastSpeedTime).TotalSeconds;
+
+                    lastSpeed = speed;
+                    lastSpeedTime = e.PIDResponse.Time;
 
                     // The periodic save piggybacks on speed readings. With lastSaveTime at
                     // 10:00:00, a reading at 10:04:59 does nothing, but one at 10:05:00 triggers a
@@ -180,6 +194,10 @@ namespace WelmeBex.Utilities
 
                         thSaver.Start();
                     }
+                }
+                else if (e.PIDResponse.PID == PID.SAE.EngineRPM && e.PIDResponse.Value > maxRpm)
+                {
+                    maxRpm = e.PIDResponse.Value;
                 }
             }
             catch (Exception exc)
@@ -336,6 +354,21 @@ namespace WelmeBex.Utilities
         /// </value>
         public bool IsInProgress { get { return inProgress; } }
 
+        public double MaxRpm
+        {
+            get { return maxRpm; }
+            internal set { maxRpm = value; }
+        }
+
+        /// <summary>
+        /// Seconds the vehicle stood still during the trip.
+        /// </summary>
+        public double IdleTime
+        {
+            get { return idleTime; }
+            internal set { idleTime = value; }
+        }
+
         /// <summary>
         /// Fuel cost per cost unit in local currency.
         /// </summary>
@@ -394,6 +427,10 @@ namespace WelmeBex.Utilities
                     return fuelCostPerUnit *
                         FuelCalculator.ConvertFuelVolumeUnits(FuelConsumed,
                         unitSystem);
+                case TripDisplayItem.MaxRpm:
+                    return MaxRpm;
+                case TripDisplayItem.Idle:
+                    return IdleTime;
             }
 
             // Any display item not listed above falls back to fuel economy, matching the default
@@ -458,6 +495,14 @@ namespace WelmeBex.Utilities
                         ResourcesUnits.KilometersPerHourShort;
 
                     name = Resources.AverageSpeedText;
+                    break;
+                case TripDisplayItem.MaxRpm:
+                    units = ResourcesUnits.RPM;
+                    name = Resources.MaxRpmText;
+                    break;
+                case TripDisplayItem.Idle:
+                    units = ResourcesUnits.SecondsShort;
+                    name = Resources.IdleTimeText;
                     break;
                 // Unknown items are labelled as total fuel economy, consistent with the fallback
                 // value from GetDisplayItemValue.
@@ -565,6 +610,12 @@ namespace WelmeBex.Utilities
                 trip.fuelCostPerUnit = double.Parse(
                     node["FuelCostPerUnit"].InnerText, cultureInfo);
 
+            if (node["MaxRpm"] != null)
+                trip.maxRpm = double.Parse(node["MaxRpm"].InnerText, cultureInfo);
+
+            if (node["IdleTime"] != null)
+                trip.idleTime = double.Parse(node["IdleTime"].InnerText, cultureInfo);
+
             return trip;
         }
 
@@ -602,6 +653,9 @@ namespace WelmeBex.Utilities
             writer.WriteStartElement("FuelCostPerUnit");
             writer.WriteString(fuelCostPerUnit.ToString(cultureInfo));
             writer.WriteEndElement();
+
+            writer.WriteElementString("MaxRpm", maxRpm.ToString(cultureInfo));
+            writer.WriteElementString("IdleTime", idleTime.ToString(cultureInfo));
         }
         #endregion
         #region Save
@@ -613,6 +667,20 @@ namespace WelmeBex.Utilities
             // Writes this trip to the path that GetFileName returns for it, replacing any earlier
             // file at that path.
             SaveTo(GetFileName(this));
+        }
+
+        /// <summary>
+        /// One folder per day of the trip's start (year-month-day, the folders TripManager reads)
+        /// and one file per trip, named by its start.
+        /// </summary>
+        private static string GetFileName(TripStatistics trip)
+        {
+            string directory = Path.Combine(TripManager.TripStatisticsDirectory,
+                trip.StartTime.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
+
+            FileUtility.CreateDirectory(directory);
+
+            return Path.Combine(directory, trip.StartTime.Ticks.ToString(CultureInfo.InvariantCulture) + "." + Trip);
         }
 
         private void SaveTo(string fileName)

@@ -57,40 +57,37 @@ namespace WelmeBex.Utilities
         /// <returns></returns>
         public TripStatistics GetAverageStatistics()
         {
-            int listCount = Count;
-            // This object first accumulates the sums and then holds the averages.
-            TripStatistics res = new TripStatistics(null, null, null, true);
+            // An empty group averages over one, so every figure is 0.
+            int listCount = Math.Max(Count, 1);
+            double distance = 0;
+            TimeSpan duration = TimeSpan.Zero;
+            double fuelConsumed = 0;
+            double maxSpeed = 0;
+            double fuelCostPerUnit = 0;
+            double maxRpm = 0;
+            double idleTime = 0;
 
-            // Add items by value
+            // Add items by value; the top speed is the highest of the group.
             foreach (TripStatistics stats in this)
             {
-                res.DistanceTraveled += stats.DistanceTraveled;
-                res.Duration += stats.Duration;
-                res.FuelUsed = Math.Max(res.FuelUsed, stats.FuelUsed);
-                res.TotalHarshAccelerations += stats.TotalHarshAccelerations;
-                res.TotalHarshBrakings += stats.TotalHarshBrakings;
-                res.TotalMisfires += stats.TotalMisfires;
-                res.TotalSpeedingEvents += stats.TotalSpeedingEvents;
+                distance += stats.Distance;
+                duration += stats.Duration;
+                fuelConsumed += stats.FuelConsumed;
+                maxSpeed = Math.Max(maxSpeed, stats.MaxSpeed);
+                fuelCostPerUnit += stats.FuelCostPerUnit;
+                maxRpm = Math.Max(maxRpm, stats.MaxRpm);
+                idleTime += stats.IdleTime;
             }
 
-
-            // Convert remainders to averages
-            res.StartTime = StartTime;
-            // Set before Duration is divided below, so EndTime is the group start plus the total
-            // duration of the trips, not the average.
-            res.EndTime = res.StartTime + res.Duration;
-			res.DistanceTraveled.Value = res.DistanceTraveled.Value / listCount;
-			res.Duration = TimeSpan.FromSeconds(res.Duration.TotalSeconds / listCount);
-			res.FuelUsed.Value = res.FuelUsed.Value / listCount;
-            // Adding 0.5 before the cast rounds halves up: 5 harsh accelerations over 2 trips
-            // gives 2.5 + 0.5 = 3.0, stored as 3.
-            res.TotalHarshAccelerations = (UInt32)((double)res.TotalHarshAccelerations / (double)listCount + 0.5);
-            res.TotalHarshBrakings = (UInt32)((double)res.TotalHarshBrakings / (double)listCount + 0.5);
-            res.TotalMisfires = (UInt32)((double)res.TotalMisfires / (double)listCount + 0.5);
-            res.TotalSpeedingEvents = (UInt32)((double)res.TotalSpeedingEvents / (double)listCount + 0.5);
-
-            // Return the result
-            return res;
+            // Convert sums to averages; the average trip starts at the group start and lasts the
+            // average duration.
+            return new TripStatistics(null, StartTime,
+                StartTime + TimeSpan.FromSeconds(duration.TotalSeconds / listCount),
+                distance / listCount, maxSpeed, fuelConsumed / listCount, fuelCostPerUnit / listCount)
+            {
+                MaxRpm = maxRpm,
+                IdleTime = idleTime / listCount
+            };
         }
 
         #endregion // Utility Functions

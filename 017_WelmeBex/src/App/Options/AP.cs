@@ -7,7 +7,10 @@ namespace App.Options
 	using System.Windows.Forms;
 	using System.Xml;
 	using App.Text;
-	using Localization;
+	using IListItem = WelmeBex.Utilities.LoggableItem;
+	using LocalizedCategoryAttribute = WelmeBex.OBD2.Applications.LocalizedCategoryAttribute;
+	using LocalizedDisplayNameAttribute = WelmeBex.OBD2.Applications.LocalizedDisplayNameAttribute;
+	using LocalizedDescriptionAttribute = WelmeBex.OBD2.Applications.LocalizedDescriptionAttribute;
 	using WelmeBex.Controls;
 
 	/// <summary>
@@ -110,7 +113,7 @@ namespace App.Options
 		/// <summary>
 		/// Represents the PID being displayed
 		/// </summary>
-		public virtual SelectionResults.IListItem Value
+		public virtual IListItem Value
 		{
 			// The container has no pid of its own: a set is ignored and a get always returns null.
 			set { }

@@ -5,6 +5,8 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 
 using App.Text;
+using ColorZones = WelmeBex.OBD2.Applications.ImageManager;
+using ColorZonePanel = WelmeBex.OBD2.Applications.ImageSetup;
 
 namespace App.Options
 {
@@ -36,11 +38,11 @@ namespace App.Options
                     ColorZonePanel up = new ColorZonePanel();
 
                     // Apply values:
-                    up.MaxValue = bu.MaxValue;
+                    up.ImageLayout = bu.ImageLayout;
                     // Only MaxValue, SourcePath and UnitType go through the dialog; any other
                     // state on the zones object is left untouched.
-                    up.SourcePath = bu.SourcePath;
-                    up.UnitType = bu.UnitType;
+                    up.ImageFileName = bu.ImageFileName;
+                    up.ImageStorageFormat = bu.ImageStorageFormat;
 
                     // Add to form:
                     fDialog.SetUserControl(up);
@@ -49,11 +51,11 @@ namespace App.Options
                     if (fDialog.ShowDialog() == DialogResult.OK)
                     {
                         // Get new values from dialog:
-                        bu.MaxValue = up.MaxValue;
+                        bu.ImageLayout = up.ImageLayout;
                         // Values are copied back only on OK; cancelling leaves the original object
                         // exactly as it was.
-                        bu.SourcePath = up.SourcePath;
-                        bu.UnitType = up.UnitType;
+                        bu.ImageFileName = up.ImageFileName;
+                        bu.ImageStorageFormat = up.ImageStorageFormat;
                     }
                 }
             }
@@ -143,8 +145,8 @@ namespace App.Options
                 // 'value' is of type ColorZones:
                 if (value is ColorZones)
                 {
-                    // Source is null:
-                    if ((value as ColorZones).Source == null)
+                    // Image is null:
+                    if ((value as ColorZones).Image == null)
                     {
                         // Display no source text:
                         return StringDecoder.DecodeNoSourceText();
@@ -152,7 +154,7 @@ namespace App.Options
                     else
                     {
                         // Display file name:
-                        return System.IO.Path.GetFileName((value as ColorZones).SourcePath);
+                        return System.IO.Path.GetFileName((value as ColorZones).ImageFileName);
                     }
                 }
                 else

@@ -1,8 +1,6 @@
 using App.Text;
 using Changes;
-using ConfigurationStore;
 using DeviceListResources;
-using Dispatching;
 using Marshalling;
 using Reporting;
 using WelmeBex.Resources;
@@ -17,6 +15,12 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml;
+using WelmeBex.OBD2;
+using DiagnosticReport = WelmeBex.OBD2.Service09Results;
+using VehicleIdentification = WelmeBex.OBD2.VehicleInformation;
+using CalibrationRecord = WelmeBex.OBD2.ECUValueString;
+using CounterGroups = WelmeBex.OBD2.InPerformanceTrackingCounters;
+using CounterRecord = WelmeBex.OBD2.InPerformanceTrackingCounter;
 
 namespace App.Options
 {
@@ -38,11 +42,20 @@ namespace App.Options
 		/// </summary>
 		private int selectedIndex = -1;
 
+		/// <summary>
+		/// Counts the connections: each disconnect starts a new session.
+		/// </summary>
+		private int sessionId;
+
 		private IHostContext context;
 
 		private bool isReadingData;
 
 		private bool isConnected;
+
+		private DiagnosticReport report;
+
+		private ScanTool session;
 
 		private AnimationTimer refreshState;
 
@@ -146,7 +159,7 @@ namespace App.Options
 			get
 			{
 				// Dialogs open in a folder named after the application.
-				return context.ApplicationName;
+				return context.MyDocumentsPath;
 			}
 		}
 
@@ -171,7 +184,7 @@ namespace App.Options
 			{
 				// True whenever selectedIndex differs from the session id reported by the
 				// connection. selectedIndex starts at -1.
-				return !this.selectedIndex.Equals(this.session.GetConnection().GetSessionId());
+				return !this.selectedIndex.Equals(this.sessionId);
 			}
 		}
 
@@ -189,7 +202,7 @@ namespace App.Options
 			this.isConnected = connected;
 			// A read needs all three: the connection reports itself connected, the new state is
 			// connected, and ShouldRefresh holds.
-			if (this.session.GetConnection().IsConnected() && this.isConnected && this.ShouldRefresh)
+			if (this.session.Connected && this.isConnected && this.ShouldRefresh)
 			{
 				await this.ReadReportAsync();
 			}
@@ -211,12 +224,12 @@ namespace App.Options
 			base.CreateHandle();
 			this.context = hostContext;
 			this.errorReporter = hostContext.ErrorNotifier;
-			this.session = hostContext.Session;
+			this.session = hostContext.ScanTool;
 			// Connection changes are routed to OnReportStateChanged.
-			this.session.GetConnection().AddChangedHandler(new AsyncEventHandler<ChangeEventArgs>(this.OnReportStateChanged));
+			this.session.ConnectionStatusChanged += (sender, e) => this.OnReportStateChanged(sender, e);
 			// Refresh is only usable when the connection is already up at the time of
 			// initialization.
-			this.refreshButton.Enabled = this.session.GetConnection().IsConnected();
+			this.refreshButton.Enabled = this.session.Connected;
 		}
 
 		public void ApplyResourceStrings()
@@ -256,12 +269,12 @@ namespace App.Options
 		{
 			// A read only starts when the connection is idle. Otherwise the display is rebuilt
 			// through ReloadAsync on the UI thread.
-			bool read = !this.context.Session.GetConnection().IsBusy();
+			bool read = this.context.ScanTool.Connected;
 			if (read)
 			{
-				// When CheckBeforeRead is off, the read goes ahead. When it is on, the read goes
-				// ahead only if CheckAsync returns false.
-				read = !this.context.DataSource.Settings.CheckBeforeRead || !await this.context.Session.GetConnection().CheckAsync();
+				// When the warning is off, the read goes ahead. When it is on, the read goes
+				// ahead only if CancelReadAsync returns false.
+				read = !this.context.Preferences.General.ShowWarningMessage || !await AsyncDialogs.CancelReadAsync(this, this.context);
 			}
 			if (read)
 			{
@@ -287,34 +300,34 @@ namespace App.Options
 				this.ecuDetailBindingSource.Clear();
 				// The VIN row is always first, followed by calibration IDs, then verification
 				// numbers.
-				this.ecuDetailBindingSource.Add(new DetailRow(Strings.VehicleIdentificationNumberText, viData.GetVin()));
-				foreach (CalibrationRecord calibrationData in viData.GetCalibrationIds())
+				this.ecuDetailBindingSource.Add(new DetailRow(Strings.VehicleIdentificationNumberText, viData.VehicleIdentificationNumber));
+				foreach (CalibrationRecord calibrationData in viData.CalibrationIds)
 				{
 					string description;
 					// With no ECU name the plain caption is used. Otherwise the caption and ECU
 					// name are combined by the decoded format.
-					if (string.IsNullOrEmpty(calibrationData.GetEcu()))
+					if (string.IsNullOrEmpty(calibrationData.ECU))
 					{
 						description = Strings.CalibrationIDText;
 					}
 					else
 					{
-						description = string.Format((string)StringDecoder.DecodeText564(), Strings.CalibrationIDText, calibrationData.GetEcu());
+						description = string.Format((string)StringDecoder.DecodeText564(), Strings.CalibrationIDText, calibrationData.ECU);
 					}
-					this.ecuDetailBindingSource.Add(new DetailRow(description, calibrationData.GetValue()));
+					this.ecuDetailBindingSource.Add(new DetailRow(description, calibrationData.Value));
 				}
-				foreach (CalibrationRecord calibrationData2 in viData.GetVerificationNumbers())
+				foreach (CalibrationRecord calibrationData2 in viData.CalibrationVerificationNumbers)
 				{
 					string description2;
-					if (string.IsNullOrEmpty(calibrationData2.GetEcu()))
+					if (string.IsNullOrEmpty(calibrationData2.ECU))
 					{
 						description2 = Strings.CalibrationVerificationNumberText;
 					}
 					else
 					{
-						description2 = string.Format((string)StringDecoder.DecodeText564(), Strings.CalibrationVerificationNumberText, calibrationData2.GetEcu());
+						description2 = string.Format((string)StringDecoder.DecodeText564(), Strings.CalibrationVerificationNumberText, calibrationData2.ECU);
 					}
-					this.ecuDetailBindingSource.Add(new DetailRow(description2, calibrationData2.GetValue()));
+					this.ecuDetailBindingSource.Add(new DetailRow(description2, calibrationData2.Value));
 				}
 				// The splitter is resized after the rows are added, because its height comes from
 				// the visible rows.
@@ -344,17 +357,19 @@ namespace App.Options
 				// table.
 				if (ecuData != null)
 				{
-					// Rows are added group by group in the order GetGroups yields them.
-					foreach (IGrouping<string, CounterRecord> grouping in ecuData.GetGroups())
+					// Rows are added ECU by ECU in the order the counters were read; each ECU's
+					// counters are numbered from 1.
+					foreach (IGrouping<string, CounterRecord> grouping in ecuData.GroupBy(counter => counter.ECU))
 					{
+						int trackingCounter = 1;
 						foreach (CounterRecord performanceTrackingCounter in grouping)
 						{
 							this.countersBindingSource.Add(new CounterRow
 							{
-								Ecu = performanceTrackingCounter.GetEcu(),
-								TrackingCounter = performanceTrackingCounter.GetTrackingCounter(),
-								Description = performanceTrackingCounter.GetDescription(),
-								Value = performanceTrackingCounter.GetValue()
+								Ecu = performanceTrackingCounter.ECU,
+								TrackingCounter = trackingCounter++,
+								Description = performanceTrackingCounter.Name,
+								Value = performanceTrackingCounter.Value
 							});
 						}
 					}
@@ -375,7 +390,7 @@ namespace App.Options
 		/// Updates the info type grid with the specified data.
 		/// </summary>
 		/// <param name="viData"> Vehicle Information data.</param>
-		private void FillInfoTypes(InfoTypeSet viData)
+		private void FillInfoTypes(VehicleIdentification viData)
 		{
 			try
 			{
@@ -383,25 +398,27 @@ namespace App.Options
 				this.infoTypesBindingSource.Clear();
 				// Null or empty data only clears the grid. The splitter is not resized for info
 				// types.
-				if (viData != null && viData.HasData())
+				if (viData != null)
 				{
-					foreach (IGrouping<string, ECUInfo> grouping in viData.GetEcuGroups())
+					// The info types each ECU answered: calibration IDs (04), calibration
+					// verification numbers (06) and the ECU name (0A).
+					var infoTypes = viData.CalibrationIds.Select(value => new { Number = 0x04, Description = Strings.CalibrationIDText, Value = value })
+						.Concat(viData.CalibrationVerificationNumbers.Select(value => new { Number = 0x06, Description = Strings.CalibrationVerificationNumberText, Value = value }))
+						.Concat(viData.ECUNames.Select(value => new { Number = 0x0A, Description = Strings.ECUText, Value = value }));
+					foreach (var grouping in infoTypes.GroupBy(infoType => infoType.Value.ECU))
 					{
-						foreach (ECUInfo ecuinfo in grouping)
+						foreach (var infoTypeDataItem in grouping)
 						{
-							foreach (InfoItem infoTypeDataItem in ecuinfo.GetItems())
+							this.infoTypesBindingSource.Add(new InfoTypeRow
 							{
-								this.infoTypesBindingSource.Add(new InfoTypeRow
+								Ecu = grouping.Key,
+								InfoTypeNumber = string.Format("{0:X2}", new object[]
 								{
-									Ecu = grouping.Key,
-									InfoTypeNumber = string.Format("{0:X2}", new object[]
-									{
-										ecuinfo.GetInfoType().GetNumber()
-									}),
-									Description = infoTypeDataItem.GetDefinition().GetDescription(),
-									Value = infoTypeDataItem.FormatValue(this.session.GetSettings().GetUnits(), 6)
-								});
-							}
+									infoTypeDataItem.Number
+								}),
+								Description = infoTypeDataItem.Description,
+								Value = infoTypeDataItem.Value.Value
+							});
 						}
 					}
 				}
@@ -505,7 +522,7 @@ namespace App.Options
 					xmlTextWriter.WriteAttributeString("fv", ConnectionPanel.documentTitle);
 					// The report content is written with the invariant culture so numbers read
 					// back the same on any machine locale.
-					mode09Info.WriteXml(xmlTextWriter, invariantCulture);
+					mode09Info.ToXml(xmlTextWriter, invariantCulture);
 					xmlTextWriter.WriteEndElement();
 					xmlTextWriter.Close();
 				}
@@ -528,15 +545,14 @@ namespace App.Options
 					using (StreamWriter streamWriter = new StreamWriter(fileStream))
 					{
 						ReadinessReport stringBuilderWithLineNumbers = new ReadinessReport(Strings.Mode09VehicleInformationText);
-						stringBuilderWithLineNumbers.AppendLine(new LineWithLineNumber());
+						stringBuilderWithLineNumbers.Add(new LineWithLineNumber());
 						// The date line uses the local clock and current culture, unlike the XML
 						// save, which uses the invariant culture.
-						stringBuilderWithLineNumbers.AppendLine(new LineWithLineNumber(string.Format((string)StringDecoder.DecodeText562(), Strings.DateText, DateTime.Now)));
-						stringBuilderWithLineNumbers.AppendLine(new LineWithLineNumber());
-						// Report body text uses the session's unit setting, like the info types
-						// grid.
-						stringBuilderWithLineNumbers.Append(ReportBuilder.Build(mode09Info, this.session.GetSettings().GetUnits()));
-						streamWriter.Write(stringBuilderWithLineNumbers.ToString(false));
+						stringBuilderWithLineNumbers.Add(new LineWithLineNumber(string.Format((string)StringDecoder.DecodeText562(), Strings.DateText, DateTime.Now)));
+						stringBuilderWithLineNumbers.Add(new LineWithLineNumber());
+						// Report body text uses the session's unit setting.
+						stringBuilderWithLineNumbers.AddRange(ReportBuilder.Build(mode09Info, this.session.UnitSystem));
+						streamWriter.Write(stringBuilderWithLineNumbers.ToStr(false));
 					}
 				}
 			}
@@ -560,7 +576,7 @@ namespace App.Options
 				XmlElement xmlElement = xmlDocument["Mode9Info"];
 				if (xmlElement != null)
 				{
-					CultureInfo cultureInfo = XmlHelper.ReadCulture(xmlElement);
+					CultureInfo cultureInfo = WelmeBex.Core.Xml.XmlHelper.ReadCultureInfoAttribute(xmlElement);
 					result = DiagnosticReport.FromXml(xmlElement, cultureInfo);
 				}
 			}
@@ -640,9 +656,9 @@ namespace App.Options
 						// The loaded report is stored first, and all three grids are then filled
 						// from it.
 						this.CurrentReport = this.LoadReportXml(openFileDialog.FileName);
-						this.FillDetails(this.CurrentReport.GetVehicleIdentification());
-						this.FillCounters(this.CurrentReport.GetCounters());
-						this.FillInfoTypes(this.CurrentReport.GetInfoTypes());
+						this.FillDetails(this.CurrentReport.VehicleInformation);
+						this.FillCounters(this.CurrentReport.TrackingCounters);
+						this.FillInfoTypes(this.CurrentReport.VehicleInformation);
 					}
 				}
 			}
@@ -1195,6 +1211,58 @@ namespace App.Options
 			// designer for this reason.
 			this.saveButton.Enabled = this.report != null;
 			this.exportButton.Enabled = this.saveButton.Enabled;
+		}
+
+		/// <summary>
+		/// Reads the vehicle information (mode 09) and shows it; the session it was read in is
+		/// kept, so it is not read again before the next connection.
+		/// </summary>
+		private async Task ReadTrackingAsync()
+		{
+			await TaskRunner.RunOnUiThread(new Action(this.BeginReading));
+			this.isReadingData = true;
+			try
+			{
+				this.CurrentReport = await Task.Run(new Func<DiagnosticReport>(this.session.ReadService09Results));
+				this.selectedIndex = this.sessionId;
+				await TaskRunner.RunOnUiThread(new Func<Task>(this.ReloadAsync));
+			}
+			finally
+			{
+				this.isReadingData = false;
+				await TaskRunner.RunOnUiThread(new Action(this.EndReading));
+			}
+		}
+
+		/// <summary>
+		/// Fills the grids from the current report; with none they stay as they are.
+		/// </summary>
+		private Task ReloadAsync()
+		{
+			DiagnosticReport mode09Info = this.CurrentReport;
+			if (mode09Info != null)
+			{
+				this.FillDetails(mode09Info.VehicleInformation);
+				this.FillCounters(mode09Info.TrackingCounters);
+				this.FillInfoTypes(mode09Info.VehicleInformation);
+			}
+			return Task.CompletedTask;
+		}
+
+		/// <summary>
+		/// Refresh follows the connection; a disconnect ends the session, so the next connection
+		/// (perhaps to another vehicle) is read again.
+		/// </summary>
+		private Task OnReportStateChanged(object sender, ConnectionStatusChangedEventArgs e)
+		{
+			if (!e.Connected)
+			{
+				this.sessionId++;
+			}
+			return TaskRunner.RunOnUiThread(delegate
+			{
+				this.refreshButton.Enabled = e.Connected && !this.isReadingData;
+			});
 		}
 
 		/// <summary>

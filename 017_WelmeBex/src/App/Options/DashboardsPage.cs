@@ -25,6 +25,16 @@ namespace App.Options
 			Dock = DockStyle.Fill;
 		}
 
+		/// <summary>
+		/// The host of the Dashboards page the control sits on; null off such a page.
+		/// </summary>
+		internal static IHostContext FindHost(Control control)
+		{
+			while (control != null && !(control is DashboardsPage))
+				control = control.Parent;
+			return control == null ? null : ((DashboardsPage)control).host;
+		}
+
 		public DashboardLayout DashboardLayout
 		{
 			get

@@ -24,7 +24,7 @@ namespace App.Options
                 XmlWriter writer = new XmlTextWriter(stream, Encoding.UTF8);
                 writer.WriteStartDocument();
                 writer.WriteStartElement((string)StringDecoder.fgh());
-                source.CDUume(writer, culture);
+                source.WriteReport(writer, culture);
                 writer.WriteEndElement();
                 writer.Flush();
                 stream.Seek(0L, SeekOrigin.Begin);

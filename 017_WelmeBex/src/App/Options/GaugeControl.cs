@@ -10,7 +10,9 @@ using System.Drawing.Design;
 using System.Drawing.Drawing2D;
 using System.ComponentModel;
 using App.Text;
-using SelectionResults;
+using IListItem = WelmeBex.Utilities.LoggableItem;
+using ColorZones = WelmeBex.OBD2.Applications.ImageManager;
+using ResourcesCustomDashboard = WelmeBex.OBD2.Applications.Properties.ResourcesCustomDashboard;
 
 namespace App.Options
 {
@@ -55,11 +57,11 @@ namespace App.Options
         /// <summary>
         /// Gets the name of the control
         /// </summary>
-        public virtual string TypeName { get { return global::f.B.cZAS; } }
+        public virtual string Title { get { return ResourcesCustomDashboard.ItemName_Image; } }
 
-        public virtual string DisplayTypeName { get { return this.TypeName; } }
+        public virtual string Description { get { return this.Title; } }
 
-        public virtual IListItem ValueSource
+        public virtual IListItem Value
         {
             get
             {
@@ -77,12 +79,12 @@ namespace App.Options
         /// <summary>
         /// Function to write XML from current control info.
         /// </summary>
-        public virtual void WriteXml(XmlWriter writer, CultureInfo ci)
+        public virtual void WriteReport(XmlWriter writer, CultureInfo ci)
         {
             // The face writes its own content inside this wrapper element; ReadReport looks for
             // the same element name, so the two must stay matched.
             writer.WriteStartElement((string)StringDecoder.exf());
-            _Image.WriteXml(writer, ci);
+            _Image.ToXml(writer, ci);
             writer.WriteEndElement();
         }
 
@@ -97,18 +99,18 @@ namespace App.Options
             {
                 if (xmlNode1.Name == (string)StringDecoder.exf())
                 {
-                    _Image.ReadXml(xmlNode1);
+                    _Image.FromXml(xmlNode1);
                 }
             }
         }
 
-        public Control AsControl { get { return this; } }
+        public Control OwnerControl { get { return this; } }
 
         /// <summary>
         /// Created on first use and then reused, so the property grid always edits the same
         /// descriptor instance.
         /// </summary>
-        public virtual LayoutPropertyBase Descriptor
+        public virtual LayoutPropertyBase View
         {
             get
             {
@@ -124,7 +126,9 @@ namespace App.Options
         {
         }
 
-        public List<ChildItem> Items2 { get { return this._Buttonsarr; } }
+        public List<ChildItem> Items { get { return this._Buttonsarr; } }
+
+        public string Caption { get { return this.Title; } }
 
         /// <summary>
         /// The child is recorded in the item list and its control is also hosted here, so the two

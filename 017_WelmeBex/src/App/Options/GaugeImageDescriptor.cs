@@ -1,5 +1,9 @@
 using System.ComponentModel;
 using System.Drawing.Design;
+using ColorZones = WelmeBex.OBD2.Applications.ImageManager;
+using LocalizedCategoryAttribute = WelmeBex.OBD2.Applications.LocalizedCategoryAttribute;
+using LocalizedDisplayNameAttribute = WelmeBex.OBD2.Applications.LocalizedDisplayNameAttribute;
+using LocalizedDescriptionAttribute = WelmeBex.OBD2.Applications.LocalizedDescriptionAttribute;
 
 namespace App.Options
 {
@@ -17,10 +21,10 @@ namespace App.Options
             this.control = control;
         }
 
-        [global::f.a("Category_Image"), global::f.b("DisplayName_Image")]
+        [LocalizedCategory("Category_Image"), LocalizedDisplayName("DisplayName_Image")]
         [Editor(typeof(FuelDisplayEditor), typeof(UITypeEditor))]
         [TypeConverter(typeof(AlTypeConverter))]
-        [global::f.A("Description_Image")]
+        [LocalizedDescription("Description_Image")]
         public ColorZones Image { get { return this.control.Face; } }
     }
 }

@@ -7,7 +7,11 @@ namespace App.Options
 	using System.Windows.Forms;
 	using System.Xml;
 	using App.Text;
-	using Localization;
+	using IListItem = WelmeBex.Utilities.LoggableItem;
+	using PidItem = WelmeBex.Utilities.PIDLoggableItem;
+	using EditablePid = WelmeBex.OBD2.PID;
+	using ColorZones = WelmeBex.OBD2.Applications.ImageManager;
+	using ResourcesCustomDashboard = WelmeBex.OBD2.Applications.Properties.ResourcesCustomDashboard;
 
 	/// <summary> 
 	/// An inherited Gauge Control with extra properties.
@@ -30,6 +34,11 @@ namespace App.Options
 		/// Receives errors that are not otherwise handled.
 		/// </summary>
 		private IErrorNotifier errorNotifier;
+
+		/// <summary>
+		/// The reading the gauge shows.
+		/// </summary>
+		private IListItem pidDefinition;
 
 		/// <summary>
 		/// The color zones of the gauge.
@@ -61,7 +70,7 @@ namespace App.Options
 		public GaugePanel(bool designTime) : base(designTime)
 		{
 			// Starts from the default pid so the gauge has a definition before a layout is read.
-			pidDefinition = new SelectionResults.PidItem((PidModel.EditablePid)PidModel.EditablePid.GetDefaults().DefaultPid);
+			pidDefinition = new PidItem(EditablePid.SAE.EngineRPM);
 			InitializeComponent();
 			// The color zones are created after layout and are tied to this gauge; Dispose
 			// releases them.
@@ -100,8 +109,7 @@ namespace App.Options
 		/// </summary>
 		private void UpdateNameDisplay()
 		{
-			// Needs the host from Consume; called before it, this throws on the null host.
-			UpdateNameDisplay(pidDefinition.GetDisplayName(this._parentScreen.Definitions.GetCurrent().GetStringTableName()));
+			UpdateNameDisplay(pidDefinition.Name);
 		}
 
 		/// <summary>
@@ -128,7 +136,7 @@ namespace App.Options
 		/// <summary>
 		/// Represents the PID being displayed.
 		/// </summary>
-		public SelectionResults.IListItem Value
+		public IListItem Value
 		{
 			set
 			{
@@ -139,9 +147,9 @@ namespace App.Options
 				if (_parentScreen != null)
 				{
 					UpdateNameDisplay();
-					// Asks the communications to rebuild their requests so the newly chosen pid is
+					// Asks the PID monitor to rebuild its requests so the newly chosen pid is
 					// polled.
-					_parentScreen.Communications.SetupRequests();
+					_parentScreen.PidMonitor.RefreshMonitoredPids();
 				}
 			}
 
@@ -168,23 +176,23 @@ namespace App.Options
 		/// </summary>
 		/// <param name="sender">The sender of the event.</param>
 		/// <param name="e">The event contents.</param>
-		private void oOBDLink_NewValue(object sender, DataFeed.DataChangedArgs e)
+		private void oOBDLink_NewValue(object sender, WelmeBex.Utilities.PIDResponseEventArgs e)
 		{
 			try
 			{
-				var pidItem = pidDefinition as SelectionResults.PidItem;
+				var pidItem = pidDefinition as PidItem;
 				if (pidItem != null)
 				{
-					DataFeed.DataChangedArgs.ChangeInfo t = e.GetChange();
-					if (t.GetDefinition().Matches(pidItem.GetDefinition()))
+					WelmeBex.OBD2.GenericPIDResponse t = e.PIDResponse;
+					if (pidItem.PID.Equals(t.PID))
 					{
 						// Dividing by the multiplier scales the shown value: with a multiplier of
 						// 1000, a reading of 3500 shows as 3.5. A multiplier of 0 gives an
 						// infinite or undefined value.
-						CurrentValue = t.GetValue() / DigitalDisplayMultiplier;
+						CurrentValue = t.GetResolvedValue() / DigitalDisplayMultiplier;
 						// The caption takes the name carried with the change rather than the one
 						// built from the string table.
-						UpdateNameDisplay(t.GetName());
+						UpdateNameDisplay(t.PIDName);
 					}
 				}
 			}
@@ -201,7 +209,7 @@ namespace App.Options
 		/// </summary>
 		/// <param name="sender">The sender of the event.</param>
 		/// <param name="e">The event contents.</param>
-		private void Definitions_SourceChanged(object sender, Changes.SourceChangedArgs e)
+		private void Definitions_SourceChanged(object sender, WelmeBex.OBD2.UnitSystemChangedEventArgs e)
 		{
 			try
 			{
@@ -216,23 +224,23 @@ namespace App.Options
 		/// <summary>
 		/// Information about the control.
 		/// </summary>
-		public string TitleLabel
+		public string Title
 		{
 			get
 			{
-				return Texts.GaugeDescription;
+				return ResourcesCustomDashboard.ItemName_Gauge;
 			}
 		}
 
 		/// <summary>
 		/// Describes the result of creating a copy of this control.
 		/// </summary>
-		public string DisplayText
+		public string Description
 		{
 			get
 			{
 				// Joins the gauge description and the pid text with the pair format.
-				return string.Format((string)StringDecoder.PairFormat(), TitleLabel, pidDefinition.ToString());
+				return string.Format((string)StringDecoder.PairFormat(), Title, pidDefinition.ToString());
 			}
 		}
 
@@ -248,14 +256,14 @@ namespace App.Options
 
 			// Sets the name before the handlers start; this needs the host just stored.
 			UpdateNameDisplay();
-			this._parentScreen.Definitions.GetCurrent().AddSourceChanged(new EventHandler<Changes.SourceChangedArgs>(Definitions_SourceChanged));
-			this._parentScreen.Communications.AddDataChanged(new EventHandler<DataFeed.DataChangedArgs>(oOBDLink_NewValue));
+			this._parentScreen.ScanTool.UnitSystemChanged += new EventHandler<WelmeBex.OBD2.UnitSystemChangedEventArgs>(Definitions_SourceChanged);
+			this._parentScreen.PidMonitor.NewPIDResponseArrived += new EventHandler<WelmeBex.Utilities.PIDResponseEventArgs>(oOBDLink_NewValue);
 		}
 
 		/// <summary>
 		/// Gets the Windows Forms control that represents the control at design time.
 		/// </summary>
-		public Control AsControl
+		public Control OwnerControl
 		{
 			get { return this; }
 		}
@@ -268,8 +276,8 @@ namespace App.Options
 			// Each call builds a new delegate for the same method on this instance; delegates
 			// compare equal by target and method, so these match the ones added in Consume. This
 			// throws if Consume was never called.
-			this._parentScreen.Definitions.GetCurrent().RemoveSourceChanged(new EventHandler<Changes.SourceChangedArgs>(Definitions_SourceChanged));
-			this._parentScreen.Communications.RemoveDataChanged(new EventHandler<DataFeed.DataChangedArgs>(oOBDLink_NewValue));
+			this._parentScreen.ScanTool.UnitSystemChanged -= new EventHandler<WelmeBex.OBD2.UnitSystemChangedEventArgs>(Definitions_SourceChanged);
+			this._parentScreen.PidMonitor.NewPIDResponseArrived -= new EventHandler<WelmeBex.Utilities.PIDResponseEventArgs>(oOBDLink_NewValue);
 			// The zones are disposed before the base gauge.
 			badWiringCheckAction.Dispose();
 			base.Dispose();
@@ -285,7 +293,7 @@ namespace App.Options
 			writer.WriteStartElement((string)StringDecoder.DatabaseElement());
 			// The pid definition is written first, and ReadReport restores it after all other
 			// settings.
-			SelectionResults.IListItem.Save(pidDefinition, writer, cultureToUse);
+			IListItem.SaveItem(pidDefinition, writer, cultureToUse);
 			writer.WriteEndElement();
 
 			writer.WriteStartElement((string)StringDecoder.MinElement());
@@ -332,7 +340,7 @@ namespace App.Options
 			writer.WriteEndElement();
 			writer.WriteStartElement((string)StringDecoder.ZonesElement());
 			// The zones write their own child elements inside this element.
-			badWiringCheckAction.WriteXml(writer, cultureToUse);
+			badWiringCheckAction.ToXml(writer, cultureToUse);
 			writer.WriteEndElement();
 			writer.WriteStartElement((string)StringDecoder.ShowTicksElement());
 			// Booleans are written as True or False and read back with bool.Parse.
@@ -425,7 +433,7 @@ namespace App.Options
 				else if (nodeName == (string)StringDecoder.ZonesElement())
 				{
 					// The zones read their own children from the zones element.
-					badWiringCheckAction.ReadXml(theNode);
+					badWiringCheckAction.FromXml(theNode);
 				}
 				else if (nodeName == (string)StringDecoder.ShowTicksElement())
 				{
@@ -452,27 +460,27 @@ namespace App.Options
 			// A stored editable pid takes priority; a computed value is not looked for here.
 			if (thisNode[(string)StringDecoder.DecodeText111()] != null)
 			{
-				Value = new SelectionResults.PidItem(PidModel.EditablePid.Load(thisNode[(string)StringDecoder.DecodeText111()], cultureToUse));
+				Value = new PidItem(EditablePid.FromXml(thisNode[(string)StringDecoder.DecodeText111()], cultureToUse));
 			}
 			else
 			{
 				// Setting Value refreshes the name and the requests when the host is already
 				// known.
-				Value = SelectionResults.IListItem.Restore(thisNode[(string)StringDecoder.DatabaseElement()], cultureToUse);
+				Value = IListItem.LoadItem(thisNode[(string)StringDecoder.DatabaseElement()], cultureToUse);
 			}
 
 			// Falls back to the default pid so the gauge never holds a null definition.
 			if (Value == null)
 			{
 				// Make sure there is a valid PID
-				Value = new SelectionResults.PidItem((PidModel.EditablePid)PidModel.EditablePid.GetDefaults().DefaultPid);
+				Value = new PidItem(EditablePid.SAE.EngineRPM);
 			}
 		}
 
 		/// <summary>
 		/// Gets the editable properties shown at design time.
 		/// </summary>
-		public LayoutPropertyBase Proxy
+		public LayoutPropertyBase View
 		{
 			get
 			{
@@ -494,7 +502,7 @@ namespace App.Options
 		public void Receive(WelmeBex.OBD2.Applications.ColorTheme style)
 		{
 			// The gauge style is applied through a helper rather than by the gauge itself.
-			GaugeStyler.Apply(this, style.GaugeStyle);
+			WelmeBex.OBD2.Applications.Themer.SetGaugeTheme(this, style.GaugeTheme);
 		}
 
 		/// <summary>

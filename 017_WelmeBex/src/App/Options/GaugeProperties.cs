@@ -4,6 +4,11 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using WelmeBex.Controls;
+using ColorZones = WelmeBex.OBD2.Applications.ImageManager;
+using LocalizedCategoryAttribute = WelmeBex.OBD2.Applications.LocalizedCategoryAttribute;
+using LocalizedDisplayNameAttribute = WelmeBex.OBD2.Applications.LocalizedDisplayNameAttribute;
+using LocalizedDescriptionAttribute = WelmeBex.OBD2.Applications.LocalizedDescriptionAttribute;
+using ResourcesCustomDashboard = WelmeBex.OBD2.Applications.Properties.ResourcesCustomDashboard;
 
 namespace App.Options
 {
@@ -21,8 +26,8 @@ namespace App.Options
             this.gauge = gauge;
         }
 
-        [global::f.b("DisplayName_Min"), global::f.A("Description_Min")]
-        [global::f.a("Category_Data")]
+        [LocalizedDisplayName("DisplayName_Min"), LocalizedDescription("Description_Min")]
+        [LocalizedCategory("Category_Data")]
         public int MinimumValue
         {
             get
@@ -34,14 +39,14 @@ namespace App.Options
                 // The minimum may equal the maximum but never exceed it; raise the maximum first
                 // when moving the range up.
                 if (value > this.gauge.MaxValue)
-                    throw new Exception(f.B.cZAo);
+                    throw new Exception(ResourcesCustomDashboard.Error_MinMustBeLessThanMax);
 
                 this.gauge.MinValue = value;
             }
         }
 
-        [global::f.b("DisplayName_Max"), global::f.A("Description_Max")]
-        [global::f.a("Category_Data")]
+        [LocalizedDisplayName("DisplayName_Max"), LocalizedDescription("Description_Max")]
+        [LocalizedCategory("Category_Data")]
         public int MaximumValue
         {
             get
@@ -53,13 +58,13 @@ namespace App.Options
                 // This mirrors the minimum check, so the range stays ordered whichever end is
                 // edited first.
                 if (value < this.gauge.MinValue)
-                    throw new Exception(f.B.cZAN);
+                    throw new Exception(ResourcesCustomDashboard.Error_MaxMustBeGreaterThanMin);
 
                 this.gauge.MaxValue = value;
             }
         }
 
-        [global::f.b("DisplayName_RedLineStartValue"), global::f.a("Category_Data"), DefaultValue(0), global::f.A("Description_RedLineStartValue")]
+        [LocalizedDisplayName("DisplayName_RedLineStartValue"), LocalizedCategory("Category_Data"), DefaultValue(0), LocalizedDescription("Description_RedLineStartValue")]
         public float RedLineStartValue
         {
             get
@@ -72,7 +77,7 @@ namespace App.Options
             }
         }
 
-        [global::f.A("Description_DisplayMultiplier"), global::f.b("DisplayName_DisplayMultiplier"), global::f.a("Category_Data")]
+        [LocalizedDescription("Description_DisplayMultiplier"), LocalizedDisplayName("DisplayName_DisplayMultiplier"), LocalizedCategory("Category_Data")]
         public double DisplayMultiplier
         {
             get
@@ -84,7 +89,7 @@ namespace App.Options
                 // Zero is rejected because every reading would show as zero; negative multipliers
                 // are allowed and flip the sign.
                 if (value == 0)
-                    throw new Exception(f.B.cZAM);
+                    throw new Exception(ResourcesCustomDashboard.Error_CannotBeZero);
 
                 this.gauge.DigitalDisplayMultiplier = value;
 
@@ -94,7 +99,7 @@ namespace App.Options
             }
         }
 
-        [global::f.A("Description_NumberOfDecimalsDisplay"), global::f.b("DisplayName_NumberOfDecimalsDisplay"), global::f.a("Category_Data")]
+        [LocalizedDescription("Description_NumberOfDecimalsDisplay"), LocalizedDisplayName("DisplayName_NumberOfDecimalsDisplay"), LocalizedCategory("Category_Data")]
         public int NumberOfDecimals
         {
             get
@@ -105,13 +110,13 @@ namespace App.Options
             {
                 // Zero decimals is allowed and shows whole numbers only.
                 if (value < 0)
-                    throw new Exception(f.B.cZAO);
+                    throw new Exception(ResourcesCustomDashboard.Error_ValueMustBeGreaterOrEqualToZero);
 
                 this.gauge.NumberOfDecimalsDisplay = value;
             }
         }
         
-        [global::f.b("DisplayName_NumberOfMajorTicks"), global::f.A("Description_NumberOfMajorTicks"), global::f.a("Category_TickMarks")]
+        [LocalizedDisplayName("DisplayName_NumberOfMajorTicks"), LocalizedDescription("Description_NumberOfMajorTicks"), LocalizedCategory("Category_TickMarks")]
         public int MajorTickCount
         {
             get
@@ -122,13 +127,13 @@ namespace App.Options
             {
                 // Fewer than four major ticks is rejected.
                 if (value < 4)
-                    throw new Exception(f.B.cZAp);
+                    throw new Exception(ResourcesCustomDashboard.Error_ValueMustBeGreaterThanThree);
 
                 this.gauge.NumberOfTicks = value;
             }
         }
 
-        [global::f.b("DisplayName_NumberOfMinorTicks"), global::f.A("Description_NumberOfMinorTicks"), global::f.a("Category_TickMarks")]
+        [LocalizedDisplayName("DisplayName_NumberOfMinorTicks"), LocalizedDescription("Description_NumberOfMinorTicks"), LocalizedCategory("Category_TickMarks")]
         public int MinorTickCount
         {
             get
@@ -140,13 +145,13 @@ namespace App.Options
                 // At least one minor tick is required; the tick length and border width below use
                 // the same check and message.
                 if (value < 1)
-                    throw new Exception(f.B.cZAP);
+                    throw new Exception(ResourcesCustomDashboard.Error_ValueMustBeGreaterThanZero);
 
                 this.gauge.NumberOfMinorTicks = value;
             }
         }
 
-        [global::f.b("DisplayName_TickLength"), global::f.A("Description_TickLength"), global::f.a("Category_TickMarks")]
+        [LocalizedDisplayName("DisplayName_TickLength"), LocalizedDescription("Description_TickLength"), LocalizedCategory("Category_TickMarks")]
         public int TickLength
         {
             get
@@ -156,13 +161,13 @@ namespace App.Options
             set
             {
                 if (value < 1)
-                    throw new Exception(f.B.cZAP);
+                    throw new Exception(ResourcesCustomDashboard.Error_ValueMustBeGreaterThanZero);
 
                 this.gauge.TickLength = value;
             }
         }
 
-        [global::f.b("DisplayName_Font"), global::f.A("Description_Font"), global::f.a("Category_Appearance")]
+        [LocalizedDisplayName("DisplayName_Font"), LocalizedDescription("Description_Font"), LocalizedCategory("Category_Appearance")]
         public Font Font
         {
             get
@@ -177,7 +182,7 @@ namespace App.Options
             }
         }
 
-        [global::f.A("Description_Font"), global::f.b("DisplayName_NumberFont"), global::f.a("Category_Appearance")]
+        [LocalizedDescription("Description_Font"), LocalizedDisplayName("DisplayName_NumberFont"), LocalizedCategory("Category_Appearance")]
         public Font NumberFont
         {
             get
@@ -191,7 +196,7 @@ namespace App.Options
             }
         }
 
-        [global::f.A("Description_SweepAngle"), global::f.b("DisplayName_SweepAngle"), global::f.a("Category_Needle")]
+        [LocalizedDescription("Description_SweepAngle"), LocalizedDisplayName("DisplayName_SweepAngle"), LocalizedCategory("Category_Needle")]
         public float SweepAngle
         {
             get
@@ -204,7 +209,7 @@ namespace App.Options
             }
         }
 
-        [global::f.A("Description_StartAngle"), global::f.b("DisplayName_StartAngle"), global::f.a("Category_Needle")]
+        [LocalizedDescription("Description_StartAngle"), LocalizedDisplayName("DisplayName_StartAngle"), LocalizedCategory("Category_Needle")]
         public float StartAngle
         {
             get
@@ -217,7 +222,7 @@ namespace App.Options
             }
         }
 
-        [global::f.A("Description_DisplayName"), global::f.b("DisplayName_DisplayName"), global::f.a("Category_Appearance")]
+        [LocalizedDescription("Description_DisplayName"), LocalizedDisplayName("DisplayName_DisplayName"), LocalizedCategory("Category_Appearance")]
         public string BottomLabel
         {
             get
@@ -230,7 +235,7 @@ namespace App.Options
             }
         }
 
-        [DefaultValue(50), global::f.a("Category_Appearance"), global::f.A("Description_RefreshInterval"), global::f.b("DisplayName_RefreshInterval")]
+        [DefaultValue(50), LocalizedCategory("Category_Appearance"), LocalizedDescription("Description_RefreshInterval"), LocalizedDisplayName("DisplayName_RefreshInterval")]
         public int RefreshInterval
         {
             get
@@ -248,7 +253,7 @@ namespace App.Options
             }
         }
 
-        [global::f.b("DisplayName_BorderWidth"), global::f.A("Description_BorderWidth"), global::f.a("Category_Appearance")]
+        [LocalizedDisplayName("DisplayName_BorderWidth"), LocalizedDescription("Description_BorderWidth"), LocalizedCategory("Category_Appearance")]
         public int BorderWidth
         {
             get
@@ -258,18 +263,18 @@ namespace App.Options
             set
             {
                 if (value < 1)
-                    throw new Exception(f.B.cZAP);
+                    throw new Exception(ResourcesCustomDashboard.Error_ValueMustBeGreaterThanZero);
 
                 this.gauge.BorderWidth = value;
             }
         }
 
-        [global::f.b("DisplayName_BackgroundImage"), Editor(typeof(FuelDisplayEditor), typeof(UITypeEditor)), global::f.a("Category_Image")]
+        [LocalizedDisplayName("DisplayName_BackgroundImage"), Editor(typeof(FuelDisplayEditor), typeof(UITypeEditor)), LocalizedCategory("Category_Image")]
         [TypeConverter(typeof(AlTypeConverter))]
-        [global::f.A("Description_Image")]
+        [LocalizedDescription("Description_Image")]
         public ColorZones BackgroundImage { get { return this.gauge.Zones; } }
 
-        [global::f.b("DisplayName_ShowTicks"), DefaultValue(true), global::f.a("Category_TickMarks"), global::f.A("Description_ShowTicks")]
+        [LocalizedDisplayName("DisplayName_ShowTicks"), DefaultValue(true), LocalizedCategory("Category_TickMarks"), LocalizedDescription("Description_ShowTicks")]
         public bool ShowTicks
         {
             get
@@ -282,7 +287,7 @@ namespace App.Options
             }
         }
 
-        [global::f.b("DisplayName_ShowValue"), DefaultValue(true), global::f.A("Description_ShowValue"), global::f.a("Category_Data")]
+        [LocalizedDisplayName("DisplayName_ShowValue"), DefaultValue(true), LocalizedDescription("Description_ShowValue"), LocalizedCategory("Category_Data")]
         public bool ShowValue
         {
             get
@@ -295,7 +300,7 @@ namespace App.Options
             }
         }
 
-        [global::f.b("DisplayName_ShowUnits"), global::f.A("Description_ShowUnits"), global::f.a("Category_Data"), DefaultValue(false)]
+        [LocalizedDisplayName("DisplayName_ShowUnits"), LocalizedDescription("Description_ShowUnits"), LocalizedCategory("Category_Data"), DefaultValue(false)]
         public bool ShowName
         {
             get
@@ -308,7 +313,7 @@ namespace App.Options
             }
         }
 
-        [global::f.b("DisplayName_Square"), global::f.A("Description_Square"), global::f.a("Category_Appearance"), DefaultValue(true)]
+        [LocalizedDisplayName("DisplayName_Square"), LocalizedDescription("Description_Square"), LocalizedCategory("Category_Appearance"), DefaultValue(true)]
         public bool Square
         {
             get

@@ -5,7 +5,12 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Globalization;
 using WelmeBex.Controls;
-using App.Localization;
+using IListItem = WelmeBex.Utilities.LoggableItem;
+using PidItem = WelmeBex.Utilities.PIDLoggableItem;
+using EditablePid = WelmeBex.OBD2.PID;
+using LocalizedCategoryAttribute = WelmeBex.OBD2.Applications.LocalizedCategoryAttribute;
+using LocalizedDisplayNameAttribute = WelmeBex.OBD2.Applications.LocalizedDisplayNameAttribute;
+using LocalizedDescriptionAttribute = WelmeBex.OBD2.Applications.LocalizedDescriptionAttribute;
 using App.Text;
 
 namespace App.Options
@@ -73,7 +78,7 @@ namespace App.Options
 		{
 			// Starts with an empty reading so DisplayText and Serialize have a selection before
 			// any is loaded.
-			m_pDescr = new SelectionResults.PidItem((PidModel.EditablePid)PidModel.EditablePid.Defaults().Empty);
+			m_pDescr = new PidItem((EditablePid)EditablePid.Defaults().Empty);
 
 			// This call is required by the Windows.Forms Designer.
 			InitializeComponent();
@@ -99,7 +104,7 @@ namespace App.Options
 
 			return gp;
 		}
-		public SelectionResults.IListItem Value
+		public IListItem Value
 		{
 			get { return m_pDescr; }
 			set 
@@ -118,7 +123,7 @@ namespace App.Options
 		{
 			try
 			{
-				SelectionResults.PidItem item = m_pDescr as SelectionResults.PidItem;
+				PidItem item = m_pDescr as PidItem;
 				if (item != null)
 				{
 					DataFeed.DataChangedArgs.ChangeInfo change = e.GetChange();
@@ -179,7 +184,7 @@ namespace App.Options
 		public void Serialize(System.Xml.XmlWriter wsr, CultureInfo ci)
 		{
 			wsr.WriteStartElement((string)StringDecoder.PidParameterElement());
-			SelectionResults.IListItem.Serialize(m_pDescr, wsr, ci);
+			IListItem.SaveItem(m_pDescr, wsr, ci);
 			wsr.WriteEndElement();
 
 			wsr.WriteStartElement((string)StringDecoder.MinimumElement()); 
@@ -211,17 +216,17 @@ namespace App.Options
 			// An element from the older format takes priority over the current reading element.
 			if (node[(string)StringDecoder.DecodeText111()] != null)
 			{	// For legacy compatibility
-				Value = new SelectionResults.PidItem(PidModel.EditablePid.Deserialize(node[(string)StringDecoder.DecodeText111()], ci));
+				Value = new PidItem(EditablePid.Deserialize(node[(string)StringDecoder.DecodeText111()], ci));
 			}
 			else
 			{
-				Value = SelectionResults.IListItem.Deserialize(node[(string)StringDecoder.PidParameterElement()], ci);
+				Value = IListItem.LoadItem(node[(string)StringDecoder.PidParameterElement()], ci);
 			}
 			// A missing or unreadable reading falls back to the empty reading, so Value is never
 			// left null.
 			if (Value == null)
 			{
-				Value = new SelectionResults.PidItem((PidModel.EditablePid)PidModel.EditablePid.Defaults().Empty);
+				Value = new PidItem((EditablePid)EditablePid.Defaults().Empty);
 			}
 		}
 

@@ -11,4 +11,17 @@ namespace App.Options
 
 		string Caption { get; }
 	}
+
+	/// <summary>
+	/// An exporter held inside another one.
+	/// </summary>
+	public class ChildItem
+	{
+		public ChildItem(IReportExporter exporter)
+		{
+			Exporter = exporter;
+		}
+
+		public IReportExporter Exporter { get; private set; }
+	}
 }

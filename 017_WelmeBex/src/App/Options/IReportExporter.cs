@@ -24,6 +24,11 @@ namespace App.Options
 		LayoutPropertyBase View { get; }
 
 		/// <summary>
+		/// The reading the exporter shows; null for those that show none.
+		/// </summary>
+		WelmeBex.Utilities.LoggableItem Value { get; set; }
+
+		/// <summary>
 		/// Returns an independent instance of this exporter.
 		/// </summary>
 		IReportExporter Clone();

@@ -5,7 +5,12 @@ using System.Globalization;
 using System.Windows.Forms;
 using System.ComponentModel;
 using WelmeBex.Controls;
-using App.Localization;
+using IListItem = WelmeBex.Utilities.LoggableItem;
+using PidItem = WelmeBex.Utilities.PIDLoggableItem;
+using EditablePid = WelmeBex.OBD2.PID;
+using LocalizedCategoryAttribute = WelmeBex.OBD2.Applications.LocalizedCategoryAttribute;
+using LocalizedDisplayNameAttribute = WelmeBex.OBD2.Applications.LocalizedDisplayNameAttribute;
+using LocalizedDescriptionAttribute = WelmeBex.OBD2.Applications.LocalizedDescriptionAttribute;
 using App.Text;
 
 namespace App.Options
@@ -107,9 +112,9 @@ namespace App.Options
 		/// Always reports an undefined reading and ignores assignment; the panel has no reading of
 		/// its own.
 		/// </summary>
-		public virtual SelectionResults.IListItem Value 
+		public virtual IListItem Value 
 		{
-			get { return new SelectionResults.PidItem((PidModel.EditablePid)PidModel.EditablePid.Defaults().Undefined); }
+			get { return new PidItem((EditablePid)EditablePid.Defaults().Undefined); }
 			set { }
 		}
 

@@ -8,7 +8,8 @@ using System.Globalization;
 using WelmeBex.Resources.General;
 using System.Drawing.Design;
 using App.Text;
-using SelectionResults;
+using IListItem = WelmeBex.Utilities.LoggableItem;
+using ResourcesCustomDashboard = WelmeBex.OBD2.Applications.Properties.ResourcesCustomDashboard;
 
 namespace App.Options
 {
@@ -194,7 +195,7 @@ namespace App.Options
         /// <summary>
         /// Gets the name of the control
         /// </summary>
-        public virtual string TypeName { get { return f.B.cZAt; } }
+        public virtual string TypeName { get { return ResourcesCustomDashboard.ItemName_Label; } }
 
         public virtual string DisplayTypeName { get { return string.Format((string)StringDecoder.dup(), this.TypeName, this.Text); } }
 

@@ -1,6 +1,9 @@
 using System.Windows.Forms;
 using WelmeBex.Controls;
 using WelmeBex.Resources.General;
+using LocalizedCategoryAttribute = WelmeBex.OBD2.Applications.LocalizedCategoryAttribute;
+using LocalizedDisplayNameAttribute = WelmeBex.OBD2.Applications.LocalizedDisplayNameAttribute;
+using LocalizedDescriptionAttribute = WelmeBex.OBD2.Applications.LocalizedDescriptionAttribute;
 
 namespace App.Options
 {
@@ -17,7 +20,7 @@ namespace App.Options
             this.label = label;
         }
 
-        [global::f.b("DisplayName_Text"), global::f.A("Description_Text"), global::f.a("Category_Appearance")]
+        [LocalizedDisplayName("DisplayName_Text"), LocalizedDescription("Description_Text"), LocalizedCategory("Category_Appearance")]
         public string Text
         {
             get
@@ -31,7 +34,7 @@ namespace App.Options
             }
         }
 
-        [global::f.a("Category_Appearance"), global::f.b("DisplayName_Font"), global::f.A("Description_Font")]
+        [LocalizedCategory("Category_Appearance"), LocalizedDisplayName("DisplayName_Font"), LocalizedDescription("Description_Font")]
         public System.Drawing.Font Font
         {
             get
@@ -52,7 +55,7 @@ namespace App.Options
             }
         }
 
-        [global::f.A("Description_TextAlign"), global::f.b("DisplayName_TextAlign"), global::f.a("Category_Appearance")]
+        [LocalizedDescription("Description_TextAlign"), LocalizedDisplayName("DisplayName_TextAlign"), LocalizedCategory("Category_Appearance")]
         public System.Drawing.ContentAlignment TextAlign
         {
             get
@@ -65,7 +68,7 @@ namespace App.Options
             }
         }
 
-        [global::f.A("Description_TextColor"), global::f.b("DisplayName_TextColor"), global::f.a("Category_Appearance")]
+        [LocalizedDescription("Description_TextColor"), LocalizedDisplayName("DisplayName_TextColor"), LocalizedCategory("Category_Appearance")]
         public System.Drawing.Color TextColor
         {
             get

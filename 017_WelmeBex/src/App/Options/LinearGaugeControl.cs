@@ -9,8 +9,10 @@ using WelmeBex.Controls;
 using WelmeBex.Resources.General;
 using __n67586e98fad27da0b9968bc0;
 using Changes;
-using SelectionResults;
-using PidModel;
+using IListItem = WelmeBex.Utilities.LoggableItem;
+using PidItem = WelmeBex.Utilities.PIDLoggableItem;
+using EditablePid = WelmeBex.OBD2.PID;
+using ResourcesCustomDashboard = WelmeBex.OBD2.Applications.Properties.ResourcesCustomDashboard;
 using System.IO;
 using App.Text;
 
@@ -160,7 +162,7 @@ namespace App.Options
             }
         }
 
-        public string TypeName { get { return f.B.cZAT; } }
+        public string TypeName { get { return ResourcesCustomDashboard.ItemName_LinearGuage; } }
 
         public string DisplayTypeAndValue { get { return string.Format((string)StringDecoder.dup(), this.TypeName, this.intakeSensor.ToString()); } }
 
@@ -199,7 +201,7 @@ namespace App.Options
             // The item is written first, inside its own element; ReadReport looks it up by name,
             // so the order does not matter when loading.
             writer.WriteStartElement((string)StringDecoder.ewp());
-            IListItem.__n8eca73d9d0767430a92af7ef(this.intakeSensor, writer, ci);
+            IListItem.SaveItem(this.intakeSensor, writer, ci);
             writer.WriteEndElement();
             writer.WriteStartElement((string)StringDecoder.ebm());
             // Numbers are written with the given culture and read back with the same one in
@@ -269,7 +271,7 @@ namespace App.Options
             if (xDoc[(string)StringDecoder.DecodeText111()] != null)
                 this.Value = new PidItem(EditablePid.__n4a64a107f0cb32536e5bce6c(xDoc[(string)StringDecoder.DecodeText111()], ci));
             else
-                this.Value = IListItem.__n1ee526ad4086cd8c312cc788(xDoc[(string)StringDecoder.ewp()], ci);
+                this.Value = IListItem.LoadItem(xDoc[(string)StringDecoder.ewp()], ci);
 
             // If no item could be read, the default item is used, so Value is never left null.
             if ((object)this.Value == null)

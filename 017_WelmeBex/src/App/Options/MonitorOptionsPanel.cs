@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using WelmeBex.Resources;
 using WelmeBex;
+using WelmeBex.OBD2;
 
 namespace App.Options
 {
@@ -54,34 +55,35 @@ namespace App.Options
 
         /// <summary>
         /// Each read builds a new value from the current control states; nothing is cached between
-        /// reads.
+        /// reads. The six check boxes are the standard's six required monitors, in the order the
+        /// standard takes them.
         /// </summary>
-        internal Changes.ReadinessValue Options
+        internal ReadinessStandard Options
         {
             get
             {
-                return new Changes.ReadinessValue(_stateTextBox.Text, _countyTextBox.Text, _yearTextBox.Text,
+                return new ReadinessStandard(_stateTextBox.Text, _countyTextBox.Text, _yearTextBox.Text,
                     _hasCatalystCheckBox.Checked, _hasHeatedCatalystCheckBox.Checked, _hasEvaporativeSystemCheckBox.Checked,
                     _hasSecondaryAirSystemCheckBox.Checked, _hasAcSystemCheckBox.Checked, _hasO2SensorCheckBox.Checked,
                     (int)_applyToComboBox.SelectedItem);
             }
             set
             {
-                _stateTextBox.Text = value.State();
-                _countyTextBox.Text = value.County();
-                _yearTextBox.Text = value.Year();
-                _hasCatalystCheckBox.Checked = value.HasCatalyst();
-                _hasHeatedCatalystCheckBox.Checked = value.HasHeatedCatalyst();
-                _hasEvaporativeSystemCheckBox.Checked = value.HasEvaporativeSystem();
-                _hasSecondaryAirSystemCheckBox.Checked = value.HasSecondaryAirSystem();
-                _hasAcSystemCheckBox.Checked = value.HasAcSystem();
-                _hasO2SensorCheckBox.Checked = value.HasO2Sensor();
+                _stateTextBox.Text = value.State;
+                _countyTextBox.Text = value.County;
+                _yearTextBox.Text = value.Years;
+                _hasCatalystCheckBox.Checked = value.CatRequired;
+                _hasHeatedCatalystCheckBox.Checked = value.EvapRequired;
+                _hasEvaporativeSystemCheckBox.Checked = value.SecAirRequired;
+                _hasSecondaryAirSystemCheckBox.Checked = value.O2Required;
+                _hasAcSystemCheckBox.Checked = value.O2HeaterRequired;
+                _hasO2SensorCheckBox.Checked = value.EGRRequired;
                 // Counts outside 0 to Items.Count - 1 (0 to 3 here) throw instead of being
                 // clamped. By the time it throws, the text boxes and check boxes have already been
                 // overwritten, so a failed set leaves the panel partly updated.
-                if (value.NumberOfAllowedIncompleteMonitors() >= 0 &&
-                    value.NumberOfAllowedIncompleteMonitors() < _applyToComboBox.Items.Count)
-                    _applyToComboBox.SelectedIndex = value.NumberOfAllowedIncompleteMonitors();
+                if (value.AllowedNotComplete >= 0 &&
+                    value.AllowedNotComplete < _applyToComboBox.Items.Count)
+                    _applyToComboBox.SelectedIndex = value.AllowedNotComplete;
                 else
                     throw new Exception((string)StringDecoder.DecodeText634());
             }

@@ -1,5 +1,6 @@
 using System.Drawing;
 using WelmeBex.Resources;
+using MonitorItem = WelmeBex.OBD2.Metadata.TestStatus;
 
 namespace App.Options
 {
@@ -11,7 +12,9 @@ namespace App.Options
         /// </summary>
         private readonly string _name;
 
-        public MonitorStatusView(Changes.MonitorItem value) { value_ = value; _name = value_.Name(); }
+        private readonly MonitorItem value_;
+
+        public MonitorStatusView(MonitorItem value) { value_ = value; _name = value_.Name; }
 
         /// <summary>
         /// Builds a placeholder row with no monitor item. The flags then read false, Status and
@@ -26,15 +29,23 @@ namespace App.Options
         /// A view with no monitor item reports false rather than throwing, and the two flags below
         /// do the same.
         /// </summary>
-        public bool IsAvailable { get { return (this.value_ != null ? value_.IsAvailable() : false); } }
+        public bool IsAvailable { get { return (this.value_ != null ? value_.IsAvailable : false); } }
 
-        public bool IsComplete { get { return (this.value_ != null ? this.value_.IsComplete() : false); } }
+        public bool IsComplete { get { return (this.value_ != null ? this.value_.IsComplete : false); } }
 
-        public bool IsContinuous { get { return (this.value_ != null ? this.value_.IsContinuous() : false); } }
+        public bool IsContinuous { get { return (this.value_ != null ? this.value_.IsContinuous : false); } }
 
         public string Status
         {
-            get { return (this.value_ != null ? value_.Status().GetDescription() : string.Empty); }
+            get
+            {
+                if (this.value_ == null)
+                    return string.Empty;
+                else if (!this.value_.IsAvailable)
+                    return WelmeBex.Resources.General.Strings.NotAvailableText;
+                else
+                    return (this.value_.IsComplete ? WelmeBex.Resources.General.Strings.CompleteText : WelmeBex.Resources.General.Strings.IncompleteText);
+            }
         }
 
         public Image StatusImage
@@ -42,13 +53,13 @@ namespace App.Options
             get
             {
                 // Four images in all: one for no monitor item, one for Complete, one for
-                // Incomplete, and one for every other status value.
+                // Incomplete, and one for a monitor the vehicle does not have.
                 if (this.value_ == null)
                     return global::DeviceListResources.ImageResources.Bitmap059;
-                else if (this.value_.Status() == Changes.MonitorItem.StatusValue.Complete)
+                else if (this.value_.IsAvailable && this.value_.IsComplete)
                     return global::DeviceListResources.ImageResources.Bitmap011;
                 else
-                    return (this.value_.Status() == Changes.MonitorItem.StatusValue.Incomplete ? global::DeviceListResources.ImageResources.Bitmap178 : global::DeviceListResources.ImageResources.Bitmap013);
+                    return (this.value_.IsAvailable ? global::DeviceListResources.ImageResources.Bitmap178 : global::DeviceListResources.ImageResources.Bitmap013);
             }
         }
 

@@ -19,6 +19,12 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml;
 using WelmeBex;
+using ReadinessValue = WelmeBex.OBD2.ReadinessStandard;
+using VehicleOption = WelmeBex.OBD2.ReadinessStandard;
+using MonitorItem = WelmeBex.OBD2.Metadata.TestStatus;
+using PDFSpace = App.Options.LineWithLineNumber;
+using VehicleSourceSelector = WelmeBex.OBD2.Applications.EditEmissionsStandardSelector;
+using EmissionsConstantsEditorSelectorOption = WelmeBex.OBD2.Applications.EmissionsConstantsEditorSelectorOption;
 
 namespace App.Options;
 
@@ -28,6 +34,12 @@ namespace App.Options;
 public partial class ReadinessMonitorControl : UserControl, IImageReceiver, WelmeBex.Resources.IApplyResources
 {
     private IHostContext appContext;
+
+    private ScanTool connection = null!;
+
+    private MonitorStatus? monitorStatus;
+
+    private ReadinessResult? readinessResult;
 
     private bool pendingRefresh;
 
@@ -123,20 +135,33 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
         // Ensure the Handle has been created in the current thread to be able to invoke back when the link state changes.
         this.CreateHandle();
         appContext = context;
-        connection = appContext.Connection;
+        connection = appContext.ScanTool;
         // Subscribes to link state changes; the handler marshals through Invoke, which needs the
         // handle created above on this thread, so CreateHandle must stay ahead of this
         // subscription.
-        connection.GetDiagnosticLink().AddStateChangedHandler(new Dispatching.AsyncEventHandler<ChangeEventArgs>(OnStatusChangedAsync));
+        connection.ConnectionStatusChanged += (sender, e) => Observe(OnStatusChangedAsync(sender, e));
         // Initial enable state comes straight from the link; later changes arrive through
         // OnStatusChangedAsync, which keeps Clear Codes tied to the same readiness as Refresh.
-        refreshButton.Enabled = connection.GetDiagnosticLink().IsReady();
+        refreshButton.Enabled = connection.Connected;
         clearCodesButton.Enabled = refreshButton.Enabled;
         UpdateEditVisibility();
         SyncClient.IsValid.Changed += OnEditVisibilityChanged;
-        // The refresh runs without being awaited; the observer routes any exception to the context
-        // error log instead of losing it on a discarded task.
-        Dispatching.TaskObserver.Observe(RefreshAvailabilityAsync(), context.ErrorLog);
+        // The refresh and the list of standards run without being awaited; the observer routes any
+        // exception to the context's error display instead of losing it on a discarded task.
+        Observe(RefreshAvailabilityAsync());
+        Observe(PopulateVehicleListAsync());
+    }
+
+    private async void Observe(Task task)
+    {
+        try
+        {
+            await task;
+        }
+        catch (Exception ex)
+        {
+            ShowError(ex);
+        }
     }
 
     /// <summary>
@@ -205,15 +230,9 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
     private async Task ReadStatusAsync()
     {
         storedCodesLabel.Text = Strings.RetrievingStoredCodesCountMessage;
-        // The label assignment inside Task.Run happens on a thread-pool thread, not the UI thread;
-        // the placeholder text above is set on the caller's thread first so it shows while the
-        // work runs.
-        await Task.Run(delegate
-        {
-            // A null status and a zero count both show the no-stored-codes text; only a positive
-            // count is formatted with the number.
-            storedCodesLabel.Text = monitorStatus is null || monitorStatus.GetTroubleCodeCount() == 0 ? Strings.NoStoredCodesText : FormatTroubleCodeCount(monitorStatus);
-        });
+        // The placeholder text above shows while the status is read; the read fills the grid, the
+        // labels and the verdict on the UI thread.
+        await RefreshStatusAsync();
     }
 
     /// <summary>
@@ -341,7 +360,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
             foreach (ModuleReadiness item in tis)
             {
                 streamWriter.WriteLine(item.GetTitle(num));
-                foreach (MonitorItem item2 in item.GetMonitors().GetItems())
+                foreach (MonitorItem item2 in item.GetMonitors().GetTests())
                 {
                     MonitorStatusView view = new MonitorStatusView(item2);
                     streamWriter.WriteLine(string.Format((string)StringDecoder.DecodeText669(), view.Name, view.Continuous, ToYesNoText(view.IsAvailable), ToYesNoText(view.IsComplete)));
@@ -402,7 +421,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
             XmlElement xmlElement = xmlDocument[(string)StringDecoder.DecodeText459()];
             if (xmlElement is not null)
             {
-                var culture = ConfigurationStore.XmlHelper.GetCulture(xmlElement);
+                var culture = WelmeBex.Core.Xml.XmlHelper.ReadCultureInfoAttribute(xmlElement);
                 // The culture is read back from the root attribute so numbers are parsed as they
                 // were written.
                 tis = MonitorStatus.Load(xmlElement, culture);
@@ -447,7 +466,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
 
     private async Task RefreshAvailabilityAsync()
     {
-        await UpdateAvailabilityAsync(connection.GetDiagnosticLink().DbConnectionState != DbConnectionState.Disconnected);
+        await UpdateAvailabilityAsync(connection.Connected);
     }
 
     internal async Task UpdateAvailabilityAsync(bool isConnectedToVehicle)
@@ -461,7 +480,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
         lastAvailability = isConnectedToVehicle;
         // A read happens only when the link reports ready, the vehicle is connected, and automatic
         // updates are on.
-        if (connection.GetDiagnosticLink().IsReady() && lastAvailability && CanAutoUpdate)
+        if (connection.Connected && lastAvailability && CanAutoUpdate)
         {
             await ReadStatusAsync();
         }
@@ -507,17 +526,17 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
         }
     }
 
-    private string? DefaultFolder => appContext.ApplicationName;
+    private string? DefaultFolder => appContext.MyDocumentsPath;
 
     private string? DefaultFilePath
     {
         get
         {
-            return Path.Combine(appContext.ApplicationVersion, (string)StringDecoder.DecodeText663());
+            return Path.Combine(appContext.ApplicationDataDirectory, (string)StringDecoder.DecodeText663());
         }
     }
 
-    private string? SelectedVehicleId => (vehicleSelector.SelectedItem as VehicleOption)?.GetId();
+    private string? SelectedVehicleId => (vehicleSelector.SelectedItem as VehicleOption)?.Name;
 
     private bool CanAutoUpdate => true;
 
@@ -551,8 +570,6 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
         {
             appContext.ErrorNotifier.ClearError();
             using OpenFileDialog openFileDialog = new OpenFileDialog();
-            using WelmeBex.Resources;
-            using ConfigurationStore;
             openFileDialog.InitialDirectory = DefaultFolder;
             openFileDialog.FileName = (string)StringDecoder.DecodeText662();
             openFileDialog.DefaultExt = defaultExtension;
@@ -562,7 +579,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
                 // A file with an unknown root gives a null status, which the load below then shows
                 // as not available.
                 monitorStatus = LoadXmlStatus(openFileDialog.FileName);
-                await LoadSummaryAsync();
+                await LoadStatusAsync();
             }
         }
         catch (Exception ex)
@@ -571,17 +588,17 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
         }
     }
 
-    private async Task OnStatusChangedAsync(object sender, ChangeEventArgs e)
+    private async Task OnStatusChangedAsync(object sender, ConnectionStatusChangedEventArgs e)
     {
         // Invoke runs the update on the UI thread and blocks until it finishes; it depends on the
         // handle created in AttachContext.
         base.Invoke(new Action(delegate
         {
-            refreshButton.Enabled = e.IsReady();
+            refreshButton.Enabled = e.Connected;
             clearCodesButton.Enabled = refreshButton.Enabled;
             // Opening saved results is allowed only while the link is not ready, so loaded data
             // and live data are never mixed.
-            openButton.Enabled = !e.IsReady();
+            openButton.Enabled = !e.Connected;
         }));
     }
 
@@ -632,11 +649,11 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
             appContext.ErrorNotifier.ClearError();
             // The choice is stored in the settings before reloading so the new vehicle is kept
             // even when nothing is loaded yet.
-            appContext.DataSource.Settings.VehicleId = SelectedVehicleId;
+            appContext.Preferences.Configuration.ReadinessStandard = SelectedVehicleId;
             // With nothing loaded there is nothing to redraw, so only the setting changes.
             if (monitorStatus is not null)
             {
-                await LoadSummaryAsync();
+                await LoadStatusAsync();
             }
         }
         catch (Exception ex)
@@ -1121,7 +1138,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
     private async Task LoadStatusAsync()
     {
         // With no data read yet, the existing display is left untouched.
-        ReadinessStatus status = readinessData;
+        MonitorStatus? status = monitorStatus;
         if (status == null)
             return;
 
@@ -1137,8 +1154,8 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
             // its monitor rows, so the list is flat with headers interleaved.
             foreach (ModuleReadiness module in status)
             {
-                readinessBindingSource.Add(new MonitorStatusView(module.CreateHeader(index)));
-                foreach (MonitorItem item in module.GetMonitorGroup().GetItems())
+                readinessBindingSource.Add(new MonitorStatusView(module.GetTitle(index)));
+                foreach (MonitorItem item in module.GetMonitors().GetTests())
                 {
                     readinessBindingSource.Add(new MonitorStatusView(item));
                 }
@@ -1155,7 +1172,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
         storedCodesLabel.Text = FormatTroubleCodeCount(status);
 
         ReadinessValue value = await GetMonitorStatusAsync();
-        ReadinessResult result;
+        ReadinessResult? result;
         // The result from TryEvaluate is stored whether or not the vehicle is judged ready.
         if (status.TryEvaluate(value, out result))
         {
@@ -1186,7 +1203,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
             using (WelmeBex.PopupDialogForm dlg = new WelmeBex.PopupDialogForm())
             {
                 VehicleSourceSelector selector = new VehicleSourceSelector();
-                selector.Vehicle = info;
+                selector.SelectedStandard = info;
                 dlg.SetUserControl(selector);
 
                 if (dlg.ShowDialog(this) == DialogResult.Cancel)
@@ -1194,14 +1211,15 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
                     return;
                 }
 
-                ValueSource source = selector.Source;
-                // Second keeps the current vehicle as it is: it is selected and saved without
-                // opening the editor.
+                EmissionsConstantsEditorSelectorOption option = selector.SelectedOption;
+                ValueSource source = option == EmissionsConstantsEditorSelectorOption.EditExisting ? ValueSource.First : option == EmissionsConstantsEditorSelectorOption.RemoveExisting ? ValueSource.Second : ValueSource.Third;
+                // Second removes the current standard and saves the rest without opening the
+                // editor.
                 if (source == ValueSource.Second)
                 {
-                    VehicleStore.SelectVehicle(info);
-                    VehicleStore.Save(DefaultFilePath);
-                    await RefreshStatusAsync();
+                    SigningKeyStore.RemoveVehicle(info);
+                    SigningKeyStore.Save(DefaultFilePath);
+                    await ReloadStandardsAsync();
                 }
                 else
                 {
@@ -1233,9 +1251,9 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
                         // with OK; cancelling leaves it untouched.
                         if (dlgEV.ShowDialog(this) == DialogResult.OK)
                         {
-                            VehicleStore.UpdateVehicle(editor.Options);
-                            VehicleStore.Save(DefaultFilePath);
-                            await RefreshStatusAsync();
+                            SigningKeyStore.UpdateVehicle(editor.Options);
+                            SigningKeyStore.Save(DefaultFilePath);
+                            await ReloadStandardsAsync();
                         }
                     }
                 }
@@ -1253,7 +1271,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
     {
         try
         {
-            appContext.ErrorDisplay.ClearError();
+            appContext.ErrorNotifier.ClearError();
 
             using (SaveFileDialog dlg = new SaveFileDialog())
             {
@@ -1273,6 +1291,16 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
 
     }
 
+    /// <summary>
+    /// Offers the standards again after an edit and judges the loaded status against the
+    /// selected one.
+    /// </summary>
+    private async Task ReloadStandardsAsync()
+    {
+        await PopulateVehicleListAsync();
+        await LoadStatusAsync();
+    }
+
     private async Task PopulateVehicleListAsync()
     {
         // Filling the selector raises selection changes; this flag is set so those changes do
@@ -1282,14 +1310,14 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
         {
             string lastid;
 
-            lastid = appContext.Settings.LastVehicle.Id;
+            lastid = appContext.Preferences.Configuration.ReadinessStandard;
 
             vehicleSelector.Items.Clear();
 
-            foreach (VehicleOption testinfo in await VehicleStore.GetVehiclesAsync())
+            foreach (VehicleOption testinfo in await SigningKeyStore.GetVehiclesAsync())
             {
                 int index = vehicleSelector.Items.Add(testinfo);
-                if (ReadinessValue.IdsEqual(testinfo.GetId(), lastid))
+                if (string.Equals(testinfo.Name, lastid))
                 {
                     vehicleSelector.SelectedIndex = index;
                 }
@@ -1326,14 +1354,14 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
                 // seconds and then fails, so the display is cleared and no status is read.
                 if (MainForm.IsLicenseChecked)
                 {
-                    readinessData = null;
+                    monitorStatus = null;
                     await Task.Delay(5000);
                     throw new Exception(reportTitleFormat);
                 }
 
                 // The read runs on a worker thread; only the loading of the result into the
                 // controls goes through TaskRunner.
-                readinessData = await Task.Run<ReadinessStatus>(dataProvider.GetReader().ReadReadiness);
+                monitorStatus = await Task.Run<MonitorStatus>(() => MonitorStatus.Read(connection));
 
                 await TaskRunner.RunOnUiThread(LoadStatusAsync);
             }
@@ -1350,19 +1378,20 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
 
     }
 
-    private async Task UpdateConnectionAsync(IVehicleConnection connection)
+    private async Task UpdateConnectionAsync(ScanTool connection)
     {
-        ButtonStateUpdater updater = new ButtonStateUpdater();
-        updater.owner = this;
-        updater.connection = connection;
-
         try
         {
-            await TaskRunner.RunOnUiThread(updater.UpdateButtons);
+            await TaskRunner.RunOnUiThread(delegate
+            {
+                refreshButton.Enabled = connection.Connected;
+                clearCodesButton.Enabled = refreshButton.Enabled;
+                openButton.Enabled = !connection.Connected;
+            });
 
             // A status read follows only when the connection is up and the last availability
             // check succeeded.
-            if (updater.connection.IsConnected() && lastAvailability)
+            if (connection.Connected && lastAvailability)
             {
                 await ReadStatusAsync();
             }

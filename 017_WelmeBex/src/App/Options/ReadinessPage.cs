@@ -6,6 +6,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using DataLoadPanel2 = WelmeBex.OBD2.Applications.OxygenSensors;
+using VehicleSettingsPanel = WelmeBex.OBD2.Applications.OnBoardMonitoring;
 
 namespace App.Options
 {
@@ -20,14 +22,14 @@ namespace App.Options
         private System.ComponentModel.IContainer components;
         private TabControl _tabControlMain;
         private System.Windows.Forms.TabPage _monitoringTestPage;
-        private WelmeBex.OBD2.Applications.EmissionsReadiness readinessMonitorTestControl;
+        private ReadinessMonitorControl readinessMonitorTestControl;
         private System.Windows.Forms.TabPage _oxygenSensorTestPage;
-        private WelmeBex.OBD2.Applications.OxygenSensors readinessOxygenSensorTestControl;
+        private DataLoadPanel2 readinessOxygenSensorTestControl;
         private ImageList _imageList;
         private System.Windows.Forms.TabPage _tabPageObd;
-        private WelmeBex.OBD2.Applications.OnBoardMonitoring readinessTestControl;
+        private VehicleSettingsPanel readinessTestControl;
         private System.Windows.Forms.TabPage _tabPageMisc;
-        private WelmeBex.OBD2.Applications.VehicleInformation vehicleInformationControl;
+        private ConnectionPanel vehicleInformationControl;
 
         /// <summary>
         /// InitializeComponent must run first, because the child controls it creates are used right
@@ -38,7 +40,7 @@ namespace App.Options
             InitializeComponent();
             ApplyResourceStrings();
             _hostContext = hostContext;
-            readinessMonitorTestControl.Initialize(hostContext);
+            readinessMonitorTestControl.AttachContext(hostContext);
             readinessOxygenSensorTestControl.Initialize(hostContext);
             readinessTestControl.Initialize(hostContext);
             vehicleInformationControl.Initialize(hostContext);
@@ -64,15 +66,18 @@ namespace App.Options
 
         /// <summary>
         /// Every tab is updated on each call: exactly one gets true and the rest get false, so
-        /// leaving a tab deactivates it.
+        /// leaving a tab deactivates it. All four run at once, and any failure surfaces through the
+        /// returned task.
         /// </summary>
         private Task UpdateTabsAsync()
         {
-            readinessMonitorTestControl.PageActive = _isPageActive && SelectedTabPage == TabPage.MonitoringTests;
-            readinessOxygenSensorTestControl.PageActive = _isPageActive && SelectedTabPage == TabPage.OxygenSensors;
-            readinessTestControl.PageActive = _isPageActive && SelectedTabPage == TabPage.OnBoardMonitoring;
-            vehicleInformationControl.PageActive = _isPageActive && SelectedTabPage == TabPage.VehicleInformation;
-            return Task.CompletedTask;
+            return Task.WhenAll(new List<Task>
+            {
+                readinessMonitorTestControl.UpdateAvailabilityAsync(_isPageActive && SelectedTabPage == TabPage.MonitoringTests),
+                Marshalling.TaskRunner.RunOnUiThread(() => readinessOxygenSensorTestControl.PageActive = _isPageActive && SelectedTabPage == TabPage.OxygenSensors),
+                Marshalling.TaskRunner.RunOnUiThread(() => readinessTestControl.PageActive = _isPageActive && SelectedTabPage == TabPage.OnBoardMonitoring),
+                vehicleInformationControl.LoadDataAsync(_isPageActive && SelectedTabPage == TabPage.VehicleInformation)
+            });
         }
 
         public void Reset()
@@ -142,13 +147,13 @@ namespace App.Options
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ReadinessPage));
             _tabControlMain = new TabControl();
             _monitoringTestPage = new System.Windows.Forms.TabPage();
-            readinessMonitorTestControl = new WelmeBex.OBD2.Applications.EmissionsReadiness();
+            readinessMonitorTestControl = new ReadinessMonitorControl();
             _oxygenSensorTestPage = new System.Windows.Forms.TabPage();
-            readinessOxygenSensorTestControl = new WelmeBex.OBD2.Applications.OxygenSensors();
+            readinessOxygenSensorTestControl = new DataLoadPanel2();
             _tabPageObd = new System.Windows.Forms.TabPage();
-            readinessTestControl = new WelmeBex.OBD2.Applications.OnBoardMonitoring();
+            readinessTestControl = new VehicleSettingsPanel();
             _tabPageMisc = new System.Windows.Forms.TabPage();
-            vehicleInformationControl = new WelmeBex.OBD2.Applications.VehicleInformation();
+            vehicleInformationControl = new ConnectionPanel();
             _imageList = new ImageList(components);
             _tabControlMain.SuspendLayout();
             _monitoringTestPage.SuspendLayout();

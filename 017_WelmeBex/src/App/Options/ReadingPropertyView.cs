@@ -2,6 +2,9 @@ using WelmeBex.Resources.General;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Design;
+using LocalizedCategoryAttribute = WelmeBex.OBD2.Applications.LocalizedCategoryAttribute;
+using LocalizedDisplayNameAttribute = WelmeBex.OBD2.Applications.LocalizedDisplayNameAttribute;
+using LocalizedDescriptionAttribute = WelmeBex.OBD2.Applications.LocalizedDescriptionAttribute;
 
 namespace App.Options
 {
@@ -16,13 +19,13 @@ namespace App.Options
 
         [Category("OBD-II")]
         [GeneralResourcefulDisplayName("ItemText")]
-        [global::f.A("Description_PID")]
+        [LocalizedDescription("Description_PID")]
         [TypeConverter(typeof(ItemConverter))]
         [Editor(typeof(ItemEditor), typeof(UITypeEditor))]
-        public SelectionResults.IListItem LoggableItem
+        public WelmeBex.Utilities.LoggableItem LoggableItem
         {
-            get => host.cZCFA;
-            set => host.cZCFA = value;
+            get => host.Value;
+            set => host.Value = value;
         }
     }
 
@@ -33,23 +36,28 @@ namespace App.Options
     {
         protected IReportExporter host;
 
+        /// <summary>
+        /// The exporter whose properties these are.
+        /// </summary>
+        internal IReportExporter Exporter => host;
+
         public LayoutPropertyBase(IReportExporter exporter)
         {
             host = exporter;
         }
 
-        [global::f.b("DisplayName_Location")]
-        [global::f.a("Category_Layout")]
-        [global::f.A("Description_Location")]
+        [LocalizedDisplayName("DisplayName_Location")]
+        [LocalizedCategory("Category_Layout")]
+        [LocalizedDescription("Description_Location")]
         public Point Location
         {
             get => host.OwnerControl.Location;
             set => host.OwnerControl.Location = value;
         }
 
-        [global::f.b("DisplayName_Size")]
-        [global::f.a("Category_Layout")]
-        [global::f.A("Description_Size")]
+        [LocalizedDisplayName("DisplayName_Size")]
+        [LocalizedCategory("Category_Layout")]
+        [LocalizedDescription("Description_Size")]
         public Size Size
         {
             get => host.OwnerControl.Size;

@@ -7,7 +7,9 @@ namespace App.Options
 	using System.Windows.Forms;
 	using System.Xml;
 	using App.Text;
-	using Localization;
+	using IListItem = WelmeBex.Utilities.LoggableItem;
+	using PidItem = WelmeBex.Utilities.PIDLoggableItem;
+	using EditablePid = WelmeBex.OBD2.PID;
 	using WelmeBex.Resources.General;
 
 	/// <summary>
@@ -50,14 +52,14 @@ namespace App.Options
 			pidName = string.Empty;
 			// Starts from the default pid so Value, DescriptionText and WriteReport have a
 			// definition before any layout is read.
-			pidDefinition = new SelectionResults.PidItem((PidModel.EditablePid)PidModel.EditablePid.GetDefaults().DefaultPid);
+			pidDefinition = new PidItem(EditablePid.SAE.EngineRPM);
 			InitializeComponent();
 		}
 
 		/// <summary>
 		/// Gets or sets the pid definition the control will be related to.
 		/// </summary>
-		public SelectionResults.IListItem Value
+		public IListItem Value
 		{
 			get
 			{
@@ -176,7 +178,7 @@ namespace App.Options
 			{
 				// Only plain pid items take live values; a computed value is skipped here and
 				// never gets a NumericValue from this handler.
-				var pidItem = pidDefinition as SelectionResults.PidItem;
+				var pidItem = pidDefinition as PidItem;
 				if (pidItem != null)
 				{
 					DataFeed.DataChangedArgs.ChangeInfo t = e.GetChange();
@@ -280,7 +282,7 @@ namespace App.Options
 			writer.WriteStartElement((string)StringDecoder.DatabaseElement());
 			// The pid definition is written first, inside its own element, and is read back after
 			// all other settings.
-			SelectionResults.IListItem.Save(pidDefinition, writer, cultureToUse);
+			IListItem.SaveItem(pidDefinition, writer, cultureToUse);
 			writer.WriteEndElement();
 
 			writer.WriteStartElement((string)StringDecoder.NameElement());
@@ -346,7 +348,7 @@ namespace App.Options
 			{
 				// A stored editable pid takes priority over a computed value and over the database
 				// element.
-				Value = new SelectionResults.PidItem(PidModel.EditablePid.Load(thisNode[(string)StringDecoder.DecodeText111()], cultureToUse));
+				Value = new PidItem(EditablePid.Load(thisNode[(string)StringDecoder.DecodeText111()], cultureToUse));
 			}
 			else
 			{
@@ -356,7 +358,7 @@ namespace App.Options
 				}
 				else
 				{
-					Value = SelectionResults.IListItem.Restore(thisNode[(string)StringDecoder.DatabaseElement()], cultureToUse);
+					Value = IListItem.LoadItem(thisNode[(string)StringDecoder.DatabaseElement()], cultureToUse);
 				}
 			}
 
@@ -365,7 +367,7 @@ namespace App.Options
 			if (Value == null)
 			{
 				// Make sure there is a valid PID
-				Value = new SelectionResults.PidItem((PidModel.EditablePid)PidModel.EditablePid.GetDefaults().DefaultPid);
+				Value = new PidItem(EditablePid.SAE.EngineRPM);
 			}
 		}
 

@@ -5,7 +5,11 @@ using System.Xml;
 using System.Windows.Forms;
 using System.Globalization;
 using WelmeBex.Controls;
-using App.Localization;
+using IListItem = WelmeBex.Utilities.LoggableItem;
+using PidItem = WelmeBex.Utilities.PIDLoggableItem;
+using LocalizedCategoryAttribute = WelmeBex.OBD2.Applications.LocalizedCategoryAttribute;
+using LocalizedDisplayNameAttribute = WelmeBex.OBD2.Applications.LocalizedDisplayNameAttribute;
+using LocalizedDescriptionAttribute = WelmeBex.OBD2.Applications.LocalizedDescriptionAttribute;
 using App.Text;
 
 namespace App.Options
@@ -109,7 +113,7 @@ namespace App.Options
 			{
 				// Only updates for the bound reading are handled; any other selection type ignores
 				// all updates.
-				if (m_wPrm is SelectionResults.PidItem && e.GetChange().GetId().IsSameAs(((SelectionResults.PidItem)m_wPrm).GetId()))
+				if (m_wPrm is PidItem && e.GetChange().GetId().IsSameAs(((PidItem)m_wPrm).GetId()))
 				{
 					// The text update is passed to the task runner, and errors raised there are
 					// reported separately because the outer catch cannot see them.
@@ -163,7 +167,7 @@ namespace App.Options
 			}
 		}
 
-		public override SelectionResults.IListItem AsControl 
+		public override IListItem AsControl 
 		{
 			get { return m_wPrm; }
 			set 
@@ -205,7 +209,7 @@ namespace App.Options
 			base.Serialize(wsr, ci);
 
 			wsr.WriteStartElement((string)StringDecoder.PidParameterElement());
-			SelectionResults.IListItem.Serialize(m_wPrm, wsr, ci);
+			IListItem.SaveItem(m_wPrm, wsr, ci);
 			wsr.WriteEndElement();
 
 			wsr.WriteStartElement((string)StringDecoder.DisplayValueOnlyElement());

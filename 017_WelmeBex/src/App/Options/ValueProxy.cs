@@ -2,7 +2,9 @@ namespace App.Options
 {
 	using System;
 	using System.Drawing;
-	using Localization;
+	using LocalizedCategoryAttribute = WelmeBex.OBD2.Applications.LocalizedCategoryAttribute;
+	using LocalizedDisplayNameAttribute = WelmeBex.OBD2.Applications.LocalizedDisplayNameAttribute;
+	using LocalizedDescriptionAttribute = WelmeBex.OBD2.Applications.LocalizedDescriptionAttribute;
 
 	/// <summary>
 	/// Exposes the editable properties of a readout panel to a property grid.

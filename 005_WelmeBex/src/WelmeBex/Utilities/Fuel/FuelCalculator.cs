@@ -313,6 +313,10 @@ namespace WelmeBex.Utilities.Fuel
         /// </summary>
         public static MetricFuelEfficiencyUnits MetricFuelEfficiencyUnits { get; set; }
         /// <summary>
+        /// The fuel settings kept with the calculator (fuel cost per unit for the trips).
+        /// </summary>
+        public FuelCalculatorData FuelCalculatorData { get; } = new FuelCalculatorData();
+        /// <summary>
         /// Starts the total fuel economy anew.
         /// </summary>
         public void ResetTotalMPG()

@@ -195,7 +195,7 @@ namespace WelmeBex.Utilities.Fuel
 			if (node["FuelCostPerUnit"] != null)
 				m_fuelCostPerUnit = Double.Parse(node["FuelCostPerUnit"].InnerText, cultureInfo);
 			
-			m_tripMeters.FromXml(xmlNode, cultureInfo);
+			m_tripMeters.FromXml(node, cultureInfo);
 		}
 		#endregion
 

@@ -1,3 +1,6 @@
+using System.Globalization;
+using System.Xml;
+
 namespace WelmeBex.Utilities.Fuel
 {
     public class IMAPFuelRateCalculatorSettings
@@ -33,6 +36,18 @@ namespace WelmeBex.Utilities.Fuel
             {
                 volumetricEfficiency = value;
             }
+        }
+
+        public void ToXml(XmlWriter writer, CultureInfo cultureInfo)
+        {
+            writer.WriteElementString("EngineDisplacement", engineDisplacement.ToString(cultureInfo));
+            writer.WriteElementString("VolumetricEfficiency", volumetricEfficiency.ToString(cultureInfo));
+        }
+
+        public void FromXml(XmlNode xmlNode, CultureInfo cultureInfo)
+        {
+            engineDisplacement = double.Parse(xmlNode["EngineDisplacement"].InnerText, cultureInfo);
+            volumetricEfficiency = double.Parse(xmlNode["VolumetricEfficiency"].InnerText, cultureInfo);
         }
 
         /// <summary>

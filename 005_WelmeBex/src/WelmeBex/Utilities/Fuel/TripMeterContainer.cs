@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using System.Xml;
 
 namespace WelmeBex.Utilities.Fuel
 {
@@ -76,6 +78,48 @@ namespace WelmeBex.Utilities.Fuel
         public void AddDistanceIncrement(double distance)
         {
             this.ActiveTripMeter.AddDistanceIncrement(distance);
+        }
+
+        /// <summary>
+        /// Writes a TripMeters element: the active index and each meter's totals.
+        /// </summary>
+        public void ToXml(XmlWriter writer, CultureInfo cultureInfo)
+        {
+            writer.WriteStartElement("TripMeters");
+            writer.WriteAttributeString("Active", this.activeTripMeterIndex.ToString(cultureInfo));
+
+            foreach (TripMeter tripMeter in this.tripMeters)
+            {
+                writer.WriteStartElement("TripMeter");
+                writer.WriteAttributeString("TotalDistance", tripMeter.TotalDistance.ToString(cultureInfo));
+                writer.WriteAttributeString("TotalFuel", tripMeter.TotalFuel.ToString(cultureInfo));
+                writer.WriteEndElement();
+            }
+
+            writer.WriteEndElement();
+        }
+
+        /// <summary>
+        /// Reads the TripMeters element below the node into the meters, in order.
+        /// </summary>
+        public void FromXml(XmlNode xmlNode, CultureInfo cultureInfo)
+        {
+            XmlNode node = xmlNode["TripMeters"];
+
+            if (node == null)
+            {
+                return;
+            }
+
+            XmlNode[] meterNodes = node.ChildNodes.Cast<XmlNode>().ToArray();
+
+            for (int i = 0; i < meterNodes.Length && i < this.tripMeters.Count; i++)
+            {
+                this.tripMeters[i].TotalDistance = double.Parse(meterNodes[i].Attributes["TotalDistance"].Value, cultureInfo);
+                this.tripMeters[i].TotalFuel = double.Parse(meterNodes[i].Attributes["TotalFuel"].Value, cultureInfo);
+            }
+
+            this.activeTripMeterIndex = Math.Min(int.Parse(node.Attributes["Active"].Value, cultureInfo), Math.Max(this.tripMeters.Count - 1, 0));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

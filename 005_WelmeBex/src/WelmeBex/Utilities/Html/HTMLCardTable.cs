@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Text;
 
 namespace WelmeBex.Utilities.Html
 {
@@ -28,6 +29,24 @@ namespace WelmeBex.Utilities.Html
             // Both lists grow together, so index i in each refers to the same row.
             rowHeaders.Add(rowHeader);
             rows.Add(rowData);
+        }
+
+        public string ToHTML()
+        {
+            StringBuilder html = new StringBuilder("<table class=\"card\">");
+
+            if (caption != null)
+                html.Append("<caption>" + System.Net.WebUtility.HtmlEncode(caption) + "</caption>");
+
+            for (int row = 0; row < rows.Count; row++)
+                html.Append("<tr><th>" + System.Net.WebUtility.HtmlEncode(rowHeaders[row]) + "</th><td>" + System.Net.WebUtility.HtmlEncode(rows[row]) + "</td></tr>");
+
+            return html.Append("</table>").ToString();
+        }
+
+        public string GetStyles()
+        {
+            return "table.card { margin-bottom: 10px; } table.card caption { font-weight: bold; text-align: left; } table.card th { text-align: left; padding-right: 10px; }";
         }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 
 namespace WelmeBex.Utilities.Html
 {
@@ -17,6 +18,16 @@ namespace WelmeBex.Utilities.Html
         public void Add(string item)
         {
             items.Add(item);
+        }
+
+        public string ToHTML()
+        {
+            return "<ul>" + string.Concat(items.Select(item => "<li>" + System.Net.WebUtility.HtmlEncode(item) + "</li>")) + "</ul>";
+        }
+
+        public string GetStyles()
+        {
+            return string.Empty;
         }
     }
 }

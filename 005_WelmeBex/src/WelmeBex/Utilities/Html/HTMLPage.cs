@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Linq;
+using System.Text;
 
 namespace WelmeBex.Utilities.Html
 {
@@ -12,6 +14,11 @@ namespace WelmeBex.Utilities.Html
         string title;
         int backColor;
         int padding;
+
+        /// <summary>
+        /// The file extension of a saved page.
+        /// </summary>
+        public static readonly string Extension = ".html";
 
         public HTMLPage(string title)
         {
@@ -60,6 +67,31 @@ namespace WelmeBex.Utilities.Html
         public void AddRange(IEnumerable<IHTMLElement> htmlElements)
         {
             this.htmlElements.AddRange(htmlElements);
+        }
+
+        /// <summary>
+        /// The whole document: the title as heading, then the elements in order; each kind of
+        /// element's styles are gathered once in the head.
+        /// </summary>
+        public string ToHTML()
+        {
+            StringBuilder html = new StringBuilder("<!DOCTYPE html><html><head><meta charset=\"utf-8\"/>");
+
+            if (title != null)
+                html.Append("<title>" + System.Net.WebUtility.HtmlEncode(title) + "</title>");
+
+            // The back colour is an RGB value; 0, the default, leaves the browser's own.
+            html.Append("<style>body { font-family: sans-serif; padding: " + padding + "px;" + (backColor == 0 ? "" : " background-color: #" + (backColor & 0xFFFFFF).ToString("X6") + ";") + " } ");
+            html.Append(string.Join(" ", htmlElements.Select(element => element.GetStyles()).Where(styles => styles.Length > 0).Distinct()));
+            html.Append("</style></head><body>");
+
+            if (title != null)
+                html.Append("<h1>" + System.Net.WebUtility.HtmlEncode(title) + "</h1>");
+
+            foreach (IHTMLElement htmlElement in htmlElements)
+                html.Append(htmlElement.ToHTML());
+
+            return html.Append("</body></html>").ToString();
         }
 
     }

@@ -31,6 +31,19 @@ namespace WelmeBex.Utilities.Html
             // Styles are appended with no separator, so each one must carry its own delimiter.
             styles.Append(style);
         }
+
+        public string ToHTML()
+        {
+            if (line == null)
+                return "<br/>";
+
+            return "<p" + (styles == null ? "" : " style=\"" + styles + "\"") + ">" + System.Net.WebUtility.HtmlEncode(line) + "</p>";
+        }
+
+        public string GetStyles()
+        {
+            return string.Empty;
+        }
     }
 
     public class HTMLText : IHTMLElement
@@ -50,6 +63,16 @@ namespace WelmeBex.Utilities.Html
 
             styles.Append(style);
         }
+
+        public string ToHTML()
+        {
+            return "<span" + (styles == null ? "" : " style=\"" + styles + "\"") + ">" + System.Net.WebUtility.HtmlEncode(line) + "</span>";
+        }
+
+        public string GetStyles()
+        {
+            return string.Empty;
+        }
     }
 
     public class HTMLImage : IHTMLElement
@@ -59,6 +82,16 @@ namespace WelmeBex.Utilities.Html
         public HTMLImage(string imagePath)
         {
             this.imagePath = imagePath;
+        }
+
+        public string ToHTML()
+        {
+            return "<img src=\"" + System.Net.WebUtility.HtmlEncode(imagePath) + "\"/>";
+        }
+
+        public string GetStyles()
+        {
+            return string.Empty;
         }
     }
 }

@@ -28,5 +28,22 @@ namespace WelmeBex.Utilities.Json
             var ival = Convert.ChangeType(value, t.IsEnum ? Enum.GetUnderlyingType(t) : t, System.Globalization.CultureInfo.InvariantCulture);
             writer.WriteValue(ival);
         }
+
+        /// <summary>
+        /// Reads the integer WriteJson wrote back into the enum or primitive type.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
+        {
+            if (objectType.IsEnum)
+                return Enum.ToObject(objectType, Convert.ToInt64(reader.Value, System.Globalization.CultureInfo.InvariantCulture));
+            return Convert.ChangeType(reader.Value, objectType, System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override bool CanConvert(Type objectType)
+        {
+            return objectType.IsPrimitive || objectType.IsEnum;
+        }
     }
 }

@@ -148,7 +148,10 @@ namespace WelmeBex.Utilities.Logging
 			{
 				destroyDebugResources(false);
 
-				debugFile.Close();
+				if (debugFile.IsOpen)
+				{
+					debugFile.Close();
+				}
 			}
 		}
 

@@ -7,12 +7,13 @@ using System.Linq;
 using System.Text;
 using System.Xml;
 using WelmeBex.OBD2;
+using WelmeBex.OBD2.Metadata;
 
 namespace WelmeBex.Utilities.OBD2
 {
     /// <summary>
-    /// A snapshot of one diagnostic session, written out as XML. The fields are only set, and every
-    /// one of them except the two flags must be non-null before ToXml runs.
+    /// A snapshot of one diagnostic session, written out as XML. Every part but the service 05
+    /// results (not every vehicle has them) must be non-null before ToXml runs.
     /// </summary>
     public class DiagnosticReport
     {
@@ -26,7 +27,7 @@ namespace WelmeBex.Utilities.OBD2
             FileVersion = ReportFileVersion.V20210806_1000;
         }
         private MonitorStatusInfo monitorStatus;
-        private TroubleCodeGroup troubleCodes;
+        private TroubleCodes troubleCodes;
         private FreezeFrame freezeFrame;
         private Service05Results service05Results;
         private Service06Results service06Results;
@@ -38,7 +39,7 @@ namespace WelmeBex.Utilities.OBD2
         private bool complete;
 
         public DiagnosticReport(VehicleIdentifier vehicleIdentifier, MonitorStatusInfo monitorStatus, 
-            TroubleCodeGroup troubleCodes, FreezeFrame freezeFrame,  Service05Results service05Results,
+            TroubleCodes troubleCodes, FreezeFrame freezeFrame,  Service05Results service05Results,
             Service06Results service06Results, Service09Results service09Results, PIDResultCollection pidResults)
         {
             // The creation time is the local time at construction; a loaded report uses the
@@ -55,7 +56,7 @@ namespace WelmeBex.Utilities.OBD2
         }
 
         private DiagnosticReport(DateTime createdDate, VehicleIdentifier vehicleIdentifier, MonitorStatusInfo monitorStatus, 
-            TroubleCodeGroup troubleCodes, FreezeFrame freezeFrame,  Service05Results service05Results,
+            TroubleCodes troubleCodes, FreezeFrame freezeFrame,  Service05Results service05Results,
              Service06Results service06Results, Service09Results service09Results, PIDResultCollection pidResults)
         {
             this.CreatedDate = createdDate;
@@ -81,11 +82,13 @@ namespace WelmeBex.Utilities.OBD2
 
         public MonitorStatusInfo MonitorStatus
         {
+            get { return this.monitorStatus; }
             set { this.monitorStatus = value; }
         }
 
-        public TroubleCodeGroup TroubleCodes
+        public TroubleCodes TroubleCodes
         {
+            get { return this.troubleCodes; }
             set
             {
                 this.troubleCodes = value;
@@ -94,6 +97,7 @@ namespace WelmeBex.Utilities.OBD2
 
         public FreezeFrame FreezeFrame
         {
+            get { return this.freezeFrame; }
             set
             {
                 this.freezeFrame = value;
@@ -102,6 +106,7 @@ namespace WelmeBex.Utilities.OBD2
 
         public Service05Results Service05Results
         {
+            get { return this.service05Results; }
             set
             {
                 this.service05Results = value;
@@ -110,6 +115,7 @@ namespace WelmeBex.Utilities.OBD2
 
         public Service06Results Service06Results
         {
+            get { return this.service06Results; }
             set
             {
                 this.service06Results = value;
@@ -118,6 +124,7 @@ namespace WelmeBex.Utilities.OBD2
 
         public Service09Results Service09Results
         {
+            get { return this.service09Results; }
             set
             {
                 this.service09Results = value;
@@ -126,6 +133,7 @@ namespace WelmeBex.Utilities.OBD2
 
         public PIDResultCollection PIDResults
         {
+            get { return this.pidResults; }
             set
             {
                 this.pidResults = value;
@@ -134,6 +142,7 @@ namespace WelmeBex.Utilities.OBD2
 
         public DateTime CreatedDate
         {
+            get { return this.createdDate; }
             set
             {
                 this.createdDate = value;
@@ -142,6 +151,7 @@ namespace WelmeBex.Utilities.OBD2
 
         public VehicleIdentifier VehicleIdentifier
         {
+            get { return vehicleIdentifier; }
             set
             {
                 vehicleIdentifier = value;
@@ -150,6 +160,7 @@ namespace WelmeBex.Utilities.OBD2
 
         public bool Stored
         {
+            get { return this.stored; }
             set
             {
                 stored = value;
@@ -158,10 +169,19 @@ namespace WelmeBex.Utilities.OBD2
 
         public bool Complete
         {
+            get { return this.complete; }
             set
             {
                 complete = value;
             }
+        }
+
+        /// <summary>
+        /// The VIN of the vehicle the report was read from.
+        /// </summary>
+        public string VehicleFingerPrint
+        {
+            get { return vehicleIdentifier.VIN; }
         }
 
         public void SetUnits(UnitSystem unitSystem)
@@ -248,8 +268,8 @@ namespace WelmeBex.Utilities.OBD2
                 XmlElement monitorElement = new XmlElement(new XmlElement.Tag("SupportedMonitor"));
 
                 monitorElement.Add(
-                    new XmlElement(new XmlElement.Tag("Name"), supportedMonitor.MonitorName),
-                    new XmlElement(new XmlElement.Tag("Status"), supportedMonitor.DisplayText));
+                    new XmlElement(new XmlElement.Tag("Name"), supportedMonitor.Name),
+                    new XmlElement(new XmlElement.Tag("Status"), supportedMonitor.IsComplete ? WelmeBex.Resources.General.Strings.CompleteText : WelmeBex.Resources.General.Strings.IncompleteText));
 
                 monitors.Add(monitorElement);
             }
@@ -262,14 +282,14 @@ namespace WelmeBex.Utilities.OBD2
 
             // Diagnostic Trouble Codes
             List<XmlElement> dtcs = new List<XmlElement>();
-            for (int dtcIndex = 0; dtcIndex < troubleCodes.AllDTCs.Length; dtcIndex++)
+            for (int dtcIndex = 0; dtcIndex < troubleCodes.Codes.Length; dtcIndex++)
             {
-                var dtc = troubleCodes.AllDTCs[dtcIndex];
+                var dtc = troubleCodes.Codes[dtcIndex];
                 XmlElement dtcElement = new XmlElement(new XmlElement.Tag("DTC"));
 
                 dtcElement.Add(
-                    new XmlElement(new XmlElement.Tag("Name"), dtc.DTCName),
-                    new XmlElement(new XmlElement.Tag("State"), Enum.GetName(typeof(TroubleCodeState), dtc.State)));
+                    new XmlElement(new XmlElement.Tag("Name"), dtc.Code),
+                    new XmlElement(new XmlElement.Tag("State"), Enum.GetName(typeof(Readiness.TroubleCodeStatus), dtc.Status)));
 
                 dtcs.Add(dtcElement);
             }
@@ -279,9 +299,9 @@ namespace WelmeBex.Utilities.OBD2
 
             // Freeze Frame
             List<XmlElement> pidResponses = new List<XmlElement>();
-            for (int pidIndex = 0; pidIndex < freezeFrame.PIDResponses.Count; pidIndex++)  
+            for (int pidIndex = 0; pidIndex < freezeFrame.Data.Count; pidIndex++)  
             {
-                var pidResponse = freezeFrame.PIDResponses[pidIndex];
+                var pidResponse = freezeFrame.Data[pidIndex];
                 XmlElement pidResponseElement = new XmlElement(new XmlElement.Tag("PIDResponse"));
 
                 // The ECU name comes from the vehicle identifier, not from the response, so every
@@ -307,7 +327,7 @@ namespace WelmeBex.Utilities.OBD2
 
             // Service05Results
             List<XmlElement> testResults = new List<XmlElement>();
-            for (int pidIndex = 0; pidIndex < service05Results.TestResults.Count; pidIndex++)
+            for (int pidIndex = 0; service05Results != null && pidIndex < service05Results.TestResults.Count; pidIndex++)
             {
                 var testResult = service05Results.TestResults[pidIndex];
                 XmlElement testResultElement = new XmlElement(new XmlElement.Tag("TestResultsDescription"),
@@ -396,6 +416,60 @@ namespace WelmeBex.Utilities.OBD2
             reportElement.Add(new XmlElement(new XmlElement.Tag("Settings")));
 
             reportElement.ToXml(writer, cultureInfo);
+
+            // The scan's own data, which FromXml reads back.
+            writer.WriteStartElement("Data");
+            monitorStatus.ToXml(writer, cultureInfo);
+            troubleCodes.ToXml(writer, cultureInfo);
+            freezeFrame.ToXml(writer, cultureInfo);
+            if (service05Results != null)
+            {
+                writer.WriteStartElement("Service05");
+                service05Results.ToXml(writer, cultureInfo);
+                writer.WriteEndElement();
+            }
+            writer.WriteStartElement("Service06");
+            service06Results.ToXml(writer, cultureInfo);
+            writer.WriteEndElement();
+            writer.WriteStartElement("Service09");
+            service09Results.ToXml(writer, cultureInfo);
+            writer.WriteEndElement();
+            writer.WriteStartElement("PIDResults");
+            foreach (PIDResponse pidResponse in pidResults)
+            {
+                pidResponse.ToXml(writer, cultureInfo);
+            }
+            writer.WriteEndElement();
+            writer.WriteEndElement();
+        }
+
+        /// <summary>
+        /// Reads a report ToXml wrote below the given node (the file's root element).
+        /// </summary>
+        public static DiagnosticReport FromXml(XmlNode node, CultureInfo cultureInfo)
+        {
+            XmlNode reportNode = node["DiagnosticReport"];
+            XmlNode vehicleNode = reportNode["Vehicle"];
+            XmlNode dataNode = node["Data"];
+
+            VehicleIdentifier vehicleIdentifier = new VehicleIdentifier(vehicleNode["VIN"].InnerText, vehicleNode["ECUName"].InnerText,
+                vehicleNode["ProtocolName"].InnerText,
+                vehicleNode["CalIDs"].ChildNodes.Cast<XmlNode>().Select(calId => calId.InnerText),
+                vehicleNode["CVNs"].ChildNodes.Cast<XmlNode>().Select(cvn => cvn.InnerText));
+
+            PIDResultCollection pidResults = new PIDResultCollection();
+            pidResults.AddRange(dataNode["PIDResults"].ChildNodes.Cast<XmlNode>().Select(response => PIDResponse.FromXml(response, cultureInfo)).Where(response => response != null));
+
+            return new DiagnosticReport(
+                DateTime.Parse(reportNode["Dates"]["CreatedDate"].InnerText, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind),
+                vehicleIdentifier,
+                MonitorStatusInfo.FromXml(dataNode, cultureInfo),
+                TroubleCodes.FromXml(dataNode, cultureInfo),
+                FreezeFrame.FromXml(dataNode, cultureInfo),
+                dataNode["Service05"] == null ? null : Service05Results.FromXml(dataNode["Service05"], cultureInfo),
+                Service06Results.FromXml(dataNode["Service06"], cultureInfo),
+                Service09Results.FromXml(dataNode["Service09"], cultureInfo),
+                pidResults);
         }
 
     }

@@ -63,6 +63,12 @@ namespace WelmeBex.Utilities.Properties {
         /// <summary>
         ///   Looks up a localized string similar to org.vehiclemakes.websql.json.
         /// </summary>
+        internal static string DefaultRadialGauge {
+            get {
+                return ResourceManager.GetString("DefaultRadialGauge", resourceCulture);
+            }
+        }
+        
         internal static string VehicleMakesManifest {
             get {
                 return ResourceManager.GetString("VehicleMakesManifest", resourceCulture);

@@ -43,6 +43,18 @@ namespace WelmeBex.Utilities.Properties {
             }
         }
 
+        internal static string MaxRpmText {
+            get {
+                return ResourceManager.GetString("MaxRpmText", resourceCulture);
+            }
+        }
+
+        internal static string IdleTimeText {
+            get {
+                return ResourceManager.GetString("IdleTimeText", resourceCulture);
+            }
+        }
+
         internal static string DistanceText {
             get {
                 return ResourceManager.GetString("DistanceText", resourceCulture);

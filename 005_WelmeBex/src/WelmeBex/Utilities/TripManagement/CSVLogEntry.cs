@@ -1,7 +1,6 @@
 #region Using Directives
 
 using WelmeBex.OBD2;
-using WelmeBex.Utilities.Base;
 using WelmeBex.Utilities.Logging;
 using WelmeBex.Utilities.VehicleManagement;
 using SQLite;
@@ -209,7 +208,7 @@ namespace WelmeBex.Utilities.TripManagement
 
             CSVLogEntry.DatabasePath = Path.Combine(databaseDirectory, DatabaseName);
 
-            using (var connection = SQLiteExtensionMethods.CreateConnection(DatabasePath))
+            using (var connection = new SQLiteConnection(DatabasePath))
             {
                 connection.CreateTable<CSVLogEntry>();
             }
@@ -226,7 +225,7 @@ namespace WelmeBex.Utilities.TripManagement
         {
             lock (this)
             {
-                this.SaveObject (DatabasePath, this.id);
+                this.saveObject ();
             }
         }
 
@@ -254,7 +253,7 @@ namespace WelmeBex.Utilities.TripManagement
         [MethodImpl (MethodImplOptions.NoInlining)]
         public static void Delete(String fileName)
         {
-            using (SQLiteConnection conn = SQLiteExtensionMethods.CreateConnection(DatabasePath))
+            using (SQLiteConnection conn = new SQLiteConnection(DatabasePath))
             {
                 // The lock is on a connection created by this call, so other threads cannot share
                 // it and it orders nothing between them.
@@ -278,9 +277,23 @@ namespace WelmeBex.Utilities.TripManagement
         [MethodImpl (MethodImplOptions.NoInlining)]
         public static void DeleteAll(WelmeBex.OBD2.VehicleIdentifier vehicleIdentifier)
         {
-            using (SQLiteConnection conn = SQLiteExtensionMethods.CreateConnection(DatabasePath))
+            using (SQLiteConnection conn = new SQLiteConnection(DatabasePath))
             {
                 conn.DeleteAll<CSVLogEntry> ();
+            }
+        }
+
+        /// <summary>
+        /// Inserts the entry, or replaces its row once SQLite has given it an id.
+        /// </summary>
+        private void saveObject ()
+        {
+            using (SQLiteConnection conn = new SQLiteConnection(DatabasePath))
+            {
+                if (this.id == 0)
+                    conn.Insert (this);
+                else
+                    conn.InsertOrReplace (this);
             }
         }
 
@@ -295,7 +308,7 @@ namespace WelmeBex.Utilities.TripManagement
                 // Changing the flags and saving happen under one lock, so two concurrent updates
                 // cannot each save a stale set.
                 SynchronizationFlags |= flags;
-                this.SaveObject (DatabasePath, this.id);
+                this.saveObject ();
             }
         }
 
@@ -305,7 +318,7 @@ namespace WelmeBex.Utilities.TripManagement
             lock (syncFlagsAndSaveLock)
             {
                 SynchronizationFlags &= ~flags;
-                this.SaveObject (DatabasePath, this.id);
+                this.saveObject ();
             }
         }
 
@@ -319,7 +332,7 @@ namespace WelmeBex.Utilities.TripManagement
             {
                 SynchronizationFlags |= flagsToAdd;
                 SynchronizationFlags &= ~flagsToRemove;
-                this.SaveObject (DatabasePath, this.id);
+                this.saveObject ();
             }
         }
 

@@ -1,0 +1,20 @@
+/*
+ * The fuel-type icons of the readiness screen (App.Options.ReadinessMonitorControl). The first
+ * commit holds neither image, so each is a blank placeholder of the size of the screen's other
+ * status icons, kept with the main window's images (DeviceListResources/ImageResources.resx).
+ */
+namespace WelmeBex.Resources.Images
+{
+	internal static class I
+	{
+		internal static System.Drawing.Bitmap diesel
+		{
+			get { return (System.Drawing.Bitmap)DeviceListResources.ImageResources.ResourceManager.GetObject("diesel"); }
+		}
+
+		internal static System.Drawing.Bitmap petrol
+		{
+			get { return (System.Drawing.Bitmap)DeviceListResources.ImageResources.ResourceManager.GetObject("petrol"); }
+		}
+	}
+}
