@@ -4,12 +4,13 @@ using System.Linq;
 using System.Windows.Forms;
 using App.Options;
 using Client;
-using Dispatching;
-using EnumUtilities;
+using WelmeBex.Interfaces.Plotting;
 using WelmeBex.Resources;
 using WelmeBex.Resources.General;
-using PidModel;
-using SelectionResults;
+using IListItem = WelmeBex.Utilities.LoggableItem;
+using PidItem = WelmeBex.Utilities.PIDLoggableItem;
+using CurveInfo = WelmeBex.OBD2.Applications.Logs.GraphItem;
+using CurveInfoCollection = WelmeBex.OBD2.Applications.Logs.GraphConfiguration;
 #pragma warning disable 1591
 
 namespace DataMapEditing
@@ -40,7 +41,7 @@ namespace DataMapEditing
         {
             get
             {
-                return GraphItem.GraphNumber;
+                return (int)GraphItem.GraphNumber;
             }
         }
         public System.Drawing.Color LineColor
@@ -68,6 +69,14 @@ namespace DataMapEditing
 
 namespace DataMapEditing
 {
+    /// <summary>
+    /// How many items the graphs take without the advanced graphing licence.
+    /// </summary>
+    internal static class GraphLimits
+    {
+        internal const int MaxGraphItems = 4;
+    }
+
     internal static class GraphItemExtensions
     {
         internal static CurveInfoCollection PrepareGraphNumbers(this CurveInfoCollection items)
@@ -80,11 +89,11 @@ namespace DataMapEditing
             }
             // Only the first four items are kept once the count exceeds GraphLimits.MaxGraphItems;
             // every later item is removed.
-            if (items.GetCount() > GraphLimits.MaxGraphItems)
+            if (items.Count() > GraphLimits.MaxGraphItems)
             {
                 foreach (var extra in items.Skip(4).ToArray())
                 {
-                    items.Remove(extra);
+                    items.RemoveItem(extra);
                 }
             }
             RenumberDuplicates(items);
@@ -101,9 +110,9 @@ namespace DataMapEditing
                 return false;
             }
             bool changed = false;
-            Dictionary<int, int> counts = new Dictionary<int, int>();
+            Dictionary<uint, int> counts = new Dictionary<uint, int>();
             // DefaultIfEmpty makes an empty list give 0 here instead of throwing.
-            int highest = items.Select(item => item.GraphNumber).DefaultIfEmpty().Max();
+            uint highest = items.Select(item => item.GraphNumber).DefaultIfEmpty().Max();
             foreach (var item in items)
             {
                 if (counts.TryGetValue(item.GraphNumber, out int count))
@@ -147,6 +156,8 @@ namespace DataMapEditing
     {
         private IHostContext host;
 
+        private CurveInfo graphItem;
+
         private int graphNumber;
         private float scaleFactor;
         private float offset;
@@ -174,14 +185,14 @@ namespace DataMapEditing
             bool hasDefaultRange = false;
             if (graphItem.Item is PidItem pidItem)
             {
-                hasDefaultRange = pidItem.GetPid().GetDefaultRange() != null;
+                hasDefaultRange = pidItem.PID.IsNumeric;
             }
 
             graphNumberTextBox.Text = graphItem.GraphNumber.ToString();
             colorPicker.Color = graphItem.PlotColor;
             scaleFactorTextBox.Text = graphItem.YScaleFactor.ToString();
             offsetTextBox.Text = graphItem.YOffset.ToString();
-            autoRadioButton.Checked = graphItem.YAxisScaling.AxisScalingType == AxisScalingType.Automatic;
+            autoRadioButton.Checked = graphItem.YAxisScaling.AxisScalingType == AxisScalingType.Auto;
             manualRadioButton.Checked = !autoRadioButton.Checked;
             yAxisMinTextBox.Enabled = manualRadioButton.Checked;
             yAxisMaxTextBox.Enabled = manualRadioButton.Checked;
@@ -191,7 +202,7 @@ namespace DataMapEditing
             yAxisMaxTextBox.Text = graphItem.YAxisScaling.Max.ToString();
 
 
-            graphNumber = graphItem.GraphNumber;
+            graphNumber = (int)graphItem.GraphNumber;
             scaleFactor = graphItem.YScaleFactor;
             offset = graphItem.YOffset;
             yAxisMin = graphItem.YAxisScaling.Min;
@@ -231,11 +242,11 @@ namespace DataMapEditing
         /// </summary>
         public void SaveItem()
         {
-            graphItem.GraphNumber = int.Parse(graphNumberTextBox.Text);
+            graphItem.GraphNumber = uint.Parse(graphNumberTextBox.Text);
             graphItem.PlotColor = colorPicker.Color;
             graphItem.YScaleFactor = float.Parse(scaleFactorTextBox.Text);
             graphItem.YOffset = float.Parse(offsetTextBox.Text);
-            graphItem.YAxisScaling.AxisScalingType = autoRadioButton.Checked ? AxisScalingType.Automatic : AxisScalingType.Manual;
+            graphItem.YAxisScaling.AxisScalingType = autoRadioButton.Checked ? AxisScalingType.Auto : AxisScalingType.Manual;
             graphItem.YAxisScaling.Min = double.Parse(yAxisMinTextBox.Text);
             graphItem.YAxisScaling.Max = double.Parse(yAxisMaxTextBox.Text);
         }
@@ -383,13 +394,14 @@ namespace DataMapEditing
             {
                 if (graphItem.Item is PidItem pidItem)
                 {
-                    // The range comes from the PID's provider and is resolved for the current unit
-                    // system. The values are rounded before they are shown.
-                    var range = host.PidServices.GetRangeProvider().Resolve(pidItem.GetPid()).Resolve(host.PidServices.GetUnitSettings().GetUnitSystem());
+                    // The range is the PID's own, converted to the current unit system. The values
+                    // are rounded before they are shown.
+                    WelmeBex.OBD2.PID pid = pidItem.PID;
+                    WelmeBex.OBD2.UnitSystem unitSystem = host.ScanTool.UnitSystem;
                     // Setting Text runs the min and max TextChanged handlers, so the suggested
                     // values are stored in yAxisMin and yAxisMax.
-                    yAxisMinTextBox.Text = RoundForDisplay(range.GetMinimum()).ToString();
-                    yAxisMaxTextBox.Text = RoundForDisplay(range.GetMaximum()).ToString();
+                    yAxisMinTextBox.Text = RoundForDisplay(pid.Units.Convert(pid.MinimumValue, unitSystem)).ToString();
+                    yAxisMaxTextBox.Text = RoundForDisplay(pid.Units.Convert(pid.MaximumValue, unitSystem)).ToString();
                     yAxisMinTextBox.Refresh();
                     yAxisMaxTextBox.Refresh();
                 }

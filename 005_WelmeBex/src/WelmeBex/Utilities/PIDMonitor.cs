@@ -226,7 +226,8 @@ namespace WelmeBex.Utilities
         }
 
         /// <summary>
-        /// The playback of recorded data that feeds this monitor (it hands itself on when created).
+        /// The playback of recorded data that feeds this monitor (each new playback hands itself
+        /// on when created).
         /// </summary>
         public DataLoggingPlayback Playback { get; internal set; }
 
@@ -285,6 +286,8 @@ namespace WelmeBex.Utilities
             pidPriorityMap.PIDPriorityChanged += pidPriorityMap_PIDPriorityChanged;
             averageMonitorPIDsPerSecondFilter = new SinglePoleIIRFilter(0.9);
             scanTool.ConnectionStatusChanged += HandleConnectionChanged;
+            // A monitor always has a playback; the one the host creates for it takes its place.
+            new DataLoggingPlayback(scanTool, this, debugLogger);
         }
         #endregion
 

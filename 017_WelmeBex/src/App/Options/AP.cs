@@ -12,6 +12,8 @@ namespace App.Options
 	using LocalizedDisplayNameAttribute = WelmeBex.OBD2.Applications.LocalizedDisplayNameAttribute;
 	using LocalizedDescriptionAttribute = WelmeBex.OBD2.Applications.LocalizedDescriptionAttribute;
 	using WelmeBex.Controls;
+	using ResourcesCustomDashboard = WelmeBex.OBD2.Applications.Properties.ResourcesCustomDashboard;
+	using SubPanel = WelmeBex.OBD2.Applications.FuelEfficiencyDisplay;
 
 	/// <summary>
 	/// A container that holds a sub panel and forwards its fonts.
@@ -70,8 +72,8 @@ namespace App.Options
 		/// </summary>
 		public Font LabelFont
 		{
-			get { return dataLabel.LabelFont; }
-			set { dataLabel.LabelFont = value; }
+			get { return dataLabel.TitleFont; }
+			set { dataLabel.TitleFont = value; }
 		}
 
 		/// <summary>
@@ -90,23 +92,23 @@ namespace App.Options
 		/// <summary>
 		/// Information about the control
 		/// </summary>
-		public string TitleText
+		public string Title
 		{
 			get
 			{
-				return Texts.FontPanelDescription;
+				return ResourcesCustomDashboard.FontPanelDescription;
 			}
 		}
 
 		/// <summary>
 		/// Describes the result of creating a copy of this control.
 		/// </summary>
-		public string DescriptionText
+		public string Description
 		{
 			get
 			{
 				// The container shows no pid, so the description is the title alone.
-				return TitleText;
+				return Title;
 			}
 		}
 
@@ -129,13 +131,13 @@ namespace App.Options
 			this._parent = host;
 			// Only the sub panel subscribes to host events; the container keeps the host but takes
 			// no values.
-			dataLabel.Attach(host);
+			dataLabel.Initialize(host);
 		}
 
 		/// <summary>
 		/// Gets the Windows Forms control that represents the control at design time.
 		/// </summary>
-		public Control AsControl
+		public Control OwnerControl
 		{
 			get { return this; }
 		}
@@ -193,7 +195,7 @@ namespace App.Options
 		/// <summary>
 		/// Gets the design time contents
 		/// </summary>
-		public LayoutPropertyBase Proxy
+		public LayoutPropertyBase View
 		{
 			get
 			{
@@ -214,7 +216,7 @@ namespace App.Options
 		public void Receive(WelmeBex.OBD2.Applications.ColorTheme style)
 		{
 			// The style goes to the sub panel because the container draws nothing of its own.
-			dataLabel.Receive(style);
+			dataLabel.SetColorMode(style);
 		}
 
 		/// <summary>

@@ -11,9 +11,10 @@ namespace App.Options
 	/// <summary>
 	/// The Dashboards page: shows one dashboard layout from the dashboard folder, the one the
 	/// Settings page chose, and steps through the others on ShowNextDashboard. It is the layout
-	/// holder the dashboard editor changes.
+	/// holder the dashboard editor changes. While active it asks the PID monitor for the readings
+	/// its items show.
 	/// </summary>
-	public class DashboardsPage : UserControl, IPage, IImageReceiver
+	public class DashboardsPage : UserControl, IPage, IImageReceiver, WelmeBex.Utilities.IReadPIDs
 	{
 		private readonly IHostContext host;
 		private DashboardLayout dashboardLayout;
@@ -23,6 +24,35 @@ namespace App.Options
 		{
 			this.host = host;
 			Dock = DockStyle.Fill;
+			host.PidMonitor.RegisterPIDReader(this);
+		}
+
+		/// <summary>
+		/// The PIDs the items of the shown dashboard read, while the page is active.
+		/// </summary>
+		public WelmeBex.OBD2.PID[] RequiredPIDs
+		{
+			get
+			{
+				if (!isPageActive || dashboardLayout == null)
+					return null;
+				return dashboardLayout.Items.Select(item => item.Value).Where(value => value != null)
+					.SelectMany(value => value.GetRequiredPIDs()).Distinct().ToArray();
+			}
+		}
+
+		public event EventHandler RequiredPIDsChanged;
+
+		private void OnItemsChanged(object sender, EventArgs e)
+		{
+			OnRequiredPIDsChanged();
+		}
+
+		private void OnRequiredPIDsChanged()
+		{
+			EventHandler handler = RequiredPIDsChanged;
+			if (handler != null)
+				handler(this, EventArgs.Empty);
 		}
 
 		/// <summary>
@@ -57,14 +87,19 @@ namespace App.Options
 		public void SetDashboard(DashboardLayout layout)
 		{
 			if (dashboardLayout != null)
+			{
+				dashboardLayout.ItemsChanged -= OnItemsChanged;
 				Controls.Remove(dashboardLayout);
+			}
 			dashboardLayout = layout;
 			if (layout != null)
 			{
+				layout.ItemsChanged += OnItemsChanged;
 				layout.Dock = DockStyle.Fill;
 				Controls.Add(layout);
 				host.Preferences.General.DashboardSettings.CustomDashboardFilePath = layout.FileName;
 			}
+			OnRequiredPIDsChanged();
 		}
 
 		/// <summary>
@@ -95,6 +130,7 @@ namespace App.Options
 		public Task SetPageActiveAsync(bool isActive)
 		{
 			isPageActive = isActive;
+			OnRequiredPIDsChanged();
 			try
 			{
 				string fileName = host.Preferences.General.DashboardSettings.CustomDashboardFilePath;

@@ -12,6 +12,7 @@ using LocalizedCategoryAttribute = WelmeBex.OBD2.Applications.LocalizedCategoryA
 using LocalizedDisplayNameAttribute = WelmeBex.OBD2.Applications.LocalizedDisplayNameAttribute;
 using LocalizedDescriptionAttribute = WelmeBex.OBD2.Applications.LocalizedDescriptionAttribute;
 using App.Text;
+using ResourcesCustomDashboard = WelmeBex.OBD2.Applications.Properties.ResourcesCustomDashboard;
 
 namespace App.Options
 {
@@ -38,7 +39,7 @@ namespace App.Options
 				// Checked against the current maximum, so when moving both limits up, MaxValue has
 				// to be set first.
 				if (value > MaxValue)
-					throw new Exception(Resources.GaugeUtil_MinError);
+					throw new Exception(ResourcesCustomDashboard.Error_MinMustBeLessThanMax);
 
 				m_gauge.MinValue = value;
 			}
@@ -52,7 +53,7 @@ namespace App.Options
 			{
 				// Mirrors the MinValue check; lower MinValue first when moving both limits down.
 				if (value < MinValue)
-					throw new Exception(Resources.GaugeUtil_MaxError);
+					throw new Exception(ResourcesCustomDashboard.Error_MaxMustBeGreaterThanMin);
 
 				m_gauge.MaxValue = value;
 			}
@@ -72,13 +73,14 @@ namespace App.Options
 		private IHostContext m_cHost;
 		private IErrorNotifier m_cErrorNotifier;
 		private PowerBarProperties m_cProperties;
+		private IListItem m_pDescr;
 		private IContainer components;
 
 		public PowerBarControl()
 		{
-			// Starts with an empty reading so DisplayText and Serialize have a selection before
+			// Starts with the default reading so Description and WriteReport have a selection before
 			// any is loaded.
-			m_pDescr = new PidItem((EditablePid)EditablePid.Defaults().Empty);
+			m_pDescr = new PidItem(EditablePid.SAE.EngineRPM);
 
 			// This call is required by the Windows.Forms Designer.
 			InitializeComponent();
@@ -86,9 +88,9 @@ namespace App.Options
 
 		private void UpdateInfo()
 		{
-			// The units text comes from the selected reading and the active profile's units, so
+			// The units text comes from the selected reading and the adapter's unit system, so
 			// Consume must run first.
-			Units = m_pDescr.GetUnitsText(m_cHost.Settings.GetProfile().GetUnits());
+			Units = m_pDescr.GetUnitsName(m_cHost.ScanTool.UnitSystem);
 		}
 
 		private void Error(Exception ex)
@@ -115,24 +117,24 @@ namespace App.Options
 				if (m_cHost != null)
 				{
 					UpdateInfo(); 
-					m_cHost.DataEvents.ForceUpdate();
+					m_cHost.PidMonitor.RefreshMonitoredPids();
 				}
 			}
 		}
-		private void OcProcessPFrame(object sender, DataFeed.DataChangedArgs e)
+		private void OcProcessPFrame(object sender, WelmeBex.Utilities.PIDResponseEventArgs e)
 		{
 			try
 			{
 				PidItem item = m_pDescr as PidItem;
 				if (item != null)
 				{
-					DataFeed.DataChangedArgs.ChangeInfo change = e.GetChange();
-					if (change.GetId().IsSameAs(item.GetId()))
+					WelmeBex.OBD2.GenericPIDResponse change = e.PIDResponse;
+					if (item.PID.Equals(change.PID))
 					{
-						// Values and units come straight from the change; a later profile change
-						// recomputes the units from the selection.
-						CurrentValue = change.GetValue();
-						Units = change.GetUnits();
+						// Values and units come straight from the response; a later unit system
+						// change recomputes the units from the selection.
+						CurrentValue = change.GetResolvedValue();
+						Units = change.Unit;
 					}
 				}
 			}
@@ -141,7 +143,7 @@ namespace App.Options
 				Error(ex);
 			}
 		}
-		private void OcProfileChanged(object sender, Changes.SourceChangedArgs e)
+		private void OcProfileChanged(object sender, WelmeBex.OBD2.UnitSystemChangedEventArgs e)
 		{
 			try
 			{
@@ -153,10 +155,10 @@ namespace App.Options
 			}
 		}
 
-		public string TypeName { get { return Resources.GaugeUtil_PowerBar; } }
-		public string DisplayText
+		public string Title { get { return ResourcesCustomDashboard.ItemName_PowerBar; } }
+		public string Description
 		{
-			get { return String.Format((string)StringDecoder.DisplayStringFormat(), TypeName, m_pDescr.ToString()); }
+			get { return String.Format((string)StringDecoder.DisplayStringFormat(), Title, m_pDescr.ToString()); }
 		}
 
 		public void Consume(IHostContext host)
@@ -165,8 +167,8 @@ namespace App.Options
 			m_cHost = host;
 			// Units are set right away so the bar has units text before the first update arrives.
 			UpdateInfo();
-			m_cHost.Settings.GetProfile().AddChangedHandler(new EventHandler<Changes.SourceChangedArgs>(OcProfileChanged));
-			m_cHost.DataEvents.AddHandler(new EventHandler<DataFeed.DataChangedArgs>(OcProcessPFrame));
+			m_cHost.ScanTool.UnitSystemChanged += new EventHandler<WelmeBex.OBD2.UnitSystemChangedEventArgs>(OcProfileChanged);
+			m_cHost.PidMonitor.NewPIDResponseArrived += new EventHandler<WelmeBex.Utilities.PIDResponseEventArgs>(OcProcessPFrame);
 		}
 
 		/// <summary>
@@ -174,14 +176,14 @@ namespace App.Options
 		/// </summary>
 		public new void Dispose()
 		{
-			m_cHost.Settings.GetProfile().RemoveChangedHandler(new EventHandler<Changes.SourceChangedArgs>(OcProfileChanged));
-			m_cHost.DataEvents.RemoveHandler(new EventHandler<DataFeed.DataChangedArgs>(OcProcessPFrame));
+			m_cHost.ScanTool.UnitSystemChanged -= new EventHandler<WelmeBex.OBD2.UnitSystemChangedEventArgs>(OcProfileChanged);
+			m_cHost.PidMonitor.NewPIDResponseArrived -= new EventHandler<WelmeBex.Utilities.PIDResponseEventArgs>(OcProcessPFrame);
 			base.Dispose();
 		}
 
 		#region Serialize
 
-		public void Serialize(System.Xml.XmlWriter wsr, CultureInfo ci)
+		public void WriteReport(System.Xml.XmlWriter wsr, CultureInfo ci)
 		{
 			wsr.WriteStartElement((string)StringDecoder.PidParameterElement());
 			IListItem.SaveItem(m_pDescr, wsr, ci);
@@ -216,17 +218,17 @@ namespace App.Options
 			// An element from the older format takes priority over the current reading element.
 			if (node[(string)StringDecoder.DecodeText111()] != null)
 			{	// For legacy compatibility
-				Value = new PidItem(EditablePid.Deserialize(node[(string)StringDecoder.DecodeText111()], ci));
+				Value = new PidItem(EditablePid.FromXml(node[(string)StringDecoder.DecodeText111()], ci));
 			}
 			else
 			{
 				Value = IListItem.LoadItem(node[(string)StringDecoder.PidParameterElement()], ci);
 			}
-			// A missing or unreadable reading falls back to the empty reading, so Value is never
+			// A missing or unreadable reading falls back to the default reading, so Value is never
 			// left null.
 			if (Value == null)
 			{
-				Value = new PidItem((EditablePid)EditablePid.Defaults().Empty);
+				Value = new PidItem(EditablePid.SAE.EngineRPM);
 			}
 		}
 
@@ -234,8 +236,8 @@ namespace App.Options
 
 		#region Setup
 
-		public Control ControlSurface { get { return this; } }
-		public LayoutPropertyBase PropertyView
+		public Control OwnerControl { get { return this; } }
+		public LayoutPropertyBase View
 		{
 			get
 			{
@@ -247,7 +249,7 @@ namespace App.Options
 
 		public void Receive(WelmeBex.OBD2.Applications.ColorTheme package)
 		{
-			ImageHelper.Apply(this, package.Background);
+			WelmeBex.OBD2.Applications.Themer.SetPowerBarTheme(this, package.PowerBarTheme);
 		}
 
 		#endregion

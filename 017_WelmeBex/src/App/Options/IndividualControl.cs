@@ -6,12 +6,11 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using WelmeBex.Controls;
 using IListItem = WelmeBex.Utilities.LoggableItem;
-using PidItem = WelmeBex.Utilities.PIDLoggableItem;
-using EditablePid = WelmeBex.OBD2.PID;
 using LocalizedCategoryAttribute = WelmeBex.OBD2.Applications.LocalizedCategoryAttribute;
 using LocalizedDisplayNameAttribute = WelmeBex.OBD2.Applications.LocalizedDisplayNameAttribute;
 using LocalizedDescriptionAttribute = WelmeBex.OBD2.Applications.LocalizedDescriptionAttribute;
 using App.Text;
+using ResourcesCustomDashboard = WelmeBex.OBD2.Applications.Properties.ResourcesCustomDashboard;
 
 namespace App.Options
 {
@@ -105,16 +104,15 @@ namespace App.Options
 			return ind;
 		}
 
-		public string TypeName { get { return Resources.IndividualControl_Text; } }
-		public string DisplayText { get { return TypeName; } }
+		public string Title { get { return ResourcesCustomDashboard.IndividualControl_Text; } }
+		public string Description { get { return Title; } }
 
 		/// <summary>
-		/// Always reports an undefined reading and ignores assignment; the panel has no reading of
-		/// its own.
+		/// Always reports no reading and ignores assignment; the panel has no reading of its own.
 		/// </summary>
 		public virtual IListItem Value 
 		{
-			get { return new PidItem((EditablePid)EditablePid.Defaults().Undefined); }
+			get { return null; }
 			set { }
 		}
 
@@ -124,7 +122,7 @@ namespace App.Options
 			fText.Bind(host);
 		}
 
-		public Control ControlSurface { get { return this; } }
+		public Control OwnerControl { get { return this; } }
 
 		public new void Dispose()
 		{
@@ -136,7 +134,7 @@ namespace App.Options
 		/// <summary>
 		/// Only the two fonts are saved; ReadReport reads back the same two elements.
 		/// </summary>
-		public void Serialize(XmlWriter wsr, CultureInfo ci)
+		public void WriteReport(XmlWriter wsr, CultureInfo ci)
 		{
 			wsr.WriteStartElement((string)StringDecoder.FontElement());
 			wsr.WriteString(FormSerializer.FontToString(Font, ci));
@@ -161,7 +159,7 @@ namespace App.Options
 		}
 		#endregion
 		#region Setup
-		public LayoutPropertyBase PropertyView
+		public LayoutPropertyBase View
 		{
 			get
 			{

@@ -27,7 +27,7 @@ namespace App.Options
 				LoggableItem item = value as LoggableItem;
 				return item == null ? string.Empty : item.DescriptiveName;
 			}
-			return base.ConvertTo(context, value, destinationType);
+			return base.ConvertTo(context, culture, value, destinationType);
 		}
 	}
 

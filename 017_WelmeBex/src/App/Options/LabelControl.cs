@@ -195,11 +195,11 @@ namespace App.Options
         /// <summary>
         /// Gets the name of the control
         /// </summary>
-        public virtual string TypeName { get { return ResourcesCustomDashboard.ItemName_Label; } }
+        public virtual string Title { get { return ResourcesCustomDashboard.ItemName_Label; } }
 
-        public virtual string DisplayTypeName { get { return string.Format((string)StringDecoder.dup(), this.TypeName, this.Text); } }
+        public virtual string Description { get { return string.Format((string)StringDecoder.dup(), this.Title, this.Text); } }
 
-        public virtual IListItem ValueSource
+        public virtual IListItem Value
         {
             get
             {
@@ -217,7 +217,7 @@ namespace App.Options
         /// <summary>
         /// Function to write XML from current control info.
         /// </summary>
-        public virtual void WriteXml(XmlWriter writer, CultureInfo ci)
+        public virtual void WriteReport(XmlWriter writer, CultureInfo ci)
         {
             writer.WriteStartElement((string)StringDecoder.exa());
             writer.WriteString(this.Text);
@@ -258,9 +258,9 @@ namespace App.Options
             }
         }
 
-        public Control AsControl { get { return this; } }
+        public Control OwnerControl { get { return this; } }
 
-        public virtual LayoutPropertyBase Descriptor
+        public virtual LayoutPropertyBase View
         {
             get
             {

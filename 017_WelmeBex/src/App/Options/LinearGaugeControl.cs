@@ -7,7 +7,6 @@ using System.Xml;
 using System.Globalization;
 using WelmeBex.Controls;
 using WelmeBex.Resources.General;
-using __n67586e98fad27da0b9968bc0;
 using Changes;
 using IListItem = WelmeBex.Utilities.LoggableItem;
 using PidItem = WelmeBex.Utilities.PIDLoggableItem;
@@ -36,7 +35,7 @@ namespace App.Options
         /// Starts with a default item; ReadReport falls back to the same item when none can be
         /// read.
         /// </summary>
-        private IListItem intakeSensor = new PidItem((EditablePid)EditablePid.__n00d7ed89d0a443a079f7c1d6().__ne5c63cda9e1002dba9e1617e);
+        private IListItem intakeSensor = new PidItem(EditablePid.SAE.EngineRPM);
 
         private System.ComponentModel.IContainer components = null;
 
@@ -74,7 +73,7 @@ namespace App.Options
             // Without a host there is no source to ask for the unit, so the current name stays.
             if (this.host != null)
             {
-                this.SetDisplayName(this.intakeSensor.__n2cb048159b8c4b37a0f74976(this.host.cZCiA.__n33a3348c740d6defe767734a().__n582e23a2b12d15539e705886()));
+                this.SetDisplayName(this.intakeSensor.Name);
             }
         }
 
@@ -107,7 +106,7 @@ namespace App.Options
                 {
                     this.SetDisplayName();
 
-                    this.host.cZCib.__na305a30e882be403378a83ad();
+                    this.host.PidMonitor.RefreshMonitoredPids();
                 }
             }
         }
@@ -125,7 +124,7 @@ namespace App.Options
         /// Only readings for the item shown here update the gauge; errors go to the notifier
         /// instead of escaping the event.
         /// </summary>
-        private void OnDataChanged(object sender, DataChangedArgs args)
+        private void OnDataChanged(object sender, WelmeBex.Utilities.PIDResponseEventArgs args)
         {
             try
             {
@@ -133,14 +132,14 @@ namespace App.Options
 
                 if ((object)item != null)
                 {
-                    __na28b7067b65d4c2e73b8f18c.ChangeInfo change = args.__n04dc098bef21800f43e1af63();
+                    WelmeBex.OBD2.GenericPIDResponse change = args.PIDResponse;
 
-                    if (change.__nac099fb446c1fc257278798f().__nc09dd51e98f807bbf4e1608c(item.__nac099fb446c1fc257278798f()))
+                    if (item.PID.Equals(change.PID))
                     {
                         // Example: a reading of 12.5 with multiplier 2 shows 25.
-                        base.CurrentValue = multiplier * change.__na634778e83ea57304d29693f();
+                        base.CurrentValue = multiplier * change.GetResolvedValue();
 
-                        this.SetDisplayName(change.__nf3df2f716cab25f204f1edc8());
+                        this.SetDisplayName(change.PIDName);
                     }
                 }
             }
@@ -150,7 +149,7 @@ namespace App.Options
             }
         }
 
-        private void OnSourceChanged(object sender, SourceChangedArgs args)
+        private void OnSourceChanged(object sender, WelmeBex.OBD2.UnitSystemChangedEventArgs args)
         {
             try
             {
@@ -162,9 +161,9 @@ namespace App.Options
             }
         }
 
-        public string TypeName { get { return ResourcesCustomDashboard.ItemName_LinearGuage; } }
+        public string Title { get { return ResourcesCustomDashboard.ItemName_LinearGuage; } }
 
-        public string DisplayTypeAndValue { get { return string.Format((string)StringDecoder.dup(), this.TypeName, this.intakeSensor.ToString()); } }
+        public string Description { get { return string.Format((string)StringDecoder.dup(), this.Title, this.intakeSensor.ToString()); } }
 
         /// <summary>
         /// The notifier and host must be set before the handlers are hooked up, because both
@@ -178,9 +177,9 @@ namespace App.Options
 
             this.SetDisplayName();
 
-            this.host.cZCiA.__n33a3348c740d6defe767734a().__nd7743f6c47d5f08dbfbe7f7e(new EventHandler<SourceChangedArgs>(this.OnSourceChanged));
+            this.host.ScanTool.UnitSystemChanged += new EventHandler<WelmeBex.OBD2.UnitSystemChangedEventArgs>(this.OnSourceChanged);
 
-            this.host.cZCib.__n40d3a35880177e691b9a883d(new System.EventHandler<DataChangedArgs>(this.OnDataChanged));
+            this.host.PidMonitor.NewPIDResponseArrived += new System.EventHandler<WelmeBex.Utilities.PIDResponseEventArgs>(this.OnDataChanged);
         }
 
         /// <summary>
@@ -189,14 +188,14 @@ namespace App.Options
         /// </summary>
         public void Dispose()
         {            
-            this.host.cZCiA.__n33a3348c740d6defe767734a().__n9c99e19d02d5660c63c788d0(new EventHandler<SourceChangedArgs>(this.OnSourceChanged));
+            this.host.ScanTool.UnitSystemChanged -= new EventHandler<WelmeBex.OBD2.UnitSystemChangedEventArgs>(this.OnSourceChanged);
 
-            this.host.cZCib.__n8a75feee81178f17e01886cf(new System.EventHandler<DataChangedArgs>(this.OnDataChanged));
+            this.host.PidMonitor.NewPIDResponseArrived -= new System.EventHandler<WelmeBex.Utilities.PIDResponseEventArgs>(this.OnDataChanged);
 
             ((System.ComponentModel.Component)this).Dispose();
         }
 
-        public void WriteXml(XmlWriter writer, CultureInfo ci)
+        public void WriteReport(XmlWriter writer, CultureInfo ci)
         {
             // The item is written first, inside its own element; ReadReport looks it up by name,
             // so the order does not matter when loading.
@@ -267,20 +266,20 @@ namespace App.Options
             }
 
             // The newer item element takes priority; otherwise the item element written by
-            // WriteXml is used.
+            // WriteReport is used.
             if (xDoc[(string)StringDecoder.DecodeText111()] != null)
-                this.Value = new PidItem(EditablePid.__n4a64a107f0cb32536e5bce6c(xDoc[(string)StringDecoder.DecodeText111()], ci));
+                this.Value = new PidItem(EditablePid.FromXml(xDoc[(string)StringDecoder.DecodeText111()], ci));
             else
                 this.Value = IListItem.LoadItem(xDoc[(string)StringDecoder.ewp()], ci);
 
             // If no item could be read, the default item is used, so Value is never left null.
             if ((object)this.Value == null)
-                this.Value = new PidItem((EditablePid)EditablePid.__n00d7ed89d0a443a079f7c1d6().__ne5c63cda9e1002dba9e1617e);
+                this.Value = new PidItem(EditablePid.SAE.EngineRPM);
         }
 
-        public Control AsControl { get { return this; } }
+        public Control OwnerControl { get { return this; } }
 
-        public LayoutPropertyBase Descriptor
+        public LayoutPropertyBase View
         {
             get
             {
@@ -294,7 +293,7 @@ namespace App.Options
 
         public void Receive(WelmeBex.OBD2.Applications.ColorTheme c)
         {
-            R.SB(this, c.cZb);
+            WelmeBex.OBD2.Applications.Themer.SetLinearGaugeTheme(this, c.GaugeTheme);
         }
 
         protected override void Dispose(bool disposing)

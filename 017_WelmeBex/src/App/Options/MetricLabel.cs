@@ -39,7 +39,7 @@ namespace App.Options
             {
                 // The title colours are set through TaskRunner so a caller off the UI thread can
                 // change them. Keep the same path for any new colour setter.
-                TaskRunner.__n4bf5122f344554c53bde2ebb(delegate
+                TaskRunner.RunOnUiThread(delegate
                 {
                     base.TitleBackColor1 = value;
                 });
@@ -54,7 +54,7 @@ namespace App.Options
             }
             set
             {
-                TaskRunner.__n4bf5122f344554c53bde2ebb(delegate
+                TaskRunner.RunOnUiThread(delegate
                 {
                     base.TitleBackColor2 = value;
                 });
@@ -69,7 +69,7 @@ namespace App.Options
             }
             set
             {
-                TaskRunner.__n4bf5122f344554c53bde2ebb(delegate
+                TaskRunner.RunOnUiThread(delegate
                 {
                     base.TitleColor = value;
                 });
@@ -98,7 +98,7 @@ namespace App.Options
             }
             set
             {
-                TaskRunner.__n4bf5122f344554c53bde2ebb(delegate
+                TaskRunner.RunOnUiThread(delegate
                 {
                     base.BackColor = value;
                 });
@@ -113,7 +113,7 @@ namespace App.Options
             }
             set
             {
-                TaskRunner.__n4bf5122f344554c53bde2ebb(delegate
+                TaskRunner.RunOnUiThread(delegate
                 {
                     base.BackColor1 = value;
                 });
@@ -128,7 +128,7 @@ namespace App.Options
             }
             set
             {
-                TaskRunner.__n4bf5122f344554c53bde2ebb(delegate
+                TaskRunner.RunOnUiThread(delegate
                 {
                     base.BackColor2 = value;
                 });
@@ -167,7 +167,7 @@ namespace App.Options
                     // Set here on the calling thread, before the dispatch, so the next call
                     // compares against this text even if the UI update has not run yet.
                     this.lastText = text;
-                    TaskRunner.__n4bf5122f344554c53bde2ebb(delegate
+                    TaskRunner.RunOnUiThread(delegate
                     {
                         this.Text = text;
                         base.Refresh();
@@ -215,7 +215,7 @@ namespace App.Options
                         builder.Append((string)StringDecoder.eth());
                     }
                     this.formatString = builder.ToString();
-                    TaskRunner.__n4bf5122f344554c53bde2ebb(delegate
+                    TaskRunner.RunOnUiThread(delegate
                     {
                         // Writes Text directly without touching lastText, so the next NumericValue
                         // call may dispatch again even when the text matches.
@@ -231,16 +231,16 @@ namespace App.Options
         /// The body, title and border colours all come from one scheme. The border colours are set
         /// directly, while the others go through the dispatching setters.
         /// </summary>
-        public void ApplyTheme(S scheme)
+        public void ApplyTheme(WelmeBex.OBD2.Applications.DigitalDisplayTheme scheme)
         {
-            this.ForegroundColor = ((ColorSchemeBase)scheme).StartColor;
-            this.GradientStart = ((ColorSchemeBase)scheme).MiddleColor;
-            this.GradientEnd = ((ColorSchemeBase)scheme).EndColor;
-            this.TitleTextColor = scheme.cZb.cZa;
-            this.TitleBackColorStart = scheme.cZb.cZA;
-            this.TitleBackColorEnd = scheme.cZb.cZb;
-            base.BorderColor1 = scheme.cZa;
-            base.BorderColor2 = scheme.cZA;
+            this.ForegroundColor = scheme.ForeColor;
+            this.GradientStart = scheme.BackColor;
+            this.GradientEnd = scheme.BackColor2;
+            this.TitleTextColor = scheme.Label.ForeColor;
+            this.TitleBackColorStart = scheme.Label.BackColor;
+            this.TitleBackColorEnd = scheme.Label.BackColor2;
+            base.BorderColor1 = scheme.BorderColor1;
+            base.BorderColor2 = scheme.BorderColor2;
         }
 
         public void ClearText()

@@ -10,6 +10,7 @@ namespace App.Options
 	using IListItem = WelmeBex.Utilities.LoggableItem;
 	using PidItem = WelmeBex.Utilities.PIDLoggableItem;
 	using EditablePid = WelmeBex.OBD2.PID;
+	using ResourcesCustomDashboard = WelmeBex.OBD2.Applications.Properties.ResourcesCustomDashboard;
 	using WelmeBex.Resources.General;
 
 	/// <summary>
@@ -31,6 +32,11 @@ namespace App.Options
 		/// The name shown in front of the value.
 		/// </summary>
 		private string pidName;
+
+		/// <summary>
+		/// The reading the control shows.
+		/// </summary>
+		private IListItem pidDefinition;
 
 		/// <summary>
 		/// The editable properties shown at design time.
@@ -125,18 +131,18 @@ namespace App.Options
 		{
 			// A computed value replaces any user-set name with the text for its kind, and that
 			// replacement stays in pidName, so it is saved by WriteReport.
-			var computed = pidDefinition as SelectionResults.ComputedValue;
+			var computed = pidDefinition as WelmeBex.Utilities.FuelLoggableItem;
 			if (computed != null)
 			{
-				switch (computed.GetKind())
+				switch (computed.FuelDisplayType)
 				{
-					case PidModel.ComputedKind.Total:
+					case WelmeBex.Utilities.Fuel.FuelDisplayType.TotalFuelEconomy:
 						pidName = Strings.TotalText;
 						break;
-					case PidModel.ComputedKind.Instant:
+					case WelmeBex.Utilities.Fuel.FuelDisplayType.InstantFuelEconomy:
 						pidName = Strings.InstantText;
 						break;
-					case PidModel.ComputedKind.FuelRate:
+					case WelmeBex.Utilities.Fuel.FuelDisplayType.FuelRate:
 						pidName = Strings.FuelRateText;
 						break;
 				}
@@ -159,11 +165,10 @@ namespace App.Options
 		/// </summary>
 		private void UpdateCurrentValue()
 		{
-			// Does nothing until Consume has supplied the host, because the display name needs the
-			// string table of the current definitions.
+			// Does nothing until Consume has supplied the host.
 			if (_parent != null && pidDefinition != null)
 			{
-				UpdateNameDisplay(pidDefinition.GetDisplayName(_parent.Definitions.GetCurrent().GetStringTableName()));
+				UpdateNameDisplay(pidDefinition.Name);
 			}
 		}
 
@@ -172,7 +177,7 @@ namespace App.Options
 		/// </summary>
 		/// <param name="sender">The sender of the event.</param>
 		/// <param name="e">The event contents.</param>
-		private void OBDLink_NewValue(object sender, DataFeed.DataChangedArgs e)
+		private void OBDLink_NewValue(object sender, WelmeBex.Utilities.PIDResponseEventArgs e)
 		{
 			try
 			{
@@ -181,15 +186,15 @@ namespace App.Options
 				var pidItem = pidDefinition as PidItem;
 				if (pidItem != null)
 				{
-					DataFeed.DataChangedArgs.ChangeInfo t = e.GetChange();
-					// Every change from the communications reaches every consumer, so only changes
+					WelmeBex.OBD2.GenericPIDResponse t = e.PIDResponse;
+					// Every response of the PID monitor reaches every consumer, so only responses
 					// for this control's own pid are shown.
-					if (t.GetDefinition().Matches(pidItem.GetDefinition()))
+					if (pidItem.PID.Equals(t.PID))
 					{
-						NumericValue = t.GetValue();
+						NumericValue = t.GetResolvedValue();
 						// The caption takes the name carried with the change rather than the one
 						// built from the string table.
-						UpdateNameDisplay(t.GetName());
+						UpdateNameDisplay(t.PIDName);
 					}
 				}
 			}
@@ -206,7 +211,7 @@ namespace App.Options
 		/// </summary>
 		/// <param name="sender">The sender of the event.</param>
 		/// <param name="e">The event contents.</param>
-		private void Definitions_SourceChanged(object sender, Changes.SourceChangedArgs e)
+		private void Definitions_SourceChanged(object sender, WelmeBex.OBD2.UnitSystemChangedEventArgs e)
 		{
 			try
 			{
@@ -221,24 +226,24 @@ namespace App.Options
 		/// <summary>
 		/// Information about the control.
 		/// </summary>
-		public string TitleText
+		public string Title
 		{
 			get
 			{
-				return Texts.ReadoutDescription;
+				return ResourcesCustomDashboard.ItemName_DigitalDisplay;
 			}
 		}
 
 		/// <summary>
 		/// Describes the result of creating a copy of this control.
 		/// </summary>
-		public string DescriptionText
+		public string Description
 		{
 			get
 			{
 				return string.Format(
 					(string)StringDecoder.PairFormat(),
-					TitleText,
+					Title,
 					pidDefinition.ToString());
 			}
 		}
@@ -256,8 +261,8 @@ namespace App.Options
 			// Brings the caption up to date before the handlers start, so the first value shows
 			// with a name.
 			UpdateCurrentValue();
-			_parent.Definitions.GetCurrent().AddSourceChanged(Definitions_SourceChanged);
-			_parent.Communications.AddDataChanged(OBDLink_NewValue);
+			_parent.ScanTool.UnitSystemChanged += Definitions_SourceChanged;
+			_parent.PidMonitor.NewPIDResponseArrived += OBDLink_NewValue;
 		}
 
 		/// <summary>
@@ -267,8 +272,8 @@ namespace App.Options
 		{
 			// Unsubscribes from both host events so the disposed control stops receiving values;
 			// this throws if Consume was never called.
-			_parent.Definitions.GetCurrent().RemoveSourceChanged(Definitions_SourceChanged);
-			_parent.Communications.RemoveDataChanged(OBDLink_NewValue);
+			_parent.ScanTool.UnitSystemChanged -= Definitions_SourceChanged;
+			_parent.PidMonitor.NewPIDResponseArrived -= OBDLink_NewValue;
 			base.Dispose();
 		}
 
@@ -348,13 +353,13 @@ namespace App.Options
 			{
 				// A stored editable pid takes priority over a computed value and over the database
 				// element.
-				Value = new PidItem(EditablePid.Load(thisNode[(string)StringDecoder.DecodeText111()], cultureToUse));
+				Value = new PidItem(EditablePid.FromXml(thisNode[(string)StringDecoder.DecodeText111()], cultureToUse));
 			}
 			else
 			{
 				if (thisNode[(string)StringDecoder.ComputedElement()] != null)
 				{
-					Value = SelectionResults.ComputedValue.GetFactory().Load(thisNode, cultureToUse);
+					Value = IListItem.LoadItem(thisNode[(string)StringDecoder.ComputedElement()], cultureToUse);
 				}
 				else
 				{
@@ -374,7 +379,7 @@ namespace App.Options
 		/// <summary>
 		/// Gets the Windows Forms control that represents the control at design time.
 		/// </summary>
-		public Control AsControl
+		public Control OwnerControl
 		{
 			get
 			{
@@ -385,7 +390,7 @@ namespace App.Options
 		/// <summary>
 		/// Gets the editable properties shown at design time.
 		/// </summary>
-		public LayoutPropertyBase Proxy
+		public LayoutPropertyBase View
 		{
 			get
 			{
@@ -406,7 +411,7 @@ namespace App.Options
 		/// <param name="style">The style to apply.</param>
 		public void Receive(WelmeBex.OBD2.Applications.ColorTheme style)
 		{
-			ApplyTheme(style.LabelStyle);
+			ApplyTheme(style.DigitalDisplayTheme);
 		}
 
 		/// <summary>

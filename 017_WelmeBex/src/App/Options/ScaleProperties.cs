@@ -3,6 +3,7 @@ using System.Drawing;
 using LocalizedCategoryAttribute = WelmeBex.OBD2.Applications.LocalizedCategoryAttribute;
 using LocalizedDisplayNameAttribute = WelmeBex.OBD2.Applications.LocalizedDisplayNameAttribute;
 using LocalizedDescriptionAttribute = WelmeBex.OBD2.Applications.LocalizedDescriptionAttribute;
+using ResourcesCustomDashboard = WelmeBex.OBD2.Applications.Properties.ResourcesCustomDashboard;
 
 namespace App.Options
 {
@@ -40,7 +41,7 @@ namespace App.Options
 				// The bound is checked against the current maximum, so raising both limits means
 				// setting MaxValue first; equal limits are allowed.
 				if (value > MaxValue)
-					throw new Exception(Resources.GaugeUtil_MinError);
+					throw new Exception(ResourcesCustomDashboard.Error_MinMustBeLessThanMax);
 
 				m_cControl.MinValue = value;
 			}
@@ -54,7 +55,7 @@ namespace App.Options
 			{
 				// Mirrors the MinValue check; lowering both limits means setting MinValue first.
 				if (value < MinValue)
-					throw new Exception(Resources.GaugeUtil_MaxError);
+					throw new Exception(ResourcesCustomDashboard.Error_MaxMustBeGreaterThanMin);
 
 				m_cControl.MaxValue = value;
 			}
@@ -68,7 +69,7 @@ namespace App.Options
 			{
 				// At least two major ticks are required, and values below two are rejected.
 				if (value < 2)
-					throw new Exception(Resources.GaugeUtil_TickMarkError);
+					throw new Exception(ResourcesCustomDashboard.Error_InvalidValue);
 
 				m_cControl.NumberOfMajorTicks = value;
 			}
@@ -82,7 +83,7 @@ namespace App.Options
 			{
 				// Same lower limit of two as the major ticks.
 				if (value < 2)
-					throw new Exception(Resources.GaugeUtil_TickMarkError);
+					throw new Exception(ResourcesCustomDashboard.Error_InvalidValue);
 
 				m_cControl.NumberOfMinorTicks = value;
 			}
@@ -96,7 +97,7 @@ namespace App.Options
 			{ 
 				// Zero decimals is allowed; only negative counts are rejected.
 				if (value < 0)
-					throw new Exception(Resources.GaugeUtil_DecimalError);
+					throw new Exception(ResourcesCustomDashboard.Error_ValueMustBeGreaterOrEqualToZero);
 
 				m_cControl.NumberOfDecimalsDisplay = value; 
 			}
@@ -152,7 +153,7 @@ namespace App.Options
 			{ 
 				// The border must be at least one pixel wide.
 				if (value < 1)
-					throw new Exception(Resources.GaugeUtil_BorderWidthError);
+					throw new Exception(ResourcesCustomDashboard.Error_ValueMustBeGreaterThanZero);
 
 				m_cControl.BorderWidth = value; 
 			}

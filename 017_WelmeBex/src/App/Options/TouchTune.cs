@@ -11,6 +11,7 @@ using LocalizedCategoryAttribute = WelmeBex.OBD2.Applications.LocalizedCategoryA
 using LocalizedDisplayNameAttribute = WelmeBex.OBD2.Applications.LocalizedDisplayNameAttribute;
 using LocalizedDescriptionAttribute = WelmeBex.OBD2.Applications.LocalizedDescriptionAttribute;
 using App.Text;
+using ResourcesCustomDashboard = WelmeBex.OBD2.Applications.Properties.ResourcesCustomDashboard;
 
 namespace App.Options
 {
@@ -72,7 +73,7 @@ namespace App.Options
 			set 
 			{ 
 				if (value < 0)
-					throw new Exception(Resources.GaugeUtil_DecimalError);
+					throw new Exception(ResourcesCustomDashboard.Error_ValueMustBeGreaterOrEqualToZero);
 
 				m_cControl.TypeName = value; 
 			}
@@ -87,6 +88,7 @@ namespace App.Options
 
 		private bool				m_bDisplayValueOnly;
 		private int					m_iNumDecimals;
+		private IListItem			m_wPrm = new PidItem(WelmeBex.OBD2.PID.SAE.EngineRPM);
 		private LayoutPropertyBase	m_cProperties;
 		private IContainer			components;
 
@@ -107,13 +109,13 @@ namespace App.Options
 			set { m_iNumDecimals = value; }
 		}
 
-		private void PIDFrameReceived(object sender, DataFeed.DataChangedArgs e)
+		private void PIDFrameReceived(object sender, WelmeBex.Utilities.PIDResponseEventArgs e)
 		{
 			try
 			{
 				// Only updates for the bound reading are handled; any other selection type ignores
 				// all updates.
-				if (m_wPrm is PidItem && e.GetChange().GetId().IsSameAs(((PidItem)m_wPrm).GetId()))
+				if (m_wPrm is PidItem && ((PidItem)m_wPrm).PID.Equals(e.PIDResponse.PID))
 				{
 					// The text update is passed to the task runner, and errors raised there are
 					// reported separately because the outer catch cannot see them.
@@ -124,9 +126,9 @@ namespace App.Options
 							// For example, 12.3456 with two decimals shows "12.35"; otherwise the
 							// change's full text is shown.
 							if (m_bDisplayValueOnly)
-								SetText(Math.Round(e.GetChange().GetValue(), m_iNumDecimals).ToString());
+								SetText(Math.Round(e.PIDResponse.GetResolvedValue(), m_iNumDecimals).ToString());
 							else
-								SetText(e.GetChange().ToString());
+								SetText(e.PIDResponse.ToString());
 						}
 						catch (Exception ex)
 						{
@@ -156,18 +158,18 @@ namespace App.Options
 			m_cErrorNotifier.DisplayError(ex);
 		}
 
-		public override string DisplayTypeName { get { return Resources.GaugeUtil_TouchTune; } }
-		public override string ValueSource 
+		public override string Title { get { return ResourcesCustomDashboard.GaugeUtil_TouchTune; } }
+		public override string Description 
 		{ 
 			get 
 			{ 
-				// The cast reads the base label's TypeName, not the hidden decimal count.
+				// The cast reads the label's Title, not the hidden decimal count.
 				return String.Format((string)StringDecoder.DisplayStringFormat(), 
-										((LabelControl)this).TypeName, m_wPrm.ToString());
+										((LabelControl)this).Title, m_wPrm.ToString());
 			}
 		}
 
-		public override IListItem AsControl 
+		public override IListItem Value 
 		{
 			get { return m_wPrm; }
 			set 
@@ -182,7 +184,7 @@ namespace App.Options
 				// Asking for an update at once fills in the new reading without waiting for the
 				// next change.
 				if (m_cHost != null)
-					m_cHost.DataEvents.ForceUpdate();
+					m_cHost.PidMonitor.RefreshMonitoredPids();
 			}
 		}
 
@@ -190,7 +192,7 @@ namespace App.Options
 		{
 			m_cErrorNotifier = host.ErrorNotifier;
 			m_cHost = host;
-			m_cHost.DataEvents.AddHandler(new EventHandler<DataFeed.DataChangedArgs>(PIDFrameReceived));
+			m_cHost.PidMonitor.NewPIDResponseArrived += new EventHandler<WelmeBex.Utilities.PIDResponseEventArgs>(PIDFrameReceived);
 		}
 
 		/// <summary>
@@ -198,15 +200,15 @@ namespace App.Options
 		/// </summary>
 		public new void Dispose()
 		{
-			m_cHost.DataEvents.RemoveHandler(new EventHandler<DataFeed.DataChangedArgs>(PIDFrameReceived));
+			m_cHost.PidMonitor.NewPIDResponseArrived -= new EventHandler<WelmeBex.Utilities.PIDResponseEventArgs>(PIDFrameReceived);
 			base.Dispose();
 		}
 
 		#region Serialize
 
-		public override void Serialize(XmlWriter wsr, CultureInfo ci)
+		public override void WriteReport(XmlWriter wsr, CultureInfo ci)
 		{
-			base.Serialize(wsr, ci);
+			base.WriteReport(wsr, ci);
 
 			wsr.WriteStartElement((string)StringDecoder.PidParameterElement());
 			IListItem.SaveItem(m_wPrm, wsr, ci);
@@ -222,9 +224,27 @@ namespace App.Options
 			wsr.WriteEndElement();
 		}
 
+		/// <summary>
+		/// Reads back what WriteReport wrote: the label's own settings, then the reading, the
+		/// display-value-only flag and the decimals.
+		/// </summary>
+		public override void ReadReport(XmlNode node, CultureInfo ci)
+		{
+			base.ReadReport(node, ci);
+			foreach (XmlNode cn in node)
+			{
+				if (cn.Name == (string)StringDecoder.DisplayValueOnlyElement())
+					m_bDisplayValueOnly = bool.Parse(cn.InnerText);
+				else if (cn.Name == (string)StringDecoder.DecimalsDisplayElement())
+					m_iNumDecimals = int.Parse(cn.InnerText, ci);
+			}
+			if (node[(string)StringDecoder.PidParameterElement()] != null)
+				Value = IListItem.LoadItem(node[(string)StringDecoder.PidParameterElement()], ci);
+		}
+
 		#endregion
 
-		public override LayoutPropertyBase Descriptor
+		public override LayoutPropertyBase View
 		{
 			get
 			{

@@ -4,6 +4,8 @@ using System.Windows.Forms;
 using System.ComponentModel;
 
 using App.Text;
+using WelmeBex.OBD2;
+using WelmeBex.Utilities.Fuel;
 
 namespace App.Options
 {
@@ -20,7 +22,7 @@ namespace App.Options
 		private readonly object	reseting = new object();
 		private IHostContext						host;
 		private IErrorNotifier						errorNotifier;
-		private ResourceKeys.SettingsStore			settings;
+		private UnitSystem							settings;
 		/// <summary>
 		/// The three raw values are kept so a units change can redraw the gauges without rereading
 		/// the trip log.
@@ -43,7 +45,7 @@ namespace App.Options
 		{
 			// Default settings are set before InitializeComponent so the metric setters below can
 			// convert before Bind supplies real settings.
-			settings					= ResourceKeys.SettingsStore.GetDefault();
+			settings					= UnitSystem.Metric;
 
 			InitializeComponent();
 
@@ -81,7 +83,7 @@ namespace App.Options
 
 				this.fuelUsedValue = y;
 
-				y		= UnitConversion.VolumeUnits.ConvertFuelUsed(y, settings);
+				y		= FuelCalculator.ConvertFuelEfficiencyUnits(y, settings);
 				// Decimal places are picked from the converted value, so the same trip can show 1
 				// or 2 places depending on units.
 				this.fuelUsed.DecimalPlaces	= GetGaugeStyle(y);
@@ -95,7 +97,7 @@ namespace App.Options
 			{
 				tripFuelUsedValue	= value;
 
-				double	y	= UnitConversion.VolumeUnits.ConvertTripFuelUsed(value, settings);
+				double	y	= FuelCalculator.ConvertFuelVolumeUnits(value, settings);
 
 				tripFuelUsed.DecimalPlaces	= GetGaugeStyle(y);
 				tripFuelUsed.NumericValue	= y;
@@ -108,16 +110,16 @@ namespace App.Options
 			{
 				tripDistance	= value;
 
-				double	y	= ComputedValueKind.ConfigurationStore.ConvertDistance(value, settings);
+				double	y	= FuelCalculator.ConvertDistanceUnits(value, settings);
 
 				distance.DecimalPlaces	= GetGaugeStyle(y);
 				distance.NumericValue	= y;
 			}
 		}
 
-		private ConfigurationStore.TripLog	tripLog
+		private TripMeterContainer	tripLog
 		{
-			get { return host.Connection.GetVehicle()?.GetProfile()?.GetTripLog(); }
+			get { return host?.FuelCalculator.TripMeters; }
 		}
 
         /// <summary>
@@ -148,12 +150,12 @@ namespace App.Options
 			}
 		}
 
-		private void	ApplySettings(ResourceKeys.SettingsStore newSettings)
+		private void	ApplySettings(UnitSystem newSettings)
 		{
 			settings	= newSettings;
 
-			string	fuelUnit	= UnitConversion.VolumeUnits.GetTripFuelUnitName(settings);
-			string	tripUnit	= UnitConversion.VolumeUnits.GetFuelUnitName(settings);
+			string	fuelUnit	= FuelCalculator.GetFuelVolumeUnitsName(settings);
+			string	tripUnit	= FuelCalculator.GetFuelEfficiencyUnitsName(settings);
 
 			tripFuelUsed.Caption	= string.Format((string)StringDecoder.DecodeFuelCaptionFormat(), WelmeBex.Resources.General.Strings.FuelText, fuelUnit);
 			fuelUsed.Caption		= string.Format((string)StringDecoder.DecodeTripCaptionFormat(), WelmeBex.Resources.General.Strings.TripText, tripUnit);
@@ -173,18 +175,19 @@ namespace App.Options
 			host			= Host;
 			errorNotifier	= Host.ErrorNotifier;
 
-			ApplySettings(Host.Preferences.GetStore().GetCurrent());
+			ApplySettings(Host.ScanTool.UnitSystem);
 			ShowTripNumber();
 			Calculate();
 
-			Host.Preferences.GetStore().AddChangedHandler(new EventHandler<Changes.SourceChangedArgs>(OnSettingsChanged));
-			Host.DataSession.AddDataReceivedHandler(new EventHandler<Sessions.SessionEventArgs>(CalculateFuelUseByInterval));
-			Host.Connection.AddConnectedHandler(new EventHandler<DiagnosticsResult.DiagnosticsResult>(OnConnectionChanged));
+			Host.ScanTool.UnitSystemChanged += new EventHandler<UnitSystemChangedEventArgs>(OnSettingsChanged);
+			Host.FuelCalculator.NewDistanceIncrementArrived += new EventHandler<FuelCalculatorEventArgs>(CalculateFuelUseByInterval);
+			Host.FuelCalculator.NewFuelIncrementArrived += new EventHandler<FuelCalculatorEventArgs>(CalculateFuelUseByInterval);
+			Host.FuelCalculator.DataLoaded += new EventHandler(OnConnectionChanged);
 		}
 
 		private void	ShowTripNumber()
 		{
-			int		c	= tripLog?.GetTripCount() ?? 0;
+			int		c	= tripLog?.ActiveTripMeterIndex ?? 0;
 
 			// The button shows the next trip number, one past the stored count; with no vehicle or
 			// log it shows 1.
@@ -194,10 +197,10 @@ namespace App.Options
 		private void	Calculate()
 		{
 			// Any missing link in the chain gives 0 for every gauge.
-			ConfigurationStore.TripRecord	Info	= tripLog?.GetCurrentTrip();
-			distanceMetric			   = Info?.GetDistance() ?? 0;
-			tripFuelUsedMetric		   = Info?.GetTripFuelUsed() ?? 0;
-			fuelUsedMetric			   = Info?.GetFuelUsed() ?? 0;
+			TripMeter	Info	= tripLog?.ActiveTripMeter;
+			distanceMetric			   = Info?.TotalDistance ?? 0;
+			tripFuelUsedMetric		   = Info?.TotalFuel ?? 0;
+			fuelUsedMetric			   = Info?.TripFuelEfficiency ?? 0;
 		}
 
 		private void	HandleException(Exception e)
@@ -205,14 +208,14 @@ namespace App.Options
 			errorNotifier.DisplayError(e);
 		}
 
-		private void	OnSettingsChanged(object Sender, Changes.SourceChangedArgs e)
+		private void	OnSettingsChanged(object Sender, UnitSystemChangedEventArgs e)
 		{
 			// Settings events are moved onto the UI thread before touching the gauges.
 			Marshalling.TaskRunner.RunOnUiThread(new Action(() =>
 			{
 				try
 				{
-					ApplySettings(e.GetSettings());
+					ApplySettings(e.UnitSystem);
 				}
 				catch (Exception ex)
 				{
@@ -225,18 +228,18 @@ namespace App.Options
 		/// Data events are not marshalled to the UI thread here; the lock keeps a reading from
 		/// mixing with a reset or a new trip.
 		/// </summary>
-		private void	CalculateFuelUseByInterval(object Sender, Sessions.SessionEventArgs e)
+		private void	CalculateFuelUseByInterval(object Sender, FuelCalculatorEventArgs e)
 		{
 			try
 			{
 				lock (reseting)
 				{
-					var Trip = tripLog?.GetCurrentTrip();
+					var Trip = tripLog?.ActiveTripMeter;
 					if (Trip != null)
 					{
-						tripFuelUsedMetric		= Trip.GetTripFuelUsed();
-						distanceMetric			= Trip.GetDistance();
-						fuelUsedMetric			= Trip.GetFuelUsed();
+						tripFuelUsedMetric		= Trip.TotalFuel;
+						distanceMetric			= Trip.TotalDistance;
+						fuelUsedMetric			= Trip.TripFuelEfficiency;
 					}
 				}
 			}
@@ -259,7 +262,7 @@ namespace App.Options
 				{
 					// Starting a trip, renumbering and recalculating are done under the same lock
 					// so a data update cannot land in between.
-					tripLog?.StartNewTrip();
+					tripLog?.NextTrip();
 					ShowTripNumber();
 					Calculate();
 				}
@@ -274,7 +277,7 @@ namespace App.Options
 		{
 			try
 			{
-				var Trip = tripLog?.GetCurrentTrip();
+				var Trip = tripLog?.ActiveTripMeter;
 				if (Trip != null)
 				{
 					// The confirmation is shown outside the lock so a data update is not held up

@@ -5,6 +5,7 @@ namespace App.Options
 	using LocalizedCategoryAttribute = WelmeBex.OBD2.Applications.LocalizedCategoryAttribute;
 	using LocalizedDisplayNameAttribute = WelmeBex.OBD2.Applications.LocalizedDisplayNameAttribute;
 	using LocalizedDescriptionAttribute = WelmeBex.OBD2.Applications.LocalizedDescriptionAttribute;
+	using ResourcesCustomDashboard = WelmeBex.OBD2.Applications.Properties.ResourcesCustomDashboard;
 
 	/// <summary>
 	/// Exposes the editable properties of a readout panel to a property grid.
@@ -53,7 +54,7 @@ namespace App.Options
 				// to the user.
 				if (value < 0)
 				{
-					throw new Exception(Texts.MinimumIsZero);
+					throw new Exception(ResourcesCustomDashboard.Error_ValueMustBeGreaterOrEqualToZero);
 				}
 
 				contents.DecimalPlaces = value;
@@ -107,7 +108,7 @@ namespace App.Options
 				// Negative border widths are refused, as with the decimal places.
 				if (value < 0)
 				{
-					throw new Exception(Texts.MinimumIsZero);
+					throw new Exception(ResourcesCustomDashboard.Error_ValueMustBeGreaterOrEqualToZero);
 				}
 
 				contents.BorderWidth = value;

@@ -869,5 +869,32 @@ namespace WelmeBex.OBD2.Applications.Properties {
                 return ResourceManager.GetString("ItemName_TripDisplay", resourceCulture);
             }
         }
+        
+        /// <summary>
+        /// Looks up the name of a dashboard item of App.Options; it has no text but its key.
+        /// </summary>
+        public static string GaugeUtil_TouchTune {
+            get {
+                return ResourceManager.GetString("GaugeUtil_TouchTune", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        /// Looks up the name of a dashboard item of App.Options; it has no text but its key.
+        /// </summary>
+        public static string IndividualControl_Text {
+            get {
+                return ResourceManager.GetString("IndividualControl_Text", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        /// Looks up the name of a dashboard item of App.Options; it has no text but its key.
+        /// </summary>
+        public static string FontPanelDescription {
+            get {
+                return ResourceManager.GetString("FontPanelDescription", resourceCulture);
+            }
+        }
     }
 }
