@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
 using WelmeBex.OBD2;
 using WelmeBex.OBD2.Metadata;
 using Xunit;
@@ -19,48 +20,7 @@ namespace WelmeBex.Tests
     {
         const string Vin = "JTDKB20U293123456";
 
-        sealed class StandIn : IDisposable
-        {
-            readonly Process process;
-
-            public StandIn(string carFile)
-            {
-                string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "adapter.exe");
-                process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" \"" + carFile + "\" 0")
-                {
-                    UseShellExecute = false,
-                    RedirectStandardOutput = true
-                });
-                // "ELM327 stand-in listening on 127.0.0.1:PORT"
-                string line = process.StandardOutput.ReadLine();
-                Port = int.Parse(line.Substring(line.LastIndexOf(':') + 1));
-            }
-
-            public int Port { get; private set; }
-
-            public void Dispose()
-            {
-                process.Kill();
-                process.WaitForExit();
-                process.Dispose();
-            }
-        }
-
-        static string ExampleCar
-        {
-            get
-            {
-                for (DirectoryInfo folder = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); folder != null; folder = folder.Parent)
-                {
-                    string car = Path.Combine(folder.FullName, "stubs", "adapter", "car.txt");
-                    if (File.Exists(car))
-                        return car;
-                }
-                throw new FileNotFoundException("stubs/adapter/car.txt");
-            }
-        }
-
-        static ScanTool Connect(StandIn adapter)
+        static ScanTool Connect(AdapterStandIn adapter)
         {
             var tool = new ScanTool(null);
             tool.Connect(new WifiSettings(IPAddress.Loopback, adapter.Port), CommunicationProtocol.Automatic);
@@ -70,7 +30,7 @@ namespace WelmeBex.Tests
         [Fact]
         public void ConnectOverWifiFindsTheProtocolAndReadsTheVin()
         {
-            using (var adapter = new StandIn(ExampleCar))
+            using (var adapter = new AdapterStandIn())
             {
                 ScanTool tool = Connect(adapter);
 
@@ -96,7 +56,7 @@ namespace WelmeBex.Tests
         [Fact]
         public void EcuChoiceSendsTheRequestsToTheChosenModuleOnly()
         {
-            using (var adapter = new StandIn(ExampleCar))
+            using (var adapter = new AdapterStandIn())
             {
                 var tool = new ScanTool(null);
                 string[] offered = null;
@@ -118,7 +78,7 @@ namespace WelmeBex.Tests
         [Fact]
         public void PidValuesAreTheCarsValues()
         {
-            using (var adapter = new StandIn(ExampleCar))
+            using (var adapter = new AdapterStandIn())
             {
                 ScanTool tool = Connect(adapter);
 
@@ -131,7 +91,7 @@ namespace WelmeBex.Tests
         [Fact]
         public void TroubleCodesAreReadAndClearingLeavesOnlyThePermanentOnes()
         {
-            using (var adapter = new StandIn(ExampleCar))
+            using (var adapter = new AdapterStandIn())
             {
                 ScanTool tool = Connect(adapter);
 
@@ -151,7 +111,7 @@ namespace WelmeBex.Tests
         [Fact]
         public void ReadinessGivesTheMilTheCodeCountAndTheIncompleteMonitors()
         {
-            using (var adapter = new StandIn(ExampleCar))
+            using (var adapter = new AdapterStandIn())
             {
                 ScanTool tool = Connect(adapter);
 
@@ -168,7 +128,7 @@ namespace WelmeBex.Tests
         [Fact]
         public void FreezeFrameNamesItsCodeAndHoldsTheFrozenValues()
         {
-            using (var adapter = new StandIn(ExampleCar))
+            using (var adapter = new AdapterStandIn())
             {
                 ScanTool tool = Connect(adapter);
 
@@ -183,7 +143,7 @@ namespace WelmeBex.Tests
         [Fact]
         public void OnBoardMonitoringGivesEachTestWithItsLimits()
         {
-            using (var adapter = new StandIn(ExampleCar))
+            using (var adapter = new AdapterStandIn())
             {
                 ScanTool tool = Connect(adapter);
 
@@ -200,7 +160,7 @@ namespace WelmeBex.Tests
         [Fact]
         public void VehicleInformationGivesCalibrationsNamesAndCounters()
         {
-            using (var adapter = new StandIn(ExampleCar))
+            using (var adapter = new AdapterStandIn())
             {
                 ScanTool tool = Connect(adapter);
 
@@ -218,10 +178,10 @@ namespace WelmeBex.Tests
         public void OxygenSensorTestsAreReadOnTheProtocolsBeforeCan()
         {
             string car = Path.Combine(Path.GetTempPath(), "wbx-car-" + Guid.NewGuid().ToString("N") + ".txt");
-            File.WriteAllText(car, File.ReadAllText(ExampleCar).Replace("protocol = 6 ", "protocol = 3 "));
+            File.WriteAllText(car, File.ReadAllText(AdapterStandIn.ExampleCar).Replace("protocol = 6 ", "protocol = 3 "));
             try
             {
-                using (var adapter = new StandIn(car))
+                using (var adapter = new AdapterStandIn(car))
                 {
                     ScanTool tool = Connect(adapter);
 
@@ -243,7 +203,7 @@ namespace WelmeBex.Tests
         [Fact]
         public void TerminalCommandsReturnTheAdaptersReplyLines()
         {
-            using (var adapter = new StandIn(ExampleCar))
+            using (var adapter = new AdapterStandIn())
             {
                 ScanTool tool = Connect(adapter);
 
@@ -256,7 +216,7 @@ namespace WelmeBex.Tests
         [Fact]
         public void DeviceInformationNamesTheAdapterAndItsFirmware()
         {
-            using (var adapter = new StandIn(ExampleCar))
+            using (var adapter = new AdapterStandIn())
             {
                 ScanTool tool = Connect(adapter);
 
@@ -265,6 +225,66 @@ namespace WelmeBex.Tests
                 Assert.Equal("v2.1", device.FirmwareID);
                 tool.Disconnect();
             }
+        }
+    }
+
+    /// <summary>
+    /// The adapter stand-in (stubs/adapter, built beside the tests) started on a free port of
+    /// 127.0.0.1 with a car file, the example car by default.
+    /// </summary>
+    internal sealed class AdapterStandIn : IDisposable
+    {
+        private readonly Process process;
+
+        public AdapterStandIn(string carFile = null)
+        {
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "adapter.exe");
+            process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" \"" + (carFile ?? ExampleCar) + "\" 0")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            });
+            // "ELM327 stand-in listening on 127.0.0.1:PORT"
+            string line = process.StandardOutput.ReadLine();
+            Port = int.Parse(line.Substring(line.LastIndexOf(':') + 1));
+        }
+
+        public int Port { get; private set; }
+
+        /// <summary>
+        /// stubs/adapter/car.txt, found above the test folder.
+        /// </summary>
+        public static string ExampleCar
+        {
+            get
+            {
+                for (DirectoryInfo folder = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); folder != null; folder = folder.Parent)
+                {
+                    string car = Path.Combine(folder.FullName, "stubs", "adapter", "car.txt");
+                    if (File.Exists(car))
+                        return car;
+                }
+                throw new FileNotFoundException("stubs/adapter/car.txt");
+            }
+        }
+
+        /// <summary>
+        /// A port of 127.0.0.1 where nothing listens.
+        /// </summary>
+        public static int FreePort()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
+        }
+
+        public void Dispose()
+        {
+            process.Kill();
+            process.WaitForExit();
+            process.Dispose();
         }
     }
 }

@@ -17,7 +17,7 @@ namespace WelmeBex.Tests
         private sealed class Management : VehicleManagementBase
         {
             public Management(ScanTool scanTool, PIDMonitor monitor)
-                : base(scanTool, monitor, new FuelCalculator(monitor, scanTool), null)
+                : base(scanTool, monitor, new FuelCalculator(monitor, scanTool), new WelmeBex.OBD2.Enhanced.EnhancedDiagnosticManager(), null)
             {
             }
 

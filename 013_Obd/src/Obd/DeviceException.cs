@@ -52,5 +52,19 @@ namespace Obd
             _Transport = transport;
             _Option = option;
         }
+
+        /// <summary>
+        /// The option's own name stands for its message (no text for it is left), and its number
+        /// for its code.
+        /// </summary>
+        private static string BuildMessage(ToggleOption option)
+        {
+            return option.ToString();
+        }
+
+        private static string BuildCode(ToggleOption option)
+        {
+            return ((int)option).ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
     }
 }

@@ -5,7 +5,7 @@ using Units;
 namespace Obd
 {
 	/// <summary>
-	/// Unit options start at UnitOptions.Default until changed.
+	/// Unit options start at UnitOptions.GetDefault() until changed.
 	/// </summary>
 	public class StatusReporter : HostWrapper, IReadingSource
 	{
@@ -17,7 +17,7 @@ namespace Obd
 
 		#region Fields
 		private EventHandler<ProtocolEventArgs> protocolChanged;
-		private UnitOptions unitOptions = UnitOptions.Default;
+		private UnitOptions unitOptions = UnitOptions.GetDefault();
 		#endregion
 	}
 }

@@ -55,6 +55,23 @@ namespace Units
             secondaryUnit=primary;
             units.Add(primary.abyh,primary);
         }
+
+        /// <summary>A catalog of one unit of no known measurement, with the given converter and labels.</summary>
+        internal static UnitCatalog jjy(UnitConverter converter,string shortLabel,string longLabel)
+        {
+            // Without a converter the value stays as it is, like every base unit's.
+            Unit unit=new Unit(){abym=converter??jhe,abyh=shortLabel??string.Empty,abyj=()=>shortLabel,abyl=()=>longLabel};
+            return new UnitCatalog(MeasurementUnit.Other,unit);
+        }
+
+        /// <summary>The measurement this catalog's units belong to.</summary>
+        internal MeasurementUnit Measurement => measurementUnit;
+
+        /// <summary>The base unit, the one the metric set uses.</summary>
+        internal Unit abyq => primaryUnit;
+
+        /// <summary>The first alternative, the one the imperial set uses; the base unit itself when there is none.</summary>
+        internal Unit abyr => secondaryUnit;
 #pragma warning restore IDE1006 // Naming Styles
     }
 }

@@ -1,5 +1,8 @@
 using App.StringDecoding;
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 
 namespace Units {
 
@@ -212,6 +215,8 @@ namespace Units {
         private static readonly UnitCatalog monetaryAmount;
 
         private static UnitCatalog current;
+
+        private static readonly Dictionary<MeasurementUnit, UnitCatalog> catalogs;
 
         /// <summary>
         /// Runs once per AppDomain, before the first access to any member of UnitCatalog2. The CLR
@@ -731,6 +736,14 @@ namespace Units {
             // MeasurementUnit.MonetaryAmount.
             Unit monetaryAmountBase = new Unit(){ abym = new UnitConverter(UnitConversions.jhe), abyh = (string)StringDecoder.alcp(), abyj = new TextProvider(UnitLabels.jwv) };
             monetaryAmount = new UnitCatalog(MeasurementUnit.MonetaryAmount, monetaryAmountBase);
+            // Every catalog above, found by the measurement it was built for.
+            catalogs = typeof(UnitCatalog2).GetFields(BindingFlags.NonPublic | BindingFlags.Static)
+                .Select(field => field.GetValue(null)).OfType<UnitCatalog>().ToDictionary(catalog => catalog.Measurement);
+        }
+
+        /// <summary>Returns the catalog of a measurement; every measurement but Other has one.</summary>
+        internal static UnitCatalog jrv(MeasurementUnit unit) {
+            return catalogs[unit];
         }
     }
 }

@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Xml;
 using App.StringDecoding;
 
 namespace Units
@@ -20,6 +23,9 @@ namespace Units
         /// <summary>Contains the name of the system.</summary>
         private string name;
 
+        /// <summary>Whether this is one of the shared standard sets, which stay as built.</summary>
+        private bool isReadOnly;
+
         /// <summary>Unknown text.</summary>
         private static readonly string UnknownText;
 
@@ -40,9 +46,9 @@ namespace Units
             Metric = new UnitOptions(parameters, true, (string)StringDecoder.akvi());
             // The call after each set is built runs only once that set exists, so keep each one
             // after its own construction.
-            accr.jxt();
+            Metric.jxt();
             Imperial = new UnitOptions(parameters, false, (string)StringDecoder.akvj());
-            accs.jxt();
+            Imperial.jxt();
         }
 
         #endregion Members
@@ -116,7 +122,64 @@ namespace Units
             return name;
         }
 
+        /// <summary>Marks a shared standard set; <see cref="Clone" /> gives a set of one's own.</summary>
+        private void jxt()
+        {
+            isReadOnly = true;
+        }
+
+        /// <summary>Returns every measurement but Other, which each set adds on its own.</summary>
+        private static MeasurementUnit[] jxl()
+        {
+            return ((MeasurementUnit[])Enum.GetValues(typeof(MeasurementUnit))).Where(unit => unit != MeasurementUnit.Other).ToArray();
+        }
+
         #endregion construction
+
+        /// <summary>Gets the metric unit set.</summary>
+        public static UnitOptions MetricSystem => Metric;
+
+        /// <summary>Gets the imperial (English) unit set.</summary>
+        public static UnitOptions EnglishSystem => Imperial;
+
+        /// <summary>Returns the set new settings start from, the metric one.</summary>
+        public static UnitOptions GetDefault()
+        {
+            return Metric;
+        }
+
+        /// <summary>Returns a new set with the same units.</summary>
+        public UnitOptions Clone()
+        {
+            return new UnitOptions(units);
+        }
+
+        /// <summary>Saves the unit chosen for each measurement to an XML file.</summary>
+        /// <param name="file">The file.</param>
+        public void Save(string file)
+        {
+            XmlDocument document = new XmlDocument();
+            XmlNode root = document.AppendChild(document.CreateElement(nameof(UnitOptions)));
+            foreach (KeyValuePair<MeasurementUnit, string> unit in units)
+            {
+                root.AppendChild(document.CreateElement(unit.Key.ToString())).InnerText = unit.Value;
+            }
+            document.Save(file);
+        }
+
+        /// <summary>Loads a set saved by <see cref="Save" />.</summary>
+        /// <param name="file">The file.</param>
+        public static UnitOptions Load(string file)
+        {
+            XmlDocument document = new XmlDocument();
+            document.Load(file);
+            Dictionary<MeasurementUnit, string> units = new Dictionary<MeasurementUnit, string>();
+            foreach (XmlNode node in document.DocumentElement.ChildNodes)
+            {
+                units.Add((MeasurementUnit)Enum.Parse(typeof(MeasurementUnit), node.Name), node.InnerText);
+            }
+            return new UnitOptions(units);
+        }
 
         #endregion properties
     }

@@ -55,7 +55,7 @@ namespace DataMapEditing
 				if (string.IsNullOrEmpty(directoryPath))
 				{
 					string settingsDirectoryPath = System.IO.Path.Combine(App.Options.MainForm.AppDataDirectory, (string)StringDecoder.DecodeAt55714Len24());
-					DirectoryHelper.CreateDirectory(settingsDirectoryPath);
+					WelmeBex.Utilities.FileUtility.CreateDirectory(settingsDirectoryPath);
 					directoryPath = settingsDirectoryPath;
 				}
 				return directoryPath;

@@ -173,7 +173,7 @@ namespace DataMapEditing
 			foreach (Color color in _colors)
 			{
 				writer.WriteStartElement((string)StringDecoder.DecodeAt27850Len10());
-				writer.WriteString(ColorSerializer.ToText(color));
+				writer.WriteString(WelmeBex.Interfaces.Utility.ColorToString(color));
 				writer.WriteEndElement();
 			}
 			writer.WriteEndElement();
@@ -201,7 +201,7 @@ namespace DataMapEditing
 
 			foreach (XmlNode color in colorNodes)
 			{
-				colors.Add(ColorSerializer.FromText(color.InnerText));
+				colors.Add(WelmeBex.Interfaces.Utility.StringToColor(color.InnerText));
 			}
 
 			// Lists of unequal length, or a list with fewer than two entries, make the constructor

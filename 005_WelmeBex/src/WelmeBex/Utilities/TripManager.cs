@@ -130,29 +130,93 @@ namespace WelmeBex.Utilities
             // trips.
             res = new TripStatisticsCollection(timeFrame, minDate, maxDate);
 
-            // we have to break down the trip statistics list into buckets, one per frame from
-            // minDate up to maxDate; a bucket holds the trips that start at or after its start and
-            // before the next bucket's start.
-            if (minDate != DateTime.MinValue)
+            // we have to break down the trip statistics list into buckets
+            switch (timeFrame)
             {
-                for (DateTime minCurDate = minDate; minCurDate < maxDate; )
-                {
-                    DateTime maxCurDate = timeFrame == TimeFrame.Day ? minCurDate.AddDays(1)
-                        : timeFrame == TimeFrame.Week ? minCurDate.AddDays(7)
-                        : timeFrame == TimeFrame.Month ? minCurDate.AddMonths(1)
-                        : timeFrame == TimeFrame.Season ? minCurDate.AddMonths(3)
-                        : minCurDate.AddYears(1);
-                    TripStatisticsGroup statsForCurDate = new TripStatisticsGroup(timeFrame, minCurDate);
-                    foreach (TripStatistics stats in tripStatisticsList)
+                case TimeFrame.Day:
                     {
-                        if (stats.StartTime >= minCurDate && stats.StartTime < maxCurDate)
+                        // Walks calendar dates from minDate's date up to (not including)
+                        // maxDate's date, each group running from midnight to midnight.
+                        for (DateTime curDate = minDate.Date; curDate < maxDate.Date; curDate = curDate.Date.AddDays(1))
                         {
-                            statsForCurDate.Add(stats);
+                            DateTime maxCurDate = curDate.AddDays(1);
+                            TripStatisticsGroup statsForCurDate = new TripStatisticsGroup(timeFrame, curDate);
+                            foreach (TripStatistics stats in tripStatisticsList)
+                            {
+                                // The end bound is exclusive, so a trip that starts exactly on a
+                                // bucket boundary belongs to the later group only.
+                                if (stats.StartTime >= curDate && stats.StartTime < maxCurDate)
+                                {
+                                    statsForCurDate.Add(stats);
+                                }
+                            }
+                            res.Add(statsForCurDate);
+                        }                        
+                    }
+                    break;
+                case TimeFrame.Month:
+                    {
+                        DateTime minCurDate = minDate;
+                        // The loop runs while the bucket start is before maxDate, so it makes one
+                        // group per month from minDate on.
+                        while (minCurDate < maxDate)
+                        {
+                            DateTime maxCurDate = minCurDate.AddMonths(1);
+                            TripStatisticsGroup statsForCurDate = new TripStatisticsGroup(timeFrame, minCurDate);
+                            foreach (TripStatistics stats in tripStatisticsList)
+                            {
+                                if (stats.StartTime >= minCurDate && stats.StartTime < maxCurDate)
+                                {
+                                    statsForCurDate.Add(stats);
+                                }
+                            }
+                            res.Add(statsForCurDate);
+                            minCurDate = maxCurDate;
                         }
                     }
-                    res.Add(statsForCurDate);
-                    minCurDate = maxCurDate;
-                }
+                    break;
+                case TimeFrame.Season:
+                    {
+                        DateTime minCurDate = minDate;
+                        // Same pattern as the month case, with each bucket spanning
+                        // three months from its start.
+                        while (minCurDate < maxDate)
+                        {
+                            DateTime maxCurDate = minCurDate.AddMonths(3);
+                            TripStatisticsGroup statsForCurDate = new TripStatisticsGroup(timeFrame, minCurDate);
+                            foreach (TripStatistics stats in tripStatisticsList)
+                            {
+                                if (stats.StartTime >= minCurDate && stats.StartTime < maxCurDate)
+                                {
+                                    statsForCurDate.Add(stats);
+                                }
+                            }
+                            res.Add(statsForCurDate);
+                            minCurDate = maxCurDate;
+                        }
+                    }
+                    break;
+                case TimeFrame.Week:
+                case TimeFrame.Year:
+                    {
+                        DateTime minCurDate = minDate;
+                        // Same pattern as the month case, a week or a year per bucket.
+                        while (minCurDate < maxDate)
+                        {
+                            DateTime maxCurDate = timeFrame == TimeFrame.Week ? minCurDate.AddDays(7) : minCurDate.AddYears(1);
+                            TripStatisticsGroup statsForCurDate = new TripStatisticsGroup(timeFrame, minCurDate);
+                            foreach (TripStatistics stats in tripStatisticsList)
+                            {
+                                if (stats.StartTime >= minCurDate && stats.StartTime < maxCurDate)
+                                {
+                                    statsForCurDate.Add(stats);
+                                }
+                            }
+                            res.Add(statsForCurDate);
+                            minCurDate = maxCurDate;
+                        }
+                    }
+                    break;
             }
             return res;
         }

@@ -2,7 +2,6 @@ using App.Text;
 using Changes;
 using DeviceListResources;
 using Marshalling;
-using Reporting;
 using WelmeBex.Resources;
 using WelmeBex.Resources.General;
 using System;

@@ -15,7 +15,7 @@ namespace App.Options
 
 		internal static DateTime ParseUtc(string text)
 		{
-			return DateTime.Parse(text, CultureInfo.InvariantCulture, DateTimeStyles.AdjustToUniversal | DateTimeStyles.RoundtripKind);
+			return DateTime.Parse(text, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind).ToUniversalTime();
 		}
 	}
 }

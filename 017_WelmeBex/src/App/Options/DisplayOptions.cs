@@ -14,6 +14,9 @@ namespace App.Options
         internal DisplayOptions()
         {
             AcceptedDisclaimerVersion = string.Empty;
+            // Consent stands until the start-up question is answered; the question is asked only
+            // while it does.
+            UsageConsent = true;
         }
 
         /// <summary>The start-up disclaimer version last accepted; 0 before the first.</summary>

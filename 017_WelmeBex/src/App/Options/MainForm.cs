@@ -66,6 +66,9 @@ namespace App.Options {
                 mainForm = this;
                 ResetPreferencesIfRequested(Environment.GetCommandLineArgs());
                 LoadPreferences();
+                // From here until OnLoad has restored the saved layout, size and place changes
+                // (the designer's own among them) are not written into the preferences.
+                isFormLoading = true;
                 InitializeComponent();
                 pageControls = new Dictionary<string, Control>();
                 pageMenuItems = new Dictionary<string, ToolStripMenuItem>();
@@ -84,6 +87,11 @@ namespace App.Options {
                 });
                 statusBar.VehicleClicked += new EventHandler(HandleVehicleSelectionRequested);
                 appPaths = new AppPaths();
+                // The vehicle database and the user-defined PIDs are read from the program's data
+                // folder before the services that use them are built.
+                if (!WelmeBex.Utilities.VehicleManagement.VehicleDatabase.IsInitialized)
+                    WelmeBex.Utilities.VehicleManagement.VehicleDatabase.Initialize(AppDataDirectory);
+                WelmeBex.OBD2.UserPIDManager.Initialize(Path.Combine(AppDataDirectory, nameof(WelmeBex.OBD2.UserPIDManager)));
                 WelmeBex.Utilities.Logging.DebugLogger logger = new WelmeBex.Utilities.Logging.DebugLogger(new WelmeBex.Utilities.Logging.MessageLog(), appPaths.LogsPath, AppTitle, productVersion.ToString(), productVersion.ToString());
                 scanTool = new WelmeBex.OBD2.ScanTool(logger);
                 WelmeBex.Utilities.PIDMonitor pidMonitor = new WelmeBex.Utilities.PIDMonitor(scanTool, logger);
@@ -119,7 +127,6 @@ namespace App.Options {
                 ApplyResourceStrings();
                 ApplyColorScheme(ColorTheme);
                 Text = AppCaption;
-                isFormLoading = true;
                 isInitialized = true;
             }
             catch (Exception ex) {
@@ -128,12 +135,16 @@ namespace App.Options {
         }
 
         /// <summary>
-        /// Keeps the status bar's interface and ECU lamps, the Connect and Disconnect items and the
-        /// PIDs the monitor reads for the status bar in step with the adapter.
+        /// Keeps the status bar's interface and ECU lamps, the Connect, Disconnect and power-save
+        /// items and the PIDs the monitor reads for the status bar in step with the adapter (the
+        /// scan tool tells of no power-save state, so the power-save item follows the connection).
         /// </summary>
         private void HandleConnectionStatusChanged(object sender, WelmeBex.OBD2.ConnectionStatusChangedEventArgs e) {
             ConnectionStateValue = e.ConnectionStatus;
-            InvokeOnUiThread(new Action(UpdateDeviceButtons));
+            InvokeOnUiThread(() => {
+                UpdateDeviceButtons();
+                mnuPowerSaveSettings.Enabled = scanTool.Connected;
+            });
             // Whether the battery voltage can be read is known only once connected.
             RaiseRequiredPIDsChanged(EventArgs.Empty);
         }
@@ -863,6 +874,9 @@ namespace App.Options {
                     base.OnLoad(e);
                     if (preferences.SensorSettings.ShowOnStart) {
                         SuspendLayout();
+                        // The saved place is kept: Mono places a window by its StartPosition
+                        // after OnLoad.
+                        StartPosition = FormStartPosition.Manual;
                         Size = preferences.SensorSettings.WindowSize;
                         Location = preferences.SensorSettings.Location;
                         // A saved minimized state is restored as Normal, so the window never

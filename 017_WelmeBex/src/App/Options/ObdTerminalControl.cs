@@ -9,7 +9,6 @@ using App.Text;
 using Changes;
 using Client;
 using DeviceListResources;
-using Dispatching;
 using Marshalling;
 using WelmeBex.Resources;
 using WelmeBex.Resources.General;
@@ -70,9 +69,9 @@ namespace App.Options
             host = context;
             // The controls take the connection state at attach time. Later changes arrive through
             // the handler registered next.
-            EnableControls(host.Communication.GetConnectionManager().IsConnected());
-            host.Communication.GetConnectionManager().AddConnectionChangedHandler(new AsyncEventHandler<ChangeEventArgs>(OnConnectionChanged));
-            host.PollingController.AddStateChangedHandler(OnPollingStateChanged);
+            EnableControls(host.ScanTool.Connected);
+            host.ScanTool.ConnectionStatusChanged += (sender, e) => OnConnectionChanged(sender, e);
+            host.PidMonitor.PausedStateChanged += OnPollingStateChanged;
 
             UpdateModuleHeaders();
             SyncClient.IsValid.Changed += OnSyncClientChanged;
@@ -133,7 +132,20 @@ namespace App.Options
 
         private Task ReadCommand(string command)
         {
-            return host.Communication.LoadCommandFileAsync(command, this);
+            return LoadCommandFileAsync(command, this);
+        }
+
+        /// <summary>
+        /// Plays a command file: each line in turn is sent to the adapter and logged with its
+        /// reply. A failing request ends the play.
+        /// </summary>
+        private async Task LoadCommandFileAsync(string fileName, ICommandLogView log)
+        {
+            foreach (string line in File.ReadAllLines(fileName))
+            {
+                string response = await Task.Run(() => host.ScanTool.ReadData(line));
+                await log.AppendLogAsync(LogEntryKind.Command, line, response, null);
+            }
         }
 
         public async Task AppendLogAsync(LogEntryKind kind, string command, string response, string header)
@@ -187,7 +199,7 @@ namespace App.Options
             {
                 // The send runs on a worker thread so the UI stays responsive. The result comes
                 // back on the UI thread, where the output box is updated.
-                string response = await Task.Run(() => host.Communication.SendCommand(commandToSend, header));
+                string response = await Task.Run(() => host.ScanTool.ReadData(commandToSend, header));
                 UpdateResponse(commandToSend, response);
                 btnSave.Enabled = true;
             }
@@ -195,7 +207,7 @@ namespace App.Options
             {
                 // Controls are re-enabled only if the link is still up. A disconnect during the
                 // send leaves them disabled, even when the send threw.
-                EnableControls(host.Communication.GetConnectionManager().IsConnected());
+                EnableControls(host.ScanTool.Connected);
             }
         }
 
@@ -223,12 +235,12 @@ namespace App.Options
         {
             using (SaveFileDialog saveFileDialog = new SaveFileDialog())
             {
-                saveFileDialog.InitialDirectory = host.ApplicationName;
+                saveFileDialog.InitialDirectory = host.MyDocumentsPath;
                 saveFileDialog.DefaultExt = (string)StringDecoder.LogFileExtension();
                 saveFileDialog.Filter = (string)StringDecoder.LogFileFilter();
                 // The default file name embeds the current local time, so repeated saves suggest
                 // distinct names.
-                saveFileDialog.FileName = string.Format((string)StringDecoder.LogFileNameFormat(), FileSystem.DirectoryHelper.ToTimestampString(DateTime.Now));
+                saveFileDialog.FileName = string.Format((string)StringDecoder.LogFileNameFormat(), Infrastructure.DirectoryHelper.FormatTimestamp(DateTime.Now));
 
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
@@ -248,14 +260,14 @@ namespace App.Options
             host.ErrorNotifier.DisplayError(exception);
         }
 
-        private Task OnConnectionChanged(object sender, ChangeEventArgs e)
+        private Task OnConnectionChanged(object sender, WelmeBex.OBD2.ConnectionStatusChangedEventArgs e)
         {
             // The UI update is queued, and the handler returns at once without waiting for it.
             TaskRunner.RunOnUiThread(() =>
             {
                 try
                 {
-                    EnableControls(e.IsConnected());
+                    EnableControls(e.Connected);
                 }
                 catch (Exception ex)
                 {
@@ -326,13 +338,13 @@ namespace App.Options
             {
                 // Clicking the button toggles polling based on the controller's current state, not
                 // the button's checked state.
-                if (host.PollingController.IsRunning())
+                if (!host.PidMonitor.IsPaused)
                 {
-                    host.PollingController.StopRunning();
+                    host.PidMonitor.Pause();
                 }
                 else
                 {
-                    host.PollingController.StartRunning();
+                    host.PidMonitor.Resume();
                 }
             }
             catch (Exception ex)
@@ -355,7 +367,7 @@ namespace App.Options
                 // The application folder is used only the first time. After that, the dialog
                 // reopens wherever the last played file was.
                 if (string.IsNullOrEmpty(appFileDlg.InitialDirectory))
-                    appFileDlg.InitialDirectory = host.ApplicationName;
+                    appFileDlg.InitialDirectory = host.MyDocumentsPath;
 
                 if (appFileDlg.ShowDialog(this) != DialogResult.OK)
                     return;
@@ -372,7 +384,7 @@ namespace App.Options
                     // Playback may have written output even if it failed partway, so Save is
                     // enabled either way.
                     btnSave.Enabled = true;
-                    EnableControls(host.Communication.GetConnectionManager().IsConnected());
+                    EnableControls(host.ScanTool.Connected);
                 }
             }
             catch (Exception ex)
@@ -394,7 +406,7 @@ namespace App.Options
             {
                 // The checked state mirrors whether polling is running. It is refreshed from the
                 // controller's state-change event, not set by the click.
-                btnPause.Checked = host.PollingController.IsRunning();
+                btnPause.Checked = !host.PidMonitor.IsPaused;
             }
             catch (Exception ex)
             {

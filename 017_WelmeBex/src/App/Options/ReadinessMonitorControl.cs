@@ -9,7 +9,6 @@ using WelmeBex.OBD2;
 using WelmeBex.OBD2.Definitions;
 using WelmeBex.Resources.General;
 using WelmeBex.Utilities;
-using Reporting;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -16,7 +16,7 @@ namespace App.Options
 	internal class VehicleManagement : VehicleManagementBase
 	{
 		internal VehicleManagement(ScanTool scanTool, PIDMonitor pidMonitor, FuelCalculator fuelCalculator, IStatusLog statusLog)
-			: base(scanTool, pidMonitor, fuelCalculator, statusLog)
+			: base(scanTool, pidMonitor, fuelCalculator, new WelmeBex.OBD2.Enhanced.EnhancedDiagnosticManager(), statusLog)
 		{
 		}
 

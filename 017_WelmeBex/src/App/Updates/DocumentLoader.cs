@@ -92,6 +92,14 @@ namespace App.Updates
                 App.Activation.LicenseInfoForm.ShowLicenseDialog(owner, this.services);
                 return null;
             }
+            return this.ShowConnectingProgress(owner, onConnected);
+        }
+
+        /// <summary>
+        /// What follows the checks: the progress dialog, and the connection made on a worker.
+        /// </summary>
+        private ConnectingStatusDisplay ShowConnectingProgress(Control owner, System.Action onConnected)
+        {
             this.services.GaugeLayout.TrackEvent((string)StringDecoder.ScanStatus());
             // Centre on the owning form when one is found, otherwise on the screen.
             WelmeBex.PopupDialogForm progressDialog = new WelmeBex.PopupDialogForm(false)
@@ -120,7 +128,15 @@ namespace App.Updates
                 try
                 {
                     Communications communications = this.services.Preferences.Communications;
-                    this.services.ScanTool.Connect(SelectConnection(communications), communications.DefaultProtocol);
+                    ScanTool scanTool = this.services.ScanTool;
+                    // The scan tool works with the connection preferences the Settings page
+                    // edits, and the ECU chosen while connecting is kept for the next time.
+                    scanTool.CommunicationSettings = communications.CommunicationSettings;
+                    scanTool.WifiSettings = communications.WifiSettings;
+                    scanTool.ActiveECU = communications.ActiveECU;
+                    scanTool.PromptForECU = communications.PromptForECU;
+                    scanTool.Connect(SelectConnection(communications), communications.DefaultProtocol);
+                    communications.ActiveECU = scanTool.ActiveECU;
                     this.CloseProgressForm(progressForm);
                     if (onConnected != null)
                     {

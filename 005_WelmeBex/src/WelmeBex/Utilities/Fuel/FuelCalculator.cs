@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using WelmeBex.Utilities.VehicleManagement;
 using WelmeBex.OBD2;
+using System.Timers;
 using WelmeBex.Resources.Units;
 using ConnectionState = Bluetooth.ConnectionState;
 
@@ -201,7 +202,7 @@ namespace WelmeBex.Utilities.Fuel
         }
         private void handleException(Exception ex)
         {
-            this.OnErrorOccurred(new ExceptionEventArgs(new Exception("Error in Fuel Calculator", ex)));
+            this.OnErrorOccurred(new ExceptionEventArgs(new FuelCalculatorException("Error in Fuel Calculator", ex.Message, "Define what to do when this error occurs", ex)));
         }
         /// <summary>
         /// Clears speed state, running totals and every calculator. The calculator map and the
@@ -250,6 +251,16 @@ namespace WelmeBex.Utilities.Fuel
             get
             {
                 return activeVehicle != null && activeVehicle.TripMeterState != null ? activeVehicle.TripMeterState : defaultTripMeterState;
+            }
+        }
+        /// <summary>
+        /// The trip meter state being counted: the active vehicle's, or the calculator's own.
+        /// </summary>
+        public VehicleTripMeterState TrackingState
+        {
+            get
+            {
+                return VehicleTripMeterState;
             }
         }
         public double AverageTotalMPG

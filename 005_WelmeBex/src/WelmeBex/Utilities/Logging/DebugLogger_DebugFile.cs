@@ -521,6 +521,10 @@ namespace WelmeBex.Utilities.Logging
 													where communicationMessage != null
 													select new CommunicationEntry()
 				{
+					CommunicationReceivedTime = communicationMessage.CommunicationReceivedTime,
+					CommunicationSuccessful = communicationMessage.CommunicationSuccessful,
+					Message = communicationMessage.Message,
+					MessageType = (int)communicationMessage.MessageType,
 					Time = communicationMessage.ParentMessageLogTime,
 					Sent = communicationMessage.CommunicationMessage,
 					Received = communicationMessage.CommunicationResponseMessage

@@ -1,6 +1,7 @@
 #region Using Directives
 
 using WelmeBex.OBD2;
+using WelmeBex.Utilities.Base;
 using WelmeBex.Utilities.Logging;
 using WelmeBex.Utilities.VehicleManagement;
 using SQLite;
@@ -208,7 +209,7 @@ namespace WelmeBex.Utilities.TripManagement
 
             CSVLogEntry.DatabasePath = Path.Combine(databaseDirectory, DatabaseName);
 
-            using (var connection = new SQLiteConnection(DatabasePath))
+            using (var connection = SQLiteExtensionMethods.CreateConnection(DatabasePath))
             {
                 connection.CreateTable<CSVLogEntry>();
             }
@@ -225,7 +226,7 @@ namespace WelmeBex.Utilities.TripManagement
         {
             lock (this)
             {
-                this.saveObject ();
+                this.SaveObject (DatabasePath, this.id);
             }
         }
 
@@ -253,7 +254,7 @@ namespace WelmeBex.Utilities.TripManagement
         [MethodImpl (MethodImplOptions.NoInlining)]
         public static void Delete(String fileName)
         {
-            using (SQLiteConnection conn = new SQLiteConnection(DatabasePath))
+            using (SQLiteConnection conn = SQLiteExtensionMethods.CreateConnection(DatabasePath))
             {
                 // The lock is on a connection created by this call, so other threads cannot share
                 // it and it orders nothing between them.
@@ -277,23 +278,9 @@ namespace WelmeBex.Utilities.TripManagement
         [MethodImpl (MethodImplOptions.NoInlining)]
         public static void DeleteAll(WelmeBex.OBD2.VehicleIdentifier vehicleIdentifier)
         {
-            using (SQLiteConnection conn = new SQLiteConnection(DatabasePath))
+            using (SQLiteConnection conn = SQLiteExtensionMethods.CreateConnection(DatabasePath))
             {
                 conn.DeleteAll<CSVLogEntry> ();
-            }
-        }
-
-        /// <summary>
-        /// Inserts the entry, or replaces its row once SQLite has given it an id.
-        /// </summary>
-        private void saveObject ()
-        {
-            using (SQLiteConnection conn = new SQLiteConnection(DatabasePath))
-            {
-                if (this.id == 0)
-                    conn.Insert (this);
-                else
-                    conn.InsertOrReplace (this);
             }
         }
 
@@ -308,7 +295,7 @@ namespace WelmeBex.Utilities.TripManagement
                 // Changing the flags and saving happen under one lock, so two concurrent updates
                 // cannot each save a stale set.
                 SynchronizationFlags |= flags;
-                this.saveObject ();
+                this.SaveObject (DatabasePath, this.id);
             }
         }
 
@@ -318,7 +305,7 @@ namespace WelmeBex.Utilities.TripManagement
             lock (syncFlagsAndSaveLock)
             {
                 SynchronizationFlags &= ~flags;
-                this.saveObject ();
+                this.SaveObject (DatabasePath, this.id);
             }
         }
 
@@ -332,7 +319,7 @@ namespace WelmeBex.Utilities.TripManagement
             {
                 SynchronizationFlags |= flagsToAdd;
                 SynchronizationFlags &= ~flagsToRemove;
-                this.saveObject ();
+                this.SaveObject (DatabasePath, this.id);
             }
         }
 

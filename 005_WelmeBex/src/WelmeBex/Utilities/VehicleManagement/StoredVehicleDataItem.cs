@@ -22,6 +22,15 @@ namespace WelmeBex.Utilities.VehicleManagement
 		public bool IsCompressed { get; set; }
 
 		/// <summary>
+		/// The version of the diagnostic schema the stored data was written in.
+		/// </summary>
+		[Preserve(Conditional = true)]
+		public int SchemaMajor { get; set; }
+
+		[Preserve(Conditional = true)]
+		public int SchemaMinor { get; set; }
+
+		/// <summary>
 		/// Marks data that is a zip or gzip archive (a diagnostic report file is a zip); reads Data,
 		/// so it runs once the bytes are in.
 		/// </summary>

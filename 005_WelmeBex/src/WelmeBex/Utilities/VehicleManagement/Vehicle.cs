@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Xml;
 using WelmeBex.OBD2;
+using WelmeBex.OBD2.Enhanced;
 using WelmeBex.Utilities.Fuel;
 using WelmeBex.Utilities.Json;
 using Newtonsoft.Json;
@@ -36,7 +39,7 @@ namespace WelmeBex.Utilities.VehicleManagement
 
 		[Ignore]
 		[JsonIgnore]
-		public string VehicleId { get { return Id; } }
+		public string VehicleId { get { return Id; } set { Id = value; } }
 
 		[Preserve(Conditional = true)]
 		[JsonIgnore]
@@ -317,6 +320,60 @@ namespace WelmeBex.Utilities.VehicleManagement
 		{
 			get { return preferences; }
 			private set { preferences = value; }
+		}
+
+		/// <summary>
+		/// How the vehicle is reached; runtime state, not stored.
+		/// </summary>
+		[Ignore]
+		[JsonIgnore]
+		public ConnectionMethodType ConnectionMethod { get; set; }
+
+		/// <summary>
+		/// The make whose enhanced diagnostics the vehicle uses.
+		/// </summary>
+		[Ignore]
+		[JsonIgnore]
+		public CarMakeType SupportedCarMakeType { get; set; }
+
+		/// <summary>
+		/// The enhanced modules of the loaded diagnostics, by module identifier.
+		/// </summary>
+		[Ignore]
+		[JsonIgnore]
+		public Dictionary<string, List<EnhancedModuleShort>> EnhancedModules { get; private set; } = new Dictionary<string, List<EnhancedModuleShort>>();
+
+		/// <summary>
+		/// The enhanced parameters the vehicle holds in memory.
+		/// </summary>
+		[Ignore]
+		[JsonIgnore]
+		public List<VehicleEnhancedPid> EnhancedPids { get; private set; } = new List<VehicleEnhancedPid>();
+
+		[Ignore]
+		[JsonIgnore]
+		public EnhancedDiagnosticsSession SupportedEnhancedDiagnosticsSession { get; set; }
+
+		[Ignore]
+		[JsonIgnore]
+		public EnhancedDiagnosticsCoverage EnhancedDiagnosticsSupport { get; set; }
+
+		/// <summary>
+		/// The latest diagnostic report stored with the vehicle, or null.
+		/// </summary>
+		public StoredVehicleDataItem GetDiagnosticStoredReport()
+		{
+			return VehicleDatabase.ListData(this, VehicleDatabaseCategory.DiagnosticReport)
+				.OrderByDescending(item => item.Time)
+				.FirstOrDefault();
+		}
+
+		/// <summary>
+		/// Takes the vehicle's details from the diagnostic data the enhanced diagnostics engine
+		/// (ScanTool.VM) read; without enhanced definitions it reads none.
+		/// </summary>
+		public void InitializeFromDiagnosticData()
+		{
 		}
 
 		/// <summary>

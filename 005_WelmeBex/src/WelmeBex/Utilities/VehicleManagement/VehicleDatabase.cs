@@ -4,6 +4,8 @@ using System.IO;
 using System.Linq;
 using System.Xml.Serialization;
 using WelmeBex.OBD2;
+using WelmeBex.OBD2.Enhanced;
+using WelmeBex.OBD2.Enhanced.Toyota;
 using WelmeBex.Utilities.VehicleManagement.Repository;
 using WelmeBex.Utilities.VehicleManagement.V1;
 
@@ -417,7 +419,7 @@ namespace WelmeBex.Utilities.VehicleManagement
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void SaveSupportedEnhancedPids(Vehicle vehicle, IList<VehicleEnhancedPid> supportedPids)
+        public static void SaveSupportedEnhancedPids(Vehicle vehicle, IList<EnhancedPID> supportedPids)
         {
             if (vehicle == null)
                 throw new ArgumentNullException(nameof(vehicle));
@@ -434,9 +436,10 @@ namespace WelmeBex.Utilities.VehicleManagement
 
             // The duplicate filter is built from the vehicle's in-memory EnhancedPids, not from
             // the rows just removed from the repository.
-            var existingPidFilter = new DuplicateEnhancedPIDFilter(Repository.GetEnhancedPids(vehicle));
+            var existingPidFilter = new DuplicateEnhancedPIDFilter(vehicle.EnhancedPids);
             var allPids = supportedPids
                 .Where(p => !existingPidFilter.IsDuplicate(p))
+                .Select(p => p.ToVehicleEnhancedPid())
                 .ToList();
 
             foreach (var pid in allPids)
@@ -446,7 +449,7 @@ namespace WelmeBex.Utilities.VehicleManagement
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void SaveScannedEnhancedModules(Vehicle vehicle, IList<VehicleEnhancedModule> modules, bool scannedForPids = true)
+        public static void SaveScannedEnhancedModules(Vehicle vehicle, IList<EnhancedModule> modules, bool scannedForPids = true)
         {
             if (vehicle == null)
                 throw new ArgumentNullException(nameof(vehicle));
@@ -461,6 +464,7 @@ namespace WelmeBex.Utilities.VehicleManagement
 
             var allModules = modules
                 .Where(module => !existingModulesFilter.IsDuplicate(module))
+                .Select(module => module.ToVehicleEnhancedModule())
                 .ToList();
 
             allModules.ForEach(m =>
@@ -481,11 +485,21 @@ namespace WelmeBex.Utilities.VehicleManagement
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void RemoveScannedModulesAndParameters(Vehicle vehicle, IList<VehicleEnhancedModule> modules)
+        internal static void RemoveScannedModulesAndParameters(Vehicle vehicle, IList<EnhancedModule> modules)
         {
             // Despite its name, this only adds the non-duplicate modules. It passes false so that
             // nothing is removed.
             SaveScannedEnhancedModules(vehicle, modules, false);
+        }
+
+        /// <summary>
+        /// Looks for a newer module tests values file (the enhanced definitions of the vehicle's
+        /// make) for the vehicle. The program ships no enhanced definition database, so there is
+        /// no file to update.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static void ScanForModuleTestsValuesFileUpdate(string vehicleId, string vin, CarMakeType carMake)
+        {
         }
 
         /// <summary>

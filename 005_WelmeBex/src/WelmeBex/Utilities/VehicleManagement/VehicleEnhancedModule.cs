@@ -1,3 +1,4 @@
+using WelmeBex.OBD2.Enhanced;
 using Newtonsoft.Json;
 using SQLite;
 
@@ -16,7 +17,7 @@ namespace WelmeBex.Utilities.VehicleManagement
 		public int ExtendedAddress { get; set; }
 
 		[Preserve(Conditional = true)]
-		public int CANBusPins { get; set; }
+		public CANBusPins CANBusPins { get; set; }
 
 		[Preserve(Conditional = true)]
 		public int BaudRate { get; set; }

@@ -1,3 +1,4 @@
+using WelmeBex.OBD2.Enhanced;
 using SQLite;
 
 namespace WelmeBex.Utilities.VehicleManagement

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using WelmeBex.Utilities.VehicleManagement.Repository;
+using WelmeBex.OBD2.Enhanced;
+using WelmeBex.OBD2.Enhanced.Toyota;
 
 namespace WelmeBex.Utilities.VehicleManagement
 {
@@ -41,8 +43,22 @@ namespace WelmeBex.Utilities.VehicleManagement
                 toRepository.Insert(importPids);
                 toRepository.Insert(importModules);
 
-                // Stored reports and graphs are copied without filtering.
+                // Stored reports, fuel logs, graphs and report strings are copied without
+                // filtering.
                 toRepository.Insert(fromRepository.Items<StoredVehicleDataItem>(vehicleToImport.VehicleId));
+                toRepository.Insert(fromRepository.Items<StoredFuelLog>(vehicleToImport.VehicleId));
+                toRepository.Insert(fromRepository.Items<StoredGraph>(vehicleToImport.VehicleId));
+                toRepository.Insert(fromRepository.Items<StoredReportString>(vehicleToImport.VehicleId));
+
+                // Toyota response rows count as duplicates when vehicle id, PID code and response
+                // all match. For example, rows "V1:21:41" and "V1:21:42" are both kept.
+                var existingToyotaItemsFilter = new HashSet<string>(
+                    toRepository.Items<ToyotaPIDResponseDataMap>(vehicleToImport.VehicleId).Select(t => $"{t.VehicleId}:{t.PIDCode}:{t.Response}"));
+
+                var importToyotaItems = fromRepository.Items<ToyotaPIDResponseDataMap>(vehicleToImport.VehicleId).Where(
+                    toyotaItem => !existingToyotaItemsFilter.Contains($"{toyotaItem.VehicleId}:{toyotaItem.PIDCode}:{toyotaItem.Response}")).ToList();
+
+                toRepository.Insert(importToyotaItems);
             }
         }
     }
@@ -60,14 +76,19 @@ namespace WelmeBex.Utilities.VehicleManagement
         {
             existingPIDFilter = new HashSet<string>(
                 from p in existingPids
-                let toyotaFunctionID = p.ModuleFunctionalIdentifier
+                let toyotaFunctionID = p.ModuleFunctionalIdentifier == ToyotaFunctionalCodes.EngineModuleFunctionalPhysicalResponseId ? "Toyota" : p.ModuleFunctionalIdentifier
                 select $"{p.PhysicalHeader}:{p.DataIdentifier}:{toyotaFunctionID}:{p.BytesToReturn}");
         }
 
         public bool IsDuplicate(VehicleEnhancedPid pid)
         {
-            string toyotaFunctionID = pid.ModuleFunctionalIdentifier;
+            string toyotaFunctionID = pid.ModuleFunctionalIdentifier == ToyotaFunctionalCodes.EngineModuleFunctionalPhysicalResponseId ? "Toyota" : pid.ModuleFunctionalIdentifier;
             return existingPIDFilter.Contains($"{pid.PhysicalHeader}:{pid.DataIdentifier}:{toyotaFunctionID}:{pid.BytesToReturn}");
+        }
+
+        public bool IsDuplicate(EnhancedPID pid)
+        {
+            return IsDuplicate(pid.ToVehicleEnhancedPid());
         }
     }
 
@@ -89,6 +110,11 @@ namespace WelmeBex.Utilities.VehicleManagement
         {
             return existingModulesFilter.Any(m => m.Address == module.Address && m.ExtendedAddress == module.ExtendedAddress
                 && m.Protocol == module.Protocol);
+        }
+
+        public bool IsDuplicate(EnhancedModule module)
+        {
+            return IsDuplicate(module.ToVehicleEnhancedModule());
         }
     }
 }

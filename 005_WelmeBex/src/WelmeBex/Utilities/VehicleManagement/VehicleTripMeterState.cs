@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 using WelmeBex.Utilities.Fuel;
 using SQLite;
+using System.Linq;
 using System.Runtime.CompilerServices;
 
 namespace WelmeBex.Utilities.VehicleManagement;
@@ -158,6 +159,22 @@ public class VehicleTripMeterState : VehicleChildOneToOne
 		: base()
 	{
 		createTripMeters();
+	}
+
+	/// <summary>
+	/// Stores the state as the trip meter state of the stored vehicle with this id; a vehicle not
+	/// stored yet has no row to keep it with.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public void Save(string vehicleId)
+	{
+		Vehicle vehicle = VehicleDatabase.GetAllVehicles().FirstOrDefault(v => v.VehicleId == vehicleId);
+
+		if (vehicle == null)
+			return;
+
+		SetParent(vehicle);
+		VehicleDatabase.Update(this);
 	}
 
 	/// <summary>

@@ -230,6 +230,10 @@ namespace WelmeBex.OBD2.Applications
          base.Dispose(disposing);
          // The animation is disposed on every call, whatever the disposing flag is.
          mConnectingStatusAnimation.Dispose();
+         // A disposed display takes no more of the scan tool's events (a later disconnect would
+         // call it).
+         mContext.ScanTool.ConnectionDebugMessageAvailable -= DebugMessageHandler;
+         mContext.ScanTool.ConnectionStatusChanged -= EventHandler;
       }
 
       #region Component Designer generated code

@@ -132,17 +132,18 @@ namespace WelmeBex.OBD2.Applications
                         // Past 1000 lines, the first 100 lines are removed. For example, if each
                         // of those lines is 20 characters, ipos = 100 × (20 + 1) = 2100, where the
                         // +1 counts each newline.
-                        if (rtbLog.Lines.Length > 1000)
+                        string[] lines = rtbLog.Lines;
+                        if (lines.Length > 1000)
                         {
                             int ipos = 0;
                             for (int i = 0; i < 100; i++)
-                                ipos += rtbLog.Lines[i].Length + 1;
+                                ipos += lines[i].Length + 1;
 
-                            // ReadOnly is lifted only around Cut so the selection can be removed,
-                            // and Cut also places that text on the clipboard.
+                            // ReadOnly is lifted only around the removal of the selection. The
+                            // removed lines don't go to the clipboard (Cut put them there).
                             rtbLog.ReadOnly = false;
                             rtbLog.Select(0, ipos);
-                            rtbLog.Cut();
+                            rtbLog.SelectedText = string.Empty;
                             rtbLog.ReadOnly = true;
                         }
 

@@ -85,6 +85,12 @@ namespace WelmeBex.Utilities.VehicleManagement.Repository
         void Delete<T>(string vehicleId) where T : class, IVehicleItem, new();
 
         /// <summary>
+        /// Deletes every stored row of the type, of all vehicles.
+        /// </summary>
+        void Delete<T>() where T : class, IVehicleItem, new();
+        void Delete<T>(T item) where T : class, IVehicleItem, new();
+
+        /// <summary>
         /// Starts reading the stored vehicles; InitialLoadCompleted tells when they are read and
         /// WaitForStartUpLoad blocks until then.
         /// </summary>

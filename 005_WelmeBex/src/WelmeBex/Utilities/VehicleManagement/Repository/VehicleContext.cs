@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using WelmeBex.OBD2;
+using WelmeBex.OBD2.Enhanced.Toyota;
 using SQLite;
 
 namespace WelmeBex.Utilities.VehicleManagement.Repository
@@ -72,6 +73,10 @@ namespace WelmeBex.Utilities.VehicleManagement.Repository
             connection.CreateTable<VehiclePreferences>();
             connection.CreateTable<VehicleEnhancedModule>();
             connection.CreateTable<VehicleEnhancedPid>();
+            connection.CreateTable<StoredFuelLog>();
+            connection.CreateTable<StoredGraph>();
+            connection.CreateTable<StoredReportString>();
+            connection.CreateTable<ToyotaPIDResponseDataMap>();
             vehicles = connection.Table<Vehicle>().ToList();
         }
 
@@ -280,6 +285,16 @@ namespace WelmeBex.Utilities.VehicleManagement.Repository
         {
             foreach (T item in Items<T>(vehicleId))
                 connection.Delete(item);
+        }
+
+        public void Delete<T>() where T : class, IVehicleItem, new()
+        {
+            connection.DeleteAll<T>();
+        }
+
+        public void Delete<T>(T item) where T : class, IVehicleItem, new()
+        {
+            connection.Delete(item);
         }
 
         public void Dispose()
