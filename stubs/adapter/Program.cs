@@ -102,6 +102,9 @@ namespace AdapterStandIn
         };
 
         readonly Car car;
+        // Programmable parameters 00-2F (ATPP) and whether each is on; they outlive resets.
+        readonly byte[] parameters = Enumerable.Repeat((byte)0xFF, 0x30).ToArray();
+        readonly bool[] parametersOn = new bool[0x30];
         bool echo, linefeeds, spaces, headers, auto, found;
         int protocol;
         long header;
@@ -111,6 +114,8 @@ namespace AdapterStandIn
         public Elm(Car car)
         {
             this.car = car;
+            // Parameter 0E (the power options) starts at 9A, the others at FF.
+            parameters[0x0E] = 0x9A;
             Reset();
         }
 
@@ -189,6 +194,32 @@ namespace AdapterStandIn
             }
             if (c == "CAF1" || (c.Length == 3 && c.StartsWith("AT") && c[2] >= '0' && c[2] <= '2') || (c.Length == 4 && c.StartsWith("ST") && IsHex(c.Substring(2))))
                 return Ok();
+            if (c == "PPS")
+            {
+                // Four parameters a line: "00:FF F  01:FF F  ...", N when on, F when off.
+                return Enumerable.Range(0, parameters.Length / 4)
+                    .Select(row => string.Join("  ", Enumerable.Range(row * 4, 4).Select(p => p.ToString("X2") + ":" + parameters[p].ToString("X2") + (parametersOn[p] ? " N" : " F"))))
+                    .ToList();
+            }
+            if (c.StartsWith("PP") && c.Length >= 6 && IsHex(c.Substring(2, 2)))
+            {
+                int parameter = Convert.ToInt32(c.Substring(2, 2), 16);
+                string action = c.Substring(4);
+                if ((action == "ON" || action == "OFF") && (parameter < parameters.Length || parameter == 0xFF))
+                {
+                    for (int p = 0; p < parameters.Length; p++)
+                    {
+                        if (p == parameter || parameter == 0xFF)
+                            parametersOn[p] = action == "ON";
+                    }
+                    return Ok();
+                }
+                if (action.StartsWith("SV") && action.Length == 4 && IsHex(action.Substring(2)) && parameter < parameters.Length)
+                {
+                    parameters[parameter] = Convert.ToByte(action.Substring(2), 16);
+                    return Ok();
+                }
+            }
             if (c.StartsWith("SH") && (c.Length == 5 || c.Length == 8 || c.Length == 10) && IsHex(c.Substring(2)))
             {
                 header = Convert.ToInt64(c.Substring(2), 16);

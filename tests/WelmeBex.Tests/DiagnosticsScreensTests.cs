@@ -11,41 +11,58 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using WelmeBex.OBD2;
 using WelmeBex.OBD2.Applications;
+using App.Options;
 using WelmeBex.Controls.Common;
+using WelmeBex.Interfaces;
 using WelmeBex.Utilities;
+using WelmeBex.Utilities.Fuel;
+using WelmeBex.Utilities.Logging;
 using Xunit;
 using TroubleCodeStatus = Readiness.TroubleCodeStatus;
 
 namespace WelmeBex.Tests.Applications
 {
     /// <summary>
-    /// The adapter stand-in (stubs/adapter) with a car, the host services a test builds
-    /// (ScreenTestContext) with their scan tool joined to it over the Wi-Fi link, and a window the
-    /// screens are shown in.
+    /// The program's host (App.Options.ServiceHost) with the services MainForm creates and hands
+    /// it, under a temporary folder; the adapter stand-in (stubs/adapter) with a car, which the
+    /// host's scan tool joins over the Wi-Fi link; and a window the screens are shown in.
     /// </summary>
-    internal sealed class CarScreens : IDisposable
+    internal sealed class CarScreens : IDisposable, IErrorNotifier, IStatusLog, Hosting.IAnalytics
     {
-        private readonly Process adapter;
-        private readonly int port;
+        private const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+        private readonly string folder;
+        private readonly string carText;
+        private readonly DebugLogger logger;
         private readonly int dwellTime;
         private readonly Form window = new Form();
+        private Process adapter;
+        private int port;
 
         /// <param name="carChange">edits the example car's text (stubs/adapter/car.txt) first</param>
         public CarScreens(string folder, Func<string, string> carChange = null)
         {
+            this.folder = folder;
             string car = null;
             for (DirectoryInfo parent = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); car == null && parent != null; parent = parent.Parent)
             {
                 string path = Path.Combine(parent.FullName, "stubs", "adapter", "car.txt");
                 car = File.Exists(path) ? path : null;
             }
-            string carFile = Path.Combine(folder, "car.txt");
-            File.WriteAllText(carFile, (carChange ?? (text => text))(File.ReadAllText(car)));
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "adapter.exe");
-            adapter = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" \"" + carFile + "\" 0") { UseShellExecute = false, RedirectStandardOutput = true });
-            string line = adapter.StandardOutput.ReadLine();
-            port = int.Parse(line.Substring(line.LastIndexOf(':') + 1));
-            Context = new ScreenTestContext(folder);
+            carText = (carChange ?? (text => text))(File.ReadAllText(car));
+
+            // As MainForm's constructor.
+            logger = new DebugLogger(new MessageLog(), folder, "Test", "1.0", "1.0");
+            ScanTool scanTool = new ScanTool(logger);
+            PIDMonitor pidMonitor = new PIDMonitor(scanTool, logger);
+            FuelCalculator fuelCalculator = new FuelCalculator(pidMonitor, scanTool);
+            Assembly program = typeof(IHostContext).Assembly;
+            object vehicleManagement = program.GetType("App.Options.VehicleManagement", true).GetConstructors(Members).Single()
+                .Invoke(new object[] { scanTool, pidMonitor, fuelCalculator, this });
+            DataLoggingPlayback playback = LivePidDataTests.NewPlayback(scanTool, pidMonitor, logger);
+            object[] services = { null, new Preferences(Path.Combine(folder, "preferences.xml")), this, scanTool, pidMonitor, fuelCalculator,
+                vehicleManagement, logger, null, playback, new MessageDispatcher(), folder, folder, null, null, null, this, null };
+            Context = (IHostContext)program.GetType("App.Options.ServiceHost", true).GetConstructors(Members).Single().Invoke(services);
+
             // The Settings page's PID monitor rate: the stand-in answers at once, a real adapter
             // takes tens of milliseconds a request.
             dwellTime = PIDMonitor.DwellTimeMSec;
@@ -53,14 +70,28 @@ namespace WelmeBex.Tests.Applications
             window.Size = new System.Drawing.Size(900, 700);
         }
 
-        public ScreenTestContext Context { get; private set; }
+        public IHostContext Context { get; private set; }
 
         /// <summary>
-        /// Connects on a worker, as the program's connection workflow (DocumentLoader) does, while
-        /// the window's messages run.
+        /// What the host's status bar was given to show.
+        /// </summary>
+        public List<Exception> Errors { get; } = new List<Exception>();
+
+        /// <summary>
+        /// Starts the stand-in with the car and connects on a worker, as the program's connection
+        /// workflow (DocumentLoader) does, while the window's messages run.
         /// </summary>
         public void Connect()
         {
+            if (adapter == null)
+            {
+                string carFile = Path.Combine(folder, "car.txt");
+                File.WriteAllText(carFile, carText);
+                string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "adapter.exe");
+                adapter = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" \"" + carFile + "\" 0") { UseShellExecute = false, RedirectStandardOutput = true });
+                string line = adapter.StandardOutput.ReadLine();
+                port = int.Parse(line.Substring(line.LastIndexOf(':') + 1));
+            }
             Task connect = Task.Run(() => Context.ScanTool.Connect(new WifiSettings(IPAddress.Loopback, port), CommunicationProtocol.Automatic));
             WaitFor(() => connect.IsCompleted);
             connect.Wait();
@@ -99,11 +130,56 @@ namespace WelmeBex.Tests.Applications
             Context.PidMonitor.Shutdown();
             if (Context.ScanTool.Connected)
                 Context.ScanTool.Disconnect();
-            Context.Logger.Shutdown();
-            adapter.Kill();
-            adapter.WaitForExit();
-            adapter.Dispose();
+            logger.Shutdown();
+            if (adapter != null)
+            {
+                adapter.Kill();
+                adapter.WaitForExit();
+                adapter.Dispose();
+            }
             PIDMonitor.DwellTimeMSec = dwellTime;
+        }
+
+        string IErrorNotifier.ErrorMessage { set { } }
+
+        void IErrorDisplay.DisplayError(Exception ex)
+        {
+            Errors.Add(ex);
+        }
+
+        void IErrorDisplay.ClearError()
+        {
+        }
+
+        void IStatusLog.LogError(Exception ex)
+        {
+            Errors.Add(ex);
+        }
+
+        void IStatusLog.AddMessage(string message)
+        {
+        }
+
+        void IStatusLog.AddDebugMessage(string message)
+        {
+        }
+
+        bool Hosting.IAnalytics.IsEnabled => false;
+
+        void Hosting.IAnalytics.Flush()
+        {
+        }
+
+        void Hosting.IAnalytics.TrackVehicle(string kind, WelmeBex.Utilities.VehicleManagement.Vehicle vehicle)
+        {
+        }
+
+        void Hosting.IAnalytics.TrackEvent(string name, IDictionary<string, string> properties)
+        {
+        }
+
+        void Hosting.IAnalytics.TrackPage(string name)
+        {
         }
     }
 
@@ -116,24 +192,22 @@ namespace WelmeBex.Tests.Applications
         public static void Answer(Action<Form> answer, Action run)
         {
             HashSet<Form> answered = new HashSet<Form>();
-            EventHandler idle = delegate
+            // A timer, not Application.Idle: Mono raises no Idle in a dialog opened while
+            // Application.DoEvents runs.
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                timer.Tick += delegate
                 {
-                    if (form.Modal && form.Visible && answered.Add(form))
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                     {
-                        answer(form);
+                        if (form.Modal && form.Visible && answered.Add(form))
+                        {
+                            answer(form);
+                        }
                     }
-                }
-            };
-            Application.Idle += idle;
-            try
-            {
+                };
+                timer.Start();
                 run();
-            }
-            finally
-            {
-                Application.Idle -= idle;
             }
         }
 
@@ -267,7 +341,7 @@ namespace WelmeBex.Tests.Applications
                 Application.DoEvents();
                 TextBox details = (TextBox)Field<TroubleCodeInformation>(codes, "troubleCodeInformation").Controls[0];
                 Assert.Equal("P0171", details.Lines[0]);
-                Assert.Empty(car.Context.Errors);
+                Assert.Empty(car.Errors);
             }
         }
 
@@ -293,7 +367,7 @@ namespace WelmeBex.Tests.Applications
                 CarScreens.WaitFor(() => list.Groups["Stored"].Items.Count == 0 && list.Items.Count > 0);
                 Assert.Empty(Codes(list, "Pending"));
                 Assert.Equal(new[] { "P0420" }, Codes(list, "Permanent"));
-                Assert.Empty(car.Context.Errors);
+                Assert.Empty(car.Errors);
             }
         }
 
@@ -327,7 +401,7 @@ namespace WelmeBex.Tests.Applications
                 Dialogs.Run(() => Click(codes, "OnLoadTroubleCodesToolStripButtonClick"), path: saved);
                 Assert.Equal(new[] { "P0301", "P0420" }, Codes(list, "Stored"));
                 Assert.Equal(new[] { "P0171" }, Codes(list, "Pending"));
-                Assert.Empty(car.Context.Errors);
+                Assert.Empty(car.Errors);
             }
         }
 
@@ -363,7 +437,7 @@ namespace WelmeBex.Tests.Applications
                 Application.DoEvents();
                 Dialogs.Run(() => Click(frame, "OnOpen"), path: saved);
                 Assert.Equal(2140, rows.Cast<PIDDisplayItem>().Single(row => row.PIDResponse.PID == PID.SAE.EngineRPM).PIDResponse.Value, 1);
-                Assert.Empty(car.Context.Errors);
+                Assert.Empty(car.Errors);
             }
         }
 
@@ -428,7 +502,7 @@ namespace WelmeBex.Tests.Applications
                     next.PageActive = true;
                     Assert.Equal(new[] { PID.SAE.EngineRPM, PID.SAE.VehicleSpeed }.OrderBy(pid => pid.Name), next.RequiredPIDs.OrderBy(pid => pid.Name));
                 }
-                Assert.Empty(car.Context.Errors);
+                Assert.Empty(car.Errors);
             }
         }
 
@@ -458,7 +532,7 @@ namespace WelmeBex.Tests.Applications
                 Assert.Contains("12.6", File.ReadAllText(saved));
                 Click(terminal, "HandleNew");
                 Assert.Equal(string.Empty, log.Text);
-                Assert.Empty(car.Context.Errors);
+                Assert.Empty(car.Errors);
             }
         }
 
@@ -485,7 +559,7 @@ namespace WelmeBex.Tests.Applications
 
                 Click(raw, "bNew_Click");
                 Assert.Equal(string.Empty, log.Text);
-                Assert.Empty(car.Context.Errors);
+                Assert.Empty(car.Errors);
             }
         }
     }
