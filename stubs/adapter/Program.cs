@@ -231,13 +231,12 @@ namespace AdapterStandIn
             if ((c.StartsWith("SP") || c.StartsWith("TP")) && c.Length >= 3 && c.Length <= 4 && IsHex(c.Substring(c.Length - 1)))
             {
                 bool startAt = c.Length == 4;
-                if (startAt && c[2] != 'A')
+                int number = Convert.ToInt32(c.Substring(c.Length - 1), 16);
+                if ((startAt && c[2] != 'A') || number > 12)
                     return new List<string> { "?" };
-                protocol = Convert.ToInt32(c.Substring(c.Length - 1), 16);
+                protocol = number;
                 auto = startAt || protocol == 0;
                 found = !auto;
-                if (protocol > 12)
-                    return new List<string> { "?" };
                 return Ok();
             }
             return new List<string> { "?" };

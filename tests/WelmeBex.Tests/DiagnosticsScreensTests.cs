@@ -50,12 +50,16 @@ namespace WelmeBex.Tests.Applications
             }
             carText = (carChange ?? (text => text))(File.ReadAllText(car));
 
-            // As MainForm's constructor.
+            // As Program.Main (the licence, none here: unlicensed), then MainForm's constructor.
+            Assembly program = typeof(IHostContext).Assembly;
+            object licence = program.GetType("Client.SyncClient", true).GetProperty("IsValid", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.DeclaredOnly).GetValue(null);
+            Task load = (Task)program.GetType("Licensing.UpdateClient", true).GetMethod("LoadAsync", Members, null, Type.EmptyTypes, null).Invoke(licence, null);
+            WaitFor(() => load.IsCompleted);
+            load.Wait();
             logger = new DebugLogger(new MessageLog(), folder, "Test", "1.0", "1.0");
             ScanTool scanTool = new ScanTool(logger);
             PIDMonitor pidMonitor = new PIDMonitor(scanTool, logger);
             FuelCalculator fuelCalculator = new FuelCalculator(pidMonitor, scanTool);
-            Assembly program = typeof(IHostContext).Assembly;
             object vehicleManagement = program.GetType("App.Options.VehicleManagement", true).GetConstructors(Members).Single()
                 .Invoke(new object[] { scanTool, pidMonitor, fuelCalculator, this });
             DataLoggingPlayback playback = LivePidDataTests.NewPlayback(scanTool, pidMonitor, logger);
