@@ -35,20 +35,13 @@ namespace WelmeBex.Tests.Applications
         private readonly DebugLogger logger;
         private readonly int dwellTime;
         private readonly Form window = new Form();
-        private Process adapter;
-        private int port;
+        private AdapterStandIn adapter;
 
         /// <param name="carChange">edits the example car's text (stubs/adapter/car.txt) first</param>
         public CarScreens(string folder, Func<string, string> carChange = null)
         {
             this.folder = folder;
-            string car = null;
-            for (DirectoryInfo parent = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); car == null && parent != null; parent = parent.Parent)
-            {
-                string path = Path.Combine(parent.FullName, "stubs", "adapter", "car.txt");
-                car = File.Exists(path) ? path : null;
-            }
-            carText = (carChange ?? (text => text))(File.ReadAllText(car));
+            carText = (carChange ?? (text => text))(File.ReadAllText(AdapterStandIn.ExampleCar));
 
             // As Program.Main (the licence, none here: unlicensed), then MainForm's constructor.
             Assembly program = typeof(IHostContext).Assembly;
@@ -91,12 +84,9 @@ namespace WelmeBex.Tests.Applications
             {
                 string carFile = Path.Combine(folder, "car.txt");
                 File.WriteAllText(carFile, carText);
-                string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "adapter.exe");
-                adapter = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" \"" + carFile + "\" 0") { UseShellExecute = false, RedirectStandardOutput = true });
-                string line = adapter.StandardOutput.ReadLine();
-                port = int.Parse(line.Substring(line.LastIndexOf(':') + 1));
+                adapter = new AdapterStandIn(carFile);
             }
-            Task connect = Task.Run(() => Context.ScanTool.Connect(new WifiSettings(IPAddress.Loopback, port), CommunicationProtocol.Automatic));
+            Task connect = Task.Run(() => Context.ScanTool.Connect(new WifiSettings(IPAddress.Loopback, adapter.Port), CommunicationProtocol.Automatic));
             WaitFor(() => connect.IsCompleted);
             connect.Wait();
         }
@@ -136,11 +126,7 @@ namespace WelmeBex.Tests.Applications
                 Context.ScanTool.Disconnect();
             logger.Shutdown();
             if (adapter != null)
-            {
-                adapter.Kill();
-                adapter.WaitForExit();
                 adapter.Dispose();
-            }
             PIDMonitor.DwellTimeMSec = dwellTime;
         }
 

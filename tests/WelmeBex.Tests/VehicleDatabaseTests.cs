@@ -13,12 +13,17 @@ namespace WelmeBex.Tests
     /// </summary>
     public class VehicleDatabaseTests
     {
-        private static readonly string Folder = Path.Combine(Path.GetTempPath(), "welmebex-vehicles-" + Guid.NewGuid().ToString("N"));
+        private static string Folder => Path.GetDirectoryName(VehicleDatabase.DatabasePath);
 
         static VehicleDatabaseTests()
         {
-            Directory.CreateDirectory(Folder);
-            VehicleDatabase.Initialize(Folder);
+            // The program that MainWindowTests starts may have initialized it already.
+            if (!VehicleDatabase.IsInitialized)
+            {
+                string folder = Path.Combine(Path.GetTempPath(), "welmebex-vehicles-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(folder);
+                VehicleDatabase.Initialize(folder);
+            }
         }
 
         private static Vehicle StoreNew(string vin)

@@ -1,11 +1,14 @@
 using System;
 using System.Threading.Tasks;
+using WelmeBex.Interfaces.Plotting;
+using WelmeBex.OBD2.Applications.Logs;
 using WelmeBex.Resources;
+using WelmeBex.Utilities;
 
 namespace DataMapEditing
 {
     public partial class DataMapEditor
-        : System.Windows.Forms.UserControl, GraphHosting.IGraphHost, App.Options.IImageReceiver, WelmeBex.Resources.IApplyResources
+        : System.Windows.Forms.UserControl, IReadPIDs, App.Options.IImageReceiver, WelmeBex.Resources.IApplyResources
     {
         #region Fields
 
@@ -13,7 +16,7 @@ namespace DataMapEditing
         private bool bound;
         private bool active;
         private bool tabsLoaded;
-        private SettingsSource.DisplayValueMode[] displayModes;
+        private StatisticalValue[] displayModes;
 
         #endregion
 
@@ -29,7 +32,7 @@ namespace DataMapEditing
 
         #region Properties
 
-        private DataMapPanel SelectedPanel
+        private DataMapView SelectedPanel
         {
             get
             {
@@ -73,13 +76,13 @@ namespace DataMapEditing
                 displayValueComboBox.Items.Clear();
                 // displayModes keeps the enum order, so a combo box index is also an index into
                 // this array.
-                displayModes = (SettingsSource.DisplayValueMode[])Enum.GetValues(typeof(SettingsSource.DisplayValueMode));
-                foreach (SettingsSource.DisplayValueMode mode in displayModes)
+                displayModes = (StatisticalValue[])Enum.GetValues(typeof(StatisticalValue));
+                foreach (StatisticalValue mode in displayModes)
                 {
                     int index = displayValueComboBox.Items.Add(mode.GetDescription());
                     // Starts on Current; this raises OnDisplayValueChanged, which does nothing
                     // while there are no tabs.
-                    if (mode == SettingsSource.DisplayValueMode.Current)
+                    if (mode == StatisticalValue.RecentValue)
                     {
                         displayValueComboBox.SelectedIndex = index;
                     }
@@ -90,8 +93,8 @@ namespace DataMapEditing
                 displayValueComboBox.EndUpdate();
             }
 
-            hostContext.ConnectionManager.GetConnection().AddStateChangedHandler(OnConnectionStateChanged);
-            hostContext.GraphManager.GetRecorder().AddStateChangedHandler(OnRecordingStateChanged);
+            hostContext.ScanTool.ConnectionStatusChanged += (sender, args) => OnConnectionStateChanged(sender, args);
+            hostContext.PidMonitor.Playback.RecordedPlaybackChanged += OnRecordingStateChanged;
         }
 
         /// <inheritdoc/>
@@ -116,24 +119,24 @@ namespace DataMapEditing
                 {
                     tabsLoaded = true;
 
-                    if (ChartProfileStore.Count == 0)
+                    if (DataMapConfigurationManager.NumberOfConfigurations == 0)
                     {
-                        ChartProfileStore.Add(ChartProfile.Default);
+                        DataMapConfigurationManager.AddConfiguration(DataMapConfiguration.Default);
                     }
 
-                    foreach (ChartProfile profile in ChartProfileStore.GetAll())
+                    foreach (DataMapConfiguration profile in DataMapConfigurationManager.GetConfigurations())
                     {
                         AddTab(profile);
                     }
 
                     // Registration happens once, after the tabs exist, so the first query of
-                    // ActiveSources can find a selected panel.
-                    hostContext.GraphManager.Register(this);
+                    // RequiredPIDs can find a selected panel.
+                    hostContext.PidMonitor.RegisterPIDReader(this);
                 }
                 else
                 {
-                    // Covers every later toggle, including deactivation, so graphs re-read
-                    // ActiveSources, which returns null while inactive.
+                    // Covers every later toggle, including deactivation, so the PID monitor re-reads
+                    // RequiredPIDs, which returns null while inactive.
                     RaiseChanged(System.EventArgs.Empty);
                 }
 
@@ -143,21 +146,21 @@ namespace DataMapEditing
             return Task.CompletedTask;
         }
 
-        private DataMapPanel GetPanel(System.Windows.Forms.TabPage tab)
+        private DataMapView GetPanel(System.Windows.Forms.TabPage tab)
         {
             if (tab.Controls.Count == 0)
             {
                 return null;
             }
-            // Each tab made by AddTab holds exactly one DataMapPanel as its first control; other
+            // Each tab made by AddTab holds exactly one DataMapView as its first control; other
             // content yields null.
-            return tab.Controls[0] as DataMapPanel;
+            return tab.Controls[0] as DataMapView;
         }
 
-        private System.Windows.Forms.TabPage AddTab(ChartProfile profile)
+        private System.Windows.Forms.TabPage AddTab(DataMapConfiguration profile)
         {
-            DataMapPanel panel = new DataMapPanel();
-            panel.Bind(hostContext, profile);
+            DataMapView panel = new DataMapView();
+            panel.Initialize(hostContext, profile);
             panel.Dock = System.Windows.Forms.DockStyle.Fill;
 
             System.Windows.Forms.TabPage tab = new System.Windows.Forms.TabPage(profile.Name);
@@ -188,26 +191,26 @@ namespace DataMapEditing
         /// </summary>
         private void UpdateActivePanel()
         {
-            DataMapPanel selectedPanel = SelectedPanel;
+            DataMapView selectedPanel = SelectedPanel;
             if (selectedPanel != null)
             {
-                selectedPanel.IsActive = active;
+                selectedPanel.IsCollecting = active;
                 foreach (System.Windows.Forms.TabPage tab in tabControl.TabPages)
                 {
-                    DataMapPanel panel = GetPanel(tab);
+                    DataMapView panel = GetPanel(tab);
                     if (panel != null)
                     {
                         if (ReferenceEquals(panel, selectedPanel))
                         {
                             continue;
                         }
-                        panel.IsActive = false;
+                        panel.IsCollecting = false;
                     }
                 }
             }
         }
 
-        private Task OnConnectionStateChanged(object sender, Changes.ChangeEventArgs args)
+        private Task OnConnectionStateChanged(object sender, WelmeBex.OBD2.ConnectionStatusChangedEventArgs args)
         {
             Marshalling.TaskRunner.RunOnUiThread(new System.Action(() =>
             {
@@ -215,7 +218,7 @@ namespace DataMapEditing
                 {
                     // Callbacks may come from a non-UI thread, so the button is set on the UI
                     // thread through TaskRunner.
-                    configureButton.Enabled = !args.IsConnected();
+                    configureButton.Enabled = !args.Connected;
                 }
                 catch (Exception exception)
                 {
@@ -226,7 +229,7 @@ namespace DataMapEditing
             return Task.CompletedTask;
         }
 
-        private void OnRecordingStateChanged(object sender, GraphHosting.RecordingStateEventArgs e)
+        private void OnRecordingStateChanged(object sender, RecordedDataPlayBackEventArgs e)
         {
             Marshalling.TaskRunner.RunOnUiThread(new System.Action(() =>
             {
@@ -234,7 +237,7 @@ namespace DataMapEditing
                 {
                     // The connection state is re-read here because configuring must stay blocked
                     // while connected, even after recording stops.
-                    configureButton.Enabled = !e.IsRecording() && !hostContext.ConnectionManager.GetConnection().IsConnected();
+                    configureButton.Enabled = !e.PlaybackRunning && !hostContext.ScanTool.Connected;
                 }
                 catch (Exception exception)
                 {
@@ -260,15 +263,15 @@ namespace DataMapEditing
                     return;
                 }
 
-                DataMapPanel panel = GetPanel(selectedTab);
+                DataMapView panel = GetPanel(selectedTab);
                 if (panel != null)
                 {
                     using (WelmeBex.PopupDialogForm dialog = new WelmeBex.PopupDialogForm())
                     {
-                        DataMapSettingsControl settings = new DataMapSettingsControl();
+                        DataMapConfigurationDisplay settings = new DataMapConfigurationDisplay();
                         // The dialog edits a clone, so cancelling leaves the live profile
                         // untouched.
-                        settings.Bind(hostContext, panel.Profile.Clone());
+                        settings.Initialize(hostContext, panel.Configuration.Clone());
 
                         dialog.SetUserControl(settings);
 
@@ -282,26 +285,27 @@ namespace DataMapEditing
                                 return;
                             }
 
-                            ChartProfile edited = settings.BuildProfile();
+                            DataMapConfiguration edited = settings.GetConfiguration();
                             // The edited profile is saved before the old file goes, so a failed
                             // save keeps the old file.
                             edited.Save();
 
-                            if (edited.Name != panel.Profile.Name)
+                            if (edited.Name != panel.Configuration.Name)
                             {
                                 // Reset datamap name in tab as it's been edited
                                 selectedTab.Text = edited.Name;
 
                                 // A rename writes a new file, and the file under the old name
                                 // would be left as a stale profile.
-                                panel.Profile.DeleteFile();
+                                panel.Configuration.Delete();
                             }
-                            panel.Profile = edited;
+                            DataMapConfigurationManager.ReplaceConfiguration(panel.Configuration, edited);
+                            panel.Configuration = edited;
                             // Re-sync the combo box to the new profile's display mode; this
                             // assignment raises OnDisplayValueChanged, which writes the same mode
                             // back to the panel. If the mode is not in displayModes, IndexOf gives
                             // -1 and the box shows no selection.
-                            displayValueComboBox.SelectedIndex = Array.IndexOf(displayModes, panel.DisplayValue);
+                            displayValueComboBox.SelectedIndex = Array.IndexOf(displayModes, panel.StatisticalValue);
                         }
                     }
                 }
@@ -318,24 +322,24 @@ namespace DataMapEditing
             {
                 hostContext.ErrorNotifier.ClearError();
 
-                ChartProfile profile = ChartProfile.Default;
+                DataMapConfiguration profile = DataMapConfiguration.Default;
                 // The default profile gets a name no stored profile already uses, so its file
                 // cannot overwrite another map.
-                ChartProfileStore.EnsureUniqueName(profile);
+                DataMapConfigurationManager.EnsureUniqueName(profile);
 
                 using (WelmeBex.PopupDialogForm dialog = new WelmeBex.PopupDialogForm())
                 {
-                    DataMapSettingsControl settings = new DataMapSettingsControl();
-                    settings.Bind(hostContext, profile);
+                    DataMapConfigurationDisplay settings = new DataMapConfigurationDisplay();
+                    settings.Initialize(hostContext, profile);
 
                     dialog.SetUserControl(settings);
 
                     if (dialog.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                     {
-                        profile = settings.BuildProfile();
+                        profile = settings.GetConfiguration();
                         // Added to the store before its tab is created, so the tab always has a
                         // stored profile behind it.
-                        ChartProfileStore.Add(profile);
+                        DataMapConfigurationManager.AddConfiguration(profile);
 
                         System.Windows.Forms.TabPage tab = AddTab(profile);
                         tabControl.SelectedTab = tab;
@@ -354,25 +358,25 @@ namespace DataMapEditing
             {
                 hostContext.ErrorNotifier.ClearError();
 
-                DataMapPanel panel = SelectedPanel;
+                DataMapView panel = SelectedPanel;
                 if (panel != null)
                 {
-                    ChartProfile profile = panel.Profile;
+                    DataMapConfiguration profile = panel.Configuration;
 
                     if (System.Windows.Forms.DialogResult.Yes == System.Windows.Forms.MessageBox.Show(this, WelmeBex.Resources.General.Strings.ConfirmDeleteSelectedItemText, WelmeBex.Resources.General.Strings.DeleteQuestionCaption, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question))
                     {
                         // The panel is unsubscribed and detached before it leaves the tab, so it
                         // stops receiving data once removed.
-                        panel.SetSubscribed(false);
-                        panel.Detach();
+                        panel.SetCollection(false);
+                        panel.PrepareDispose();
 
                         System.Windows.Forms.TabPage tab = tabControl.SelectedTab;
                         tab.Controls.Remove(panel);
                         tabControl.Controls.Remove(tab);
 
-                        // The file is deleted last; if an earlier step throws, the profile stays
-                        // on disk.
-                        profile.DeleteFile();
+                        // The profile leaves the list and its file is deleted last; if an earlier
+                        // step throws, the profile stays listed and on disk.
+                        DataMapConfigurationManager.RemoveConfiguration(profile);
                     }
                 }
             }
@@ -389,8 +393,8 @@ namespace DataMapEditing
                 hostContext.ErrorNotifier.ClearError();
 
                 // Clear data map so data is reset
-                DataMapPanel panel = SelectedPanel;
-                panel?.Clear();
+                DataMapView panel = SelectedPanel;
+                panel?.ClearData();
             }
             catch (Exception exception)
             {
@@ -404,12 +408,12 @@ namespace DataMapEditing
             {
                 hostContext.ErrorNotifier.ClearError();
 
-                DataMapPanel panel = SelectedPanel;
+                DataMapView panel = SelectedPanel;
                 if (panel != null)
                 {
                     // SelectedIndex is -1 when nothing is selected, which would throw here; the
                     // catch below routes that to the error notifier.
-                    panel.DisplayValue = displayModes[displayValueComboBox.SelectedIndex];
+                    panel.StatisticalValue = displayModes[displayValueComboBox.SelectedIndex];
                 }
             }
             catch (Exception exception)
@@ -422,19 +426,19 @@ namespace DataMapEditing
         {
             try
             {
-                DataMapPanel panel = SelectedPanel;
+                DataMapView panel = SelectedPanel;
 
                 if (panel != null)
                 {
                     UpdateActivePanel();
-                    displayValueComboBox.SelectedIndex = Array.IndexOf(displayModes, panel.DisplayValue);
+                    displayValueComboBox.SelectedIndex = Array.IndexOf(displayModes, panel.StatisticalValue);
                 }
 
                 // Configuring is allowed only for a panel that is not active; without a selection
                 // the button is disabled.
-                configureButton.Enabled = panel != null && !panel.IsActive;
+                configureButton.Enabled = panel != null && !panel.IsCollecting;
 
-                // Graph views are told to re-read ActiveSources, since switching tabs changes the
+                // The PID monitor is told to re-read RequiredPIDs, since switching tabs changes the
                 // selected map's sources.
                 RaiseChanged(EventArgs.Empty);
             }
@@ -448,41 +452,41 @@ namespace DataMapEditing
         #region IGraphHost Members
 
         /// <inheritdoc/>
-        public PidModel.EditablePid[] ActiveSources
+        public WelmeBex.OBD2.PID[] RequiredPIDs
         {
             get
             {
-                // An inactive editor offers no sources, so the graphing views get null and do not
+                // An inactive editor offers no sources, so the PID monitor gets null and does not
                 // touch the tabs from another thread.
                 if (active == false)
                 {
                     return null;
                 }
 
-                PidModel.EditablePid[] result = null;
-                // Invoke blocks until the UI thread has run the lambda, so result is assigned
+                WelmeBex.OBD2.PID[] result = null;
+                // Waiting blocks until the UI thread has run the lambda, so result is assigned
                 // before it is returned. Exceptions are reported inside, leaving result null.
                 Marshalling.TaskRunner.RunOnUiThread(new System.Action(() =>
                 {
                     try
                     {
-                        DataMapPanel panel = SelectedPanel;
+                        DataMapView panel = SelectedPanel;
                         if (panel != null)
                         {
-                            result = panel.Sources;
+                            result = panel.RequiredPIDs;
                         }
                     }
                     catch (Exception exception)
                     {
                         ShowError(exception);
                     }
-                }));
+                })).Wait();
                 return result;
             }
         }
 
         /// <inheritdoc/>
-        public event EventHandler Changed;
+        public event EventHandler RequiredPIDsChanged;
 
         /// <summary>
         /// Raises the <see cref="Changed"/> event.
@@ -490,7 +494,7 @@ namespace DataMapEditing
         /// <param name="e">Event arguments</param>
         protected void RaiseChanged(EventArgs e)
         {
-            System.EventHandler handler = Changed;
+            System.EventHandler handler = RequiredPIDsChanged;
             if (handler != null)
             {
                 handler(this, e);

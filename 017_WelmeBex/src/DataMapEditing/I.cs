@@ -10,15 +10,17 @@ using WelmeBex.Resources;
 using WelmeBex.Resources.General;
 using App.Options;
 using App.Text;
-using Changes;
 using Client;
-using DiagnosticsResult;
-using Ecus;
 using Marshalling;
-using PidModel;
-using Plugins;
-using Protocols;
-using SelectionResults;
+using WelmeBex.OBD2.Plugins;
+using EditablePid = WelmeBex.OBD2.PID;
+using IListItem = WelmeBex.Utilities.LoggableItem;
+using PidItem = WelmeBex.Utilities.PIDLoggableItem;
+using PidRecord = WelmeBex.OBD2.UserPID;
+using PluginNode = WelmeBex.OBD2.Applications.UserPIDLoggableItem;
+using ElementNode = WelmeBex.OBD2.Applications.PIDPluginLoggableItem;
+using QueriedECU = WelmeBex.OBD2.SupportedPIDs;
+using UserPidsView = WelmeBex.OBD2.Applications.UserDefinedPIDList;
 
 namespace DataMapEditing
 {
@@ -122,9 +124,9 @@ namespace DataMapEditing
 
             // The supported set is only taken once the value manager is initialized; otherwise a
             // set from an earlier load is kept, or the list stays unfiltered if none was ever set.
-            if (m_ScanContext.VehicleConnection.GetPidManager().IsInitialized())
+            if (m_ScanContext.ScanTool.Connected)
             {
-                SetValidMids(m_ScanContext.VehicleConnection.GetActiveProtocol().GetSupportedPids());
+                SetValidMids(m_ScanContext.ScanTool.GetSupportedPIDs());
             }
             
             // Must run after the fields above are stored, because every list build reads the
@@ -197,21 +199,22 @@ namespace DataMapEditing
                 IEnumerable<EditablePid> pidsToAdd;
                 if (m_IsObd1Vehicle)
                 {
-                    pidsToAdd = PidCatalog.GetObd1Pids();
+                    // The program carries no OBD-I definitions, so an OBD-I vehicle lists none.
+                    pidsToAdd = new EditablePid[0];
                 }
                 else
                 {
-                    pidsToAdd = PidCatalog.GetObd2Pids();
+                    pidsToAdd = m_ScanContext.ScanTool.GetNumericPIDs();
                 }
                 foreach (EditablePid pid in pidsToAdd)
                 {
                     //If a filter is configured and the PID is NOT present in the filter, do not show it
                     if (ValidMIDs == null || !m_ValidateInSAE || ValidMIDs.Contains(pid))
                     {
-                        // Entries the scan device skips, and the placeholder for unsupported
-                        // values, are left out even when the filter is off or no supported set is
-                        // known.
-                        if (!IScanToolDevice.SkipPid(pid) && pid != EditablePid.GetUnsupportedPid().Mid)
+                        // Calculated values, which the scan tool does not read from the vehicle,
+                        // are left out even when the filter is off or no supported set is known;
+                        // the fuel tab lists them.
+                        if (!pid.IsCalculated)
                             listValidMids.AddItem(new PidItem(pid));
                     }
                 }
@@ -230,9 +233,9 @@ namespace DataMapEditing
             try
             {
                 sel_PIDs.Clear();
-                foreach (ComputedPID pid in EditablePid.GetComputedPids())
+                foreach (EditablePid pid in EditablePid.Custom.All)
                 {
-                    sel_PIDs.AddItem(new ComputedValue(pid));
+                    sel_PIDs.AddItem(new PidItem(pid));
                 }
             }
             finally
@@ -244,7 +247,8 @@ namespace DataMapEditing
             try
             {
                 availableAdapterPIDsBox.Clear();
-                foreach (AdapterPID pid in EditablePid.GetAdapterPids().GetValues())
+                // The program reads no values from the adapter itself, so this list stays empty.
+                foreach (EditablePid pid in new EditablePid[0])
                 {
                     availableAdapterPIDsBox.AddItem(new PidItem(pid));
                 }
@@ -259,7 +263,8 @@ namespace DataMapEditing
             {
                 systemPIDs.Clear();
 
-                foreach (SystemPID pid in EditablePid.GetSystemPids())
+                // Nor does it keep values of its own system, so this list stays empty too.
+                foreach (EditablePid pid in new EditablePid[0])
                 {
                     systemPIDs.AddItem(new PidItem(pid));
                 }
@@ -273,16 +278,16 @@ namespace DataMapEditing
             // they are never added back by this control, so a later rebuild cannot restore them.
             if (SyncClient.IsValid.Current.Http)
             {
-                availableUserPIDsControl.Load(m_ScanContext);
-                availableUserPIDsControl.RefreshPids(false);
+                availableUserPIDsControl.Init(m_ScanContext, true);
+                availableUserPIDsControl.RefreshDisplay(false);
 
                 availablePIDsBox.BeginUpdate();
                 try
                 {
                     availablePIDsBox.Clear();
-                    foreach (FuelPID pid in EditablePid.GetFuelPidProvider().GetAllFuelSystemPids((ProtocolInfo)m_ScanContext.VehicleConnection.GetActiveProtocol())) 
+                    foreach (WelmeBex.Utilities.Fuel.FuelDisplayType fuelDisplayType in Enum.GetValues(typeof(WelmeBex.Utilities.Fuel.FuelDisplayType))) 
                     {
-                        availablePIDsBox.AddItem(new PidItem(pid));
+                        availablePIDsBox.AddItem(new WelmeBex.Utilities.FuelLoggableItem(fuelDisplayType));
                     }
                 }
                 finally
@@ -292,7 +297,7 @@ namespace DataMapEditing
 
                 // When plugins are disabled only the tab is removed and the plugin list keeps
                 // whatever it held before.
-                if (!PluginManager.IsEnabled)
+                if (!PIDPluginManager.HasPlugins)
                 {
                     RemovePluginsTab();
                 }
@@ -302,7 +307,7 @@ namespace DataMapEditing
                     try
                     {
                         fuelPIDs.Clear();
-                        foreach (PidPlugin plugin in PluginManager.Plugins)
+                        foreach (PIDPluginDescriptor plugin in PIDPluginManager.Plugins)
                         {
                             fuelPIDs.AddItem(new ElementNode(plugin));
                         }
@@ -339,18 +344,18 @@ namespace DataMapEditing
                 m_TargetECUTab = null;
             }
 
-            QueriedECU targetECU = m_ScanContext.Network.GetTargetFunctionalECU(); 
+            QueriedECU targetECU = m_ScanContext.ScanTool.GetSupportedPIDsByECU().FirstOrDefault(ecu => ecu.ECU == m_ScanContext.ScanTool.ActiveECU); 
 
             // A module with no current values gets no tab at all, so the tab count changes from
             // vehicle to vehicle.
-            if (targetECU != null && targetECU.GetCurrentPidsCopy().Count > 0)
+            if (targetECU != null && targetECU.Count > 0)
             {
-                m_TargetECUTab = new PluginTabPage(targetECU.GetECUName());
+                m_TargetECUTab = new PluginTabPage(targetECU.ECUName);
                 SelectablePIDsListBox targetPIDControl = new SelectablePIDsListBox
                 {
                     Dock = DockStyle.Fill
                 };
-                targetPIDControl.PopulateControl((IErrorDisplay)m_ScanContext.ErrorNotifier, m_ScanContext.Scanner.GetScanController(), m_ScanContext.VehicleConnection, targetECU);
+                targetPIDControl.PopulateControl(targetECU);
                 m_TargetECUTab.HostControl(targetPIDControl);
                 tabControl.TabPages.Add(m_TargetECUTab);                
 
@@ -392,7 +397,7 @@ namespace DataMapEditing
                 // The user tab always yields exactly one entry, built from the current command
                 // even when nothing is selected.
                 var retArr = new IListItem[1];
-                retArr[0] = new PluginNode(availableUserPIDsControl.SelectedCommand);
+                retArr[0] = new PluginNode(availableUserPIDsControl.SelectedItem);
                 return retArr;
             }
             else if (tabControl.SelectedTab == pluginTab)
@@ -452,7 +457,7 @@ namespace DataMapEditing
             }
             else if (tabControl.SelectedTab == userTab)
             {
-                PidRecord[] UserPIDs = availableUserPIDsControl.DisplayedPids;
+                PidRecord[] UserPIDs = WelmeBex.OBD2.UserPIDManager.GetPIDs();
                 List<IListItem> Holders = new List<IListItem>();
                 foreach(PidRecord Pid in UserPIDs)
                 {
@@ -502,9 +507,9 @@ namespace DataMapEditing
 
         internal void ReloadData()
         {
-            if (m_ScanContext.VehicleConnection.GetPidManager().IsInitialized())
+            if (m_ScanContext.ScanTool.Connected)
             {
-                SetValidMids(m_ScanContext.VehicleConnection.GetActiveProtocol().GetSupportedPids());
+                SetValidMids(m_ScanContext.ScanTool.GetSupportedPIDs());
             }
             else
             {
@@ -606,7 +611,7 @@ namespace DataMapEditing
         {
             try
             {
-                availableUserPIDsControl.RefreshPids(true);
+                availableUserPIDsControl.RefreshDisplay(true);
             }
             catch (Exception err)
             {

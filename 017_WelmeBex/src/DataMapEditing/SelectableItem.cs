@@ -1,12 +1,12 @@
-using App.Options;
-using SelectionResults;
+using IListItem = WelmeBex.Utilities.LoggableItem;
+using PidItem = WelmeBex.Utilities.PIDLoggableItem;
 
 namespace DataMapEditing
 {
     class SelectableItem
     {
         /// <summary>
-        /// Wraps a list item with a selection flag and the display name and extended description
+        /// Wraps a list item with a selection flag and the display name and descriptive name
         /// taken from it at construction.
         /// </summary>
         public SelectableItem(IListItem pid)
@@ -15,8 +15,8 @@ namespace DataMapEditing
             // The constructor accepts any IListItem but casts it to PidItem, so any other item
             // type throws InvalidCastException here.
             PidItem pid_ = (PidItem)pid;
-            Name = PidResultElement.GetDisplayName(pid_.GetDescription());
-            Description = pid.GetExtendedDescription();
+            Name = pid_.Name;
+            Description = pid.DescriptiveName;
 
         }
 

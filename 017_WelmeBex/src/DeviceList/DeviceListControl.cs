@@ -6,9 +6,11 @@ using WelmeBex.Resources.General;
 using WelmeBex.Resources;
 using App.Options;
 using App.Text;
-using Connectivity;
-using Dispatching;
+using System.Globalization;
+using Bluetooth.Addressing;
 using Marshalling;
+using Device = Bluetooth.Addressing.DeviceEntry;
+using Connection = Bluetooth.Addressing.ConnectionLink;
 
 namespace DeviceList
 {
@@ -29,7 +31,17 @@ namespace DeviceList
         /// <summary>
         /// the image settings received for the control
         /// </summary>
-        private ImageSettings CurrentImage;
+        private WelmeBex.OBD2.Applications.ColorTheme CurrentImage;
+
+        /// <summary>
+        /// the device chosen for the transport, read from the preferences on first use
+        /// </summary>
+        private Connection SelectedConnection;
+
+        /// <summary>
+        /// stands for no chosen device
+        /// </summary>
+        private static readonly Connection EmptyConnection = new Connection(new Device(string.Empty, new DeviceAddress(0UL), false));
 
         #endregion
 
@@ -58,14 +70,14 @@ namespace DeviceList
         {
             this.SetupMethods = SetupMethods;
 
-            Connection CurrentAddress = SetupMethods.DataSource.Transport.CurrentConnection;
+            Connection CurrentAddress = CurrentConnection;
 
             // if a device is already selected
-            if (CurrentAddress.Device.Address != Connection.Empty.Device.Address)
+            if (!CurrentAddress.Entry.Address.Equals(EmptyConnection.Entry.Address))
             {
                 // A device already chosen is shown on its own without a scan; a scan then only
                 // happens through Refresh.
-                Set_Up(new Device[] { CurrentAddress.Device });
+                Set_Up(new Device[] { CurrentAddress.Entry });
             }
             else
             {
@@ -134,18 +146,18 @@ namespace DeviceList
                             Device TempAddressMethod = CurrentAddressMethod;
 
                             // determine if the device is currently selected
-                            bool Selected = CurrentAddressMethod.Address == SetupMethods.DataSource.Transport.CurrentConnection.Device.Address;
+                            bool Selected = CurrentAddressMethod.Address.Equals(CurrentConnection.Entry.Address);
 
                             // if the device is currently selected
                             if (Selected)
                             {
                                 // update the device
-                                TempAddressMethod = SetupMethods.DataSource.Transport.CurrentConnection.Device;
+                                TempAddressMethod = CurrentConnection.Entry;
                                 // The stored device object is kept as the row's record and only
                                 // its pairing state and name are refreshed from the scan, so the
                                 // current connection and the grid row share one instance.
-                                SetupMethods.DataSource.Transport.CurrentConnection.Device.IsPaired = CurrentAddressMethod.IsPaired;
-                                SetupMethods.DataSource.Transport.CurrentConnection.Device.Name = CurrentAddressMethod.Name;
+                                CurrentConnection.Entry.IsPaired = CurrentAddressMethod.IsPaired;
+                                CurrentConnection.Entry.Description = CurrentAddressMethod.Description;
                             }
                             // if this is the only device
                             else if (DiscoveredBluetooth.Length == 1)
@@ -154,7 +166,7 @@ namespace DeviceList
                                 Selected = true;
 
                                 // select the device
-                                SetupMethods.DataSource.Transport.CurrentConnection = new Connection(TempAddressMethod);
+                                CurrentConnection = new Connection(TempAddressMethod);
                             }
 
                             // add the item
@@ -197,13 +209,49 @@ namespace DeviceList
             // UpdateBusyDisplay once the search ends.
             if (!IsBusy)
             {
-                ImageHelper.Apply(this, Image, true);
+                WelmeBex.OBD2.Applications.Themer.RecurseControlColorTheme(this, Image);
             }
         }
 
         #endregion
 
         #region Public Members
+
+        /// <summary>
+        /// the device chosen for the transport; the preferences keep its address (the paired
+        /// device), its name and pairing state come from the last search
+        /// </summary>
+        private Connection CurrentConnection
+        {
+            get
+            {
+                if (SelectedConnection == null)
+                {
+                    ulong Address;
+                    SelectedConnection = ulong.TryParse(SetupMethods.DataSource.ScanSettings.Identity.GetAddress(), NumberStyles.None, CultureInfo.InvariantCulture, out Address)
+                        ? new Connection(new Device(string.Empty, new DeviceAddress(Address), false))
+                        : EmptyConnection;
+                }
+
+                return SelectedConnection;
+            }
+            set
+            {
+                SelectedConnection = value;
+                SetupMethods.DataSource.ScanSettings.Identity = new PairedDevice(value.Entry.Description, value.Entry.Address.AddressAsUlong.ToString(CultureInfo.InvariantCulture), DeviceKind.None);
+            }
+        }
+
+        /// <summary>
+        /// the list is ready when no search for devices is running
+        /// </summary>
+        public bool IsReady
+        {
+            get
+            {
+                return !Busy;
+            }
+        }
 
         /// <summary>
         /// determines if a search for devices is running
@@ -276,7 +324,7 @@ namespace DeviceList
                     {
                         // The connection is replaced before the check marks change, so a failure
                         // in the cast or the constructor leaves every row's mark as it was.
-                        SetupMethods.DataSource.Transport.CurrentConnection = new Connection(((DeviceRow)AvailableDevices[e.RowIndex]).Record);
+                        CurrentConnection = new Connection(((DeviceRow)AvailableDevices[e.RowIndex]).Record);
 
                         // Check or uncheck everything else now
                         for (int Index = 0; Index < AvailableDevicesDataGridView.Rows.Count; Index++)
@@ -366,7 +414,7 @@ namespace DeviceList
             // colour is reset, and the fore colour keeps the value set while busy.
             if (CurrentImage != null)
             {
-                ImageHelper.Apply(this, CurrentImage, true);
+                WelmeBex.OBD2.Applications.Themer.RecurseControlColorTheme(this, CurrentImage);
                 return;
             }
 
@@ -424,7 +472,7 @@ namespace DeviceList
         {
             get
             {
-                return Record.Name;
+                return Record.Description;
             }
         }
 
@@ -437,7 +485,7 @@ namespace DeviceList
             {
                 // Shown as a number, so the address column sorts and displays as an integer rather
                 // than in a separated form.
-                return Record.Address.ToUInt64();
+                return Record.Address.AddressAsUlong;
             }
         }
 

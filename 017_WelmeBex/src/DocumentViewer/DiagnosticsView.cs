@@ -5,9 +5,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using App.Options;
 using App.Text;
-using Changes;
 using DeviceListResources;
-using Dispatching;
 using Marshalling;
 using WelmeBex.Resources;
 using WelmeBex.Resources.General;
@@ -19,7 +17,11 @@ using WelmeBex.Interfaces;
 using WelmeBex.OBD2;
 using WelmeBex.OBD2.Definitions;
 using WelmeBex.Utilities;
+using WelmeBex.Utilities.Html;
+using WelmeBex.Utilities.VehicleManagement;
+using WelmeBex.Interfaces.OBD2;
 using Strings = WelmeBex.Resources.General.Strings;
+using VehicleCheckResult = WelmeBex.Utilities.OBD2.DiagnosticReport;
 
 namespace DocumentViewer
 {
@@ -33,6 +35,11 @@ namespace DocumentViewer
         #endregion
 
         private int lastVersion = -1;
+        /// <summary>
+        /// Raised on each disconnect, so the next connection (perhaps to another vehicle) counts
+        /// as a changed version.
+        /// </summary>
+        private int sessionVersion;
         private IHostContext context;
         private bool canStore;
         private bool isBusy;
@@ -94,7 +101,7 @@ namespace DocumentViewer
         {
             get
             {
-                return lastVersion != context.Services.GetSession().GetVersion();
+                return lastVersion != sessionVersion;
             }
         }
 
@@ -102,7 +109,7 @@ namespace DocumentViewer
         {
             get
             {
-                return context.ApplicationName;
+                return context.MyDocumentsPath;
             }
         }
 
@@ -298,10 +305,10 @@ namespace DocumentViewer
                 // reach this control before it is first shown.
                 this.CreateHandle();
                 context = host;
-                context.Services.GetSession().AddDocumentChangedHandler(new AsyncEventHandler<VehicleCheckResult>(this.OnDocumentChanged));
-                context.Vehicles.AddSelectionChangedHandler(new EventHandler<DiagnosticsResult.SelectionChangedEventArgs>(this.OnStateChanged));
+                context.ScanTool.ConnectionStatusChanged += async (sender, e) => await this.OnDocumentChanged(sender, e);
+                context.VehicleManagement.ActiveVehicleChanged += this.OnStateChanged;
                 // The refresh button starts out reflecting the connection state at attach time.
-                refreshButton.Enabled = context.Services.GetSession().IsConnected();
+                refreshButton.Enabled = context.ScanTool.Connected;
                 UpdateButtonStates();
             }
 
@@ -320,7 +327,7 @@ namespace DocumentViewer
             // A reload starts only when the session is connected, the flag has just become true,
             // the session version differs from lastVersion and no other read is running; otherwise
             // only the flag is kept.
-            if (context.Services.GetSession().IsConnected() && pendingRefresh && IsVersionChanged && !isBusy)
+            if (context.ScanTool.Connected && pendingRefresh && IsVersionChanged && !isBusy)
             {
                 await SaveIfNeededAsync();
             }
@@ -328,13 +335,12 @@ namespace DocumentViewer
 
         private async System.Threading.Tasks.Task SaveIfNeededAsync()
         {
-            bool reload = !context.Services.GetSession().IsUnavailable();
+            bool reload = context.ScanTool.Connected;
             if (reload)
             {
-                // When the setting asks for a warning, the reload goes ahead only if
-                // CancelReadAsync returns false; with the setting off, the reload always goes
-                // ahead.
-                reload = !context.DataSource.Settings.WarnBeforeReading || !await context.Services.GetSession().CancelReadAsync();
+                // When the setting asks for a warning, the reload goes ahead only while the engine
+                // is off; with the setting off, the reload always goes ahead.
+                reload = !context.Preferences.General.ShowWarningOnDiagnosticReportPage || !await Task.Run(new Func<bool>(context.ScanTool.IsEngineRunning));
             }
 
             if (reload)
@@ -343,8 +349,8 @@ namespace DocumentViewer
             }
             else
             {
-                // A skipped reload resets the view on the dispatcher instead, so an unavailable
-                // session or a declined warning leaves no stale report on screen.
+                // Otherwise the warning asks first, on the dispatcher, and the view reloads only
+                // when the user agrees.
                 await TaskRunner.RunOnUiThread(new System.Func<System.Threading.Tasks.Task>(ResetViewAsync));
             }
         }
@@ -357,13 +363,13 @@ namespace DocumentViewer
                 // after the await may touch controls directly.
                 return await System.Threading.Tasks.Task.Run<T>(work).ConfigureAwait(false);
             }
-            catch (ConnectionException)
+            catch (IOException)
             {
                 // Connection and cancellation errors always reach the caller, so the calling flow
                 // can stop instead of going on with an empty result.
                 throw;
             }
-            catch (CancelledException)
+            catch (OperationCanceledException)
             {
                 throw;
             }
@@ -373,7 +379,7 @@ namespace DocumentViewer
                 // connected, and the caller then gets default(T), which is null for reference
                 // types, so callers must expect it; once the connection is lost the exception is
                 // rethrown.
-                if (!context.Services.GetSession().IsConnected())
+                if (!context.ScanTool.Connected)
                 {
                     throw;
                 }
@@ -475,13 +481,13 @@ namespace DocumentViewer
 
         private void UpdateButtonStates()
         {
-            bool hasSelection = context.Vehicles.GetSelected() != null;
+            bool hasSelection = context.VehicleManagement.ActiveVehicle != null;
             VehicleCheckResult document = CurrentDocument;
 
             // Storing is offered only for a document that may be stored and whose vehicle id
             // matches the selected vehicle, so a report is never written into another vehicle's
             // record. The id is boxed to object, so Equals compares by value.
-            storeButton.Enabled = hasSelection && document != null && canStore && ((object)document.GetVehicleId()).Equals(context.Vehicles.GetSelected().GetId());
+            storeButton.Enabled = hasSelection && document != null && canStore && ((object)document.VehicleFingerPrint).Equals(context.VehicleManagement.ActiveVehicle.General.VIN);
             // Loading needs only a selected vehicle; it does not depend on a document being shown.
             loadButton.Enabled = hasSelection;
         }
@@ -657,78 +663,70 @@ namespace DocumentViewer
         /// resulting document to the load context; on failure the document stays null.
         /// </summary>
         private async Task ReloadAsync() {
-            LoadContext loadContext = new LoadContext();
-            loadContext.viewer = this;
-            loadContext.document = null;
+            VehicleCheckResult document = null;
 
             try {
                 try {
-                    ModeReadSession session = new ModeReadSession();
-                    session.loadContext = loadContext;
+                    TroubleCodes troubleCodes;
                     // The busy flag is cleared in the finally block, so it is reset even when a
                     // read throws.
                     isBusy = true;
 
-                    await Marshalling.TaskRunner.RunOnUiThread(new Action(session.loadContext.ShowLoadingState)).ConfigureAwait(false);
-                    // The connection is prepared before any mode is read.
-                    await context.Controller.GetConnection().PrepareAsync().ConfigureAwait(false);
+                    await Marshalling.TaskRunner.RunOnUiThread(new Action(ShowLoadingState)).ConfigureAwait(false);
 
                     SetStatusText(string.Format((string)App.Text.StringDecoder.ReadingStatusFormat(),
                         Strings.ReadingDataText, Strings.MonitorStatusReportText));
-                    var monitorStatus = await RunOffThreadAsync(context.Controller.GetMonitorStatus().ReadStatus).ConfigureAwait(false);
+                    var monitorStatus = await RunOffThreadAsync(context.ScanTool.ReadMonitorStatus).ConfigureAwait(false);
 
                     SetStatusText(string.Format((string)App.Text.StringDecoder.ReadingStatusFormat(),
                         Strings.ReadingDataText, Strings.TroubleCodeReportText));
-                    session.troubleCodes = await RunOffThreadAsync(session.loadContext.CreateStoreRequest).ConfigureAwait(false);
+                    troubleCodes = await RunOffThreadAsync(context.ScanTool.ReadTroubleCodes).ConfigureAwait(false);
 
                     SetStatusText(string.Format((string)App.Text.StringDecoder.ReadingStatusFormat(),
                         Strings.ReadingDataText, Strings.Mode02FreezeFrameText));
                     // Unlike the other reads this await keeps the captured context, so code after
                     // it may resume on the calling thread.
-                    var freezeFrame = await RunOffThreadAsync(session.ResolveDocument);
+                    var freezeFrame = await RunOffThreadAsync(context.ScanTool.ReadFreezeFrame);
 
                     SetStatusText(string.Format((string)App.Text.StringDecoder.ReadingStatusFormat(),
                         Strings.ReadingDataText, Strings.Mode05OxygenSensorsText));
-                    var oxygenSensors = await RunOffThreadAsync(context.Controller.GetOxygenSensorTests().Read).ConfigureAwait(false);
+                    var oxygenSensors = await RunOffThreadAsync(context.ScanTool.ReadService05Results).ConfigureAwait(false);
 
                     SetStatusText(string.Format((string)App.Text.StringDecoder.ReadingStatusFormat(),
                         Strings.ReadingDataText, Strings.Mode06OnBoardMonitoringText));
-                    var onBoardMonitoring = await RunOffThreadAsync(context.Controller.GetOnBoardMonitoring().Read).ConfigureAwait(false);
+                    var onBoardMonitoring = await RunOffThreadAsync(context.ScanTool.ReadService06Results).ConfigureAwait(false);
 
                     SetStatusText(string.Format((string)App.Text.StringDecoder.ReadingStatusFormat(),
                         Strings.ReadingDataText, Strings.Mode09VehicleInformationText));
-                    var vehicleInformation = await RunOffThreadAsync(context.Controller.GetVehicleInformation().Read).ConfigureAwait(false);
+                    var vehicleInformation = await RunOffThreadAsync(context.ScanTool.ReadService09Results).ConfigureAwait(false);
 
-                    var values = new Readings.PidValueCollection();
+                    var values = new PIDResultCollection();
                     List<Int32> keys = new List<Int32>();
-                    var pids = context.Controller.GetPidSet().GetSupportedPids();
+                    var pids = context.ScanTool.GetSupportedPIDs();
 
                     for (Int32 index = 0; index < pids.Length; index++) {
-                        RequestContext request = new RequestContext();
-                        request.stateContext = session;
-                        request.pid = pids[index];
+                        PID pid = pids[index];
 
-                        // Only read-only PIDs are de-duplicated by key and filtered; other PIDs
+                        // Only standard PIDs are de-duplicated by number and filtered; other PIDs
                         // are always read.
-                        if (request.pid is PidModel.ReadOnlyPid) {
-                            // Skips a PID whose key was already read, composite PIDs, and the four
-                            // excluded PIDs of the editable instance.
-                            if (keys.Contains(request.pid.GetKey()) ||
-                                Changes.IScanToolDevice.IsComposite(request.pid) ||
-                                request.pid == PidModel.EditablePid.GetInstance().ExcludedPid1 ||
-                                request.pid == PidModel.EditablePid.GetInstance().ExcludedPid2 ||
-                                request.pid == PidModel.EditablePid.GetInstance().ExcludedPid3 ||
-                                request.pid == PidModel.EditablePid.GetInstance().ExcludedPid4) {
+                        if (pid is SAEPID) {
+                            // Skips a PID whose number was already read, the supported-PID lists,
+                            // and the three PIDs whose data the modes above already hold.
+                            if (keys.Contains(pid.Number) ||
+                                ScanTool.IsSupportedParameterPID(pid) ||
+                                pid == PID.SAE.FreezeFrameDTC ||
+                                pid == PID.SAE.MonitorStatus ||
+                                pid == PID.SAE.MonitorStatusThisDriveCycle) {
                                 continue;
                             }
 
-                            keys.Add(request.pid.GetKey());
+                            keys.Add(pid.Number);
                         }
 
                         SetStatusText(string.Format((string)App.Text.StringDecoder.ReadingStatusFormat(),
-                            Strings.ReadingDataText, request.pid.GetDisplayName()));
+                            Strings.ReadingDataText, pid.GetDescription()));
 
-                        var value = await RunOffThreadAsync(request.ResolveRequest).ConfigureAwait(false);
+                        var value = await RunOffThreadAsync(() => context.ScanTool.ReadPID(pid)).ConfigureAwait(false);
                         // A PID that yields no value is left out of the collection rather than
                         // stored as null.
                         if (value != null) {
@@ -740,19 +738,19 @@ namespace DocumentViewer
                     // carries only the version, protocol and live values.
                     if (App.Options.MainForm.IsLicenseChecked) {
                         monitorStatus = null;
-                        session.troubleCodes = null;
+                        troubleCodes = null;
                         freezeFrame = null;
                         oxygenSensors = null;
                         onBoardMonitoring = null;
                         vehicleInformation = null;
                     }
 
-                    // The version is kept in a field as well as passed to the document.
-                    lastVersion = context.Controller.GetConnection().GetVersion();
-                    session.loadContext.document = new VehicleCheckResult(lastVersion,
-                        (Changes.ProtocolKind)context.Controller.GetProtocol(),
+                    // The version is kept in a field; the document names the vehicle it was read
+                    // from.
+                    lastVersion = sessionVersion;
+                    document = new VehicleCheckResult(context.ScanTool.GetFingerPrint().Value,
                         monitorStatus,
-                        session.troubleCodes,
+                        troubleCodes,
                         freezeFrame,
                         oxygenSensors,
                         onBoardMonitoring,
@@ -762,13 +760,37 @@ namespace DocumentViewer
                 catch (Exception e) {
                     // Errors are logged rather than rethrown, so the finally block still runs with
                     // a null document.
-                    App.Options.ErrorLog.Report(e, null);
+                    context.Logger.AddDebugException(e);
                 }
             }
             finally {
                 isBusy = false;
-                // The load context always runs, whether a document was built or not.
-                await Marshalling.TaskRunner.RunOnUiThread(new Func<Task>(loadContext.ExecuteAsync));
+                // The load always completes, whether a document was built or not.
+                await Marshalling.TaskRunner.RunOnUiThread(new Func<Task>(() => CompleteLoadAsync(document)));
+            }
+        }
+
+        /// <summary>
+        /// Shows that the vehicle is being read and keeps the buttons from starting other work.
+        /// </summary>
+        private void ShowLoadingState() {
+            refreshButton.Enabled = false;
+            saveButton.Enabled = false;
+            exportButton.Enabled = false;
+            SetStatusText(Strings.ReadingDataText);
+            SetStatusImage(null);
+            progress.Running = true;
+        }
+
+        /// <summary>
+        /// Leaves the reading state and shows the document read, if any.
+        /// </summary>
+        private async Task CompleteLoadAsync(VehicleCheckResult document) {
+            progress.Running = false;
+            SetStatusText(null);
+            refreshButton.Enabled = context.ScanTool.Connected;
+            if (document != null) {
+                await SetDocumentAsync(document, true);
             }
         }
 
@@ -778,52 +800,51 @@ namespace DocumentViewer
         /// after the upload completes.
         /// </summary>
         private async Task<Boolean> TryStoreAsync(Object request, String tag) {
-            FileSearchContext searchContext = new FileSearchContext();
-            searchContext.viewer = this;
-            searchContext.request = request;
+            // The request is cast to a report here, so a request of another type makes this throw.
+            VehicleCheckResult document = (VehicleCheckResult)request;
 
-            // The batch is resolved on a worker thread.
-            var batch = await Task.Run<ConfigurationStore.UploadBatch>(new Func<ConfigurationStore.UploadBatch>(searchContext.ResolveState));
+            // The vehicle the report was read from is looked up on a worker thread.
+            var batch = await Task.Run<Vehicle>(() => VehicleDatabase.Load(document.VehicleFingerPrint));
             if (batch == null) {
                 return false;
             }
 
-            // The request is cast to a download request here, so a request of another type makes
-            // this throw.
-            await context.DataStore.GetClient().UploadAsync(
-                (ConfigurationStore.DownloadRequest)searchContext.request,
-                batch,
-                Markers.BatchMarkers.Diagnostics,
-                tag);
+            await Task.Run(() => {
+                using (MemoryStream stream = new MemoryStream()) {
+                    document.Save(stream);
+                    stream.Position = 0;
+                    VehicleDatabase.StoreData(batch, VehicleDatabaseCategory.DiagnosticReport, tag, stream);
+                }
+            });
             return true;
         }
 
 
         /// <summary>
-        /// Lets the user pick a stored diagnostics record for the current vehicle and loads it;
+        /// Lets the user pick a report stored for the active vehicle and loads it;
         /// nothing happens when no vehicle is selected.
         /// </summary>
         private async void OnLoadClick(object sender, EventArgs e) {
             try {
-                context.ErrorDisplay.ClearError();
+                context.ErrorNotifier.ClearError();
 
-                var vehicle = context.DataStore.GetCurrentVehicle();
+                var vehicle = context.VehicleManagement.ActiveVehicle;
                 if (vehicle != null) {
-                    var records = await context.DataStore.GetClient().ListRecordsAsync(vehicle, Markers.BatchMarkers.Diagnostics);
+                    var records = await Task.Run(() => VehicleDatabase.ListData(vehicle, VehicleDatabaseCategory.DiagnosticReport));
 
                     // The picker is shown inside a warning form, and the record is opened only
                     // when the dialog returns OK.
                     using (WelmeBex.PopupDialogForm warningForm = new WelmeBex.PopupDialogForm()) {
-                        Pickers.RecordPicker picker = new Pickers.RecordPicker();
-                        picker.Initialize((IErrorDisplay)context.ErrorDisplay, vehicle, records, DeviceListResources.ImageResources.Bitmap050);
+                        StoredVehicleDataItemSelector picker = new StoredVehicleDataItemSelector();
+                        picker.Initialize(context.StatusDisplay, vehicle, records, DeviceListResources.ImageResources.Bitmap050);
                         warningForm.SetUserControl(picker);
 
                         if (warningForm.ShowDialog(this) == DialogResult.OK) {
-                            using (Stream stream = await context.DataStore.GetClient().OpenRecordAsync(picker.GetSelectedRecord())) {
+                            using (Stream stream = await Task.Run(() => VehicleDatabase.RetrieveData(picker.SelectedItem))) {
                                 // A stream that cannot be read is skipped silently, leaving the
                                 // current document unchanged.
                                 if (stream.CanRead) {
-                                    var document = await VehicleCheckResult.LoadAsync(stream, (Devices.ScanController)context.Controller);
+                                    var document = await Task.Run(() => VehicleCheckResult.Load(stream));
                                     await SetDocumentAsync(document, false);
                                 }
                             }
@@ -839,7 +860,7 @@ namespace DocumentViewer
 
         private async void OnOpenClick(object sender, EventArgs e) {
             try {
-                context.ErrorDisplay.ClearError();
+                context.ErrorNotifier.ClearError();
 
                 using (OpenFileDialog dialog = new OpenFileDialog()) {
                     // An empty remembered directory falls back to the default one.
@@ -868,42 +889,40 @@ namespace DocumentViewer
 
 
         /// <summary>
-        /// Asks the user to confirm functions that affect vehicle operation; the note about the
-        /// vehicle is shown only when the connection reports it is not verified.
+        /// Asks the user to confirm functions that affect vehicle operation; the user may turn
+        /// the warning off for later reads.
         /// </summary>
         private async Task ResetViewAsync() {
-            Markers.ConfirmationDialog confirmation = new Markers.ConfirmationDialog();
-            confirmation.SetMessage(Strings.FunctionsAffectingVehicleOperationWarning);
-            confirmation.SetVehicleNoteVisible(!context.Controller.GetConnection().IsVerifiedVehicle());
+            DisclaimerDisplay confirmation = new DisclaimerDisplay();
+            confirmation.WarningMessage = Strings.FunctionsAffectingVehicleOperationWarning;
+            confirmation.ShowDisplayNextTimeCheckBox = true;
 
             using (WelmeBex.PopupDialogForm warningForm = new WelmeBex.PopupDialogForm(false)) {
                 warningForm.SetUserControl(confirmation);
                 // The choice is saved and the view reloaded only when the user answers Yes.
                 if (warningForm.ShowDialog(this) == DialogResult.Yes) {
-                    context.Settings.Vehicle.OperationWarning = confirmation.GetChoice();
+                    context.Preferences.General.ShowWarningOnDiagnosticReportPage = confirmation.DisplayNextTime;
                     await ReloadAsync();
                 }
             }
         }
 
         /// <summary>
-        /// Updates the buttons for the document, then saves it only when it has data and a refresh
-        /// is pending.
+        /// Follows the scan tool's connection with the refresh button, then reads once connected
+        /// when a refresh is pending.
         /// </summary>
-        private async Task OnDocumentChanged(object sender, VehicleCheckResult document) {
-            ButtonUpdater updater = new ButtonUpdater();
-            updater.viewer = this;
-            updater.document = document;
-
+        private async Task OnDocumentChanged(object sender, ConnectionStatusChangedEventArgs document) {
             try {
-                await Marshalling.TaskRunner.RunOnUiThread(new Action(updater.UpdateButtons));
+                await Marshalling.TaskRunner.RunOnUiThread(new Action(() => refreshButton.Enabled = document.Connected));
 
-                if (updater.document.HasData()) {
+                if (document.Connected) {
                     if (pendingRefresh) {
                         await SaveIfNeededAsync();
                     }
                 }
                 else {
+                    // A disconnect ends the session, so the next connection is read again.
+                    sessionVersion++;
                     isBusy = false;
                 }
             }
@@ -918,19 +937,18 @@ namespace DocumentViewer
         /// writing it to a temporary file and navigating there.
         /// </summary>
         private async Task StoreDocumentAsync(VehicleCheckResult document) {
-            var readiness = await Changes.ReadinessLoader.LoadAsync(context.Settings.Reports.ReadinessSource);
-            var report = Reports.ReportBuilder.Build(document,
-                (DiagnosticsResult.ResultSource)context.DataStore,
+            var readiness = await Task.Run(() => Array.Find(EmissionsReadiness.ReadinessStandards,
+                standard => standard.Name == context.Preferences.Configuration.ReadinessStandard));
+            var report = HTMLGenerator.Generate(document,
                 App.Options.MainForm.AppTitle,
                 CompanyName,
-                readiness,
-                context.Controller.GetProfile().GetDescription());
+                readiness);
 
             string path = TempFilePath;
             // The writer is disposed before navigating so the file is complete and closed when the
             // browser opens it.
             using (StreamWriter writer = new StreamWriter(path)) {
-                writer.Write(report.ToHtml(false));
+                writer.Write(report.ToHTML());
             }
 
             // Script errors in the generated page are hidden instead of raising dialogs over the
@@ -943,7 +961,7 @@ namespace DocumentViewer
             // The stream stays open until loading finishes, because the await runs inside the
             // using block.
             using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read)) {
-                return await VehicleCheckResult.LoadAsync(stream, (Devices.ScanController)context.Controller);
+                return await Task.Run(() => VehicleCheckResult.Load(stream));
             }
         }
     }

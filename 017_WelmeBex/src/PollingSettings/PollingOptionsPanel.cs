@@ -5,7 +5,9 @@ namespace PollingSettings
     private bool m_boolSettingOptions;
     private App.Options.IErrorNotifier m_errdisErrorDisplay;
     private App.Options.IHostContext m_aosAppOptions;
-    private App.Options.PollingModel m_docDashboard;
+    private WelmeBex.OBD2.Applications.Preferences m_docDashboard;
+    private WelmeBex.Utilities.PIDMonitor m_afwFrontEnd;
+    private WelmeBex.OBD2.ScanTool m_afmMessages;
 
     private System.ComponentModel.IContainer m_icOptionsImageList;
 
@@ -49,20 +51,20 @@ namespace PollingSettings
     {
       m_aosAppOptions = aosAppOptions;
       m_errdisErrorDisplay = aosAppOptions.ErrorNotifier;
-      m_afwFrontEnd = aosAppOptions.FrontEnd;
-      m_afmMessages = aosAppOptions.Messages;
+      m_afwFrontEnd = aosAppOptions.PidMonitor;
+      m_afmMessages = aosAppOptions.ScanTool;
       // Assigning the property calls SetOptions when the model is not null, so the front end and
       // protocol references must already be set above; a null data source leaves the controls as
       // they were.
-      DashboardOptions = aosAppOptions.DataSource;
+      DashboardOptions = aosAppOptions.Preferences;
       // These reads come after SetOptions and overwrite the polling and keepalive checkboxes with
       // the front end's state.
-      m_chkPolling.Checked = m_afwFrontEnd.GetPollingEnabled();
-      m_chkKeepAliveEnabled.Checked = m_afwFrontEnd.GetKeepAliveEnabled();
+      m_chkPolling.Checked = m_afwFrontEnd.PollingPIDs;
+      m_chkKeepAliveEnabled.Checked = m_afwFrontEnd.KeepAliveEnabled;
       // The timing mode is read here rather than in SetOptions; checking one button raises
       // CheckedChanged on both, and each handler sets the mode unconditionally, so the button that
       // becomes checked fires last and its mode wins.
-      if (m_docDashboard.Settings.TimingMode == App.Updates.RefreshRate.UpdateTime)
+      if (m_docDashboard.General.PIDTimingMode == WelmeBex.Utilities.PIDTimingMode.UpdateTime)
       {
         m_rbUpdateTime.Checked = true;
       }
@@ -105,7 +107,7 @@ namespace PollingSettings
         // Only 0, 5, 10, 25, 50, 100 and 250 have a radio button; any other stored value leaves
         // the designer or previous selection checked while the value itself is still sent to the
         // front end below.
-        switch (m_docDashboard.Settings.DwellTime)
+        switch (m_docDashboard.General.UpdateRateMSec)
         {
           case 0:
             m_rb0.Checked = true;
@@ -133,14 +135,14 @@ namespace PollingSettings
         // The front end is set from the stored settings before the checkboxes change, so the
         // CheckedChanged handlers that fire read back the same values and write them into the
         // settings unchanged.
-        this.m_afwFrontEnd.SetDwellTime(m_docDashboard.Settings.DwellTime);
-        this.m_afwFrontEnd.SetPollingEnabled(m_docDashboard.Settings.PollingEnabled);
-        m_chkPolling.Checked = m_docDashboard.Settings.PollingEnabled;
-        this.m_afwFrontEnd.SetKeepAliveEnabled(m_docDashboard.Settings.KeepAliveEnabled);
-        m_chkKeepAliveEnabled.Checked = m_docDashboard.Settings.KeepAliveEnabled;
-        this.m_chkAttemptReadingUnsupportedPIDs.Checked = m_docDashboard.Settings.AttemptReadingUnsupportedPids;
-        this.m_chkCombineSAEPidRequests.Checked = m_docDashboard.Settings.CombineSAEPidRequests;
-        this.m_chkFastPolling.Checked = m_docDashboard.Settings.FastPollingEnabled;
+        WelmeBex.Utilities.PIDMonitor.DwellTimeMSec = m_docDashboard.General.UpdateRateMSec;
+        this.m_afwFrontEnd.PollingPIDs = m_docDashboard.General.PollingPIDsEnabled;
+        m_chkPolling.Checked = m_docDashboard.General.PollingPIDsEnabled;
+        this.m_afwFrontEnd.KeepAliveEnabled = m_docDashboard.General.KeepAliveEnabled;
+        m_chkKeepAliveEnabled.Checked = m_docDashboard.General.KeepAliveEnabled;
+        this.m_chkAttemptReadingUnsupportedPIDs.Checked = m_docDashboard.General.AttemptReadingUnsupportedPids;
+        this.m_chkCombineSAEPidRequests.Checked = m_docDashboard.Communications.CommunicationSettings.CombineSAEPidRequests;
+        this.m_chkFastPolling.Checked = m_docDashboard.General.SendExpectedNumberOfResponses;
       }
       finally
       {
@@ -172,7 +174,7 @@ namespace PollingSettings
       }
     }
 
-    private App.Options.PollingModel DashboardOptions
+    private WelmeBex.OBD2.Applications.Preferences DashboardOptions
     {
       get
       {
@@ -198,10 +200,10 @@ namespace PollingSettings
       if (m_rb0.Checked == true)
       {
         int intDwellTime = 0;
-        m_afwFrontEnd.SetDwellTime(intDwellTime);
+        WelmeBex.Utilities.PIDMonitor.DwellTimeMSec = intDwellTime;
         // The stored value is read back from the front end rather than taken from the button, so
         // the settings hold whatever the front end accepted.
-        this.m_docDashboard.Settings.DwellTime = m_afwFrontEnd.GetDwellTime();
+        this.m_docDashboard.General.UpdateRateMSec = WelmeBex.Utilities.PIDMonitor.DwellTimeMSec;
       }
     }
 
@@ -210,8 +212,8 @@ namespace PollingSettings
       if (m_rb5.Checked == true)
       {
         int intDwellTime = 5;
-        m_afwFrontEnd.SetDwellTime(intDwellTime);
-        this.m_docDashboard.Settings.DwellTime = m_afwFrontEnd.GetDwellTime();
+        WelmeBex.Utilities.PIDMonitor.DwellTimeMSec = intDwellTime;
+        this.m_docDashboard.General.UpdateRateMSec = WelmeBex.Utilities.PIDMonitor.DwellTimeMSec;
       }
     }
 
@@ -220,8 +222,8 @@ namespace PollingSettings
       if (m_rb10.Checked == true)
       {
         int intDwellTime = 10;
-        m_afwFrontEnd.SetDwellTime(intDwellTime);
-        this.m_docDashboard.Settings.DwellTime = m_afwFrontEnd.GetDwellTime();
+        WelmeBex.Utilities.PIDMonitor.DwellTimeMSec = intDwellTime;
+        this.m_docDashboard.General.UpdateRateMSec = WelmeBex.Utilities.PIDMonitor.DwellTimeMSec;
       }
     }
 
@@ -230,8 +232,8 @@ namespace PollingSettings
       if (m_rb25.Checked == true)
       {
         int intDwellTime = 25;
-        m_afwFrontEnd.SetDwellTime(intDwellTime);
-        this.m_docDashboard.Settings.DwellTime = m_afwFrontEnd.GetDwellTime();
+        WelmeBex.Utilities.PIDMonitor.DwellTimeMSec = intDwellTime;
+        this.m_docDashboard.General.UpdateRateMSec = WelmeBex.Utilities.PIDMonitor.DwellTimeMSec;
       }
     }
 
@@ -240,8 +242,8 @@ namespace PollingSettings
       if (m_rb50.Checked == true)
       {
         int intDwellTime = 50;
-        m_afwFrontEnd.SetDwellTime(intDwellTime);
-        this.m_docDashboard.Settings.DwellTime = m_afwFrontEnd.GetDwellTime();
+        WelmeBex.Utilities.PIDMonitor.DwellTimeMSec = intDwellTime;
+        this.m_docDashboard.General.UpdateRateMSec = WelmeBex.Utilities.PIDMonitor.DwellTimeMSec;
       }
     }
 
@@ -250,8 +252,8 @@ namespace PollingSettings
       if (m_rb100.Checked == true)
       {
         int intDwellTime = 100;
-        m_afwFrontEnd.SetDwellTime(intDwellTime);
-        this.m_docDashboard.Settings.DwellTime = m_afwFrontEnd.GetDwellTime();
+        WelmeBex.Utilities.PIDMonitor.DwellTimeMSec = intDwellTime;
+        this.m_docDashboard.General.UpdateRateMSec = WelmeBex.Utilities.PIDMonitor.DwellTimeMSec;
       }
     }
 
@@ -260,8 +262,8 @@ namespace PollingSettings
       if (m_rb250.Checked == true)
       {
         int intDwellTime = 250;
-        m_afwFrontEnd.SetDwellTime(intDwellTime);
-        this.m_docDashboard.Settings.DwellTime = m_afwFrontEnd.GetDwellTime();
+        WelmeBex.Utilities.PIDMonitor.DwellTimeMSec = intDwellTime;
+        this.m_docDashboard.General.UpdateRateMSec = WelmeBex.Utilities.PIDMonitor.DwellTimeMSec;
       }
     }
 
@@ -269,10 +271,10 @@ namespace PollingSettings
     {
       try
       {
-        m_afwFrontEnd.SetPollingEnabled(m_chkPolling.Checked);
+        m_afwFrontEnd.PollingPIDs = m_chkPolling.Checked;
         // Reading back from the front end keeps the settings in step with what the front end
         // accepted, not just with the checkbox.
-        this.m_docDashboard.Settings.PollingEnabled = this.m_afwFrontEnd.GetPollingEnabled();
+        this.m_docDashboard.General.PollingPIDsEnabled = this.m_afwFrontEnd.PollingPIDs;
       }
       catch (System.Exception eppException)
       {
@@ -284,7 +286,7 @@ namespace PollingSettings
     /// async void is needed for an event handler; exceptions from the await are caught below
     /// because nothing else would observe them.
     /// </summary>
-    private async void m_chkFastPolling_CheckedChanged(object sender, System.EventArgs e)
+    private void m_chkFastPolling_CheckedChanged(object sender, System.EventArgs e)
     {
       try
       {
@@ -304,10 +306,10 @@ namespace PollingSettings
         }
 
         bool fastPolling = m_chkFastPolling.Checked;
-        // The setting is stored before the await, so if the protocol call throws, the stored value
-        // keeps the new state and the error is only shown.
-        this.m_docDashboard.Settings.FastPollingEnabled = fastPolling;
-        await m_afmMessages.GetProtocol().SetFastPollingEnabledAsync(fastPolling);
+        // The setting is stored before the scan tool's, so if that fails, the stored value keeps
+        // the new state and the error is only shown.
+        this.m_docDashboard.General.SendExpectedNumberOfResponses = fastPolling;
+        m_afmMessages.SendExpectedNumberOfResponses = fastPolling;
       }
       catch (System.Exception exception)
       {
@@ -319,8 +321,8 @@ namespace PollingSettings
     {
       try
       {
-        this.m_afwFrontEnd.SetKeepAliveEnabled(m_chkKeepAliveEnabled.Checked);
-        this.m_docDashboard.Settings.KeepAliveEnabled = this.m_afwFrontEnd.GetKeepAliveEnabled();
+        this.m_afwFrontEnd.KeepAliveEnabled = m_chkKeepAliveEnabled.Checked;
+        this.m_docDashboard.General.KeepAliveEnabled = this.m_afwFrontEnd.KeepAliveEnabled;
       }
       catch (System.Exception eppException)
       {
@@ -334,7 +336,7 @@ namespace PollingSettings
       {
         // This runs both when the button is checked and when it is unchecked; the handler of the
         // other button runs as well and sets the mode that matches the checked one.
-        m_docDashboard.Settings.TimingMode = App.Updates.RefreshRate.UpdateTime;
+        m_docDashboard.General.PIDTimingMode = WelmeBex.Utilities.PIDTimingMode.UpdateTime;
       }
       catch (System.Exception expException)
       {
@@ -346,7 +348,7 @@ namespace PollingSettings
     {
       try
       {
-        m_docDashboard.Settings.TimingMode = App.Updates.RefreshRate.PIDsPerSecond;
+        m_docDashboard.General.PIDTimingMode = WelmeBex.Utilities.PIDTimingMode.PIDsPerSecond;
       }
       catch (System.Exception expException)
       {
@@ -358,8 +360,8 @@ namespace PollingSettings
     {
       try
       {
-        m_docDashboard.Settings.AttemptReadingUnsupportedPids = m_chkAttemptReadingUnsupportedPIDs.Checked;
-        m_afmMessages.GetProtocol().SetAttemptReadingUnsupportedPIDs(m_docDashboard.Settings.AttemptReadingUnsupportedPids);
+        m_docDashboard.General.AttemptReadingUnsupportedPids = m_chkAttemptReadingUnsupportedPIDs.Checked;
+        m_afmMessages.AttemptReadingUnsupportedPids = m_docDashboard.General.AttemptReadingUnsupportedPids;
       }
       catch (System.Exception expException)
       {
@@ -371,10 +373,10 @@ namespace PollingSettings
     {
       try
       {
-        m_docDashboard.Settings.CombineSAEPidRequests = m_chkCombineSAEPidRequests.Checked;
+        m_docDashboard.Communications.CommunicationSettings.CombineSAEPidRequests = m_chkCombineSAEPidRequests.Checked;
         // The protocol gets the checkbox state directly, while the unsupported-PIDs handler passes
         // the stored setting; both are the same value right after assignment.
-        m_afmMessages.GetProtocol().SetCombineSAEPidRequests(this.m_chkCombineSAEPidRequests.Checked);
+        m_afmMessages.CommunicationSettings.CombineSAEPidRequests = this.m_chkCombineSAEPidRequests.Checked;
       }
       catch (System.Exception expException)
       {

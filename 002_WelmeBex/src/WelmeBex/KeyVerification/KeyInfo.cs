@@ -163,6 +163,11 @@ namespace WelmeBex.KeyVerification
         }
 
         /// <summary>
+        /// The separator keys are written with; ValidateKey removes it before decoding.
+        /// </summary>
+        public const string LicenseFormatChar = "-";
+
+        /// <summary>
         /// A lower bound shared by all instances and used only by IsKeyValid. It is separate from
         /// the cutoff that ValidateAddOnKey applies to long add-on keys.
         /// </summary>

@@ -1,6 +1,7 @@
 namespace App.Options
 {
-    using Controls;
+    using ProtocolChoice = WelmeBex.OBD2.ResponseWaitTime;
+    using WelmeBex.OBD2;
     using WelmeBex;
     using WelmeBex.Resources;
     using System;
@@ -55,20 +56,20 @@ namespace App.Options
             // Set before any checkbox is assigned so CheckedChanged handlers can tell programmatic
             // loading from user input; cleared only at the end.
             this.loading = true;
-            this.initializationTextBox.Lines = this.host.DataSource.Settings.Communication.GetInitializationCommands().ToArray<string>();
-            this.unsupportedCommandsTextBox.Lines = this.host.DataSource.Settings.Communication.GetUnsupportedCommands().ToArray<string>();
-            this.rememberUnsupportedCheckBox.Checked = this.host.DataSource.Settings.Communication.GetRememberUnsupportedCommands();
-            this.freezeHeadersCheckBox.Checked = this.host.DataSource.Settings.Communication.GetFreezeHeaders();
-            this.disableMode09CheckBox.Checked = this.host.DataSource.Settings.Communication.GetDisableMode09();
-            this.disableJ1850SafeModeCheckBox.Checked = this.host.DataSource.ProtocolOptions.DisableJ1850SafeMode;
-            this.tryNonObd2ProtocolsCheckBox.Checked = this.host.DataSource.Settings.Communication.GetTryNonObd2Protocols();
+            this.initializationTextBox.Lines = this.host.Preferences.Communications.CommunicationSettings.InterfaceInitializationCommands.ToArray<string>();
+            this.unsupportedCommandsTextBox.Lines = this.host.Preferences.Communications.CommunicationSettings.CommandBlacklist.ToArray<string>();
+            this.rememberUnsupportedCheckBox.Checked = this.host.Preferences.Communications.CommunicationSettings.AutomaticallyDisableUnsupportedRequests;
+            this.freezeHeadersCheckBox.Checked = this.host.Preferences.Communications.CommunicationSettings.FreezeHeaders;
+            this.disableMode09CheckBox.Checked = this.host.Preferences.Communications.CommunicationSettings.DisableMode09;
+            this.disableJ1850SafeModeCheckBox.Checked = this.host.Preferences.Communications.CommunicationSettings.DisableJ1850SafeMode;
+            this.tryNonObd2ProtocolsCheckBox.Checked = this.host.Preferences.Communications.CommunicationSettings.TryNonObd2Protocols;
             ProtocolChoice[] choices = EnumUtilities.EnumValues.GetValues<ProtocolChoice>();
             // Items are added in enum order, so a combo box index maps back to the same position
             // in GetValues; SaveSettings relies on this order when it converts the index.
             this.responseWaitTimeComboBox.Items.AddRange(choices.Select<ProtocolChoice, string>(choice => EnumResourceExtensions.GetDescription(choice)).ToArray<string>());
             // IndexOf returns -1 when the stored value is not among the enum values, which leaves
             // the combo box with no selection rather than throwing.
-            this.responseWaitTimeComboBox.SelectedIndex = choices.ToList<ProtocolChoice>().IndexOf(this.host.DataSource.Settings.Communication.GetResponseWaitTime());
+            this.responseWaitTimeComboBox.SelectedIndex = choices.ToList<ProtocolChoice>().IndexOf(this.host.Preferences.Communications.CommunicationSettings.ResponseWaitTime);
             this.loading = false;
         }
 
@@ -99,31 +100,31 @@ namespace App.Options
         {
             // The stored list is cleared and refilled in place rather than replaced, so holders of
             // the same list see the edit. An emptied text box leaves the list empty.
-            this.host.DataSource.Settings.Communication.GetInitializationCommands().Clear();
+            this.host.Preferences.Communications.CommunicationSettings.InterfaceInitializationCommands.Clear();
             string[] lines = this.initializationTextBox.Lines;
             if ((lines != null) && (lines.Length > 0))
             {
-                this.host.DataSource.Settings.Communication.GetInitializationCommands().AddRange(lines);
+                this.host.Preferences.Communications.CommunicationSettings.InterfaceInitializationCommands.AddRange(lines);
             }
-            this.host.DataSource.Settings.Communication.GetUnsupportedCommands().Clear();
+            this.host.Preferences.Communications.CommunicationSettings.CommandBlacklist.Clear();
             lines = this.unsupportedCommandsTextBox.Lines;
             if ((lines != null) && (lines.Length > 0))
             {
-                this.host.DataSource.Settings.Communication.GetUnsupportedCommands().AddRange(lines);
+                this.host.Preferences.Communications.CommunicationSettings.CommandBlacklist.AddRange(lines);
             }
-            this.host.DataSource.Settings.Communication.SetRememberUnsupportedCommands(this.rememberUnsupportedCheckBox.Checked);
-            this.host.DataSource.Settings.Communication.SetFreezeHeaders(this.freezeHeadersCheckBox.Checked);
-            this.host.DataSource.Settings.Communication.SetDisableMode09(this.disableMode09CheckBox.Checked);
-            this.host.DataSource.ProtocolOptions.DisableJ1850SafeMode = this.disableJ1850SafeModeCheckBox.Checked;
+            this.host.Preferences.Communications.CommunicationSettings.AutomaticallyDisableUnsupportedRequests = this.rememberUnsupportedCheckBox.Checked;
+            this.host.Preferences.Communications.CommunicationSettings.FreezeHeaders = this.freezeHeadersCheckBox.Checked;
+            this.host.Preferences.Communications.CommunicationSettings.DisableMode09 = this.disableMode09CheckBox.Checked;
+            this.host.Preferences.Communications.CommunicationSettings.DisableJ1850SafeMode = this.disableJ1850SafeModeCheckBox.Checked;
             // The saved flag is pushed straight to the live vehicle connection, so the change
             // takes effect without reconnecting; it must follow line 105 so the new value is read.
-            this.host.VehicleConnection.GetProtocolSettings().SetJ1850SafeModeDisabled(this.host.DataSource.ProtocolOptions.DisableJ1850SafeMode);
-            this.host.DataSource.Settings.Communication.SetTryNonObd2Protocols(this.tryNonObd2ProtocolsCheckBox.Checked);
+            this.host.ScanTool.CommunicationSettings.DisableJ1850SafeMode = this.host.Preferences.Communications.CommunicationSettings.DisableJ1850SafeMode;
+            this.host.Preferences.Communications.CommunicationSettings.TryNonObd2Protocols = this.tryNonObd2ProtocolsCheckBox.Checked;
             // SelectedIndex is -1 when nothing is selected; if TryGetValue rejects the index, the
             // stored response wait time stays as it was.
             if (EnumUtilities.EnumValues.TryGetValue<ProtocolChoice>(this.responseWaitTimeComboBox.SelectedIndex, out ProtocolChoice choice))
             {
-                this.host.DataSource.Settings.Communication.SetResponseWaitTime(choice);
+                this.host.Preferences.Communications.CommunicationSettings.ResponseWaitTime = choice;
             }
         }
 

@@ -2,30 +2,46 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using WelmeBex;
 using WelmeBex.Resources;
 using Strings = WelmeBex.Resources.General.Strings;
 using App.Text;
-using Changes;
-using ConfigurationStore;
-using DataMapEditing;
 using DeviceListResources;
-using PidModel;
-using ResourceKeys;
-using SelectionResults;
+using WelmeBex.Interfaces;
+using WelmeBex.OBD2;
+using UserDefinedPID = WelmeBex.OBD2.AdvancedUserPID;
+using PidRecord = WelmeBex.OBD2.AdvancedUserPID;
+using PriorityLevel = WelmeBex.OBD2.UpdatePriority;
+using EquationParser = WelmeBex.OBD2.OBDFormula;
+using UnitPair = WelmeBex.OBD2.Units;
+using ValueRange = App.Caching.ValueRange;
+using UniqueId = App.Caching.UniqueId;
+using ButtonEnabledHasChangedEventArgs = WelmeBex.SetButtonStateEventArgs;
 
 namespace App.Options
 {
     /// <summary>
     /// Control for creating / editing user-defined PIDs
     /// </summary>
-    public partial class ConnectionTestPanel : UserControl, IWorkspaceClosingControl, IEnablesButton, IHasDisplayOptions, IApplyResources
+    public partial class ConnectionTestPanel : UserControl, IEnablesButton, IHasDisplayOptions, IApplyResources
     {
         /// <summary>
         /// The host instance
         /// </summary>
         private IHostContext host;
+
+        /// <summary>
+        /// The PID being edited, or null for a new one.
+        /// </summary>
+        private UserDefinedPID m_originalUPDEPid;
+        private List<PriorityLevel> m_priorityLevels;
+        /// <summary>
+        /// Marks the controls that hold an invalid entry; the host's button is enabled only while
+        /// none is marked.
+        /// </summary>
+        private readonly ErrorProviderWrapper m_btnEnabler = new ErrorProviderWrapper();
 
         private string originalPid;
         private string originalGeneric;
@@ -79,53 +95,43 @@ namespace App.Options
             if (existingPid != null)
             {
                 // All later reads go through m_originalUPDEPid rather than existingPid. Its
-                // Conversion is also reused by CurrentPid.
-                m_originalUPDEPid = existingPid.Clone();
+                // data offset is also reused by CurrentPid.
+                m_originalUPDEPid = existingPid;
                 // These two values let ValidateNameFields accept a name/manufacturer pair that the
-                // helper flags, as long as it is the pair the PID was loaded with.
+                // user PIDs already hold, as long as it is the pair the PID was loaded with.
                 originalPid = m_originalUPDEPid.Name;
-                originalGeneric = m_originalUPDEPid.ManufacturerName;
+                originalGeneric = m_originalUPDEPid.Manufacturer;
 
                 pidBox.ReadOnly = true; // the name of an existing PID can't be changed
                 pidBox.Text = m_originalUPDEPid.Name;
-                nameBox.Text = m_originalUPDEPid.Desc;
-                engineBox.Text = m_originalUPDEPid.Engine;
-                manufacturerBox.Text = m_originalUPDEPid.ManufacturerName;
+                nameBox.Text = m_originalUPDEPid.Description;
+                engineBox.Text = m_originalUPDEPid.Category;
+                manufacturerBox.Text = m_originalUPDEPid.Manufacturer;
 
-                metricUnitBox.Text = m_originalUPDEPid.GetUnit(SettingsStore.MetricSystem);
-                englishUnitBox.Text = m_originalUPDEPid.GetUnit(SettingsStore.EnglishSystem);
+                metricUnitBox.Text = m_originalUPDEPid.Units.MetricName;
+                englishUnitBox.Text = m_originalUPDEPid.Units.EnglishName;
 
-                // The range boxes always show and take metric values. The English side comes from
-                // the scale factor and offset below.
-                minValueBox.Text = m_originalUPDEPid.Ranges.GetRange(SettingsStore.MetricSystem).Min.ToString();
-                maxValueBox.Text = m_originalUPDEPid.Ranges.GetRange(SettingsStore.MetricSystem).Max.ToString();
-                scaleFactorBox.Text = m_originalUPDEPid.MetricToEnglishScaleFactor.ToString();
-                offsetBox.Text = m_originalUPDEPid.MetricToEnglishOffset.ToString();
+                // The range boxes always show and take metric values.
+                minValueBox.Text = m_originalUPDEPid.MinimumValue.ToString();
+                maxValueBox.Text = m_originalUPDEPid.MaximumValue.ToString();
+                scaleFactorBox.Text = m_originalUPDEPid.ScaleFactor.ToString();
+                offsetBox.Text = m_originalUPDEPid.ValueOffset.ToString();
 
                 obdModuleBox.Text = m_originalUPDEPid.Module;
                 obdModeBox.Text = m_originalUPDEPid.Mode;
-                pidNumberBox.Text = m_originalUPDEPid.PidNumber;
+                pidNumberBox.Text = m_originalUPDEPid.Identifier;
 
-                equationBox.Text = m_originalUPDEPid.SourceCode.Implementation;
+                equationBox.Text = m_originalUPDEPid.Formula.ToString();
 
                 notesBox.Text = m_originalUPDEPid.Notes;
 
-                priorityBox.SelectedIndex = m_priorityLevels.IndexOf(m_originalUPDEPid.Priority);
-                // A stored Radix outside 0..6 has no entry in samplingBox. Index 2, which is the
-                // value 2, is shown in its place, so saving rewrites the Radix to 2.
-                int radixIndex = priorityValues.IndexOf(m_originalUPDEPid.Radix);
-                if (radixIndex == -1)
-                {
-                    radixIndex = 2;
-                }
-                samplingBox.SelectedIndex = radixIndex;
-
-                startCommandsBox.Text = m_originalUPDEPid.StartCommands.OBDCommandString;
-                stopCommandsBox.Text = m_originalUPDEPid.ShutdownCommands.OBDCommandString;
+                priorityBox.SelectedIndex = m_priorityLevels.IndexOf(m_originalUPDEPid.UpdatePriority);
+                // The user PID keeps no radix and no start or stop commands, so samplingBox keeps
+                // its default and the command boxes start empty.
             }
 
             // Disable functions that can't be used if we're not connected
-            if (!host.OBDCommManager.Connection.IsConnected)
+            if (!host.ScanTool.Connected)
             {
                 testButton.Enabled = false;
                 notConnectedLabel.Text = Strings.NotConnectedText;
@@ -179,8 +185,8 @@ namespace App.Options
         #region UI Events
 
         /// <summary>
-        /// The optional message lets a validator attach the parser's or helper's exception text to
-        /// the control it blames.
+        /// The optional message is the check's own text; the marked control shows the common
+        /// invalid-value text.
         /// </summary>
         private void ReportControlError(Control sender, string message = null)
         {
@@ -189,7 +195,7 @@ namespace App.Options
                 // Capture the state before the change so that EntryChanged fires only when the
                 // enabled state actually flips, not on every keystroke.
                 bool oldEnabled = ButtonEnabled;
-                m_btnEnabler.SetLastEnabledButton(sender, message);
+                m_btnEnabler.SetError(sender);
                 if (oldEnabled != ButtonEnabled)
                 {
                     RaiseEntryChanged(new ButtonEnabledHasChangedEventArgs(ButtonEnabled));
@@ -206,7 +212,7 @@ namespace App.Options
         private void ClearControlError(Control sender)
         {
             bool oldEnabled = ButtonEnabled;
-            m_btnEnabler.SetSuccessfulEntry(sender);
+            m_btnEnabler.ClearError(sender);
             if (oldEnabled != ButtonEnabled)
             {
                 RaiseEntryChanged(new ButtonEnabledHasChangedEventArgs(ButtonEnabled));
@@ -238,7 +244,7 @@ namespace App.Options
             // The pair is rejected only when it differs from the loaded values. A new PID has null
             // originals, so any flagged pair counts as changed. Both boxes are marked, because
             // either one can make the pair invalid.
-            if (PidHelper.IsNameOrDescInvalid(pidBox.Text, manufacturerBox.Text))
+            if (UserPIDManager.DoesNameManufacturerExist(pidBox.Text, manufacturerBox.Text))
             {
                 if (pidBox.Text != originalPid || manufacturerBox.Text != originalGeneric)
                 {
@@ -313,7 +319,7 @@ namespace App.Options
 
         private void OnEquationChanged(object sender, EventArgs e)
         {
-            // Equation, mode and PID number are checked against each other by PidHelper.Validate.
+            // Equation, mode and PID number are checked together by building the whole PID.
             // When the edited field passes, the other two are rechecked without the full
             // validation (doEnabled false) so that their stale errors are cleared. The full check
             // runs only once.
@@ -332,7 +338,7 @@ namespace App.Options
                 // before the whole PID is built.
                 EquationParser.Parse(equationBox.Text);
                 if (doEnabled)
-                    PidHelper.Validate((UserDefinedPID)CurrentPid, null);
+                    _ = (UserDefinedPID)CurrentPid;
                 ClearControlError(equationBox);
             }
             catch (Exception ex)
@@ -347,7 +353,7 @@ namespace App.Options
         {
             try
             {
-                if (!UserDefinedPID.IsValidModule(obdModuleBox.Text))
+                if (!UserDefinedPID.IsValidOBDHeader(obdModuleBox.Text))
                 {
                     ReportControlError(obdModuleBox);
                 }
@@ -377,13 +383,13 @@ namespace App.Options
             {
                 // The format check runs before the full validation, so a malformed mode is
                 // reported without a message.
-                if (!UserDefinedPID.IsValidMode(obdModeBox.Text))
+                if (PID.ParseHex(obdModeBox.Text) == 0)
                 {
                     ReportControlError(obdModeBox);
                     return false;
                 }
                 if (doEnabled)
-                    PidHelper.Validate((UserDefinedPID)CurrentPid, null);
+                    _ = (UserDefinedPID)CurrentPid;
                 ClearControlError(obdModeBox);
             }
             catch (Exception ex)
@@ -408,14 +414,14 @@ namespace App.Options
             try
             {
                 // Blank or whitespace-only input is rejected before the full build, with a fixed
-                // message instead of whatever PidHelper would raise.
+                // message instead of whatever building the PID would raise.
                 if (string.IsNullOrWhiteSpace(pidNumberBox.Text))
                 {
                     ReportControlError(pidNumberBox, (string)StringDecoder.DecodeText198());
                     return false;
                 }
                 if (doEnabled)
-                    PidHelper.Validate((UserDefinedPID)CurrentPid, null);
+                    _ = (UserDefinedPID)CurrentPid;
                 ClearControlError(pidNumberBox);
             }
             catch (Exception ex)
@@ -475,37 +481,27 @@ namespace App.Options
             {
                 // The selector is restricted to single selection with the listed tabs removed, so
                 // only the remaining kinds of PID can be picked.
-                PidSelectorControl selector = new PidSelectorControl();
-                selector.Load(host);
-                selector.MultiSelect = false;
-                selector.RemoveFuelTab();
-                selector.RemoveCalculatedTab();
-                selector.RemovePluginsTab();
-                selector.RemoveCustomTab();
-                selector.RemoveAdapterTab();
-                selector.RemoveSystemTab();
+                // The selector lists single PIDs and the user's own ones; one can be picked.
+                WelmeBex.OBD2.Applications.PIDSelector selector = new WelmeBex.OBD2.Applications.PIDSelector();
+                selector.Initialize(host, true);
                 using (var pidPicker = new WelmeBex.PopupDialogForm())
                 {
                     pidPicker.SetUserControl(selector);
-                    // Picking an item closes the dialog with OK. A picker closed any other way
-                    // inserts nothing.
-                    selector.ItemSelected += (s, args) => pidPicker.DialogResult = DialogResult.OK;
                     if (pidPicker.ShowDialog(this) == DialogResult.OK)
                     {
-                        IListItem[] items = selector.GetSelectedItems();
-                        // The dialog can return OK with nothing selected, so an empty or null
-                        // result is ignored.
-                        if (items != null && items.Length != 0)
+                        WelmeBex.Utilities.PIDLoggableItem item = selector.SelectedItem;
+                        // The dialog can return OK with nothing selected, so an empty result is
+                        // ignored.
+                        if (item != null)
                         {
-                            // The first item is cast to PidItem, so a non-PidItem entry throws and
-                            // is shown through ShowError. The reference text is appended to the
-                            // end of the equation, not at the caret, and the equation then
-                            // revalidates through its TextChanged handler.
-                            EditablePid pid = ((PidItem)items[0]).ManufacturerPID;
-                            if (pid is ReadOnlyPid)
-                                equationBox.Text += UserDefinedPID.GetPIDSimpleString(pid);
+                            // The PID's name is appended to the end of the equation, not at the
+                            // caret, and the equation then revalidates through its TextChanged
+                            // handler.
+                            PID pid = item.PID;
+                            if (pid is SAEPID)
+                                equationBox.Text += pid.Name;
                             else if (pid is UserDefinedPID)
-                                equationBox.Text += UserDefinedPID.GetPIDSimpleString(pid);
+                                equationBox.Text += pid.Name;
                         }
                     }
                 }
@@ -544,31 +540,29 @@ namespace App.Options
         public PidRecord CurrentPid
         {
             // A new UserDefinedPID is built on every read, with a fresh id from
-            // PidHelper.CreateId. Callers should read it once and keep the result. double.Parse
+            // UniqueId.CreateId. Callers should read it once and keep the result. double.Parse
             // throws on empty or non-numeric text in the number boxes, and EquationParser.Parse
             // throws on a bad equation.
             get
             {
-                UnitConversion conversion;
-                // An edited PID keeps its loaded Conversion. Only a new PID gets the default
-                // conversion.
+                int dataOffset;
+                // An edited PID keeps its loaded data offset. Only a new PID reads from the first
+                // data byte.
                 if (m_originalUPDEPid != null)
                 {
-                    conversion = m_originalUPDEPid.Conversion;
+                    dataOffset = m_originalUPDEPid.ReceiveDataOffset;
                 }
                 else
                 {
-                    conversion = UnitConversion.CreateDefault();
+                    dataOffset = 0;
                 }
 
                 UserDefinedPID pid = new UserDefinedPID(pidBox.Text, nameBox.Text, engineBox.Text, manufacturerBox.Text,
-                    PidHelper.CreateId(), new UnitPair(metricUnitBox.Text, englishUnitBox.Text),
+                    UserPIDManager.GetNextAvailableUserPIDNumber(), new UnitPair(metricUnitBox.Text, englishUnitBox.Text),
                     new ValueRange(double.Parse(minValueBox.Text), double.Parse(maxValueBox.Text)),
                     double.Parse(scaleFactorBox.Text), double.Parse(offsetBox.Text),
                     obdModuleBox.Text, obdModeBox.Text, pidNumberBox.Text,
-                    EquationParser.Parse(equationBox.Text), notesBox.Text, conversion, m_priorityLevels[priorityBox.SelectedIndex], SelectedPriority);
-                pid.StartCommands.OBDCommandString = startCommandsBox.Text;
-                pid.ShutdownCommands.OBDCommandString = stopCommandsBox.Text;
+                    EquationParser.Parse(equationBox.Text), dataOffset, notesBox.Text, UniqueId.CreateId(), m_priorityLevels[priorityBox.SelectedIndex]);
 
                 return pid;
             }
@@ -578,16 +572,42 @@ namespace App.Options
         /// The enabler tracks which controls currently hold errors. The button stays enabled only
         /// while none remain.
         /// </summary>
-        public bool ButtonEnabled => (!m_btnEnabler.ButtonHasToBeDisabled);
+        public bool ButtonEnabled => (!m_btnEnabler.HasErrors);
 
-        public event EventHandler<ButtonEnabledHasChangedEventArgs> EntryChanged;
+        public event EventHandler<ButtonEnabledHasChangedEventArgs> SetButtonState;
 
         private void RaiseEntryChanged(ButtonEnabledHasChangedEventArgs e)
         {
             // The sender is always this panel, and the argument carries the new enabled state.
-            EntryChanged?.Invoke(this, e);
+            SetButtonState?.Invoke(this, e);
         }
         #endregion Public Properties
+
+        /// <summary>
+        /// Reads the PID as entered once and shows its first value, or why the read failed.
+        /// </summary>
+        private async void RunTestAsync(object sender, EventArgs e)
+        {
+            try
+            {
+                UserDefinedPID pid = CurrentPid;
+                // Disabled so a second test cannot start before this one ends.
+                testButton.Enabled = false;
+                try
+                {
+                    PIDResult result = await Task.Run(() => host.ScanTool.ReadPID(pid));
+                    notConnectedLabel.Text = result.Count > 0 ? result[0].ToString() : Strings.FailText;
+                }
+                finally
+                {
+                    testButton.Enabled = host.ScanTool.Connected;
+                }
+            }
+            catch (Exception ex)
+            {
+                notConnectedLabel.Text = ex.Message;
+            }
+        }
 
         #region IHasDisplayOptions Members
 

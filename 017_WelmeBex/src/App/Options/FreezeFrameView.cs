@@ -4,22 +4,19 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml;
 using App.Text;
-using Changes;
-using ConfigurationStore;
 using DeviceListResources;
-using Dispatching;
 using Marshalling;
-using MonitorResults;
+using WelmeBex.OBD2;
 using WelmeBex.Resources;
-using PidModel;
-using Reports;
-using ValueFormatting;
+using WelmeBex.Utilities.Html;
 using Strings=WelmeBex.Resources.General.Strings;
+using FreezeFrameData = WelmeBex.OBD2.FreezeFrame;
 
 namespace App.Options
 {
@@ -93,6 +90,13 @@ namespace App.Options
 
 		private IErrorNotifier errorReporter;
 		private IHostContext context;
+		private ScanTool vehicleProvider;
+		private FreezeFrameData _freezeFrameData;
+		/// <summary>
+		/// Raised on each disconnect, so the next connection (perhaps to another vehicle) counts
+		/// as a changed state.
+		/// </summary>
+		private int sessionVersion;
 		private bool isBusy;
 		private bool autoRefreshEnabled;
 		private readonly AnimationTimer loadingState;
@@ -118,7 +122,7 @@ namespace App.Options
 		{
 			get 
 			{
-				return this.context.ApplicationName;
+				return this.context.MyDocumentsPath;
 			}
 		}
 
@@ -128,7 +132,7 @@ namespace App.Options
 			{
 				// Compares the connection's current state id with lastKnownState to decide whether
 				// an automatic refresh is worth doing.
-				return !(lastKnownState == vehicleProvider.GetConnection().GetStateId());
+				return !(lastKnownState == sessionVersion);
 			}
 		}
 
@@ -159,9 +163,9 @@ namespace App.Options
 					return;
 				}
 				this.autoRefreshEnabled = enabled;
-				if(this.vehicleProvider.GetConnection().IsConnected() && this.autoRefreshEnabled && this.HasStateChanged)
+				if(this.vehicleProvider.Connected && this.autoRefreshEnabled && this.HasStateChanged)
 				{
-					await RefreshFreezeFrameAsync();
+					await LoadFreezeFrameAsync();
 				}
 			}
 			catch(Exception exception)
@@ -210,13 +214,13 @@ namespace App.Options
 			// before any marshalled UI update can arrive.
 			this.CreateHandle();
 			this.errorReporter = hostContext.ErrorNotifier;
-			this.vehicleProvider = hostContext.VehicleProvider;
+			this.vehicleProvider = hostContext.ScanTool;
 			this.context = hostContext;
-			this.vehicleProvider.GetConnection().AddStatusChangedHandler(new AsyncEventHandler<ChangeEventArgs>(this.OnStatusChangedAsync));
+			this.vehicleProvider.ConnectionStatusChanged += async (sender, e) => await this.SaveSettingsAsync(e);
 			
 			// Refresh and clear-codes start enabled only if a connection already exists when the
 			// context is bound.
-			this.refreshButton.Enabled = this.vehicleProvider.GetConnection().IsConnected();
+			this.refreshButton.Enabled = this.vehicleProvider.Connected;
 			this.clearCodesButton.Enabled = this.refreshButton.Enabled;
 		}
 
@@ -246,7 +250,7 @@ namespace App.Options
 			FreezeFrameData ffd = this._freezeFrameData;
 			// Throws instead of writing an empty report. OnSaveClick catches the exception and
 			// shows it through the error notifier.
-			if(ffd == null || !ffd.IsDataValid())
+			if(ffd == null || ffd.Data.Count == 0)
 			{
 				throw new InvalidOperationException(Strings.NoFreezeFrameDataAvailableText);
 			}
@@ -256,17 +260,17 @@ namespace App.Options
 			using(StreamWriter writer = new StreamWriter(new FileStream(
 				fileName, FileMode.Create)))
 			{
-				// The extension picks the format: a matching extension gives an XML readiness
-				// report, anything else gives plain text. The extension is lowercased first, so
+				// The extension picks the format: a matching extension gives an HTML report,
+				// anything else gives plain text. The extension is lowercased first, so
 				// its case does not matter.
 				if(Path.GetExtension(fileName).ToLower().Equals(StringDecoder.DecodeExportExtension()))
 				{
-					ReadinessReport export = new ReadinessReport(Strings.Mode02FreezeFrameText);
-					export.AppendText(new ReportLine());
-					export.AppendText(new ReportLine(string.Format((string)StringDecoder.DecodeLabelValueFormat(), Strings.DateText, System.DateTime.Now)));
-					export.AppendText(new ReportLine());
-					export.AppendRange(ReportBuilder.Build(ffd));
-					writer.Write(export.ToXmlString(false));
+					HTMLPage export = new HTMLPage(Strings.Mode02FreezeFrameText);
+					export.Add(new HTMLLine());
+					export.Add(new HTMLLine(string.Format((string)StringDecoder.DecodeLabelValueFormat(), Strings.DateText, System.DateTime.Now)));
+					export.Add(new HTMLLine());
+					export.AddRange(HTMLGenerator.Generate(ffd));
+					writer.Write(export.ToHTML());
 				}
 				else
 				{
@@ -277,30 +281,29 @@ namespace App.Options
 				writer.WriteLine();
 				writer.WriteLine(string.Format((string)StringDecoder.DecodeHeaderFormat(), Strings.DescriptionText, Strings.ValueText, Strings.UnitsText));
 				writer.WriteLine(StringDecoder.DecodeHeaderUnderline());
-				foreach(FreezeFrameDataItem item in ffd.GetItems())
+				foreach(IGrouping<int, PIDResponse> item in ffd.Data.GroupBy(response => response.Frame))
 				{
-					string frame = item.GetFrameText();
-					if(item.GetData() != null)
+					string frame = item.Key.ToString(CultureInfo.CurrentCulture);
+					if(GetFrameCode(item) != null)
 					{
 						writer.WriteLine((string)StringDecoder.DecodeParameterLineFormat(), 
 							frame, 
-							((EditablePid)EditablePid.GetInstance().Current).GetDescription(),
-							item.GetData().GetCurrentValue());
+							GetFrameCode(item).PID.Description,
+							GetFrameCode(item).ValueAsString);
 					}
-					if(item.DataIsValid())
+					if(GetFrameValues(item).Any())
 					{
-						// GetMidData is cast to List<MidResult>, so any other collection type
-						// throws an InvalidCastException here.
-						foreach(MidResult midData in (List<MidResult>) item.GetMidData())
+						// The frame's other values follow, module by module.
+						foreach(IGrouping<string, PIDResponse> midData in GetFrameValues(item))
 						{
-							foreach(ChangeInfo test in midData.GetTests())
+							foreach(PIDResponse test in midData)
 							{
 								writer.WriteLine((string)StringDecoder.DecodeTestLineFormat(), 
 									new object[] {
 										frame, 
-										test.GetTestId().GetDescription(),
-										TestValue.Create(test, false, ValueStyle.Default), 
-										test.GetUnits()}
+										test.PID.Description,
+										test.ValueAsString, 
+										test.Unit}
 									);
 							}
 						}
@@ -329,7 +332,7 @@ namespace App.Options
 					writer.WriteStartElement((string)StringDecoder.DecodeRootElementName());
 					writer.WriteAttributeString((string)StringDecoder.DecodeText242(), culture.Name);
 					writer.WriteAttributeString((string)StringDecoder.DecodeText243(), ToolVersion);
-					ffd.WriteXml(writer, culture);
+					ffd.ToXml(writer, culture);
 					writer.WriteEndElement();
 					writer.Close();
 				}
@@ -350,17 +353,10 @@ namespace App.Options
 				XmlElement docElement = document[(string)StringDecoder.DecodeRootElementName()];
 				if(docElement != null)
 				{
-					CultureInfo culture = XmlCultureReader.ReadCulture(docElement);
-					// The analyzer data is needed only while CreateFrom builds the result, so it
-					// is disposed right afterwards.
-					using(AnalyzerData data = 
-						this.vehicleProvider.CreateAnalyzerData())
-					{
-						ffd = FreezeFrameData.CreateFrom(
-							data, 
-							docElement, 
-							culture);
-					}
+					CultureInfo culture = WelmeBex.Core.Xml.XmlHelper.ReadCultureInfoAttribute(docElement);
+					ffd = FreezeFrameData.FromXml(
+						docElement, 
+						culture);
 				}
 			}
 			return ffd;
@@ -368,7 +364,23 @@ namespace App.Options
 
 		private bool HasFreezeFrameCodes(FreezeFrameData ffd)
 		{
-			return (ffd != null && ffd.IsFreezeFrameTroubleMilOn());
+			return (ffd != null && ffd.Data.Count > 0);
+		}
+
+		/// <summary>
+		/// The code that caused the frame (PID 02), or null when the frame names none.
+		/// </summary>
+		private static PIDResponse GetFrameCode(IEnumerable<PIDResponse> frame)
+		{
+			return frame.FirstOrDefault(response => ReferenceEquals(response.PID, PID.SAE.FreezeFrameDTC));
+		}
+
+		/// <summary>
+		/// The frame's values other than its code, grouped by the module that stored them.
+		/// </summary>
+		private static IEnumerable<IGrouping<string, PIDResponse>> GetFrameValues(IEnumerable<PIDResponse> frame)
+		{
+			return frame.Where(response => !ReferenceEquals(response.PID, PID.SAE.FreezeFrameDTC)).GroupBy(response => response.ECU);
 		}
 
 		private void PopulateFreezeFrameGrid(FreezeFrameData ffd)
@@ -377,7 +389,7 @@ namespace App.Options
 			{
 				if(HasFreezeFrameCodes(ffd))
 				{
-					if(ffd.IsMilOn())
+					if(ffd.TroubleCode == null)
 					{
 						MessageBox.Show(this,
 							Strings.FreezeFrameDataWithNoCodesWarning,
@@ -395,9 +407,9 @@ namespace App.Options
 				
 				// Null or invalid data leaves the grid empty. The rows cleared above are not
 				// restored.
-				if(ffd != null && ffd.IsDataValid())
+				if(ffd != null && ffd.Data.Count > 0)
 				{
-					foreach(FreezeFrameDataItem item in ffd.GetItems())
+					foreach(IGrouping<int, PIDResponse> item in ffd.Data.GroupBy(response => response.Frame))
 					{
 						// A blank separator row goes between items, never before the first one,
 						// because the list was just cleared and is still empty then.
@@ -407,21 +419,21 @@ namespace App.Options
 							FreezeFrameRow.Empty);
 						}
 						
-						string frameString = item.GetFrameText();
-						if(item.GetData() != null)
+						string frameString = item.Key.ToString(CultureInfo.CurrentCulture);
+						if(GetFrameCode(item) != null)
 						{
 							this.rowBindingSource.Add(
 								new FreezeFrameRow(frameString,
-								((EditablePid)EditablePid.GetInstance().Current).GetDescription(),
-								item.GetData().GetCurrentValue(),
+								GetFrameCode(item).PID.Description,
+								GetFrameCode(item).ValueAsString,
 								string.Empty));
 						}
 						
-						if(item.DataIsValid())
+						if(GetFrameValues(item).Any())
 						{
-							foreach(MidResult midData in (List<MidResult>) item.GetMidData())
+							foreach(IGrouping<string, PIDResponse> midData in GetFrameValues(item))
 							{
-								foreach(ChangeInfo test in midData.GetTests())
+								foreach(PIDResponse test in midData)
 								{
 									this.rowBindingSource.Add(
 										new SettingValueItem(frameString, test));
@@ -525,7 +537,7 @@ namespace App.Options
 			try
 			{
 				this.errorReporter.ClearError();
-				await RefreshFreezeFrameAsync();
+				await LoadFreezeFrameAsync();
 			}
 			catch(Exception exception)
 			{
@@ -542,7 +554,7 @@ namespace App.Options
 				// leaves the shown data as it was.
 				if(await AsyncDialogs.ClearTroubleCodesAsync(this, this.context))
 				{
-					await RefreshFreezeFrameAsync();
+					await LoadFreezeFrameAsync();
 				}
 			}
 			catch(Exception exception)
@@ -813,7 +825,7 @@ namespace App.Options
 				// Save and export are enabled only for non-null data that reports itself valid.
 				// Export always mirrors save.
 				this.saveButton.Enabled =
-					_freezeFrameData != null && _freezeFrameData.IsDataValid();
+					_freezeFrameData != null && _freezeFrameData.Data.Count > 0;
 				this.exportButton.Enabled = this.saveButton.Enabled;
 			}
 			catch(Exception exception)
@@ -841,7 +853,7 @@ namespace App.Options
 		private FreezeFrameData ReadFreezeFrame()
 		{
 			return
-				this.vehicleProvider.GetAnalyzer().ReadFreezeFrame((AxisScalingType.ReadRequest)null);
+				this.vehicleProvider.ReadFreezeFrame();
 		}
 		
 		private System.ComponentModel.IContainer components;
@@ -865,17 +877,17 @@ namespace App.Options
 
         internal class SettingValueItem : FreezeFrameRow
         {
-            private readonly ChangeInfo change;
+            private readonly PIDResponse change;
 
-            public SettingValueItem(String name, ChangeInfo change) :
-                base(name, change.GetDefinition().GetDescription())
+            public SettingValueItem(String name, PIDResponse change) :
+                base(name, change.PID.Description)
             {
                 this.change = change;
             }
 
-            public override String Units => change.GetUnits();
+            public override String Units => change.Unit;
 
-            public override String Value => Changes.ChangeInfo.FormatValue(change, false, ValueFormat.None);
+            public override String Value => change.ValueAsString;
         }
 
         private async Task LoadFreezeFrameAsync()
@@ -888,27 +900,26 @@ namespace App.Options
             isBusy = true;
             try
             {
-                var loadState = new FrameLoadState();
-                loadState.owner = this;
+                FreezeFrameData data;
                 await TaskRunner.RunOnUiThread(BeginReadingData);
                 // Cleared before reading so a failed read leaves no earlier frame for FinishLoad
                 // to use.
-                loadState.data = null;
+                data = null;
                 try
                 {
-                    loadState.data = await Task.Run<Changes.FreezeFrameData>(ReadFreezeFrame);
-                    lastKnownState = connection.GetCurrent().GetState();
+                    data = await Task.Run<FreezeFrameData>(ReadFreezeFrame);
+                    lastKnownState = sessionVersion;
                     // A frame without freeze-frame codes counts as no frame; FreezeFrame and the
                     // grid get null.
-                    if (!HasFreezeFrameCodes(loadState.data))
-                        loadState.data = null;
-                    FreezeFrame = loadState.data;
-                    await TaskRunner.RunOnUiThread(loadState.PopulateGridFromData);
+                    if (!HasFreezeFrameCodes(data))
+                        data = null;
+                    FreezeFrame = data;
+                    await TaskRunner.RunOnUiThread(() => PopulateFreezeFrameGrid(data));
                 }
                 finally
                 {
                     // FinishLoad runs on the UI thread even when the read or grid fill throws.
-                    await TaskRunner.RunOnUiThread(loadState.FinishLoad);
+                    await TaskRunner.RunOnUiThread(() => FinishLoad(data));
                 }
             }
             finally
@@ -918,18 +929,33 @@ namespace App.Options
             }
         }
 
-        private async Task SaveSettingsAsync(SettingValue setting)
+        /// <summary>
+        /// Leaves the reading state; without a frame the status says that none is available.
+        /// </summary>
+        private void FinishLoad(FreezeFrameData data)
         {
-            var updater = new ButtonStateUpdater();
-            updater.owner = this;
-            updater.setting = setting;
+            this.loadingState.Running = false;
+            SetStatusText(data == null ? Strings.NoFreezeFrameDataAvailableText : null);
+            this.refreshButton.Enabled = this.vehicleProvider.Connected;
+            this.clearCodesButton.Enabled = this.refreshButton.Enabled;
+        }
+
+        private async Task SaveSettingsAsync(ConnectionStatusChangedEventArgs setting)
+        {
             try
             {
-                await TaskRunner.RunOnUiThread(updater.UpdateButtonStates);
-                // Refreshes only when the setting is enabled and auto refresh is on; errors are
+                // A disconnect ends the session, so the next connection counts as a new state.
+                if (!setting.Connected)
+                    sessionVersion++;
+                await TaskRunner.RunOnUiThread(delegate
+                {
+                    this.refreshButton.Enabled = setting.Connected;
+                    this.clearCodesButton.Enabled = setting.Connected;
+                });
+                // Refreshes only when the tool is connected and auto refresh is on; errors are
                 // shown instead of thrown.
-                if (updater.setting.IsEnabled() && autoRefreshEnabled)
-                    await RefreshFreezeFrameAsync();
+                if (setting.Connected && autoRefreshEnabled)
+                    await LoadFreezeFrameAsync();
             }
             catch (Exception ex)
             {

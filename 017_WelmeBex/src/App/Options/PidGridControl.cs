@@ -1,11 +1,8 @@
 using App.Text;
 using Changes;
-using Controls;
 using DeviceListResources;
-using Dispatching;
 using Marshalling;
 using WelmeBex.Resources.General;
-using PidModel;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -15,11 +12,21 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml;
-using __n67586e98fad27da0b9968bc0;
+using WelmeBex.OBD2;
+using WelmeBex.OBD2.Plugins;
+using WelmeBex.Utilities;
+using EditablePid = WelmeBex.OBD2.PID;
+using PidEntry = WelmeBex.OBD2.Applications.DataGridMeasurement;
+using PIDMeasurement = WelmeBex.OBD2.Applications.PIDMeasurement;
+using PidRecord = WelmeBex.OBD2.UserPID;
+using ViewSettings = WelmeBex.OBD2.Applications.DataGridConfiguration;
+using SettingsForm = WelmeBex.OBD2.Applications.DataGridConfigurationDisplay;
+using DataChangedArgs = WelmeBex.Utilities.PIDResponseEventArgs;
+using DoubleBufferedGrid = System.Windows.Forms.DataGridView;
 
 namespace App.Options
 {
-    public class PidGridControl : UserControl, IImageReceiver, IGraphHost, WelmeBex.Resources.IApplyResources
+    public class PidGridControl : UserControl, IImageReceiver, IReadPIDs, WelmeBex.Resources.IApplyResources
     {
         private delegate int SorterCallback(PidEntry p1, PidEntry p2);
 
@@ -37,8 +44,8 @@ namespace App.Options
         private static readonly string DataExtension = (string)StringDecoder.eqa();
         private static readonly string DataFileFilter = string.Format((string)StringDecoder.eqb(), DataExtension);
 
-        private readonly Dictionary<EditablePid, PidResultElement> _ascendingLookup;
-        private readonly __n67294d0eff78c6dbf4ae9157 _syncTimer;
+        private readonly Dictionary<EditablePid, PIDMeasurement> _ascendingLookup;
+        private readonly RefreshLimiter _syncTimer;
         private ViewSettings _viewSettings;
         private IHostContext _host;
         private SortMethod _sortMethod;
@@ -65,14 +72,14 @@ namespace App.Options
         private DataGridViewTextBoxColumn MeanColumn;
         private DataGridViewTextBoxColumn MaxColumn;
 
-        public event EventHandler Changed;
+        public event EventHandler RequiredPIDsChanged;
 
         public PidGridControl()
         {
-            _ascendingLookup = new Dictionary<EditablePid, PidResultElement>();
+            _ascendingLookup = new Dictionary<EditablePid, PIDMeasurement>();
             // The argument 100 sets how often the throttle in UpsertResponse lets a grid refresh
             // through.
-            _syncTimer = new __n67294d0eff78c6dbf4ae9157(100);
+            _syncTimer = new RefreshLimiter(100);
             _isAscending = true;
 
             InitializeComponent();
@@ -97,13 +104,12 @@ namespace App.Options
         public void Bind(IHostContext host)
         {
             _host = host;
-            _host.cZCib.__n47bae5e05374466dcd8c80f9(this);
+            _host.PidMonitor.RegisterPIDReader(this);
             LoadViewSettings();
 
-            _host.cZCiA.__n53381d6cafd77548990024b4().__nfd8e1ca7a34ab5688b9ca277(new AsyncEventHandler<ChangeEventArgs>(OnDeviceChanged));
-            _host.cZCib.__n40d3a35880177e691b9a883d(new EventHandler<DataChangedArgs>(OnDataChanged));
-            _host.cZCib.__n03dc1d40edd93fb2c9ad3304().__ncde3c69f77993926af824b8e(new EventHandler<__n67586e98fad27da0b9968bc0.__nafd335e41d3bbca938bfd9e1>(OnDataCleared));
-            _host.cZCif.__ne57a001a57c0cabdd8037890(new EventHandler(OnReloadSettings));
+            _host.ScanTool.ConnectionStatusChanged += async (sender, e) => await OnDeviceChanged(sender, e);
+            _host.PidMonitor.NewPIDResponseArrived += new EventHandler<DataChangedArgs>(OnDataChanged);
+            _host.PidMonitor.Playback.RecordedPlaybackChanged += new EventHandler<RecordedDataPlayBackEventArgs>(OnDataCleared);
 
             // Setup loading and saving data menus to default path
             _saveFileDialog.InitialDirectory = DefaultPath;
@@ -132,7 +138,7 @@ namespace App.Options
             _mnuConfigurePIDDisplay.Text = Strings.ConfigureText;
         }
 
-        public EditablePid[] FilteredItems
+        public EditablePid[] RequiredPIDs
         {
             get
             {
@@ -142,37 +148,34 @@ namespace App.Options
                 {
                     // At the Advanced level the settings list is returned directly and none of the
                     // groups below are added.
-                    if (_viewSettings.cZA == DetailLevel.Advanced)
+                    if (_viewSettings.ConfigurationMode == DetailLevel.Advanced)
                     {
-                        return _viewSettings.of();
+                        return _viewSettings.GetRequiredPIDs();
                     }
 
-                    if (_host.cZCiA.__n53381d6cafd77548990024b4().__n3daa38e2f00524fa10b3c061())
+                    if (_host.ScanTool.Connected)
                     {
                         List<EditablePid> items = new List<EditablePid>();
 
-                        if (_viewSettings.cZa.cZa)
+                        if (_viewSettings.SimpleConfigurationSettings.AllSupportedSAEPIDs)
                         {
-                            items.AddRange(_host.cZCiA.__n46a211096eedc6d4231c0439().__n3c93ca70a35e44ee594f8b94()
-                                .Where(p => !IScanToolDevice.__n0d017547e68a995e286677f0(p) &&
-                                    p != EditablePid.__n00d7ed89d0a443a079f7c1d6().__nf7b539980ffcbc74949e42f9));
+                            items.AddRange(_host.ScanTool.GetSupportedPIDs());
                         }
-                        else if (_viewSettings.cZa.cZA)
+                        else if (_viewSettings.SimpleConfigurationSettings.NumericSupportedSAEPIDs)
                         {
-                            items.AddRange(_host.cZCiA.__n46a211096eedc6d4231c0439().__n6f15248ac7158dce4a84f5d6()
-                                .Where(p => !IScanToolDevice.__n0d017547e68a995e286677f0(p)));
+                            items.AddRange(_host.ScanTool.GetSupportedNumericPIDs());
                         }
 
-                        if (_viewSettings.cZa.cZC)
+                        if (_viewSettings.SimpleConfigurationSettings.CustomPIDs)
                         {
-                            items.AddRange(EditablePid.__n3202807fd634ca9d5214ea93().__n23ff4116fcbefe816bb23211());
+                            items.AddRange(EditablePid.Custom.All);
                         }
 
-                        if (_viewSettings.cZa.cZB)
+                        if (_viewSettings.SimpleConfigurationSettings.UserDefinedPIDs)
                         {
                             // Only this group is checked for duplicates; the other groups are
                             // appended as they come, so one PID can appear more than once.
-                            foreach (PidRecord record in PidHelper.__nc1027301abbcb418f3069ac1())
+                            foreach (PidRecord record in UserPIDManager.GetPIDs())
                             {
                                 if (!items.Contains(record))
                                 {
@@ -181,9 +184,9 @@ namespace App.Options
                             }
                         }
 
-                        if (_viewSettings.cZa.cZd)
+                        if (_viewSettings.SimpleConfigurationSettings.PluginPIDs)
                         {
-                            items.AddRange(EditablePid.__n2387b04db12a3d10be10cdf2().__nc1027301abbcb418f3069ac1(_host.cZCiA.__n46a211096eedc6d4231c0439()));
+                            items.AddRange(PIDPluginManager.Plugins.Select(plugin => plugin.PID));
                         }
 
                         return items.ToArray();
@@ -220,7 +223,7 @@ namespace App.Options
 
         protected void OnChanged(EventArgs e)
         {
-            Changed?.Invoke(this, e);
+            RequiredPIDsChanged?.Invoke(this, e);
         }
 
         protected override void Dispose(bool disposing)
@@ -238,7 +241,7 @@ namespace App.Options
         {
             get
             {
-                return Path.Combine(_host.ApplicationVersion, string.Format((string)StringDecoder.eqi(), ViewSettings.BZa));
+                return Path.Combine(_host.ApplicationDataDirectory, string.Format((string)StringDecoder.eqi(), ViewSettings.FileExtension));
             }
         }
 
@@ -246,7 +249,9 @@ namespace App.Options
         {
             get
             {
-                return DirectoryHelper.__n1735d2c15d261be57d4bae9d(Path.Combine(_host.ApplicationName, (string)StringDecoder.eqh()));
+                string directory = Path.Combine(_host.MyDocumentsPath, (string)StringDecoder.eqh());
+                FileUtility.CreateDirectory(directory);
+                return directory;
             }
         }
 
@@ -269,7 +274,7 @@ namespace App.Options
             // skipped rather than queued.
             if (IsHandleCreated)
             {
-                TaskRunner.__n4bf5122f344554c53bde2ebb(code);
+                TaskRunner.RunOnUiThread(code);
             }
         }
 
@@ -284,10 +289,10 @@ namespace App.Options
             // the BindingSource while enumerating it would invalidate the enumeration.
             foreach (PidEntry p in _dgView)
             {
-                if (p is PidResultElement pid)
+                if (p is PIDMeasurement pid)
                 {
-                    EditablePid pd = pid.PIDResponse.__nac099fb446c1fc257278798f();
-                    if (!_viewSettings.iG(pd))
+                    EditablePid pd = pid.PIDResponse.PID;
+                    if (!_viewSettings.Contains(pd))
                     {
                         remove.Add(p);
                         // The lookup entry is removed as well so a later response for this PID
@@ -348,7 +353,7 @@ namespace App.Options
                 foreach (PidEntry p in _dgView)
                 {
                     writer.WriteStartElement((string)StringDecoder.eql());
-                    p.r(writer, c);
+                    p.ToXml(writer, c);
                     writer.WriteEndElement();
                 }
 
@@ -382,7 +387,7 @@ namespace App.Options
                         // leaves the grid empty and the Save button in whatever state it had.
                         _dgView.Clear();
 
-                        var c = ConfigurationStore.__nafd335e41d3bbca938bfd9e1.__n9973a6a6cd5abc8a268f577d(xe);
+                        var c = System.Globalization.CultureInfo.GetCultureInfo(xe.Attributes[(string)StringDecoder.DecodeText242()].Value);
                         var versionAttr = xe.Attributes[(string)StringDecoder.DecodeText243()];
                         // Version equality is exact: Version.Parse("2.0.0") has Build = 0 while
                         // _dataFileVersion has Build = -1, so a file stamped "2.0.0" is rejected
@@ -398,7 +403,7 @@ namespace App.Options
                         {
                             // Entries the factory returns null for are skipped, so the loaded row
                             // count can be lower than the number of nodes in the file.
-                            PidEntry pid = PidEntry.E(p, c, _host.cZCiA);
+                            PidEntry pid = PidEntry.FromXml(p, c, _host.ScanTool);
                             if (pid != null)
                             {
                                 _dgView.Add(pid);
@@ -423,7 +428,7 @@ namespace App.Options
                 string xmlFileName = SettingsFileName;
                 if (File.Exists(xmlFileName))
                 {
-                    _viewSettings = ViewSettings.hp(xmlFileName);
+                    _viewSettings = ViewSettings.Load(xmlFileName);
                 }
             }
             catch { }
@@ -438,7 +443,7 @@ namespace App.Options
 
         private void SaveViewSettings()
         {
-            _viewSettings.hQ(SettingsFileName);
+            _viewSettings.Save(SettingsFileName);
         }
 
         private void ClearEntries()
@@ -453,21 +458,21 @@ namespace App.Options
             {
                 // An existing row is updated in place; only a PID not yet in the lookup adds a new
                 // row.
-                if (_ascendingLookup.ContainsKey(e.__n04dc098bef21800f43e1af63().__nac099fb446c1fc257278798f()))
+                if (_ascendingLookup.ContainsKey(e.PIDResponse.PID))
                 {
-                    _ascendingLookup[e.__n04dc098bef21800f43e1af63().__nac099fb446c1fc257278798f()].PIDResponse = e.__n04dc098bef21800f43e1af63();
+                    _ascendingLookup[e.PIDResponse.PID].PIDResponse = e.PIDResponse;
                     // The repaint happens only in data mode and only when the sync timer call
                     // returns true, so a burst of responses does not repaint the grid on every
                     // single one.
-                    if (_isInDataMode && _syncTimer.__n282b4cd81499cbb8a6f64f2b())
+                    if (_isInDataMode && _syncTimer.ShouldRefresh)
                     {
                         dgPIDs.Refresh();
                     }
                 }
                 else
                 {
-                    PidResultElement element = new PidResultElement(e.__n04dc098bef21800f43e1af63());
-                    _ascendingLookup.Add(e.__n04dc098bef21800f43e1af63().__nac099fb446c1fc257278798f(), element);
+                    PIDMeasurement element = new PIDMeasurement(e.PIDResponse);
+                    _ascendingLookup.Add(e.PIDResponse.PID, element);
                     _dgView.SuspendBinding();
                     _dgView.Add(element);
                     _dgView.ResumeBinding();
@@ -502,8 +507,8 @@ namespace App.Options
                     // swapped.
                     case SortMethod.Name:
                         {
-                            SorterCallback c1 = PidEntry.wX;
-                            SorterCallback c2 = PidEntry.wx;
+                            SorterCallback c1 = PidEntry.CompareByName;
+                            SorterCallback c2 = PidEntry.CompareByDescription;
 
                             PerformGeneralSort(c1, c2);
                         }
@@ -511,8 +516,8 @@ namespace App.Options
 
                     case SortMethod.Description:
                         {
-                            SorterCallback c1 = PidEntry.wx;
-                            SorterCallback c2 = PidEntry.wX;
+                            SorterCallback c1 = PidEntry.CompareByDescription;
+                            SorterCallback c2 = PidEntry.CompareByName;
 
                             PerformGeneralSort(c1, c2);
 
@@ -580,26 +585,26 @@ namespace App.Options
             e.ThrowException = false;
         }
 
-        private async Task OnDeviceChanged(object sender, ChangeEventArgs e)
+        private async Task OnDeviceChanged(object sender, ConnectionStatusChangedEventArgs e)
         {
             try
             {
-                await TaskRunner.__n4bf5122f344554c53bde2ebb(() =>
+                await TaskRunner.RunOnUiThread(() =>
                 {
                     // When this condition holds the grid and lookup are cleared together and Load
                     // is disabled; both run on the UI thread because they touch bound controls.
-                    if (e.__nc850e943f6b841f39da563e3())
+                    if (e.Connected)
                     {
                         _dgView.Clear();
                         _ascendingLookup.Clear();
                     }
 
-                    _mnuLoad.Enabled = !e.__nc850e943f6b841f39da563e3();
+                    _mnuLoad.Enabled = !e.Connected;
                 });
 
                 // Listeners are notified on a pool thread, and only in data mode at the Basic
                 // detail level.
-                if (e.__nc850e943f6b841f39da563e3() && _isInDataMode && _viewSettings.cZA == DetailLevel.Basic)
+                if (e.Connected && _isInDataMode && _viewSettings.ConfigurationMode == DetailLevel.Simple)
                 {
                     await Task.Run(() => OnChanged(EventArgs.Empty));
                 }
@@ -616,7 +621,7 @@ namespace App.Options
             {
                 // Responses the view settings do not allow are filtered out here, before any
                 // marshalling to the UI thread.
-                if (_isInDataMode && _viewSettings.iG(e.__n04dc098bef21800f43e1af63().__nac099fb446c1fc257278798f()))
+                if (_isInDataMode && _viewSettings.Contains(e.PIDResponse.PID))
                 {
                     // Work is dropped when the control has no window handle yet, so responses
                     // arriving before the control is shown are not added.
@@ -632,15 +637,15 @@ namespace App.Options
         /// <summary>
         /// async void handler: every exception must be caught here because nothing awaits it.
         /// </summary>
-        private async void OnDataCleared(object sender, __n67586e98fad27da0b9968bc0.__nafd335e41d3bbca938bfd9e1 e)
+        private async void OnDataCleared(object sender, RecordedDataPlayBackEventArgs e)
         {
             try
             {
                 // Entries are cleared only when both conditions on the event hold.
-                if (e.__n164d9bce6bdbca0ef2ff54d6() &&
-                    e.__n4f09dc424a060fa90068a2f4() == default(global::__n68aa2e2ee5dff96e3355e6c7.__n4bf5122f344554c53bde2ebb))
+                if (e.PlaybackRunning &&
+                    e.LastPlaybackState == default(PlaybackState))
                 {
-                    await TaskRunner.__n4bf5122f344554c53bde2ebb(ClearEntries);
+                    await TaskRunner.RunOnUiThread(ClearEntries);
                 }
             }
             catch (Exception ex)
@@ -750,14 +755,14 @@ namespace App.Options
                 using (var warningForm = new WelmeBex.PopupDialogForm())
                 {
                     var settingsForm = new SettingsForm();
-                    settingsForm.Is(_host, _viewSettings.dx());
+                    settingsForm.Initialize(_host, _viewSettings.Clone());
                     warningForm.SetUserControl(settingsForm);
                     if (warningForm.ShowDialog(this) == DialogResult.OK)
                     {
                         // Order matters here: the new settings are applied first, listeners are
                         // told, pending UI messages are pumped, and only then are rows no longer
                         // allowed removed.
-                        _viewSettings.jm(settingsForm.wB());
+                        _viewSettings.Copy(settingsForm.GetConfiguration());
 
                         OnChanged(EventArgs.Empty);
                         System.Windows.Forms.Application.DoEvents();

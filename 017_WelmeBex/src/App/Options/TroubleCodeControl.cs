@@ -13,10 +13,12 @@ using WelmeBex.Resources;
 using WelmeBex.Resources.General;
 using System.Collections.Generic;
 using Markers;
-using ConfigurationStore;
 using Marshalling;
-using PidModel;
-using AxisScalingType;
+using WelmeBex.OBD2;
+using WelmeBex.Utilities.Html;
+using CodeDetailsPanel = WelmeBex.OBD2.Applications.TroubleCodeInformation;
+using ConfirmationDialog = WelmeBex.Controls.DisclaimerDisplay;
+using TroubleCodeStatus = Readiness.TroubleCodeStatus;
 
 namespace App.Options
 {
@@ -136,6 +138,23 @@ namespace App.Options
         /// The context this control is bound to.
         /// </summary>
         private IHostContext vehicleSession;
+        /// <summary>
+        /// The scan tool the codes are read through.
+        /// </summary>
+        private ScanTool connection;
+        /// <summary>
+        /// The report shown: the last one read or the one opened from a file.
+        /// </summary>
+        private TroubleCodeReport currentReport;
+        /// <summary>
+        /// The report of the read in progress, shown once the read completes.
+        /// </summary>
+        private TroubleCodeReport moduleCodes;
+        /// <summary>
+        /// Raised on each disconnect, so the next connection (perhaps to another vehicle) counts
+        /// as a changed session.
+        /// </summary>
+        private int sessionVersion;
         private bool hasPendingRead;
         /// <summary>
         /// The connection state seen the last time it changed.
@@ -189,17 +208,17 @@ namespace App.Options
             // Groups appear in the order added: unknown, current, warning, pending, historical,
             // permanent.
             this.codesListView.Groups.Add(new ListViewGroup(GroupKeys.Default,
-                EnumResourceExtensions.GetDescription(AxisScalingType.TroubleCodeType.Unknown)));
+                EnumResourceExtensions.GetDescription(TroubleCodeStatus.None)));
             this.codesListView.Groups.Add(new ListViewGroup(GroupKeys.Current,
-                EnumResourceExtensions.GetDescription(AxisScalingType.TroubleCodeType.Current)));
+                EnumResourceExtensions.GetDescription(TroubleCodeStatus.Stored)));
             this.codesListView.Groups.Add(new ListViewGroup(GroupKeys.Warning,
-                EnumResourceExtensions.GetDescription(AxisScalingType.TroubleCodeType.Warning)));
+                EnumResourceExtensions.GetDescription(TroubleCodeStatus.Current)));
             this.codesListView.Groups.Add(new ListViewGroup(GroupKeys.Pending,
-                EnumResourceExtensions.GetDescription(AxisScalingType.TroubleCodeType.Pending)));
+                EnumResourceExtensions.GetDescription(TroubleCodeStatus.Pending)));
             this.codesListView.Groups.Add(new ListViewGroup(GroupKeys.Historical,
-                EnumResourceExtensions.GetDescription(AxisScalingType.TroubleCodeType.Historical)));
+                EnumResourceExtensions.GetDescription(TroubleCodeStatus.Historical)));
             this.codesListView.Groups.Add(new ListViewGroup(GroupKeys.Permanent,
-                EnumResourceExtensions.GetDescription(AxisScalingType.TroubleCodeType.Permanent)));
+                EnumResourceExtensions.GetDescription(TroubleCodeStatus.Permanent)));
             this.statusImages.Images.Add(ImageKeys.Default, ImageResources.Bitmap107);
             this.statusImages.Images.Add(ImageKeys.Current, ImageResources.Bitmap178);
             // Warnings reuse the image for current codes, so in the list the two are told apart
@@ -239,13 +258,13 @@ namespace App.Options
             // run before any button can be clicked.
             this.errorDisplay = this.vehicleSession.ErrorNotifier;
             this.connection =
-                this.vehicleSession.Connection;
-            // Subscribe to the session change event of the connection.
-            this.connection.GetChannel().AddSessionChangedHandler(
-                new Dispatching.AsyncEventHandler<Changes.ChangeEventArgs>(this.OnSessionChangedAsync));
+                this.vehicleSession.ScanTool;
+            // Subscribe to the connection changes of the scan tool.
+            this.connection.ConnectionStatusChanged +=
+                async (sender, e) => await this.OnConnectionChangedAsync(e);
             // The initial button state follows the connection state at bind time. Later changes go
             // through UpdateConnectionState.
-            this.SetButtonsEnabled(this.connection.GetChannel().IsConnected());
+            this.SetButtonsEnabled(this.connection.Connected);
         }
 
         public void ApplyResourceStrings()
@@ -287,18 +306,17 @@ namespace App.Options
         /// </summary>
         private async Task ReloadCodesAsync()
         {
-            // If the channel is ready, the codes are read. If it is not ready, they are read only
-            // when PromptBeforeRead is set and the user confirms. Otherwise ClearCodesAsync runs.
-            bool readDirectly = !this.vehicleSession.Connection.GetChannel().IsReady();
+            // While the engine is off, the codes are read. While it runs, they are read at once
+            // only when the warning is switched off; otherwise ConfirmClearCodesAsync warns first.
+            bool readDirectly = await Task.Run(new Func<bool>(this.connection.IsEngineRunning));
             if (readDirectly)
             {
-                readDirectly = !this.vehicleSession.DataSource.Settings.PromptBeforeRead ||
-                    !await this.vehicleSession.Connection.GetChannel().ConfirmAsync();
+                readDirectly = this.vehicleSession.Preferences.General.ShowWarningMessage;
             } // if
 
             if (readDirectly)
             {
-                await this.ClearCodesAsync();
+                await this.ConfirmClearCodesAsync();
             } // if
             else
             {
@@ -313,7 +331,7 @@ namespace App.Options
         /// The read options to update with the user's choice.</param>
         /// <exception cref="OperationCanceledException">
         /// The user cancelled the selection.</exception>
-        private void SelectCodeTypes(AxisScalingType.VehicleCheckResult troubleCode)
+        private void SelectCodeTypes(TroubleCodeReadOptions troubleCode)
         {
             // Prompt the user for the sets of trouble codes to display.
             string troubleCodesResName = Strings.CurrentCodesText;
@@ -357,26 +375,26 @@ namespace App.Options
         /// </summary>
         /// <param name="troubleCode">
         /// The trouble code to display.</param>
-        private void AddCodeItem(AxisScalingType.TroubleCode troubleCode)
+        private void AddCodeItem(TroubleCode troubleCode)
         {
             string GroupID;
 
             // Determine the appropriate group for this trouble code.
-            switch (troubleCode.GetCodeType())
+            switch (troubleCode.Status)
             {
-                case AxisScalingType.TroubleCodeType.Current:
+                case TroubleCodeStatus.Stored:
                     GroupID = GroupKeys.Current;
                     break;
-                case AxisScalingType.TroubleCodeType.Pending:
+                case TroubleCodeStatus.Pending:
                     GroupID = GroupKeys.Pending;
                     break;
-                case AxisScalingType.TroubleCodeType.Historical:
+                case TroubleCodeStatus.Historical:
                     GroupID = GroupKeys.Historical;
                     break;
-                case AxisScalingType.TroubleCodeType.Permanent:
+                case TroubleCodeStatus.Permanent:
                     GroupID = GroupKeys.Permanent;
                     break;
-                case AxisScalingType.TroubleCodeType.Warning:
+                case TroubleCodeStatus.Current:
                     GroupID = GroupKeys.Warning;
                     break;
                 default:
@@ -385,7 +403,7 @@ namespace App.Options
             } // switch
 
             // Create a list item to represent the trouble code in the display.
-            var li = new ListViewItem(troubleCode.GetText(), this.GetStatusImageKey(troubleCode.GetCodeType()));
+            var li = new ListViewItem(troubleCode.Code, this.GetStatusImageKey(troubleCode.Status));
             this.codesListView.Items.Add(li);
             // The item must already be in Items before it joins the group. GroupID must name a
             // group added in the constructor, otherwise the lookup returns null and this line
@@ -417,8 +435,9 @@ namespace App.Options
                     if (Path.GetExtension(fileName).ToLower().Equals(StringDecoder.DecodeText665()))
                     {
                         var controller =
-                            TextReports.ReportBuilder.Create(troubleCodeReport);
-                        writer.Write(controller.ToText(false));
+                            new HTMLPage(Strings.TroubleCodeReportText);
+                        controller.AddRange(HTMLGenerator.Generate(new TroubleCodes(troubleCodeReport.GetCodes())));
+                        writer.Write(controller.ToHTML());
                     } // if
                     else
                     {
@@ -429,15 +448,15 @@ namespace App.Options
                             Strings.DateText, DateTime.Now));
                         writer.WriteLine(string.Format((string)StringDecoder.DecodeText788(),
                             EnumResourceExtensions.GetDescription(
-                                AxisScalingType.TroubleCodeType.Current),
+                                TroubleCodeStatus.Stored),
                             troubleCodeReport.GetCurrentCount()));
                         writer.WriteLine(string.Format((string)StringDecoder.DecodeText788(),
                             EnumResourceExtensions.GetDescription(
-                                AxisScalingType.TroubleCodeType.Pending),
+                                TroubleCodeStatus.Pending),
                             troubleCodeReport.GetPendingCount()));
                         writer.WriteLine(string.Format((string)StringDecoder.DecodeText788(),
                             EnumResourceExtensions.GetDescription(
-                                AxisScalingType.TroubleCodeType.Historical),
+                                TroubleCodeStatus.Historical),
                             troubleCodeReport.GetHistoricalCount()));
                         writer.WriteLine(StringDecoder.DecodeText666());
                         writer.WriteLine();
@@ -452,9 +471,9 @@ namespace App.Options
                             foreach (var infoItem in troubleCodeReport.GetCodes())
                             {
                                 writer.WriteLine((string)StringDecoder.DecodeText921(),
-                                    infoItem.GetText(),
-                                    infoItem.GetCategory().ToString().PadRight(10),
-                                    infoItem.GetCodeType(), infoItem.GetDescription());
+                                    infoItem.Code,
+                                    infoItem.CodeType.ToString().PadRight(10),
+                                    infoItem.Status, infoItem.Description);
                             } // foreach
                         } // if
                     } // else
@@ -506,10 +525,10 @@ namespace App.Options
         /// The file to load trouble code information from in XML form.</param>
         /// <returns>
         /// The trouble code report that was loaded from the file.</returns>
-        private AxisScalingType.TroubleCodeReport LoadXmlReport(string filePath)
+        private TroubleCodeReport LoadXmlReport(string filePath)
         {
             // Assume failure.
-            AxisScalingType.TroubleCodeReport rv = null;
+            TroubleCodeReport rv = null;
 
             using (FileStream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read))
             {
@@ -527,12 +546,8 @@ namespace App.Options
                     // The culture comes from the attribute that ExportXml writes. ExportXml always
                     // writes the invariant culture name, so numbers are parsed the way they were
                     // written.
-                    CultureInfo ci = ConfigurationStore.XmlHelper.GetCulture(rootElem);
-                    using (var toolManagerContext = this.connection.CreateDefinitionContext())
-                    {
-                        rv = AxisScalingType.TroubleCodeReport.ReadXml(
-                            toolManagerContext, rootElem, ci);
-                    } // using
+                    CultureInfo ci = WelmeBex.Core.Xml.XmlHelper.ReadCultureInfoAttribute(rootElem);
+                    rv = TroubleCodeReport.ReadXml(rootElem, ci);
                 } // if
             } // using
 
@@ -563,25 +578,25 @@ namespace App.Options
         /// <returns>
         /// The image key associated with the specified trouble code type.
         /// </returns>
-        private string GetStatusImageKey(AxisScalingType.TroubleCodeType typeEnum)
+        private string GetStatusImageKey(TroubleCodeStatus typeEnum)
         {
             string rv;
 
             switch (typeEnum)
             {
-                case AxisScalingType.TroubleCodeType.Current:
+                case TroubleCodeStatus.Stored:
                     rv = ImageKeys.Current;
                     break;
-                case AxisScalingType.TroubleCodeType.Pending:
+                case TroubleCodeStatus.Pending:
                     rv = ImageKeys.Pending;
                     break;
-                case AxisScalingType.TroubleCodeType.Historical:
+                case TroubleCodeStatus.Historical:
                     rv = ImageKeys.Historical;
                     break;
-                case AxisScalingType.TroubleCodeType.Permanent:
+                case TroubleCodeStatus.Permanent:
                     rv = ImageKeys.Permanent;
                     break;
-                case AxisScalingType.TroubleCodeType.Warning:
+                case TroubleCodeStatus.Current:
                     rv = ImageKeys.Warning;
                     break;
                 default:
@@ -599,11 +614,11 @@ namespace App.Options
         /// </summary>
         /// <param name="troubleCodeInfo">
         /// The read options used to obtain the report, or <c>null</c>.</param>
-        private void DisplayCodes(AxisScalingType.VehicleCheckResult troubleCodeInfo)
+        private void DisplayCodes(TroubleCodeReadOptions troubleCodeInfo)
         {
             // Clear the displays.
             this.codesListView.Items.Clear();
-            this.messagePanel.ClearDetails();
+            this.messagePanel.SetTroubleCode(TroubleCode.None);
 
             // A null report, a null code array and an empty array are all shown as the single
             // NoCodes placeholder.
@@ -611,7 +626,7 @@ namespace App.Options
                 this.currentReport.GetCodes().Length != 0)
             {
                 // We at least have some trouble codes to display.
-                foreach (AxisScalingType.TroubleCode troubleCode
+                foreach (TroubleCode troubleCode
                     in this.currentReport.GetCodes())
                 {
                     // Display this trouble code.
@@ -621,7 +636,7 @@ namespace App.Options
             else
             {
                 // Display a no error message.
-                this.AddCodeItem(AxisScalingType.TroubleCode.NoCodes);
+                this.AddCodeItem(TroubleCode.None);
                 // The historical-only message applies only when the read asked for historical
                 // codes alone, not current codes and not all modules. When opening a file,
                 // troubleCodeInfo is null, so the general message is used.
@@ -629,12 +644,12 @@ namespace App.Options
                     !troubleCodeInfo.GetReadCurrent() && !troubleCodeInfo.GetReadAllModules())
                 {
                     // Display the "no historical codes" message.
-                    this.messagePanel.Message = Strings.NoHistoricalTroubleCodesAvailableMessage;
+                    this.messagePanel.SetTroubleCode(new TroubleCode(string.Empty, TroubleCodeStatus.None, Strings.NoHistoricalTroubleCodesAvailableMessage, string.Empty));
                 }
                 else
                 {
                     // Display the "no codes at all" message.
-                    this.messagePanel.Message = Strings.NoTroubleCodesAvailableMessage;
+                    this.messagePanel.SetTroubleCode(new TroubleCode(string.Empty, TroubleCodeStatus.None, Strings.NoTroubleCodesAvailableMessage, string.Empty));
                 } // else
             } // else
 
@@ -655,25 +670,24 @@ namespace App.Options
                 // Without MIL status the additional list stays empty after the clear above.
                 if (this.currentReport != null && this.currentReport.GetMilStatus() != null)
                 {
-                    AxisScalingType.MilStatus milStatus = this.currentReport.GetMilStatus();
+                    MonitorStatus milStatus = this.currentReport.GetMilStatus();
                     ListViewItem item = new ListViewItem(Strings.MILStatusText);
-                    item.SubItems.Add(milStatus.GetStateText());
+                    item.SubItems.Add(milStatus.IsMilOn() ? Strings.OnText : Strings.OffText);
                     this.additionalInfoListView.Items.Add(item);
                     // The distance row is added only when the vehicle supplied a distance value.
-                    if (milStatus.GetMilDistance() != null)
+                    if (this.currentReport.GetMilDistance() != null)
                     {
                         item = new ListViewItem(
-                            PidModel.EditablePid.GetStandardPids().MilDistance.GetDescription());
-                        item.SubItems.Add(milStatus.GetMilDistance().GetText());
+                            PID.SAE.DistanceWithMIL.Description);
+                        item.SubItems.Add(this.currentReport.GetMilDistance().ValueAsString + " " + this.currentReport.GetMilDistance().Unit);
                         this.additionalInfoListView.Items.Add(item);
                     } // if
-                    foreach (Monitors.MonitorGroup group in milStatus.GetMonitorGroups())
+                    foreach (ModuleReadiness group in milStatus)
                     {
-                        foreach (Monitors.ChangeInfo result in group.GetResults())
+                        foreach (WelmeBex.OBD2.Metadata.TestStatus result in group.GetMonitors().GetTests())
                         {
-                            item = new ListViewItem(result.GetDefinition().GetDescription());
-                            item.SubItems.Add(Changes.ChangeFormatter.Format(result, true,
-                                ValueFormatting.UnitSystem.Default));
+                            item = new ListViewItem(result.Name);
+                            item.SubItems.Add(new MonitorStatusView(result).Status);
                             this.additionalInfoListView.Items.Add(item);
                         } // foreach
                     } // foreach
@@ -753,10 +767,10 @@ namespace App.Options
                 return;
             } // if
             this.lastConnectionState = connected;
-            // The codes are read again only when the channel reports connected, the session
-            // version differs from the one last read, and the read options are not manual-only.
-            if (this.connection.GetChannel().IsConnected() && this.lastConnectionState &&
-                this.IsSessionChanged && !this.connection.GetSettings().GetReadOptions().IsManualReadOnly())
+            // The codes are read again only when the scan tool is connected and the session
+            // differs from the one last read.
+            if (this.connection.Connected && this.lastConnectionState &&
+                this.IsSessionChanged)
             {
                 await this.ReloadCodesAsync();
             } // if
@@ -769,8 +783,8 @@ namespace App.Options
         {
             get
             {
-                // The file dialogs start in the folder given by the session's ApplicationName.
-                return this.vehicleSession.ApplicationName;
+                // The file dialogs start in the user's documents folder.
+                return this.vehicleSession.MyDocumentsPath;
             }
         }
 
@@ -782,9 +796,8 @@ namespace App.Options
         {
             get
             {
-                // lastVersion starts at -1, so the first check after binding counts as changed
-                // unless the channel itself reports -1.
-                return this.lastVersion != this.connection.GetChannel().GetVersion();
+                // lastVersion starts at -1, so the first check after binding counts as changed.
+                return this.lastVersion != this.sessionVersion;
             }
         }
 
@@ -796,12 +809,12 @@ namespace App.Options
                 // details panel is left as it is.
                 if (this.codesListView.SelectedIndices.Count == 1 && this.currentReport != null)
                 {
-                    AxisScalingType.TroubleCode troubleCode;
+                    TroubleCode troubleCode;
                     // With no codes the only list item is the NoCodes placeholder, so it is shown
                     // instead of indexing an empty array.
                     if (this.currentReport.GetCodeCount() == 0)
                     {
-                        troubleCode = AxisScalingType.TroubleCode.NoCodes;
+                        troubleCode = TroubleCode.None;
                     } // if
                     else
                     {
@@ -810,7 +823,7 @@ namespace App.Options
                         // order, with no placeholder when codes exist.
                         troubleCode = this.currentReport.GetCodes()[this.codesListView.SelectedIndices[0]];
                     } // else
-                    this.messagePanel.ShowCode(troubleCode);
+                    this.messagePanel.SetTroubleCode(troubleCode);
                 } // if
             }
             catch (Exception ex)
@@ -923,7 +936,7 @@ namespace App.Options
                 this.SetStatusImage(null);
                 this.busyIndicator.Running = true;
                 // The busy animation and status text cover the whole confirm-and-clear call.
-                var res = await AsyncDialogs.ConfirmClearCodesAsync(this, this.vehicleSession);
+                var res = await AsyncDialogs.ClearTroubleCodesAsync(this, this.vehicleSession);
 
                 // The buttons are re-enabled whether or not the clear succeeded. Only a successful
                 // clear leads to a reload.
@@ -962,7 +975,7 @@ namespace App.Options
         /// </summary>
         public void UpdateConnectionState()
         {
-            this.SetButtonsEnabled(this.connection.GetChannel().IsConnected());
+            this.SetButtonsEnabled(this.connection.Connected);
         }
 
         protected override void Dispose(bool disposing)
@@ -980,14 +993,14 @@ namespace App.Options
             this.components = new System.ComponentModel.Container();
             this.toolStripContainer = new ToolStripContainer();
             this.contentPanel = new Panel();
-            this.codesLayout = new Markers.BufferedTableLayoutPanel();
+            this.codesLayout = new TableLayoutPanel();
             this.detailsLabel = new Label();
             this.messagePanel = new CodeDetailsPanel();
             this.codesLabel = new Label();
             this.codesListView = new PidListView();
             this.statusImages = new ImageList(this.components);
             this.splitter = new Splitter();
-            this.additionalLayout = new Markers.BufferedTableLayoutPanel();
+            this.additionalLayout = new TableLayoutPanel();
             this.additionalInfoLabel = new Label();
             this.additionalInfoListView = new PidListView();
             this.descriptionColumn = new ColumnHeader();
@@ -1274,24 +1287,42 @@ namespace App.Options
 
         private async Task ConfirmClearCodesAsync() {
             ConfirmationDialog confirmation = new ConfirmationDialog();
-            confirmation.SetMessage(WelmeBex.Resources.General.Strings.FunctionsAffectingVehicleOperationWarning);
-            // Confirmation is disabled on a simulated protocol, so the clear can only proceed
-            // against a real connection.
-            confirmation.SetConfirmationEnabled(!vehicleSession.ConnectionManager.GetProtocol().IsSimulated());
+            confirmation.WarningMessage = WelmeBex.Resources.General.Strings.FunctionsAffectingVehicleOperationWarning;
+            confirmation.ShowDisplayNextTimeCheckBox = true;
             using (WelmeBex.PopupDialogForm warningForm = new WelmeBex.PopupDialogForm(false)) {
                 warningForm.SetUserControl(confirmation);
                 if (warningForm.ShowDialog(this) == DialogResult.Yes) {
                     // The "don't show again" choice is saved only when the user confirms with Yes.
-                    vehicleSession.Settings.General.SkipOperationWarning = confirmation.IsDontShowAgainChecked();
-                    await ClearCodesAsync();
+                    vehicleSession.Preferences.General.ShowWarningMessage = confirmation.DisplayNextTime;
+                    await ReadCodesAsync();
                 }
             }
         }
 
-        private async Task<VehicleCheckResult> FetchCodesAsync() {
-            List<VehicleModule> modules = await Task.Run(() => LoadModules());
+        private async Task<TroubleCodeReadOptions> FetchCodesAsync() {
+            List<SupportedPIDs> modules = await Task.Run(() => connection.GetSupportedPIDsByECU().ToList());
             if (modules == null) return null;
             return await TaskRunner.RunOnUiThread(() => SelectModulesAndRead(modules));
+        }
+
+        /// <summary>
+        /// Asks which kinds of codes to read from the modules.
+        /// </summary>
+        private TroubleCodeReadOptions SelectModulesAndRead(List<SupportedPIDs> modules) {
+            TroubleCodeReadOptions options = new TroubleCodeReadOptions(modules);
+            SelectCodeTypes(options);
+            return options;
+        }
+
+        /// <summary>
+        /// Leaves the reading state and shows the report of the read.
+        /// </summary>
+        private void CompleteRead(TroubleCodeReadOptions options) {
+            busyIndicator.Running = false;
+            SetStatusMessage(null);
+            currentReport = moduleCodes;
+            DisplayCodes(options);
+            SetButtonsEnabled(connection.Connected);
         }
 
         private async Task ReadCodesAsync() {
@@ -1302,7 +1333,7 @@ namespace App.Options
                 hasPendingRead = true;
                 try {
                     try {
-                        VehicleCheckResult checkResult = await FetchCodesAsync();
+                        TroubleCodeReadOptions checkResult = await FetchCodesAsync();
                         try {
                             try {
                                 await TaskRunner.RunOnUiThread(BeginReadingCodes);
@@ -1312,15 +1343,15 @@ namespace App.Options
                                 if (MainForm.IsLicenseChecked) {
                                     await Task.Delay(10000);
                                 } else {
-                                    // Monitoring is stopped before the module codes are read, and
-                                    // the version is taken only after a successful read.
-                                    await connectionManager.GetProtocol().StopMonitoringAsync();
-                                    ModuleCodeResult codes = await Task.Run(() => ReadModuleCodes(checkResult));
+                                    // The scan tool takes one request at a time, so the PID
+                                    // monitor's polling waits while the codes are read; the
+                                    // version is taken only after a successful read.
+                                    TroubleCodeReport codes = await Task.Run(() => TroubleCodeReport.Read(connection, checkResult));
                                     moduleCodes = codes;
-                                    lastVersion = connectionManager.GetProtocol().GetVersion();
+                                    lastVersion = sessionVersion;
                                 }
                             } catch (Exception ex) {
-                                Logger.LogError(ex, null);
+                                vehicleSession.Logger.AddDebugException(ex);
                             }
                         } finally {
                             // CompleteRead runs even when reading threw, so the panel always
@@ -1337,12 +1368,15 @@ namespace App.Options
                 }
         }
 
-        private async Task OnConnectionChangedAsync(ConnectionInfo connection) {
+        private async Task OnConnectionChangedAsync(ConnectionStatusChangedEventArgs connection) {
                 try {
-                    await TaskRunner.RunOnUiThread(() => UpdateButtonsFromConnection(connection));
-                    // Codes are reloaded only on a reconnect while the adapter is idle, so a
-                    // reload never competes with work already in progress.
-                    if (connection.IsConnected() && lastConnectionState && !connectionManager.GetAdapter().GetState().IsBusy()) {
+                    if (!connection.Connected) {
+                        sessionVersion++;
+                    }
+                    await TaskRunner.RunOnUiThread(() => SetButtonsEnabled(connection.Connected));
+                    // Codes are reloaded only on a reconnect while no read runs, so a reload never
+                    // competes with work already in progress.
+                    if (connection.Connected && lastConnectionState && !hasPendingRead) {
                         await ReloadCodesAsync();
                     }
                 }

@@ -381,6 +381,10 @@ namespace WelmeBex.OBD2
             SendCommand("ATL0");
             SendCommand("ATH1");
             SendCommand("ATSP" + ToElmProtocolNumber(defaultProtocol));
+            if (CommunicationSettings.ResponseWaitTime != ResponseWaitTime.Default)
+            {
+                SendCommand("ATST" + ((int)CommunicationSettings.ResponseWaitTime / 4).ToString("X2", CultureInfo.InvariantCulture));
+            }
             foreach (string command in CommunicationSettings.InterfaceInitializationCommands)
             {
                 if (!string.IsNullOrEmpty(command.Trim()))
@@ -409,7 +413,7 @@ namespace WelmeBex.OBD2
             Comment(GetCommunicationProtocolDescription(protocol));
             supportedPIDsByECU = ScanSupportedPIDs(messages);
             SelectECU();
-            string vin = SafeRead(ReadVIN);
+            string vin = CommunicationSettings.DisableMode09 ? string.Empty : SafeRead(ReadVIN);
             vehicleIdentification = new VehicleIdentifier(vin, string.Empty, GetCommunicationProtocolDescription(protocol), null, null);
             if (recordData)
             {
@@ -432,7 +436,8 @@ namespace WelmeBex.OBD2
             if (ecu.Length == 0 || PromptForECU)
             {
                 ActiveECU = string.Empty;
-                foreach (ECUValueString name in ReadInfoValues(0x0A, data => new List<string> { VehicleInformation.DecodeText(data) }))
+                IEnumerable<ECUValueString> names = CommunicationSettings.DisableMode09 ? new ECUValueString[0] : ReadInfoValues(0x0A, data => new List<string> { VehicleInformation.DecodeText(data) });
+                foreach (ECUValueString name in names)
                 {
                     SupportedPIDs list = supportedPIDsByECU.FirstOrDefault(item => item.ECU == name.ECU);
                     if (list != null)

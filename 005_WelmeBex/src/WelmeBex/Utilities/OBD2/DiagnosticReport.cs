@@ -17,6 +17,9 @@ namespace WelmeBex.Utilities.OBD2
     /// </summary>
     public class DiagnosticReport
     {
+        private const string DataEntryName = "data.xml";
+        private const string FileElementName = "DiagnosticReportFile";
+
         private static readonly string FileVersion;
 
         /// <summary>
@@ -207,7 +210,7 @@ namespace WelmeBex.Utilities.OBD2
             using (ZipArchive zipArchive = new ZipArchive(stream, ZipArchiveMode.Create, true))
             {
                 // Create the data.xml file
-                ZipArchiveEntry dataEntry = zipArchive.CreateEntry("data.xml", CompressionLevel.Optimal);
+                ZipArchiveEntry dataEntry = zipArchive.CreateEntry(DataEntryName, CompressionLevel.Optimal);
 
                 // The writer uses UTF-16 to match the Encoding declared in the XmlWriter settings.
                 using (StreamWriter streamWriter = new StreamWriter(dataEntry.Open(), Encoding.Unicode))
@@ -221,9 +224,28 @@ namespace WelmeBex.Utilities.OBD2
                         Async = true,
                     }))
                     {
+                        // ToXml writes the report and its data side by side, so one element
+                        // holds both, as Load expects.
+                        xmlWriter.WriteStartElement(FileElementName);
                         ToXml(xmlWriter, cultureInfo);
+                        xmlWriter.WriteEndElement();
                     }
                 } 
+            }
+        }
+
+        /// <summary>
+        /// Reads a report that Save wrote; the stream stays open.
+        /// </summary>
+        public static DiagnosticReport Load(Stream stream)
+        {
+            using (ZipArchive zipArchive = new ZipArchive(stream, ZipArchiveMode.Read, true))
+            using (Stream dataStream = zipArchive.GetEntry(DataEntryName).Open())
+            {
+                XmlDocument document = new XmlDocument();
+                document.XmlResolver = null;
+                document.Load(dataStream);
+                return FromXml(document.DocumentElement, CultureInfo.InvariantCulture);
             }
         }
 

@@ -10,18 +10,21 @@ using System.Drawing;
 using System.ComponentModel;
 using WelmeBex.Controls;
 using WelmeBex.OBD2.Applications.Properties;
+using CategoryLocalizedAttribute = WelmeBex.OBD2.Applications.LocalizedCategoryAttribute;
+using DisplayNameLocalizedAttribute = WelmeBex.OBD2.Applications.LocalizedDisplayNameAttribute;
+using DescriptionLocalizedAttribute = WelmeBex.OBD2.Applications.LocalizedDescriptionAttribute;
 
 namespace WelmeBex.OBD2.Applications
 {
   public class CustomDigitalDisplayPropertyList : LoggableItemPropertyList
   {
-    private DigitalDisplay m_ParentDigitalDisplay;
+    private App.Options.ReadoutPanel m_ParentDigitalDisplay;
 
     /// <summary>
     /// The same display goes to the base constructor and is also kept here under its concrete type,
     /// which every property below reads and writes.
     /// </summary>
-    internal CustomDigitalDisplayPropertyList(DigitalDisplay ParentDigitalDisplay) : base(ParentDigitalDisplay)
+    internal CustomDigitalDisplayPropertyList(App.Options.ReadoutPanel ParentDigitalDisplay) : base(ParentDigitalDisplay)
     {
       m_ParentDigitalDisplay = ParentDigitalDisplay;
     }
@@ -106,7 +109,7 @@ namespace WelmeBex.OBD2.Applications
     {
       get
       {
-        return m_ParentDigitalDisplay.NumberOfDecimalsDisplay;
+        return m_ParentDigitalDisplay.DecimalPlaces;
       }
       set
       {
@@ -115,7 +118,7 @@ namespace WelmeBex.OBD2.Applications
         {
           throw new Exception(ResourcesCustomDashboard.Error_ValueMustBeGreaterOrEqualToZero);
         }
-        m_ParentDigitalDisplay.NumberOfDecimalsDisplay = value;
+        m_ParentDigitalDisplay.DecimalPlaces = value;
       }
     }
     #endregion

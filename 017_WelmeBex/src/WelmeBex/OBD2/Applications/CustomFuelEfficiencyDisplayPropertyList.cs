@@ -5,6 +5,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 using WelmeBex.OBD2;
+using CustomFuelEfficiencyDisplay = App.Options.FontPanel;
 
 namespace WelmeBex.OBD2.Applications
 {
@@ -45,11 +46,11 @@ namespace WelmeBex.OBD2.Applications
         [LocalizedDescription("Description_Font")]
         public Font TitleFont
         {
-            get { return this.customDisplay.TitleFont; }
+            get { return this.customDisplay.LabelFont; }
             set
             {
                 // Same assign-then-Invalidate order as Font.
-                this.customDisplay.TitleFont = value;
+                this.customDisplay.LabelFont = value;
 
                 this.customDisplay.Invalidate();
             }

@@ -9,6 +9,9 @@ using System.Drawing;
 using System.Drawing.Design;
 using WelmeBex.OBD2.Applications;
 using WelmeBex.PIDPlugin;
+using BackgroundImagePanel = App.Options.GaugeControl;
+using ImageManagerConverter = App.Options.AlTypeConverter;
+using L10NDescriptionAttribute = WelmeBex.OBD2.Applications.LocalizedDescriptionAttribute;
 
 namespace WelmeBex.OBD2.Applications
 {
@@ -36,7 +39,7 @@ namespace WelmeBex.OBD2.Applications
       {
          get
          {
-            return _myDbItem.BackgroundImageManager;
+            return _myDbItem.Face;
          }
       }
    }

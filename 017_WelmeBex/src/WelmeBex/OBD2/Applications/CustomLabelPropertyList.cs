@@ -3,6 +3,10 @@
  * property to the label held in m_ParentLabel.
  */
 using System.Drawing;
+using CustomLabel = App.Options.LabelControl;
+using CategoryLocalizedAttribute = WelmeBex.OBD2.Applications.LocalizedCategoryAttribute;
+using DisplayNameLocalizedAttribute = WelmeBex.OBD2.Applications.LocalizedDisplayNameAttribute;
+using DescriptionLocalizedAttribute = WelmeBex.OBD2.Applications.LocalizedDescriptionAttribute;
 
 namespace WelmeBex.OBD2.Applications
 {

@@ -21,7 +21,7 @@ namespace WelmeBex.OBD2.Applications
         /// </summary>
         private LinearGauge _lg;
 
-        internal CustomLinearGaugePropertyList(LinearGauge lg)
+        internal CustomLinearGaugePropertyList(App.Options.LinearGaugeControl lg)
             : base(lg)
         {
             this._lg = lg;

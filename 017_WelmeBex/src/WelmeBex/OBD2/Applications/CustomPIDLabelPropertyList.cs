@@ -8,6 +8,7 @@ using WelmeBex.Controls;
 using WelmeBex.OBD2.Applications.Properties;
 using System.ComponentModel;
 using System.Drawing;
+using LoggableItemLabel = App.Options.NumericValueEditor;
 
 namespace WelmeBex.OBD2.Applications
 {
@@ -43,8 +44,8 @@ namespace WelmeBex.OBD2.Applications
         [Description("Description_TextAlign")]
         public ContentAlignment TextAlign
         {
-            get { return this._ll.TextAlign; }
-            set { this._ll.TextAlign = value; }
+            get { return ((App.Options.LabelControl)this._ll).TextAlign; }
+            set { ((App.Options.LabelControl)this._ll).TextAlign = value; }
         }
 
         [Category("Category_Appearance")]
@@ -67,8 +68,9 @@ namespace WelmeBex.OBD2.Applications
         [Description("Description_DisplayValueOnly")]
         public bool DisplayValueOnly
         {
-            get { return this._ll.DisplayValueOnly; }
-            set { this._ll.DisplayValueOnly = value; }
+            // The editor's bool TextAlign holds the display-value-only flag.
+            get { return this._ll.TextAlign; }
+            set { this._ll.TextAlign = value; }
         }
 
         [Category("Category_Data")]
@@ -76,14 +78,15 @@ namespace WelmeBex.OBD2.Applications
         [Description("Description_NumberOfDecimalsDisplay")]
         public int NumberOfDecimalsDisplay
         {
-            get { return this._ll.NumberOfDecimalsDisplay; }
+            // The editor's int TypeName holds the decimal count.
+            get { return this._ll.TypeName; }
             set
             {
                 // Zero decimals are accepted and negative counts throw, the same rule as the
                 // linear gauge.
                 if (value < 0)
                     throw new Exception(Properties.ResourcesCustomDashboard.Error_ValueMustBeGreaterOrEqualToZero);
-                this._ll.NumberOfDecimalsDisplay = value;
+                this._ll.TypeName = value;
             }
         }
     }

@@ -17,7 +17,7 @@ namespace WelmeBex.OBD2.Applications
         /// </summary>
         private PowerBar _pb;
 
-        internal CustomPowerBarPropertyList(PowerBar pb)
+        internal CustomPowerBarPropertyList(App.Options.PowerBarControl pb)
             : base(pb)
         {
             this._pb = pb;

@@ -6,6 +6,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 using WelmeBex.OBD2;
+using CustomTripDisplay = App.Options.TitledControlContainer;
 
 namespace WelmeBex.OBD2.Applications
 {

@@ -1,7 +1,7 @@
 /*
  * Wraps one dashboard gauge with a saved position and size, writes it to XML and rebuilds it from
- * XML (the digital readout it once held is in DigitalDisplay.cs); it also provides a
- * property-grid entry for choosing the logged reading a gauge shows. On
+ * XML (the digital readout it once held is in DigitalDisplay.cs, and its property-grid entry for
+ * choosing the logged reading a gauge shows is in LoggableItemPropertyList.cs). On
  * load, FromXml reads a DashboardControl element, TypeToDashboardItem builds the matching item
  * from its type tag and lets the item read its own settings from the same element, and the four
  * geometry attributes go into fields. Those fields reach the screen only when ApplySizeLocation
@@ -262,37 +262,6 @@ namespace WelmeBex.OBD2.Applications
                 dashboardItem.Initialize(context);
         }
 
-        #endregion
-    }
-    #endregion
-
-    #region LoggableItemPropertyList
-    /// <summary>
-    /// Property-grid wrapper that exposes which logged reading a dashboard item shows; the value is
-    /// read from and written to the base class's tempProperties.
-    /// </summary>
-    public class LoggableItemPropertyList : PropertyList
-    {
-        public LoggableItemPropertyList(IDashboardItem dashboardItem)
-            : base(dashboardItem)
-        { }
-
-        #region Property LoggableItem =============================================
-        /// <summary>
-        /// The converter turns the item into grid text, the editor provides the picker, and the
-        /// property appears as Item under the OBD-II category with a localized description looked
-        /// up by Description_PID.
-        /// </summary>
-        [TypeConverter(typeof(LoggableItemConverter))]
-        [Editor(typeof(LoggableItemEditor), typeof(UITypeEditor))]
-        [DisplayName("Item")]
-        [LocalizedDescription("Description_PID")]
-        [Category("OBD-II")]
-        public WelmeBex.Utilities.LoggableItem LoggableItem
-        {
-            get { return tempProperties.LoggableItem; }
-            set { tempProperties.LoggableItem = value; }
-        }
         #endregion
     }
     #endregion

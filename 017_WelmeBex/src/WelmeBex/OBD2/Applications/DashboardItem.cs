@@ -11,21 +11,22 @@ using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
+using IDashboardItem = App.Options.IReportExporter;
 
 namespace WelmeBex.OBD2.Applications {
     public static class DashboardItem {
         public static void XmlClone(IDashboardItem oldItem, IDashboardItem newItem) {
             using (System.IO.MemoryStream ms = new System.IO.MemoryStream()) {
                 // The same invariant culture is used for writing and for reading, so numbers that
-                // ToXml formats are parsed back the same way by FromXml.
+                // WriteReport formats are parsed back the same way by ReadReport.
                 CultureInfo xmlCI = CultureInfo.InvariantCulture;
 
                 XmlWriter xw = new XmlTextWriter(ms, Encoding.UTF8);
                                 
                 xw.WriteStartDocument();
-                xw.WriteStartElement(XmlTags.Item);
+                xw.WriteStartElement(XmlSectionTags.Item);
                 
-                oldItem.ToXml(xw, xmlCI);
+                oldItem.WriteReport(xw, xmlCI);
 
                 xw.WriteEndElement();
                 // Flush moves the buffered output into the stream before it is rewound; without
@@ -37,8 +38,8 @@ namespace WelmeBex.OBD2.Applications {
                 XmlDocument xdoc = new XmlDocument();
                 xdoc.XmlResolver = null;
                 xdoc.Load(ms);
-                // FromXml receives the Item root element that wraps everything ToXml wrote.
-                newItem.FromXml(xdoc[XmlTags.Item], xmlCI);
+                // ReadReport receives the Item root element that wraps everything WriteReport wrote.
+                newItem.ReadReport(xdoc[XmlSectionTags.Item], xmlCI);
             }
         }
 

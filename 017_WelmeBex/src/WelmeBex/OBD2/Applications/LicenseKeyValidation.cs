@@ -89,7 +89,7 @@ namespace WelmeBex.OBD2.Applications
 			{
 				// demo version
 				m_WarningLabel.Text = Properties.Resources.DemoVersionMessage;
-				if (Application.ProductType == ProductType.OBDWiz21996)
+				if (Application.ProductType == ProductType.OBDWiz)
 				{
 					m_WarningLabel.Text += Properties.Resources.OBDwizLicenseLocationText;
 				}
@@ -131,7 +131,7 @@ namespace WelmeBex.OBD2.Applications
 			}
 
 			// if we need to show the Pro link in the license entry panel
-			if (!m_FullLicense && Application.ProductType == ProductType.TouchScan21132)
+			if (!m_FullLicense && Application.ProductType == ProductType.TouchScan)
 			{
 				// the label can't act like a link so create a link label
 				LinkLabel newLabel = new LinkLabel();
@@ -233,10 +233,10 @@ namespace WelmeBex.OBD2.Applications
 						if( !m_FullLicense )
 						{
 							// Thanks are shown only to users who were not already fully licensed.
-							// A key with the Perpetual option gets the purchase message; any other
+							// A key with the Unlimited (perpetual) option gets the purchase message; any other
 							// valid key gets the evaluation message.
 							KeyInfo keyInfo = Application.GetKeyInfo( licenseKey );
-							if( ( keyInfo.Options & Options.Perpetual ) == Options.Perpetual )
+							if( ( keyInfo.Options & KeyVerification.Options.Unlimited ) == KeyVerification.Options.Unlimited )
 							{
 								// if they might have purchased a license, thank them
 								MessageBox.Show
@@ -534,5 +534,79 @@ namespace WelmeBex.OBD2.Applications
 			this.ResumeLayout( false );
 		}
 		#endregion
+
+		/// <summary>
+		/// The licence this panel shows and changes: the program's activated licence (SyncClient).
+		/// Its activation code is the stored key, KeyValidator decodes the keys typed here, and a key
+		/// is stored by activating it with the licence service, which alone grants or refuses it.
+		/// </summary>
+		private static class Application
+		{
+			internal static ProductType ProductType { get { return ProductType.TouchScan; } }
+
+			/// <summary>
+			/// A key is valid for the major version of this program.
+			/// </summary>
+			internal static Version TouchScanMinimumVersion { get { return App.Options.MainForm.CurrentVersion; } }
+
+			internal static Boolean IsProVersion { get { return Client.SyncClient.IsValid.Current?.IsEnabled == true; } }
+
+			/// <summary>
+			/// Follows the activated licence; only an activation (SetLicenseKeyRegistry) changes it,
+			/// so setting it changes nothing.
+			/// </summary>
+			internal static Boolean IsDemoVersion
+			{
+				get { return Client.SyncClient.IsValid.Current?.IsValid != true; }
+				set { }
+			}
+
+			internal static KeyInfo GetKeyInfo( string licenseKey )
+			{
+				return KeyValidator.ValidateKey( licenseKey, ProductType );
+			}
+
+			internal static StoredKeyInfo GetKeyInfo()
+			{
+				return new StoredKeyInfo( ( (global::Licensing.UpdateClient)Client.SyncClient.IsValid ).Current );
+			}
+
+			internal static Boolean IsValidLicenseKey( string licenseKey )
+			{
+				return GetKeyInfo( licenseKey ).IsKeyValid( TouchScanMinimumVersion );
+			}
+
+			/// <summary>
+			/// Activates the key with the licence service (which throws when it refuses); the Pro
+			/// option comes with the licence it grants.
+			/// </summary>
+			internal static void SetLicenseKeyRegistry( string licenseKey, string proLicenseKey )
+			{
+				Standard.Licensing.Customer customer = Client.SyncClient.IsValid.LoadRecord() ?? new Standard.Licensing.Customer();
+				System.Threading.Tasks.Task.Run( () => Client.SyncClient.IsValid.FetchRecordAsync( licenseKey, customer ) ).GetAwaiter().GetResult();
+			}
+		}
+
+		/// <summary>
+		/// The activated licence as this panel shows it. A Standard licence is the full, unlimited
+		/// one; its add-ons come with it, so there is no separate Pro key.
+		/// </summary>
+		private class StoredKeyInfo
+		{
+			private readonly global::Licensing.LicenseLoadResult m_Licence;
+
+			internal StoredKeyInfo( global::Licensing.LicenseLoadResult licence )
+			{
+				m_Licence = licence;
+			}
+
+			internal string LicenseKeyDashes { get { return global::Licensing.ProductKeys.AddDashesEvery( m_Licence?.ProductId, 6 ); } }
+
+			internal Boolean LicenseValid { get { return m_Licence?.IsValid == true; } }
+
+			internal Boolean Unlimited { get { return m_Licence?.Edition == global::Licensing.LicenseType2.Standard; } }
+
+			internal string ProfessionalKeyDashes { get { return string.Empty; } }
+		}
 	}
 }

@@ -5,6 +5,8 @@
  */
 using System.Drawing;
 using System.Drawing.Design;
+using IDashboardItem = App.Options.IReportExporter;
+using L10NDescriptionAttribute = WelmeBex.OBD2.Applications.LocalizedDescriptionAttribute;
 
 namespace WelmeBex.OBD2.Applications
 {
@@ -14,9 +16,9 @@ namespace WelmeBex.OBD2.Applications
       /// Derived lists keep this reference and add their own properties alongside Location and
       /// Size.
       /// </summary>
-      protected global::WelmeBex.OBD2.Applications.IDashboardItem _dashboardItem;
+      protected IDashboardItem _dashboardItem;
 
-      public PropertyList(global::WelmeBex.OBD2.Applications.IDashboardItem dashboardItem)
+      public PropertyList(IDashboardItem dashboardItem)
       {
          _dashboardItem = dashboardItem;
       }
@@ -28,11 +30,11 @@ namespace WelmeBex.OBD2.Applications
       {
          get
          {
-            return _dashboardItem.Control.Location;
+            return _dashboardItem.OwnerControl.Location;
          }
          set
          {
-            _dashboardItem.Control.Location = value;
+            _dashboardItem.OwnerControl.Location = value;
          }
       }
 
@@ -43,11 +45,11 @@ namespace WelmeBex.OBD2.Applications
       {
          get
          {
-            return _dashboardItem.Control.Size;
+            return _dashboardItem.OwnerControl.Size;
          }
          set
          {
-            _dashboardItem.Control.Size = value;
+            _dashboardItem.OwnerControl.Size = value;
          }
       }
    }

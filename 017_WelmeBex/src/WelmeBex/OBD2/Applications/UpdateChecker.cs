@@ -15,6 +15,7 @@ using System.IO;
 using System.Windows.Forms;
 using WelmeBex.Common;
 using WelmeBex.OBD2;
+using Downloader = App.Options.Downloader;
 
 namespace WelmeBex.OBD2.Applications
 {
@@ -46,11 +47,11 @@ namespace WelmeBex.OBD2.Applications
                 {
                     // If CheckForUpdate throws, the success branch is skipped and the catch block
                     // writes the error texts.
-                    Updater.UpdateInfo ui = Updater.CheckForUpdate();
+                    Downloader ui = App.Options.UpdateChecker.CheckForUpdatesAsync().GetAwaiter().GetResult();
                     ThreadHelper.SyncExecute(this,
                         delegate
                         {
-                            if (ui.UpdateAvailable)
+                            if (ui.IsUpdateAvailable)
                             {
                                 this.lblStatus.Text = Resources.UpdateCheckNewVersionAvailableStatus;
                                 var uac = new UpdateAvailableControl(ui);
@@ -156,7 +157,7 @@ namespace WelmeBex.OBD2.Applications
             /// Kept so the release-notes link reads the notes at click time, and so the download
             /// and install handlers can be attached to it.
             /// </summary>
-            private Updater.UpdateInfo m_updateInfo;
+            private Downloader m_updateInfo;
             private TableLayoutPanel tlp = new TableLayoutPanel();
             private Label lblUpdateAvailable = new Label();
             private Button btnGetUpdate = new Button();
@@ -167,10 +168,10 @@ namespace WelmeBex.OBD2.Applications
             /// Builds its children only when UpdateAvailable is true; otherwise it stays empty. The
             /// rows are 26 px for the text, 36 px for the button, and auto-sized for the link.
             /// </summary>
-            public UpdateAvailableControl(Updater.UpdateInfo updateInfo)
+            public UpdateAvailableControl(Downloader updateInfo)
             {
                 m_updateInfo = updateInfo;
-                if (updateInfo.UpdateAvailable)
+                if (updateInfo.IsUpdateAvailable)
                 {
                     this.tlp.RowCount = 3;
                     this.tlp.ColumnCount = 1;
@@ -180,7 +181,7 @@ namespace WelmeBex.OBD2.Applications
                     this.tlp.Dock = DockStyle.Fill;
                     this.Controls.Add(this.tlp);
 
-                    if (!string.IsNullOrEmpty(updateInfo.ReleaseNotesHTML))
+                    if (!string.IsNullOrEmpty(updateInfo.Checksum))
                     {
                         // Raises RowCount from 3 to 4 and adds another AutoSize style; the link
                         // itself is placed in row 2.
@@ -194,7 +195,7 @@ namespace WelmeBex.OBD2.Applications
                         {
                             try
                             {
-                                Show(m_updateInfo.ReleaseNotesHTML, Resources.ReleaseNotesText);
+                                Show(m_updateInfo.Checksum, Resources.ReleaseNotesText);
                             }
                             catch (Exception ex)
                             {
@@ -216,14 +217,59 @@ namespace WelmeBex.OBD2.Applications
                     this.tlp.Controls.Add(this.btnGetUpdate, 0, 1);
                     this.btnGetUpdate.Click += new EventHandler(btnUpdate_Click);
 
-                    // All three handlers are attached to the UpdateInfo held in m_updateInfo.
+                    // The progress handler is attached to the update held in m_updateInfo; the
+                    // download's end is awaited in btnUpdate_Click.
                     m_updateInfo.DownloadProgress +=
                         new EventHandler<ProgressChangedEventArgs>(updateInfo_DownloadProgress);
-                    m_updateInfo.DownloadCompleted +=
-                        new EventHandler<AsyncCompletedEventArgs>(updateInfo_DownloadCompleted);
-                    m_updateInfo.InstallCompleted +=
-                        new EventHandler<Utilities.ExceptionEventArgs>(updateInfo_InstallCompleted);
                 }
+            }
+
+            /// <summary>
+            /// Puts a cancel button and a progress bar in the button's row, downloads the installer
+            /// and starts it (the program then closes); a cancel or an error is shown in the label.
+            /// </summary>
+            private async void btnUpdate_Click(object sender, EventArgs e)
+            {
+                var cancellation = new System.Threading.CancellationTokenSource();
+                var progressPanel = new TableLayoutPanel();
+                progressPanel.ColumnCount = 2;
+                progressPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 80F));
+                progressPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+                progressPanel.Dock = DockStyle.Fill;
+                this.btnCancelDownload.Text = Resources.CancelText;
+                this.btnCancelDownload.Dock = DockStyle.Fill;
+                this.btnCancelDownload.Click += delegate { cancellation.Cancel(); };
+                this.progressBar.Dock = DockStyle.Fill;
+                progressPanel.Controls.Add(this.btnCancelDownload, 0, 0);
+                progressPanel.Controls.Add(this.progressBar, 1, 0);
+                this.tlp.Controls.Remove(this.btnGetUpdate);
+                this.tlp.Controls.Add(progressPanel, 0, 1);
+                try
+                {
+                    await m_updateInfo.Update(this, cancellation.Token);
+                    this.btnCancelDownload.Enabled = false;
+                    m_updateInfo.RunInstaller();
+                }
+                catch (OperationCanceledException)
+                {
+                    this.lblUpdateAvailable.Text = Resources.CancelledText;
+                    progressPanel.Visible = false;
+                }
+                catch (Exception ex)
+                {
+                    this.lblUpdateAvailable.Text = ex.Message;
+                    progressPanel.Visible = false;
+                }
+            }
+
+            private void updateInfo_DownloadProgress(object sender, ProgressChangedEventArgs e)
+            {
+                ThreadHelper.SyncExecute(this, delegate { this.progressBar.Value = e.ProgressPercentage; });
+            }
+
+            private void ShowError(Exception ex)
+            {
+                MessageBox.Show(this, ex.Message, Resources.ErrorCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             /// <summary>

@@ -206,6 +206,25 @@ namespace WelmeBex.OBD2
         public bool FreezeHeaders { get; set; }
 
         /// <summary>
+        /// No service 09 request (VIN, ECU names) is sent while connecting.
+        /// </summary>
+        public bool DisableMode09 { get; set; }
+        public bool DisableJ1850SafeMode { get; set; }
+        public bool TryNonObd2Protocols { get; set; }
+
+        /// <summary>
+        /// Service 01 PIDs due in the same frame are asked for together, up to six in one request
+        /// (CAN only).
+        /// </summary>
+        public bool CombineSAEPidRequests { get; set; }
+
+        /// <summary>
+        /// How long the adapter waits for an ECU's reply (ELM327 ATST); Default leaves the
+        /// adapter's own time.
+        /// </summary>
+        public ResponseWaitTime ResponseWaitTime { get; set; }
+
+        /// <summary>
         /// True when the request (spaces ignored, any case) is on the blacklist.
         /// </summary>
         public bool IsBlacklisted(string request)
@@ -231,6 +250,11 @@ namespace WelmeBex.OBD2
             }
             writer.WriteElementString("AutomaticallyDisableUnsupportedRequests", AutomaticallyDisableUnsupportedRequests.ToString());
             writer.WriteElementString("FreezeHeaders", FreezeHeaders.ToString());
+            writer.WriteElementString("DisableMode09", DisableMode09.ToString());
+            writer.WriteElementString("DisableJ1850SafeMode", DisableJ1850SafeMode.ToString());
+            writer.WriteElementString("TryNonObd2Protocols", TryNonObd2Protocols.ToString());
+            writer.WriteElementString("CombineSAEPidRequests", CombineSAEPidRequests.ToString());
+            writer.WriteElementString("ResponseWaitTime", ResponseWaitTime.ToString());
         }
 
         public static CommunicationSettings FromXml(XmlNode node, CultureInfo cultureInfo)
@@ -251,6 +275,21 @@ namespace WelmeBex.OBD2
                         break;
                     case "FreezeHeaders":
                         settings.FreezeHeaders = bool.Parse(child.InnerText);
+                        break;
+                    case "DisableMode09":
+                        settings.DisableMode09 = bool.Parse(child.InnerText);
+                        break;
+                    case "DisableJ1850SafeMode":
+                        settings.DisableJ1850SafeMode = bool.Parse(child.InnerText);
+                        break;
+                    case "TryNonObd2Protocols":
+                        settings.TryNonObd2Protocols = bool.Parse(child.InnerText);
+                        break;
+                    case "CombineSAEPidRequests":
+                        settings.CombineSAEPidRequests = bool.Parse(child.InnerText);
+                        break;
+                    case "ResponseWaitTime":
+                        settings.ResponseWaitTime = (ResponseWaitTime)Enum.Parse(typeof(ResponseWaitTime), child.InnerText);
                         break;
                 }
             }
