@@ -101,7 +101,7 @@ namespace WelmeBex.Tests
         [Fact]
         public void ConnectShowsTheAdapterAndEcuInTheStatusBarKeepsTheEcuChosenAndDisconnectEndsIt()
         {
-            using (AdapterProcess adapter = new AdapterProcess())
+            using (AdapterStandIn adapter = new AdapterStandIn())
             {
                 program.UseAdapter(adapter.Port);
                 // Connection > Connect: the program is unlicensed, so the licence manager comes up
@@ -138,7 +138,7 @@ namespace WelmeBex.Tests
         [Fact]
         public void ConnectingToAPortWhereNoAdapterListensGivesTheConnectionError()
         {
-            program.UseAdapter(AdapterProcess.FreePort());
+            program.UseAdapter(AdapterStandIn.FreePort());
             Form report = program.Open(form => program.ShowConnectingProgress(form));
             program.WaitFor(form => RunningProgram.All(report).OfType<WelmeBex.OBD2.Applications.ConnectionErrorDisplay>().Any());
             program.Run(form =>
@@ -153,7 +153,7 @@ namespace WelmeBex.Tests
         public void ThePidInspectorAndThePowerSaveSettingsWorkOnTheConnectedAdapter()
         {
             Assert.False(program.Run(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuPIDInspector")).Enabled));
-            using (AdapterProcess adapter = new AdapterProcess())
+            using (AdapterStandIn adapter = new AdapterStandIn())
             {
                 program.UseAdapter(adapter.Port);
                 program.ConnectBehindTheLicenceCheck(0);
@@ -658,12 +658,14 @@ namespace WelmeBex.Tests
 
         public T Run<T>(Func<MainForm, T> action)
         {
+            // The window mode and skin toggles recreate the window's handle.
+            SpinWait.SpinUntil(() => form.IsHandleCreated || form.IsDisposed, 10000);
             return (T)form.Invoke(action, form);
         }
 
         public void Run(Action<MainForm> action)
         {
-            form.Invoke(action, form);
+            Run(f => { action(f); return true; });
         }
 
         /// <summary>
@@ -813,48 +815,6 @@ namespace WelmeBex.Tests
         public static void PerformClickOn(this Control control)
         {
             typeof(Control).GetMethod("OnClick", RunningProgram.Members).Invoke(control, new object[] { EventArgs.Empty });
-        }
-    }
-
-    /// <summary>
-    /// The adapter stand-in (stubs/adapter) on a free port of this machine, with its example car.
-    /// </summary>
-    internal sealed class AdapterProcess : IDisposable
-    {
-        private readonly Process process;
-
-        public AdapterProcess()
-        {
-            string car = null;
-            for (DirectoryInfo folder = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); car == null && folder != null; folder = folder.Parent)
-                if (File.Exists(Path.Combine(folder.FullName, "stubs", "adapter", "car.txt")))
-                    car = Path.Combine(folder.FullName, "stubs", "adapter", "car.txt");
-            process = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "adapter.exe") + "\" \"" + car + "\" 0")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true
-            });
-            // "ELM327 stand-in listening on 127.0.0.1:PORT"
-            string line = process.StandardOutput.ReadLine();
-            Port = int.Parse(line.Substring(line.LastIndexOf(':') + 1));
-        }
-
-        public int Port { get; private set; }
-
-        public static int FreePort()
-        {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return port;
-        }
-
-        public void Dispose()
-        {
-            process.Kill();
-            process.WaitForExit();
-            process.Dispose();
         }
     }
 }
