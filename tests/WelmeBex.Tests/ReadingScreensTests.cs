@@ -136,9 +136,10 @@ namespace WelmeBex.Tests.Applications
                 car.Connect();
                 CarScreens.WaitFor(() => double.Parse(fuelRate.Text) > 0 && double.Parse(distance.Text) > 0 && double.Parse(fuel.Text) > 0);
 
-                // Reset asks first; Yes starts the trip again from nothing.
+                // Reset asks first; Yes starts the trip again from nothing (the car drives on).
+                double before = car.Context.FuelCalculator.TripMeters.ActiveTripMeter.TotalDistance;
                 Dialogs.Run(() => Click(trip, "ResetTripButton_Click"), DialogResult.Yes);
-                Assert.Equal(0, car.Context.FuelCalculator.TripMeters.ActiveTripMeter.TotalDistance);
+                Assert.InRange(car.Context.FuelCalculator.TripMeters.ActiveTripMeter.TotalDistance, 0, before / 100);
                 Assert.Empty(car.Errors);
             }
         }

@@ -7,18 +7,35 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using App.Options;
 using App.Text;
-using Browsing;
 using Changes;
 using Client;
-using ConfigurationStore;
 using DeviceListResources;
-using Dispatching;
 using EnumUtilities;
 using Markers;
 using Marshalling;
 using WelmeBex.Resources;
-using PidModel;
-using SelectionResults;
+using AcquisitionMode = WelmeBex.Graphing.CollectionType;
+using BatchMarkers = WelmeBex.Utilities.VehicleManagement.VehicleDatabaseCategory;
+using ChangeEventArgs = WelmeBex.OBD2.ConnectionStatusChangedEventArgs;
+using CurveInfo = WelmeBex.OBD2.Applications.Logs.GraphItem;
+using CurveSet = WelmeBex.OBD2.Applications.Logs.GraphConfiguration;
+using CurveValue = WelmeBex.Interfaces.Plotting.GraphData;
+using DataChangedArgs = WelmeBex.Utilities.PIDResponseEventArgs;
+using EditablePid = WelmeBex.OBD2.PID;
+using GraphSettings = WelmeBex.Interfaces.Plotting.GraphSettings;
+using GraphSettingsControl = WelmeBex.OBD2.Applications.Logs.GraphConfigurationDisplay;
+using GraphView = WelmeBex.Interfaces.Plotting.Plotter;
+using IGraphHost = WelmeBex.Utilities.IReadPIDs;
+using NameEntryControl = WelmeBex.OBD2.Applications.Logs.NameEntry;
+using PidItem = WelmeBex.Utilities.PIDLoggableItem;
+using PidSelection = System.String;
+using Series = WelmeBex.Interfaces.Plotting.GraphData;
+using SessionEventArgs = WelmeBex.Utilities.PIDFrameCompletedEventArgs;
+using SourceChangedArgs = WelmeBex.OBD2.UnitSystemChangedEventArgs;
+using StoredItemBrowser = WelmeBex.Interfaces.OBD2.StoredVehicleDataItemSelector;
+using TestModeEventArgs = WelmeBex.Utilities.RecordedDataPlayBackEventArgs;
+using VehicleDatabase = WelmeBex.Utilities.VehicleManagement.VehicleDatabase;
+using Workbook = WelmeBex.OBD2.Applications.Logs.GraphCollection;
 
 namespace DataMapEditing
 {
@@ -30,10 +47,9 @@ namespace DataMapEditing
         private GraphView graphView;
         private Workbook workingDocument;
         private Workbook loadedDocument;
-        private DisplaySettings displaySettings;
+        private GraphSettings displaySettings;
         private bool useDefaultDocument;
         private PidSelection pendingSelection;
-        private DataFactory dataFactory;
         private string lastDirectory;
         private bool subscribed;
         private bool initialized;
@@ -64,23 +80,22 @@ namespace DataMapEditing
 
         public GraphControl()
         {
-            displaySettings = new DisplaySettings();
-            dataFactory = new DataFactory();
+            displaySettings = new GraphSettings();
 
             InitializeComponent();
             ApplyResourceStrings();
         }
 
-        private string CurveSetPath => Path.Combine(host.ApplicationVersion, string.Format((string)StringDecoder.DecodeAt74400Len44(), CurveSet.GetFileName()));
+        private string CurveSetPath => Path.Combine(host.ApplicationDataDirectory, string.Format((string)StringDecoder.DecodeAt74400Len44(), CurveSet.FileExtension));
 
-        private string DisplaySettingsPath => Path.Combine(host.ApplicationVersion, string.Format((string)StringDecoder.DecodeAt73388Len34(), DisplaySettings.FileName));
+        private string DisplaySettingsPath => Path.Combine(host.ApplicationDataDirectory, string.Format((string)StringDecoder.DecodeAt73388Len34(), GraphSettings.FileExtension));
 
         private string GraphStorageFolder
         {
             get
             {
-                var result = Path.Combine(host.ApplicationName, (string)StringDecoder.DecodeAt21064Len12());
-                DirectoryHelper.Create(result);
+                var result = Path.Combine(host.MyDocumentsPath, (string)StringDecoder.DecodeAt21064Len12());
+                Infrastructure.DirectoryHelper.EnsureDirectory(result);
                 return result;
             }
         }
@@ -135,19 +150,19 @@ namespace DataMapEditing
                 if (curves == null)
                 {
                     curves = new CurveSet();
-                    curves.Add(new CurveInfo(new PidItem(EditablePid.GetDefaults().BatteryVoltage), Color.Red));
+                    curves.AddItem(new CurveInfo(new PidItem(EditablePid.SAE.ControlModuleVoltage), Color.Red));
                 }
 
-                workingDocument = new Workbook(curves, host.Vehicle.GetUnits().GetUnitSystem(), dataFactory);
+                workingDocument = new Workbook(curves, host.ScanTool);
 
-                workingDocument.CollectionTypeChanged += OnCollectionTypeChanged;
+                workingDocument.CollectionStateChanged += OnCollectionTypeChanged;
 
                 // An unreadable display settings file keeps the defaults built in the constructor.
                 try
                 {
                     if (File.Exists(DisplaySettingsPath))
                     {
-                        displaySettings = DisplaySettings.Load(DisplaySettingsPath);
+                        displaySettings = GraphSettings.Load(DisplaySettingsPath);
                     }
                 }
                 catch
@@ -165,14 +180,13 @@ namespace DataMapEditing
             {
                 subscribed = true;
 
-                host.Session.AddDataHandler(OnDataReceived);
-                host.Session.AddConfigurationHandler(OnConfigurationChanged);
-                host.Vehicle.GetConnection().AddConnectionChangedHandler(OnConnectionChanged);
-                host.Vehicle.GetUnits().AddUnitSystemChangedHandler(OnUnitSystemChanged);
-                host.Cloud.AddAccountChangedHandler(OnAccountChanged);
-                host.Session.GetTestMode().AddModeChangedHandler(OnTestModeChanged);
-                host.Cloud.AddDefaultsChangedHandler(OnDefaultsChanged);
-                host.Session.RegisterGraphHost(this);
+                host.PidMonitor.NewPIDResponseArrived += OnDataReceived;
+                host.PidMonitor.PIDFrameCompleted += OnConfigurationChanged;
+                host.ScanTool.ConnectionStatusChanged += OnConnectionChanged;
+                host.ScanTool.UnitSystemChanged += OnUnitSystemChanged;
+                host.VehicleManagement.ActiveVehicleChanged += OnAccountChanged;
+                host.PidMonitor.Playback.RecordedPlaybackChanged += OnTestModeChanged;
+                host.PidMonitor.RegisterPIDReader(this);
             }
         }
 
@@ -182,20 +196,19 @@ namespace DataMapEditing
         /// </summary>
         public void Detach()
         {
-            workingDocument?.Stop();
+            workingDocument?.StopCollecting();
 
             if (subscribed)
             {
                 subscribed = false;
 
-                host.Session.RemoveDataHandler(OnDataReceived);
-                host.Session.RemoveConfigurationHandler(OnConfigurationChanged);
-                host.Vehicle.GetConnection().RemoveConnectionChangedHandler(OnConnectionChanged);
-                host.Vehicle.GetUnits().RemoveUnitSystemChangedHandler(OnUnitSystemChanged);
-                host.Cloud.RemoveAccountChangedHandler(OnAccountChanged);
-                host.Session.GetTestMode().RemoveModeChangedHandler(OnTestModeChanged);
-                host.Cloud.RemoveDefaultsChangedHandler(OnDefaultsChanged);
-                host.Session.UnregisterGraphHost(this);
+                host.PidMonitor.NewPIDResponseArrived -= OnDataReceived;
+                host.PidMonitor.PIDFrameCompleted -= OnConfigurationChanged;
+                host.ScanTool.ConnectionStatusChanged -= OnConnectionChanged;
+                host.ScanTool.UnitSystemChanged -= OnUnitSystemChanged;
+                host.VehicleManagement.ActiveVehicleChanged -= OnAccountChanged;
+                host.PidMonitor.Playback.RecordedPlaybackChanged -= OnTestModeChanged;
+                host.PidMonitor.UnRegisterPIDReader(this);
             }
         }
 
@@ -236,17 +249,17 @@ namespace DataMapEditing
 
         private void UpdateCaptureButtons()
         {
-            switch (workingDocument.GetMode())
+            switch (workingDocument.CollectionType)
             {
-                case AcquisitionMode.Idle:
+                case AcquisitionMode.None:
                     // In idle, capture needs either a live vehicle connection or test mode.
-                    singleButton.Enabled = (host.Vehicle.GetConnection().IsConnected() || host.Session.GetTestMode().IsActive());
+                    singleButton.Enabled = (host.ScanTool.Connected || host.PidMonitor.Playback.IsPlaybackActive);
                     continuousButton.Enabled = singleButton.Enabled;
                     stopButton.Enabled = false;
                     configureButton.Enabled = true;
                     // Save, zoom, restore and pan follow whether the working document holds
                     // captured data.
-                    saveButton.Enabled = workingDocument.HasCapturedData();
+                    saveButton.Enabled = workingDocument.ContainsData;
                     openButton.Enabled = true;
                     zoomButton.Enabled = saveButton.Enabled;
                     restoreButton.Enabled = saveButton.Enabled;
@@ -277,18 +290,18 @@ namespace DataMapEditing
 
         private void DisplayData(Workbook workbook)
         {
-            var graphCount = workbook.GetGraphCount();
+            var graphCount = workbook.NumberOfGraphs;
 
             toolStripContainer.ContentPanel.Controls.Clear();
 
             graphView = new GraphView(graphCount);
-            graphView.SetErrorDisplay(host.ErrorNotifier);
+            graphView.Initialize(host.ErrorNotifier);
             graphView.Margin = new Padding(0);
             graphView.BackColor = toolStripContainer.ContentPanel.BackColor;
             toolStripContainer.ContentPanel.Controls.Add(graphView);
             graphView.Dock = DockStyle.Fill;
-            graphView.GetPlotArea().ApplySettings(displaySettings);
-            graphView.SetTimeWindow(workbook.GetCurveSet().GetTimeWindow());
+            graphView.GraphSettings.Apply(displaySettings);
+            graphView.XAxisScaleMax = workbook.Configuration.TimeWindow;
 
             zoomButton.Checked = false;
             panButton.Checked = false;
@@ -296,14 +309,15 @@ namespace DataMapEditing
             graphView.BeginUpdate();
             try
             {
-                foreach (Series series in workbook.GetSeries())
+                foreach (KeyValuePair<CurveInfo, Series> pair in workbook.GetPlottedData())
                 {
-                    var curve = workbook.GetCurveInfo(series);
+                    var series = pair.Value;
+                    var curve = pair.Key;
                     // Disabled curves and series with no value yet are left out of the view;
                     // AddEnabledCurves adds them later when a running capture reports new state.
-                    if ((curve.Enabled) && (series.GetValue() != null))
+                    if ((curve.Enabled) && (series.Count > 0))
                     {
-                        graphView.AddSeries(series, curve.GraphNumber);
+                        graphView.PlotData(series, (int)curve.GraphNumber);
                     }
                 }
             }
@@ -318,19 +332,19 @@ namespace DataMapEditing
 
         private void ApplyPanMode()
         {
-            graphView.SetPanMode(panButton.Checked);
+            graphView.PanToolEnabled = panButton.Checked;
         }
 
         private void ApplyZoomMode()
         {
-            graphView.SetZoomMode(zoomButton.Checked);
+            graphView.ZoomToolEnabled = zoomButton.Checked;
         }
 
         private void ShowWorkbook(Workbook workbook)
         {
             DisplayData(workbook);
 
-            saveButton.Enabled = workbook.HasCapturedData();
+            saveButton.Enabled = workbook.ContainsData;
             zoomButton.Enabled = saveButton.Enabled;
             restoreButton.Enabled = saveButton.Enabled;
             panButton.Enabled = saveButton.Enabled;
@@ -344,26 +358,30 @@ namespace DataMapEditing
 
         private async Task<bool> StoreToCloudAsync(Workbook workbook, string name)
         {
-            var batch = host.Cloud.GetCurrentBatch();
+            var batch = host.VehicleManagement.ActiveVehicle;
             if (batch == null)
             {
                 return false;
             }
 
-            await host.Cloud.GetStorage().StoreAsync(workbook, batch, BatchMarkers.GraphGroup, name);
+            using (var stream = new MemoryStream())
+            {
+                workbook.WriteGraphCollection(stream);
+                VehicleDatabase.StoreData(batch, BatchMarkers.Graph, name, stream);
+            }
             return true;
         }
 
         private void UpdateStorageButtons()
         {
-            bool hasBatch = host.Cloud.GetCurrentBatch() != null;
+            bool hasBatch = host.VehicleManagement.ActiveVehicle != null;
             // A null working document counts as idle, since this can run before Attach has built
             // it.
-            bool isIdle = (workingDocument == null) || (workingDocument.GetMode() == AcquisitionMode.Idle);
+            bool isIdle = (workingDocument == null) || (workingDocument.CollectionType == AcquisitionMode.None);
 
             // Storing needs an account batch, the working document on screen, captured data in it,
             // and no capture running; loading needs only a batch and an idle state.
-            storeButton.Enabled = hasBatch && useDefaultDocument && (workingDocument != null) && workingDocument.HasCapturedData() && isIdle;
+            storeButton.Enabled = hasBatch && useDefaultDocument && (workingDocument != null) && workingDocument.ContainsData && isIdle;
             loadButton.Enabled = hasBatch && isIdle;
         }
 
@@ -374,11 +392,11 @@ namespace DataMapEditing
         private PidSelection GetActiveSelection()
         {
             PidSelection selection = null;
-            if (host.Vehicle.GetConnection().IsConnected())
+            if (host.ScanTool.Connected)
             {
-                selection = host.Vehicle.GetActiveSelection();
+                selection = host.ScanTool.ReadVINNumber();
             }
-            else if (host.Session.GetTestMode().IsActive())
+            else if (host.PidMonitor.Playback.IsPlaybackActive)
             {
                 selection = pendingSelection;
             }
@@ -389,26 +407,26 @@ namespace DataMapEditing
         {
             // A pending reset must be applied before the replot check, because it can change the
             // graph count and curves the check compares.
-            if (workingDocument.HasPendingReset())
+            if (workingDocument.ConfigurationOutOfSync)
             {
-                workingDocument.Reset();
+                workingDocument.SynchronizeConfiguration(host.ScanTool);
             }
 
             // The view is rebuilt only when it shows another workbook, its graph count differs
             // from the curve set, or units or curves changed since the last plot; otherwise the
             // existing view is reused and the time window reset.
             if ((ActiveWorkbook != workingDocument) ||
-                (graphView.GetGraphCount() != workingDocument.GetGraphCount()) ||
+                (graphView.NumberOfGraphPanes != workingDocument.NumberOfGraphs) ||
                 (workingDocument.RequiresReplot))
             {
                 DisplayData(workingDocument);
             }
 
-            graphView.SetTimeWindow(workingDocument.GetCurveSet().GetTimeWindow());
+            graphView.XAxisScaleMax = workingDocument.Configuration.TimeWindow;
             // Zoom and pan are cleared before capture so incoming data is not drawn inside a
             // zoomed or panned window; the toolbar checks are cleared to match.
-            graphView.SetZoomMode(false);
-            graphView.SetPanMode(false);
+            graphView.ZoomToolEnabled = false;
+            graphView.PanToolEnabled = false;
             zoomButton.Checked = false;
             panButton.Checked = false;
         }
@@ -421,10 +439,10 @@ namespace DataMapEditing
                 var curves = GraphItemExtensions.PrepareGraphNumbers(CurveSet.Load(path));
                 if (curves != null)
                 {
-                    workingDocument.SetCurveSet(curves);
+                    workingDocument.UpdateConfiguration(curves, host.ScanTool);
                     // A new default curve set replaces the view only when the working document is
                     // on screen and empty, so captured data already plotted is not wiped.
-                    if ((ActiveWorkbook == workingDocument) && (!workingDocument.HasCapturedData()))
+                    if ((ActiveWorkbook == workingDocument) && (!workingDocument.ContainsData))
                     {
                         TaskRunner.RunOnUiThread(ShowDefaultWorkbook);
                     }
@@ -436,17 +454,17 @@ namespace DataMapEditing
         /// Connection events can arrive off the UI thread, so button changes are marshalled; losing
         /// the connection stops any capture.
         /// </summary>
-        private Task OnConnectionChanged(object sender, ChangeEventArgs e)
+        private void OnConnectionChanged(object sender, ChangeEventArgs e)
         {
             TaskRunner.RunOnUiThread(() =>
             {
                 try
                 {
-                    continuousButton.Enabled = e.IsAvailable();
-                    singleButton.Enabled = e.IsAvailable();
-                    if (!e.IsAvailable())
+                    continuousButton.Enabled = e.Connected;
+                    singleButton.Enabled = e.Connected;
+                    if (!e.Connected)
                     {
-                        workingDocument.Stop();
+                        workingDocument.StopCollecting();
                     }
                 }
                 catch (Exception ex)
@@ -454,8 +472,6 @@ namespace DataMapEditing
                     DisplayErrorMessage(ex);
                 }
             });
-
-            return Task.CompletedTask;
         }
 
         /// <summary>
@@ -466,8 +482,6 @@ namespace DataMapEditing
         {
             try
             {
-                workingDocument.UnitSystem = e.GetUnitSystem();
-                workingDocument.RecalculateUnits();
                 workingDocument.RequiresReplot = true;
             }
             catch (Exception ex)
@@ -480,7 +494,24 @@ namespace DataMapEditing
         {
             try
             {
-                workingDocument.AddData(e.GetData());
+                // As on the graphs page: a sample goes to the series of the item that graphs its
+                // PID, converted to the collection's unit system; the view takes the series when
+                // the PID frame completes.
+                var response = e.PIDResponse as WelmeBex.OBD2.PIDResponse;
+                if ((workingDocument.IsCollecting) && (response != null))
+                {
+                    CurveInfo curve;
+                    var series = workingDocument.GetGraphData(response.PID, response.Time, out curve);
+                    if (series != null)
+                    {
+                        if (series.YPlotLabel == null)
+                        {
+                            series.YPlotLabel = new WelmeBex.Plotting.PlotLabel(response.PID.GetDescription(), response.Units.GetName(workingDocument.UnitSystem));
+                        }
+                        series.Add(response.Time, (float)response.GetValue(workingDocument.UnitSystem));
+                        workingDocument.AddGraphData(series);
+                    }
+                }
             }
             catch (Exception ex)
             {
@@ -494,7 +525,7 @@ namespace DataMapEditing
             {
                 // Curves are added to the view only while running and only when the new session
                 // state actually changed the document.
-                if ((workingDocument.IsRunning()) && (workingDocument.ApplyState(e)))
+                if ((workingDocument.IsCollecting) && (workingDocument.ContainsData))
                 {
                     await TaskRunner.RunOnUiThread(AddEnabledCurves);
                 }
@@ -530,14 +561,14 @@ namespace DataMapEditing
                 {
                     // Leaving test mode stops capture only when no real connection remains to feed
                     // data.
-                    if ((!e.IsEnabled()) && (!host.Vehicle.GetConnection().IsConnected()))
+                    if ((!e.PlaybackRunning) && (!host.ScanTool.Connected))
                     {
-                        workingDocument.Stop();
+                        workingDocument.StopCollecting();
                     }
 
-                    if (e.IsEnabled())
+                    if (e.PlaybackRunning)
                     {
-                        pendingSelection = e.GetSelection();
+                        pendingSelection = e.RecordedData.VIN;
                     }
                     else
                     {
@@ -575,7 +606,7 @@ namespace DataMapEditing
 
                         if (dialog.ShowDialog(this) == DialogResult.OK)
                         {
-                            workbook.Save(dialog.FileName);
+                            workbook.WriteGraphCollection(dialog.FileName);
 
                             lastDirectory = Path.GetDirectoryName(dialog.FileName);
                         }
@@ -606,7 +637,7 @@ namespace DataMapEditing
                     {
                         // An opened file replaces any previously loaded document and is shown in
                         // place of the working one.
-                        loadedDocument = Workbook.Load(dialog.FileName, dataFactory);
+                        loadedDocument = Workbook.ReadGraphCollection(dialog.FileName);
 
                         ShowWorkbook(loadedDocument);
                         lastDirectory = Path.GetDirectoryName(dialog.FileName);
@@ -624,7 +655,7 @@ namespace DataMapEditing
             try
             {
                 PrepareCapture();
-                workingDocument.Start(AcquisitionMode.Single, host.Vehicle.GetUnits().GetUnitSystem(), GetActiveSelection(), host.Session.GetCaptureOptions());
+                workingDocument.StartCollecting(AcquisitionMode.Single, host.ScanTool.UnitSystem, GetActiveSelection());
             }
             catch (Exception ex)
             {
@@ -637,7 +668,7 @@ namespace DataMapEditing
             try
             {
                 PrepareCapture();
-                workingDocument.Start(AcquisitionMode.Continuous, host.Vehicle.GetUnits().GetUnitSystem(), GetActiveSelection(), host.Session.GetCaptureOptions());
+                workingDocument.StartCollecting(AcquisitionMode.Continuous, host.ScanTool.UnitSystem, GetActiveSelection());
             }
             catch (Exception ex)
             {
@@ -649,7 +680,7 @@ namespace DataMapEditing
         {
             try
             {
-                workingDocument.Stop();
+                workingDocument.StopCollecting();
             }
             catch (Exception ex)
             {
@@ -666,14 +697,14 @@ namespace DataMapEditing
                     var settingsControl = new GraphSettingsControl();
                     // The dialog edits clones, so cancelling leaves the live curve set and display
                     // settings unchanged.
-                    settingsControl.Initialize(host, workingDocument.GetCurveSet().Clone(), displaySettings.Clone());
+                    settingsControl.SetControlData(host, workingDocument.Configuration.Clone(), displaySettings.Clone());
                     form.SetUserControl(settingsControl);
 
                     if (form.ShowDialog(this) == DialogResult.OK)
                     {
-                        workingDocument.SetCurveSet(settingsControl.GetCurveSet());
+                        workingDocument.UpdateConfiguration(settingsControl.GetTimeWindow(), host.ScanTool);
 
-                        var settings = settingsControl.GetDisplaySettings();
+                        var settings = settingsControl.GetSettings();
                         var workbook = ActiveWorkbook;
                         bool replot = false;
 
@@ -681,16 +712,16 @@ namespace DataMapEditing
                         {
                             // Layout, axis mode or scale mode changes need a full rebuild; other
                             // settings are applied to the existing plot area.
-                            if ((displaySettings.GetLayout() != settings.GetLayout()) ||
-                                (displaySettings.GetAxisMode() != settings.GetAxisMode()) ||
-                                (displaySettings.GetScaleMode() != settings.GetScaleMode()))
+                            if ((displaySettings.IndependentYAxes != settings.IndependentYAxes) ||
+                                (displaySettings.DisplayYAxisLabels != settings.DisplayYAxisLabels) ||
+                                (displaySettings.DisplayDataValues != settings.DisplayDataValues))
                             {
                                 replot = true;
                             }
 
                             // An empty working document is always rebuilt so new curves appear as
                             // empty graphs.
-                            if ((workbook == workingDocument) && (!workingDocument.HasCapturedData()))
+                            if ((workbook == workingDocument) && (!workingDocument.ContainsData))
                             {
                                 replot = true;
                             }
@@ -698,7 +729,7 @@ namespace DataMapEditing
 
                         // Copied into the existing object after the comparison above, which needs
                         // the old values.
-                        displaySettings.CopyFrom(settings);
+                        displaySettings.Apply(settings);
 
                         if (replot)
                         {
@@ -706,7 +737,7 @@ namespace DataMapEditing
                         }
                         else
                         {
-                            graphView.GetPlotArea().ApplySettings(displaySettings);
+                            graphView.GraphSettings.Apply(displaySettings);
                         }
 
                         // Both files are written off the UI thread after the view is updated; a
@@ -785,12 +816,12 @@ namespace DataMapEditing
                     using (var form = new WelmeBex.PopupDialogForm())
                     {
                         var nameControl = new NameEntryControl();
-                        nameControl.SetDefaultName((string)StringDecoder.DecodeDefaultStoreName());
+                        nameControl.NameText = (string)StringDecoder.DecodeDefaultStoreName();
                         form.SetUserControl(nameControl);
 
                         if (form.ShowDialog(this) == DialogResult.OK)
                         {
-                            var name = nameControl.GetName();
+                            var name = nameControl.NameText;
                             // The stored name combines the entered name with the group extension;
                             // a false result means no account batch was available.
                             if (await StoreToCloudAsync(workbook, string.Format((string)StringDecoder.DecodeStoreNameTemplate(), name, GroupExtension)))
@@ -816,11 +847,11 @@ namespace DataMapEditing
             try
             {
                 host.ErrorNotifier.ClearError();
-                var batch = host.Cloud.GetCurrentBatch();
+                var batch = host.VehicleManagement.ActiveVehicle;
 
                 if (batch != null)
                 {
-                    var items = await host.Cloud.GetStorage().ListItemsAsync(batch, BatchMarkers.GraphGroup);
+                    var items = VehicleDatabase.ListData(batch, BatchMarkers.Graph);
 
                     using (var form = new WelmeBex.PopupDialogForm())
                     {
@@ -830,12 +861,12 @@ namespace DataMapEditing
 
                         if (form.ShowDialog(this) == DialogResult.OK)
                         {
-                            using (var stream = await host.Cloud.GetStorage().OpenStreamAsync(browser.GetSelectedItem()))
+                            using (var stream = VehicleDatabase.RetrieveData(browser.SelectedItem))
                             {
                                 // An unreadable stream is skipped with no message.
                                 if (stream.CanRead)
                                 {
-                                    loadedDocument = Workbook.Load(stream, dataFactory);
+                                    loadedDocument = Workbook.ReadGraphCollection(stream);
                                     ShowWorkbook(loadedDocument);
                                 }
                             }
@@ -883,23 +914,23 @@ namespace DataMapEditing
         /// <summary>
         /// Null while idle, so callers see plotted PIDs only during a capture.
         /// </summary>
-        public EditablePid[] PlotSeries
+        public EditablePid[] RequiredPIDs
         {
             get
             {
-                if (workingDocument.GetMode() == AcquisitionMode.Idle)
+                if (workingDocument.CollectionType == AcquisitionMode.None)
                 {
                     return null;
                 }
-                return workingDocument.GetCurveSet().GetPids();
+                return workingDocument.Configuration.GetRequiredPIDs();
             }
         }
 
-        public event EventHandler DataChanged;
+        public event EventHandler RequiredPIDsChanged;
 
         protected void RaiseDataChanged(EventArgs e)
         {
-            var handler = DataChanged;
+            var handler = RequiredPIDsChanged;
             if (handler != null)
             {
                 handler(this, e);
@@ -1134,13 +1165,13 @@ namespace DataMapEditing
 
         private void AddEnabledCurves()
         {
-            foreach (KeyValuePair<CurveInfo, CurveValue> pair in workingDocument.GetCurves())
+            foreach (KeyValuePair<CurveInfo, CurveValue> pair in workingDocument.GetPlottedData())
             {
                 var curve = pair.Key;
                 var series = pair.Value as Series;
                 if ((curve.Enabled) && (series != null))
                 {
-                    graphView.AddSeries(series, curve.GraphNumber);
+                    graphView.PlotData(series, (int)curve.GraphNumber);
                 }
             }
         }
@@ -1159,7 +1190,7 @@ namespace DataMapEditing
 
         private void SaveSettings()
         {
-            workingDocument.GetCurveSet().Save(CurveSetPath);
+            workingDocument.Configuration.Save(CurveSetPath);
             displaySettings.Save(DisplaySettingsPath);
         }
 
@@ -1169,9 +1200,9 @@ namespace DataMapEditing
         private void RefreshAfterModeChange()
         {
             UpdateCaptureButtons();
-            if (workingDocument.GetMode() == AcquisitionMode.Idle)
+            if (workingDocument.CollectionType == AcquisitionMode.None)
             {
-                graphView.FinishCapture();
+                graphView.RefreshPlot();
             }
         }
     }

@@ -11,7 +11,8 @@ using System.Collections.ObjectModel;
 using WelmeBex.Interfaces;
 using WelmeBex.Resources;
 using WelmeBex.Resources.General;
-using __n5dc3fea3890dcf88c183a102;
+using Customizations;
+using __n68aa2e2ee5dff96e3355e6c7 = Customizations.Customization;
 
 namespace App.Settings.Views
 {
@@ -34,6 +35,8 @@ namespace App.Settings.Views
 
         bool isLoading;
         bool isPageActive;
+
+        ConfigurationStore configurationStore;
 
         System.ComponentModel.IContainer components;
         ToolStripContainer mainContainer;
@@ -190,7 +193,7 @@ namespace App.Settings.Views
         public void Reset()
         {
             // The key is a fixed prefix joined with the caption of the selected tab.
-            context.GaugeLayout.SaveLastView(StringDecoder.DecodeText1555() + pageTabs.SelectedTab.Text);
+            context.GaugeLayout.TrackPage(StringDecoder.DecodeText1555() + pageTabs.SelectedTab.Text);
         }
 
         /// <summary>
@@ -285,7 +288,7 @@ namespace App.Settings.Views
             }
             else
             {
-                var table = new Markers.LayoutTable
+                var table = new TableLayoutPanel
                 {
                     Dock = DockStyle.Top,
                     AutoSize = true,
@@ -360,7 +363,7 @@ namespace App.Settings.Views
             if (discardCache)
             {
                 // Discard any cached information.
-                cachedCustomizationData = null;
+                configurationStore = null;
             }
         }
 
@@ -387,7 +390,7 @@ namespace App.Settings.Views
                 // Clearing removes the previous content from the panel but does not dispose it.
                 contentPanel.Controls.Clear();
 
-                ThemeHelper.SetBackColor(control, ThemeHelper.GetBackColor(context.DataSource.Settings.Theme), false);
+                control.BackColor = WelmeBex.OBD2.Applications.Themer.GetColorTheme(context.Preferences.General.ColorMode).BackColor;
 
                 // The control is hidden while it is added and shown again only after ResumeLayout,
                 // so it appears once fully laid out rather than mid-layout. Setting Visible in
@@ -440,9 +443,7 @@ namespace App.Settings.Views
 
         async Task LoadHistoryAsync()
         {
-            historyGrid.ClearRows();
-
-            await historyGrid.ReloadAsync();
+            await ReloadHistory();
         }
 
         void ExportToXml(String fileName)
@@ -506,9 +507,9 @@ namespace App.Settings.Views
             // require warningAccepted in UpdateButtonStates.
             warningAccepted = false;
 
-            var dialog = new Markers.ConfirmationDialog();
-            dialog.SetShowOption(false);
-            dialog.SetMessage(WelmeBex.Resources.General.Strings.CustomizePageWarningMessage);
+            var dialog = new WelmeBex.Controls.DisclaimerDisplay();
+            dialog.ShowDisplayNextTimeCheckBox = false;
+            dialog.WarningMessage = WelmeBex.Resources.General.Strings.CustomizePageWarningMessage;
 
             var confirmation = dialog;
 
@@ -1207,6 +1208,45 @@ namespace App.Settings.Views
             }
         }
 
+        /// <summary>
+        /// The setting groups read from each module of the active customization, kept so that a module chosen
+        /// again is shown without reading it again. Modules keep the order in which they were first stored.
+        /// </summary>
+        private class ConfigurationStore
+        {
+            readonly List<__n68aa2e2ee5dff96e3355e6c7> modules = new List<__n68aa2e2ee5dff96e3355e6c7>();
+            readonly Dictionary<__n68aa2e2ee5dff96e3355e6c7, ReadOnlyCollection<SettingGroup>> groups = new Dictionary<__n68aa2e2ee5dff96e3355e6c7, ReadOnlyCollection<SettingGroup>>();
+
+            /// <summary>
+            /// Stores the groups read from the given module, replacing any stored before.
+            /// </summary>
+            internal void __n3ac12dbd11f9d02a6e425e22(__n68aa2e2ee5dff96e3355e6c7 module, IList<SettingGroup> moduleGroups)
+            {
+                if (!groups.ContainsKey(module))
+                    modules.Add(module);
+
+                groups[module] = new ReadOnlyCollection<SettingGroup>(moduleGroups);
+            }
+
+            /// <summary>
+            /// Gets the groups stored for the given module, or null when none were stored.
+            /// </summary>
+            internal ReadOnlyCollection<SettingGroup> __n8b00377494151ef9691f0979(__n68aa2e2ee5dff96e3355e6c7 module)
+            {
+                ReadOnlyCollection<SettingGroup> moduleGroups;
+
+                return groups.TryGetValue(module, out moduleGroups) ? moduleGroups : null;
+            }
+
+            /// <summary>
+            /// Gets the modules that have stored groups.
+            /// </summary>
+            internal ReadOnlyCollection<__n68aa2e2ee5dff96e3355e6c7> __n421f3ad5e2a32eee962550ab()
+            {
+                return modules.AsReadOnly();
+            }
+        }
+
         class CustomizationItem
         {
             internal CustomizationItem(Customizations.Customization customization)
@@ -1253,7 +1293,7 @@ namespace App.Settings.Views
                     var groups = await Task.Run(() => ReadSettingGroups(module.__nb74ea98354e532073bd218af()));
                     if (groups.Count > 0) this.configurationStore.__n3ac12dbd11f9d02a6e425e22(module, groups);
                 }
-                this.lastModuleId = this.context.cZCiA.__n53381d6cafd77548990024b4().__n3e7a7dc355930d9343cd6bd5();
+                this.lastModuleId = this.context.Communications.GetModuleSelection().GetModuleId();
                 var modules = this.configurationStore.__n421f3ad5e2a32eee962550ab();
                 if (modules.Count == 0)
                 {

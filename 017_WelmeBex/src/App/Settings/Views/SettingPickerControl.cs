@@ -1,6 +1,6 @@
-using __n5dc3fea3890dcf88c183a102;
+using Customizations;
 using Markers;
-using __ne4c4dc8820db4972223043f6;
+using __ne77b9a9ae9e30b0dbdb6f510 = System.Windows.Forms.TableLayoutPanel;
 using App.Options;
 using WelmeBex.Resources.General;
 using System;

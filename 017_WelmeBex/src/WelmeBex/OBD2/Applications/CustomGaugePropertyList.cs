@@ -2,28 +2,38 @@
  * Exposes a Gauge to a property grid: every property forwards to the gauge in m_ParentGauge, and
  * the Category_ keys group the properties in the grid. Setters that check their input throw before
  * assigning, so a rejected value never reaches the gauge. Some grid names map to differently named
- * gauge members: ShowUnits maps to ShowName, DisplayName to BottomLabel, and DisplayMultiplier to
- * DigitalDisplayMultiplier. Only the font setters repaint explicitly, and only the multiplier
- * setter follows up with ResetTickArray.
+ * gauge members: ShowUnits maps to ShowName, DisplayName to BottomLabel, DisplayMultiplier to
+ * DigitalDisplayMultiplier, ShowDigitalDisplay to ShowValue and BackgroundImageManager to Zones;
+ * a chosen Preset file is applied through LoadPreset. Only the font setters repaint explicitly,
+ * and only the multiplier setter follows up with RefreshDisplay.
  */
 using System;
+using System.IO;
 using System.Drawing;
 using System.ComponentModel;
 using WelmeBex.Controls;
 using WelmeBex.Interfaces;
+using CategoryLocalizedAttribute = WelmeBex.OBD2.Applications.LocalizedCategoryAttribute;
+using DisplayNameLocalizedAttribute = WelmeBex.OBD2.Applications.LocalizedDisplayNameAttribute;
+using DescriptionLocalizedAttribute = WelmeBex.OBD2.Applications.LocalizedDescriptionAttribute;
+using ObjectConverter = App.Options.AlTypeConverter;
 
 namespace WelmeBex.OBD2.Applications
 {
   using WelmeBex.OBD2.Applications.Properties;
   public class CustomGaugePropertyList : LoggableItemPropertyList
   {
-    private Gauge m_ParentGauge;
+    private App.Options.GaugePanel m_ParentGauge;
+    /// <summary>
+    /// The gauge keeps no preset of its own: the file last applied through LoadPreset.
+    /// </summary>
+    private EditableFileInfo m_Preset;
 
     /// <summary>
     /// The same gauge goes to the base constructor and is also kept here under its concrete type,
     /// which every property below reads and writes.
     /// </summary>
-    internal CustomGaugePropertyList(Gauge ParentGauge) : base(ParentGauge)
+    internal CustomGaugePropertyList(App.Options.GaugePanel ParentGauge) : base(ParentGauge)
     {
       m_ParentGauge = ParentGauge;
     }
@@ -107,8 +117,8 @@ namespace WelmeBex.OBD2.Applications
           throw new Exception(ResourcesCustomDashboard.Error_CannotBeZero);
         }
         m_ParentGauge.DigitalDisplayMultiplier = value;
-        // Runs after the new multiplier is stored, so ResetTickArray works with the new value.
-        m_ParentGauge.ResetTickArray();
+        // Runs after the new multiplier is stored, so RefreshDisplay works with the new value.
+        m_ParentGauge.RefreshDisplay();
       }
     }
 
@@ -315,11 +325,15 @@ namespace WelmeBex.OBD2.Applications
     {
       get
       {
-        return m_ParentGauge.Preset;
+        return m_Preset;
       }
       set
       {
-        m_ParentGauge.Preset = value;
+        using (Stream stream = File.OpenRead(value.FullName))
+        {
+          m_ParentGauge.LoadPreset(stream);
+        }
+        m_Preset = value;
       }
     }
 
@@ -328,10 +342,10 @@ namespace WelmeBex.OBD2.Applications
     [DefaultValue(true), CategoryLocalized("Category_Appearance")]
     public bool ShowDigitalDisplay
     {
-      get { return m_ParentGauge.ShowDigitalDisplay; }
+      get { return m_ParentGauge.ShowValue; }
       set
       {
-        m_ParentGauge.ShowDigitalDisplay = value;
+        m_ParentGauge.ShowValue = value;
       }
     }
 
@@ -389,7 +403,7 @@ namespace WelmeBex.OBD2.Applications
     {
       get
       {
-        return m_ParentGauge.BackgroundImageManager; ;
+        return m_ParentGauge.Zones; ;
       }
     }
 

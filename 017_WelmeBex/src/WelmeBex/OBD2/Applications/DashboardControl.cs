@@ -6,8 +6,10 @@
  * from its type tag and lets the item read its own settings from the same element, and the four
  * geometry attributes go into fields. Those fields reach the screen only when ApplySizeLocation
  * copies them onto the item's control. ToXml works the other way: it writes the type tag and reads
- * the geometry from the live control. Initialize passes a context on to the wrapped item when
- * there is one.
+ * the geometry from the live control. Consume passes the host on to the wrapped item when there
+ * is one. The nine item types are the App.Options dashboard widgets: both dials load as a
+ * GaugePanel, the vertical and named bars as a PowerBarControl, the thermometer and the strip as a
+ * LinearGaugeControl, so each pair is saved again under the first tag DashboardItemToType checks.
  */
 using System;
 using System.Text;
@@ -22,6 +24,17 @@ using Utilities = WelmeBex.Utilities;
 using WelmeBex.Common;
 using WelmeBex.Controls;
 using WelmeBex.Interfaces;
+using IDashboardItem = App.Options.IReportExporter;
+using IInitialize = App.Options.IDataConsumer;
+using DashboardCircularGauge = App.Options.GaugePanel;
+using DashboardRadialGauge = App.Options.GaugePanel;
+using DashboardDigitalDisplay = App.Options.ReadoutPanel;
+using DashboardIndicator = App.Options.NumericValueEditor;
+using DashboardVerticalBar = App.Options.PowerBarControl;
+using DashboardNamedBar = App.Options.PowerBarControl;
+using DashboardThermometer = App.Options.LinearGaugeControl;
+using DashboardStrip = App.Options.LinearGaugeControl;
+using DashboardCombo = App.Options.GaugeControl;
 
 
 namespace WelmeBex.OBD2.Applications
@@ -78,9 +91,9 @@ namespace WelmeBex.OBD2.Applications
         /// </summary>
         public void ApplySizeLocation()
         {
-            dashboardItem.Control.Location = new Point(x, y);
-            dashboardItem.Control.Width = width;
-            dashboardItem.Control.Height = height;
+            dashboardItem.OwnerControl.Location = new Point(x, y);
+            dashboardItem.OwnerControl.Width = width;
+            dashboardItem.OwnerControl.Height = height;
         }
         #endregion
         #region Method ToXml ======================================================
@@ -100,11 +113,11 @@ namespace WelmeBex.OBD2.Applications
 
             // Geometry is read from the live control, not from the x, y, width and height fields,
             // so a move or resize done on screen is what gets saved.
-            writer.WriteAttributeString(Strings.GsLocationX, dashboardItem.Control.Location.X.ToString());
-            writer.WriteAttributeString(Strings.GsLocationY, dashboardItem.Control.Location.Y.ToString());
+            writer.WriteAttributeString(Strings.GsLocationX, dashboardItem.OwnerControl.Location.X.ToString());
+            writer.WriteAttributeString(Strings.GsLocationY, dashboardItem.OwnerControl.Location.Y.ToString());
 
-            writer.WriteAttributeString(Strings.GsWidth, dashboardItem.Control.Width.ToString());
-            writer.WriteAttributeString(Strings.GsHeight, dashboardItem.Control.Height.ToString());
+            writer.WriteAttributeString(Strings.GsWidth, dashboardItem.OwnerControl.Width.ToString());
+            writer.WriteAttributeString(Strings.GsHeight, dashboardItem.OwnerControl.Height.ToString());
 
             writer.WriteEndElement();
         }
@@ -168,7 +181,7 @@ namespace WelmeBex.OBD2.Applications
             {
                 case Strings.DStringCircularReading:
                     dashboardItem = new DashboardCircularGauge();
-                    dashboardItem.FromXml(childNode, cultureInfo);
+                    dashboardItem.ReadReport(childNode, cultureInfo);
                     break;
 
                 // Two tags load as a digital display, but DashboardItemToType always saves
@@ -177,42 +190,42 @@ namespace WelmeBex.OBD2.Applications
                 case Strings.DStringDigitalDisplay:
                 case Strings.DStringDisplay:
                     dashboardItem = new DashboardDigitalDisplay();
-                    dashboardItem.FromXml(childNode, cultureInfo);
+                    dashboardItem.ReadReport(childNode, cultureInfo);
                     break;
 
                 case Strings.DStringIndicator:
                     dashboardItem = new DashboardIndicator();
-                    dashboardItem.FromXml(childNode, cultureInfo);
+                    dashboardItem.ReadReport(childNode, cultureInfo);
                     break;
 
                 case Strings.DStringNamedBar:
                     dashboardItem = new DashboardNamedBar();
-                    dashboardItem.FromXml(childNode, cultureInfo);
+                    dashboardItem.ReadReport(childNode, cultureInfo);
                     break;
 
                 case Strings.DStringRadialGuage:
                     dashboardItem = new DashboardRadialGauge();
-                    dashboardItem.FromXml(childNode, cultureInfo);
+                    dashboardItem.ReadReport(childNode, cultureInfo);
                     break;
 
                 case Strings.DStringStrip:
                     dashboardItem = new DashboardStrip();
-                    dashboardItem.FromXml(childNode, cultureInfo);
+                    dashboardItem.ReadReport(childNode, cultureInfo);
                     break;
 
                 case Strings.DStringThermometer:
                     dashboardItem = new DashboardThermometer();
-                    dashboardItem.FromXml(childNode, cultureInfo);
+                    dashboardItem.ReadReport(childNode, cultureInfo);
                     break;
 
                 case Strings.DStringVerticalBar:
                     dashboardItem = new DashboardVerticalBar();
-                    dashboardItem.FromXml(childNode, cultureInfo);
+                    dashboardItem.ReadReport(childNode, cultureInfo);
                     break;
 
                 case Strings.DStringCombo:
                     dashboardItem = new DashboardCombo();
-                    dashboardItem.FromXml(childNode, cultureInfo);
+                    dashboardItem.ReadReport(childNode, cultureInfo);
                     break;
 
                 default:
@@ -256,10 +269,10 @@ namespace WelmeBex.OBD2.Applications
         /// <summary>
         /// The null check covers wrappers built around an unknown type tag.
         /// </summary>
-        public void Initialize(IContext context)
+        public void Consume(App.Options.IHostContext context)
         {
             if (dashboardItem != null)
-                dashboardItem.Initialize(context);
+                dashboardItem.Consume(context);
         }
 
         #endregion
