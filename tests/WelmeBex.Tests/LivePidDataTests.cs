@@ -19,20 +19,10 @@ namespace WelmeBex.Tests
     /// </summary>
     internal sealed class CarStandIn : IDisposable
     {
-        private readonly Process process;
+        private readonly AdapterStandIn adapter = new AdapterStandIn();
 
         public CarStandIn()
         {
-            string car = null;
-            for (DirectoryInfo folder = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); car == null && folder != null; folder = folder.Parent)
-            {
-                string path = Path.Combine(folder.FullName, "stubs", "adapter", "car.txt");
-                car = File.Exists(path) ? path : null;
-            }
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "adapter.exe");
-            process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" \"" + car + "\" 0") { UseShellExecute = false, RedirectStandardOutput = true });
-            string line = process.StandardOutput.ReadLine();
-            Port = int.Parse(line.Substring(line.LastIndexOf(':') + 1));
             Folder = Path.Combine(Path.GetTempPath(), "welmebex-u005-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Folder);
             Logger = new DebugLogger(new MessageLog(), Folder, "WelmeBex", "1.0", "1.0");
@@ -40,7 +30,7 @@ namespace WelmeBex.Tests
             Monitor = new PIDMonitor(ScanTool, Logger);
         }
 
-        public int Port { get; private set; }
+        public int Port => adapter.Port;
         public string Folder { get; private set; }
         public DebugLogger Logger { get; private set; }
         public ScanTool ScanTool { get; private set; }
@@ -64,9 +54,7 @@ namespace WelmeBex.Tests
             if (ScanTool.Connected)
                 ScanTool.Disconnect();
             Logger.Shutdown();
-            process.Kill();
-            process.WaitForExit();
-            process.Dispose();
+            adapter.Dispose();
         }
     }
 

@@ -27,14 +27,7 @@ namespace WelmeBex.Tests
 
         protected readonly string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
         protected readonly List<Exception> errors = new List<Exception>();
-        private Process adapter;
-        private int adapterPort;
-
-        static HostedScreensTestBase()
-        {
-            // Each test's scan tool and monitor hold pool threads; Mono adds new ones slowly.
-            System.Threading.ThreadPool.SetMinThreads(64, 64);
-        }
+        private AdapterStandIn adapter;
 
         private static readonly FieldInfo Marshal = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", Members);
         private readonly Control marshal = new Control();
@@ -53,12 +46,7 @@ namespace WelmeBex.Tests
         {
             Marshal?.SetValue(null, previousMarshal);
             marshal.Dispose();
-            if (adapter != null)
-            {
-                adapter.Kill();
-                adapter.WaitForExit();
-                adapter.Dispose();
-            }
+            adapter?.Dispose();
             Directory.Delete(folder, true);
         }
 
@@ -146,14 +134,7 @@ namespace WelmeBex.Tests
             ScanTool tool = new ScanTool(logger);
             if (connect)
             {
-                string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "adapter.exe");
-                adapter = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" \"" + ExampleCar + "\" 0")
-                {
-                    UseShellExecute = false,
-                    RedirectStandardOutput = true
-                });
-                string line = adapter.StandardOutput.ReadLine();
-                adapterPort = int.Parse(line.Substring(line.LastIndexOf(':') + 1));
+                adapter = new AdapterStandIn();
                 Connect(tool);
             }
             PIDMonitor monitor = new PIDMonitor(tool, logger);
@@ -181,21 +162,7 @@ namespace WelmeBex.Tests
         /// </summary>
         protected void Connect(ScanTool tool)
         {
-            Run(Task.Run(() => tool.Connect(new WifiSettings(IPAddress.Loopback, adapterPort), CommunicationProtocol.Automatic)));
-        }
-
-        private static string ExampleCar
-        {
-            get
-            {
-                for (DirectoryInfo directory = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); directory != null; directory = directory.Parent)
-                {
-                    string car = Path.Combine(directory.FullName, "stubs", "adapter", "car.txt");
-                    if (File.Exists(car))
-                        return car;
-                }
-                throw new FileNotFoundException("stubs/adapter/car.txt");
-            }
+            Run(Task.Run(() => tool.Connect(new WifiSettings(IPAddress.Loopback, adapter.Port), CommunicationProtocol.Automatic)));
         }
 
         protected static T Field<T>(object owner, string name)

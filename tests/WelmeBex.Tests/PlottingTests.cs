@@ -22,13 +22,6 @@ namespace WelmeBex.Tests
     [Collection("WinForms")]
     public class PlottingTests
     {
-        private class Errors : IErrorDisplay
-        {
-            public readonly List<Exception> Seen = new List<Exception>();
-            public void DisplayError(Exception ex) { Seen.Add(ex); }
-            public void ClearError() { }
-        }
-
         private static GraphData Series(string name, int seconds)
         {
             GraphData data = new GraphData(new PlotLabel("Time", "s")) { YPlotLabel = new PlotLabel(name, "rpm") };

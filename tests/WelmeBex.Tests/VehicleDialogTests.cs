@@ -17,14 +17,7 @@ namespace WelmeBex.Tests
     [Collection("WinForms")]
     public class VehicleDialogTests
     {
-        private class Errors : IErrorDisplay
-        {
-            public readonly List<Exception> Seen = new List<Exception>();
-            public void DisplayError(Exception ex) { Seen.Add(ex); }
-            public void ClearError() { }
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control
+        internal static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true)[0];
         }
@@ -104,5 +97,15 @@ namespace WelmeBex.Tests
                 Assert.Empty(errors.Seen);
             }
         }
+    }
+
+    /// <summary>
+    /// The error display the screens report to, keeping what they report.
+    /// </summary>
+    internal sealed class Errors : IErrorDisplay
+    {
+        public readonly List<Exception> Seen = new List<Exception>();
+        public void DisplayError(Exception ex) { Seen.Add(ex); }
+        public void ClearError() { }
     }
 }

@@ -7,6 +7,7 @@ using WelmeBex.Interfaces.OBD2;
 using WelmeBex.OBD2;
 using WelmeBex.Utilities.VehicleManagement;
 using Xunit;
+using static WelmeBex.Tests.VehicleDialogTests;
 
 namespace WelmeBex.Tests
 {
@@ -16,18 +17,6 @@ namespace WelmeBex.Tests
     [Collection("WinForms")]
     public class VehicleSizeEditorTests
     {
-        private class Errors : IErrorDisplay
-        {
-            public readonly List<Exception> Seen = new List<Exception>();
-            public void DisplayError(Exception ex) { Seen.Add(ex); }
-            public void ClearError() { }
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true)[0];
-        }
-
         [Fact]
         public void SizeBoxesShowTheirUnitsAndTakeEditsThatKeepThem()
         {
