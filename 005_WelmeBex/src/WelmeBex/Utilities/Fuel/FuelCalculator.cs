@@ -392,6 +392,21 @@ namespace WelmeBex.Utilities.Fuel
             return unitSystem == UnitSystem.English ? Strings.GallonsShort : Strings.LitersShort;
         }
 
+        /// <summary>
+        /// A fuel rate (gallons per hour) or, for every other display type, a fuel efficiency
+        /// (miles per gallon) in the unit system, with its units' name.
+        /// </summary>
+        public static double ConvertUnits(FuelDisplayType fuelDisplayType, double value, UnitSystem unitSystem, out string units)
+        {
+            if (fuelDisplayType == FuelDisplayType.FuelRate)
+            {
+                units = GetFuelRateUnitsName(unitSystem);
+                return ConvertFuelRateUnits(value, unitSystem);
+            }
+            units = GetFuelEfficiencyUnitsName(unitSystem);
+            return ConvertFuelEfficiencyUnits(value, unitSystem);
+        }
+
         #endregion
         public bool IsCalculatingFuel { get; private set; }
         internal event EventHandler<FuelCalculatorEventArgs> NewDistanceIncrementArrived;

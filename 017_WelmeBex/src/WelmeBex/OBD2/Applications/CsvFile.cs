@@ -56,18 +56,8 @@ namespace WelmeBex.OBD2.Applications
         /// </summary>
         public void UpdateEntry(FuelDisplayType fuelDisplayType, DateTime time, double value)
         {
-            double converted;
             string units;
-            if (fuelDisplayType == FuelDisplayType.FuelRate)
-            {
-                converted = FuelCalculator.ConvertFuelRateUnits(value, unitSystem);
-                units = FuelCalculator.GetFuelRateUnitsName(unitSystem);
-            }
-            else
-            {
-                converted = FuelCalculator.ConvertFuelEfficiencyUnits(value, unitSystem);
-                units = FuelCalculator.GetFuelEfficiencyUnitsName(unitSystem);
-            }
+            double converted = FuelCalculator.ConvertUnits(fuelDisplayType, value, unitSystem, out units);
             AddLine(time, fuelDisplayType.GetDescription(), converted, units);
         }
 

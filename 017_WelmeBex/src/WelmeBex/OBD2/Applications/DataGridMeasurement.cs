@@ -135,18 +135,9 @@ namespace WelmeBex.OBD2.Applications
         {
             set
             {
-                UnitSystem unitSystem = scanTool.UnitSystem;
-                double converted;
-                if (fuelDisplayType == FuelDisplayType.FuelRate)
-                {
-                    converted = FuelCalculator.ConvertFuelRateUnits(value, unitSystem);
-                    Units = FuelCalculator.GetFuelRateUnitsName(unitSystem);
-                }
-                else
-                {
-                    converted = FuelCalculator.ConvertFuelEfficiencyUnits(value, unitSystem);
-                    Units = FuelCalculator.GetFuelEfficiencyUnitsName(unitSystem);
-                }
+                string units;
+                double converted = FuelCalculator.ConvertUnits(fuelDisplayType, value, scanTool.UnitSystem, out units);
+                Units = units;
                 AddSample(converted, Format(converted));
             }
         }
