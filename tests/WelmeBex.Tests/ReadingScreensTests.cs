@@ -136,10 +136,11 @@ namespace WelmeBex.Tests.Applications
                 car.Connect();
                 CarScreens.WaitFor(() => double.Parse(fuelRate.Text) > 0 && double.Parse(distance.Text) > 0 && double.Parse(fuel.Text) > 0);
 
-                // Reset asks first; Yes starts the trip again from nothing (the car drives on).
-                double before = car.Context.FuelCalculator.TripMeters.ActiveTripMeter.TotalDistance;
+                // Reset asks first; Yes starts the trip again from nothing (once the monitor has
+                // stopped, so no reading arrives after it).
+                car.Context.PidMonitor.Shutdown();
                 Dialogs.Run(() => Click(trip, "ResetTripButton_Click"), DialogResult.Yes);
-                Assert.InRange(car.Context.FuelCalculator.TripMeters.ActiveTripMeter.TotalDistance, 0, before / 100);
+                Assert.Equal(0, car.Context.FuelCalculator.TripMeters.ActiveTripMeter.TotalDistance);
                 Assert.Empty(car.Errors);
             }
         }
