@@ -5,7 +5,8 @@
  *   release through ValidateAsync; Client.SyncClient.PostAsync). It ALWAYS refuses: every POST is
  *   answered 400 with a licence container (Signature = the reason, Code = InvalidActivationCode) in
  *   the media type the request came in, which is what UpdateClient reads as a refused activation.
- *   It makes no licence and knows no key.
+ *   It makes no licence and knows no key. No POST of the program arrives, though: that media type
+ *   is a hidden text, so the program fails to build the request (README.md, stubs/servers).
  * - the update server (App.Options.UpdateChecker: the release-info XML and the message text;
  *   Downloader: the installer) and the add-on content service (App.Updates.DocumentDownloader: the
  *   manifest and the packages). Every GET is answered from the folder named on the command line:

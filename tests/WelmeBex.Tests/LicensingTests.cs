@@ -9,10 +9,10 @@ using Xunit;
 namespace WelmeBex.Tests
 {
     /// <summary>
-    /// The licence client: a licence file the vendor did not sign is refused, the loader lists
-    /// every failure of a licence, the licence's add-ons decide the features, and the tamper check
-    /// stays armed on a build that is not the vendor's. The licence client's types are internal,
-    /// so they are reached through reflection.
+    /// The licence client: an activation is refused, a licence file the vendor did not sign is
+    /// refused, the loader lists every failure of a licence, the licence's add-ons decide the
+    /// features, and the tamper check stays armed on a build that is not the vendor's. The licence
+    /// client's types are internal, so they are reached through reflection.
     /// </summary>
     public class LicensingTests
     {
@@ -46,6 +46,20 @@ namespace WelmeBex.Tests
             {
                 File.Delete(file);
             }
+        }
+
+        [Fact]
+        public async Task ActivationIsRefusedAsItsRequestIsBuiltAndTheProgramStaysUnlicensed()
+        {
+            object client = SyncClient();
+            Type updateClient = Type("Licensing.UpdateClient");
+            // The request body's media type is a hidden text, which is no media type: building the
+            // request fails, nothing is sent, and that failure is the reason the dialog shows.
+            Task activation = (Task)updateClient.GetMethod("FetchRecordAsync", Members).Invoke(client,
+                new object[] { "ABCDEF-GHIJKL-MNOPQR", new Standard.Licensing.Customer { Name = "Owner" } });
+            FormatException refusal = await Assert.ThrowsAsync<FormatException>(() => activation);
+            Assert.Equal(refusal.Message, updateClient.GetMethod("DescribeError", Members).Invoke(null, new object[] { refusal, null }));
+            Assert.False((bool)Get(client, "IsValid", updateClient));
         }
 
         [Fact]

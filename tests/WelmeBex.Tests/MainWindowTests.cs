@@ -354,7 +354,7 @@ namespace WelmeBex.Tests
         }
 
         [Fact]
-        public void HelpLicenceShowsTheUnlicensedStateAndTheServerRefusesTheActivation()
+        public void HelpLicenceShowsTheUnlicensedStateAndRefusesTheActivation()
         {
             // Unlicensed, the licence manager came up by itself when the program started.
             Assert.Contains(program.StartDialogs, d => d.StartsWith(typeof(App.Activation.LicenseInfoForm).Name));

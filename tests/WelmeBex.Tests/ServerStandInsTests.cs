@@ -4,15 +4,13 @@ using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using System.Xml;
-using Licensing;
 using ServersStandIn;
-using Standard.Licensing;
 using Xunit;
 
 namespace WelmeBex.Tests
 {
     /// <summary>
-    /// The licence and update clients against the server stand-in (stubs/servers), started on a free
+    /// The update client against the server stand-in (stubs/servers), started on a free
     /// 127.0.0.1 port. The program reads no address setting for these servers, and its stand-in
     /// string table gives them relative addresses, so the HttpClient the clients share is given the
     /// stand-in's address as its base. A client can take a base only before its first request, so
@@ -79,23 +77,6 @@ namespace WelmeBex.Tests
         private static object Call(Type type, object target, string name, params object[] args)
         {
             return type.GetMethod(name, Members).Invoke(target, args);
-        }
-
-        [Fact]
-        public async Task ActivationIsRefusedAndTheProgramStaysUnlicensed()
-        {
-            Assembly program = typeof(App.Activation.LicenseInfoForm).Assembly;
-            Type syncClient = program.GetType("Client.SyncClient");
-            Type updateClient = program.GetType("Licensing.UpdateClient");
-            object client = syncClient.GetProperty("IsValid", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-
-            Task activation = (Task)Call(updateClient, client, "FetchRecordAsync", "ABCDEF-GHIJKL-MNOPQR", new Customer { Name = "Owner", Company = "Garage", Email = "owner@example.com" });
-            Exception refusal = await Record.ExceptionAsync(() => activation);
-
-            Assert.NotNull(refusal);
-            string reason = (string)Call(updateClient, null, "DescribeError", new object[] { refusal, null });
-            Assert.False(string.IsNullOrEmpty(reason));
-            Assert.False((bool)updateClient.GetProperty("IsValid", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(client));
         }
 
         [Fact]
