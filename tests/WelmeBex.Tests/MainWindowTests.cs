@@ -136,6 +136,49 @@ namespace WelmeBex.Tests
         }
 
         [Fact]
+        public void AConnectedDriveIsATripListedByDaysWeeksAndMonthsThatCanBeDeleted()
+        {
+            WelmeBex.Utilities.TripStatistics driven;
+            using (AdapterStandIn adapter = new AdapterStandIn())
+            {
+                program.UseAdapter(adapter.Port);
+                program.ConnectBehindTheLicenceCheck(0);
+                program.WaitFor(form => WelmeBex.Utilities.TripManager.ActiveTrip?.Distance > 0 && WelmeBex.Utilities.TripManager.ActiveTrip.FuelConsumed > 0);
+                driven = WelmeBex.Utilities.TripManager.ActiveTrip;
+                program.Run(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDisconnect")).PerformClick());
+                program.WaitFor(form => !form.ScanTool().Connected);
+            }
+
+            // Logs > Trip statistics: the trip is listed, saved whole, in every time frame.
+            Control viewer = program.Run(form =>
+            {
+                ((ToolStripMenuItem)RunningProgram.Field(form, "mnuLogs")).PerformClick();
+                object page = RunningProgram.Field(form, "logsPage");
+                ((TabControl)RunningProgram.Field(page, "tabLogsMain")).SelectedTab = (TabPage)RunningProgram.Field(page, "tpTripStatistics");
+                return (Control)RunningProgram.Field(page, "tsv");
+            });
+            DataGridView grid = (DataGridView)RunningProgram.Field(viewer, "grid");
+            Func<MainForm, DataGridViewRow> listed = form => grid.Rows.Cast<DataGridViewRow>()
+                .FirstOrDefault(row => ((WelmeBex.Utilities.TripStatistics)((Infragistics.Win.UltraWinDataSource.UltraDataRow)row.DataBoundItem).Tag).StartTime == driven.StartTime);
+            foreach (string frame in new[] { "weeksRadioButton", "monthsRadioButton", "daysRadioButton" })
+            {
+                program.Run(form => ((RadioButton)RunningProgram.Field(viewer, frame)).Checked = true);
+                program.WaitFor(form => listed(form) != null);
+            }
+            WelmeBex.Utilities.TripStatistics trip = program.Run(form => (WelmeBex.Utilities.TripStatistics)((Infragistics.Win.UltraWinDataSource.UltraDataRow)listed(form).DataBoundItem).Tag);
+            Assert.True(trip.Distance > 0 && trip.FuelConsumed > 0 && trip.Duration > TimeSpan.Zero && !trip.IsInProgress);
+            Assert.Equal(trip.Duration.ToString(@"h\:mm\:ss"), program.Run(form => listed(form).Cells[3].Value));
+
+            // Delete, once confirmed.
+            program.Run(form => { grid.ClearSelection(); listed(form).Selected = true; });
+            Form confirm = program.Open(form => RunningProgram.Call(viewer, "deleteButton_Click", viewer, EventArgs.Empty));
+            program.Answer(confirm, DialogResult.Yes);
+            program.WaitFor(form => listed(form) == null);
+            Assert.False(trip.CanDelete);
+            Assert.Equal(string.Empty, program.Run(form => program.Panel("statusPanel05").Text));
+        }
+
+        [Fact]
         public void ConnectingToAPortWhereNoAdapterListensGivesTheConnectionError()
         {
             program.UseAdapter(AdapterStandIn.FreePort());

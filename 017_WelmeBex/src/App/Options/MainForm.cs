@@ -96,6 +96,7 @@ namespace App.Options {
                 scanTool = new WelmeBex.OBD2.ScanTool(logger);
                 WelmeBex.Utilities.PIDMonitor pidMonitor = new WelmeBex.Utilities.PIDMonitor(scanTool, logger);
                 WelmeBex.Utilities.Fuel.FuelCalculator fuelCalculator = new WelmeBex.Utilities.Fuel.FuelCalculator(pidMonitor, scanTool);
+                WelmeBex.Utilities.TripManager.Initialize(scanTool, pidMonitor, fuelCalculator, AppDataDirectory);
                 VehicleManagement vehicleManagement = new VehicleManagement(scanTool, pidMonitor, fuelCalculator, this);
                 dataLogger = new WelmeBex.Utilities.Logging.LoggingManager(AppDataDirectory, scanTool, pidMonitor, fuelCalculator, this, this);
                 playback = new WelmeBex.Utilities.DataLoggingPlayback(scanTool, pidMonitor, logger);
