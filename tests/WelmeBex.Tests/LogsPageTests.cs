@@ -5,6 +5,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using System.Xml;
 using WelmeBex.Interfaces.Plotting;
 using WelmeBex.OBD2;
@@ -13,6 +14,7 @@ using WelmeBex.OBD2.Applications.Logs;
 using WelmeBex.Utilities;
 using WelmeBex.Utilities.Fuel;
 using Xunit;
+using static WelmeBex.Tests.Applications.DiagnosticsScreensTests;
 using CollectionType = WelmeBex.Graphing.CollectionType;
 
 namespace WelmeBex.Tests.Applications
@@ -77,6 +79,37 @@ namespace WelmeBex.Tests.Applications
             finally
             {
                 File.Delete(file);
+            }
+        }
+
+        /// <summary>
+        /// The Logs page as MainForm creates it, with its graphs and data maps joined as the
+        /// licensed page joins them (behind the licence check that removes their tabs), the data
+        /// maps shown and active.
+        /// </summary>
+        private static LogsPage LicensedPage(CarScreens car)
+        {
+            LogsPage page = car.Show(new LogsPage(car.Context));
+            Field<GraphingPage>(page, "gp").Initialize(car.Context);
+            Field<DataMaps>(page, "dm").Initialize(car.Context);
+            TabControl tabs = Field<TabControl>(page, "tabLogsMain");
+            tabs.TabPages.Add(Field<TabPage>(page, "tpDataMaps"));
+            tabs.SelectedTab = Field<TabPage>(page, "tpDataMaps");
+            page.SetPageActiveAsync(true).Wait();
+            return page;
+        }
+
+        [Fact]
+        public void TheDefaultDataMapFillsWithTheCalculatedFuelEconomy()
+        {
+            using (CarScreens car = new CarScreens(folder))
+            {
+                DataMapView view = Find<DataMapView>(LicensedPage(car));
+                Assert.Equal(PID.SAE.FuelEconomyInstant, ((PIDLoggableItem)view.Configuration.CellItem).PID);
+                DataGridView table = Field<DataGridView>(view, "dataMapTable");
+                car.Connect();
+                CarScreens.WaitFor(() => table.Rows.Cast<DataGridViewRow>().SelectMany(row => row.Cells.Cast<DataGridViewCell>()).Any(cell => cell.Value is double));
+                Assert.Empty(car.Errors);
             }
         }
 

@@ -359,7 +359,7 @@ namespace WelmeBex.OBD2.Applications.Logs
         // while points already stored remain.
         if (this.collectData)
         {
-          PIDResponse response = e.PIDResponse as PIDResponse;
+          GenericPIDResponse response = e.PIDResponse;
           if (response != null)
           {
             // Each axis is tested independently, so a PID chosen for more than one axis feeds each
