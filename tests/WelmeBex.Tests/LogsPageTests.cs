@@ -5,6 +5,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using WelmeBex.Interfaces.Plotting;
@@ -109,6 +110,30 @@ namespace WelmeBex.Tests.Applications
                 DataGridView table = Field<DataGridView>(view, "dataMapTable");
                 car.Connect();
                 CarScreens.WaitFor(() => table.Rows.Cast<DataGridViewRow>().SelectMany(row => row.Cells.Cast<DataGridViewCell>()).Any(cell => cell.Value is double));
+                Assert.Empty(car.Errors);
+            }
+        }
+
+        [Fact]
+        public void APlaybackWithTheGraphsAndDataMapsShownGivesThemTheRecordedVin()
+        {
+            using (CarScreens car = new CarScreens(folder))
+            {
+                LogsPage page = LicensedPage(car);
+                int frames = 0;
+                car.Context.PidMonitor.PIDFrameCompleted += (sender, e) => Interlocked.Increment(ref frames);
+                car.Connect();
+                car.Context.ScanTool.RecordData = true;
+                CarScreens.WaitFor(() => frames >= 10);
+                car.Context.ScanTool.RecordData = false;
+                string log = Path.Combine(folder, "drive.tdl");
+                car.Context.ScanTool.SaveRecordedData(log, true);
+                car.Context.ScanTool.Disconnect();
+
+                car.Context.PidMonitor.Playback.Play(log);
+                CarScreens.WaitFor(() => Field<string>(Field<DataMaps>(page, "dm"), "_currentVIN") == "JTDKB20U293123456"
+                    && Field<string>(Field<GraphingPage>(page, "gp"), "m_RDVIN") == "JTDKB20U293123456");
+                CarScreens.WaitFor(() => !car.Context.PidMonitor.Playback.IsPlaybackActive);
                 Assert.Empty(car.Errors);
             }
         }

@@ -228,7 +228,7 @@ namespace WelmeBex.OBD2.Applications.Logs
           // Check if we are not connected
           _editConfigurationToolStripButton.Enabled = !e.PlaybackRunning && !_context.ScanTool.Connected;
           // Keeps the VIN of the recording that is playing and drops it when playback stops.
-          _currentVIN = (e.PlaybackRunning) ? e.RecordedData.VIN : null;
+          _currentVIN = (e.PlaybackRunning) ? e.VehicleIdentifier.VIN : null;
         }
         catch(Exception ex)
         {

@@ -790,7 +790,7 @@ namespace WelmeBex.OBD2.Applications.Logs
                         m_Config.StopCollecting();
                     // The recorded VIN is kept only while playback runs, for use by GetVIN.
                     if (e.PlaybackRunning)
-                        m_RDVIN = e.RecordedData.VIN;
+                        m_RDVIN = e.VehicleIdentifier.VIN;
                     else
                         m_RDVIN = null;
 
