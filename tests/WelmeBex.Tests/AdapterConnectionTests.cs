@@ -214,6 +214,30 @@ namespace WelmeBex.Tests
         }
 
         [Fact]
+        public void TheOneEcuThatAnswersTakesThePlaceOfTheEcuKeptFromAnotherCar()
+        {
+            string car = Path.Combine(Path.GetTempPath(), "wbx-car-" + Guid.NewGuid().ToString("N") + ".txt");
+            string example = File.ReadAllText(AdapterStandIn.ExampleCar);
+            File.WriteAllText(car, example.Substring(0, example.IndexOf("[7E9]")).Replace("protocol = 6 ", "protocol = 3 "));
+            try
+            {
+                using (var adapter = new AdapterStandIn(car))
+                {
+                    var tool = new ScanTool(null) { ActiveECU = "7E8" };
+                    tool.Connect(new WifiSettings(IPAddress.Loopback, adapter.Port), CommunicationProtocol.Automatic);
+
+                    Assert.Equal("10", tool.ActiveECU);
+                    Assert.Equal(88, tool.ReadPID(PID.SAE.EngineCoolantTemperature).Single().Value, 3);
+                    tool.Disconnect();
+                }
+            }
+            finally
+            {
+                File.Delete(car);
+            }
+        }
+
+        [Fact]
         public void DeviceInformationNamesTheAdapterAndItsFirmware()
         {
             using (var adapter = new AdapterStandIn())

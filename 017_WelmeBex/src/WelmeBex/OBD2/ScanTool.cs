@@ -424,12 +424,13 @@ namespace WelmeBex.OBD2
         /// <summary>
         /// When several ECUs answer, requests go to the chosen one: ActiveECU when it answered,
         /// else the one an ECUSelectionRequired handler picks (the ECUs are named by their mode 09
-        /// ECU name, else by their address).
+        /// ECU name, else by their address). When one answers, it is the active one.
         /// </summary>
         private void SelectECU()
         {
             if (supportedPIDsByECU.Count < 2)
             {
+                ActiveECU = supportedPIDsByECU.Select(item => item.ECU).FirstOrDefault() ?? string.Empty;
                 return;
             }
             string ecu = supportedPIDsByECU.Any(item => item.ECU == ActiveECU) ? ActiveECU : string.Empty;
