@@ -54,6 +54,16 @@ namespace WelmeBex.Tests
         }
 
         [Fact]
+        public void UsbWithNoAdapterAttachedGivesAnErrorThatSaysSo()
+        {
+            var tool = new ScanTool(null);
+
+            IOException error = Assert.ThrowsAny<IOException>(() => tool.Connect(UsbConnectionSettings.Default, CommunicationProtocol.Automatic));
+            Assert.StartsWith("No USB adapter could be opened", error.Message);
+            Assert.False(tool.Connected);
+        }
+
+        [Fact]
         public void EcuChoiceSendsTheRequestsToTheChosenModuleOnly()
         {
             using (var adapter = new AdapterStandIn())

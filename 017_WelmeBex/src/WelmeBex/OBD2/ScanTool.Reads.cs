@@ -582,12 +582,19 @@ namespace WelmeBex.OBD2
         }
 
         /// <summary>
-        /// The USB adapters attached. USB (FTDI D2XX) adapters are reached through their virtual
-        /// serial port, so none is listed here.
+        /// The USB (FTDI D2XX) adapters attached.
         /// </summary>
         public IList<UsbDevice> GetUsbDevices()
         {
-            return new List<UsbDevice>();
+            FtdiComm.FTDI ftdi = new FtdiComm.FTDI();
+            uint count = 0;
+            ftdi.GetNumberOfDevices(ref count);
+            FtdiComm.FTDI.FT_DEVICE_INFO_NODE[] devices = new FtdiComm.FTDI.FT_DEVICE_INFO_NODE[count];
+            if (count > 0)
+            {
+                ftdi.GetDeviceList(devices);
+            }
+            return devices.Select(device => new UsbDevice(device.SerialNumber, device.ID.ToString("X8", CultureInfo.InvariantCulture), device.Description)).ToList();
         }
 
         #endregion

@@ -15,10 +15,10 @@ using ConnectionStatus = WelmeBex.Interfaces.ConnectionStatus;
 namespace WelmeBex.OBD2
 {
     /// <summary>
-    /// The OBD-II scan tool: an ELM327-style adapter reached over a serial port or Wi-Fi (TCP),
-    /// and the vehicle behind it. Connect sets the adapter up with AT commands (ATZ reset, ATE0
-    /// echo off, ATL0 line feeds off, ATH1 headers on, ATSP protocol), asks the vehicle for its
-    /// supported PIDs (0100, the reply may start with SEARCHING...), reads the protocol found
+    /// The OBD-II scan tool: an ELM327-style adapter reached over a serial port, Wi-Fi (TCP) or
+    /// USB, and the vehicle behind it. Connect sets the adapter up with AT commands (ATZ reset,
+    /// ATE0 echo off, ATL0 line feeds off, ATH1 headers on, ATSP protocol), asks the vehicle for
+    /// its supported PIDs (0100, the reply may start with SEARCHING...), reads the protocol found
     /// (ATDPN) and the VIN (0902). The read methods send SAE J1979 requests and decode the
     /// replies (see ElmResponseParser for the reply formats). Every exchange is reported through
     /// DataTransactionOccurred and written to the debug log.
@@ -250,7 +250,7 @@ namespace WelmeBex.OBD2
         #region Connection
 
         /// <summary>
-        /// Connects to the adapter and the vehicle. A serial or Wi-Fi connection is supported.
+        /// Connects to the adapter and the vehicle. A serial, Wi-Fi or USB connection is supported.
         /// Throws when the adapter or the vehicle does not answer, or a ConnectionDebugMessage
         /// handler cancels (OperationCanceledException); the scan tool is then disconnected.
         /// </summary>
@@ -360,6 +360,11 @@ namespace WelmeBex.OBD2
                 Discovery.DeviceScanner link = new Discovery.DeviceScanner(events);
                 link.PrepareTarget(new Discovery.IpEndpoint(wifi.IPAddress, wifi.Port));
                 return link;
+            }
+            UsbConnectionSettings usb = settings as UsbConnectionSettings;
+            if (usb != null)
+            {
+                return new FtdiComm.FtdiConnection(events, usb.Device.SerialNumber, CommSettings.DefaultBaudRate);
             }
             throw new NotSupportedException(settings.Describe());
         }

@@ -8,7 +8,8 @@ namespace WelmeBex.OBD2.Elm327
 {
     /// <summary>
     /// The command channel to an ELM327-style adapter over one of 013's links (serial port or
-    /// TCP). A command is written with a CR; the reply is every character up to the '>' prompt.
+    /// TCP) or a USB (FTDI) link. A command is written with a CR; the reply is every character up
+    /// to the '>' prompt.
     /// A background thread reads the link, so a reply can be waited for with a time limit
     /// whatever the link's own read timeouts do. One command is in flight at a time.
     /// </summary>
@@ -73,6 +74,12 @@ namespace WelmeBex.OBD2.Elm327
                 while (!closed)
                 {
                     int count = readStream.Read(buffer, 0, buffer.Length);
+                    if (count <= 0 && readStream is FtdiComm.FtdiStream)
+                    {
+                        // An FtdiStream never waits: nothing read means nothing came yet.
+                        Thread.Sleep(5);
+                        continue;
+                    }
                     if (count <= 0)
                     {
                         break;
