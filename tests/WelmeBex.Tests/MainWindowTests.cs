@@ -136,6 +136,31 @@ namespace WelmeBex.Tests
         }
 
         [Fact]
+        public void TheConnectionTabChoosesTheInterfaceAndItsAutoDetectionFindsTheWifiAdapter()
+        {
+            using (AdapterStandIn adapter = new AdapterStandIn())
+            {
+                program.Run(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDesktop")).PerformClick());
+                program.WaitFor(form => program.VisiblePage == RunningProgram.Field(form, "settingsPage"));
+                Control tab = program.Run(form => RunningProgram.All((Control)RunningProgram.Field(form, "settingsPage")).OfType<WelmeBex.OBD2.Applications.ConnectionPage>().Single());
+                program.Run(form =>
+                {
+                    // Settings > Connection: the serial port, then the Wi-Fi adapter's address and port.
+                    RunningProgram.All(tab).OfType<RadioButton>().Single(button => Adapters.ConnectionType.SerialPort.Equals(button.Tag)).PerformClick();
+                    Assert.Equal(Adapters.ConnectionType.SerialPort, form.Host().Preferences.Communications.InterfaceCommunicationType);
+                    ((TextBox)RunningProgram.Field(tab, "_addressTextBox")).Text = "127.0.0.1";
+                    ((NumericUpDown)RunningProgram.Field(tab, "_portUpDown")).Value = adapter.Port;
+                });
+                // Auto-detection finds the adapter at that address; on OK it is the interface.
+                Form detection = program.Open(form => ((Button)RunningProgram.Field(tab, "_autoDetectButton")).PerformClick());
+                program.WaitFor(form => RunningProgram.All(detection).OfType<WelmeBex.OBD2.Applications.DeviceAutoDetection>().Single().ConnectionSettings != null);
+                program.Answer(detection, DialogResult.OK);
+                program.WaitFor(form => form.Host().Preferences.Communications.InterfaceCommunicationType == Adapters.ConnectionType.Wifi);
+                Assert.Equal(adapter.Port, program.Run(form => form.Host().Preferences.Communications.WifiSettings.Port));
+            }
+        }
+
+        [Fact]
         public void ConnectingToAPortWhereNoAdapterListensGivesTheConnectionError()
         {
             program.UseAdapter(AdapterStandIn.FreePort());
