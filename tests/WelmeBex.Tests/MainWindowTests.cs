@@ -113,11 +113,11 @@ namespace WelmeBex.Tests
 
                 // Behind the licence check: the progress dialog, the adapter found, and the choice
                 // of ECU when two answer.
-                string chosen = program.ConnectBehindTheLicenceCheck(1);
+                string chosen = program.ConnectBehindTheLicenceCheck(0);
                 program.WaitFor(form => (WelmeBex.Interfaces.ConnectionStatus)RunningProgram.Field(form, "connectionState") == WelmeBex.Interfaces.ConnectionStatus.ConnectedToECU);
                 object statusBar = program.Run(form => RunningProgram.Field(form, "statusBar"));
                 program.WaitFor(form => program.Panel("statusPanel03").Visible && program.Panel("statusPanel03").Text.Length > 0
-                    && program.Panel("statusPanel04").Text.Length > 0);
+                    && program.Panel("statusPanel04").Visible && program.Panel("statusPanel04").Text.Length > 0);
                 program.Run(form =>
                 {
                     Assert.Equal(ProductEdition.Third, ((StatusIndicator)RunningProgram.Field(statusBar, "interfaceIndicator")).State);
@@ -130,7 +130,8 @@ namespace WelmeBex.Tests
 
                 // Connection > Disconnect.
                 program.Run(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDisconnect")).PerformClick());
-                program.WaitFor(form => !form.ScanTool().Connected && ((StatusIndicator)RunningProgram.Field(statusBar, "interfaceIndicator")).State == ProductEdition.First);
+                program.WaitFor(form => !form.ScanTool().Connected && ((StatusIndicator)RunningProgram.Field(statusBar, "interfaceIndicator")).State == ProductEdition.First
+                    && !program.Panel("statusPanel04").Visible);
                 Assert.Equal(string.Empty, program.Run(form => program.Panel("statusPanel05").Text));
             }
         }
@@ -293,6 +294,27 @@ namespace WelmeBex.Tests
                 program.Answer(manager, DialogResult.OK);
                 object statusBar = program.Run(form => RunningProgram.Field(form, "statusBar"));
                 program.WaitFor(form => ((Label)RunningProgram.Field(statusBar, "vehicleLabel")).Text == car.Name);
+            }
+            finally
+            {
+                WelmeBex.Utilities.VehicleManagement.VehicleDatabase.Delete(car);
+            }
+        }
+
+        [Fact]
+        public void AnActiveVehicleWithNoNameIsShownByItsYearMakeAndModelInTheStatusBar()
+        {
+            WelmeBex.Utilities.VehicleManagement.Vehicle car = new WelmeBex.Utilities.VehicleManagement.Vehicle();
+            car.General.VIN = "2TESTCAR" + DateTime.Now.Ticks.ToString().Substring(9);
+            car.General.Year = "2009";
+            car.General.Make = "Toyota";
+            car.General.Model = "Prius";
+            WelmeBex.Utilities.VehicleManagement.VehicleDatabase.Store(car);
+            try
+            {
+                program.Run(form => form.Host().VehicleManagement.SetActiveVehicle(car));
+                object statusBar = program.Run(form => RunningProgram.Field(form, "statusBar"));
+                program.WaitFor(form => ((Label)RunningProgram.Field(statusBar, "vehicleLabel")).Text == "2009 Toyota Prius");
             }
             finally
             {

@@ -135,16 +135,16 @@ namespace App.Options {
         }
 
         /// <summary>
-        /// Keeps the status bar's interface and ECU lamps, the Connect, Disconnect and power-save
-        /// items and the PIDs the monitor reads for the status bar in step with the adapter (the
-        /// scan tool tells of no power-save state, so the power-save item follows the connection).
+        /// Keeps the status bar's interface and ECU lamps, the Connect and Disconnect items and the
+        /// PIDs the monitor reads for the status bar in step with the adapter; the vehicle
+        /// answering or the connection ending goes on to HandleConnectionChangedAsync.
         /// </summary>
         private void HandleConnectionStatusChanged(object sender, WelmeBex.OBD2.ConnectionStatusChangedEventArgs e) {
             ConnectionStateValue = e.ConnectionStatus;
-            InvokeOnUiThread(() => {
-                UpdateDeviceButtons();
-                mnuPowerSaveSettings.Enabled = scanTool.Connected;
-            });
+            if (e.Connected || e.ConnectionStatus == WelmeBex.Interfaces.ConnectionStatus.NotConnected)
+                HandleConnectionChangedAsync(this, new Changes.ChangeEventArgs(e.Connected));
+            else
+                InvokeOnUiThread(UpdateDeviceButtons);
             // Whether the battery voltage can be read is known only once connected.
             RaiseRequiredPIDsChanged(EventArgs.Empty);
         }
@@ -698,7 +698,7 @@ namespace App.Options {
                 if (vehicle != null) {
                     string name = vehicle.Name;
                     if (string.IsNullOrWhiteSpace(name))
-                        name = vehicle.Description;
+                        name = vehicle.FullModelName.Trim();
                     statusBar.VehicleName = name;
                     return;
                 }
@@ -1107,10 +1107,11 @@ namespace App.Options {
         }
 
         /// <summary>
-        /// Entering or leaving power save is logged. Leaving it clears the rate panel, and the
-        /// voltage panel is shown only while power save is active.
+        /// The vehicle connecting (active) or the connection ending is logged. The power-save
+        /// item follows the connection; ending it clears the rate panel, and the voltage panel is
+        /// shown only while connected.
         /// </summary>
-        private async Task HandlePowerSaveChangedAsync(object sender, Changes.ChangeEventArgs e) {
+        private async Task HandleConnectionChangedAsync(object sender, Changes.ChangeEventArgs e) {
             try {
                 if (e.IsActive())
                     host.Logger.AddStatusMessage(new WelmeBex.Utilities.Logging.StatusMessage(WelmeBex.Utilities.Logging.StatusMessageType.Message, (string)StringDecoder.DecodeText1467()));
