@@ -54,6 +54,16 @@ namespace WelmeBex.Tests
         }
 
         [Fact]
+        public void UsbWithNoAdapterAttachedGivesAnErrorThatSaysSo()
+        {
+            var tool = new ScanTool(null);
+
+            IOException error = Assert.ThrowsAny<IOException>(() => tool.Connect(UsbConnectionSettings.Default, CommunicationProtocol.Automatic));
+            Assert.StartsWith("No USB adapter could be opened", error.Message);
+            Assert.False(tool.Connected);
+        }
+
+        [Fact]
         public void EcuChoiceSendsTheRequestsToTheChosenModuleOnly()
         {
             using (var adapter = new AdapterStandIn())
@@ -210,6 +220,30 @@ namespace WelmeBex.Tests
                 Assert.Equal("12.6V", tool.ReadData("ATRV"));
                 Assert.Equal("7E8 03 41 05 80 00 00 00 00", tool.ReadData("01051"));
                 tool.Disconnect();
+            }
+        }
+
+        [Fact]
+        public void TheOneEcuThatAnswersTakesThePlaceOfTheEcuKeptFromAnotherCar()
+        {
+            string car = Path.Combine(Path.GetTempPath(), "wbx-car-" + Guid.NewGuid().ToString("N") + ".txt");
+            string example = File.ReadAllText(AdapterStandIn.ExampleCar);
+            File.WriteAllText(car, example.Substring(0, example.IndexOf("[7E9]")).Replace("protocol = 6 ", "protocol = 3 "));
+            try
+            {
+                using (var adapter = new AdapterStandIn(car))
+                {
+                    var tool = new ScanTool(null) { ActiveECU = "7E8" };
+                    tool.Connect(new WifiSettings(IPAddress.Loopback, adapter.Port), CommunicationProtocol.Automatic);
+
+                    Assert.Equal("10", tool.ActiveECU);
+                    Assert.Equal(88, tool.ReadPID(PID.SAE.EngineCoolantTemperature).Single().Value, 3);
+                    tool.Disconnect();
+                }
+            }
+            finally
+            {
+                File.Delete(car);
             }
         }
 
