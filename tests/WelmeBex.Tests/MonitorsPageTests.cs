@@ -296,6 +296,24 @@ namespace WelmeBex.Tests
         }
 
         [Fact]
+        public void ConnectingWhileTheReadinessTabIsShownReadsIt()
+        {
+            IHostContext host = NewHost(true);
+            host.ScanTool.Disconnect();
+            using (ReadinessPage page = new ReadinessPage(host))
+            using (Show(page))
+            {
+                BindingSource readiness = Field<BindingSource>(Field<ReadinessMonitorControl>(page, "readinessMonitorTestControl"), "readinessBindingSource");
+                Run(page.SetPageActiveAsync(true));
+                Assert.Equal(0, readiness.Count);
+
+                Connect(host.ScanTool);
+                WaitFor(() => readiness.Count > 0);
+                Assert.Empty(errors);
+            }
+        }
+
+        [Fact]
         public void SavedReadinessOpensWithItsModulesAndVerdict()
         {
             string file = Path.Combine(folder, "readiness.xml");

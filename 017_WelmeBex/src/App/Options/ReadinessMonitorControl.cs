@@ -137,8 +137,12 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
         connection = appContext.ScanTool;
         // Subscribes to link state changes; the handler marshals through Invoke, which needs the
         // handle created above on this thread, so CreateHandle must stay ahead of this
-        // subscription.
-        connection.ConnectionStatusChanged += (sender, e) => Observe(OnStatusChangedAsync(sender, e));
+        // subscription. A connection coming up while the tab is shown is read at once.
+        connection.ConnectionStatusChanged += (sender, e) =>
+        {
+            Observe(OnStatusChangedAsync(sender, e));
+            Observe(UpdateConnectionAsync(connection));
+        };
         // Initial enable state comes straight from the link; later changes arrive through
         // OnStatusChangedAsync, which keeps Clear Codes tied to the same readiness as Refresh.
         refreshButton.Enabled = connection.Connected;
