@@ -235,6 +235,29 @@ namespace WelmeBex.Tests
         }
 
         [Fact]
+        public void NightPickedOnTheSettingsPageRecoloursTheWindow()
+        {
+            List<WelmeBex.OBD2.Applications.ColorTheme> applied = new List<WelmeBex.OBD2.Applications.ColorTheme>();
+            EventHandler<EventArgs> noted = (sender, e) => applied.Add(((WelmeBex.OBD2.Applications.ColorThemeChangedEventArgs)e).ColorTheme);
+            program.Run(form =>
+            {
+                form.ColorThemeChanged += noted;
+                object general = RunningProgram.Field(RunningProgram.Field(form, "settingsPage"), "_generalSetup");
+                try
+                {
+                    ((RadioButton)RunningProgram.Field(general, "_nightRadioButton")).Checked = true;
+                    Assert.Equal(ThemeMode.Night, form.Host().Preferences.General.ColorMode);
+                    Assert.Equal(WelmeBex.OBD2.Applications.Themer.GetColorTheme(ThemeMode.Night).Name, Assert.Single(applied).Name);
+                }
+                finally
+                {
+                    ((RadioButton)RunningProgram.Field(general, "_dayRadioButton")).Checked = true;
+                    form.ColorThemeChanged -= noted;
+                }
+            });
+        }
+
+        [Fact]
         public void ToolsPreferencesAreKeptWhenOkIsPressed()
         {
             Form dialog = program.Open(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuPreferences")).PerformClick());

@@ -264,6 +264,8 @@ namespace App.Options {
             navLinkBar.LinkClicked += new EventHandler<NavLinkEventArgs>(navLinkBar_LinkClicked);
             navLinkBar.Font = Font;
             settingsPage = new WelmeBex.OBD2.Applications.SetupPage(host);
+            // Day or Night picked on its general panel, or its skin edited there, re-themes the window.
+            settingsPage.ColorModeChanged += HandleSkinThemeChanged;
             diagnosticsPage = new WelmeBex.OBD2.Applications.DiagnosticsPage(host);
             readinessPage = new ReadinessPage(host);
             dashboardsPage = new DashboardsPage(host);
