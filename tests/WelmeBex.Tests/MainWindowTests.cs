@@ -41,7 +41,7 @@ namespace WelmeBex.Tests
         }
 
         [Fact]
-        public void TheWindowStartsWithItsPagesMenusStatusBarPromptsAndSavedLayout()
+        public void TheWindowStartsWithItsPagesMenusStatusBarPromptsAndSavedLayoutAndLanguage()
         {
             // The disclaimer and the usage question came up at start; both answers are kept.
             Assert.Contains(program.StartDialogs, d => d.Contains(typeof(WelmeBex.Controls.DisclaimerDisplay).Name));
@@ -61,6 +61,13 @@ namespace WelmeBex.Tests
                 Assert.True(preferences.DisplaySettings.UsageAsked);
                 Assert.False(preferences.DisplaySettings.UsageConsent);
             });
+            // The saved language, read on the window's thread as it runs (an invoke that carries
+            // this thread's context brings its culture along).
+            using (ExecutionContext.SuppressFlow())
+            {
+                Assert.Equal(RunningProgram.SavedCulture, program.Run(form => Thread.CurrentThread.CurrentCulture));
+                Assert.Equal(RunningProgram.SavedCulture, program.Run(form => Thread.CurrentThread.CurrentUICulture));
+            }
         }
 
         [Fact]
@@ -541,15 +548,20 @@ namespace WelmeBex.Tests
 
     /// <summary>
     /// The program started as its users start it: Program.Main on a UI thread of its own, with the
-    /// preferences of an earlier run (a saved window layout and page) whose start-up questions were
-    /// not answered yet. The dialogs that come up while it starts (the disclaimer, the usage
-    /// question and, the program being unlicensed, the licence manager) are answered and noted.
+    /// preferences of an earlier run (a saved window layout, page and language) whose start-up
+    /// questions were not answered yet. The dialogs that come up while it starts (the disclaimer,
+    /// the usage question and, the program being unlicensed, the licence manager) are answered and
+    /// noted.
     /// </summary>
     public sealed class RunningProgram : IDisposable
     {
         public const BindingFlags Members = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
         public static readonly Size SavedSize = new Size(900, 640);
         public static readonly Point SavedLocation = new Point(30, 40);
+        /// <summary>
+        /// A language Tools > Preferences offers, other than the one this process starts in.
+        /// </summary>
+        public static readonly System.Globalization.CultureInfo SavedCulture = System.Globalization.CultureInfo.CurrentCulture.Name == "en-US" ? System.Globalization.CultureInfo.InvariantCulture : new System.Globalization.CultureInfo("en-US");
         public static readonly Assembly Program = typeof(MainForm).Assembly;
         public static readonly Type Decoder = Program.GetType("App.Text.StringDecoder", true);
         public readonly List<string> StartDialogs = new List<string>();
@@ -579,6 +591,7 @@ namespace WelmeBex.Tests
             // serial line would answer; the stand-in answers at once.
             WelmeBex.OBD2.Applications.Preferences pages = new WelmeBex.OBD2.Applications.Preferences(ApplicationPreferencesFile);
             pages.General.UpdateRateMSec = 100;
+            pages.General.Culture = SavedCulture;
             pages.Save(ApplicationPreferencesFile);
 
             Exception failure = null;

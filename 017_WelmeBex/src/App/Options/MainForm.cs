@@ -106,7 +106,9 @@ namespace App.Options {
                 configurationHolder = host;
                 DocumentLoader.Initialize(host);
                 DocumentDownloader.Initialize(appPaths, new ServiceSettings());
-                WelmeBex.Resources.Localization.Initialize();
+                // The saved language and number format, as Tools > Preferences applies them.
+                WelmeBex.Common.Localization.SetCulture(host.Preferences.General.Culture);
+                pidMonitor.SetCulture(host.Preferences.General.Culture);
                 SetupPluginContext();
                 InitializeViewsAndPages();
                 LoadPages();
