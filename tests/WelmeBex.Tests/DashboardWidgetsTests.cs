@@ -86,7 +86,6 @@ namespace WelmeBex.Tests
             using (Show(page))
             {
                 page.SetDashboard(layout);
-                layout.Initialize(host);
                 Assert.DoesNotContain(PID.SAE.EngineCoolantTemperature, host.PidMonitor.MonitoredPIDs);
 
                 Run(page.SetPageActiveAsync(true));

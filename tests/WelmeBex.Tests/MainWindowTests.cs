@@ -265,6 +265,46 @@ namespace WelmeBex.Tests
         }
 
         [Fact]
+        public void TheDashboardChosenOnTheSettingsPageIsShownAndItsPageOpensTheEditor()
+        {
+            string[] files = new[] { "A", "B" }.Select(name => Path.Combine(WelmeBex.OBD2.Applications.DashboardEditor.DashboardDirectory, name + Guid.NewGuid().ToString("N") + "." + WelmeBex.OBD2.Applications.DashboardEditor.DashExtension)).ToArray();
+            try
+            {
+                foreach (string file in files)
+                {
+                    new WelmeBex.OBD2.Applications.DashboardLayout().Save(file);
+                    // Settings, general panel: the dashboard button's list, the file's row, OK.
+                    program.Run(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDesktop")).PerformClick());
+                    program.WaitFor(form => program.VisiblePage == RunningProgram.Field(form, "settingsPage"));
+                    Form selector = program.Open(form => ((Control)RunningProgram.Field(RunningProgram.Field(RunningProgram.Field(form, "settingsPage"), "_generalSetup"), "_customDashboardSelectButton")).PerformClickOn());
+                    program.Run(form =>
+                    {
+                        DataGridView list = RunningProgram.All(selector).OfType<DataGridView>().Single();
+                        list.ClearSelection();
+                        list.Rows.Cast<DataGridViewRow>().Single(row => ((WelmeBex.OBD2.Applications.DashFileInfo)row.DataBoundItem).FullName == file).Selected = true;
+                    });
+                    program.Answer(selector, DialogResult.OK);
+                    program.WaitFor(form => form.Host().Preferences.General.DashboardSettings.CustomDashboardFilePath == file);
+                    program.Run(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDashboards")).PerformClick());
+                    program.WaitFor(form => ((DashboardsPage)RunningProgram.Field(form, "dashboardsPage")).DashboardLayout?.FileName == file);
+                }
+                // The page's tool bar opens the dashboard editor on the dashboard shown.
+                DashboardsPage page = program.Run(form => (DashboardsPage)RunningProgram.Field(form, "dashboardsPage"));
+                Form editor = program.Open(form => page.Controls.OfType<ToolStrip>().Single().Items[0].PerformClick());
+                program.Run(form =>
+                {
+                    Assert.Same(page.DashboardLayout, RunningProgram.Field(RunningProgram.All(editor).OfType<WelmeBex.OBD2.Applications.DashboardEditor>().Single(), "mCurrentDashboard"));
+                    editor.Close();
+                });
+            }
+            finally
+            {
+                foreach (string file in files)
+                    File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void ToolsPreferencesAreKeptWhenOkIsPressed()
         {
             Form dialog = program.Open(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuPreferences")).PerformClick());

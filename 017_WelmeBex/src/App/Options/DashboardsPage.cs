@@ -11,8 +11,8 @@ namespace App.Options
 	/// <summary>
 	/// The Dashboards page: shows one dashboard layout from the dashboard folder, the one the
 	/// Settings page chose, and steps through the others on ShowNextDashboard. It is the layout
-	/// holder the dashboard editor changes. While active it asks the PID monitor for the readings
-	/// its items show.
+	/// holder the dashboard editor changes, and its tool bar opens that editor. While active it
+	/// asks the PID monitor for the readings its items show.
 	/// </summary>
 	public class DashboardsPage : UserControl, IPage, IImageReceiver, WelmeBex.Utilities.IReadPIDs
 	{
@@ -25,6 +25,22 @@ namespace App.Options
 			this.host = host;
 			Dock = DockStyle.Fill;
 			host.PidMonitor.RegisterPIDReader(this);
+			ToolStrip toolStrip = new ToolStrip();
+			toolStrip.ImageScalingSize = new System.Drawing.Size(32, 32);
+			toolStrip.Items.Add(WelmeBex.OBD2.Applications.Properties.Resources.DashboardEditorCaption, WelmeBex.OBD2.Applications.Properties.Resources.DashboardEditor32x32, OnEditorClick);
+			Controls.Add(toolStrip);
+		}
+
+		private void OnEditorClick(object sender, EventArgs e)
+		{
+			try
+			{
+				DashboardEditor.Show(host, this);
+			}
+			catch (Exception ex)
+			{
+				host.ErrorNotifier.DisplayError(ex);
+			}
 		}
 
 		/// <summary>
@@ -96,7 +112,10 @@ namespace App.Options
 			{
 				layout.ItemsChanged += OnItemsChanged;
 				layout.Dock = DockStyle.Fill;
+				layout.Initialize(host);
 				Controls.Add(layout);
+				// Below the tool bar, which keeps the top edge.
+				layout.BringToFront();
 				host.Preferences.General.DashboardSettings.CustomDashboardFilePath = layout.FileName;
 			}
 			OnRequiredPIDsChanged();
@@ -125,7 +144,8 @@ namespace App.Options
 		}
 
 		/// <summary>
-		/// The first activation opens the dashboard the Settings page chose, if its file is there.
+		/// An activation opens the dashboard the Settings page chose when it is not the one shown,
+		/// if its file is there.
 		/// </summary>
 		public Task SetPageActiveAsync(bool isActive)
 		{
@@ -134,7 +154,7 @@ namespace App.Options
 			try
 			{
 				string fileName = host.Preferences.General.DashboardSettings.CustomDashboardFilePath;
-				if (isActive && dashboardLayout == null && File.Exists(fileName))
+				if (isActive && (dashboardLayout == null || !string.Equals(fileName, dashboardLayout.FileName, StringComparison.OrdinalIgnoreCase)) && File.Exists(fileName))
 					Open(fileName);
 			}
 			catch (Exception ex)
@@ -156,9 +176,7 @@ namespace App.Options
 
 		private void Open(string fileName)
 		{
-			DashboardLayout layout = DashboardLayout.Load(fileName);
-			layout.Initialize(host);
-			SetDashboard(layout);
+			SetDashboard(DashboardLayout.Load(fileName));
 		}
 	}
 }

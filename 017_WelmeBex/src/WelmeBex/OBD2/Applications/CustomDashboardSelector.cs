@@ -67,9 +67,10 @@ namespace WelmeBex.OBD2.Applications
 
          if( selectedIndex != -1 )
          {
-            // With FullRowSelect, setting CurrentCell selects the whole row, which
+            // The grid has no rows until it is shown and bound; it then starts on the binding
+            // source's position, and with FullRowSelect that whole row is selected, which
             // GetSelectedDashFileInfo later returns.
-            dataGridViewPlugins.CurrentCell = dataGridViewPlugins.Rows[ selectedIndex ].Cells[ 0 ];
+            bsDashFiles.Position = selectedIndex;
          }
       }
 

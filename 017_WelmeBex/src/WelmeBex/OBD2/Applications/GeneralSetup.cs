@@ -37,6 +37,7 @@ namespace WelmeBex.OBD2.Applications
 		GroupBox _preferencesGroupBox;
 		TableLayoutPanel _colorSettingsTableLayoutPanel;
 		Button _editSkinButton;
+		Button _customDashboardSelectButton;
 		TableLayoutPanel _autoSwitchTableLayoutPanel;
 		DateTimePicker _startTimePicker;
 		CheckBox _enableDayNightSwitchingCheckBox;
@@ -307,6 +308,7 @@ namespace WelmeBex.OBD2.Applications
 			_colorModeTableLayoutPanel = new TableLayoutPanel();
 			_colorSettingsTableLayoutPanel = new TableLayoutPanel();
 			_editSkinButton = new Button();
+			_customDashboardSelectButton = new Button();
 			_autoSwitchTableLayoutPanel = new TableLayoutPanel();
 			_startTimePicker = new DateTimePicker();
 			_enableDayNightSwitchingCheckBox = new CheckBox();
@@ -345,6 +347,7 @@ namespace WelmeBex.OBD2.Applications
 			resources.ApplyResources(_colorSettingsTableLayoutPanel, "_colorSettingsTableLayoutPanel");
 			_colorModeTableLayoutPanel.SetColumnSpan(_colorSettingsTableLayoutPanel, 2);
 			_colorSettingsTableLayoutPanel.Controls.Add(_editSkinButton, 0, 1);
+			_colorSettingsTableLayoutPanel.Controls.Add(_customDashboardSelectButton, 1, 1);
 			_colorSettingsTableLayoutPanel.Controls.Add(_autoSwitchTableLayoutPanel, 0, 0);
 			_colorSettingsTableLayoutPanel.Name = "_colorSettingsTableLayoutPanel";
 
@@ -353,6 +356,12 @@ namespace WelmeBex.OBD2.Applications
 			_editSkinButton.Name = "_editSkinButton";
 			_editSkinButton.UseVisualStyleBackColor = true;
 			_editSkinButton.Click += EditSkinButton_Click;
+
+			resources.ApplyResources(_customDashboardSelectButton, "_customDashboardSelectButton");
+			_customDashboardSelectButton.Image = Resources.DashboardSelector32x32;
+			_customDashboardSelectButton.Name = "_customDashboardSelectButton";
+			_customDashboardSelectButton.UseVisualStyleBackColor = true;
+			_customDashboardSelectButton.Click += _customDashboardSelectButton_Click;
 
 			resources.ApplyResources(_autoSwitchTableLayoutPanel, "_autoSwitchTableLayoutPanel");
 			_colorSettingsTableLayoutPanel.SetColumnSpan(_autoSwitchTableLayoutPanel, 2);
