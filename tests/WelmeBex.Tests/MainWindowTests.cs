@@ -41,7 +41,7 @@ namespace WelmeBex.Tests
         }
 
         [Fact]
-        public void TheWindowStartsWithItsPagesMenusStatusBarPromptsAndSavedLayout()
+        public void TheWindowStartsWithItsPagesMenusStatusBarPromptsAndSavedLayoutAndLanguage()
         {
             // The disclaimer and the usage question came up at start; both answers are kept.
             Assert.Contains(program.StartDialogs, d => d.Contains(typeof(WelmeBex.Controls.DisclaimerDisplay).Name));
@@ -61,6 +61,13 @@ namespace WelmeBex.Tests
                 Assert.True(preferences.DisplaySettings.UsageAsked);
                 Assert.False(preferences.DisplaySettings.UsageConsent);
             });
+            // The saved language, read on the window's thread as it runs (an invoke that carries
+            // this thread's context brings its culture along).
+            using (ExecutionContext.SuppressFlow())
+            {
+                Assert.Equal(RunningProgram.SavedCulture, program.Run(form => Thread.CurrentThread.CurrentCulture));
+                Assert.Equal(RunningProgram.SavedCulture, program.Run(form => Thread.CurrentThread.CurrentUICulture));
+            }
         }
 
         [Fact]
@@ -300,6 +307,69 @@ namespace WelmeBex.Tests
                     WelmeBex.OBD2.Applications.Themer.ResetTheme(ThemeMode.Night);
                     form.Host().Preferences.General.ColorMode = ThemeMode.Day;
                 });
+            }
+        }
+
+        [Fact]
+        public void NightPickedOnTheSettingsPageRecoloursTheWindow()
+        {
+            List<WelmeBex.OBD2.Applications.ColorTheme> applied = new List<WelmeBex.OBD2.Applications.ColorTheme>();
+            EventHandler<EventArgs> noted = (sender, e) => applied.Add(((WelmeBex.OBD2.Applications.ColorThemeChangedEventArgs)e).ColorTheme);
+            program.Run(form =>
+            {
+                form.ColorThemeChanged += noted;
+                object general = RunningProgram.Field(RunningProgram.Field(form, "settingsPage"), "_generalSetup");
+                try
+                {
+                    ((RadioButton)RunningProgram.Field(general, "_nightRadioButton")).Checked = true;
+                    Assert.Equal(ThemeMode.Night, form.Host().Preferences.General.ColorMode);
+                    Assert.Equal(WelmeBex.OBD2.Applications.Themer.GetColorTheme(ThemeMode.Night).Name, Assert.Single(applied).Name);
+                }
+                finally
+                {
+                    ((RadioButton)RunningProgram.Field(general, "_dayRadioButton")).Checked = true;
+                    form.ColorThemeChanged -= noted;
+                }
+            });
+        }
+
+        [Fact]
+        public void TheDashboardChosenOnTheSettingsPageIsShownAndItsPageOpensTheEditor()
+        {
+            string[] files = new[] { "A", "B" }.Select(name => Path.Combine(WelmeBex.OBD2.Applications.DashboardEditor.DashboardDirectory, name + Guid.NewGuid().ToString("N") + "." + WelmeBex.OBD2.Applications.DashboardEditor.DashExtension)).ToArray();
+            try
+            {
+                foreach (string file in files)
+                {
+                    new WelmeBex.OBD2.Applications.DashboardLayout().Save(file);
+                    // Settings, general panel: the dashboard button's list, the file's row, OK.
+                    program.Run(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDesktop")).PerformClick());
+                    program.WaitFor(form => program.VisiblePage == RunningProgram.Field(form, "settingsPage"));
+                    Form selector = program.Open(form => ((Control)RunningProgram.Field(RunningProgram.Field(RunningProgram.Field(form, "settingsPage"), "_generalSetup"), "_customDashboardSelectButton")).PerformClickOn());
+                    program.Run(form =>
+                    {
+                        DataGridView list = RunningProgram.All(selector).OfType<DataGridView>().Single();
+                        list.ClearSelection();
+                        list.Rows.Cast<DataGridViewRow>().Single(row => ((WelmeBex.OBD2.Applications.DashFileInfo)row.DataBoundItem).FullName == file).Selected = true;
+                    });
+                    program.Answer(selector, DialogResult.OK);
+                    program.WaitFor(form => form.Host().Preferences.General.DashboardSettings.CustomDashboardFilePath == file);
+                    program.Run(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDashboards")).PerformClick());
+                    program.WaitFor(form => ((DashboardsPage)RunningProgram.Field(form, "dashboardsPage")).DashboardLayout?.FileName == file);
+                }
+                // The page's tool bar opens the dashboard editor on the dashboard shown.
+                DashboardsPage page = program.Run(form => (DashboardsPage)RunningProgram.Field(form, "dashboardsPage"));
+                Form editor = program.Open(form => page.Controls.OfType<ToolStrip>().Single().Items[0].PerformClick());
+                program.Run(form =>
+                {
+                    Assert.Same(page.DashboardLayout, RunningProgram.Field(RunningProgram.All(editor).OfType<WelmeBex.OBD2.Applications.DashboardEditor>().Single(), "mCurrentDashboard"));
+                    editor.Close();
+                });
+            }
+            finally
+            {
+                foreach (string file in files)
+                    File.Delete(file);
             }
         }
 
@@ -608,15 +678,20 @@ namespace WelmeBex.Tests
 
     /// <summary>
     /// The program started as its users start it: Program.Main on a UI thread of its own, with the
-    /// preferences of an earlier run (a saved window layout and page) whose start-up questions were
-    /// not answered yet. The dialogs that come up while it starts (the disclaimer, the usage
-    /// question and, the program being unlicensed, the licence manager) are answered and noted.
+    /// preferences of an earlier run (a saved window layout, page and language) whose start-up
+    /// questions were not answered yet. The dialogs that come up while it starts (the disclaimer,
+    /// the usage question and, the program being unlicensed, the licence manager) are answered and
+    /// noted.
     /// </summary>
     public sealed class RunningProgram : IDisposable
     {
         public const BindingFlags Members = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
         public static readonly Size SavedSize = new Size(900, 640);
         public static readonly Point SavedLocation = new Point(30, 40);
+        /// <summary>
+        /// A language Tools > Preferences offers, other than the one this process starts in.
+        /// </summary>
+        public static readonly System.Globalization.CultureInfo SavedCulture = System.Globalization.CultureInfo.CurrentCulture.Name == "en-US" ? System.Globalization.CultureInfo.InvariantCulture : new System.Globalization.CultureInfo("en-US");
         public static readonly Assembly Program = typeof(MainForm).Assembly;
         public static readonly Type Decoder = Program.GetType("App.Text.StringDecoder", true);
         public readonly List<string> StartDialogs = new List<string>();
@@ -646,6 +721,7 @@ namespace WelmeBex.Tests
             // serial line would answer; the stand-in answers at once.
             WelmeBex.OBD2.Applications.Preferences pages = new WelmeBex.OBD2.Applications.Preferences(ApplicationPreferencesFile);
             pages.General.UpdateRateMSec = 100;
+            pages.General.Culture = SavedCulture;
             pages.Save(ApplicationPreferencesFile);
 
             Exception failure = null;

@@ -107,7 +107,9 @@ namespace App.Options {
                 configurationHolder = host;
                 DocumentLoader.Initialize(host);
                 DocumentDownloader.Initialize(appPaths, new ServiceSettings());
-                WelmeBex.Resources.Localization.Initialize();
+                // The saved language and number format, as Tools > Preferences applies them.
+                WelmeBex.Common.Localization.SetCulture(host.Preferences.General.Culture);
+                pidMonitor.SetCulture(host.Preferences.General.Culture);
                 SetupPluginContext();
                 InitializeViewsAndPages();
                 LoadPages();
@@ -265,6 +267,8 @@ namespace App.Options {
             navLinkBar.LinkClicked += new EventHandler<NavLinkEventArgs>(navLinkBar_LinkClicked);
             navLinkBar.Font = Font;
             settingsPage = new WelmeBex.OBD2.Applications.SetupPage(host);
+            // Day or Night picked on its general panel, or its skin edited there, re-themes the window.
+            settingsPage.ColorModeChanged += HandleSkinThemeChanged;
             diagnosticsPage = new WelmeBex.OBD2.Applications.DiagnosticsPage(host);
             readinessPage = new ReadinessPage(host);
             dashboardsPage = new DashboardsPage(host);
