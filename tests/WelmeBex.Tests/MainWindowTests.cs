@@ -134,11 +134,14 @@ namespace WelmeBex.Tests
                     Assert.Equal(chosen, form.Host().Preferences.Communications.ActiveECU);
                     Assert.Equal(chosen, form.ScanTool().ActiveECU);
                 });
+                // The Settings page's connection tab is locked while connected.
+                Control tab = program.Run(form => RunningProgram.All((Control)RunningProgram.Field(form, "settingsPage")).OfType<WelmeBex.OBD2.Applications.ConnectionPage>().Single());
+                program.WaitFor(form => !tab.Enabled);
 
                 // Connection > Disconnect.
                 program.Run(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDisconnect")).PerformClick());
                 program.WaitFor(form => !form.ScanTool().Connected && ((StatusIndicator)RunningProgram.Field(statusBar, "interfaceIndicator")).State == ProductEdition.First
-                    && !program.Panel("statusPanel04").Visible);
+                    && !program.Panel("statusPanel04").Visible && tab.Enabled);
                 Assert.Equal(string.Empty, program.Run(form => program.Panel("statusPanel05").Text));
             }
         }
@@ -199,7 +202,10 @@ namespace WelmeBex.Tests
                     // Settings > Connection: the serial port, then the Wi-Fi adapter's address and port.
                     RunningProgram.All(tab).OfType<RadioButton>().Single(button => Adapters.ConnectionType.SerialPort.Equals(button.Tag)).PerformClick();
                     Assert.Equal(Adapters.ConnectionType.SerialPort, form.Host().Preferences.Communications.InterfaceCommunicationType);
-                    ((TextBox)RunningProgram.Field(tab, "_addressTextBox")).Text = "127.0.0.1";
+                    TextBox lastOctet = RunningProgram.All((Control)RunningProgram.Field(tab, "_addressControl")).OfType<TextBox>().Last();
+                    lastOctet.Text = "2";
+                    Assert.Equal("127.0.0.2", form.Host().Preferences.Communications.WifiSettings.IPAddress.ToString());
+                    lastOctet.Text = "1";
                     ((NumericUpDown)RunningProgram.Field(tab, "_portUpDown")).Value = adapter.Port;
                 });
                 // Auto-detection finds the adapter at that address; on OK it is the interface.

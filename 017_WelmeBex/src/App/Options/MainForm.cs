@@ -1114,7 +1114,7 @@ namespace App.Options {
         /// <summary>
         /// The vehicle connecting (active) or the connection ending is logged. The power-save
         /// item follows the connection; ending it clears the rate panel, and the voltage panel is
-        /// shown only while connected.
+        /// shown only while connected, while the Settings page's connection tab is locked.
         /// </summary>
         private async Task HandleConnectionChangedAsync(object sender, Changes.ChangeEventArgs e) {
             try {
@@ -1128,6 +1128,10 @@ namespace App.Options {
                     if (!e.IsActive())
                         statusBar.RateText = null;
                     statusBar.VoltageVisible = e.IsActive();
+                    if (e.IsActive())
+                        settingsPage.ConnectToScanTool();
+                    else
+                        settingsPage.DisconnectFromScanTool();
                 }));
             }
             catch (Exception ex) {

@@ -20,7 +20,7 @@ namespace WelmeBex.OBD2.Applications
 		private TableLayoutPanel _tableLayoutPanel;
 		private FlowLayoutPanel _interfacePanel;
 		private readonly Dictionary<Adapters.ConnectionType, RadioButton> _interfaceButtons = new Dictionary<Adapters.ConnectionType, RadioButton>();
-		private TextBox _addressTextBox;
+		private WelmeBex.Controls.IPAddressControl _addressControl;
 		private NumericUpDown _portUpDown;
 		private Button _autoDetectButton;
 		private CommunicationSetup _communicationSetup;
@@ -55,7 +55,7 @@ namespace WelmeBex.OBD2.Applications
 			RadioButton button;
 			if (_interfaceButtons.TryGetValue(communications.InterfaceCommunicationType, out button))
 				button.Checked = true;
-			_addressTextBox.Text = communications.WifiSettings.IPAddress.ToString();
+			_addressControl.IPAddress = communications.WifiSettings.IPAddress;
 			_portUpDown.Value = communications.WifiSettings.Port;
 		}
 
@@ -67,12 +67,12 @@ namespace WelmeBex.OBD2.Applications
 		}
 
 		/// <summary>
-		/// The address is kept as soon as the text reads as one.
+		/// The address is kept as soon as the four boxes read as one.
 		/// </summary>
-		private void _addressTextBox_TextChanged(object sender, EventArgs e)
+		private void _addressControl_IPAddressChanged(object sender, EventArgs e)
 		{
-			IPAddress address;
-			if (_context != null && IPAddress.TryParse(_addressTextBox.Text.Trim(), out address))
+			IPAddress address = _addressControl.IPAddress;
+			if (_context != null && address != null)
 				_context.Preferences.Communications.WifiSettings.IPAddress = address;
 		}
 
@@ -164,7 +164,7 @@ namespace WelmeBex.OBD2.Applications
 		{
 			_tableLayoutPanel = new TableLayoutPanel();
 			_interfacePanel = new FlowLayoutPanel();
-			_addressTextBox = new TextBox();
+			_addressControl = new WelmeBex.Controls.IPAddressControl();
 			_portUpDown = new NumericUpDown();
 			_autoDetectButton = new Button();
 			_communicationSetup = new CommunicationSetup();
@@ -206,14 +206,14 @@ namespace WelmeBex.OBD2.Applications
 				_interfacePanel.Controls.Add(button);
 			}
 			_interfacePanel.Controls.Add(new Label { Anchor = AnchorStyles.Left, AutoSize = true, Text = WelmeBex.Resources.General.Strings.IpAddressText });
-			_interfacePanel.Controls.Add(_addressTextBox);
+			_interfacePanel.Controls.Add(_addressControl);
 			_interfacePanel.Controls.Add(new Label { Anchor = AnchorStyles.Left, AutoSize = true, Text = WelmeBex.Resources.General.Strings.PortText });
 			_interfacePanel.Controls.Add(_portUpDown);
 			_interfacePanel.Controls.Add(_autoDetectButton);
-			_addressTextBox.Anchor = AnchorStyles.Left;
-			_addressTextBox.Name = "_addressTextBox";
-			_addressTextBox.Width = 120;
-			_addressTextBox.TextChanged += new EventHandler(_addressTextBox_TextChanged);
+			_addressControl.Anchor = AnchorStyles.Left;
+			_addressControl.Name = "_addressControl";
+			_addressControl.Size = new System.Drawing.Size(120, 22);
+			_addressControl.IPAddressChanged += new EventHandler(_addressControl_IPAddressChanged);
 			_portUpDown.Anchor = AnchorStyles.Left;
 			_portUpDown.Maximum = 65535;
 			_portUpDown.Name = "_portUpDown";
