@@ -47,7 +47,7 @@ namespace Discovery
             IpEndpoint[] candidates = new IpEndpoint[]
             {
                 IpEndpoint.Default,
-                new IpEndpoint(new IPAddress(new byte[] { 169, 254, 1, 10 }), 23)
+                IpEndpoint.Adapter
             };
             foreach (IpEndpoint tcp in candidates)
             {

@@ -24,6 +24,22 @@ namespace Discovery
         /// </summary>
         public static IpEndpoint Default { get; set; }
 
+        /// <summary>
+        /// The second endpoint a Wi-Fi scan tries: the adapters' usual address, unless the setting
+        /// WifiAdapterEndpoint ("address:port", in the program's .config file) names another.
+        /// </summary>
+        public static IpEndpoint Adapter
+        {
+            get
+            {
+                string setting = System.Configuration.ConfigurationManager.AppSettings["WifiAdapterEndpoint"];
+                int colon = setting == null ? -1 : setting.LastIndexOf(':');
+                if (colon > 0)
+                    return new IpEndpoint(IPAddress.Parse(setting.Substring(0, colon)), int.Parse(setting.Substring(colon + 1)));
+                return new IpEndpoint(new IPAddress(new byte[] { 169, 254, 1, 10 }), 23);
+            }
+        }
+
         public IPAddress Address
         {
             get { return this.ip; }
