@@ -367,6 +367,8 @@ namespace WelmeBex.Tests
                 Assert.Contains(details.Cast<DetailRow>(), row => row.Value == "1791BC82");
                 Assert.Contains(Field<BindingSource>(information, "countersBindingSource").Cast<CounterRow>(), row => row.Ecu == "7E8" && row.Description == "OBDCOND");
                 Assert.Contains(Field<BindingSource>(information, "infoTypesBindingSource").Cast<InfoTypeRow>(), row => row.InfoTypeNumber == "0A" && row.Value == "TCM-TransmisCtrl");
+                // The info-types grid shows each row's cells in its columns.
+                Assert.Contains(Field<DataGridView>(information, "infoTypesGrid").Rows.Cast<DataGridViewRow>(), row => (string)row.Cells[1].Value == "0A" && (string)row.Cells[3].Value == "TCM-TransmisCtrl");
                 Call(information, "SaveReportXml", file);
             }
 

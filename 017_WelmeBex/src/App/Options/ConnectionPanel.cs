@@ -1098,6 +1098,7 @@ namespace App.Options
 			// added.
 			this.ecuDetailBindingSource.DataSource = typeof(DetailRow);
 			this.countersBindingSource.DataSource = typeof(CounterRow);
+			this.infoTypesBindingSource.DataSource = typeof(InfoTypeRow);
 			this.infoEcuColumn.DataPropertyName = "Ecu";
 			dataGridViewCellStyle10.Alignment = DataGridViewContentAlignment.MiddleCenter;
 			this.infoEcuColumn.DefaultCellStyle = dataGridViewCellStyle10;
