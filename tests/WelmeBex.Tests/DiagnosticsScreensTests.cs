@@ -450,6 +450,9 @@ namespace WelmeBex.Tests.Applications
                 Assert.Equal("88", coolant.Minimum);
                 Assert.Equal("88", coolant.Maximum);
                 Assert.Equal("88", coolant.Average);
+                // The grid shows each live row's texts in their own columns.
+                DataGridViewRow shown = Field<DataGridView>(data, "dataGrid").Rows.Cast<DataGridViewRow>().Single(row => row.DataBoundItem == coolant);
+                Assert.Equal(new object[] { coolant.Name, coolant.Description, coolant.Value }, shown.Cells.Cast<DataGridViewCell>().Take(3).Select(cell => cell.Value));
                 PIDMeasurement rpm = Row(rows, PID.SAE.EngineRPM);
                 CarScreens.WaitFor(() => double.Parse(rpm.Maximum) > double.Parse(rpm.Minimum));
                 Assert.InRange(double.Parse(rpm.Average), double.Parse(rpm.Minimum), double.Parse(rpm.Maximum));

@@ -5,6 +5,7 @@
  * read back from a saved grid file holds the texts it was saved with.
  */
 using System;
+using System.ComponentModel;
 using System.Globalization;
 using System.Xml;
 using WelmeBex.Resources;
@@ -102,6 +103,7 @@ namespace WelmeBex.OBD2.Applications
             PIDResponse = pidResponse;
         }
 
+        [Browsable(false)]
         public GenericPIDResponse PIDResponse
         {
             get { return pidResponse; }
