@@ -178,13 +178,13 @@ namespace WelmeBex.Tests.Applications
                 calibration.Initialize(car.Context);
                 car.Show(calibration);
                 Click(calibration, "OnNewMenuItemClick");
+                Assert.EndsWith(WelmeBex.OBD2.Applications.Properties.Resources.DefaultCalFileName, Field<TextBox>(calibration, "activeFileNameBox").Text);
 
-                // Add the coolant temperature through the PID picker.
+                // Add the coolant temperature through the PID picker (the search box losing the
+                // focus as the dialog closes refills the list).
                 Dialogs.Answer(form =>
                 {
                     ListBox list = Field<SearchableListBox>(Find<PIDSelector>(form), "searchableListBox1").UnderlyingListBox;
-                    // As a click on the list: the search box loses the focus first.
-                    list.Focus();
                     list.SelectedItem = list.Items.Cast<object>().First(item => Equals(item, PID.SAE.EngineCoolantTemperature));
                     form.DialogResult = DialogResult.OK;
                 }, () => Click(calibration, "OnAddToolStripButtonClick"));

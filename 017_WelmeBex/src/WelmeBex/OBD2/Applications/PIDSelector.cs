@@ -27,6 +27,11 @@ namespace WelmeBex.OBD2.Applications
         private List<PID> supportedPIDs = new List<PID>();
         private IContext _applicationContext;
         private bool _showAdvancedUserPids;
+        /// <summary>
+        /// The entry chosen in the list, kept when it is chosen: the list's own selection is gone
+        /// once the dialog has closed or the search box has refilled the list.
+        /// </summary>
+        private PID chosenPID;
 
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.ToolStripContainer toolStripContainer1;
@@ -40,8 +45,9 @@ namespace WelmeBex.OBD2.Applications
         public PIDSelector ()
         {
             InitializeComponent ();
-           // Single selection lets SelectedItem treat index 0 as the one chosen entry.
+           // Single selection: the entry chosen is the one SelectedItem gives back.
            searchableListBox1.UnderlyingListBox.SelectionMode = SelectionMode.One;
+           searchableListBox1.UnderlyingListBox.SelectedIndexChanged += (sender, e) => chosenPID = (PID)searchableListBox1.UnderlyingListBox.SelectedItem ?? chosenPID;
             
 
         }
@@ -49,19 +55,14 @@ namespace WelmeBex.OBD2.Applications
         #region Properties
 
         /// <summary>
-        /// Returns null when nothing is selected; otherwise the chosen entry, a supported, SAE or
+        /// Returns null when nothing was chosen; otherwise the chosen entry, a supported, SAE or
         /// user-defined PID, as a loggable item.
         /// </summary>
         internal Utilities.PIDLoggableItem SelectedItem
         {
             get
             {
-            
-                if (searchableListBox1.SelectedItems.Count > 0)
-                {
-                    return new Utilities.PIDLoggableItem ((PID) searchableListBox1.SelectedItems [0]);
-                }
-                return null;
+                return chosenPID == null ? null : new Utilities.PIDLoggableItem (chosenPID);
             }
         }
 

@@ -351,6 +351,7 @@ namespace WelmeBex.OBD2.Applications
                     // The new table is given a path in the calibration folder built from the
                     // default file name.
                     this.ActiveCalibrationTable = new PIDCalibrationTable(Path.Combine(this.CalFileFolder, Resources.DefaultCalFileName));
+                    this.UpdateActiveFileName();
                 }
             }
             catch (Exception ex)
