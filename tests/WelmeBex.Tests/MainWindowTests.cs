@@ -544,6 +544,36 @@ namespace WelmeBex.Tests
         }
 
         [Fact]
+        public void SettingsAboutTakesLicenceKeysAndRefusesThemAndChecksForUpdates()
+        {
+            program.Run(form =>
+            {
+                ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDesktop")).PerformClick();
+                ((TabControl)RunningProgram.Field(program.VisiblePage, "_tabControl")).SelectedTab = (TabPage)RunningProgram.Field(program.VisiblePage, "_aboutTabPage");
+            });
+            Control about = program.Run(form => (Control)RunningProgram.Field(program.VisiblePage, "_aboutPage"));
+            // The licence button: the key panel, whose keys KeyValidator decodes (none here).
+            Form dialog = program.Open(form => ((Button)RunningProgram.Field(about, "btnLicense")).PerformClick());
+            WelmeBex.OBD2.Applications.LicenseKeyValidation keys = program.Run(form => RunningProgram.All(dialog).OfType<WelmeBex.OBD2.Applications.LicenseKeyValidation>().Single());
+            program.WaitFor(form => ((Button)RunningProgram.Field(keys, "m_CancelButton")).Enabled);
+            program.Run(form =>
+            {
+                ((TextBox)RunningProgram.Field(keys, "m_LicenseKeyTextBox")).Text = "ABCDE-FGHIJ-KLMNO-PQRST";
+                ((TextBox)RunningProgram.Field(keys, "m_TouchScanProTextBox")).Text = "QRST-UVWX-YZ23-4567";
+                ((Button)RunningProgram.Field(keys, "m_OKButton")).PerformClick();
+                // Refused: the panel stays open and the program unlicensed.
+                Assert.True(dialog.Visible);
+                Assert.False((bool)RunningProgram.Field(Activator.CreateInstance(typeof(MainForm).GetNestedType("AppPaths", RunningProgram.Members), true), "IsLicensed"));
+            });
+            program.Answer(dialog, DialogResult.Cancel);
+
+            // Its update check (the button waits for a licence): the program's own checker panel.
+            Form updates = program.Open(form => WelmeBex.OBD2.Applications.AboutPage.CheckForUpdates(form, form.Host()));
+            Assert.Single(program.Run(form => RunningProgram.All(updates).OfType<WelmeBex.OBD2.Applications.UpdateChecker>().ToList()));
+            program.Answer(updates, DialogResult.OK);
+        }
+
+        [Fact]
         public void HelpShowsTheLicenceAgreementAndTheContentsWithoutFailing()
         {
             Form agreement = program.Open(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuLicenseAgreement")).PerformClick());

@@ -481,23 +481,33 @@ namespace App.Options
             {
                 // The selector is restricted to single selection with the listed tabs removed, so
                 // only the remaining kinds of PID can be picked.
-                // The selector lists single PIDs and the user's own ones; one can be picked.
-                WelmeBex.OBD2.Applications.PIDSelector selector = new WelmeBex.OBD2.Applications.PIDSelector();
-                selector.Initialize(host, true);
+                DataMapEditing.PidSelectorControl selector = new DataMapEditing.PidSelectorControl();
+                selector.Load(host);
+                selector.MultiSelect = false;
+                selector.RemoveFuelTab();
+                selector.RemoveCalculatedTab();
+                selector.RemovePluginsTab();
+                selector.RemoveCustomTab();
+                selector.RemoveAdapterTab();
+                selector.RemoveSystemTab();
                 using (var pidPicker = new WelmeBex.PopupDialogForm())
                 {
                     pidPicker.SetUserControl(selector);
+                    // Picking an item closes the dialog with OK. A picker closed any other way
+                    // inserts nothing.
+                    selector.ItemSelected += (s, args) => pidPicker.DialogResult = DialogResult.OK;
                     if (pidPicker.ShowDialog(this) == DialogResult.OK)
                     {
-                        WelmeBex.Utilities.PIDLoggableItem item = selector.SelectedItem;
-                        // The dialog can return OK with nothing selected, so an empty result is
-                        // ignored.
-                        if (item != null)
+                        WelmeBex.Utilities.LoggableItem[] items = selector.GetSelectedItems();
+                        // The dialog can return OK with nothing selected, so an empty or null
+                        // result is ignored.
+                        if (items != null && items.Length != 0)
                         {
-                            // The PID's name is appended to the end of the equation, not at the
-                            // caret, and the equation then revalidates through its TextChanged
-                            // handler.
-                            PID pid = item.PID;
+                            // The first item is cast to a PID item, so any other entry throws and
+                            // is shown through ShowError. The PID's name is appended to the end of
+                            // the equation, not at the caret, and the equation then revalidates
+                            // through its TextChanged handler.
+                            PID pid = ((WelmeBex.Utilities.PIDLoggableItem)items[0]).PID;
                             if (pid is SAEPID)
                                 equationBox.Text += pid.Name;
                             else if (pid is UserDefinedPID)

@@ -163,16 +163,36 @@ namespace WelmeBex.OBD2.Applications {
 			// If the updateURL is not populated then run the embedded update checker.
 			if (!String.IsNullOrEmpty(UpdateURL)) {
 				Process.Start(new ProcessStartInfo(UpdateURL));
-			} else {
-				// The program's update checker; the host that hands this page its context is the
-				// program's host context too.
-				App.Options.HelpActions.CheckForUpdates(owner, (App.Options.IHostContext)context);
+			} else {				
+				// The finally block disposes the dialog even if creating the checker or showing
+				// the dialog throws. Its one button (OK) closes it.
+				PopupDialogForm dialog = new PopupDialogForm(DialogButtons.OK);
+				try {
+					UpdateChecker checker = new UpdateChecker();
+					dialog.SetUserControl(checker);
+					dialog.ShowDialog(owner);
+				} finally {
+					if (dialog != null) {
+						dialog.Dispose();
+						dialog = null;
+					}
+				}
 			}
 		}
 
 		// Shows the license manager/validation popup
 		public static void ShowLicenseManager(System.Windows.Forms.IWin32Window owner) {
-			App.Options.HelpActions.ShowLicense(owner, App.Options.MainForm.ConfigurationHolder);
+			PopupDialogForm dialog = new PopupDialogForm(false);
+			try {
+				LicenseKeyValidation validation = new LicenseKeyValidation(true);
+				dialog.SetUserControl(validation);
+				dialog.ShowDialog(owner);
+			} finally {
+				if (dialog != null) {
+					dialog.Dispose();
+					dialog = null;
+				}
+			}
 		}
 
 		private void btnLicense_Click(Object sender, EventArgs e) {
