@@ -442,6 +442,51 @@ namespace WelmeBex.Tests
         }
 
         [Fact]
+        public void TheCarReadOnConnectingBecomesTheStoredActiveVehicleAndIsChosenAgainAtTheNextStart()
+        {
+            // Another vehicle is active, as the vehicle manager makes it.
+            WelmeBex.Utilities.VehicleManagement.Vehicle other = new WelmeBex.Utilities.VehicleManagement.Vehicle { Name = "Other car" };
+            other.General.VIN = "1OTHERCAR" + DateTime.Now.Ticks.ToString().Substring(10);
+            WelmeBex.Utilities.VehicleManagement.VehicleDatabase.Store(other);
+            int connected = 0;
+            program.Run(form =>
+            {
+                form.Host().VehicleManagement.SetActiveVehicle(other);
+                form.Host().VehicleManagement.NewVehicleConnected += (sender, e) => connected++;
+            });
+            try
+            {
+                using (AdapterStandIn adapter = new AdapterStandIn())
+                {
+                    program.UseAdapter(adapter.Port);
+                    program.ConnectBehindTheLicenceCheck(0);
+                    program.WaitFor(form => form.Host().VehicleManagement.ActiveVehicle.General.VIN == "JTDKB20U293123456");
+                    WelmeBex.Utilities.VehicleManagement.Vehicle car = program.Run(form => form.Host().VehicleManagement.ActiveVehicle);
+                    Assert.Same(car, WelmeBex.Utilities.VehicleManagement.VehicleDatabase.Load(car.General.VIN));
+                    Assert.Equal(1, connected);
+
+                    // The vehicle manager is handed the VIN read (its Add pre-fills it).
+                    Form manager = program.Open(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuVehicleManager")).PerformClick());
+                    Assert.Equal(car.General.VIN, program.Run(form => RunningProgram.Field(RunningProgram.All(manager).OfType<WelmeBex.Interfaces.OBD2.VehicleManager>().Single(), "_myDocumentsPath")));
+                    program.Answer(manager, DialogResult.Cancel);
+                    program.Run(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDisconnect")).PerformClick());
+                    program.WaitFor(form => !form.ScanTool().Connected);
+
+                    // The next start's vehicle management, among several vehicles, chooses it.
+                    WelmeBex.OBD2.ScanTool tool = new WelmeBex.OBD2.ScanTool(null);
+                    WelmeBex.Utilities.VehicleManagement.VehicleManagementBase next = (WelmeBex.Utilities.VehicleManagement.VehicleManagementBase)RunningProgram.Program.GetType("App.Options.VehicleManagement", true)
+                        .GetConstructors(RunningProgram.Members).Single().Invoke(new object[] { tool, new WelmeBex.Utilities.PIDMonitor(tool, null), null, program.Form });
+                    next.SelectLastConnectedVehicle();
+                    Assert.Same(car, next.ActiveVehicle);
+                }
+            }
+            finally
+            {
+                WelmeBex.Utilities.VehicleManagement.VehicleDatabase.Delete(other);
+            }
+        }
+
+        [Fact]
         public void SensorCalibrationAndUserPidsAreLicensedToolsThatWorkBehindTheCheck()
         {
             program.Run(form =>

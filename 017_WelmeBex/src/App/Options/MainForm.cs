@@ -123,6 +123,7 @@ namespace App.Options {
                 vehicleManagement.ActiveVehicleChanged += HandleVehicleListChanged;
                 SyncClient.IsValid.Changed += OnVehicleChanged;
                 ((UpdateClient)SyncClient.IsValid).Changed += HandleReactivationRequired;
+                vehicleManagement.SelectLastConnectedVehicle();
                 UpdateOnLicenseChanged();
                 UpdateDebugLogging();
                 UpdateVehicleName();
@@ -1122,6 +1123,9 @@ namespace App.Options {
                     host.Logger.AddStatusMessage(new WelmeBex.Utilities.Logging.StatusMessage(WelmeBex.Utilities.Logging.StatusMessageType.Message, (string)StringDecoder.DecodeText1467()));
                 else
                     host.Logger.AddStatusMessage(new WelmeBex.Utilities.Logging.StatusMessage(WelmeBex.Utilities.Logging.StatusMessageType.Message, (string)StringDecoder.DecodeText1468()));
+                // The car read on connecting becomes the active vehicle.
+                if (e.IsActive())
+                    host.VehicleManagement.SelectLastConnectedVehicle();
                 await Marshalling.TaskRunner.RunOnUiThread(new Action(() => {
                     UpdateDeviceButtons();
                     mnuPowerSaveSettings.Enabled = scanTool.Connected;

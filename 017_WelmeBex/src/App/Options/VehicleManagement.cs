@@ -28,7 +28,7 @@ namespace App.Options
 			using (WelmeBex.PopupDialogForm dialog = new WelmeBex.PopupDialogForm(WelmeBex.DialogButtons.OKCancel))
 			{
 				VehicleManager manager = new VehicleManager();
-				manager.Initialize(context.StatusDisplay, context.MyDocumentsPath, context.ScanTool.Connected ? ActiveVehicle?.General.VIN : null, ActiveVehicle, context.ScanTool.UnitSystem);
+				manager.Initialize(context.StatusDisplay, context.MyDocumentsPath, context.ScanTool.VehicleIdentification?.VIN, ActiveVehicle, context.ScanTool.UnitSystem);
 				dialog.SetUserControl(manager);
 				if (dialog.ShowDialog(owner) == DialogResult.OK && manager.ActiveVehicle != null)
 					SetActiveVehicle(manager.ActiveVehicle);

@@ -364,6 +364,9 @@ namespace WelmeBex.Utilities.VehicleManagement
                     // Store always inserts first, so this relies on the repository accepting an
                     // insert for a vehicle that is already stored.
                     VehicleDatabase.Store(vehicle);
+                    // Kept as the last connected vehicle, which SelectLastConnectedVehicle
+                    // chooses again at the next start.
+                    VehicleDatabase.Repository.SetActiveVehicle(vehicle);
 
                     SetActiveVehicle(vehicle, isNew: true);
                 }
@@ -375,11 +378,24 @@ namespace WelmeBex.Utilities.VehicleManagement
         }
 
         /// <summary>
-        /// Set the most recent vehicle as the active vehicle.
+        /// Set the most recent vehicle as the active vehicle: while connected, the car whose VIN
+        /// the scan tool read.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void SelectLastConnectedVehicle()
         {
+            string vin = scantool.Connected ? scantool.VehicleIdentification?.VIN : null;
+            if (!string.IsNullOrEmpty(vin) && activeVehicle?.General.VIN != vin)
+            {
+                // The car read, stored or new, passed the connection check; the configuration
+                // stores it and makes it active.
+                activeVehicle = VehicleDatabase.Load(vin) ?? new Vehicle();
+                activeVehicle.General.VIN = vin;
+                activeVehicle.StatusFlags |= VehicleStatus.ConnectionCheckPassed;
+                SetConfigurationForVehicleChanges();
+                return;
+            }
+
             if (activeVehicle != null)
             {
                 return;
@@ -411,10 +427,14 @@ namespace WelmeBex.Utilities.VehicleManagement
                     break;
                 default: // There is more than one vehicle in the database, so prompt the user to select one.
                     {
-                        // With more than one vehicle, no vehicle is made active here. The choice
-                        // is left to NeedVehicleSelection handlers, and if none are attached
-                        // nothing happens.
-                        OnNeedVehicleSelection(new NeedVehicleSelectionEventArgs(vehicles.Select(v => new VehicleWithEnhancedSupportFlag { Vehicle = v }).ToList()));
+                        // The last connected vehicle is chosen again. Without one, no vehicle is
+                        // made active here: the choice is left to NeedVehicleSelection handlers,
+                        // and if none are attached nothing happens.
+                        Vehicle lastConnected = VehicleDatabase.Repository.GetActiveVehicle();
+                        if (lastConnected != null)
+                            SetActiveVehicle(lastConnected);
+                        else
+                            OnNeedVehicleSelection(new NeedVehicleSelectionEventArgs(vehicles.Select(v => new VehicleWithEnhancedSupportFlag { Vehicle = v }).ToList()));
                     }
                     break;
             }
