@@ -591,11 +591,11 @@ namespace WelmeBex.Tests
         [Fact]
         public void SettingsAboutTakesLicenceKeysAndRefusesThemAndChecksForUpdates()
         {
-            program.Run(form =>
-            {
-                ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDesktop")).PerformClick();
-                ((TabControl)RunningProgram.Field(program.VisiblePage, "_tabControl")).SelectedTab = (TabPage)RunningProgram.Field(program.VisiblePage, "_aboutTabPage");
-            });
+            program.Run(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDesktop")).PerformClick());
+            program.WaitFor(form => program.VisiblePage == RunningProgram.Field(form, "settingsPage"));
+            TabControl tabs = program.Run(form => (TabControl)RunningProgram.Field(program.VisiblePage, "_tabControl"));
+            TabPage shown = program.Run(form => tabs.SelectedTab);
+            program.Run(form => tabs.SelectedTab = (TabPage)RunningProgram.Field(program.VisiblePage, "_aboutTabPage"));
             Control about = program.Run(form => (Control)RunningProgram.Field(program.VisiblePage, "_aboutPage"));
             // The licence button: the key panel, whose keys KeyValidator decodes (none here).
             Form dialog = program.Open(form => ((Button)RunningProgram.Field(about, "btnLicense")).PerformClick());
@@ -616,6 +616,8 @@ namespace WelmeBex.Tests
             Form updates = program.Open(form => WelmeBex.OBD2.Applications.AboutPage.CheckForUpdates(form, form.Host()));
             Assert.Single(program.Run(form => RunningProgram.All(updates).OfType<WelmeBex.OBD2.Applications.UpdateChecker>().ToList()));
             program.Answer(updates, DialogResult.OK);
+            // The Settings page shows the tab it showed before.
+            program.Run(form => tabs.SelectedTab = shown);
         }
 
         [Fact]
