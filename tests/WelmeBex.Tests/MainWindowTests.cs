@@ -442,6 +442,51 @@ namespace WelmeBex.Tests
         }
 
         [Fact]
+        public void TheCarReadOnConnectingBecomesTheStoredActiveVehicleAndIsChosenAgainAtTheNextStart()
+        {
+            // Another vehicle is active, as the vehicle manager makes it.
+            WelmeBex.Utilities.VehicleManagement.Vehicle other = new WelmeBex.Utilities.VehicleManagement.Vehicle { Name = "Other car" };
+            other.General.VIN = "1OTHERCAR" + DateTime.Now.Ticks.ToString().Substring(10);
+            WelmeBex.Utilities.VehicleManagement.VehicleDatabase.Store(other);
+            int connected = 0;
+            program.Run(form =>
+            {
+                form.Host().VehicleManagement.SetActiveVehicle(other);
+                form.Host().VehicleManagement.NewVehicleConnected += (sender, e) => connected++;
+            });
+            try
+            {
+                using (AdapterStandIn adapter = new AdapterStandIn())
+                {
+                    program.UseAdapter(adapter.Port);
+                    program.ConnectBehindTheLicenceCheck(0);
+                    program.WaitFor(form => form.Host().VehicleManagement.ActiveVehicle.General.VIN == "JTDKB20U293123456");
+                    WelmeBex.Utilities.VehicleManagement.Vehicle car = program.Run(form => form.Host().VehicleManagement.ActiveVehicle);
+                    Assert.Same(car, WelmeBex.Utilities.VehicleManagement.VehicleDatabase.Load(car.General.VIN));
+                    Assert.Equal(1, connected);
+
+                    // The vehicle manager is handed the VIN read (its Add pre-fills it).
+                    Form manager = program.Open(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuVehicleManager")).PerformClick());
+                    Assert.Equal(car.General.VIN, program.Run(form => RunningProgram.Field(RunningProgram.All(manager).OfType<WelmeBex.Interfaces.OBD2.VehicleManager>().Single(), "_myDocumentsPath")));
+                    program.Answer(manager, DialogResult.Cancel);
+                    program.Run(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDisconnect")).PerformClick());
+                    program.WaitFor(form => !form.ScanTool().Connected);
+
+                    // The next start's vehicle management, among several vehicles, chooses it.
+                    WelmeBex.OBD2.ScanTool tool = new WelmeBex.OBD2.ScanTool(null);
+                    WelmeBex.Utilities.VehicleManagement.VehicleManagementBase next = (WelmeBex.Utilities.VehicleManagement.VehicleManagementBase)RunningProgram.Program.GetType("App.Options.VehicleManagement", true)
+                        .GetConstructors(RunningProgram.Members).Single().Invoke(new object[] { tool, new WelmeBex.Utilities.PIDMonitor(tool, null), null, program.Form });
+                    next.SelectLastConnectedVehicle();
+                    Assert.Same(car, next.ActiveVehicle);
+                }
+            }
+            finally
+            {
+                WelmeBex.Utilities.VehicleManagement.VehicleDatabase.Delete(other);
+            }
+        }
+
+        [Fact]
         public void SensorCalibrationAndUserPidsAreLicensedToolsThatWorkBehindTheCheck()
         {
             program.Run(form =>
@@ -541,6 +586,38 @@ namespace WelmeBex.Tests
             program.Answer(refusal, DialogResult.OK);
             program.Answer(activation, DialogResult.Cancel);
             Assert.False(program.Run(form => (bool)RunningProgram.Field(Activator.CreateInstance(typeof(MainForm).GetNestedType("AppPaths", RunningProgram.Members), true), "IsLicensed")));
+        }
+
+        [Fact]
+        public void SettingsAboutTakesLicenceKeysAndRefusesThemAndChecksForUpdates()
+        {
+            program.Run(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDesktop")).PerformClick());
+            program.WaitFor(form => program.VisiblePage == RunningProgram.Field(form, "settingsPage"));
+            TabControl tabs = program.Run(form => (TabControl)RunningProgram.Field(program.VisiblePage, "_tabControl"));
+            TabPage shown = program.Run(form => tabs.SelectedTab);
+            program.Run(form => tabs.SelectedTab = (TabPage)RunningProgram.Field(program.VisiblePage, "_aboutTabPage"));
+            Control about = program.Run(form => (Control)RunningProgram.Field(program.VisiblePage, "_aboutPage"));
+            // The licence button: the key panel, whose keys KeyValidator decodes (none here).
+            Form dialog = program.Open(form => ((Button)RunningProgram.Field(about, "btnLicense")).PerformClick());
+            WelmeBex.OBD2.Applications.LicenseKeyValidation keys = program.Run(form => RunningProgram.All(dialog).OfType<WelmeBex.OBD2.Applications.LicenseKeyValidation>().Single());
+            program.WaitFor(form => ((Button)RunningProgram.Field(keys, "m_CancelButton")).Enabled);
+            program.Run(form =>
+            {
+                ((TextBox)RunningProgram.Field(keys, "m_LicenseKeyTextBox")).Text = "ABCDE-FGHIJ-KLMNO-PQRST";
+                ((TextBox)RunningProgram.Field(keys, "m_TouchScanProTextBox")).Text = "QRST-UVWX-YZ23-4567";
+                ((Button)RunningProgram.Field(keys, "m_OKButton")).PerformClick();
+                // Refused: the panel stays open and the program unlicensed.
+                Assert.True(dialog.Visible);
+                Assert.False((bool)RunningProgram.Field(Activator.CreateInstance(typeof(MainForm).GetNestedType("AppPaths", RunningProgram.Members), true), "IsLicensed"));
+            });
+            program.Answer(dialog, DialogResult.Cancel);
+
+            // Its update check (the button waits for a licence): the program's own checker panel.
+            Form updates = program.Open(form => WelmeBex.OBD2.Applications.AboutPage.CheckForUpdates(form, form.Host()));
+            Assert.Single(program.Run(form => RunningProgram.All(updates).OfType<WelmeBex.OBD2.Applications.UpdateChecker>().ToList()));
+            program.Answer(updates, DialogResult.OK);
+            // The Settings page shows the tab it showed before.
+            program.Run(form => tabs.SelectedTab = shown);
         }
 
         [Fact]
