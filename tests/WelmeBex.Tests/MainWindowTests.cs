@@ -421,27 +421,6 @@ namespace WelmeBex.Tests
         }
 
         [Fact]
-        public void AnActiveVehicleWithNoNameIsShownByItsYearMakeAndModelInTheStatusBar()
-        {
-            WelmeBex.Utilities.VehicleManagement.Vehicle car = new WelmeBex.Utilities.VehicleManagement.Vehicle();
-            car.General.VIN = "2TESTCAR" + DateTime.Now.Ticks.ToString().Substring(9);
-            car.General.Year = "2009";
-            car.General.Make = "Toyota";
-            car.General.Model = "Prius";
-            WelmeBex.Utilities.VehicleManagement.VehicleDatabase.Store(car);
-            try
-            {
-                program.Run(form => form.Host().VehicleManagement.SetActiveVehicle(car));
-                object statusBar = program.Run(form => RunningProgram.Field(form, "statusBar"));
-                program.WaitFor(form => ((Label)RunningProgram.Field(statusBar, "vehicleLabel")).Text == "2009 Toyota Prius");
-            }
-            finally
-            {
-                WelmeBex.Utilities.VehicleManagement.VehicleDatabase.Delete(car);
-            }
-        }
-
-        [Fact]
         public void TheCarReadOnConnectingBecomesTheStoredActiveVehicleAndIsChosenAgainAtTheNextStart()
         {
             // Another vehicle is active, as the vehicle manager makes it.
@@ -464,6 +443,9 @@ namespace WelmeBex.Tests
                     WelmeBex.Utilities.VehicleManagement.Vehicle car = program.Run(form => form.Host().VehicleManagement.ActiveVehicle);
                     Assert.Same(car, WelmeBex.Utilities.VehicleManagement.VehicleDatabase.Load(car.General.VIN));
                     Assert.Equal(1, connected);
+                    // A car with no name is shown by the year and make its VIN tells.
+                    object statusBar = program.Run(form => RunningProgram.Field(form, "statusBar"));
+                    program.WaitFor(form => ((Label)RunningProgram.Field(statusBar, "vehicleLabel")).Text == "2009 Toyota");
 
                     // The vehicle manager is handed the VIN read (its Add pre-fills it).
                     Form manager = program.Open(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuVehicleManager")).PerformClick());

@@ -389,7 +389,16 @@ namespace WelmeBex.Utilities.VehicleManagement
             {
                 // The car read, stored or new, passed the connection check; the configuration
                 // stores it and makes it active.
-                activeVehicle = VehicleDatabase.Load(vin) ?? new Vehicle();
+                activeVehicle = VehicleDatabase.Load(vin);
+                if (activeVehicle == null)
+                {
+                    // A new car is known by the make and year its VIN tells, as the vehicle
+                    // editor fills them.
+                    VINProperties properties = VINDecoder.Decode(vin);
+                    activeVehicle = new Vehicle();
+                    activeVehicle.General.Make = properties.Manufacturer;
+                    activeVehicle.General.Year = properties.Year;
+                }
                 activeVehicle.General.VIN = vin;
                 activeVehicle.StatusFlags |= VehicleStatus.ConnectionCheckPassed;
                 SetConfigurationForVehicleChanges();
