@@ -7,7 +7,8 @@
  * ATE0, line feeds until ATL0, spaces until ATS0, headers from ATH1, '>' prompt, "?", "NO DATA",
  * "SEARCHING...") and is computed from the car file named on the command line (car.txt shows its
  * form), encoded per SAE J1979 and framed per ISO 15765-4 (or the older protocols' messages) as the
- * adapter prints it. Clearing codes (mode 04) changes the car until the stand-in stops.
+ * adapter prints it. Clearing codes (mode 04) changes the car until the stand-in stops. A module
+ * answers nothing the car file doesn't give it.
  *
  * Usage: adapter CARFILE [PORT]   (PORT defaults to 35000; 0 takes a free port; the first line
  * printed names the port.)
@@ -279,7 +280,18 @@ namespace AdapterStandIn
             int start = lines.Count, responses = 0;
             foreach (Ecu ecu in car.Ecus.Where(Addressed))
             {
-                foreach (byte[] message in ecu.Answer(request, Can))
+                List<byte[]> messages;
+                try
+                {
+                    messages = ecu.Answer(request, Can);
+                }
+                catch (Exception)
+                {
+                    // Data the car file doesn't give the module (090B's message count on the
+                    // protocols before CAN, with no 0C data to count): it stays silent.
+                    continue;
+                }
+                foreach (byte[] message in messages)
                 {
                     if (expected == 0 || responses++ < expected)
                         lines.AddRange(Frames(ecu, message));
