@@ -7,8 +7,10 @@
  * ATE0, line feeds until ATL0, spaces until ATS0, headers from ATH1, '>' prompt, "?", "NO DATA",
  * "SEARCHING...") and is computed from the car file named on the command line (car.txt shows its
  * form), encoded per SAE J1979 and framed per ISO 15765-4 (or the older protocols' messages) as the
- * adapter prints it. Clearing codes (mode 04) changes the car until the stand-in stops. A module
- * answers nothing the car file doesn't give it.
+ * adapter prints it. Clearing codes (mode 04) changes the car until the stand-in stops. Replies
+ * come at an adapter's pace: the time their characters take on a 38400 baud serial line, and after
+ * an OBD request the time the ECUs take to answer. A module answers nothing the car file doesn't
+ * give it.
  *
  * Usage: adapter CARFILE [PORT]   (PORT defaults to 35000; 0 takes a free port; the first line
  * printed names the port.)
@@ -27,6 +29,11 @@ namespace AdapterStandIn
 {
     class Program
     {
+        // The adapter's serial line: ten bits a character (start, eight data, stop) at this rate.
+        const int Baud = 38400;
+        // The time the ECUs take to answer an OBD request, in ms.
+        const int EcuResponseTime = 20;
+
         static int Main(string[] args)
         {
             if (args.Length < 1 || args.Length > 2)
@@ -62,6 +69,7 @@ namespace AdapterStandIn
                     while ((b = stream.ReadByte()) >= 0)
                     {
                         string reply = null;
+                        bool obd = false;
                         lock (elm)
                         {
                             if (elm.Sleeping)
@@ -69,6 +77,7 @@ namespace AdapterStandIn
                             else if (b == '\r')
                             {
                                 reply = elm.Execute(line.ToString());
+                                obd = elm.AskedEcus;
                                 line.Clear();
                             }
                             else if (b != '\n' && b != 0)
@@ -76,6 +85,7 @@ namespace AdapterStandIn
                         }
                         if (reply != null)
                         {
+                            Thread.Sleep((obd ? EcuResponseTime : 0) + reply.Length * 10 * 1000 / Baud);
                             byte[] bytes = Encoding.ASCII.GetBytes(reply);
                             stream.Write(bytes, 0, bytes.Length);
                         }
@@ -110,7 +120,7 @@ namespace AdapterStandIn
         int protocol;
         long header;
         string last = "";
-        public bool Sleeping;
+        public bool Sleeping, AskedEcus;
 
         public Elm(Car car)
         {
@@ -150,7 +160,8 @@ namespace AdapterStandIn
             else
                 last = command;
             string echoed = echo ? line + Eol : "";
-            List<string> lines = command.StartsWith("AT") ? At(command.Substring(2)) : Obd(command);
+            AskedEcus = !command.StartsWith("AT");
+            List<string> lines = AskedEcus ? Obd(command) : At(command.Substring(2));
             return echoed + string.Concat(lines.Select(l => l + Eol)) + Eol + ">";
         }
 

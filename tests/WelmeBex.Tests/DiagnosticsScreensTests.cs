@@ -33,7 +33,6 @@ namespace WelmeBex.Tests.Applications
         private readonly string folder;
         private readonly string carText;
         private readonly DebugLogger logger;
-        private readonly int dwellTime;
         private readonly Form window = new Form();
         private AdapterStandIn adapter;
 
@@ -60,10 +59,6 @@ namespace WelmeBex.Tests.Applications
                 vehicleManagement, logger, null, playback, new MessageDispatcher(), folder, folder, null, null, null, this, null };
             Context = (IHostContext)program.GetType("App.Options.ServiceHost", true).GetConstructors(Members).Single().Invoke(services);
 
-            // The Settings page's PID monitor rate: the stand-in answers at once, a real adapter
-            // takes tens of milliseconds a request.
-            dwellTime = PIDMonitor.DwellTimeMSec;
-            PIDMonitor.DwellTimeMSec = 25;
             window.Size = new System.Drawing.Size(900, 700);
         }
 
@@ -127,7 +122,6 @@ namespace WelmeBex.Tests.Applications
             logger.Shutdown();
             if (adapter != null)
                 adapter.Dispose();
-            PIDMonitor.DwellTimeMSec = dwellTime;
         }
 
         string IErrorNotifier.ErrorMessage { set { } }

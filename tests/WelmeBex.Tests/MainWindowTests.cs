@@ -218,6 +218,24 @@ namespace WelmeBex.Tests
         }
 
         [Fact]
+        public void TheWindowKeepsAnsweringWhileConnectedAtTheDefaultRate()
+        {
+            using (AdapterStandIn adapter = new AdapterStandIn())
+            {
+                program.UseAdapter(adapter.Port);
+                program.ConnectBehindTheLicenceCheck(0);
+                // The PID monitor reads with no dwell between frames (the default), each exchange
+                // logged on the raw data page and each value handed to the window.
+                int frame = program.Form.Host().PidMonitor.FrameNumber;
+                for (DateTime end = DateTime.Now.AddSeconds(3); DateTime.Now < end; Thread.Sleep(100))
+                    Assert.True(program.Form.BeginInvoke(new Action(() => { })).AsyncWaitHandle.WaitOne(1000), "the window stopped answering");
+                Assert.True(program.Form.Host().PidMonitor.FrameNumber > frame);
+                program.Run(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDisconnect")).PerformClick());
+                program.WaitFor(form => !form.ScanTool().Connected);
+            }
+        }
+
+        [Fact]
         public void ConnectingToAPortWhereNoAdapterListensGivesTheConnectionError()
         {
             program.UseAdapter(AdapterStandIn.FreePort());
@@ -782,10 +800,7 @@ namespace WelmeBex.Tests
             preferences.SensorSettings.Location = SavedLocation;
             preferences.SensorSettings.Title = (string)typeof(MainForm).GetNestedType("PageNames", Members).GetField("Monitors").GetValue(null);
             preferences.Save();
-            // The PID monitor reads every 100 ms (Settings > PID monitor), as an adapter on a
-            // serial line would answer; the stand-in answers at once.
             WelmeBex.OBD2.Applications.Preferences pages = new WelmeBex.OBD2.Applications.Preferences(ApplicationPreferencesFile);
-            pages.General.UpdateRateMSec = 100;
             pages.General.Culture = SavedCulture;
             pages.Save(ApplicationPreferencesFile);
 
