@@ -154,7 +154,10 @@ namespace WelmeBex.Tests
             {
                 program.UseAdapter(adapter.Port);
                 program.ConnectBehindTheLicenceCheck(0);
-                program.WaitFor(form => WelmeBex.Utilities.TripManager.ActiveTrip?.Distance > 0 && WelmeBex.Utilities.TripManager.ActiveTrip.FuelConsumed > 0);
+                // At an adapter's pace the trip has distance before the connection workflow ends, and
+                // Disconnect is offered only then.
+                program.WaitFor(form => WelmeBex.Utilities.TripManager.ActiveTrip?.Distance > 0 && WelmeBex.Utilities.TripManager.ActiveTrip.FuelConsumed > 0
+                    && ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDisconnect")).Enabled);
                 driven = WelmeBex.Utilities.TripManager.ActiveTrip;
                 program.Run(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDisconnect")).PerformClick());
                 program.WaitFor(form => !form.ScanTool().Connected);
@@ -230,6 +233,7 @@ namespace WelmeBex.Tests
                 for (DateTime end = DateTime.Now.AddSeconds(3); DateTime.Now < end; Thread.Sleep(100))
                     Assert.True(program.Form.BeginInvoke(new Action(() => { })).AsyncWaitHandle.WaitOne(1000), "the window stopped answering");
                 Assert.True(program.Form.Host().PidMonitor.FrameNumber > frame);
+                program.WaitFor(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDisconnect")).Enabled);
                 program.Run(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDisconnect")).PerformClick());
                 program.WaitFor(form => !form.ScanTool().Connected);
             }
