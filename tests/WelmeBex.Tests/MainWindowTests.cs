@@ -461,7 +461,8 @@ namespace WelmeBex.Tests
                 {
                     program.UseAdapter(adapter.Port);
                     program.ConnectBehindTheLicenceCheck(0);
-                    program.WaitFor(form => form.Host().VehicleManagement.ActiveVehicle.General.VIN == "JTDKB20U293123456");
+                    // The car is active before it is stored and announced.
+                    program.WaitFor(form => form.Host().VehicleManagement.ActiveVehicle.General.VIN == "JTDKB20U293123456" && connected > 0);
                     WelmeBex.Utilities.VehicleManagement.Vehicle car = program.Run(form => form.Host().VehicleManagement.ActiveVehicle);
                     Assert.Same(car, WelmeBex.Utilities.VehicleManagement.VehicleDatabase.Load(car.General.VIN));
                     Assert.Equal(1, connected);
