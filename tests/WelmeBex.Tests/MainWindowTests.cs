@@ -697,7 +697,7 @@ namespace WelmeBex.Tests
             string path = (string)downloader.GetMethod("GetInstallerPath", RunningProgram.Members).Invoke(update, null);
             // Downloaded with progress, then handed to the installer starter, whose file name is a
             // text of the stand-in string table: its failure is shown in the panel.
-            program.WaitFor(form => ((ProgressBar)RunningProgram.Field(available, "m_DownloadProgress")).Value == 100 || !((ProgressBar)RunningProgram.Field(available, "m_DownloadProgress")).Visible);
+            program.WaitFor(form => !((Button)RunningProgram.Field(available, "m_CancelButton")).Enabled || !((ProgressBar)RunningProgram.Field(available, "m_DownloadProgress")).Visible);
             Assert.Equal(installer, File.ReadAllBytes(path));
             program.Run(form => host.Close());
             File.Delete(path);
@@ -952,7 +952,7 @@ namespace WelmeBex.Tests
         public Form Open(Action<MainForm> opener)
         {
             List<Form> before = Run(f => Application.OpenForms.Cast<Form>().ToList());
-            form.BeginInvoke(opener, form);
+            Run(f => f.BeginInvoke(opener, f));
             Form dialog = null;
             WaitFor(f => (dialog = Application.OpenForms.Cast<Form>().LastOrDefault(open => !before.Contains(open) && open.Visible)) != null);
             return dialog;

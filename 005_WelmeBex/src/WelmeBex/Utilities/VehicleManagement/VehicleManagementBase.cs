@@ -389,18 +389,19 @@ namespace WelmeBex.Utilities.VehicleManagement
             {
                 // The car read, stored or new, passed the connection check; the configuration
                 // stores it and makes it active.
-                activeVehicle = VehicleDatabase.Load(vin);
-                if (activeVehicle == null)
+                Vehicle car = VehicleDatabase.Load(vin);
+                if (car == null)
                 {
                     // A new car is known by the make and year its VIN tells, as the vehicle
                     // editor fills them.
                     VINProperties properties = VINDecoder.Decode(vin);
-                    activeVehicle = new Vehicle();
-                    activeVehicle.General.Make = properties.Manufacturer;
-                    activeVehicle.General.Year = properties.Year;
+                    car = new Vehicle();
+                    car.General.Make = properties.Manufacturer;
+                    car.General.Year = properties.Year;
                 }
-                activeVehicle.General.VIN = vin;
-                activeVehicle.StatusFlags |= VehicleStatus.ConnectionCheckPassed;
+                car.General.VIN = vin;
+                car.StatusFlags |= VehicleStatus.ConnectionCheckPassed;
+                activeVehicle = car;
                 SetConfigurationForVehicleChanges();
                 return;
             }
