@@ -170,6 +170,7 @@ namespace WelmeBex.Tests.Applications
         [Fact]
         public void ASensorCalibrationCorrectsTheReadingsAndIsSavedAndOpened()
         {
+            string saved = Path.Combine(folder, "coolant.cal");
             using (CarScreens car = new CarScreens(folder))
             {
                 car.Connect();
@@ -200,7 +201,6 @@ namespace WelmeBex.Tests.Applications
                 Click(calibration, "OnCalibrationEnabledToolStripMenuItemClick");
                 Assert.All(car.Context.ScanTool.ReadPID(PID.SAE.EngineCoolantTemperature), reading => Assert.Equal(90, reading.Value, 3));
 
-                string saved = Path.Combine(folder, "coolant.cal");
                 Dialogs.Run(() => Click(calibration, "OnSaveMenuItemClick"), path: saved);
                 Click(calibration, "OnNewMenuItemClick");
                 Assert.Equal(0, grid.Rows.Count);
@@ -208,7 +208,20 @@ namespace WelmeBex.Tests.Applications
 
                 Dialogs.Run(() => Click(calibration, "OnOpenMenuItemClick"), path: saved);
                 Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal(saved, Field<TextBox>(calibration, "activeFileNameBox").Text);
                 Assert.All(car.Context.ScanTool.ReadPID(PID.SAE.EngineCoolantTemperature), reading => Assert.Equal(90, reading.Value, 3));
+                Assert.True(calibration.ValidateCloseOnOK());
+            }
+
+            // A new start: closed with OK, the calibration comes back on, with its table.
+            using (CarScreens car = new CarScreens(folder))
+            {
+                SensorCalibration calibration = new SensorCalibration();
+                calibration.Initialize(car.Context);
+                car.Show(calibration);
+                Assert.True(car.Context.ScanTool.CalibrationEnabled);
+                Assert.Equal(1, Field<DataGridView>(calibration, "gridData").Rows.Count);
+                Assert.Equal(saved, Field<TextBox>(calibration, "activeFileNameBox").Text);
             }
         }
 

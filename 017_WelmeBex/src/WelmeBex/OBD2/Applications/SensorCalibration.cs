@@ -17,6 +17,7 @@ namespace WelmeBex.OBD2.Applications
     using System.Drawing.Printing;
     using System.Globalization;
     using System.IO;
+    using System.Text;
     using System.Windows.Forms;
     using System.Xml;
     using WelmeBex;
@@ -315,7 +316,7 @@ namespace WelmeBex.OBD2.Applications
 
                         if (root != null)
                         {
-                            CultureInfo.GetCultureInfo(root.Attributes[Resources.VersionAttribute].Value);
+                            double.Parse(root.Attributes[Resources.VersionAttribute].Value, CultureInfo.InvariantCulture);
                             string fileName = root[Resources.CalibrationFileNode].InnerText;
                             // Applied before the table loads, so a failed or skipped table load
                             // still leaves the restored flag in place.
@@ -326,6 +327,7 @@ namespace WelmeBex.OBD2.Applications
                             if (File.Exists(fileName))
                             {
                                 this.ActiveCalibrationTable = PIDCalibrationTable.Load(fileName);
+                                this.UpdateActiveFileName();
                             }
                         }
                     }
@@ -334,6 +336,27 @@ namespace WelmeBex.OBD2.Applications
             finally
             {
                 this.loading = false;
+            }
+        }
+
+        /// <summary>
+        /// Writes the enabled flag and the active table's file name in the form LoadSettings reads
+        /// back at the next start.
+        /// </summary>
+        private void SaveSettings()
+        {
+            using (FileStream fileStream = new FileStream(this.SettingsFilePath, FileMode.Create))
+            {
+                XmlTextWriter writer = new XmlTextWriter(fileStream, Encoding.UTF8);
+                writer.Formatting = Formatting.Indented;
+                writer.WriteStartDocument();
+                writer.WriteStartElement(Resources.CalibrationSettingsNode);
+                writer.WriteAttributeString(Resources.VersionAttribute, fileVersion);
+                writer.WriteElementString(Resources.CalibrationFileNode, this.ActiveCalibrationTable?.FileName);
+                writer.WriteElementString(Resources.CalibrationEnabledNode, this.CalibrationEnabled.ToString());
+                writer.WriteEndElement();
+                writer.WriteEndDocument();
+                writer.Close();
             }
         }
 
@@ -405,6 +428,7 @@ namespace WelmeBex.OBD2.Applications
                             // The setter runs only after Load returns, so a load failure reaches
                             // OnError and leaves the previous table active.
                             this.ActiveCalibrationTable = PIDCalibrationTable.Load(dialog.FileName);
+                            this.UpdateActiveFileName();
                         }
                     }
                     finally
@@ -614,10 +638,6 @@ namespace WelmeBex.OBD2.Applications
                 {
                     return false;
                 }
-                else if (result == DialogResult.No)
-                {
-                    return true;
-                }
                 else if (result == DialogResult.Yes)
                 {
                     if (File.Exists(table.FileName))
@@ -630,10 +650,11 @@ namespace WelmeBex.OBD2.Applications
                     }
 
                     this.UpdateActiveFileName();
-                    return true;
                 }
             }
 
+            // The flag and the table's file, kept for the next start.
+            this.SaveSettings();
             return true;
         }
 
