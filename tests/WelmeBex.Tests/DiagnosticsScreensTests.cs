@@ -456,16 +456,13 @@ namespace WelmeBex.Tests.Applications
                 {
                     DataGridConfigurationDisplay configuration = Find<DataGridConfigurationDisplay>(form);
                     Field<ToolStripComboBox>(configuration, "modeComboBox").SelectedIndex = 1;
-                    ListBox list = Field<SearchableListBox>(Field<Control>(configuration, "loggableItemSelector"), "_numericList").UnderlyingListBox;
-                    for (int i = 0; i < list.Items.Count; i++)
+                    SearchableListBox pids = Field<SearchableListBox>(Field<Control>(configuration, "loggableItemSelector"), "_numericList");
+                    foreach (PID pid in new[] { PID.SAE.EngineRPM, PID.SAE.VehicleSpeed })
                     {
-                        PID pid = ((PIDLoggableItem)list.Items[i]).PID;
-                        if (pid == PID.SAE.EngineRPM || pid == PID.SAE.VehicleSpeed)
-                        {
-                            list.ClearSelected();
-                            list.SetSelected(i, true);
-                            Field<Button>(configuration, "addButton").PerformClick();
-                        }
+                        // Searched for and listed by its name.
+                        Field<TextBox>(pids, "_filterTextBox").Text = pid.Name;
+                        pids.UnderlyingListBox.SelectedIndex = pids.UnderlyingListBox.FindString(pid.Name);
+                        Field<Button>(configuration, "addButton").PerformClick();
                     }
                     form.DialogResult = DialogResult.OK;
                 }, () => Click(data, "ConfigurationToolStripButton_Click"));

@@ -460,6 +460,7 @@ namespace WelmeBex.Tests
                 using (AdapterStandIn adapter = new AdapterStandIn())
                 {
                     program.UseAdapter(adapter.Port);
+                    DateTime connecting = DateTime.Now;
                     program.ConnectBehindTheLicenceCheck(0);
                     // The car is active before it is stored and announced.
                     program.WaitFor(form => form.Host().VehicleManagement.ActiveVehicle.General.VIN == "JTDKB20U293123456" && connected > 0);
@@ -470,9 +471,12 @@ namespace WelmeBex.Tests
                     object statusBar = program.Run(form => RunningProgram.Field(form, "statusBar"));
                     program.WaitFor(form => ((Label)RunningProgram.Field(statusBar, "vehicleLabel")).Text == "2009 Toyota");
 
-                    // The vehicle manager is handed the VIN read (its Add pre-fills it).
+                    // The vehicle manager is handed the VIN read (its Add pre-fills it), and its Last scan is when it was read.
                     Form manager = program.Open(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuVehicleManager")).PerformClick());
-                    Assert.Equal(car.General.VIN, program.Run(form => RunningProgram.Field(RunningProgram.All(manager).OfType<WelmeBex.Interfaces.OBD2.VehicleManager>().Single(), "_myDocumentsPath")));
+                    WelmeBex.Interfaces.OBD2.VehicleManager vehicles = program.Run(form => RunningProgram.All(manager).OfType<WelmeBex.Interfaces.OBD2.VehicleManager>().Single());
+                    Assert.Equal(car.General.VIN, program.Run(form => RunningProgram.Field(vehicles, "_myDocumentsPath")));
+                    Assert.InRange(car.LastScanTime, connecting, DateTime.Now);
+                    Assert.Equal(car.LastScanTime, program.Run(form => ((DataGridView)RunningProgram.Field(vehicles, "dataGridView"))["LastScanTime", ((IList<WelmeBex.Utilities.VehicleManagement.Vehicle>)RunningProgram.Field(vehicles, "_vehicles")).IndexOf(car)].Value));
                     program.Answer(manager, DialogResult.Cancel);
                     program.Run(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDisconnect")).PerformClick());
                     program.WaitFor(form => !form.ScanTool().Connected);
@@ -483,6 +487,11 @@ namespace WelmeBex.Tests
                         .GetConstructors(RunningProgram.Members).Single().Invoke(new object[] { tool, new WelmeBex.Utilities.PIDMonitor(tool, null), null, program.Form });
                     next.SelectLastConnectedVehicle();
                     Assert.Same(car, next.ActiveVehicle);
+                    using (WelmeBex.Utilities.VehicleManagement.Repository.VehicleContext file = new WelmeBex.Utilities.VehicleManagement.Repository.VehicleContext(Path.GetDirectoryName(WelmeBex.Utilities.VehicleManagement.VehicleDatabase.DatabasePath), Path.GetFileName(WelmeBex.Utilities.VehicleManagement.VehicleDatabase.DatabasePath)))
+                    {
+                        file.Initialize();
+                        Assert.Equal(car.LastScanTime, file.GetAllVehicles().Single(vehicle => vehicle.Vin == car.Vin).LastScanTime);
+                    }
                 }
             }
             finally

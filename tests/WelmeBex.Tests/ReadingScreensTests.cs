@@ -63,6 +63,10 @@ namespace WelmeBex.Tests.Applications
                 Assert.Contains("0.45", Column(list, 1));
                 Assert.Contains("0.256", Column(list, 3));
                 Assert.All(list.Items.Cast<ListViewItem>(), item => Assert.NotNull(item.Group));
+                // The grid beside the diagram: each result by its sensor and test, with its pass or fail icon.
+                DataGridView grid = Field<DataGridView>(sensors, "OxygenSensorsDataGridView");
+                Assert.Contains("Bank 1 - Sensor 1: Rich to lean sensor threshold voltage", grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[0].Value));
+                Assert.All(grid.Rows.Cast<DataGridViewRow>(), row => Assert.IsAssignableFrom<System.Drawing.Image>(row.Cells[1].Value));
 
                 string saved = Path.Combine(folder, "sensors.s05");
                 Dialogs.Run(() => Click(sensors, "ToolStripButtonSave_Click"), path: saved);

@@ -34,6 +34,14 @@ namespace WelmeBex.Utilities
 
         public virtual string DescriptiveName { get { return this.name; } }
 
+        /// <summary>
+        /// Lists show and search an item by its descriptive name.
+        /// </summary>
+        public override string ToString()
+        {
+            return this.DescriptiveName;
+        }
+
         public abstract string Module { get; }
 
         public LoggableItem( string name )

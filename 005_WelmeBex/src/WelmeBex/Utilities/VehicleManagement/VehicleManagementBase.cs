@@ -400,9 +400,18 @@ namespace WelmeBex.Utilities.VehicleManagement
                     car.General.Year = properties.Year;
                 }
                 car.General.VIN = vin;
+                car.LastScanTime = DateTime.Now;
                 car.StatusFlags |= VehicleStatus.ConnectionCheckPassed;
                 activeVehicle = car;
                 SetConfigurationForVehicleChanges();
+                return;
+            }
+
+            if (!string.IsNullOrEmpty(vin))
+            {
+                // The active car, read again: the time it was read is stored with it.
+                activeVehicle.LastScanTime = DateTime.Now;
+                VehicleDatabase.Store(activeVehicle);
                 return;
             }
 

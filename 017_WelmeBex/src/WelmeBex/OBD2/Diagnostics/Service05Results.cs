@@ -112,6 +112,22 @@ namespace WelmeBex.OBD2
             get { return Passed ? WelmeBex.Resources.General.Strings.PassText : WelmeBex.Resources.General.Strings.FailText; }
         }
 
+        /// <summary>
+        /// The test and the sensor it ran on, as the oxygen-sensor results grid lists them.
+        /// </summary>
+        public string Description
+        {
+            get { return string.IsNullOrEmpty(Sensor) ? Name : Sensor + ": " + Name; }
+        }
+
+        /// <summary>
+        /// The pass or fail icon, as the readiness monitors show theirs.
+        /// </summary>
+        public System.Drawing.Image Image
+        {
+            get { return Passed ? WelmeBex.OBD2.Applications.Properties.Resources.MonitorTestPass16x16 : WelmeBex.OBD2.Applications.Properties.Resources.MonitorTestFail16x16; }
+        }
+
         private static string Format(double value)
         {
             return value.ToString("0.###", CultureInfo.CurrentCulture);
