@@ -1,7 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using WelmeBex.OBD2;
+using WelmeBex.OBD2.Applications;
+using WelmeBex.Tests.Applications;
+using static WelmeBex.Tests.Applications.DiagnosticsScreensTests;
 using WelmeBex.Utilities;
 using WelmeBex.Utilities.Fuel;
 using Xunit;
@@ -104,6 +109,48 @@ namespace WelmeBex.Tests
             finally
             {
                 FuelCalculator.MetricFuelEfficiencyUnits = saved;
+            }
+        }
+
+        [Fact]
+        public void TheSettingsTabsChoicesAreKeptForTheNextStart()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string file = Path.Combine(folder, nameof(FuelCalculator));
+            MetricFuelEfficiencyUnits saved = FuelCalculator.MetricFuelEfficiencyUnits;
+            try
+            {
+                // Settings page, fuel calculator tab: manual, L/100km, Diesel; then Exit saves.
+                using (CarScreens car = new CarScreens(folder))
+                using (FuelCalculatorSetup tab = new FuelCalculatorSetup())
+                {
+                    tab.Initialize(car.Context);
+                    Field<RadioButton>(tab, "_ManualCalculateMethodRadioButton").Checked = true;
+                    Field<RadioButton>(tab, "_LPer100kmRadioButton").Checked = true;
+                    Field<ComboBox>(tab, "_EngineTypeComboBox").SelectedIndex = 1;
+                    car.Context.FuelCalculator.Save(file);
+                }
+                FuelCalculator.MetricFuelEfficiencyUnits = MetricFuelEfficiencyUnits.KmPerLiter;
+
+                // The next start reads them before the tab shows them.
+                using (CarScreens car = new CarScreens(folder))
+                using (FuelCalculatorSetup tab = new FuelCalculatorSetup())
+                {
+                    car.Context.FuelCalculator.Load(file);
+                    tab.Initialize(car.Context);
+                    Assert.True(Field<RadioButton>(tab, "_ManualCalculateMethodRadioButton").Checked);
+                    Assert.True(Field<RadioButton>(tab, "_LPer100kmRadioButton").Checked);
+                    Assert.Equal(1, Field<ComboBox>(tab, "_EngineTypeComboBox").SelectedIndex);
+                    Assert.Equal(FuelRateCalculationMethod.IntakeManifoldPressure, car.Context.FuelCalculator.FuelRateCalculationMethod);
+                    Assert.Equal(FuelType.Diesel, car.Context.FuelCalculator.FuelType);
+                    Assert.Empty(car.Errors);
+                }
+            }
+            finally
+            {
+                FuelCalculator.MetricFuelEfficiencyUnits = saved;
+                Directory.Delete(folder, true);
             }
         }
     }

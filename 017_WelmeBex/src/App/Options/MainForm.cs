@@ -96,6 +96,7 @@ namespace App.Options {
                 scanTool = new WelmeBex.OBD2.ScanTool(logger);
                 WelmeBex.Utilities.PIDMonitor pidMonitor = new WelmeBex.Utilities.PIDMonitor(scanTool, logger);
                 WelmeBex.Utilities.Fuel.FuelCalculator fuelCalculator = new WelmeBex.Utilities.Fuel.FuelCalculator(pidMonitor, scanTool);
+                fuelCalculator.Load(FuelCalculatorFilePath);
                 WelmeBex.Utilities.TripManager.Initialize(scanTool, pidMonitor, fuelCalculator, AppDataDirectory);
                 VehicleManagement vehicleManagement = new VehicleManagement(scanTool, pidMonitor, fuelCalculator, this);
                 dataLogger = new WelmeBex.Utilities.Logging.LoggingManager(AppDataDirectory, scanTool, pidMonitor, fuelCalculator, this, this);
@@ -760,6 +761,15 @@ namespace App.Options {
             }
         }
 
+        /// <summary>
+        /// The Settings page's fuel calculator choices, kept beside the preferences.
+        /// </summary>
+        private string FuelCalculatorFilePath {
+            get {
+                return Path.Combine(AppDataDirectory, nameof(WelmeBex.Utilities.Fuel.FuelCalculator));
+            }
+        }
+
         private string LegacyPreferencesFilePath {
             get {
                 return Path.Combine(AppDataDirectory, (string)StringDecoder.DecodeText765());
@@ -974,6 +984,7 @@ namespace App.Options {
             preferences.Save();
             host.Preferences.Save(ApplicationPreferencesFilePath);
             dataLogger.SaveConfiguration();
+            host.FuelCalculator.Save(FuelCalculatorFilePath);
             // Monitor plugins are uninitialized only when the licence is valid.
             if (SyncClient.IsValid.Current.IsValid)
                 UninitializeMonitors();

@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
 using System.Linq;
+using System.Xml;
 using WelmeBex.Utilities.VehicleManagement;
 using WelmeBex.OBD2;
 using System.Timers;
@@ -327,6 +330,41 @@ namespace WelmeBex.Utilities.Fuel
         /// The fuel settings kept with the calculator (fuel cost per unit for the trips).
         /// </summary>
         public FuelCalculatorData FuelCalculatorData { get; } = new FuelCalculatorData();
+        /// <summary>
+        /// Writes the Settings page's choices (method, fuel type, IMAP settings, metric efficiency
+        /// units) and the fuel cost through FuelCalculatorData.
+        /// </summary>
+        public void Save(string filePath)
+        {
+            FuelCalculatorData.FuelRateCalculationMethod = FuelRateCalculationMethod;
+            FuelCalculatorData.FuelType = FuelType;
+            FuelCalculatorData.IMAPFuelRateCalculatorSettings.CopyFrom(IMAPFuelRateCalculatorSettings);
+
+            using (XmlWriter writer = XmlWriter.Create(filePath, new XmlWriterSettings { Indent = true }))
+            {
+                writer.WriteStartElement("FuelCalculatorSettings");
+                writer.WriteAttributeString("MetricFuelEfficiencyUnits", MetricFuelEfficiencyUnits.ToString());
+                FuelCalculatorData.ToXml(writer, CultureInfo.InvariantCulture);
+                writer.WriteEndElement();
+            }
+        }
+        /// <summary>
+        /// Reads back what Save wrote and uses it; with no file the defaults stay.
+        /// </summary>
+        public void Load(string filePath)
+        {
+            if (!File.Exists(filePath))
+                return;
+
+            XmlDocument document = new XmlDocument();
+            document.Load(filePath);
+            FuelCalculatorData.FromXml(document.DocumentElement, CultureInfo.InvariantCulture);
+            MetricFuelEfficiencyUnits = (MetricFuelEfficiencyUnits)Enum.Parse(typeof(MetricFuelEfficiencyUnits), document.DocumentElement.GetAttribute("MetricFuelEfficiencyUnits"));
+
+            FuelRateCalculationMethod = FuelCalculatorData.FuelRateCalculationMethod;
+            FuelType = FuelCalculatorData.FuelType;
+            IMAPFuelRateCalculatorSettings.CopyFrom(FuelCalculatorData.IMAPFuelRateCalculatorSettings);
+        }
         /// <summary>
         /// Starts the total fuel economy anew.
         /// </summary>
