@@ -321,7 +321,10 @@ namespace WelmeBex.Tests
                     PropertyInfo colour = picker.GetType().GetProperty("Color");
                     Color was = (Color)colour.GetValue(picker);
                     colour.SetValue(picker, Color.FromArgb(255 - was.R, 255 - was.G, 255 - was.B));
-                    ((Button)RunningProgram.Field(skin, "btnSave")).PerformClick();
+                    // Save is clicked at its place in the button panel, where no other button lies.
+                    Button save = (Button)RunningProgram.Field(skin, "btnSave");
+                    Assert.Same(save, save.Parent.GetChildAtPoint(new Point(save.Left + save.Width / 2, save.Top + save.Height / 2)));
+                    save.PerformClick();
                 });
                 Assert.True(applied.Count > before);
             }
@@ -431,8 +434,12 @@ namespace WelmeBex.Tests
                     int row = ((IList<WelmeBex.Utilities.VehicleManagement.Vehicle>)RunningProgram.Field(vehicles, "_vehicles")).ToList().FindIndex(vehicle => vehicle.General.VIN == car.General.VIN);
                     grid[column, row].Value = true;
                     RunningProgram.Call(vehicles, "HandleCellContentClick", grid, new DataGridViewCellEventArgs(column, row));
+                    // The grid, Cancel and OK lie inside the dialog as it opens, and OK is clicked.
+                    Button ok = (Button)RunningProgram.Field(manager, "buttonOK");
+                    RunningProgram.AssertShown(manager, grid, (Control)RunningProgram.Field(manager, "buttonCancel"), ok);
+                    ok.PerformClick();
                 });
-                program.Answer(manager, DialogResult.OK);
+                program.WaitFor(form => !Application.OpenForms.Cast<Form>().Contains(manager));
                 object statusBar = program.Run(form => RunningProgram.Field(form, "statusBar"));
                 program.WaitFor(form => ((Label)RunningProgram.Field(statusBar, "vehicleLabel")).Text == car.Name);
             }
@@ -895,6 +902,17 @@ namespace WelmeBex.Tests
             // Mono's message box draws its text: it is read from the form's own fields.
             IEnumerable<object> texts = dialog.GetType().GetFields(Members | BindingFlags.DeclaredOnly).Where(field => field.FieldType == typeof(string)).Select(field => field.GetValue(dialog));
             return dialog.GetType().Name + " '" + dialog.Text + "' " + string.Join(" ", texts) + " " + string.Join(" ", All(dialog).Select(c => c.GetType().Name + ":" + c.Text));
+        }
+
+        /// <summary>
+        /// Each control lies inside its parent's client area, and each parent inside its own, up to
+        /// the window: it shows whole at the window's size.
+        /// </summary>
+        public static void AssertShown(Control window, params Control[] controls)
+        {
+            foreach (Control shown in controls)
+                for (Control inner = shown; inner != window; inner = inner.Parent)
+                    Assert.True(inner.Parent.ClientRectangle.Contains(inner.Bounds), shown.Name + ": " + inner.Bounds + " outside " + inner.Parent.ClientRectangle);
         }
 
         public static IEnumerable<Control> All(Control control)

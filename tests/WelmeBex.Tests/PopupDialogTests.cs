@@ -27,6 +27,9 @@ namespace WelmeBex.Tests
                 dialog.Show();
                 Assert.Equal(warning.TitleText, dialog.Text);
                 Assert.True(dialog.ShowIcon);
+                // The text, the check box and the button each have a place of their own.
+                Control text = warning.Controls.Find("warningTextBox", true)[0];
+                Assert.False(text.Bounds.IntersectsWith(warning.Controls.Find("doNotShowAgaincheckBox", true)[0].Bounds) || text.Bounds.IntersectsWith(warning.Controls.Find("okButton", true)[0].Bounds));
 
                 ((CheckBox)warning.Controls.Find("doNotShowAgaincheckBox", true)[0]).Checked = true;
                 ((Button)warning.Controls.Find("okButton", true)[0]).PerformClick();

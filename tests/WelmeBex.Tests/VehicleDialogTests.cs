@@ -46,6 +46,7 @@ namespace WelmeBex.Tests
                 TreeView tree = Find<TreeView>(selector, "treeView");
 
                 Assert.Equal(selector.TitleText, dialog.Text);
+                RunningProgram.AssertShown(dialog, tree, Find<GroupBox>(selector, "detailsGroupBox"), ok);
                 Assert.False(ok.Enabled);
                 TreeNode vehicleNode = tree.Nodes[0];
                 Assert.Equal("2012 Ford Focus", vehicleNode.Text);
@@ -81,10 +82,18 @@ namespace WelmeBex.Tests
                 form.Show();
 
                 TextBox make = Find<TextBox>(editor, "makeTextBox");
+                RunningProgram.AssertShown(editor, Find<TextBox>(editor, "vinTextBox"), make, Find<ComboBox>(editor, "fuelTypeComboBox"));
                 Assert.Equal("Ford", make.Text);
                 make.Text = "Opel";
                 make.DataBindings["Text"].WriteValue();
                 Assert.Equal("Opel", vehicle.General.Make);
+
+                // Every tab shows its fields whole.
+                foreach (var (tab, field) in new[] { (1, "wheelRimDiameterTextBox"), (1, "vehicleMassTextBox"), (2, "powertrainTypeComboBox"), (2, "tableLayoutPanelGears"), (3, "addressTextBox") })
+                {
+                    Find<TabControl>(editor, "tabControl").SelectedIndex = tab;
+                    RunningProgram.AssertShown(editor, Find<Control>(editor, field));
+                }
 
                 // Every tab edits its own part of the same vehicle.
                 Find<TabControl>(editor, "tabControl").SelectedIndex = 3;
