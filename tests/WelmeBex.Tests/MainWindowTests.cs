@@ -147,6 +147,32 @@ namespace WelmeBex.Tests
         }
 
         [Fact]
+        public void TheEcuChoiceShowsTheModulesFullNamesAndItsButtonsInsideTheDialog()
+        {
+            using (AdapterStandIn adapter = new AdapterStandIn())
+            {
+                program.UseAdapter(adapter.Port);
+                Form choice = program.OpenTheEcuChoice();
+                Button ok = program.Run(form =>
+                {
+                    Control modules = choice.Controls.Find("_ecuPanel", true).Single();
+                    foreach (RadioButton name in RunningProgram.All(modules).OfType<RadioButton>())
+                        Assert.True(TextRenderer.MeasureText(name.Text, name.Font).Width < name.Width && modules.ClientRectangle.Contains(modules.RectangleToClient(name.RectangleToScreen(name.ClientRectangle))), name.Text);
+                    foreach (Control control in RunningProgram.All(choice).Where(c => c is ButtonBase && !modules.Contains(c)))
+                    {
+                        Rectangle place = RunningProgram.InDialog(choice, control);
+                        Assert.True(choice.ClientRectangle.Contains(place) && !place.IntersectsWith(RunningProgram.InDialog(choice, modules)), control.Name + " " + place);
+                    }
+                    return (Button)choice.Controls.Find("_okButton", true).Single();
+                });
+                program.Run(form => ok.PerformClick());
+                program.WaitFor(form => (WelmeBex.Interfaces.ConnectionStatus)RunningProgram.Field(form, "connectionState") == WelmeBex.Interfaces.ConnectionStatus.ConnectedToECU);
+                program.Run(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDisconnect")).PerformClick());
+                program.WaitFor(form => !form.ScanTool().Connected);
+            }
+        }
+
+        [Fact]
         public void AConnectedDriveIsATripListedByDaysWeeksAndMonthsThatCanBeDeleted()
         {
             WelmeBex.Utilities.TripStatistics driven;
@@ -247,6 +273,12 @@ namespace WelmeBex.Tests
             program.WaitFor(form => RunningProgram.All(report).OfType<WelmeBex.OBD2.Applications.ConnectionErrorDisplay>().Any());
             program.Run(form =>
             {
+                // Retry and Cancel show their texts inside the dialog.
+                Assert.All(RunningProgram.All(report).OfType<Button>(), button =>
+                {
+                    Assert.NotEqual(string.Empty, button.Text);
+                    Assert.True(report.ClientRectangle.Contains(RunningProgram.InDialog(report, button)));
+                });
                 Assert.False(form.ScanTool().Connected);
                 Assert.True(((ToolStripMenuItem)RunningProgram.Field(form, "mnuConnect")).Enabled);
                 report.Close();
@@ -1024,9 +1056,7 @@ namespace WelmeBex.Tests
         /// </summary>
         public string ConnectBehindTheLicenceCheck(int ecu)
         {
-            Form choice = null;
-            Run(f => ShowConnectingProgress(f));
-            WaitFor(f => (choice = Application.OpenForms.Cast<Form>().LastOrDefault(open => All(open).OfType<WelmeBex.OBD2.Applications.ECUSelector>().Any())) != null);
+            Form choice = OpenTheEcuChoice();
             string chosen = Run(f =>
             {
                 WelmeBex.OBD2.Applications.ECUItem item = All(choice).OfType<WelmeBex.OBD2.Applications.ECUItem>().ElementAt(ecu);
@@ -1036,6 +1066,22 @@ namespace WelmeBex.Tests
             Answer(choice, DialogResult.OK);
             return chosen;
         }
+
+        /// <summary>
+        /// Connects behind the licence check and returns the ECU choice that comes up.
+        /// </summary>
+        public Form OpenTheEcuChoice()
+        {
+            Form choice = null;
+            Run(f => ShowConnectingProgress(f));
+            WaitFor(f => (choice = Application.OpenForms.Cast<Form>().LastOrDefault(open => All(open).OfType<WelmeBex.OBD2.Applications.ECUSelector>().Any())) != null);
+            return choice;
+        }
+
+        /// <summary>
+        /// Where the control shows in the dialog's client area (read on the UI thread).
+        /// </summary>
+        public static Rectangle InDialog(Form dialog, Control control) => dialog.RectangleToClient(control.RectangleToScreen(control.ClientRectangle));
 
         /// <summary>
         /// Waits until Program.Main has returned.
