@@ -437,6 +437,12 @@ namespace WelmeBex.Tests
         public void ToolsPreferencesAreKeptWhenOkIsPressed()
         {
             Form dialog = program.Open(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuPreferences")).PerformClick());
+            // Each check box, choice and button shows inside the dialog, none over another.
+            program.Run(form =>
+            {
+                List<Rectangle> places = RunningProgram.All(dialog).OfType<ButtonBase>().Select(control => RunningProgram.InDialog(dialog, control)).ToList();
+                Assert.All(places, place => Assert.True(dialog.ClientRectangle.Contains(place) && places.Count(other => other.IntersectsWith(place)) == 1, place.ToString()));
+            });
             bool prompt = program.Run(form => form.Host().Preferences.Communications.PromptForECU);
             program.Run(form => RunningProgram.All(dialog).OfType<CheckBox>().First(box => box.Name == "checkBoxPromptForECU").Checked = !prompt);
             program.Answer(dialog, DialogResult.OK);
