@@ -66,7 +66,7 @@ namespace App.Updates
         {
             TaskRunner.RunOnUiThread(delegate ()
             {
-                using (WelmeBex.PopupDialogForm dialog = new WelmeBex.PopupDialogForm(WelmeBex.DialogButtons.OK))
+                using (WelmeBex.PopupDialogForm dialog = new WelmeBex.PopupDialogForm(WelmeBex.DialogButtons.None))
                 {
                     ECUSelector selector = new ECUSelector(this.services.Preferences, this.services.ScanTool, e);
                     dialog.SetUserControl(selector);
