@@ -549,5 +549,20 @@ namespace WelmeBex.Tests.Applications
                 Assert.Empty(car.Errors);
             }
         }
+
+        [Fact]
+        public void RawDataDropsTheOldestHundredLinesEachTimeItPassesAThousand()
+        {
+            using (CarScreens car = new CarScreens(folder))
+            {
+                DiagnosticsPage page = ShowDiagnostics(car, "tabRaw");
+                RichTextBox log = Field<RichTextBox>(Field<RawDataDisplay>(page, "rawDataPage"), "rtbLog");
+                for (int i = 0; i < 1100; i++)
+                    page.WriteToLog(i.ToString("0000"));
+                // Trimmed at the 1,000th and the 1,100th line: 0200 to 1099 are left.
+                Assert.EndsWith("0200", log.Lines[0]);
+                Assert.Equal(900, log.Lines.Count(line => line.Length > 0));
+            }
+        }
     }
 }

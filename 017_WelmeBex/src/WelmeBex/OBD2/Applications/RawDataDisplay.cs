@@ -140,8 +140,11 @@ namespace WelmeBex.OBD2.Applications
                                 ipos += lines[i].Length + 1;
 
                             // ReadOnly is lifted only around the removal of the selection. The
-                            // removed lines don't go to the clipboard (Cut put them there).
+                            // removed lines don't go to the clipboard (Cut put them there). Mono's
+                            // Select starts from the last selection's length, and given that same
+                            // length again selects nothing, so the selection is cleared first.
                             rtbLog.ReadOnly = false;
+                            rtbLog.DeselectAll();
                             rtbLog.Select(0, ipos);
                             rtbLog.SelectedText = string.Empty;
                             rtbLog.ReadOnly = true;
