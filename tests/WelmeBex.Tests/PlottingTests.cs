@@ -83,6 +83,36 @@ namespace WelmeBex.Tests
         }
 
         [Fact]
+        public void PanesStandFullWidthOneUnderAnotherAndFillTheHeight()
+        {
+            using (Form form = new Form { ClientSize = new Size(640, 480) })
+            using (Plotter plotter = new Plotter(3) { Dock = DockStyle.Fill })
+            {
+                plotter.Initialize(new Errors());
+                form.Controls.Add(plotter);
+                form.Show();
+                plotter.BeginUpdate();
+                plotter.PlotData(Series("RPM", 30), 0);
+                plotter.PlotData(Series("Speed", 30), 2);
+                plotter.EndUpdate();
+
+                ZedGraphControl zedGraph = (ZedGraphControl)plotter.Controls[0];
+                float bottom = 0;
+                foreach (GraphPane pane in zedGraph.MasterPane.PaneList)
+                {
+                    Assert.Equal(bottom, pane.Rect.Top, 0);
+                    Assert.Equal(zedGraph.ClientSize.Width, pane.Rect.Width, 0);
+                    Assert.True(pane.Chart.Rect.Width > 0);
+                    bottom = pane.Rect.Bottom;
+                }
+                Assert.Equal(zedGraph.ClientSize.Height, bottom, 0);
+                Click(zedGraph, zedGraph.MasterPane.PaneList[2].GeneralTransform(25, 1250, CoordType.AxisXYScale), MouseButtons.Left);
+                GraphData selected;
+                Assert.Equal(25, plotter.GetLeftCursorIndex(2, out selected));
+            }
+        }
+
+        [Fact]
         public void GraphSettingsSavedToAFileAreLoadedBack()
         {
             GraphSettings settings = new GraphSettings();

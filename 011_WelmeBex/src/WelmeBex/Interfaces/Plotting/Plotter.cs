@@ -449,7 +449,10 @@ namespace WelmeBex.Interfaces.Plotting
 						this.SetXRange(this.paneHelper[i], min[i], max[i]);
 				}
 
-				// The charts are laid out anew each time; AlignCharts then fixes their edges.
+				// The panes stand in one full-width column and the charts are laid out anew each
+				// time; AlignCharts then fixes their edges.
+				using (Graphics g = this.zedGraph.CreateGraphics())
+					this.zedGraph.MasterPane.SetLayout(g, PaneLayout.SingleColumn);
 				foreach (GraphPane graphPane in this.zedGraph.MasterPane.PaneList)
 					graphPane.Chart.IsRectAuto = true;
 				this.zedGraph.AxisChange();
