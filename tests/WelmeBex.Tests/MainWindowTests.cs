@@ -454,6 +454,53 @@ namespace WelmeBex.Tests
         }
 
         [Fact]
+        public void ThePidGridsConfigurationShowsItsPickerButtonsAndGridAndAddsThePidPicked()
+        {
+            // Diagnostics > Live PID data > the configuration button, in the advanced mode.
+            program.Run(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDiagnostics")).PerformClick());
+            object data = program.Run(form => RunningProgram.Field(RunningProgram.Field(form, "diagnosticsPage"), "m_monitorDataPage"));
+            Form dialog = program.Open(form => ((ToolStripButton)RunningProgram.Field(data, "configurationToolStripButton")).PerformClick());
+            program.Run(form =>
+            {
+                WelmeBex.OBD2.Applications.DataGridConfigurationDisplay display = RunningProgram.All(dialog).OfType<WelmeBex.OBD2.Applications.DataGridConfigurationDisplay>().Single();
+                ToolStripComboBox mode = (ToolStripComboBox)RunningProgram.Field(display, "modeComboBox");
+                mode.SelectedIndex = 1;
+                Control picker = (Control)RunningProgram.Field(display, "loggableItemSelector");
+                Button add = (Button)RunningProgram.Field(display, "addButton");
+                DataGridView chosen = (DataGridView)RunningProgram.Field(display, "itemsGridView");
+                RunningProgram.AssertShown(dialog, mode.Owner, picker, add, (Control)RunningProgram.Field(display, "removeButton"), chosen);
+                ListBox pids = ((WelmeBex.Controls.Common.SearchableListBox)RunningProgram.Field(picker, "_numericList")).UnderlyingListBox;
+                pids.SelectedIndex = 0;
+                add.PerformClick();
+                Assert.Contains(chosen.Rows.Cast<DataGridViewRow>(), row => ((WelmeBex.OBD2.Applications.DataGridConfigurationItem)row.DataBoundItem).LoggableItem == pids.SelectedItem);
+            });
+            program.Answer(dialog, DialogResult.Cancel);
+        }
+
+        [Fact]
+        public void TheFuelTabShowsTheImapButtonsAndTheResetButtonApartFromTheFuelType()
+        {
+            program.Run(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDesktop")).PerformClick());
+            program.WaitFor(form => program.VisiblePage == RunningProgram.Field(form, "settingsPage"));
+            Control page = program.Run(form => program.VisiblePage);
+            TabControl tabs = program.Run(form => (TabControl)RunningProgram.Field(page, "_tabControl"));
+            TabPage shown = program.Run(form => tabs.SelectedTab);
+            Control setup = program.Run(form => (Control)RunningProgram.Field(page, "_fuelCalculatorSetup"));
+            program.Run(form => tabs.SelectedTab = (TabPage)RunningProgram.Field(page, "_fuelCalculatorSetupPage"));
+            program.WaitFor(form => RunningProgram.Field(setup, "_context") != null);
+            program.Run(form =>
+            {
+                RadioButton auto = (RadioButton)RunningProgram.Field(setup, "_AutoCalculateMethodRadioButton");
+                ((RadioButton)RunningProgram.Field(setup, "_ManualCalculateMethodRadioButton")).Checked = true;
+                Control reset = (Control)RunningProgram.Field(setup, "_ResetTotalFuelEconomyButton"), label = (Control)RunningProgram.Field(setup, "_EngineTypeLabel");
+                RunningProgram.AssertShown(setup, RunningProgram.All((Control)RunningProgram.Field(setup, "_IMAPFuelSetup")).OfType<Button>().Concat(new[] { reset, label }).ToArray());
+                Assert.False(reset.RectangleToScreen(reset.ClientRectangle).IntersectsWith(label.RectangleToScreen(label.ClientRectangle)));
+                auto.Checked = true;
+                tabs.SelectedTab = shown;
+            });
+        }
+
+        [Fact]
         public void TheVehicleMadeActiveInTheVehicleManagerIsNamedInTheStatusBar()
         {
             WelmeBex.Utilities.VehicleManagement.Vehicle car = new WelmeBex.Utilities.VehicleManagement.Vehicle { Name = "Test car" };
