@@ -107,5 +107,39 @@ namespace WelmeBex.Tests.Applications
                 Assert.Empty(car.Errors);
             }
         }
+
+        [Fact]
+        public void TheEditorsStepsShowInItsGridAndEnableOK()
+        {
+            UserPIDManager.Initialize(folder);
+            PID speed = PID.SAE.VehicleSpeed;
+            using (CarScreens car = new CarScreens(folder))
+            using (UserDefinedPIDViewer viewer = new UserDefinedPIDViewer(car.Context))
+            {
+                Dialogs.Answer(form =>
+                {
+                    UserPIDTypeSelector type = Find<UserPIDTypeSelector>(form);
+                    if (type != null)
+                    {
+                        Field<RadioButton>(type, "combinationRadioButton").Checked = true;
+                        form.DialogResult = DialogResult.OK;
+                        return;
+                    }
+                    UserDefinedPIDEditor editor = Find<UserDefinedPIDEditor>(form);
+                    Field<TextBox>(editor, "textBoxUserPIDName").Text = "Test" + Guid.NewGuid().ToString("N");
+                    Field<Button>(editor, "buttonAddToFormula").PerformClick();
+                    Field<ComboBox>(editor, "comboBoxNewValueType").SelectedIndex = 2;
+                    Field<RadioButton>(editor, "radioButtonMultiply").Checked = true;
+                    Field<TextBox>(editor, "textBoxNewValue").Text = "1000";
+                    Field<Button>(editor, "buttonAddToFormula").PerformClick();
+                    string[] rows = Field<DataGridView>(editor, "dataGridViewOperations").Rows.Cast<DataGridViewRow>()
+                        .Select(row => string.Join("|", row.Cells.Cast<DataGridViewCell>().Select(cell => cell.FormattedValue))).ToArray();
+                    Assert.Equal(new[] { "Assignment|" + speed.Description + "|" + speed.Units.MetricName, "Multiplication|1000|" }, rows);
+                    Assert.True(Field<Button>(form, "buttonOK").Enabled);
+                    form.DialogResult = DialogResult.OK;
+                }, () => Click(viewer, "OnAddItem"));
+                Assert.Empty(car.Errors);
+            }
+        }
     }
 }

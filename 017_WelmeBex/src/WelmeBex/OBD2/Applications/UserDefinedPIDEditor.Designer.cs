@@ -422,7 +422,7 @@ namespace WelmeBex.OBD2.Applications
             // 
             // bindingSourceFormulaOperations
             // 
-            this.bindingSourceFormulaOperations.DataSource = typeof(UserDefinedOperation);
+            this.bindingSourceFormulaOperations.DataSource = new OperationList();
             // 
             // UserDefinedPIDEditor
             // 

@@ -258,15 +258,15 @@ namespace WelmeBex.OBD2.Applications
         }
 
         /// <summary>
-        /// Appends to both the PID and the grid list so the two stay in step. The binding-source
-        /// add shows up as a new grid row, and its RowsAdded handler refreshes the host's OK
-        /// button.
+        /// Appends to both the PID and the grid list so the two stay in step, then refreshes the
+        /// host's OK button (the grid raises no RowsAdded for a binding-source add under Mono).
         /// </summary>
         private void AddOperation(UserDefinedOperation op)
         {
             this.userDefinedPIDBeingEdited.AddOperation(op);
             this.bindingSourceFormulaOperations.Add(op);
             this.DisplayFormulaAndError();
+            this.OnSetButtonState(new SetButtonStateEventArgs(this.ButtonEnabled));
         }
 
         /// <summary>
@@ -654,6 +654,23 @@ namespace WelmeBex.OBD2.Applications
             SAE_PID = 0,
             User_PID = 1,
             Constant = 2,
+        }
+
+        /// <summary>
+        /// The grid's list of steps. It gives the properties of UserDefinedOperation for every
+        /// item, so a grid whose first step is a PID also shows a constant step.
+        /// </summary>
+        private class OperationList : BindingList<UserDefinedOperation>, ITypedList
+        {
+            public PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors)
+            {
+                return TypeDescriptor.GetProperties(typeof(UserDefinedOperation));
+            }
+
+            public string GetListName(PropertyDescriptor[] listAccessors)
+            {
+                return typeof(UserDefinedOperation).Name;
+            }
         }
     }
 }
