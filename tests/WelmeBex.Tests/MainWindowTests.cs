@@ -456,7 +456,7 @@ namespace WelmeBex.Tests
         [Fact]
         public void ThePidGridsConfigurationShowsItsPickerButtonsAndGridAndAddsThePidPicked()
         {
-            // Diagnostics > Live PID data > the configuration button, in the advanced mode.
+            // Diagnostics > Live PID data > the configuration button: the simple mode's boxes, then the advanced mode.
             program.Run(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDiagnostics")).PerformClick());
             object data = program.Run(form => RunningProgram.Field(RunningProgram.Field(form, "diagnosticsPage"), "m_monitorDataPage"));
             Form dialog = program.Open(form => ((ToolStripButton)RunningProgram.Field(data, "configurationToolStripButton")).PerformClick());
@@ -464,6 +464,10 @@ namespace WelmeBex.Tests
             {
                 WelmeBex.OBD2.Applications.DataGridConfigurationDisplay display = RunningProgram.All(dialog).OfType<WelmeBex.OBD2.Applications.DataGridConfigurationDisplay>().Single();
                 ToolStripComboBox mode = (ToolStripComboBox)RunningProgram.Field(display, "modeComboBox");
+                CheckBox[] boxes = RunningProgram.All((Control)RunningProgram.Field(display, "simpleConfiguration")).OfType<CheckBox>().Where(box => box.Visible).ToArray();
+                Assert.Equal(4, boxes.Length); // unlicensed: no user-defined and plugin boxes
+                RunningProgram.AssertShown(dialog, boxes);
+                Assert.All(boxes, box => Assert.Single(boxes, other => other.Bounds.IntersectsWith(box.Bounds) && box.Text != ""));
                 mode.SelectedIndex = 1;
                 Control picker = (Control)RunningProgram.Field(display, "loggableItemSelector");
                 Button add = (Button)RunningProgram.Field(display, "addButton");
