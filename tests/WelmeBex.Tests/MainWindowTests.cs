@@ -240,6 +240,17 @@ namespace WelmeBex.Tests
                 // Auto-detection finds the adapter at that address; on OK it is the interface.
                 Form detection = program.Open(form => ((Button)RunningProgram.Field(tab, "_autoDetectButton")).PerformClick());
                 program.WaitFor(form => RunningProgram.All(detection).OfType<WelmeBex.OBD2.Applications.DeviceAutoDetection>().Single().ConnectionSettings != null);
+                program.Run(form =>
+                {
+                    // Its buttons stand apart inside the dialog, their texts whole.
+                    List<Button> buttons = RunningProgram.All(detection).OfType<Button>().ToList();
+                    foreach (Button button in buttons)
+                    {
+                        Rectangle place = RunningProgram.InDialog(detection, button);
+                        Assert.True(detection.ClientRectangle.Contains(place) && TextRenderer.MeasureText(button.Text, button.Font).Width < button.Width
+                            && buttons.All(other => other == button || !place.IntersectsWith(RunningProgram.InDialog(detection, other))), button.Name + " " + place);
+                    }
+                });
                 program.Answer(detection, DialogResult.OK);
                 program.WaitFor(form => form.Host().Preferences.Communications.InterfaceCommunicationType == Adapters.ConnectionType.Wifi);
                 Assert.Equal(adapter.Port, program.Run(form => form.Host().Preferences.Communications.WifiSettings.Port));
@@ -266,23 +277,28 @@ namespace WelmeBex.Tests
         }
 
         [Fact]
-        public void ConnectingToAPortWhereNoAdapterListensGivesTheConnectionError()
+        public void ConnectingToAPortWhereNoAdapterListensGivesTheConnectionErrorWhoseRetryConnectsAgain()
         {
             program.UseAdapter(AdapterStandIn.FreePort());
             Form report = program.Open(form => program.ShowConnectingProgress(form));
             program.WaitFor(form => RunningProgram.All(report).OfType<WelmeBex.OBD2.Applications.ConnectionErrorDisplay>().Any());
-            program.Run(form =>
+            Button retry = program.Run(form =>
             {
-                // Retry and Cancel show their texts inside the dialog.
+                // Retry and Cancel show their texts whole inside the dialog, a button's height.
                 Assert.All(RunningProgram.All(report).OfType<Button>(), button =>
                 {
                     Assert.NotEqual(string.Empty, button.Text);
-                    Assert.True(report.ClientRectangle.Contains(RunningProgram.InDialog(report, button)));
+                    Assert.True(report.ClientRectangle.Contains(RunningProgram.InDialog(report, button)) && TextRenderer.MeasureText(button.Text, button.Font).Width < button.Width
+                        && button.Height < 3 * button.Font.Height, button.Name + " " + button.Bounds);
                 });
                 Assert.False(form.ScanTool().Connected);
                 Assert.True(((ToolStripMenuItem)RunningProgram.Field(form, "mnuConnect")).Enabled);
-                report.Close();
+                return (Button)report.Controls.Find("reconnectBtn", true).Single();
             });
+            // Retry connects again: unlicensed, the licence manager comes up, as for Connection > Connect.
+            Form licence = program.Open(form => retry.PerformClick());
+            Assert.IsType<App.Activation.LicenseInfoForm>(licence);
+            program.Answer(licence, DialogResult.OK);
         }
 
         [Fact]

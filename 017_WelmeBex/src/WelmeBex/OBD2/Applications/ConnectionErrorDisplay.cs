@@ -83,11 +83,11 @@ namespace WelmeBex.OBD2.Applications
 		{
 			if (this.errorType == App.Options.StateFlag.First)
 			{
-				this.ConnectionErrorDisplayAction = App.Options.ChannelKind.First;
+				this.ConnectionErrorDisplayAction = App.Options.ChannelKind.Second;
 			}
 			else
 			{
-				this.ConnectionErrorDisplayAction = App.Options.ChannelKind.Second;
+				this.ConnectionErrorDisplayAction = App.Options.ChannelKind.Third;
 			}
 			PopupDialogForm.CloseDialog(this);
 		}
@@ -99,7 +99,7 @@ namespace WelmeBex.OBD2.Applications
 		{
 			if (this.errorType == App.Options.StateFlag.First)
 			{
-				this.ConnectionErrorDisplayAction = App.Options.ChannelKind.Third;
+				this.ConnectionErrorDisplayAction = App.Options.ChannelKind.First;
 			}
 			else
 			{
