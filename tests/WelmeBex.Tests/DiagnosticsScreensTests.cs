@@ -491,6 +491,37 @@ namespace WelmeBex.Tests.Applications
         }
 
         [Fact]
+        public void AnActiveCombinationPidShowsItsValueCalculatedFromTheCar()
+        {
+            using (CarScreens car = new CarScreens(folder))
+            {
+                // (coolant 88 - intake air 31) * 2, saved; then read again as at a new start, with
+                // the grid's simple mode showing the user-defined PIDs.
+                UserPIDManager.Initialize(folder);
+                CombinationUserPID combination = new CombinationUserPID("Warmth", 1, WelmeBex.OBD2.Units.Empty, null);
+                combination.AddOperation(new UserDefinedPIDOperation(MathOperation.Assignment, PID.SAE.EngineCoolantTemperature));
+                combination.AddOperation(new UserDefinedPIDOperation(MathOperation.Subtraction, PID.SAE.IntakeAirTemperature));
+                combination.AddOperation(new UserDefinedConstantOperation(MathOperation.Multiplication, 2));
+                UserPIDManager.AddUserDefinedPID(combination);
+                UserPIDManager.Initialize(folder);
+                DataGridConfiguration chosen = new DataGridConfiguration { SimpleConfigurationSettings = new SimpleConfigurationSettings(false, false, false, true, false, false) };
+                chosen.Save(Path.Combine(folder, "DataGridConfigurationFile " + DataGridConfiguration.FileExtension));
+                try
+                {
+                    car.Connect();
+                    BindingSource rows = Field<BindingSource>(Field<PIDMonitorData>(ShowDiagnostics(car, "tabPIDs"), "m_monitorDataPage"), "fulePIDResponses");
+                    CarScreens.WaitFor(() => Row(rows, UserPIDManager.GetPIDByName("Warmth")) != null);
+                    Assert.Equal(114, Row(rows, UserPIDManager.GetPIDByName("Warmth")).PIDResponse.Value, 3);
+                    Assert.Empty(car.Errors);
+                }
+                finally
+                {
+                    UserPIDManager.Initialize(null);
+                }
+            }
+        }
+
+        [Fact]
         public void TerminalSendsCommandsPlaysACommandFileAndSavesItsLog()
         {
             using (CarScreens car = new CarScreens(folder))

@@ -230,6 +230,37 @@ namespace WelmeBex.Tests.Applications
         }
 
         [Fact]
+        public void OpeningAFileThatIsNoCalibrationSaysSoAndKeepsTheTable()
+        {
+            string saved = Path.Combine(folder, "coolant.cal"), preferences = Path.Combine(folder, "preferences.xml");
+            PIDCalibrationTable table = new PIDCalibrationTable(saved);
+            table.SetCalEntry(PID.SAE.EngineCoolantTemperature, 88, 90);
+            table.Save(saved);
+            using (CarScreens car = new CarScreens(folder))
+            {
+                SensorCalibration calibration = new SensorCalibration();
+                calibration.Initialize(car.Context);
+                car.Show(calibration);
+                Dialogs.Run(() => Click(calibration, "OnOpenMenuItemClick"), path: saved);
+                car.Context.Preferences.Save(preferences);
+                int messages = 0;
+                Dialogs.Answer(form =>
+                {
+                    if (Dialogs.IsMessageBox(form))
+                    {
+                        messages++;
+                        form.DialogResult = DialogResult.OK;
+                    }
+                    else
+                        Dialogs.ChooseFile(form, preferences);
+                }, () => Click(calibration, "OnOpenMenuItemClick"));
+                Assert.Equal(1, messages);
+                Assert.Equal(1, Field<DataGridView>(calibration, "gridData").Rows.Count);
+                Assert.Equal(saved, Field<TextBox>(calibration, "activeFileNameBox").Text);
+            }
+        }
+
+        [Fact]
         public void AUserDefinedPidIsTestReadInItsEditorAndStored()
         {
             using (CarScreens car = new CarScreens(folder))

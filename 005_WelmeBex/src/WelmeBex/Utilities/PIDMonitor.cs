@@ -643,6 +643,13 @@ namespace WelmeBex.Utilities
                         }
                     }
 
+                    // An active combination user PID is calculated from those of its PIDs the
+                    // readers have polled (they require its PIDs, not the combination itself).
+                    foreach (CombinationUserPID combination in UserPIDManager.GetPIDs().OfType<CombinationUserPID>().Where(pid => pid.IsActive && !autoModeConfig.CalculatedPIDs.ContainsKey(pid)))
+                    {
+                        autoModeConfig.CalculatedPIDs[combination] = 0;
+                    }
+
                     autoModeConfig.Purge();
                 }
                 finally

@@ -531,7 +531,7 @@ namespace WelmeBex.OBD2.Applications
 
         /// <summary>
         /// Ignored unless the page is active and the PID is either in configurationData or a
-        /// CalculatedPID. Calculated PIDs therefore get rows whatever the configuration says.
+        /// calculated one. Calculated PIDs therefore get rows whatever the configuration says.
         /// </summary>
         void PidMonitor_NewPIDResponseArrived(object sender, PIDResponseEventArgs e)
         {
@@ -539,7 +539,7 @@ namespace WelmeBex.OBD2.Applications
 
             if (this.PageActive)
             {
-                if (this.configurationData.Contains(e.PIDResponse.PID) || e.PIDResponse.PID is CalculatedPID)
+                if (this.configurationData.Contains(e.PIDResponse.PID) || e.PIDResponse.PID.IsCalculated)
                 {
                     this.SyncExecute(
                         refreshMethod ??

@@ -160,6 +160,10 @@ namespace WelmeBex.OBD2
             PIDCalibrationTable table = new PIDCalibrationTable(fileName);
             XmlDocument document = new XmlDocument();
             document.Load(fileName);
+            if (document.DocumentElement.Name != "PIDCalibrationTable")
+            {
+                throw new FormatException(string.Format(CultureInfo.CurrentCulture, "{0} is no calibration table.", fileName));
+            }
             foreach (XmlNode node in document.GetElementsByTagName("Entry"))
             {
                 PID pid = PID.FromXml(node["PID"], CultureInfo.InvariantCulture);
