@@ -512,6 +512,10 @@ namespace WelmeBex.Tests.Applications
                     BindingSource rows = Field<BindingSource>(Field<PIDMonitorData>(ShowDiagnostics(car, "tabPIDs"), "m_monitorDataPage"), "fulePIDResponses");
                     CarScreens.WaitFor(() => Row(rows, UserPIDManager.GetPIDByName("Warmth")) != null);
                     Assert.Equal(114, Row(rows, UserPIDManager.GetPIDByName("Warmth")).PIDResponse.Value, 3);
+                    // The pickers' user-defined tab offers it too.
+                    WelmeBex.OBD2.Applications.Logs.LoggableItemSelector picker = new WelmeBex.OBD2.Applications.Logs.LoggableItemSelector();
+                    picker.Initialize(car.Context);
+                    Assert.Equal("Warmth", Field<ListView>(Field<UserDefinedPIDList>(picker, "_userPIDList"), "m_UserPidItems").Items.Cast<ListViewItem>().Single().Text);
                     Assert.Empty(car.Errors);
                 }
                 finally

@@ -102,6 +102,8 @@ namespace WelmeBex.OBD2.Applications.Logs
                 InitializeWarnings(_context.ScanTool.GetSupportedPIDs());
             }
             PopulateLists();
+            _userPIDList.Init(context, true);
+            _userPIDList.RefreshDisplay(true);
         }
 
         private void InitializeWarnings(PID[] supportedPids)
