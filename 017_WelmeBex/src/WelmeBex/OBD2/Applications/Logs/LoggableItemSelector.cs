@@ -103,7 +103,7 @@ namespace WelmeBex.OBD2.Applications.Logs
             }
             PopulateLists();
             _userPIDList.Init(context, true);
-            _userPIDList.RefreshDisplay(true);
+            _userPIDList.RefreshDisplay(false);
         }
 
         private void InitializeWarnings(PID[] supportedPids)
