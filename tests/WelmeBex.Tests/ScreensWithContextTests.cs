@@ -104,6 +104,8 @@ namespace WelmeBex.Tests.Applications
                     }, () => Click(viewer, "OnAddItem"));
                 }
                 Assert.IsType<CombinationUserPID>(UserPIDManager.GetPIDByName(name));
+                // Statistics and the PID grid show the description: it follows the name at once.
+                Assert.Equal(name, UserPIDManager.GetPIDByName(name).Description);
                 Assert.Empty(car.Errors);
             }
         }

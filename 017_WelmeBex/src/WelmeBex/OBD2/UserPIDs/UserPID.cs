@@ -58,7 +58,7 @@ namespace WelmeBex.OBD2
 
         public abstract UserPidType UserPidType { get; }
 
-        public void SetName(string name)
+        public virtual void SetName(string name)
         {
             Name = name;
             IdName = name;
@@ -427,6 +427,15 @@ namespace WelmeBex.OBD2
         public CombinationUserPID(string name, int number, Units units, UniqueId uniqueId)
             : base(name, name, string.Empty, number.ToString("X4", CultureInfo.InvariantCulture), string.Empty, units, 0, 0, 1, 0, uniqueId)
         {
+        }
+
+        /// <summary>
+        /// A combination's description is its name, as when it is created or read.
+        /// </summary>
+        public override void SetName(string name)
+        {
+            base.SetName(name);
+            Description = name;
         }
 
         public override UserPidType UserPidType
