@@ -166,7 +166,9 @@ namespace WelmeBex.Tests
                     return (Button)choice.Controls.Find("_okButton", true).Single();
                 });
                 program.Run(form => ok.PerformClick());
-                program.WaitFor(form => (WelmeBex.Interfaces.ConnectionStatus)RunningProgram.Field(form, "connectionState") == WelmeBex.Interfaces.ConnectionStatus.ConnectedToECU);
+                // Disconnect is offered once the connection workflow ends.
+                program.WaitFor(form => (WelmeBex.Interfaces.ConnectionStatus)RunningProgram.Field(form, "connectionState") == WelmeBex.Interfaces.ConnectionStatus.ConnectedToECU
+                    && ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDisconnect")).Enabled);
                 program.Run(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDisconnect")).PerformClick());
                 program.WaitFor(form => !form.ScanTool().Connected);
             }
@@ -323,6 +325,7 @@ namespace WelmeBex.Tests
                 program.WaitFor(form => !Application.OpenForms.Cast<Form>().Contains(powerSave));
                 Assert.Equal(string.Empty, program.Run(form => program.Panel("statusPanel05").Text));
 
+                program.WaitFor(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDisconnect")).Enabled);
                 program.Run(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDisconnect")).PerformClick());
                 program.WaitFor(form => !form.ScanTool().Connected);
             }
@@ -590,6 +593,7 @@ namespace WelmeBex.Tests
                     Assert.InRange(car.LastScanTime, connecting, DateTime.Now);
                     Assert.Equal(car.LastScanTime, program.Run(form => ((DataGridView)RunningProgram.Field(vehicles, "dataGridView"))["LastScanTime", ((IList<WelmeBex.Utilities.VehicleManagement.Vehicle>)RunningProgram.Field(vehicles, "_vehicles")).IndexOf(car)].Value));
                     program.Answer(manager, DialogResult.Cancel);
+                    program.WaitFor(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDisconnect")).Enabled);
                     program.Run(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDisconnect")).PerformClick());
                     program.WaitFor(form => !form.ScanTool().Connected);
 
