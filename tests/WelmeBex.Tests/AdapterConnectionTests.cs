@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading.Tasks;
 using WelmeBex.OBD2;
 using WelmeBex.OBD2.Metadata;
 using Xunit;
@@ -38,8 +39,13 @@ namespace WelmeBex.Tests
                 Assert.Equal(CommunicationProtocol.ISO15765_4CAN_11_500, tool.CommunicationProtocol);
                 Assert.Equal(Vin, tool.VehicleIdentification.Value.VIN);
                 Assert.Equal(Vin, tool.ReadVINNumber());
+                // Its listeners hear of the end once the tool takes commands again, as a window's
+                // listener waits on the UI thread, which may be sending one.
+                bool free = false;
+                tool.ConnectionStatusChanged += (sender, e) => free = Task.Run(() => Record.Exception(() => tool.ReadBatteryVoltage())).Wait(5000);
                 tool.Disconnect();
                 Assert.False(tool.Connected);
+                Assert.True(free);
             }
         }
 

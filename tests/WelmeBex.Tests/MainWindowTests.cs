@@ -322,7 +322,8 @@ namespace WelmeBex.Tests
                 // Tools > Power-save settings: read from the adapter, written back on OK.
                 Form powerSave = program.Open(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuPowerSaveSettings")).PerformClick());
                 program.Run(form => RunningProgram.All(powerSave).OfType<Button>().First(button => button.DialogResult == DialogResult.OK).PerformClick());
-                program.WaitFor(form => !Application.OpenForms.Cast<Form>().Contains(powerSave));
+                // The settings are written once the dialog has closed; it is disposed then.
+                program.WaitFor(form => powerSave.IsDisposed);
                 Assert.Equal(string.Empty, program.Run(form => program.Panel("statusPanel05").Text));
 
                 program.WaitFor(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDisconnect")).Enabled);
@@ -837,6 +838,8 @@ namespace WelmeBex.Tests
             Form prompt = program.Open(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuExit")).PerformClick());
             Assert.Contains(RunningProgram.All(prompt), control => control is WelmeBex.Controls.DisclaimerDisplay);
             program.Answer(prompt, DialogResult.Cancel);
+            // The close is cancelled once the prompt is disposed.
+            program.WaitFor(form => prompt.IsDisposed);
             Assert.True(program.Run(form => form.Visible));
             // Confirmed, the window closes and the preferences are written.
             prompt = program.Open(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuExit")).PerformClick());

@@ -300,7 +300,8 @@ namespace WelmeBex.OBD2
         }
 
         /// <summary>
-        /// Ends the connection (nothing happens when not connected).
+        /// Ends the connection (nothing happens when not connected). The listeners hear of it
+        /// after the command lock is released, as they may wait on the UI thread.
         /// </summary>
         public void Disconnect()
         {
@@ -310,8 +311,8 @@ namespace WelmeBex.OBD2
                 {
                     return;
                 }
-                CloseConnection();
             }
+            CloseConnection();
         }
 
         private void CloseConnection()
