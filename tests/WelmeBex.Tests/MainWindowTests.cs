@@ -139,8 +139,8 @@ namespace WelmeBex.Tests
                 program.WaitFor(form => !tab.Enabled);
 
                 // Connection > Disconnect.
-                program.Run(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDisconnect")).PerformClick());
-                program.WaitFor(form => !form.ScanTool().Connected && ((StatusIndicator)RunningProgram.Field(statusBar, "interfaceIndicator")).State == ProductEdition.First
+                program.Disconnect();
+                program.WaitFor(form => ((StatusIndicator)RunningProgram.Field(statusBar, "interfaceIndicator")).State == ProductEdition.First
                     && !program.Panel("statusPanel04").Visible && tab.Enabled);
                 Assert.Equal(string.Empty, program.Run(form => program.Panel("statusPanel05").Text));
             }
@@ -166,11 +166,8 @@ namespace WelmeBex.Tests
                     return (Button)choice.Controls.Find("_okButton", true).Single();
                 });
                 program.Run(form => ok.PerformClick());
-                // Disconnect is offered once the connection workflow ends.
-                program.WaitFor(form => (WelmeBex.Interfaces.ConnectionStatus)RunningProgram.Field(form, "connectionState") == WelmeBex.Interfaces.ConnectionStatus.ConnectedToECU
-                    && ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDisconnect")).Enabled);
-                program.Run(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDisconnect")).PerformClick());
-                program.WaitFor(form => !form.ScanTool().Connected);
+                program.WaitFor(form => (WelmeBex.Interfaces.ConnectionStatus)RunningProgram.Field(form, "connectionState") == WelmeBex.Interfaces.ConnectionStatus.ConnectedToECU);
+                program.Disconnect();
             }
         }
 
@@ -182,13 +179,10 @@ namespace WelmeBex.Tests
             {
                 program.UseAdapter(adapter.Port);
                 program.ConnectBehindTheLicenceCheck(0);
-                // At an adapter's pace the trip has distance before the connection workflow ends, and
-                // Disconnect is offered only then.
-                program.WaitFor(form => WelmeBex.Utilities.TripManager.ActiveTrip?.Distance > 0 && WelmeBex.Utilities.TripManager.ActiveTrip.FuelConsumed > 0
-                    && ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDisconnect")).Enabled);
+                // At an adapter's pace the trip has distance before the connection workflow ends.
+                program.WaitFor(form => WelmeBex.Utilities.TripManager.ActiveTrip?.Distance > 0 && WelmeBex.Utilities.TripManager.ActiveTrip.FuelConsumed > 0);
                 driven = WelmeBex.Utilities.TripManager.ActiveTrip;
-                program.Run(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDisconnect")).PerformClick());
-                program.WaitFor(form => !form.ScanTool().Connected);
+                program.Disconnect();
             }
 
             // Logs > Trip statistics: the trip is listed, saved whole, in every time frame.
@@ -272,9 +266,7 @@ namespace WelmeBex.Tests
                 for (DateTime end = DateTime.Now.AddSeconds(3); DateTime.Now < end; Thread.Sleep(100))
                     Assert.True(program.Form.BeginInvoke(new Action(() => { })).AsyncWaitHandle.WaitOne(1000), "the window stopped answering");
                 Assert.True(program.Form.Host().PidMonitor.FrameNumber > frame);
-                program.WaitFor(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDisconnect")).Enabled);
-                program.Run(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDisconnect")).PerformClick());
-                program.WaitFor(form => !form.ScanTool().Connected);
+                program.Disconnect();
             }
         }
 
@@ -326,9 +318,7 @@ namespace WelmeBex.Tests
                 program.WaitFor(form => powerSave.IsDisposed);
                 Assert.Equal(string.Empty, program.Run(form => program.Panel("statusPanel05").Text));
 
-                program.WaitFor(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDisconnect")).Enabled);
-                program.Run(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDisconnect")).PerformClick());
-                program.WaitFor(form => !form.ScanTool().Connected);
+                program.Disconnect();
             }
         }
 
@@ -594,9 +584,7 @@ namespace WelmeBex.Tests
                     Assert.InRange(car.LastScanTime, connecting, DateTime.Now);
                     Assert.Equal(car.LastScanTime, program.Run(form => ((DataGridView)RunningProgram.Field(vehicles, "dataGridView"))["LastScanTime", ((IList<WelmeBex.Utilities.VehicleManagement.Vehicle>)RunningProgram.Field(vehicles, "_vehicles")).IndexOf(car)].Value));
                     program.Answer(manager, DialogResult.Cancel);
-                    program.WaitFor(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDisconnect")).Enabled);
-                    program.Run(form => ((ToolStripMenuItem)RunningProgram.Field(form, "mnuDisconnect")).PerformClick());
-                    program.WaitFor(form => !form.ScanTool().Connected);
+                    program.Disconnect();
 
                     // The next start's vehicle management, among several vehicles, chooses it.
                     WelmeBex.OBD2.ScanTool tool = new WelmeBex.OBD2.ScanTool(null);
@@ -1172,6 +1160,17 @@ namespace WelmeBex.Tests
             });
             Answer(choice, DialogResult.OK);
             return chosen;
+        }
+
+        /// <summary>
+        /// Connection > Disconnect, once the connection workflow offers it (it ends after the
+        /// vehicle is chosen); waits until the scan tool is disconnected.
+        /// </summary>
+        public void Disconnect()
+        {
+            WaitFor(f => ((ToolStripMenuItem)Field(f, "mnuDisconnect")).Enabled);
+            Run(f => ((ToolStripMenuItem)Field(f, "mnuDisconnect")).PerformClick());
+            WaitFor(f => !f.ScanTool().Connected);
         }
 
         /// <summary>
