@@ -44,13 +44,18 @@ namespace WelmeBex.Tests
                 logging.Start();
                 Assert.Null(logging.ConfiguredLoggableItems.Skip(1).FirstOrDefault());
 
+                string completed = null;
+                logging.CsvLogFileCompleted += (sender, e) => completed = e.LogFilePath;
                 car.Connect();
                 Assert.True(logging.IsLoggingActive);
-                CarStandIn.WaitFor(() => Directory.GetFiles(car.Folder, "*.csv").Any(file => File.ReadAllLines(file).Length >= 3));
+                // The file is read only once it is completed: the logging thread appends to it until then.
+                CarStandIn.WaitFor(() => Directory.GetFiles(car.Folder, "*.csv").Any(file => new FileInfo(file).Length > 0));
                 car.ScanTool.Disconnect();
                 Assert.False(logging.IsLoggingActive);
+                CarStandIn.WaitFor(() => completed != null);
 
-                string[] lines = File.ReadAllLines(Directory.GetFiles(car.Folder, "*.csv").Single());
+                Assert.Equal(completed, Directory.GetFiles(car.Folder, "*.csv").Single());
+                string[] lines = File.ReadAllLines(completed);
                 Assert.StartsWith("Time,", lines[0]);
                 Assert.Equal("88", lines[1].Split(',')[1]);
 
