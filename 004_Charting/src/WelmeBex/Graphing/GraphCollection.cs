@@ -66,7 +66,11 @@ namespace WelmeBex.Graphing
             }
             private set
             {
-                collectionType = value;
+                if (collectionType != value)
+                {
+                    collectionType = value;
+                    collectionTypeChanged_?.Invoke(this, EventArgs.Empty);
+                }
             }
         }
 
@@ -341,17 +345,19 @@ namespace WelmeBex.Graphing
                         foreach (var p in graphDatas_)
                         {
                             var item = p.Key;
-                            if (!item.Enabled || !(item.Item is PIDSupported pidItem))
+                            if (!(item.Item is PIDSupported pidItem))
                                 continue;
                             // A series matches only on PID, unit and formatter name together. The
                             // same PID in another unit or format becomes a separate series.
                             if (pidItem.PID != pid.PID || pidItem.Unit != pid.Unit ||
                                 pidItem.Formatter.Name != pid.PIDFormat.Name)
                                 continue;
+                            matchFound = true;
+                            if (!item.Enabled)
+                                continue;
                             // Every matching series is fed, so duplicate items for one PID each
                             // get the point.
                             item.Item.ProcessPidValue(now, pidResponse.PIDFrame, pidResponse);
-                            matchFound = true;
                             p.Value.Add(now, item.Item.CurrentValue);
                         }
 
