@@ -111,7 +111,7 @@ namespace WelmeBex.Graphing
         public void Save(string fileName)
         {
             var output = new StringWriter();
-            var writer = XmlWriter.Create(output);
+            var writer = XmlWriter.Create(output, new XmlWriterSettings { OmitXmlDeclaration = true });
 
             // Always written in the invariant culture, so numbers like 60.5 keep a dot whatever
             // the user's locale.
@@ -147,8 +147,8 @@ namespace WelmeBex.Graphing
             }
 
             writer.WriteStartElement("Graphs");
-            // Disabled items are left out of the file entirely.
-            foreach (var item in graphItems.Where(item => item.Enabled))
+            // Disabled items are written too, each item saving its own enabled state.
+            foreach (var item in graphItems)
             {
                 item.ToXml(writer, cultureInfo);
             }
