@@ -144,7 +144,7 @@ namespace WelmeBex.Graphing
         public void Save(string fileName)
         {
             var output = new StringWriter();
-            var writer = XmlWriter.Create(output);
+            var writer = XmlWriter.Create(output, new XmlWriterSettings { OmitXmlDeclaration = true });
 
             ToXml(writer, CultureInfo.InvariantCulture);
 
