@@ -121,6 +121,10 @@ namespace WelmeBex.Utilities
         /// </summary>
         public void CreateNewDefaultDashboardsAndLinkToAllVehicles(IList<Vehicle> vehicles)
         {
+            // Are there defaults defined?
+            if (defaultDashboardCreator == null)
+                return;
+
             // Delete all existing dashboard files.
             deleteAllDashboardFiles();
 
