@@ -73,8 +73,8 @@ namespace WelmeBex.Utilities.DashboardManagement
 
                 if (activeVehicleDashboardIds.Contains(vehicleDashboardId))
                 {
-                    // First throws if no entry has a DashboardId equal to the stored id.
-                    var item = Repository.DashboardInformationList.First(d => d.DashboardId == vehicleDashboardId);
+                    // First throws if no entry has a VehicleDashboardId equal to the stored id.
+                    var item = Repository.DashboardInformationList.First(d => d.VehicleDashboardId == vehicleDashboardId);
                     item.IsActive = true;
                     Repository.Update(item);
                 }
