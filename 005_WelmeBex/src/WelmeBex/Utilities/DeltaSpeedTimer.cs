@@ -124,7 +124,7 @@ namespace WelmeBex.Utilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected virtual void Start()
         {
-            if (speedThresholds == null)
+            if (speedThresholds == null || speedThresholds.Count == 0)
                 initSpeedThresholds();
 
             // 'Start' is performed prior to updating of the readings.  Therefore, do not attempt to check for stop
@@ -304,14 +304,11 @@ namespace WelmeBex.Utilities
         /// </summary>
         /// <param name="speed">The current speed of the vehicle to check.</param>
         protected void MonitorForTrigger(double speed) {
-            //Make sure not set to auto disable mode
-            isEnabled = autoDisable == false;
-
             // The speed must be strictly greater than the start threshold; the value -1 written on
             // disconnect never triggers a run.
             if (speed > startSpeedThreshold)
             {
-                isEnabled = false;
+                totalTimeMs = 0;
                 Status = PerformanceTimerStatus.Running;
                 OnPerformanceTimerStatusUpdated(new PerformanceTimerStatusEventArgs(Status));
                 OnRunStarted(EventArgs.Empty);
