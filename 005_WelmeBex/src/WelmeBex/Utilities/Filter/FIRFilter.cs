@@ -135,6 +135,8 @@ namespace WelmeBex.Utilities.Filter
 		/// </summary>
 		public void ToXml(XmlWriter writer, CultureInfo cultureInfo)
 		{	
+			lock (m_lock)
+			{
 			writer.WriteStartElement("NumberOfTaps");
 			
 			writer.WriteString(NumberOfTaps.ToString(cultureInfo));
@@ -159,6 +161,7 @@ namespace WelmeBex.Utilities.Filter
 			}
 			
 			writer.WriteEndElement();
+			}
 		}
 		
 		public void FromXml(XmlNode parentNode, CultureInfo cultureInfo)
@@ -186,13 +189,13 @@ namespace WelmeBex.Utilities.Filter
 			}
 			
 			// If the saved tap count differs from the current one, the restored window is
-			// discarded and both the sum and tap count revert to their values before the call.
+			// discarded, the sum is reset to zero and the tap count reverts to its value before the call.
 			// This keeps the queue consistent with m_numberOfTaps.
 			if (m_numberOfTaps != numberOfTaps)
 			{
 				m_queue.Clear();
 				
-				m_sum = filterOutput;
+				m_sum = 0.0;
 				
 				m_numberOfTaps = numberOfTaps;
 			}
