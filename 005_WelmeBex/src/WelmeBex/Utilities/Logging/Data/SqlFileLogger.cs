@@ -162,7 +162,7 @@ namespace WelmeBex.Utilities.Logging.Data
 			EventHandler eventHandler = ErrorOccurred;
 			if (eventHandler != null)
 			{
-				ErrorOccurred(this, e);
+				eventHandler(this, e);
 			}
 		}
 	}
