@@ -21,16 +21,26 @@ namespace WelmeBex.Utilities
 
             if (!File.Exists(DatabasePath))
             {
-                var db = new SQLiteConnection(DatabasePath);
-                // All five tables are created in one transaction, so a failure leaves no partial
-                // schema committed.
-                db.BeginTransaction();
-                db.CreateTable<QuarterMileResults>();
-                db.CreateTable<SpeedResults>();
-                db.CreateTable<DistanceResults>();
-                db.CreateTable<TopSpeedResults>();
-                db.CreateTable<DeltaSpeedResults>();
-                db.Commit();
+                try
+                {
+                    using (var db = new SQLiteConnection(DatabasePath))
+                    {
+                        // All five tables are created in one transaction, so a failure leaves no partial
+                        // schema committed.
+                        db.BeginTransaction();
+                        db.CreateTable<QuarterMileResults>();
+                        db.CreateTable<SpeedResults>();
+                        db.CreateTable<DistanceResults>();
+                        db.CreateTable<TopSpeedResults>();
+                        db.CreateTable<DeltaSpeedResults>();
+                        db.Commit();
+                    }
+                }
+                catch
+                {
+                    File.Delete(DatabasePath);
+                    throw;
+                }
             }
         }
 
@@ -40,7 +50,7 @@ namespace WelmeBex.Utilities
         /// </summary>
         public static void StoreQuarterMileResults(QuarterMileResults results)
         {
-            var database = new SQLiteConnection(DatabasePath);
+            using (var database = new SQLiteConnection(DatabasePath))
             database.RunInTransaction(() =>
             {
                 database.Insert(results);
@@ -60,7 +70,7 @@ namespace WelmeBex.Utilities
         
         public static void DeleteQuarterMileResults(int quarterMileId)
         {
-            var database = new SQLiteConnection(DatabasePath);
+            using (var database = new SQLiteConnection(DatabasePath))
             database.RunInTransaction(() =>
             {
                 // These queries are lazy and are only run when the loops enumerate them, inside
@@ -87,7 +97,7 @@ namespace WelmeBex.Utilities
 
         public static void StoreDeltaSpeedResults(DeltaSpeedResults results)
         {
-            var database = new SQLiteConnection(DatabasePath);
+            using (var database = new SQLiteConnection(DatabasePath))
             database.RunInTransaction(() =>
             {
                 database.Insert(results);
@@ -100,7 +110,7 @@ namespace WelmeBex.Utilities
         /// </summary>
         public static void ResetDeltaSpeedResultsForVehicle(string vehicleFingerprint)
         {
-            var database = new SQLiteConnection(DatabasePath);
+            using (var database = new SQLiteConnection(DatabasePath))
             database.RunInTransaction(() =>
             {
                 foreach (var item in database.Table<DeltaSpeedResults>())
