@@ -109,7 +109,7 @@ namespace WelmeBex.Utilities
                     QuarterMileDistanceThresholdReachedEventArgs e = new QuarterMileDistanceThresholdReachedEventArgs(
                         kvp.Key, kvp.Value.Threshold, totalTimeMs, currentSpeed);
 
-                    StoreDistanceResult((double)kvp.Key / 10280.0, kvp.Value.ElapsedMilliseconds);
+                    StoreDistanceResult(kvp.Value.Threshold, kvp.Value.ElapsedMilliseconds);
 
                     OnDistanceThresholdReached(e);
                 }
