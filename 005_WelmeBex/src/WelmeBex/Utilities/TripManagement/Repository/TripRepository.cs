@@ -135,7 +135,7 @@ namespace WelmeBex.Utilities.TripManagement.Repository
 
             // Create a trip table if and only if
             // the trip version table doesn't already exist
-            if (Database.FindWithQuery<obsolete_TripVersion>("SELECT COUNT(*) FROM sqlite_master WHERE type = 'table' AND name = 'TripVersion';") is null)
+            if (Database.ExecuteScalar<int>("SELECT COUNT(*) FROM sqlite_master WHERE type = 'table' AND name = 'TripVersion';") == 0)
             {
                 // The Trip table is created only when no TripVersion table exists, so older
                 // databases keep the trip schema they already have.
