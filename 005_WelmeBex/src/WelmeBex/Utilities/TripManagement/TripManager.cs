@@ -71,17 +71,17 @@ namespace WelmeBex.Utilities.TripManagement
 					maxDate = DateTime.MaxValue;
 					break;
 				case TimeFrame.Week:
-					// The first step jumps back 8 days per earlier week, then steps back one day
+					// The first step jumps back 7 days per earlier week, then steps back one day
 					// at a time to a Sunday. For example, on a Wednesday with 1 earlier week: back
-					// 8 days to the Tuesday before last, then 2 more days to a Sunday, giving a
+					// 7 days to last Wednesday, then 3 more days to a Sunday, giving a
 					// 7-day window.
-					numAddDays = -8;
+					numAddDays = -7;
 					minDate = DateTime.Now;
 					numAddDays *= numPreviousTimeFrames;
+					minDate = minDate.AddDays(numAddDays);
 					while (minDate.DayOfWeek != DayOfWeek.Sunday)
 					{
-						minDate = minDate.AddDays(numAddDays);
-						numAddDays = -1;
+						minDate = minDate.AddDays(-1);
 					}
 					maxDate = minDate.AddDays(7);
 					break;
