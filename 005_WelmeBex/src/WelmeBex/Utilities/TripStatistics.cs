@@ -294,7 +294,7 @@ namespace WelmeBex.Utilities
         /// Gets the duration.
         /// </summary>
         /// <value>The duration.</value>
-        public TimeSpan Duration { get { return EndTime - StartTime; } }
+        public TimeSpan Duration { get { return (inProgress && EndTime < StartTime ? DateTime.Now : EndTime) - StartTime; } }
 
         // End Time - Start Time of trip.
 
