@@ -206,14 +206,14 @@ namespace WelmeBex.Utilities.VehicleManagement.Repository
 			}
 			finally
 			{
-				if (database is object) { database.Close(); }
+				if (database is object) { Database = null; }
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.AggressiveInlining)]
 		public void DeleteVehicleData(Vehicle vehicle)
 		{
-			using (SQLiteConnection database = Database)
+			SQLiteConnection database = Database;
 			{
 				DeleteVehicleData(database, vehicle);
 			}
@@ -342,6 +342,7 @@ namespace WelmeBex.Utilities.VehicleManagement.Repository
 				}
 				catch (Exception ex)
 				{
+					Utilities.LogException(nameof(VehicleRepository), "An error occurred while creating the vehicles database indexes.", ex);
 				}
 
 				#endregion
@@ -443,9 +444,8 @@ namespace WelmeBex.Utilities.VehicleManagement.Repository
 							var vehicleFix = sqlConnection.Query<VehicleUniqueIdFixer>($@"select * from {nameof(Vehicle)}");
 							foreach (var vehicle in vehicleFix)
 							{
-								if (!string.IsNullOrEmpty(vehicle.UniqueId))
+								if (!string.IsNullOrEmpty(vehicle.UniqueId) && Guid.TryParse(vehicle.UniqueId, out Guid uniqueId))
 								{
-									var uniqueId = Guid.Parse(vehicle.UniqueId);
 									var uniqueIdStr = uniqueId.ToString();
 
 									if (string.Compare(vehicle.UniqueId, uniqueIdStr, true) != 0)
@@ -458,6 +458,7 @@ namespace WelmeBex.Utilities.VehicleManagement.Repository
 						}
 						catch (Exception ex)
 						{
+							Utilities.LogException(nameof(VehicleRepository), "An error occurred while normalizing vehicle unique ids.", ex);
 						}
 
 						try
@@ -577,7 +578,7 @@ namespace WelmeBex.Utilities.VehicleManagement.Repository
 								var OBD2uuid = sqlConnection.Execute($@"update {table} set VehicleId = ? " +
 									$@"where {nameof(ActiveVehicleEntry.VehicleEntryId)} = ?", vehicle.Identifier.UniqueId.ToString(), vehicle.EntryId.ToString());
 								var EntryId = sqlConnection.Execute($@"update {table} set VehicleId = ? " +
-									$@"where {nameof(ActiveVehicleEntry.VehicleEntryId)} = ?", vehicle.EntryId.ToString(), vehicle.EntryId.ToString());
+									$@"where {nameof(ActiveVehicleEntry.VehicleEntryId)} = ?", vehicle.Identifier.UniqueId.ToString(), vehicle.EntryId.ToString());
 
 								if (EntryId == 1)
 								{
@@ -588,9 +589,12 @@ namespace WelmeBex.Utilities.VehicleManagement.Repository
 						}
 					});
 					string migrationName2 = prevPopulationDataMigrationName + "_2";
-					if (!migrations.Any(m => m.Name == migrationName2))
+					if (!vehicleMigrations.Any(m => m.Name == migrationName2))
 					{
-						migrations.Add(new MigrationHistory() { Name = migrationName2 });
+						if (!migrations.Any(m => m.Name == migrationName2))
+						{
+							migrations.Add(new MigrationHistory() { Name = migrationName2 });
+						}
 
 						Telemetry.Event($"Migration (STARTED): {migrationName2}");
 
@@ -734,6 +738,7 @@ namespace WelmeBex.Utilities.VehicleManagement.Repository
 			}
 			catch (Exception ex)
 			{
+				throw;
 			}
 
 #if DEBUG
@@ -882,7 +887,7 @@ namespace WelmeBex.Utilities.VehicleManagement.Repository
 		[MethodImpl(MethodImplOptions.AggressiveInlining)]
 		public void InitializeStoredVehicleDataItemTable()
 		{
-			using (SQLiteConnection database = Database)
+			SQLiteConnection database = Database;
 			{
 				database.CreateTable<StoredVehicleDataItem>();
 			}
@@ -891,7 +896,7 @@ namespace WelmeBex.Utilities.VehicleManagement.Repository
 		[MethodImpl(MethodImplOptions.AggressiveInlining)]
 		public void IntializeActiveVehicleEntryTable()
 		{
-			using (SQLiteConnection database = Database)
+			SQLiteConnection database = Database;
 			{
 				database.CreateTable<ActiveVehicleEntry>();
 			}
@@ -910,7 +915,7 @@ namespace WelmeBex.Utilities.VehicleManagement.Repository
 			}
 			finally
 			{
-				if (database is object) { database.Close(); }
+				if (database is object) { Database = null; }
 			}
 		}
 
@@ -927,7 +932,7 @@ namespace WelmeBex.Utilities.VehicleManagement.Repository
 			}
 			finally
 			{
-				if (database is object) { database.Close(); }
+				if (database is object) { Database = null; }
 			}
 		}
 
@@ -941,7 +946,7 @@ namespace WelmeBex.Utilities.VehicleManagement.Repository
 		[MethodImpl(MethodImplOptions.AggressiveInlining)]
 		public void Update(VehicleTripMeterState tripMeterState)
 		{
-			using (SQLiteConnection database = Database)
+			SQLiteConnection database = Database;
 			{
 				database.Execute($"UPDATE {nameof(VehicleTripMeterState)} SET " +
 					$"{nameof(VehicleTripMeterState.IsOn)}=?," +
@@ -970,11 +975,11 @@ namespace WelmeBex.Utilities.VehicleManagement.Repository
 				isvUniqueId = null;
 			}
 
-			VehicleIdentifier storedIdentifier = sqlConnection.Query<VehicleIdentifier>("select * from Vehicle where UniqueId=?", vehicle?.Identifier.UniqueId.ToString()).FirstOrDefault();
+			VehicleIdentifier storedIdentifier = sqlConnection.Query<VehicleIdentifier>("select * from Vehicle where UniqueId=?", vehicle?.Identifier?.UniqueId.ToString()).FirstOrDefault();
 
 			activeVehicleEntry.VehicleId = isvUniqueId;
-			activeVehicleEntry.VehicleEntryId = vehicle.EntryId;
-			activeVehicleEntry.LastVehicleUniqueId = storedIdentifier.UniqueId;
+			activeVehicleEntry.VehicleEntryId = vehicle is object ? vehicle.EntryId : default;
+			activeVehicleEntry.LastVehicleUniqueId = storedIdentifier is object ? storedIdentifier.UniqueId : default;
 			sqlConnection.InsertOrReplace(activeVehicleEntry);
 		}
 
