@@ -190,6 +190,7 @@ namespace WelmeBex.Utilities.VehicleManagement
                     throw new Exception("Unsupported connection method!");
             }
 
+            enhancedToyota = activeVehicle as EnhancedToyotaVehicle;
             if (enhancedToyota != null)
             {
                 enhancedToyota.SetEnhancedDiagnosticsPerformed(
