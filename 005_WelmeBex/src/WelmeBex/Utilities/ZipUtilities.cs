@@ -77,7 +77,9 @@ namespace WelmeBex.Utilities
             {
                 // The buffer is sized from the entry's uncompressed Size.
                 var buffer = new byte[zipEntry.Size];
-                inputStream.Read(buffer, 0, buffer.Length);
+                int offset = 0, read;
+                while (offset < buffer.Length && (read = inputStream.Read(buffer, offset, buffer.Length - offset)) > 0)
+                    offset += read;
                 return buffer;
             }
         }
