@@ -16,9 +16,9 @@ namespace WelmeBex.Vehicles.Database
     public class VehicleMakeManifest
     {
         [SpecialName( "a" )]
-        public string Version { set; internal get; }
+        public string Version { set; get; }
         [SpecialName( "b" )]
-        public string DatabaseSignature { set; internal get; }
+        public string DatabaseSignature { set; get; }
 
         /// <summary>
         /// Overwrites any existing file at the path and writes UTF-8.
