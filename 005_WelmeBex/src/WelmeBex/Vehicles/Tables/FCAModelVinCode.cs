@@ -22,6 +22,7 @@ namespace WelmeBex.Vehicles.Tables
 		[AutoIncrement]
 		public int Id
 		{
+			get { return id; }
 			set { id = value; }
 		}
 
@@ -31,6 +32,7 @@ namespace WelmeBex.Vehicles.Tables
 		[Indexed]
 		public int VehicleYear
 		{
+			get { return vehicleYear; }
 			set { vehicleYear = value; }
 		}
 
@@ -38,12 +40,14 @@ namespace WelmeBex.Vehicles.Tables
 		[Preserve(Conditional = true)]
 		public int VehicleMakeId
 		{
+			get { return vehicleMakeId; }
 			set { vehicleMakeId = value; }
 		}
 
 		[Indexed]
 		public string ModelVinCode
 		{
+			get { return modelVinCode; }
 			set { modelVinCode = value; }
 		}
 
@@ -51,6 +55,7 @@ namespace WelmeBex.Vehicles.Tables
 		[Preserve(Conditional = true)]
 		public int VehicleModelId
 		{
+			get { return vehicleModelId; }
 			set { vehicleModelId = value; }
 		}
 
@@ -59,6 +64,7 @@ namespace WelmeBex.Vehicles.Tables
 		/// </summary>
 		public string FamilyCode
 		{
+			get { return familyCode; }
 			set { familyCode = value; }
 		}
 
