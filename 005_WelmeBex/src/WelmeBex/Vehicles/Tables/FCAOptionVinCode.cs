@@ -22,12 +22,14 @@ namespace WelmeBex.Vehicles.Tables
 		[AutoIncrement]
 		public int Id
 		{
+			get { return id; }
 			set { id = value; }
 		}
 
 		[Indexed]
 		public int VehicleYear
 		{
+			get { return vehicleYear; }
 			set { vehicleYear = value; }
 		}
 
@@ -38,18 +40,21 @@ namespace WelmeBex.Vehicles.Tables
 		[Indexed]
 		public int VehicleModelId
 		{
+			get { return vehicleModelId; }
 			set { vehicleModelId = value; }
 		}
 
 		[Indexed]
 		public string FamilyCode
 		{
+			get { return familyCode; }
 			set { familyCode = value; }
 		}
 
 		[Indexed]
 		public string OptionVinCode
 		{
+			get { return optionVinCode; }
 			set { optionVinCode = value; }
 		}
 
@@ -59,6 +64,7 @@ namespace WelmeBex.Vehicles.Tables
 		{
 			// Points to the VehicleBuild row that supplies the option and enhanced diagnostics
 			// data.
+			get { return vehicleBuildId; }
 			set { vehicleBuildId = value; }
 		}
 
