@@ -22,12 +22,14 @@ namespace WelmeBex.Vehicles.Tables
 		[AutoIncrement]
 		public int Id
 		{
+			get { return id; }
 			set { id = value; }
 		}
 
 		[Indexed]
 		public int VehicleYear
 		{
+			get { return vehicleYear; }
 			set { vehicleYear = value; }
 		}
 
@@ -35,6 +37,7 @@ namespace WelmeBex.Vehicles.Tables
 		[Preserve(Conditional = true)]
 		public int VehicleMakeId
 		{
+			get { return vehicleMakeId; }
 			set { vehicleMakeId = value; }
 		}
 
@@ -44,6 +47,7 @@ namespace WelmeBex.Vehicles.Tables
 		[Indexed]
 		public string ModelVinCode
 		{
+			get { return modelVinCode; }
 			set { modelVinCode = value; }
 		}
 
@@ -51,6 +55,7 @@ namespace WelmeBex.Vehicles.Tables
 		[Preserve(Conditional = true)]
 		public int VehicleModelId
 		{
+			get { return vehicleModelId; }
 			set { vehicleModelId = value; }
 		}
 
@@ -59,6 +64,7 @@ namespace WelmeBex.Vehicles.Tables
 		public int VehicleOptionId
 		{
 			// Refers to the VehicleOption table.
+			get { return vehicleOptionId; }
 			set { vehicleOptionId = value; }
 		}
 
