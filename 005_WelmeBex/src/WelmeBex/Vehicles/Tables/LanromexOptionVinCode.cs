@@ -21,18 +21,21 @@ namespace WelmeBex.Vehicles.Tables
 		[AutoIncrement]
 		public int Id
 		{
+			get { return id; }
 			set { id = value; }
 		}
 
 		[Indexed]
 		public int VehicleYear
 		{
+			get { return vehicleYear; }
 			set { vehicleYear = value; }
 		}
 
 		[Indexed]
 		public int VehicleModelId
 		{
+			get { return vehicleModelId; }
 			set { vehicleModelId = value; }
 		}
 
@@ -42,6 +45,7 @@ namespace WelmeBex.Vehicles.Tables
 		[Indexed]
 		public string OptionVinCode
 		{
+			get { return optionVinCode; }
 			set { optionVinCode = value; }
 		}
 
@@ -50,6 +54,7 @@ namespace WelmeBex.Vehicles.Tables
 		public int VehicleBuildId
 		{
 			// The decoder reads the build through this id to get the option and the enhanced flag.
+			get { return vehicleBuildId; }
 			set { vehicleBuildId = value; }
 		}
 
