@@ -20,6 +20,7 @@ namespace WelmeBex.Vehicles.Tables
 		[Preserve(Conditional = true)]
 		public int Id
 		{
+			get { return id; }
 			set { id = value; }
 		}
 
@@ -27,6 +28,7 @@ namespace WelmeBex.Vehicles.Tables
 		[Preserve(Conditional = true)]
 		public int Year
 		{
+			get { return year; }
 			set { year = value; }
 		}
 
@@ -34,6 +36,7 @@ namespace WelmeBex.Vehicles.Tables
 		[Preserve(Conditional = true)]
 		public int MakeId
 		{
+			get { return makeId; }
 			set { makeId = value; }
 		}
 
@@ -41,6 +44,7 @@ namespace WelmeBex.Vehicles.Tables
 		[Preserve(Conditional = true)]
 		public int ModelId
 		{
+			get { return modelId; }
 			set { modelId = value; }
 		}
 
@@ -48,6 +52,7 @@ namespace WelmeBex.Vehicles.Tables
 		[Preserve(Conditional = true)]
 		public int OptionId
 		{
+			get { return optionId; }
 			set { optionId = value; }
 		}
 
@@ -79,6 +84,7 @@ namespace WelmeBex.Vehicles.Tables
 		[Preserve(Conditional = true)]
 		public bool EnhancedAvailable
 		{
+			get { return enhancedAvailable; }
 			set { enhancedAvailable = value; }
 		}
 
@@ -88,12 +94,14 @@ namespace WelmeBex.Vehicles.Tables
 		[Preserve(Conditional = true)]
 		public string EnhancedMinVersion
 		{
+			get { return enhancedMinVersion; }
 			set { enhancedMinVersion = value; }
 		}
 
 		[Preserve(Conditional = true)]
 		public string EnhancedMaxVersion
 		{
+			get { return enhancedMaxVersion; }
 			set { enhancedMaxVersion = value; }
 		}
 
