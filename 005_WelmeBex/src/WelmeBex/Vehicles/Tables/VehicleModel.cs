@@ -21,6 +21,7 @@ namespace WelmeBex.Vehicles.Tables
 		[Preserve(Conditional = true)]
 		public int Id
 		{
+			get { return id; }
 			set { id = value; }
 		}
 
@@ -30,6 +31,7 @@ namespace WelmeBex.Vehicles.Tables
 		public string Model
 		{
 			// NOCASE collation makes model lookups ignore case in SQLite comparisons.
+			get { return model; }
 			set { model = value; }
 		}
 
