@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Security.AccessControl;
+using System.Security.Principal;
 using Microsoft.Win32;
 
 namespace InstallationHelper
@@ -14,8 +15,8 @@ namespace InstallationHelper
                 // primary function: Create folder and give everyone read/write access to it
                 if (args[0] == "/p")
                 {
-                    // Any failure, such as a denied permission change, is swallowed silently, so
-                    // the exit code never reports success or failure.
+                    // Any failure, such as a denied permission change, is written out and
+                    // reported through a non-zero exit code.
                     try
                     {
                         // Without a folder name after /p nothing happens.
@@ -28,8 +29,14 @@ namespace InstallationHelper
                             CreateFolderAndGiveEveryoneReadWriteAccess(winAppData);
                         }
                     }
-                    catch
+                    catch (PlatformNotSupportedException)
                     {
+                        // Access rules can't be set here (Mono): the folder is made and the rule skipped.
+                    }
+                    catch (Exception e)
+                    {
+                        Console.WriteLine(e.ToString());
+                        Environment.ExitCode = 1;
                     }
                 }
 
@@ -78,7 +85,7 @@ namespace InstallationHelper
             var ds = info.GetAccessControl();
 
             // define the rule set to grant
-            FileSystemAccessRule fsar = new FileSystemAccessRule("Users",
+            FileSystemAccessRule fsar = new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.BuiltinUsersSid, null),
                 FileSystemRights.ReadData | FileSystemRights.WriteData | FileSystemRights.AppendData | FileSystemRights.ReadExtendedAttributes | FileSystemRights.WriteExtendedAttributes | FileSystemRights.ReadAttributes | FileSystemRights.WriteAttributes | FileSystemRights.Delete | FileSystemRights.ReadPermissions,
                 InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit,
                 PropagationFlags.None,
