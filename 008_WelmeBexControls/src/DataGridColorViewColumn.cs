@@ -34,16 +34,16 @@ namespace WelmeBex.Controls
             {
                 // When the cell is selected, the selection back color is used so the stroke stays
                 // visible on the highlight.
-                using (System.Drawing.SolidBrush cellBackground = new SolidBrush(Selected ? cellStyle.SelectionBackColor : cellStyle.BackColor))
+                using (System.Drawing.SolidBrush cellBackground = new SolidBrush((cellState & DataGridViewElementStates.Selected) == DataGridViewElementStates.Selected ? cellStyle.SelectionBackColor : cellStyle.BackColor))
                 {
                     graphics.FillRectangle(cellBackground, cellBounds);
                 }
             }
 
-            if ((paintParts & DataGridViewPaintParts.ContentForeground) == DataGridViewPaintParts.ContentForeground)
+            if ((paintParts & DataGridViewPaintParts.ContentForeground) == DataGridViewPaintParts.ContentForeground && value is Color)
             {
-                // The value must be a boxed Color. A null or a value of another type makes the
-                // cast throw.
+                // Only a boxed Color is drawn. A null or a value of another type draws no
+                // stroke.
                 using (System.Drawing.Pen penColor = new Pen((Color)value, 4))
                 {
                     var center = cellBounds.Y + (cellBounds.Height / 2);
