@@ -166,6 +166,7 @@ namespace WelmeBex.Controls
 
         protected override void OnPaint(PaintEventArgs e)
         {
+            base.OnPaint(e);
             try
             {
                 Graphics g = e.Graphics;
