@@ -191,6 +191,8 @@ namespace WelmeBex.Controls
             path.AddLine(grabberArcRect2.Left, grabberArcRect2.Top + percentHeight / 2, arcRect.Left, arcRect.Bottom - acrossHeight / 2);
         }
 
+        private ContextMenuStrip designMenu;
+
         /// <summary>
         /// Set this control's design time properties and menu
         /// </summary>
@@ -198,11 +200,11 @@ namespace WelmeBex.Controls
         {
             // If a menu is already assigned, it is kept as it is and no items are added. Turning
             // editing off removes any menu, including one assigned from outside.
-            if (allowDesignTime)
+            if (allowDesignTime && DesignTime)
             {
                 if (ContextMenuStrip == null)
                 {
-                    ContextMenuStrip = new ContextMenuStrip();
+                    ContextMenuStrip = designMenu = new ContextMenuStrip();
                     ContextMenuStrip.Items.Add(Strings.DeleteText, null, new EventHandler(Delete_OnClick));
                     ContextMenuStrip.Items.Add(Strings.BringtoFrontText, null, new EventHandler(BringToFront_OnClick));
                     ContextMenuStrip.Items.Add(Strings.SendtoBackText, null, new EventHandler(SendToBack_OnClick));
@@ -212,6 +214,8 @@ namespace WelmeBex.Controls
             else
             {
                 ContextMenuStrip = null;
+                designMenu?.Dispose();
+                designMenu = null;
             }
         }
 
@@ -925,9 +929,15 @@ namespace WelmeBex.Controls
         /// <param name="e"></param>
         void HookedMouseMove(object sender, MouseEventArgs e)
         {
-            // Coordinates in e are relative to the sender. For the docked child they match the
-            // container's, because it fills the container from the origin.
-            OnMouseMove(e);
+            // Coordinates in e are relative to the sender, so they are converted to the
+            // container's before use.
+            OnMouseMove(ToContainerArgs(sender, e));
+        }
+
+        private MouseEventArgs ToContainerArgs(object sender, MouseEventArgs e)
+        {
+            Point p = PointToClient(((Control)sender).PointToScreen(e.Location));
+            return new MouseEventArgs(e.Button, e.Clicks, p.X, p.Y, e.Delta);
         }
 
         /// <summary>
@@ -937,7 +947,7 @@ namespace WelmeBex.Controls
         /// <param name="e"></param>
         void HookedMouseUp(object sender, MouseEventArgs e)
         {
-            OnMouseUp(e);
+            OnMouseUp(ToContainerArgs(sender, e));
         }
 
 
@@ -948,7 +958,7 @@ namespace WelmeBex.Controls
         /// <param name="e"></param>
         void HookdMouseDown(object sender, MouseEventArgs e)
         {
-            OnMouseDown(e);
+            OnMouseDown(ToContainerArgs(sender, e));
         }
 
         /// <summary>
