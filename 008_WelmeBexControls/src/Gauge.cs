@@ -94,6 +94,7 @@ namespace WelmeBex.Controls
         /// </summary>
         private float _redLineStartValue = 0;
         private Font _numberFont;
+        private readonly Font _defaultNumberFont;
         private string _bottomLabel = null;
         private int _borderWidth = 14;
         private int _tickLength = 10;
@@ -132,7 +133,7 @@ namespace WelmeBex.Controls
             _drawOnParent = drawOnParent;
 
             InitializeComponent();
-            _numberFont = new Font("Calibri", 12.0f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            _numberFont = _defaultNumberFont = new Font("Calibri", 12.0f, FontStyle.Regular, GraphicsUnit.Point, 0);
             DoubleBuffered = true;
 
             // The drawing thread polls _actualValue every _refreshInterval milliseconds and moves
@@ -1270,6 +1271,13 @@ namespace WelmeBex.Controls
                 {
                     components.Dispose();
                 }
+                if (_background != null)
+                {
+                    _background.Dispose();
+                    _background = null;
+                }
+                if (_defaultNumberFont != null)
+                    _defaultNumberFont.Dispose();
             }
             base.Dispose(disposing);
         }
