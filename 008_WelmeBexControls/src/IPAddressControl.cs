@@ -108,8 +108,8 @@ namespace WelmeBex.Controls
                 try
                 {
                     var bytes = value?.GetAddressBytes();
-                    // A null address clears all four boxes.
-                    if (bytes == null || bytes.Length < 4)
+                    // A null or non-IPv4 address clears all four boxes.
+                    if (bytes == null || bytes.Length != 4)
                     {
                         _Octet1.Clear();
                         _Octet2.Clear();
