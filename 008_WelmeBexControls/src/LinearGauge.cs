@@ -38,12 +38,13 @@ namespace WelmeBex.Controls
         private Orientation _Orientation;
         private string _DisplayName;
         private Font _NumberFont;
+        private Font _OwnedNumberFont;
         private IContainer components = null;
 
         public LinearGauge()
         {
             // A copy, so the tick labels keep their own font when Font is changed later.
-            _NumberFont = (Font)Font.Clone();
+            _NumberFont = _OwnedNumberFont = (Font)Font.Clone();
             SetStyle(
                 ControlStyles.OptimizedDoubleBuffer
                 | ControlStyles.AllPaintingInWmPaint
@@ -277,6 +278,7 @@ namespace WelmeBex.Controls
             set
             {
                 base.Font = value;
+                CalculateDisplayArea();
                 Invalidate();
             }
         }
@@ -676,6 +678,8 @@ namespace WelmeBex.Controls
             {
                 components.Dispose();
             }
+            if (disposing && _OwnedNumberFont != null)
+                _OwnedNumberFont.Dispose();
             base.Dispose(disposing);
         }
 
