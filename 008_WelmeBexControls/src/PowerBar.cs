@@ -292,7 +292,7 @@ namespace WelmeBex.Controls
             get { return units; }
             set
             {
-                if (!units.Equals(value))
+                if (!string.Equals(units, value))
                 {
                     units = value;
                     Invalidate();
