@@ -61,7 +61,7 @@ namespace WelmeBex.Controls
         {
             InitializeComponent();
             this.DoubleBuffered = true;
-            BackColor = Color.Transparent;
+            base.BackColor = Color.Transparent;
         }
 
         public int BorderWidth
@@ -525,6 +525,11 @@ namespace WelmeBex.Controls
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && (bitmap != null))
+            {
+                bitmap.Dispose();
+                bitmap = null;
             }
             base.Dispose(disposing);
         }
