@@ -143,6 +143,7 @@ namespace History
         {
             SQLiteConnection self = this.bgz;
             self.CreateTable<T>();
+            items = new List<T>(items);
             foreach (T item in items)
             {
                 item.__nbbee28d8a6192b03ce358275(vehicle.bbh);
