@@ -65,12 +65,22 @@ namespace App.Interface
 				return Task.CompletedTask;
 			}
 
+			var tcs = new TaskCompletionSource<bool>();
+
 			obj.BeginInvoke((Action)(async () =>
 			{
-				await task().ConfigureAwait(continueOnCapturedContext: false);
+				try
+				{
+					await task().ConfigureAwait(continueOnCapturedContext: false);
+					tcs.TrySetResult(true);
+				}
+				catch(Exception e)
+				{
+					tcs.TrySetException(e);
+				}
 			}));
 
-			return Task.CompletedTask;
+			return tcs.Task;
 		}
 
 		/// <summary>
