@@ -140,6 +140,7 @@ namespace WelmeBex.Controls
 
 		private void StartExternalApplication()
 		{
+			m_bAppStarted = true;
 			ThreadHelper.AsyncExecute(new MethodInvoker(() =>
 			{
 				try
@@ -253,6 +254,8 @@ namespace WelmeBex.Controls
 
 		private void ExternalApplicationContainer_Disposed(object sender, EventArgs e)
 		{
+			if (m_formOwner != null)
+				m_formOwner.LocationChanged -= ExternalApplicationContainer_SizeChanged;
 			RestoreEmbeddedWindow();
 		}
 
