@@ -212,10 +212,10 @@ namespace WelmeBex.Interfaces
                 case DerivativeMethod.CentralDifference:
                     for (int i = 1; i < result.Length - 1; i++)
                     {
-                        // The step is taken from the preceding interval only, so the span from i -
-                        // 1 to i + 1 is treated as twice that interval.
-                        sampleTime = time[i] - time[i - 1];
-                        result[i] = 0.5 / sampleTime * (data[i + 1] - data[i - 1]);
+                        // The step is the full span from i - 1 to i + 1, covering both
+                        // neighbouring intervals.
+                        sampleTime = time[i + 1] - time[i - 1];
+                        result[i] = 1.0 / sampleTime * (data[i + 1] - data[i - 1]);
                     }
                     sampleTime = time[result.Length - 1] - time[result.Length - 2];
                     result[result.Length - 1] = (data[result.Length - 1] - data[result.Length - 2]) / sampleTime;
