@@ -339,6 +339,10 @@ namespace WelmeBex.Interfaces.OBD2
                     {
                         Vehicle vehicle = _vehicles[row.Index];
                         VehicleDatabase.Delete(vehicle);
+                        if (null != ActiveVehicle && ActiveVehicle.General.VIN == vehicle.General.VIN)
+                        {
+                            ActiveVehicle = null;
+                        }
                     }
                     LoadVehicleList();
                 }
