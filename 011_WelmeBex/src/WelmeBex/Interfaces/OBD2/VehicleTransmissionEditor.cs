@@ -183,7 +183,9 @@ namespace WelmeBex.Interfaces.OBD2
 
                // Clears both the controls and the row styles before the rows are rebuilt for the
                // new count.
+               Control[] oldControls = tableLayoutPanelGears.Controls.Cast<Control>().ToArray();
                tableLayoutPanelGears.Controls.Clear();
+               foreach (Control c in oldControls) { c.Dispose(); }
                tableLayoutPanelGears.RowStyles.Clear();
 
                //
