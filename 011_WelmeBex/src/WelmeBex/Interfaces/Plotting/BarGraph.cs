@@ -188,8 +188,8 @@ namespace WelmeBex.Interfaces.Plotting
       _FormatDateAxis(new BarGraphData(), pane);
 
       pane.YAxis.Title.Text = "";
-      pane.YAxis.Scale.MinAuto = true;
       pane.YAxis.Scale.Min = 1;
+      pane.YAxis.Scale.MinAuto = true;
       pane.YAxis.Scale.MaxAuto = true;
       pane.Title.Text = ""; 
 
