@@ -1,7 +1,7 @@
 /*
  * Holds the display settings of a bar graph (graph type, back and fore colors, and whether the Y
- * axis shows zero) and raises SettingsChanged so listeners can redraw. The type and color setters
- * raise the event only when the value really changes, while ShowYAxisZero is stored silently.
+ * axis shows zero) and raises SettingsChanged so listeners can redraw. The property setters
+ * raise the event only when the value really changes.
  * FromXml and ToXml map each setting to a child element of the same name, and FromXml assigns the
  * fields directly, so reading raises no event. Clone and SetDefaults both go through Apply, which
  * copies all four fields and raises the event once.
@@ -103,9 +103,15 @@ namespace WelmeBex.Interfaces.Plotting
         public bool ShowYAxisZero
         {
             get { return mShowYAxisZero; }
-            // Unlike the other setters this raises no SettingsChanged, so a listener only sees the
-            // new value after another setting changes or Apply runs.
-            set { mShowYAxisZero = value; }
+            // Like the other setters this raises SettingsChanged only when the value changes.
+            set
+            {
+                if (mShowYAxisZero != value)
+                {
+                    mShowYAxisZero = value;
+                    OnSettingsChanged(EventArgs.Empty);
+                }
+            }
         }
 
         /// <summary>
