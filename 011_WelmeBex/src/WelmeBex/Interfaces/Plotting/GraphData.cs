@@ -397,7 +397,10 @@ namespace WelmeBex.Interfaces.Plotting
         {
             // Clearing the start time makes the next Add become X zero again; StartTime throws
             // until then.
-            mPoints.Clear();
+            lock (mSyncLock)
+            {
+                mPoints.Clear();
+            }
 
             // Reset start time
             mStartTime = null;
