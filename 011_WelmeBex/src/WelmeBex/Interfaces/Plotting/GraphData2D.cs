@@ -75,18 +75,18 @@ namespace WelmeBex.Interfaces.Plotting
             {
                 if ( closestPointPair.X < xValue )
                 {
-                    if( indexA != 0 )
-                        valueAtXIndex = MathUtilities.InterpolateLinear( xValue, pointPairList[indexA-1].X, pointPairList[indexA-1].Y, closestPointPair.X, closestPointPair.Y );
-                    else
-                        if( pointPairList.Count > 1 )
-                            valueAtXIndex = MathUtilities.InterpolateLinear( xValue, closestPointPair.X, closestPointPair.Y, pointPairList[indexA+1].X, pointPairList[indexA+1].Y );
-                }
-                else
-                    if ( indexA != pointPairList.Count - 1 )
+                    if( indexA != pointPairList.Count - 1 )
                         valueAtXIndex = MathUtilities.InterpolateLinear( xValue, closestPointPair.X, closestPointPair.Y, pointPairList[indexA+1].X, pointPairList[indexA+1].Y );
                     else
                         if( pointPairList.Count > 1 )
                             valueAtXIndex = MathUtilities.InterpolateLinear( xValue, pointPairList[indexA-1].X, pointPairList[indexA-1].Y, closestPointPair.X, closestPointPair.Y );
+                }
+                else
+                    if ( indexA != 0 )
+                        valueAtXIndex = MathUtilities.InterpolateLinear( xValue, pointPairList[indexA-1].X, pointPairList[indexA-1].Y, closestPointPair.X, closestPointPair.Y );
+                    else
+                        if( pointPairList.Count > 1 )
+                            valueAtXIndex = MathUtilities.InterpolateLinear( xValue, closestPointPair.X, closestPointPair.Y, pointPairList[indexA+1].X, pointPairList[indexA+1].Y );
             }
             return valueAtXIndex;
         }
