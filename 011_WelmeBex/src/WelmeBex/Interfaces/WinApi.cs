@@ -53,6 +53,8 @@ namespace WelmeBex.Interfaces
 			internal const int TOKEN_ADJUST_PRIVILEGES = 32;
 			[DllImport("user32.dll", EntryPoint="ExitWindowsEx")]
 			internal static extern int ExitWindowsEx(int uOptions, int dwReserved);
+			[DllImport("kernel32.dll", EntryPoint="CloseHandle", SetLastError=true)]
+			internal static extern bool CloseHandle(IntPtr hObject);
 			[DllImport("kernel32.dll", EntryPoint="GetCurrentProcess", ExactSpelling=true)]
 			internal static extern IntPtr GetCurrentProcess();
 			[DllImport("advapi32.dll", EntryPoint="OpenProcessToken", SetLastError=true, ExactSpelling=true)]
@@ -244,7 +246,7 @@ namespace WelmeBex.Interfaces
 
 				public const int WS_MINIMIZE = 536870912;
 
-				public const int WS_POPUP = -2147483647;
+				public const int WS_POPUP = -2147483648;
 			}
 		}
 
@@ -442,6 +444,10 @@ namespace WelmeBex.Interfaces
 				WinApi.SeShutdownPrivilege.LookupPrivilegeValue(null, "SeShutdownPrivilege", ref tOKENPRIVILEGE.Luid);
 				// Passes zero and null pointers so no previous privilege state is returned.
 				WinApi.SeShutdownPrivilege.AdjustTokenPrivileges(zero, false, ref tOKENPRIVILEGE, 0, WinApi.Impl.get_lpDeviceName(), WinApi.Impl.get_lpWindowName());
+				if (zero != IntPtr.Zero)
+				{
+					WinApi.SeShutdownPrivilege.CloseHandle(zero);
+				}
 				// 17 = EWX_SHUTDOWN (1) | EWX_FORCEIFHUNG (16).
 				WinApi.SeShutdownPrivilege.ExitWindowsEx(17, 0);
 			}
@@ -486,9 +492,9 @@ namespace WelmeBex.Interfaces
 			internal static bool SetParentWindow(IntPtr childWindow, IntPtr parentWindow)
 			{
 				int windowLongA = WinApi.Relay.GetWindowLongA(childWindow, -16);
-				// 2147483646 is the complement of the WS_POPUP constant in Ex (-2147483647),
-				// clearing those two bits before the window is reparented.
-				windowLongA = windowLongA & 2147483646;
+				// 2147483647 is the complement of the WS_POPUP constant in Ex (-2147483648),
+				// clearing that bit before the window is reparented.
+				windowLongA = windowLongA & 2147483647;
 				WinApi.Relay.SetWindowLongA(childWindow, -16, windowLongA);
 				// SetParent returns the previous parent; the method reports true only when that
 				// handle is nonzero.
