@@ -214,7 +214,8 @@ namespace WelmeBex.Plotting
                         points[i - startIndex] = ScaleToPlotPoint(i, _PlotData);
                     }
 
-                    e.DrawLines(pen, points);
+                    if (points.Length > 1)
+                        e.DrawLines(pen, points);
                 }
             }
         }
