@@ -148,7 +148,7 @@ namespace App.VehicleInterface
 			stringBuilder.Append(string.Format(StringTable.TextAt10842Len14(), this.Id));
 			for (int i = 0; i < ids.Length; i++)
 			{
-				if (stringBuilder.Length > 0)
+				if (i > 0)
 				{
 					stringBuilder.Append(',');
 				}
