@@ -18,7 +18,7 @@ namespace Adapters2
 		/// </summary>
 		public void Dispose()
 		{
-			((IDisposable)this.inner)?.Dispose();
+			(this.inner as IDisposable)?.Dispose();
 			this.inner = null;
 		}
 	}
