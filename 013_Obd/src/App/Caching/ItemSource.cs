@@ -109,7 +109,7 @@ namespace App.Caching
             Slot064 = new ExtendedArrayElement(CacheKeys.CacheKey064, 43, 0, isMultiByte: true, new VariantYu(4), FuelQuality.Unknown, MeasurementUnit.Ratio, new Scale(new ValueRange(0.0, 1.9988175), MeasurementUnit.Ratio), 8, (string)StringDecoder.ajgu());
             Slot065 = new ExtendedArrayElement(CacheKeys.CacheKey065, 43, 1, isMultiByte: true, new VariantYu(4), FuelQuality.Unknown, MeasurementUnit.Volts, new Scale(new ValueRange(0.0, 7.999), MeasurementUnit.Volts), 8, (string)StringDecoder.ajgr());
             Slot066 = new ArrayElement(CacheKeys.CacheKey066, 44, 0, isMultiByte: true, new VariantYv(1), FuelQuality.Unknown, MeasurementUnit.Percentage, Scale.PercentRange);
-            Slot067 = new ArrayElement(CacheKeys.CacheKey067, 45, 0, isMultiByte: true, new VariantYw(1), FuelQuality.Unknown, MeasurementUnit.Percentage, new Scale(new ValueRange(0.0, 99.21875), MeasurementUnit.Percentage));
+            Slot067 = new ArrayElement(CacheKeys.CacheKey067, 45, 0, isMultiByte: true, new VariantYw(1), FuelQuality.Unknown, MeasurementUnit.Percentage, new Scale(new ValueRange(-100.0, 99.21875), MeasurementUnit.Percentage));
             Slot068 = new ArrayElement(CacheKeys.CacheKey068, 46, 0, isMultiByte: true, new VariantYx(1), FuelQuality.Unknown, MeasurementUnit.Percentage, Scale.PercentRange);
             Slot069 = new ArrayElement(CacheKeys.CacheKey069, 47, 0, isMultiByte: true, new VariantYy(1), FuelQuality.Low, MeasurementUnit.Percentage, Scale.PercentRange);
             Slot070 = new ArrayElement(CacheKeys.CacheKey070, 48, 0, isMultiByte: true, new VariantYz(1), FuelQuality.VeryLow, MeasurementUnit.Quantity, new Scale(new ValueRange(0.0, 255.0), MeasurementUnit.Quantity));
