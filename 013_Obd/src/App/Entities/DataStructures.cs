@@ -2,7 +2,7 @@ using App.StringDecoding;
 
 namespace App.Entities
 {
-    [RecordTable(ColumnNames.ColumnKind.Kind43)]
+    [RecordTable(ColumnNames.ColumnKind.Name43)]
     public partial class FileHeader
     {
         private int liveDataId;
@@ -23,7 +23,7 @@ namespace App.Entities
         }
     }
 
-    [RecordTable(ColumnNames.ColumnKind.Kind48)]
+    [RecordTable(ColumnNames.ColumnKind.Name48)]
     public class FileSection
     {
         private int paramNameID;
@@ -34,7 +34,7 @@ namespace App.Entities
         private byte[] data;
     }
 
-    [RecordTable(ColumnNames.ColumnKind.Kind53)]
+    [RecordTable(ColumnNames.ColumnKind.Name53)]
     public class FileNote
     {
         private int favoriteListID;
