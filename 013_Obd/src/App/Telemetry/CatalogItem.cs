@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace App.Telemetry
 {
-  [TableMapping(ResourceKeys.ResourceSlot.Slot22)]
+  [TableMapping(ResourceKeys.ResourceSlot.SlotEntry22)]
   public partial class CatalogItem : Channels.IPacketHeader
   {
     /// <summary>
