@@ -71,6 +71,11 @@ namespace Bluetooth
         {
             CompleteScan();
 
+            var _device = _bluetoothLEDevice;
+            _bluetoothLEDevice = null;
+            _readWrite = null;
+            _device?.Dispose();
+
             var _session = _bleAdapterController;
             _bleAdapterController = null;
 
@@ -105,8 +110,17 @@ namespace Bluetooth
             // Dispose clears it.
             if (_bleAdapterController == null)
             {
-                _bleAdapterController = CreateConnection();
-                await _bleAdapterController.OpenAsync().ConfigureAwait(false);
+                var _newSession = CreateConnection();
+                try
+                {
+                    await _newSession.OpenAsync().ConfigureAwait(false);
+                }
+                catch
+                {
+                    _newSession.Dispose();
+                    throw;
+                }
+                _bleAdapterController = _newSession;
             }
 
             // Order matters: Bluetooth must be on before the device is prepared, and LE support is
@@ -139,14 +153,19 @@ namespace Bluetooth
                     else
                     {
                         Context.Log((string)StringDecoder.SelectedDeviceServicesDoNotMatch(), LogLevel2.LogLevel.Debug);
-                        // On failure the selected device stays assigned, so the check below falls
-                        // through to the paired-device search.
+                        // On failure the selected device is reset and released, so the check below
+                        // falls through to the paired-device search.
+                        _bluetoothLEDevice.Reset();
+                        _bluetoothLEDevice.Dispose();
+                        _bluetoothLEDevice = null;
                         CompleteScan();
                     }
                 }
                 else
                 {
                     Context.Log((string)StringDecoder.SelectedDeviceConnectionTimedOut(), LogLevel2.LogLevel.Debug);
+                    _bluetoothLEDevice.Dispose();
+                    _bluetoothLEDevice = null;
                     CompleteScan();
                 }
             }
