@@ -88,9 +88,9 @@ namespace Bluetooth
         /// <summary>
         /// Tries each profile known for this device name in order, and keeps the first one whose
         /// read and write channels are both found. Characteristic fields assigned during an
-        /// unmatched profile may remain set, but Mapping changes only on a match. The same
-        /// ConnectionOptions instance is reused across profiles, so flags set by an earlier profile
-        /// carry over.
+        /// unmatched profile may remain set, but Mapping changes only on a match. A fresh
+        /// ConnectionOptions instance is used for each profile, so flags set by an earlier profile
+        /// do not carry over.
         /// </summary>
         private async Task<bool> MapDevice(IReadOnlyList<GattService> services)
         {
@@ -98,6 +98,7 @@ namespace Bluetooth
             var mappingCheck = new ConnectionOptions();
             foreach (var mapping in mappings)
             {
+                mappingCheck = new ConnectionOptions();
                 foreach (var s in services)
                 {
                     // Compared case-insensitively, because UUID text may differ in letter case
