@@ -1307,18 +1307,17 @@ namespace Protocol
         }
 
         /// <summary>
-        /// Any group holding a priority channel sorts ahead of the other group, and this group is
-        /// checked first. If both groups hold one, the result is -1 from either side, so the order
-        /// between two priority groups is not symmetric. Groups with no priority channel compare
+        /// Any group holding a priority channel sorts ahead of a group that holds none. If both
+        /// groups hold one, they compare equal. Groups with no priority channel compare
         /// equal.
         /// </summary>
         public int CompareTo(ChannelGroup other)
         {
-            if (ChannelEntries.Any(IsPriority))
+            if (ChannelEntries.Any(IsPriority) && !other.ChannelEntries.Any(IsPriority))
             {
                 return -1;
             }
-            if (other.ChannelEntries.Any(IsPriority))
+            if (other.ChannelEntries.Any(IsPriority) && !ChannelEntries.Any(IsPriority))
             {
                 return 1;
             }
