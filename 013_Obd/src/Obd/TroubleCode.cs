@@ -42,8 +42,9 @@ namespace Obd
             if (!string.IsNullOrEmpty(Code) && Code == other.Code)
                 return true;
 
-            // Falls back to the PID codes only when the codes do not match.
-            if (Pid != null && other.Pid != null && !string.IsNullOrEmpty(Pid.Code) && Pid.Code == other.Pid.Code)
+            // Falls back to the PID codes only when neither has a code.
+            if (string.IsNullOrEmpty(Code) && string.IsNullOrEmpty(other.Code) &&
+                Pid != null && other.Pid != null && !string.IsNullOrEmpty(Pid.Code) && Pid.Code == other.Pid.Code)
                 return true;
 
             return false;
