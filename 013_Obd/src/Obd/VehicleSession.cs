@@ -189,14 +189,15 @@ namespace Obd
 					}
 
 					Session.Host.Status.IsConnecting = false;
-					// Cleared before the status event is raised, so the flag passed to
-					// OnStatusChanged below is always false.
+					// Captured before it is cleared, so the flag passed to
+					// OnStatusChanged below reflects the cancel.
+					bool connectCanceled = Session._connectCanceled;
 					Session._connectCanceled = false;
 					Session.Host.Status.RaiseConnectionChanged(new DataReceivedEventArgs(Session.Host.Pipeline.IsOpen, Session.Host.Pipeline.IsConnected));
 					if (Session.Host.Status.IsConnected)
 						await Session.Host.Status.NotifyConnectedAsync();
 
-					Session.OnStatusChanged(new StatusEventArgs(Session.Host.Status.IsConnected, Session._connectCanceled));
+					Session.OnStatusChanged(new StatusEventArgs(Session.Host.Status.IsConnected, connectCanceled));
 				}
 			}
 		}
