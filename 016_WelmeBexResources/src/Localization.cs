@@ -76,9 +76,18 @@ namespace WelmeBex.Resources
 
         public static bool TrySetCulture(string cultureName)
         {
-            // A bad name throws here, before the try in the overload below, so this does not
-            // return false for it.
-            return TrySetCulture(new CultureInfo(cultureName));
+            // A bad name is caught here and returns false.
+            CultureInfo culture;
+            try
+            {
+                culture = new CultureInfo(cultureName);
+            }
+            catch
+            {
+                return false;
+            }
+
+            return TrySetCulture(culture);
         }
 
         public static bool TrySetCulture(CultureInfo culture)
