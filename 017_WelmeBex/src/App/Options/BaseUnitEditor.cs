@@ -159,8 +159,8 @@ namespace App.Options
                 }
                 else
                 {
-                    // Non-ColorZones input yields the boolean false rather than a string.
-                    return false;
+                    // Non-ColorZones input yields an empty string.
+                    return string.Empty;
                 }
             }
             return false;
