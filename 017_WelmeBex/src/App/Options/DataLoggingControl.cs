@@ -491,6 +491,7 @@ namespace App.Options
 
 						// Clear List
 						pids.Clear();
+						pids.Add( headerId );
 					}
 					else
 					{
