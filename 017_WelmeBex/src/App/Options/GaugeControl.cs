@@ -163,6 +163,10 @@ namespace App.Options
             {
                 components.Dispose();
             }
+            if (disposing && (this._Image != null))
+            {
+                this._Image.Dispose();
+            }
             base.Dispose(disposing);
         }
 
