@@ -2761,6 +2761,7 @@ namespace App.Options {
             private readonly UserControl notificationIcon;
             private readonly Label vehicleLabel;
             private Action notificationAction;
+            private ToolTip notificationToolTip;
             private WelmeBex.Interfaces.ConnectionStatus connectionState;
             private bool simulationActive;
             private bool debugLogging;
@@ -2953,10 +2954,13 @@ namespace App.Options {
                 panels[StatusBarNames.Notification].Visible = true;
                 Control icon = panels[StatusBarNames.Notification].Content;
                 bar.Update();
+                if (notificationToolTip != null)
+                    notificationToolTip.Dispose();
                 ToolTip toolTip = new ToolTip {
                     ToolTipTitle = title,
                     ToolTipIcon = ToolTipIcon.Info
                 };
+                notificationToolTip = toolTip;
                 toolTip.SetToolTip(icon, message);
                 toolTip.Show(message, icon, 0, -40, 8000);
             }
