@@ -245,6 +245,7 @@ namespace App.Options
 
         public void ClearText()
         {
+            this.lastText = string.Empty;
             this.Text = string.Empty;
         }
 
