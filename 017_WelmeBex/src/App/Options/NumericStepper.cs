@@ -61,6 +61,9 @@ namespace App.Options
             set
             {
                 m_MinVaue = value;
+                this.Value = Math.Max(m_Number, m_MinVaue);
+                m_DecreaseButton.Enabled = m_Number != m_MinVaue;
+                m_IncreaseButton.Enabled = m_Number != m_MaxValue;
             }
         }
 
@@ -73,6 +76,9 @@ namespace App.Options
             set
             {
                 m_MaxValue = value;
+                this.Value = Math.Min(m_Number, m_MaxValue);
+                m_DecreaseButton.Enabled = m_Number != m_MinVaue;
+                m_IncreaseButton.Enabled = m_Number != m_MaxValue;
             }
         }
 
