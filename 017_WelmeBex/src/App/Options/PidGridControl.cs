@@ -663,7 +663,7 @@ namespace App.Options
         {
             try
             {
-                // Only header indexes 0 and 1 sort; clicks on any other column are ignored.
+                // Only header indexes 0 and 2 sort; clicks on any other column are ignored.
                 // Clicking the column already sorted flips the direction, while switching to the
                 // other column keeps the current direction.
                 switch (e.ColumnIndex)
@@ -681,7 +681,7 @@ namespace App.Options
                         Sort(_sortMethod);
                         break;
 
-                    case 1: // description
+                    case 2: // description
                         if (_sortMethod == SortMethod.Description)
                         {
                             _isAscending = !_isAscending;
