@@ -218,6 +218,8 @@ namespace App.Settings.Views
 
                 if (context.Communications.GetModuleSelection().IsConnected())
                 {
+                    lastModuleId = context.Communications.GetModuleSelection().GetModuleId();
+
                     var customization = SelectedCustomization;
 
                     if (customization != null)
@@ -376,7 +378,10 @@ namespace App.Settings.Views
                 TextAlign = ContentAlignment.MiddleCenter
             };
 
-            label.Font = new Font(label.Font.FontFamily.Name, 10, FontStyle.Bold);
+            var messageFont = new Font(label.Font.FontFamily.Name, 10, FontStyle.Bold);
+
+            label.Font = messageFont;
+            label.Disposed += (sender, e) => messageFont.Dispose();
 
             SetContent(label);
         }
@@ -387,8 +392,13 @@ namespace App.Settings.Views
 
             try
             {
-                // Clearing removes the previous content from the panel but does not dispose it.
+                // Clearing removes the previous content from the panel, which is then disposed.
+                var oldControls = contentPanel.Controls.Cast<Control>().ToArray();
+
                 contentPanel.Controls.Clear();
+
+                foreach (var oldControl in oldControls)
+                    oldControl.Dispose();
 
                 control.BackColor = WelmeBex.OBD2.Applications.Themer.GetColorTheme(context.Preferences.General.ColorMode).BackColor;
 
