@@ -214,9 +214,9 @@ namespace DataMapEditing
             yAxisMinTextBox.Visible = DisplaySettings.AllowManualYAxisScaling;
             yAxisMaxLabel.Visible = DisplaySettings.AllowManualYAxisScaling;
             yAxisMaxTextBox.Visible = DisplaySettings.AllowManualYAxisScaling;
-            // This replaces the visibility set from hasDefaultRange above, so only
-            // DisplaySettings.AllowManualYAxisScaling decides it.
-            suggestMinMaxButton.Visible = DisplaySettings.AllowManualYAxisScaling;
+            // This combines the visibility set from hasDefaultRange above with
+            // DisplaySettings.AllowManualYAxisScaling.
+            suggestMinMaxButton.Visible = hasDefaultRange && DisplaySettings.AllowManualYAxisScaling;
 
             suggestMinMaxButton.Enabled = DisplaySettings.AllowManualYAxisScaling;
         }
