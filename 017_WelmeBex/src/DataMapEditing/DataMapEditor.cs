@@ -373,6 +373,8 @@ namespace DataMapEditing
                         System.Windows.Forms.TabPage tab = tabControl.SelectedTab;
                         tab.Controls.Remove(panel);
                         tabControl.Controls.Remove(tab);
+                        panel.Dispose();
+                        tab.Dispose();
 
                         // The profile leaves the list and its file is deleted last; if an earlier
                         // step throws, the profile stays listed and on disk.
