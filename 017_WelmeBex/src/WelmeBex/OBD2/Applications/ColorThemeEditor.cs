@@ -203,7 +203,14 @@ namespace WelmeBex.OBD2.Applications {
         private void tvSkinNodes_AfterSelect(object sender, TreeViewEventArgs e) {
             try {
                 // Old rows are cleared first, so an early return leaves the panel empty.
+                List<Control> _OldRows = new List<Control>();
+                foreach (Control _OldRow in this.tlpGroupMargin.Controls) {
+                    _OldRows.Add(_OldRow);
+                }
                 this.tlpGroupMargin.Controls.Clear();
+                foreach (Control _OldRow in _OldRows) {
+                    DisposeRow(_OldRow);
+                }
                 if (tvSkinNodes.SelectedNode == null || !(tvSkinNodes.SelectedNode.Tag is XmlNode)) {
                     return;
                 }
@@ -252,6 +259,19 @@ namespace WelmeBex.OBD2.Applications {
             }
             catch (Exception ex) {
                 NotifyError(ex);
+            }
+        }
+
+        private static void DisposeRow(Control row) {
+            List<Font> _Fonts = new List<Font>();
+            foreach (Control _Child in row.Controls) {
+                if (_Child is Label) {
+                    _Fonts.Add(_Child.Font);
+                }
+            }
+            row.Dispose();
+            foreach (Font _Font in _Fonts) {
+                _Font.Dispose();
             }
         }
 
