@@ -238,6 +238,10 @@ namespace WelmeBex.OBD2.Applications
                           catch ( Exception x )
                           {
                               DisplayException(x);
+                              ThreadHelper.SyncExecute( this,
+                                delegate {
+                                  SetEnabledStates( m_context.ScanTool.Connected );
+                              } );
                           }
                       }
                 );
