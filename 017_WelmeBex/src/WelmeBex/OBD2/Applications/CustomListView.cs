@@ -157,6 +157,8 @@ namespace WelmeBex.OBD2.Applications
 			{
 				if (_selectedItem != null)
 				{//need to push it back down to where it should be logically
+					_panel.ClientArea.Controls.Add(button);
+					_panel.ClientArea.Controls.SetChildIndex(button, _panel.ClientArea.Controls.GetChildIndex(_selectedItem));
 					RepositionList();
 				}
 				else
@@ -288,6 +290,8 @@ namespace WelmeBex.OBD2.Applications
 			// below the previous child's bottom, in collection order. For example, with 62-pixel
 			// buttons, changing the spacing from 15 to 5 moves the tops from 0, 77, 154 to 0, 67,
 			// 134.
+			if (this._panel.ClientArea.Controls.Count == 0)
+				return;
 			Control lastControl = this._panel.ClientArea.Controls[0];//first one will by definition always have a top of 0
 			for (int i = 1; i < this._panel.ClientArea.Controls.Count; i++)
 			{
