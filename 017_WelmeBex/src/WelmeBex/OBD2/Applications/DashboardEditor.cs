@@ -97,6 +97,8 @@ namespace WelmeBex.OBD2.Applications
                         EditableControl.DesignTime = false;
                         if (sub.mCurrentDashboard != null)
                         {
+                            sub.mCurrentDashboard.ItemSelected -= sub.DashboardItemSelected;
+                            sub.mCurrentDashboard.ItemsChanged -= sub.DashboardItemsChanged;
                             sub.TestModifiedBeforeAction(false);
                             sub.mCurrentDashboard.Refresh();
                         }
@@ -304,8 +306,8 @@ namespace WelmeBex.OBD2.Applications
             {
                 try
                 {
-                    // Layout events stay attached after the window closes, so this can run against
-                    // a tree that has already been disposed. That exception is ignored, and the
+                    // This may run against a tree that has already been disposed. That exception
+                    // is ignored, and the
                     // rebuild goes on only while a layout is attached.
                     this.treeView1.Nodes.Clear();
                 }
