@@ -219,6 +219,7 @@ namespace WelmeBex.OBD2.Applications
 			_valueColumn.FillWeight = 200F;
 			resources.ApplyResources(_valueColumn, "_valueColumn");
 			_valueColumn.Name = "_valueColumn";
+			_valueColumn.ReadOnly = true;
 			// 
 			// _deviceInfoBindingSource
 			// 
