@@ -846,9 +846,16 @@ namespace WelmeBex.OBD2.Applications
                   // The loaded report replaces the live status, so later saves and standard
                   // changes act on it.
                   m_MonitorStatus = this.LoadReport( dialog.FileName );
-                  // Redraws the grid, lamp and verdict for the loaded report under the currently
-                  // selected standard.
-                  DisplayMonitorStatus();
+                  if( m_MonitorStatus == null )
+                  {
+                     ClearMonitorStatus();
+                  }
+                  else
+                  {
+                     // Redraws the grid, lamp and verdict for the loaded report under the currently
+                     // selected standard.
+                     DisplayMonitorStatus();
+                  }
                }
             }
          }
