@@ -371,6 +371,15 @@ namespace WelmeBex.OBD2.Applications
 			{
 				components.Dispose();
 			}
+			if (disposing && _context != null)
+			{
+				_context.FuelCalculator.FuelTypeChanged -= FuelTypeChanged;
+				_context.VehicleManagement.ActiveVehicleChanged -= VehicleChanged_Evt;
+			}
+			if (disposing)
+			{
+				_IMAPFuelSetup.Dispose();
+			}
 			base.Dispose(disposing);
 		}
 
