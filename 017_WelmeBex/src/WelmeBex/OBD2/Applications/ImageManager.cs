@@ -172,9 +172,10 @@ namespace WelmeBex.OBD2.Applications
         {
             // The format becomes FilePath on every call, even when the file is missing.
             imageStorageFormat = ImageStorageFormat.FilePath;
+            Image previousImage = image;
             if (File.Exists(imageFileName))
             {
-                Image = Image.FromFile(imageFileName);
+                Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(imageFileName)));
                 this.imageFileName = imageFileName;
             }
             else
@@ -183,6 +184,10 @@ namespace WelmeBex.OBD2.Applications
                 // since File.Exists returns false for each.
                 Image = null;
                 this.imageFileName = null;
+            }
+            if (previousImage != null)
+            {
+                previousImage.Dispose();
             }
         }
 
@@ -201,6 +206,8 @@ namespace WelmeBex.OBD2.Applications
                 // The stream is rewound because Image.FromStream reads from the current position.
                 ms.Seek(0, SeekOrigin.Begin);
                 Image = Image.FromStream(ms);
+                // The image keeps reading from this stream, so it stays open.
+                ms = null;
             }
             finally
             {
