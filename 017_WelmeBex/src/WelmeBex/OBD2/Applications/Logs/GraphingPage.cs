@@ -581,17 +581,20 @@ namespace WelmeBex.OBD2.Applications.Logs
         void OnConnectionStatusChanged(object sender, ConnectionStatusChangedEventArgs e)
         {
             // The update runs through ThreadHelper with this control. Both collect buttons follow
-            // the connection flag, and losing the connection stops any collection in progress.
+            // the connection flag or active playback while idle, and losing the connection stops
+            // any collection in progress.
             ThreadHelper.SyncExecute(this, delegate()
             {
                 try
                 {
-                    this.m_CollectContinuousButton.Enabled = e.Connected;
-                    this.m_CollectSingleButton.Enabled = e.Connected;
                     if (!e.Connected)
                     {
                         this.m_Config.StopCollecting();
                     }
+                    bool canCollect = (e.Connected || m_Context.PidMonitor.Playback.IsPlaybackActive) &&
+                        m_Config.CollectionType == CollectionType.None;
+                    this.m_CollectContinuousButton.Enabled = canCollect;
+                    this.m_CollectSingleButton.Enabled = canCollect;
                 }
                 catch (Exception ex)
                 {
