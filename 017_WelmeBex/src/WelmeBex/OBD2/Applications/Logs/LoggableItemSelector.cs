@@ -170,7 +170,11 @@ namespace WelmeBex.OBD2.Applications.Logs
             }
             else if (_listboxTab.SelectedIndex == 2)
             {
-                // The user-defined list gives one selection, wrapped in a single-element array.
+                // The user-defined list gives at most one selection, wrapped in a single-element array.
+                if (_userPIDList.SelectedItem == null)
+                {
+                    return new LoggableItem[0];
+                }
                 return new LoggableItem[] { new UserPIDLoggableItem(_userPIDList.SelectedItem) };
             }
             else
