@@ -49,13 +49,15 @@ namespace WelmeBex.OBD2.Applications.Logs
                 e.Graphics.TranslateTransform(-size.Width/2, 0, MatrixOrder.Prepend);
                 // Drawing at half the text width cancels the prepended shift of minus half the
                 // width, so the text starts at the translated origin.
-                e.Graphics.DrawString(Text, this.Font, new SolidBrush(this.ForeColor), size.Width/2,0);
+                using (SolidBrush brush = new SolidBrush(this.ForeColor))
+                    e.Graphics.DrawString(Text, this.Font, brush, size.Width/2,0);
             }
             else
             {
                 // Centres the text and puts it at the top, so a 100-pixel label with 40-pixel text
                 // draws at x = 30.
-                e.Graphics.DrawString(Text, this.Font, new SolidBrush(this.ForeColor), this.Width /2 - size.Width / 2, 0);
+                using (SolidBrush brush = new SolidBrush(this.ForeColor))
+                    e.Graphics.DrawString(Text, this.Font, brush, this.Width /2 - size.Width / 2, 0);
             }
         }
     }
