@@ -759,6 +759,11 @@ namespace WelmeBex.OBD2.Applications
                 this.components.Dispose();
             }
 
+            if (disposing && this.scanTool != null)
+            {
+                this.scanTool.ConnectionStatusChanged -= this.ConnectionStatusChanged;
+            }
+
             base.Dispose(disposing);
         }
 
