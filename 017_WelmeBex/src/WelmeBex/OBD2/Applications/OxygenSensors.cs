@@ -100,6 +100,7 @@ namespace WelmeBex.OBD2.Applications
                     pageActive = value;
                     if ((pageActive) && (theScanTool.Connected) && (IsServiceSupported) && (!TestInProgress))
                     {
+                        TestInProgress = true;
                         // A read starts only when the page turns active while connected, supported
                         // and idle; it runs in the background so the UI stays responsive.
                         ThreadHelper.AsyncExecute(new MethodInvoker(TryRunTest));
@@ -240,6 +241,7 @@ namespace WelmeBex.OBD2.Applications
 
         private void RunTest()
         {
+            TestInProgress = true;
             try
             {
                 // Before reading, the UI shows a reading message, disables refresh so a second
@@ -270,6 +272,7 @@ namespace WelmeBex.OBD2.Applications
             }
             finally
             {
+                TestInProgress = false;
                 // Runs whether or not the read succeeded, so the busy indicator always stops and
                 // refresh is always re-enabled.
                 ThreadHelper.SyncExecute(this, () =>
@@ -525,8 +528,14 @@ namespace WelmeBex.OBD2.Applications
                         // The loaded result replaces any live result and also sets the save and
                         // export buttons.
                         RetrievedData = FromXml(openDlg.FileName);
-                        PopulateSensors(RetrievedData.AvailableSensors);
-                        PopulateGlobal(RetrievedData);
+                        Service05Results loaded = RetrievedData;
+                        PopulateSensors(loaded != null ? loaded.AvailableSensors : null);
+                        PopulateGlobal(loaded);
+                        if (loaded == null)
+                        {
+                            SetMessage(WelmeBex.Resources.General.Strings.OxygenSensorDataNotAvailableText);
+                            ShowPicture(WelmeBex.OBD2.Applications.Properties.Resources.Error32x32);
+                        }
                     }
                 }
             }
