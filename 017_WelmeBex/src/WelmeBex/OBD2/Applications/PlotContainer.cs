@@ -56,13 +56,13 @@ namespace WelmeBex.OBD2.Applications
                     plotTable.Controls.CopyTo( controls, 0 );
                     plotTable.Controls.Clear();
                     plotTable.RowStyles.Clear();
-                    // Rows 0 through plots get a 50 percent height and the rest AutoSize; for
-                    // example, plots = 1 and maxPlots = 3 gives rows 0 and 1 at 50 percent and row
-                    // 2 at AutoSize.
+                    // Rows in use, and always row 0, get a 50 percent height and the rest AutoSize;
+                    // for example, plots = 1 and maxPlots = 3 gives row 0 at 50 percent and rows 1
+                    // and 2 at AutoSize.
                     for( int i = 0; i < maxPlots; i++ )
                     {
                         RowStyle style = new RowStyle();
-                        if( i <= plots )
+                        if( i < plots || i == 0 )
                         {
                             style.SizeType = SizeType.Percent;
                             style.Height = 50;
@@ -159,18 +159,20 @@ namespace WelmeBex.OBD2.Applications
         public void MoveUp( LinePlot plot )
         {
             int index = GetPlotIndex( plot );
-            // Only the plot and the one before it are re-added, in rows 0 and 1, so the result is
-            // a swap of the top two rows.
+            // The plot and the one before it swap rows and Controls positions; other plots stay
+            // where they are.
             if( index > 0 )
             {
                 LinePlot other = (LinePlot)plotTable.Controls[index - 1];
-                plotTable.Controls.Clear();
-                plotTable.Controls.Add( plot, 0, 0 );
-                plotTable.Controls.Add( other, 0, 1 );
-                // Top row gets LineColor1 and the second LineColor2, matching the even and odd
-                // colouring of SetPlotColors.
-                plot.PlotColor = LineColor1;
-                other.PlotColor = LineColor2;
+                plotTable.SuspendLayout();
+                plotTable.Controls.SetChildIndex( plot, index - 1 );
+                plotTable.SetRow( plot, index - 1 );
+                plotTable.SetRow( other, index );
+                plotTable.ResumeLayout();
+                // Each takes the colour of its new row, matching the even and odd colouring of
+                // SetPlotColors.
+                SetPlotColors( plot, index - 1 );
+                SetPlotColors( other, index );
             }            
         }
 
@@ -181,9 +183,11 @@ namespace WelmeBex.OBD2.Applications
             if( index == 0 && plotTable.Controls.Count > 1 )
             {
                 LinePlot other = (LinePlot)plotTable.Controls[index + 1];
-                plotTable.Controls.Clear();
-                plotTable.Controls.Add( other, 0, 0 );
-                plotTable.Controls.Add( plot, 0, 1 );
+                plotTable.SuspendLayout();
+                plotTable.Controls.SetChildIndex( other, 0 );
+                plotTable.SetRow( other, 0 );
+                plotTable.SetRow( plot, 1 );
+                plotTable.ResumeLayout();
                 plot.PlotColor = LineColor2;
                 other.PlotColor = LineColor1;
             }          
@@ -292,7 +296,7 @@ namespace WelmeBex.OBD2.Applications
                 if( plot != null )
                 {
                     //Set the line colors
-                    if( plotTable.GetRow( plot ) == 0 )
+                    if( WelmeBex.Interfaces.Utility.IsEven( plotTable.GetRow( plot ) ) )
                     {
                         plot.PlotColor = theme.LogTheme.LineColor1;
                     }
