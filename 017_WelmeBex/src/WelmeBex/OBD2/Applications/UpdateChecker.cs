@@ -281,23 +281,31 @@ namespace WelmeBex.OBD2.Applications
             {
                 string tempFileName = Path.GetTempFileName();
                 string htmlFileName = Path.ChangeExtension(tempFileName, Resources.HtmlFileExtension);
-                using (StreamWriter writer = new StreamWriter(htmlFileName))
+                try
                 {
-                    writer.Write(html);
-                }
-
-                using (var wb = new WebBrowser())
-                {
-                    using (PopupDialogForm popup = new PopupDialogForm())
+                    using (StreamWriter writer = new StreamWriter(htmlFileName))
                     {
-                        wb.Size = new Size(640, 480);
-                        popup.SetUserControl(wb);
-                        wb.Navigate(htmlFileName);
-                        popup.Text = dialogTitleBarText;
-                        // Blocks until the popup closes; the using blocks then dispose the popup
-                        // first and the browser after it.
-                        popup.ShowDialog();
+                        writer.Write(html);
                     }
+
+                    using (var wb = new WebBrowser())
+                    {
+                        using (PopupDialogForm popup = new PopupDialogForm())
+                        {
+                            wb.Size = new Size(640, 480);
+                            popup.SetUserControl(wb);
+                            wb.Navigate(htmlFileName);
+                            popup.Text = dialogTitleBarText;
+                            // Blocks until the popup closes; the using blocks then dispose the popup
+                            // first and the browser after it.
+                            popup.ShowDialog();
+                        }
+                    }
+                }
+                finally
+                {
+                    File.Delete(htmlFileName);
+                    File.Delete(tempFileName);
                 }
             }
         }
