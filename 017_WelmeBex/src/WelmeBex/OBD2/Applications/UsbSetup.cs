@@ -141,6 +141,9 @@ namespace WelmeBex.OBD2.Applications {
         /// Clean up any resources being used.
         /// </summary>
         protected override void Dispose(bool disposing) {
+            if (disposing && (m_Context != null)) {
+                m_Context.MessageDispatcher.MessageReceived -= OnMessageReceived;
+            }
             if (disposing && (components != null)) {
                 components.Dispose();
             }
