@@ -206,11 +206,11 @@ namespace WelmeBex.OBD2.Applications
                     // No need to check the active state for combo user PIDs
                     // since they are explicitly selected individually in
                     // the combination PID editor form already
-                    if (m_IsSelectionControl || !(userPid is CombinationUserPID && !userPid.IsActive))
+                    if (m_IsSelectionControl || userPid is CombinationUserPID || userPid.IsActive)
                     {
                         // Every PID gets here when m_IsSelectionControl is true. Otherwise an
-                        // inactive CombinationUserPID is skipped, and all other PIDs, active or
-                        // not, get here.
+                        // inactive non-combination PID is skipped, and every CombinationUserPID,
+                        // active or not, gets here.
                         bool add = true;
 
                         // Apply the visual filters
