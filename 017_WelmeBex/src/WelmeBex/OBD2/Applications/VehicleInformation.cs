@@ -736,8 +736,8 @@ namespace WelmeBex.OBD2.Applications
                   // grids are refilled from the loaded results; loading does not set
                   // initialDataRequest.
                   this.RetrievedData = this.Load(openFileDialog.FileName);
-                  this.InvokeVehicleInformation(this.RetrievedData.VehicleInformation);
-                  this.InvokePerformanceTracking(this.RetrievedData.TrackingCounters);
+                  this.InvokeVehicleInformation(this.RetrievedData != null ? this.RetrievedData.VehicleInformation : null);
+                  this.InvokePerformanceTracking(this.RetrievedData != null ? this.RetrievedData.TrackingCounters : null);
                }
             }
          }
