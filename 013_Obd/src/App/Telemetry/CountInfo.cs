@@ -1,7 +1,7 @@
 #nullable disable
 namespace App.Telemetry
 {
-  [TableMapping(ResourceKeys.ResourceSlot.Slot21)]
+  [TableMapping(ResourceKeys.ResourceSlot.SlotEntry21)]
   public partial class CountInfo
   {
     /// <summary>

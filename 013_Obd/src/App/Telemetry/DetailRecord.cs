@@ -1,6 +1,6 @@
 namespace App.Telemetry
 {
-  [TableMapping(ResourceKeys.ResourceSlot.Slot41)]
+  [TableMapping(ResourceKeys.ResourceSlot.SlotEntry41)]
   public class DetailRecord
   {
     /// <summary>

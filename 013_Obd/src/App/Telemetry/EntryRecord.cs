@@ -2,7 +2,7 @@ using App.StringDecoding;
 
 namespace App.Telemetry
 {
-  [TableMapping(ResourceKeys.ResourceSlot.Slot42)]
+  [TableMapping(ResourceKeys.ResourceSlot.SlotEntry42)]
   public partial class EntryRecord
   {
     /// <summary>

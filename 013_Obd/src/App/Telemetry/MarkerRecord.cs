@@ -1,6 +1,6 @@
 namespace App.Telemetry
 {
-  [TableMapping(ResourceKeys.ResourceSlot.Slot47)]
+  [TableMapping(ResourceKeys.ResourceSlot.SlotEntry47)]
   public class MarkerRecord
   {
     /// <summary>

@@ -1,6 +1,6 @@
 namespace App.Telemetry
 {
-  [TableMapping(ResourceKeys.ResourceSlot.Slot14)]
+  [TableMapping(ResourceKeys.ResourceSlot.SlotEntry14)]
   public partial class PackageInfo
   {
     /// <summary>

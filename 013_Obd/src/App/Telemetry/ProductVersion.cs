@@ -3,7 +3,7 @@ using App.StringDecoding;
 
 namespace App.Telemetry
 {
-  [TableMapping(ResourceKeys.ResourceSlot.Slot0)]
+  [TableMapping(ResourceKeys.ResourceSlot.SlotEntry00)]
   public partial class ProductVersion
   {
     private int id;

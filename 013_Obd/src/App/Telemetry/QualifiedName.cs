@@ -2,7 +2,7 @@ using App.StringDecoding;
 
 namespace App.Telemetry
 {
-  [TableMapping(ResourceKeys.ResourceSlot.Slot6)]
+  [TableMapping(ResourceKeys.ResourceSlot.SlotEntry06)]
   public partial class QualifiedName
   {
     private string name;
