@@ -270,6 +270,7 @@ namespace WelmeBex.Tests
 
                 graph.GraphSettings.GraphType = GraphType.Line;
                 graph.Clear();
+                Assert.True(pane.YAxis.Scale.MinAuto);
                 graph.PlotData(week, 0);
                 Assert.IsType<LineItem>(Assert.Single(pane.CurveList));
             }
