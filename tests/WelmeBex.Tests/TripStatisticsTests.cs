@@ -29,6 +29,7 @@ namespace WelmeBex.Tests
                 car.Connect();
                 Assert.True(TripManager.ActiveTrip.IsInProgress);
                 CarStandIn.WaitFor(() => speeds >= 4 && TripManager.ActiveTrip.Distance > 0);
+                Assert.True(TripManager.ActiveTrip.AverageSpeed > 0);
                 car.ScanTool.Disconnect();
 
                 TripStatisticsCollection days = TripManager.GetTripStatistics(TimeFrame.Day, 1, "JTDKB20U293123456");
