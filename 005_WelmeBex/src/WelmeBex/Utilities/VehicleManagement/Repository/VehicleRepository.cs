@@ -1014,7 +1014,7 @@ namespace WelmeBex.Utilities.VehicleManagement.Repository
 			}
 			finally
 			{
-				if (database is object) { database.Close(); }
+				if (database is object) { Database = null; }
 			}
 		}
 
@@ -1040,7 +1040,7 @@ namespace WelmeBex.Utilities.VehicleManagement.Repository
 			}
 			finally
 			{
-				if (database is object) { database.Close(); }
+				if (database is object) { Database = null; }
 			}
 		}
 
@@ -1066,7 +1066,7 @@ namespace WelmeBex.Utilities.VehicleManagement.Repository
 			}
 			finally
 			{
-				if (database is object) { database.Close(); }
+				if (database is object) { Database = null; }
 			}
 		}
 
@@ -1084,7 +1084,7 @@ namespace WelmeBex.Utilities.VehicleManagement.Repository
 			}
 			finally
 			{
-				if (database is object) { database.Close(); }
+				if (database is object) { Database = null; }
 			}
 		}
 
@@ -1102,7 +1102,7 @@ namespace WelmeBex.Utilities.VehicleManagement.Repository
 			}
 			finally
 			{
-				if (database is object) { database.Close(); }
+				if (database is object) { Database = null; }
 			}
 		}
 
