@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using WelmeBex.OBD2;
+using WelmeBex.OBD2.Enhanced;
+using WelmeBex.OBD2.Enhanced.Toyota;
 using WelmeBex.Utilities;
 using WelmeBex.Utilities.Fuel;
 using WelmeBex.Utilities.VehicleManagement;
@@ -61,6 +63,20 @@ namespace WelmeBex.Tests
             // With a vehicle active, choosing the last connected one changes nothing.
             management.SelectLastConnectedVehicle();
             Assert.Same(vehicle, management.ActiveVehicle);
+        }
+
+        [Fact]
+        public void SwitchingToAnotherToyotaMarksTheNewOneAsHavingItsVehicleInfo()
+        {
+            ScanTool scanTool = new ScanTool(null);
+            Management management = new Management(scanTool, new PIDMonitor(scanTool, null));
+            var first = new EnhancedToyotaVehicle();
+            var second = new EnhancedToyotaVehicle();
+
+            management.SetActiveVehicle(first);
+            management.SetActiveVehicle(second);
+
+            Assert.True(second.PreEnhancedDiagnosticsPerformed.IsFlagSet(EnhancedDiagnosticModeType.GetVehicleInfo));
         }
     }
 }
