@@ -394,8 +394,11 @@ namespace DataMapEditing
             }
             else if (tabControl.SelectedTab == userTab)
             {
-                // The user tab always yields exactly one entry, built from the current command
-                // even when nothing is selected.
+                // The user tab yields at most one entry, built from the current command.
+                if (availableUserPIDsControl.SelectedItem == null)
+                {
+                    return new IListItem[0];
+                }
                 var retArr = new IListItem[1];
                 retArr[0] = new PluginNode(availableUserPIDsControl.SelectedItem);
                 return retArr;
