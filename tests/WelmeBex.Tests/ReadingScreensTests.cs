@@ -323,6 +323,21 @@ namespace WelmeBex.Tests.Applications
         }
 
         [Fact]
+        public void OpeningAFileThatIsNoOxygenSensorResultSaysSo()
+        {
+            string other = Path.Combine(folder, "other.s05");
+            File.WriteAllText(other, "<?xml version=\"1.0\"?><Other />");
+            using (CarScreens car = new CarScreens(folder))
+            {
+                OxygenSensors sensors = ShowMonitors(car, 1, "readinessOxygenSensorTestControl") as OxygenSensors;
+                Dialogs.Run(() => Click(sensors, "ToolStripButtonLoad_Click"), path: other);
+                Assert.Equal(WelmeBex.Resources.General.Strings.OxygenSensorDataNotAvailableText, Field<ToolStripLabel>(sensors, "toolStripStatusLabelMessage").Text);
+                Assert.False(Field<ToolStripButton>(sensors, "toolStripButtonSave").Enabled);
+                Assert.Empty(car.Errors);
+            }
+        }
+
+        [Fact]
         public void TheOnBoardMonitoringWarningDecidesTheReadAndCanBeTurnedOff()
         {
             using (CarScreens car = new CarScreens(folder))
