@@ -39,9 +39,6 @@ namespace WelmeBex.Controls
         private Color borderColor1 = Color.Gray;
         private Color borderColor2 = Color.Black;
 
-        /// <summary>
-        /// Must never be null, because the DisplayText setter calls Equals on the current value.
-        /// </summary>
         private string displayText = "0"; // seed with a string that will be measured for font height
 
         private string titleText;
@@ -105,14 +102,14 @@ namespace WelmeBex.Controls
 
         /// <summary>
         /// Only triggers a repaint, not a bitmap rebuild, because the text is not part of the
-        /// cached bitmap. Assigning null throws on the next set, when Equals is called on the null.
+        /// cached bitmap.
         /// </summary>
         public string DisplayText
         {
             get { return displayText; }
             set
             {
-                if (!displayText.Equals(value))
+                if (!string.Equals(displayText, value))
                 {
                     displayText = value;
                     Invalidate();
