@@ -99,6 +99,24 @@ namespace WelmeBex.Tests.Applications
         }
 
         [Fact]
+        public void AnItemOffersItsEditingMenuOnlyWhileTheDashboardIsEdited()
+        {
+            IReportExporter label = NewItem("App.Options.LabelControl");
+            try
+            {
+                WelmeBex.Controls.EditableControl.DesignTime = true;
+                Assert.NotNull(label.OwnerControl.ContextMenuStrip);
+            }
+            finally
+            {
+                WelmeBex.Controls.EditableControl.DesignTime = false;
+            }
+            // Editing is over: Delete and Clone are no longer offered.
+            Assert.Null(label.OwnerControl.ContextMenuStrip);
+            label.Dispose();
+        }
+
+        [Fact]
         public void TheDashboardListShowsTheSavedDashboards()
         {
             DashboardLayout layout = new DashboardLayout();
