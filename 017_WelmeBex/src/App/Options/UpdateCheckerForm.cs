@@ -214,23 +214,32 @@ namespace App.Options
             
             public static void ShowReleaseNotes(string releaseNotes, string titleText)
             {
-                string tempFilename = Path.ChangeExtension(Path.GetTempFileName(), @"htm");
-                using (StreamWriter writer = new StreamWriter(tempFilename))
+                string tempName = Path.GetTempFileName();
+                string tempFilename = Path.ChangeExtension(tempName, @"htm");
+                try
                 {
-                    writer.Write(releaseNotes);
-                }
-
-                using (var wb = new WebBrowser())
-                {
-                    wb.Size = new Size(640, 480);
-                    using (Form notesForm = new Form())
+                    using (StreamWriter writer = new StreamWriter(tempFilename))
                     {
-                        notesForm.InitializeWithMainAppSizeAndPosition();
-                        notesForm.Controls.Add(wb);
-                        wb.Navigate(tempFilename);
-                        notesForm.Text = titleText;
-                        notesForm.ShowDialog();
+                        writer.Write(releaseNotes);
                     }
+
+                    using (var wb = new WebBrowser())
+                    {
+                        wb.Size = new Size(640, 480);
+                        using (Form notesForm = new Form())
+                        {
+                            notesForm.InitializeWithMainAppSizeAndPosition();
+                            notesForm.Controls.Add(wb);
+                            wb.Navigate(tempFilename);
+                            notesForm.Text = titleText;
+                            notesForm.ShowDialog();
+                        }
+                    }
+                }
+                finally
+                {
+                    File.Delete(tempFilename);
+                    File.Delete(tempName);
                 }
             }
 
