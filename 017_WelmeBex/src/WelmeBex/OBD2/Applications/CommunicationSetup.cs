@@ -62,6 +62,10 @@ namespace WelmeBex.OBD2.Applications
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && this.mContext != null)
+            {
+                this.mContext.MessageDispatcher.MessageReceived -= MessageDispatcher_MessageReceived;
+            }
             if (disposing && this.mComponents != null)
             {
                 this.mComponents.Dispose();
