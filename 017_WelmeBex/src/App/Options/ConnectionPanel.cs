@@ -297,6 +297,11 @@ namespace App.Options
 				// finally, so the grid never stays suspended if a row throws.
 				this.ecuDetailBindingSource.SuspendBinding();
 				this.ecuDetailBindingSource.Clear();
+				// Null data only clears the grid.
+				if (viData == null)
+				{
+					return;
+				}
 				// The VIN row is always first, followed by calibration IDs, then verification
 				// numbers.
 				this.ecuDetailBindingSource.Add(new DetailRow(Strings.VehicleIdentificationNumberText, viData.VehicleIdentificationNumber));
@@ -655,9 +660,9 @@ namespace App.Options
 						// The loaded report is stored first, and all three grids are then filled
 						// from it.
 						this.CurrentReport = this.LoadReportXml(openFileDialog.FileName);
-						this.FillDetails(this.CurrentReport.VehicleInformation);
-						this.FillCounters(this.CurrentReport.TrackingCounters);
-						this.FillInfoTypes(this.CurrentReport.VehicleInformation);
+						this.FillDetails(this.CurrentReport?.VehicleInformation);
+						this.FillCounters(this.CurrentReport?.TrackingCounters);
+						this.FillInfoTypes(this.CurrentReport?.VehicleInformation);
 					}
 				}
 			}
