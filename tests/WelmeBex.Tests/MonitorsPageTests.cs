@@ -370,6 +370,11 @@ namespace WelmeBex.Tests
                 // The info-types grid shows each row's cells in its columns.
                 Assert.Contains(Field<DataGridView>(information, "infoTypesGrid").Rows.Cast<DataGridViewRow>(), row => (string)row.Cells[1].Value == "0A" && (string)row.Cells[3].Value == "TCM-TransmisCtrl");
                 Call(information, "SaveReportXml", file);
+
+                // Opening a file with no mode 09 data empties the grid without an error.
+                Call(information, "FillDetails", (object)null);
+                Assert.Empty(errors);
+                Assert.Equal(0, details.Count);
             }
 
             using (ConnectionPanel information = new ConnectionPanel())
