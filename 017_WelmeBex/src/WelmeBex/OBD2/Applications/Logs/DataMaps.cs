@@ -352,6 +352,8 @@ namespace WelmeBex.OBD2.Applications.Logs
             TabPage tabPage = _tabControl.SelectedTab;
             tabPage.Controls.Remove(dataMapViewer);
             _tabControl.Controls.Remove(tabPage);
+            dataMapViewer.Dispose();
+            tabPage.Dispose();
             // Removes the setup from the manager's list and deletes its file.
             DataMapConfigurationManager.RemoveConfiguration(dataMapConfiguration);
           } // if
