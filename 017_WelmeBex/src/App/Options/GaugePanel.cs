@@ -516,6 +516,10 @@ namespace App.Options
 			{
 				components.Dispose();
 			}
+			if (disposing && badWiringCheckAction != null)
+			{
+				badWiringCheckAction.Dispose();
+			}
 
 			base.Dispose(disposing);
 		}
