@@ -174,6 +174,10 @@ namespace WelmeBex.Tests.Applications
                     saved.Load(themeFile);
                     Assert.Contains(saved.GetElementsByTagName(node.Name).Cast<XmlNode>(), n => n.InnerText == GradientTheme.ColorToString(chosen));
                     Assert.NotNull(Themer.Load(themeFile));
+
+                    // Picking another part replaces the rows of pickers, and the old ones are disposed.
+                    parts.SelectedNode = parts.Nodes[0];
+                    Assert.True(picker.IsDisposed);
                 }
             }
             finally
