@@ -1,6 +1,5 @@
 using Customizations;
 using Markers;
-using __ne77b9a9ae9e30b0dbdb6f510 = System.Windows.Forms.TableLayoutPanel;
 using App.Options;
 using WelmeBex.Resources.General;
 using System;
@@ -23,14 +22,14 @@ namespace App.Settings.Views
 
         private EventHandler selectionChanged;
         private IContainer components;
-        private __ne77b9a9ae9e30b0dbdb6f510 table;
+        private TableLayoutPanel table;
         private Label displayNameLabel;
         private Label descriptionLabel;
-        private __ne77b9a9ae9e30b0dbdb6f510 settingsTable;
+        private TableLayoutPanel settingsTable;
         private ComboBox comboBox;
         private Label selectedSettingLabel;
         private Label errorLabel;
-        private __ne77b9a9ae9e30b0dbdb6f510 activeTable;
+        private TableLayoutPanel activeTable;
         private Label currentSettingLabel;
         private Label activeSettingLabel;
 
@@ -226,16 +225,16 @@ namespace App.Settings.Views
         }
         private void InitializeComponent()
         {
-            this.table = new __ne77b9a9ae9e30b0dbdb6f510();
+            this.table = new TableLayoutPanel();
             this.displayNameLabel = new Label();
             this.descriptionLabel = new Label();
-            this.settingsTable = new __ne77b9a9ae9e30b0dbdb6f510();
+            this.settingsTable = new TableLayoutPanel();
             this.comboBox = new ComboBox();
             this.selectedSettingLabel = new Label();
             this.errorLabel = new Label();
             this.activeSettingLabel = new Label();
             this.currentSettingLabel = new Label();
-            this.activeTable = new __ne77b9a9ae9e30b0dbdb6f510();
+            this.activeTable = new TableLayoutPanel();
             this.table.SuspendLayout();
             this.settingsTable.SuspendLayout();
             this.activeTable.SuspendLayout();
