@@ -26,12 +26,12 @@ namespace ConfigurationStore
         /// <summary>
         ///     When the change was written (the history lists the newest first).
         /// </summary>
-        public DateTime __n2bb3be4633c56244e206f700 => time;
+        public DateTime Time => time;
 
         /// <summary>
         ///     When the change was written.
         /// </summary>
-        public DateTime __n488dd18b3472bf98987028cf()
+        public DateTime GetTime()
         {
             return time;
         }
@@ -39,7 +39,7 @@ namespace ConfigurationStore
         /// <summary>
         ///     Name of the module that was written.
         /// </summary>
-        public string __n19d2caac5b173e21e7f0e6a7()
+        public string GetModule()
         {
             return module;
         }
@@ -47,7 +47,7 @@ namespace ConfigurationStore
         /// <summary>
         ///     Name of the item that was written.
         /// </summary>
-        public string __n7ca19a2994e0f667ba5e504e()
+        public string GetName()
         {
             return name;
         }
@@ -55,7 +55,7 @@ namespace ConfigurationStore
         /// <summary>
         ///     The setting before the change.
         /// </summary>
-        public string __n4c307d97e2a3bb9675a8d72c()
+        public string GetPreviousSetting()
         {
             return previousSetting;
         }
@@ -63,7 +63,7 @@ namespace ConfigurationStore
         /// <summary>
         ///     The setting after the change.
         /// </summary>
-        public string __n3a5a0a8d4f2711d2929c0d39()
+        public string GetUpdatedSetting()
         {
             return updatedSetting;
         }

@@ -28,7 +28,7 @@ namespace Customizations
         /// <summary>
         ///     Name of the item as shown to the user.
         /// </summary>
-        public string __n29c416650c93a7df7a222253()
+        public string GetDisplayName()
         {
             return displayName;
         }
@@ -36,7 +36,7 @@ namespace Customizations
         /// <summary>
         ///     Description of the item.
         /// </summary>
-        public string __n2ae05ba009977f579f1f6702()
+        public string GetDescription()
         {
             return description;
         }
@@ -52,7 +52,7 @@ namespace Customizations
         /// <summary>
         ///     The settings the item can take, in display order.
         /// </summary>
-        public ReadOnlyCollection<ISetting> __n78230db96ac70ca5c6aa9a64()
+        public ReadOnlyCollection<ISetting> GetSettings()
         {
             return settings;
         }
@@ -60,7 +60,7 @@ namespace Customizations
         /// <summary>
         ///     The setting the module holds now, or null when it is not known.
         /// </summary>
-        public ISetting __n84b94613ee2d8562e619867f()
+        public ISetting GetActiveSetting()
         {
             return activeSetting;
         }
@@ -68,11 +68,11 @@ namespace Customizations
         /// <summary>
         ///     Index of the active setting among the settings, or -1 when there is none.
         /// </summary>
-        public int __n96be948c42061eeb9bea26fa()
+        public int GetActiveIndex()
         {
             for (var index = 0; index < settings.Count; index++)
             {
-                if (activeSetting != null && activeSetting.__n366b1f8715b28c70d27184a2(settings[index]))
+                if (activeSetting != null && activeSetting.IsSameAs(settings[index]))
                     return index;
             }
 

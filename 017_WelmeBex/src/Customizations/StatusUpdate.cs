@@ -17,7 +17,7 @@ namespace Customizations
         /// <summary>
         ///     Whether the setting was written.
         /// </summary>
-        public bool __n3637c4e41f92194b90b55167()
+        public bool Succeeded()
         {
             return succeeded;
         }
@@ -25,7 +25,7 @@ namespace Customizations
         /// <summary>
         ///     Why the write failed, or null.
         /// </summary>
-        public string __nf9eb3181262795616ce6f4fa()
+        public string GetErrorMessage()
         {
             return error;
         }

@@ -12,7 +12,6 @@ using WelmeBex.Interfaces;
 using WelmeBex.Resources;
 using WelmeBex.Resources.General;
 using Customizations;
-using __n68aa2e2ee5dff96e3355e6c7 = Customizations.Customization;
 
 namespace App.Settings.Views
 {
@@ -1224,13 +1223,13 @@ namespace App.Settings.Views
         /// </summary>
         private class ConfigurationStore
         {
-            readonly List<__n68aa2e2ee5dff96e3355e6c7> modules = new List<__n68aa2e2ee5dff96e3355e6c7>();
-            readonly Dictionary<__n68aa2e2ee5dff96e3355e6c7, ReadOnlyCollection<SettingGroup>> groups = new Dictionary<__n68aa2e2ee5dff96e3355e6c7, ReadOnlyCollection<SettingGroup>>();
+            readonly List<Customizations.Customization> modules = new List<Customizations.Customization>();
+            readonly Dictionary<Customizations.Customization, ReadOnlyCollection<SettingGroup>> groups = new Dictionary<Customizations.Customization, ReadOnlyCollection<SettingGroup>>();
 
             /// <summary>
             /// Stores the groups read from the given module, replacing any stored before.
             /// </summary>
-            internal void __n3ac12dbd11f9d02a6e425e22(__n68aa2e2ee5dff96e3355e6c7 module, IList<SettingGroup> moduleGroups)
+            internal void __n3ac12dbd11f9d02a6e425e22(Customizations.Customization module, IList<SettingGroup> moduleGroups)
             {
                 if (!groups.ContainsKey(module))
                     modules.Add(module);
@@ -1241,7 +1240,7 @@ namespace App.Settings.Views
             /// <summary>
             /// Gets the groups stored for the given module, or null when none were stored.
             /// </summary>
-            internal ReadOnlyCollection<SettingGroup> __n8b00377494151ef9691f0979(__n68aa2e2ee5dff96e3355e6c7 module)
+            internal ReadOnlyCollection<SettingGroup> __n8b00377494151ef9691f0979(Customizations.Customization module)
             {
                 ReadOnlyCollection<SettingGroup> moduleGroups;
 
@@ -1251,7 +1250,7 @@ namespace App.Settings.Views
             /// <summary>
             /// Gets the modules that have stored groups.
             /// </summary>
-            internal ReadOnlyCollection<__n68aa2e2ee5dff96e3355e6c7> __n421f3ad5e2a32eee962550ab()
+            internal ReadOnlyCollection<Customizations.Customization> __n421f3ad5e2a32eee962550ab()
             {
                 return modules.AsReadOnly();
             }
@@ -1331,7 +1330,7 @@ namespace App.Settings.Views
             {
                 this.historyBindingSource.Clear();
                 // Newest entries come first.
-                var records = (await this.context.cZCif.__n812ae1ee29a4df132d49170b()).OrderByDescending(entry => entry.__n2bb3be4633c56244e206f700);
+                var records = (await this.context.cZCif.__n812ae1ee29a4df132d49170b()).OrderByDescending(entry => entry.Time);
                 foreach (var record in records)
                     this.historyBindingSource.Add(new SettingChange(record));
             }
@@ -1341,7 +1340,7 @@ namespace App.Settings.Views
             }
         }
 
-        private async Task LoadModuleSettings(__n68aa2e2ee5dff96e3355e6c7 module, bool reload)
+        private async Task LoadModuleSettings(Customizations.Customization module, bool reload)
 
         {
             if (this.ActiveCustomization != null)
@@ -1394,7 +1393,7 @@ namespace App.Settings.Views
                                 var status = await Task.Run(() => ApplySetting(setting));
                                 panel.ShowStatus(status);
                                 updates.Add(status);
-                                if (!status.__n3637c4e41f92194b90b55167())
+                                if (!status.Succeeded())
                                     failures++;
                             }
                         }

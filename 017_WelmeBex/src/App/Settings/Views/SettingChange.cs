@@ -24,26 +24,26 @@ namespace App.Settings.Views
         /// <summary>
         ///     Written time
         /// </summary>
-        public string Time => record.__n488dd18b3472bf98987028cf().ToString();
+        public string Time => record.GetTime().ToString();
 
         /// <summary>
         ///     Module name for the object that was written
         /// </summary>
-        public string Module => record.__n19d2caac5b173e21e7f0e6a7();
+        public string Module => record.GetModule();
 
         /// <summary>
         ///     Name of the object that was written
         /// </summary>
-        public string Name => record.__n7ca19a2994e0f667ba5e504e();
+        public string Name => record.GetName();
 
         /// <summary>
         ///     Previous setting for the object
         /// </summary>
-        public string PreviousSetting => record.__n4c307d97e2a3bb9675a8d72c();
+        public string PreviousSetting => record.GetPreviousSetting();
 
         /// <summary>
         ///     Updated setting for the object
         /// </summary>
-        public string UpdatedSetting => record.__n3a5a0a8d4f2711d2929c0d39();
+        public string UpdatedSetting => record.GetUpdatedSetting();
     }
 }

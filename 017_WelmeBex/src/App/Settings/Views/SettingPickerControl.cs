@@ -54,7 +54,7 @@ namespace App.Settings.Views
                 var selectedSetting = SelectedSetting;
                 // Null when nothing is selected, so the comparison with false makes an empty
                 // selection count as unchanged.
-                return selectedSetting?.__n366b1f8715b28c70d27184a2(Model.__n84b94613ee2d8562e619867f()) == false;
+                return selectedSetting?.IsSameAs(Model.GetActiveSetting()) == false;
             }
         }
 
@@ -63,13 +63,13 @@ namespace App.Settings.Views
             hostContext = parent;
             Model = writableObject;
             InitializeComponent();
-            displayNameLabel.Text = writableObject.__n29c416650c93a7df7a222253();
-            descriptionLabel.Text = writableObject.__n2ae05ba009977f579f1f6702();
+            displayNameLabel.Text = writableObject.GetDisplayName();
+            descriptionLabel.Text = writableObject.GetDescription();
             activeSettingLabel.Text = Strings.ActiveSettingCaption;
             selectedSettingLabel.Text = Strings.SelectedSettingCaption;
             // The items are added in the order the model returns them, which the index used by
             // SelectActiveSetting relies on.
-            comboBox.Items.AddRange(writableObject.__n78230db96ac70ca5c6aa9a64().Select(c => new SettingItem(c)).ToArray());
+            comboBox.Items.AddRange(writableObject.GetSettings().Select(c => new SettingItem(c)).ToArray());
             // Selecting the active setting here raises SelectedIndexChanged, which shows the error
             // label, so the label is cleared after this call.
             UpdateControls();
@@ -92,7 +92,7 @@ namespace App.Settings.Views
         {
             // The index from the model is used as is, so it must line up with the order in which
             // the settings were added to the combo box.
-            comboBox.SelectedIndex = Model.__n96be948c42061eeb9bea26fa();
+            comboBox.SelectedIndex = Model.GetActiveIndex();
         }
 
         /// <summary>
@@ -100,7 +100,7 @@ namespace App.Settings.Views
         /// </summary>
         internal void ShowStatus(StatusUpdate writeItemDetails)
         {
-            if (writeItemDetails.__n3637c4e41f92194b90b55167())
+            if (writeItemDetails.Succeeded())
             {
                 // Reselecting the active setting raises SelectedIndexChanged before the error
                 // label is cleared below.
@@ -111,7 +111,7 @@ namespace App.Settings.Views
             {
                 // A failed status keeps the user's selection and colour, and only the error text
                 // changes.
-                SetErrorLabelText((string) (writeItemDetails.__nf9eb3181262795616ce6f4fa() ?? global::App.Text.StringDecoder.fmh()));
+                SetErrorLabelText((string) (writeItemDetails.GetErrorMessage() ?? global::App.Text.StringDecoder.fmh()));
             }
         }
 
@@ -123,7 +123,7 @@ namespace App.Settings.Views
         private void UpdateControls()
         {
             // A group with no active setting shows the not-available text in place of a name.
-            currentSettingLabel.Text = Model.__n84b94613ee2d8562e619867f()?.__n29c416650c93a7df7a222253() ?? Strings.NotAvailableText;
+            currentSettingLabel.Text = Model.GetActiveSetting()?.GetDisplayName() ?? Strings.NotAvailableText;
             SelectActiveSetting();
             // Set after the reselect, so the normal colour wins even if the selection change set
             // the changed colour.
@@ -391,7 +391,7 @@ namespace App.Settings.Views
             /// <summary>
             /// A null setting shows as the not-available text rather than an empty entry.
             /// </summary>
-            internal string DisplayName => Setting?.__n29c416650c93a7df7a222253() ?? Strings.NotAvailableText;
+            internal string DisplayName => Setting?.GetDisplayName() ?? Strings.NotAvailableText;
 
             public override string ToString()
             {
