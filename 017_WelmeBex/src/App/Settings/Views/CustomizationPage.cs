@@ -1229,7 +1229,7 @@ namespace App.Settings.Views
             /// <summary>
             /// Stores the groups read from the given module, replacing any stored before.
             /// </summary>
-            internal void __n3ac12dbd11f9d02a6e425e22(Customizations.Customization module, IList<SettingGroup> moduleGroups)
+            internal void SetGroups(Customizations.Customization module, IList<SettingGroup> moduleGroups)
             {
                 if (!groups.ContainsKey(module))
                     modules.Add(module);
@@ -1240,7 +1240,7 @@ namespace App.Settings.Views
             /// <summary>
             /// Gets the groups stored for the given module, or null when none were stored.
             /// </summary>
-            internal ReadOnlyCollection<SettingGroup> __n8b00377494151ef9691f0979(Customizations.Customization module)
+            internal ReadOnlyCollection<SettingGroup> GetGroups(Customizations.Customization module)
             {
                 ReadOnlyCollection<SettingGroup> moduleGroups;
 
@@ -1250,7 +1250,7 @@ namespace App.Settings.Views
             /// <summary>
             /// Gets the modules that have stored groups.
             /// </summary>
-            internal ReadOnlyCollection<Customizations.Customization> __n421f3ad5e2a32eee962550ab()
+            internal ReadOnlyCollection<Customizations.Customization> GetModules()
             {
                 return modules.AsReadOnly();
             }
@@ -1294,16 +1294,16 @@ namespace App.Settings.Views
                 // A fresh store replaces any earlier one on every load, so groups cached for a
                 // previous vehicle are dropped.
                 this.configurationStore = new ConfigurationStore();
-                foreach (var module in customization.__n421f3ad5e2a32eee962550ab())
+                foreach (var module in customization.GetModules())
                 {
                     // Modules are read one after another, each on a worker thread, so the UI stays
                     // responsive; a module is stored only if it returned at least one group, so
                     // empty modules never appear in the combo box.
                     var groups = await Task.Run(() => ReadSettingGroups(module.__nb74ea98354e532073bd218af()));
-                    if (groups.Count > 0) this.configurationStore.__n3ac12dbd11f9d02a6e425e22(module, groups);
+                    if (groups.Count > 0) this.configurationStore.SetGroups(module, groups);
                 }
                 this.lastModuleId = this.context.Communications.GetModuleSelection().GetModuleId();
-                var modules = this.configurationStore.__n421f3ad5e2a32eee962550ab();
+                var modules = this.configurationStore.GetModules();
                 if (modules.Count == 0)
                 {
                     this.ShowMessage(Strings.NoAvailableCustomizationsForThisVehicleText);
@@ -1351,13 +1351,13 @@ namespace App.Settings.Views
                     ReadOnlyCollection<SettingGroup> groups;
                     // Cached groups are reused unless the caller asks for a reload; a reload
                     // overwrites the stored groups for this module.
-                    if ((groups = store.__n8b00377494151ef9691f0979(module)) == null || reload)
+                    if ((groups = store.GetGroups(module)) == null || reload)
                     {
                         var loaded = await Task.Run(() => ReadModuleSettingGroups(module.__nb74ea98354e532073bd218af()));
-                        store.__n3ac12dbd11f9d02a6e425e22(module, loaded);
+                        store.SetGroups(module, loaded);
                         // The groups are read back from the store after adding, so the page shows
                         // what the store holds.
-                        this.PopulateCustomizations(store.__n8b00377494151ef9691f0979(module));
+                        this.PopulateCustomizations(store.GetGroups(module));
                     }
                     else
                         this.PopulateCustomizations(groups);
