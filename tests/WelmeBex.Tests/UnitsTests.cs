@@ -33,9 +33,9 @@ namespace WelmeBex.Tests
         private static double Shown(UnitOptions set, MeasurementUnit measurement, double metricValue)
         {
             string chosen = ((Dictionary<MeasurementUnit, string>)typeof(UnitOptions).GetField("units", Members).GetValue(set))[measurement];
-            object catalog = typeof(UnitCatalog2).GetMethod("jrv", Members).Invoke(null, new object[] { measurement });
+            object catalog = typeof(UnitCatalogs).GetMethod("ForMeasurement", Members).Invoke(null, new object[] { measurement });
             Unit unit = ((Dictionary<string, Unit>)typeof(UnitCatalog).GetField("units", Members).GetValue(catalog))[chosen];
-            return ((UnitConverter)typeof(Unit).GetProperty("abym", Members).GetValue(unit))(metricValue);
+            return ((UnitConverter)typeof(Unit).GetProperty("Converter", Members).GetValue(unit))(metricValue);
         }
 
         [Fact]

@@ -20,16 +20,16 @@ namespace Units
 
 #pragma warning disable IDE1006 // Naming Styles
         /// <summary>Name of the unit; its catalog and the unit options find the unit by it.</summary>
-        internal string abyh { get => name; set => name = value; }
+        internal string Name { get => name; set => name = value; }
 
         /// <summary>Label of the unit.</summary>
-        internal TextProvider abyj { get => textProvider; set => textProvider = value; }
+        internal TextProvider ShortLabel { get => textProvider; set => textProvider = value; }
 
         /// <summary>Further label of a unit that shares its label with another.</summary>
-        internal Func<string> abyl { get => labelFactory; set => labelFactory = value; }
+        internal Func<string> LongLabel { get => labelFactory; set => labelFactory = value; }
 
         /// <summary>Converts a value from the catalog's base unit into this unit.</summary>
-        internal UnitConverter abym { get => converter; set => converter = value; }
+        internal UnitConverter Converter { get => converter; set => converter = value; }
 #pragma warning restore IDE1006 // Naming Styles
     }
 }

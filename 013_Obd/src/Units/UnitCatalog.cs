@@ -33,15 +33,15 @@ namespace Units
             secondaryUnit=secondary;
             // Dictionary.Add throws on a duplicate key, so primary, secondary and every other unit
             // need distinct keys.
-            units.Add(primary.abyh,primary);
-            units.Add(secondary.abyh,secondary);
+            units.Add(primary.Name,primary);
+            units.Add(secondary.Name,secondary);
 
             // A null or empty others array adds nothing beyond the two main units.
             if(others!=null && others.Length!=0)
             {
                 foreach(var unit in others)
                 {
-                    units.Add(unit.abyh,unit);
+                    units.Add(unit.Name,unit);
                 }
             }
         }
@@ -53,14 +53,14 @@ namespace Units
             // With one unit the secondary is the primary itself, so both lookups give the same
             // object.
             secondaryUnit=primary;
-            units.Add(primary.abyh,primary);
+            units.Add(primary.Name,primary);
         }
 
         /// <summary>A catalog of one unit of no known measurement, with the given converter and labels.</summary>
-        internal static UnitCatalog jjy(UnitConverter converter,string shortLabel,string longLabel)
+        internal static UnitCatalog Create(UnitConverter converter,string shortLabel,string longLabel)
         {
             // Without a converter the value stays as it is, like every base unit's.
-            Unit unit=new Unit(){abym=converter??jhe,abyh=shortLabel??string.Empty,abyj=()=>shortLabel,abyl=()=>longLabel};
+            Unit unit=new Unit(){Converter=converter??jhe,Name=shortLabel??string.Empty,ShortLabel=()=>shortLabel,LongLabel=()=>longLabel};
             return new UnitCatalog(MeasurementUnit.Other,unit);
         }
 
@@ -68,10 +68,10 @@ namespace Units
         internal MeasurementUnit Measurement => measurementUnit;
 
         /// <summary>The base unit, the one the metric set uses.</summary>
-        internal Unit abyq => primaryUnit;
+        internal Unit PrimaryUnit => primaryUnit;
 
         /// <summary>The first alternative, the one the imperial set uses; the base unit itself when there is none.</summary>
-        internal Unit abyr => secondaryUnit;
+        internal Unit SecondaryUnit => secondaryUnit;
 #pragma warning restore IDE1006 // Naming Styles
     }
 }

@@ -42,13 +42,13 @@ namespace Units
         static UnitOptions()
         {
             UnknownText = (string)StringDecoder.akvh();
-            MeasurementUnit[] parameters = jxl();
+            MeasurementUnit[] parameters = GetMeasurements();
             Metric = new UnitOptions(parameters, true, (string)StringDecoder.akvi());
             // The call after each set is built runs only once that set exists, so keep each one
             // after its own construction.
-            Metric.jxt();
+            Metric.MarkReadOnly();
             Imperial = new UnitOptions(parameters, false, (string)StringDecoder.akvj());
-            Imperial.jxt();
+            Imperial.MarkReadOnly();
         }
 
         #endregion Members
@@ -59,7 +59,7 @@ namespace Units
 
         /// <summary>Initializes a new instance of the <see cref="UnitOptions" /> class.</summary>
         public UnitOptions()
-            : this(jxl(), true, (string)StringDecoder.akvg()) { }
+            : this(GetMeasurements(), true, (string)StringDecoder.akvg()) { }
 
         /// <summary>Initializes a new instance of the <see cref="UnitOptions" /> class.</summary>
         /// <param name="parameters">The parameters.</param>
@@ -80,7 +80,7 @@ namespace Units
                 // unit only once and must not already contain Other.
                 foreach (MeasurementUnit parameter in parameters)
                 {
-                    units.Add(parameter, UnitCatalog2.jrv(parameter).abyq.abyh);
+                    units.Add(parameter, UnitCatalogs.ForMeasurement(parameter).PrimaryUnit.Name);
                 }
 
                 // Add the display for an unknown unit system
@@ -90,7 +90,7 @@ namespace Units
             {
                 foreach (MeasurementUnit parameter in parameters)
                 {
-                    units.Add(parameter, UnitCatalog2.jrv(parameter).abyr.abyh);
+                    units.Add(parameter, UnitCatalogs.ForMeasurement(parameter).SecondaryUnit.Name);
                 }
 
                 // Add the display for an unknown unit system
@@ -123,13 +123,13 @@ namespace Units
         }
 
         /// <summary>Marks a shared standard set; <see cref="Clone" /> gives a set of one's own.</summary>
-        private void jxt()
+        private void MarkReadOnly()
         {
             isReadOnly = true;
         }
 
         /// <summary>Returns every measurement but Other, which each set adds on its own.</summary>
-        private static MeasurementUnit[] jxl()
+        private static MeasurementUnit[] GetMeasurements()
         {
             return ((MeasurementUnit[])Enum.GetValues(typeof(MeasurementUnit))).Where(unit => unit != MeasurementUnit.Other).ToArray();
         }

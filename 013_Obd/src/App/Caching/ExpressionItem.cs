@@ -15,7 +15,7 @@ namespace App.Caching
       : base(name, number, true, FuelQuality.Unknown, scale, uniqueId)
     {
       this.expression = expression;
-      acif = UnitCatalog.jjy(converter, labels.accq, labels.accp);
+      acif = UnitCatalog.Create(converter, labels.accq, labels.accp);
     }
   }
 }

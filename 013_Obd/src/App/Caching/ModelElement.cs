@@ -41,7 +41,7 @@ namespace App.Caching
       this.uniqueId = uniqueId;
       // The unit is wrapped into a catalog here, while the next overload accepts a catalog that
       // has already been built.
-      acif = UnitCatalog2.jrv(unit);
+      acif = UnitCatalogs.ForMeasurement(unit);
     }
 
     internal ModelElement(string name, int number, bool enabled, RecordSizeBase command, FuelQuality quality, UnitCatalog units, Scale scale, UniqueId uniqueId)

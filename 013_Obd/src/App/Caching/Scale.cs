@@ -17,7 +17,7 @@ namespace App.Caching
         public Scale(ValueRange range, MeasurementUnit unit)
         {
             this.range = range;
-            catalog = UnitCatalog2.jrv(unit);
+            catalog = UnitCatalogs.ForMeasurement(unit);
         }
 
         public Scale(ValueRange range, UnitCatalog catalog)
@@ -30,7 +30,7 @@ namespace App.Caching
         {
             this.range = range;
             // Builds the catalog from the converter, with the two other arguments left null.
-            catalog = UnitCatalog.jjy(converter, null, null);
+            catalog = UnitCatalog.Create(converter, null, null);
         }
 
         /// <summary>
