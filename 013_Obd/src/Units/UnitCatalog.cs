@@ -60,7 +60,7 @@ namespace Units
         internal static UnitCatalog Create(UnitConverter converter,string shortLabel,string longLabel)
         {
             // Without a converter the value stays as it is, like every base unit's.
-            Unit unit=new Unit(){Converter=converter??jhe,Name=shortLabel??string.Empty,ShortLabel=()=>shortLabel,LongLabel=()=>longLabel};
+            Unit unit=new Unit(){Converter=converter??Unchanged,Name=shortLabel??string.Empty,ShortLabel=()=>shortLabel,LongLabel=()=>longLabel};
             return new UnitCatalog(MeasurementUnit.Other,unit);
         }
 

@@ -227,67 +227,67 @@ namespace Units {
         /// label members. Editing one catalog's Unit therefore never alters another catalog.
         /// </summary>
         static UnitCatalogs() {
-            // Every base unit in this constructor uses UnitConversions.jhe as its converter, while
+            // Every base unit in this constructor uses UnitConversions.Unchanged as its converter, while
             // each alternative uses a different UnitConversions member. A new base unit should
-            // keep jhe so that it matches the others.
+            // keep Unchanged so that it matches the others.
             Unit speedBaseSetup = new Unit();
-            speedBaseSetup.Converter = new UnitConverter(UnitConversions.jhe);
+            speedBaseSetup.Converter = new UnitConverter(UnitConversions.Unchanged);
             speedBaseSetup.Name = (string)StringDecoder.akyt();
             speedBaseSetup.ShortLabel = new TextProvider(UnitLabels.jry);
             Unit speedBase = speedBaseSetup;
-            // speedAlt converts with jhg. speedPerRpmAlt further down uses the same jhg converter,
-            // so changing jhg affects both catalogs.
+            // speedAlt converts with KilometersPerHourToMilesPerHour. speedPerRpmAlt further down uses the same KilometersPerHourToMilesPerHour converter,
+            // so changing KilometersPerHourToMilesPerHour affects both catalogs.
             Unit speedAltSetup = new Unit();
-            speedAltSetup.Converter = new UnitConverter(UnitConversions.jhg);
+            speedAltSetup.Converter = new UnitConverter(UnitConversions.KilometersPerHourToMilesPerHour);
             speedAltSetup.Name = (string)StringDecoder.akyu();
             speedAltSetup.ShortLabel = new TextProvider(UnitLabels.jrz);
             Unit speedAlt = speedAltSetup;
             speed = new UnitCatalog(MeasurementUnit.Speed, speedBase, speedAlt);
             // Distance has three units: the base and two alternatives. distanceAlt converts with
-            // jhi, and energyEconomyAlt reuses jhi. distanceAlt2 shares the jsd label with
-            // altitudeAlt and shortDistanceAlt, but it converts with jhk rather than jjf.
+            // KilometersToMiles, and energyEconomyAlt reuses KilometersToMiles. distanceAlt2 shares the jsd label with
+            // altitudeAlt and shortDistanceAlt, but it converts with KilometersToFeet rather than MetersToFeet.
             Unit distanceBaseSetup = new Unit();
-            distanceBaseSetup.Converter = new UnitConverter(UnitConversions.jhe);
+            distanceBaseSetup.Converter = new UnitConverter(UnitConversions.Unchanged);
             distanceBaseSetup.Name = (string)StringDecoder.akyv();
             distanceBaseSetup.ShortLabel = new TextProvider(UnitLabels.jsb);
             Unit distanceBase = distanceBaseSetup;
             Unit distanceAltSetup = new Unit();
-            distanceAltSetup.Converter = new UnitConverter(UnitConversions.jhi);
+            distanceAltSetup.Converter = new UnitConverter(UnitConversions.KilometersToMiles);
             distanceAltSetup.Name = (string)StringDecoder.akyw();
             distanceAltSetup.ShortLabel = new TextProvider(UnitLabels.jsc);
             Unit distanceAlt = distanceAltSetup;
             Unit distanceAlt2Setup = new Unit();
-            distanceAlt2Setup.Converter = new UnitConverter(UnitConversions.jhk);
+            distanceAlt2Setup.Converter = new UnitConverter(UnitConversions.KilometersToFeet);
             distanceAlt2Setup.Name = (string)StringDecoder.akyq();
             distanceAlt2Setup.ShortLabel = new TextProvider(UnitLabels.jsd);
             Unit distanceAlt2 = distanceAlt2Setup;
             distance = new UnitCatalog(MeasurementUnit.Distance, distanceBase, distanceAlt, distanceAlt2);
-            // Acceleration has a base and two alternatives, converted by jis and jiu respectively.
+            // Acceleration has a base and two alternatives, converted by MetersPerSecondSquaredToFeetPerSecondSquared and MetersPerSecondSquaredToG respectively.
             Unit accelerationBaseSetup = new Unit();
-            accelerationBaseSetup.Converter = new UnitConverter(UnitConversions.jhe);
+            accelerationBaseSetup.Converter = new UnitConverter(UnitConversions.Unchanged);
             accelerationBaseSetup.Name = (string)StringDecoder.akyx();
             accelerationBaseSetup.ShortLabel = new TextProvider(UnitLabels.jsh);
             Unit accelerationBase = accelerationBaseSetup;
             Unit accelerationAltSetup = new Unit();
-            accelerationAltSetup.Converter = new UnitConverter(UnitConversions.jis);
+            accelerationAltSetup.Converter = new UnitConverter(UnitConversions.MetersPerSecondSquaredToFeetPerSecondSquared);
             accelerationAltSetup.Name = (string)StringDecoder.akyy();
             accelerationAltSetup.ShortLabel = new TextProvider(UnitLabels.jsi);
             Unit accelerationAlt = accelerationAltSetup;
             Unit accelerationAlt2Setup = new Unit();
-            accelerationAlt2Setup.Converter = new UnitConverter(UnitConversions.jiu);
+            accelerationAlt2Setup.Converter = new UnitConverter(UnitConversions.MetersPerSecondSquaredToG);
             accelerationAlt2Setup.Name = (string)StringDecoder.akyn();
             accelerationAlt2Setup.ShortLabel = new TextProvider(UnitLabels.jsj);
             Unit accelerationAlt2 = accelerationAlt2Setup;
             acceleration = new UnitCatalog(MeasurementUnit.Acceleration, accelerationBase, accelerationAlt, accelerationAlt2);
-            // temperatureAlt converts with jhm. temperatureRateAlt reuses jhm, so the rate catalog
-            // follows whatever jhm does to the temperature value.
+            // temperatureAlt converts with CelsiusToFahrenheit. temperatureRateAlt reuses CelsiusToFahrenheit, so the rate catalog
+            // follows whatever CelsiusToFahrenheit does to the temperature value.
             Unit temperatureBaseSetup = new Unit();
-            temperatureBaseSetup.Converter = new UnitConverter(UnitConversions.jhe);
+            temperatureBaseSetup.Converter = new UnitConverter(UnitConversions.Unchanged);
             temperatureBaseSetup.Name = (string)StringDecoder.akyz();
             temperatureBaseSetup.ShortLabel = new TextProvider(UnitLabels.jsk);
             Unit temperatureBase = temperatureBaseSetup;
             Unit temperatureAltSetup = new Unit();
-            temperatureAltSetup.Converter = new UnitConverter(UnitConversions.jhm);
+            temperatureAltSetup.Converter = new UnitConverter(UnitConversions.CelsiusToFahrenheit);
             temperatureAltSetup.Name = (string)StringDecoder.akeu();
             temperatureAltSetup.ShortLabel = new TextProvider(UnitLabels.jsl);
             Unit temperatureAlt = temperatureAltSetup;
@@ -295,19 +295,19 @@ namespace Units {
             // This block starts a run of single-unit catalogs (percentage, rpm, volts and others).
             // A catalog built with only a base unit offers no alternative to convert to.
             Unit percentageBaseSetup = new Unit();
-            percentageBaseSetup.Converter = new UnitConverter(UnitConversions.jhe);
+            percentageBaseSetup.Converter = new UnitConverter(UnitConversions.Unchanged);
             percentageBaseSetup.Name = (string)StringDecoder.akym();
             percentageBaseSetup.ShortLabel = new TextProvider(UnitLabels.jsm);
             Unit percentageBase = percentageBaseSetup;
             percentage = new UnitCatalog(MeasurementUnit.Percentage, percentageBase);
             Unit rpmBaseSetup = new Unit();
-            rpmBaseSetup.Converter = new UnitConverter(UnitConversions.jhe);
+            rpmBaseSetup.Converter = new UnitConverter(UnitConversions.Unchanged);
             rpmBaseSetup.Name = (string)StringDecoder.akza();
             rpmBaseSetup.ShortLabel = new TextProvider(UnitLabels.jsn);
             Unit rpmBase = rpmBaseSetup;
             rpm = new UnitCatalog(MeasurementUnit.RPM, rpmBase);
             Unit voltsBaseSetup = new Unit();
-            voltsBaseSetup.Converter = new UnitConverter(UnitConversions.jhe);
+            voltsBaseSetup.Converter = new UnitConverter(UnitConversions.Unchanged);
             voltsBaseSetup.Name = (string)StringDecoder.akzb();
             voltsBaseSetup.ShortLabel = new TextProvider(UnitLabels.jso);
             Unit voltsBase = voltsBaseSetup;
@@ -315,92 +315,92 @@ namespace Units {
             // ratio sets no ShortLabel, so that member keeps whatever default the Unit type gives it.
             // The same applies to quantity and none below.
             Unit ratioBaseSetup = new Unit();
-            ratioBaseSetup.Converter = new UnitConverter(UnitConversions.jhe);
+            ratioBaseSetup.Converter = new UnitConverter(UnitConversions.Unchanged);
             ratioBaseSetup.Name = (string)StringDecoder.akzc();
             Unit ratioBase = ratioBaseSetup;
             ratio = new UnitCatalog(MeasurementUnit.Ratio, ratioBase);
             // microamps is built before milliamps, which is the reverse of the field order. Each
             // catalog depends only on its own units, so the order of these blocks does not matter.
             Unit microampsBaseSetup = new Unit();
-            microampsBaseSetup.Converter = new UnitConverter(UnitConversions.jhe);
+            microampsBaseSetup.Converter = new UnitConverter(UnitConversions.Unchanged);
             microampsBaseSetup.Name = (string)StringDecoder.akzd();
             microampsBaseSetup.ShortLabel = new TextProvider(UnitLabels.jsr);
             Unit microampsBase = microampsBaseSetup;
             microamps = new UnitCatalog(MeasurementUnit.Microamps, microampsBase);
             Unit milliampsBaseSetup = new Unit();
-            milliampsBaseSetup.Converter = new UnitConverter(UnitConversions.jhe);
+            milliampsBaseSetup.Converter = new UnitConverter(UnitConversions.Unchanged);
             milliampsBaseSetup.Name = (string)StringDecoder.akze();
             milliampsBaseSetup.ShortLabel = new TextProvider(UnitLabels.jss);
             Unit milliampsBase = milliampsBaseSetup;
             milliamps = new UnitCatalog(MeasurementUnit.Milliamps, milliampsBase);
             Unit ampsBaseSetup = new Unit();
-            ampsBaseSetup.Converter = new UnitConverter(UnitConversions.jhe);
+            ampsBaseSetup.Converter = new UnitConverter(UnitConversions.Unchanged);
             ampsBaseSetup.Name = (string)StringDecoder.agvt();
             ampsBaseSetup.ShortLabel = new TextProvider(UnitLabels.jst);
             Unit ampsBase = ampsBaseSetup;
             amps = new UnitCatalog(MeasurementUnit.Amps, ampsBase);
             Unit milliampsPerSecondBaseSetup = new Unit();
-            milliampsPerSecondBaseSetup.Converter = new UnitConverter(UnitConversions.jhe);
+            milliampsPerSecondBaseSetup.Converter = new UnitConverter(UnitConversions.Unchanged);
             milliampsPerSecondBaseSetup.Name = (string)StringDecoder.akzf();
             milliampsPerSecondBaseSetup.ShortLabel = new TextProvider(UnitLabels.jsu);
             Unit milliampsPerSecondBase = milliampsPerSecondBaseSetup;
             milliampsPerSecond = new UnitCatalog(MeasurementUnit.MilliampsPerSecond, milliampsPerSecondBase);
-            // Pressure is the widest pressure catalog, with a base and three alternatives (jhq,
-            // jho, jhp). fluidPressure, vaporPressure and boost repeat some of these converter,
+            // Pressure is the widest pressure catalog, with a base and three alternatives (KilopascalsToInchesOfMercury,
+            // KilopascalsToPsi, KilopascalsToBar). fluidPressure, vaporPressure and boost repeat some of these converter,
             // decoder and label combinations in their own Unit instances rather than sharing these
             // objects.
             Unit pressureBaseSetup = new Unit();
-            pressureBaseSetup.Converter = new UnitConverter(UnitConversions.jhe);
+            pressureBaseSetup.Converter = new UnitConverter(UnitConversions.Unchanged);
             pressureBaseSetup.Name = (string)StringDecoder.akzg();
             pressureBaseSetup.ShortLabel = new TextProvider(UnitLabels.jsv);
             Unit pressureBase = pressureBaseSetup;
-            // Only this catalog uses the jhq converter and the akyi decoder. boost below has no
+            // Only this catalog uses the KilopascalsToInchesOfMercury converter and the akyi decoder. boost below has no
             // equivalent of this unit.
             Unit pressureAltSetup = new Unit();
-            pressureAltSetup.Converter = new UnitConverter(UnitConversions.jhq);
+            pressureAltSetup.Converter = new UnitConverter(UnitConversions.KilopascalsToInchesOfMercury);
             pressureAltSetup.Name = (string)StringDecoder.akyi();
             pressureAltSetup.ShortLabel = new TextProvider(UnitLabels.jsw);
             Unit pressureAlt = pressureAltSetup;
             Unit pressureAlt2Setup = new Unit();
-            pressureAlt2Setup.Converter = new UnitConverter(UnitConversions.jho);
+            pressureAlt2Setup.Converter = new UnitConverter(UnitConversions.KilopascalsToPsi);
             pressureAlt2Setup.Name = (string)StringDecoder.akzh();
             pressureAlt2Setup.ShortLabel = new TextProvider(UnitLabels.jsx);
             Unit pressureAlt2 = pressureAlt2Setup;
             Unit pressureAlt3Setup = new Unit();
-            pressureAlt3Setup.Converter = new UnitConverter(UnitConversions.jhp);
+            pressureAlt3Setup.Converter = new UnitConverter(UnitConversions.KilopascalsToBar);
             pressureAlt3Setup.Name = (string)StringDecoder.akyh();
             pressureAlt3Setup.ShortLabel = new TextProvider(UnitLabels.jsy);
             Unit pressureAlt3 = pressureAlt3Setup;
             pressure = new UnitCatalog(MeasurementUnit.Pressure, pressureBase, pressureAlt, pressureAlt2, pressureAlt3);
-            // fluidPressure repeats pressure's base (jhe, akzg, jsv) and its jho alternative
-            // (akzh, jsx), but not the jhq and jhp units.
+            // fluidPressure repeats pressure's base (Unchanged, akzg, jsv) and its KilopascalsToPsi alternative
+            // (akzh, jsx), but not the KilopascalsToInchesOfMercury and KilopascalsToBar units.
             Unit fluidPressureBaseSetup = new Unit();
-            fluidPressureBaseSetup.Converter = new UnitConverter(UnitConversions.jhe);
+            fluidPressureBaseSetup.Converter = new UnitConverter(UnitConversions.Unchanged);
             fluidPressureBaseSetup.Name = (string)StringDecoder.akzg();
             fluidPressureBaseSetup.ShortLabel = new TextProvider(UnitLabels.jsv);
             Unit fluidPressureBase = fluidPressureBaseSetup;
             Unit fluidPressureAltSetup = new Unit();
-            fluidPressureAltSetup.Converter = new UnitConverter(UnitConversions.jho);
+            fluidPressureAltSetup.Converter = new UnitConverter(UnitConversions.KilopascalsToPsi);
             fluidPressureAltSetup.Name = (string)StringDecoder.akzh();
             fluidPressureAltSetup.ShortLabel = new TextProvider(UnitLabels.jsx);
             Unit fluidPressureAlt = fluidPressureAltSetup;
             fluidPressure = new UnitCatalog(MeasurementUnit.FluidPressure, fluidPressureBase, fluidPressureAlt);
-            // vaporPressure has its own base (akzi, jsz) and jhs alternative.
+            // vaporPressure has its own base (akzi, jsz) and PascalsToInchesOfWater alternative.
             Unit vaporPressureBaseSetup = new Unit();
-            vaporPressureBaseSetup.Converter = new UnitConverter(UnitConversions.jhe);
+            vaporPressureBaseSetup.Converter = new UnitConverter(UnitConversions.Unchanged);
             vaporPressureBaseSetup.Name = (string)StringDecoder.akzi();
             vaporPressureBaseSetup.ShortLabel = new TextProvider(UnitLabels.jsz);
             Unit vaporPressureBase = vaporPressureBaseSetup;
             Unit vaporPressureAltSetup = new Unit();
-            vaporPressureAltSetup.Converter = new UnitConverter(UnitConversions.jhs);
+            vaporPressureAltSetup.Converter = new UnitConverter(UnitConversions.PascalsToInchesOfWater);
             vaporPressureAltSetup.Name = (string)StringDecoder.akzj();
             vaporPressureAltSetup.ShortLabel = new TextProvider(UnitLabels.jta);
             Unit vaporPressureAlt = vaporPressureAltSetup;
             // This second alternative has the same decoder and label as the pressure base (akzg,
-            // jsv) but converts with jht rather than jhe. Values in this unit are converted, even
+            // jsv) but converts with PascalsToKilopascals rather than Unchanged. Values in this unit are converted, even
             // though they carry the same name and label as an unconverted base pressure elsewhere.
             Unit vaporPressureAlt2Setup = new Unit();
-            vaporPressureAlt2Setup.Converter = new UnitConverter(UnitConversions.jht);
+            vaporPressureAlt2Setup.Converter = new UnitConverter(UnitConversions.PascalsToKilopascals);
             vaporPressureAlt2Setup.Name = (string)StringDecoder.akzg();
             vaporPressureAlt2Setup.ShortLabel = new TextProvider(UnitLabels.jsv);
             Unit vaporPressureAlt2 = vaporPressureAlt2Setup;
@@ -408,92 +408,92 @@ namespace Units {
             // fluidVolume has a base and two alternatives. Both alternatives use the jtf label, so
             // the TextProvider alone does not tell them apart.
             Unit fluidVolumeBaseSetup = new Unit();
-            fluidVolumeBaseSetup.Converter = new UnitConverter(UnitConversions.jhe);
+            fluidVolumeBaseSetup.Converter = new UnitConverter(UnitConversions.Unchanged);
             fluidVolumeBaseSetup.Name = (string)StringDecoder.akzk();
             fluidVolumeBaseSetup.ShortLabel = new TextProvider(UnitLabels.jte);
             Unit fluidVolumeBase = fluidVolumeBaseSetup;
             Unit fluidVolumeAltSetup = new Unit();
-            fluidVolumeAltSetup.Converter = new UnitConverter(UnitConversions.jhy);
+            fluidVolumeAltSetup.Converter = new UnitConverter(UnitConversions.LitersToUsGallons);
             fluidVolumeAltSetup.Name = (string)StringDecoder.akzl();
             fluidVolumeAltSetup.ShortLabel = new TextProvider(UnitLabels.jtf);
             Unit fluidVolumeAlt = fluidVolumeAltSetup;
-            // The second alternative differs from the first in converter (jia instead of jhy) and
+            // The second alternative differs from the first in converter (LitersToImperialGallons instead of LitersToUsGallons) and
             // decoder, and it also sets LongLabel. The first alternative leaves LongLabel unset.
             Unit fluidVolumeAlt2Setup = new Unit();
-            fluidVolumeAlt2Setup.Converter = new UnitConverter(UnitConversions.jia);
+            fluidVolumeAlt2Setup.Converter = new UnitConverter(UnitConversions.LitersToImperialGallons);
             fluidVolumeAlt2Setup.Name = (string)StringDecoder.akzm();
             fluidVolumeAlt2Setup.ShortLabel = new TextProvider(UnitLabels.jtf);
             fluidVolumeAlt2Setup.LongLabel = new Func<string>(UnitLabels.jth);
             Unit fluidVolumeAlt2 = fluidVolumeAlt2Setup;
             fluidVolume = new UnitCatalog(MeasurementUnit.FluidVolume, fluidVolumeBase, fluidVolumeAlt, fluidVolumeAlt2);
             Unit secondsBaseSetup = new Unit();
-            secondsBaseSetup.Converter = new UnitConverter(UnitConversions.jhe);
+            secondsBaseSetup.Converter = new UnitConverter(UnitConversions.Unchanged);
             secondsBaseSetup.Name = (string)StringDecoder.akzn();
             secondsBaseSetup.ShortLabel = new TextProvider(UnitLabels.jti);
             Unit secondsBase = secondsBaseSetup;
             seconds = new UnitCatalog(MeasurementUnit.Seconds, secondsBase);
             Unit minutesBaseSetup = new Unit();
-            minutesBaseSetup.Converter = new UnitConverter(UnitConversions.jhe);
+            minutesBaseSetup.Converter = new UnitConverter(UnitConversions.Unchanged);
             minutesBaseSetup.Name = (string)StringDecoder.agvz();
             minutesBaseSetup.ShortLabel = new TextProvider(UnitLabels.jtj);
             Unit minutesBase = minutesBaseSetup;
             minutes = new UnitCatalog(MeasurementUnit.Minutes, minutesBase);
             Unit quantityBaseSetup = new Unit();
-            quantityBaseSetup.Converter = new UnitConverter(UnitConversions.jhe);
+            quantityBaseSetup.Converter = new UnitConverter(UnitConversions.Unchanged);
             quantityBaseSetup.Name = (string)StringDecoder.akzo();
             Unit quantityBase = quantityBaseSetup;
             quantity = new UnitCatalog(MeasurementUnit.Quantity, quantityBase);
-            // fuelEconomy has a base and three alternatives (jic, jie, jib).
+            // fuelEconomy has a base and three alternatives (KilometersPerLiterToMilesPerUsGallon, KilometersPerLiterToMilesPerImperialGallon, KilometersPerLiterToLitersPer100Kilometers).
             Unit fuelEconomyBaseSetup = new Unit();
-            fuelEconomyBaseSetup.Converter = new UnitConverter(UnitConversions.jhe);
+            fuelEconomyBaseSetup.Converter = new UnitConverter(UnitConversions.Unchanged);
             fuelEconomyBaseSetup.Name = (string)StringDecoder.akzp();
             fuelEconomyBaseSetup.ShortLabel = new TextProvider(UnitLabels.jtq);
             Unit fuelEconomyBase = fuelEconomyBaseSetup;
             // Alt and Alt2 share the jtr label and are told apart by their converters, their
             // decoders and the separate LongLabel delegates jts and jtt. Only Alt3 leaves LongLabel unset.
             Unit fuelEconomyAltSetup = new Unit();
-            fuelEconomyAltSetup.Converter = new UnitConverter(UnitConversions.jic);
+            fuelEconomyAltSetup.Converter = new UnitConverter(UnitConversions.KilometersPerLiterToMilesPerUsGallon);
             fuelEconomyAltSetup.Name = (string)StringDecoder.akzq();
             fuelEconomyAltSetup.ShortLabel = new TextProvider(UnitLabels.jtr);
             fuelEconomyAltSetup.LongLabel = new Func<string>(UnitLabels.jts);
             Unit fuelEconomyAlt = fuelEconomyAltSetup;
             Unit fuelEconomyAlt2Setup = new Unit();
-            fuelEconomyAlt2Setup.Converter = new UnitConverter(UnitConversions.jie);
+            fuelEconomyAlt2Setup.Converter = new UnitConverter(UnitConversions.KilometersPerLiterToMilesPerImperialGallon);
             fuelEconomyAlt2Setup.Name = (string)StringDecoder.akzr();
             fuelEconomyAlt2Setup.ShortLabel = new TextProvider(UnitLabels.jtr);
             fuelEconomyAlt2Setup.LongLabel = new Func<string>(UnitLabels.jtt);
             Unit fuelEconomyAlt2 = fuelEconomyAlt2Setup;
             Unit fuelEconomyAlt3Setup = new Unit();
-            fuelEconomyAlt3Setup.Converter = new UnitConverter(UnitConversions.jib);
+            fuelEconomyAlt3Setup.Converter = new UnitConverter(UnitConversions.KilometersPerLiterToLitersPer100Kilometers);
             fuelEconomyAlt3Setup.Name = (string)StringDecoder.akzs();
             fuelEconomyAlt3Setup.ShortLabel = new TextProvider(UnitLabels.jtu);
             Unit fuelEconomyAlt3 = fuelEconomyAlt3Setup;
             fuelEconomy = new UnitCatalog(MeasurementUnit.FuelEconomy, fuelEconomyBase, fuelEconomyAlt, fuelEconomyAlt2, fuelEconomyAlt3);
             // fuelRate has a base and two alternatives. Both alternatives carry the jtw label.
             Unit fuelRateBaseSetup = new Unit();
-            fuelRateBaseSetup.Converter = new UnitConverter(UnitConversions.jhe);
+            fuelRateBaseSetup.Converter = new UnitConverter(UnitConversions.Unchanged);
             fuelRateBaseSetup.Name = (string)StringDecoder.akzt();
             fuelRateBaseSetup.ShortLabel = new TextProvider(UnitLabels.jtv);
             Unit fuelRateBase = fuelRateBaseSetup;
             Unit fuelRateAltSetup = new Unit();
-            fuelRateAltSetup.Converter = new UnitConverter(UnitConversions.jhu);
+            fuelRateAltSetup.Converter = new UnitConverter(UnitConversions.LitersPerHourToUsGallonsPerHour);
             fuelRateAltSetup.Name = (string)StringDecoder.akzu();
             fuelRateAltSetup.ShortLabel = new TextProvider(UnitLabels.jtw);
             Unit fuelRateAlt = fuelRateAltSetup;
-            // Only this second alternative sets LongLabel (jtx). The first alternative, which uses jhu,
+            // Only this second alternative sets LongLabel (jtx). The first alternative, which uses LitersPerHourToUsGallonsPerHour,
             // leaves it unset.
             Unit fuelRateAlt2Setup = new Unit();
-            fuelRateAlt2Setup.Converter = new UnitConverter(UnitConversions.jhw);
+            fuelRateAlt2Setup.Converter = new UnitConverter(UnitConversions.LitersPerHourToImperialGallonsPerHour);
             fuelRateAlt2Setup.Name = (string)StringDecoder.akzv();
             fuelRateAlt2Setup.ShortLabel = new TextProvider(UnitLabels.jtw);
             fuelRateAlt2Setup.LongLabel = new Func<string>(UnitLabels.jtx);
             Unit fuelRateAlt2 = fuelRateAlt2Setup;
             fuelRate = new UnitCatalog(MeasurementUnit.FuelRate, fuelRateBase, fuelRateAlt, fuelRateAlt2);
             // timingAngle and angle below are built from the same converter, decoder and label
-            // (jhe, akzw, jty). They differ only in the MeasurementUnit key they are registered
+            // (Unchanged, akzw, jty). They differ only in the MeasurementUnit key they are registered
             // under.
             Unit timingAngleBaseSetup = new Unit();
-            timingAngleBaseSetup.Converter = new UnitConverter(UnitConversions.jhe);
+            timingAngleBaseSetup.Converter = new UnitConverter(UnitConversions.Unchanged);
             timingAngleBaseSetup.Name = (string)StringDecoder.akzw();
             timingAngleBaseSetup.ShortLabel = new TextProvider(UnitLabels.jty);
             Unit timingAngleBase = timingAngleBaseSetup;
@@ -501,240 +501,240 @@ namespace Units {
             // From here on, units are written as object initialisers instead of separate setup
             // variables. The members set are the same, so both styles produce equal Unit contents.
             Unit airflowBaseSetup = new Unit();
-            airflowBaseSetup.Converter = new UnitConverter(UnitConversions.jhe);
+            airflowBaseSetup.Converter = new UnitConverter(UnitConversions.Unchanged);
             airflowBaseSetup.Name = (string)StringDecoder.akzx();
             airflowBaseSetup.ShortLabel = new TextProvider(UnitLabels.jua);
             Unit airflowBase = airflowBaseSetup;
-            // The airflow alternative converts with jik. normalAirflow below has only a base unit
+            // The airflow alternative converts with GramsPerSecondToPoundsPerMinute. normalAirflow below has only a base unit
             // and no alternative.
-            Unit airflowAlt = new Unit(){ Converter = new UnitConverter(UnitConversions.jik), Name = (string)StringDecoder.akzy(), ShortLabel = new TextProvider(UnitLabels.jub) };
+            Unit airflowAlt = new Unit(){ Converter = new UnitConverter(UnitConversions.GramsPerSecondToPoundsPerMinute), Name = (string)StringDecoder.akzy(), ShortLabel = new TextProvider(UnitLabels.jub) };
             airflow = new UnitCatalog(MeasurementUnit.Airflow, airflowBase, airflowAlt);
-            // boost reuses pressure's base, its jho alternative and its jhp alternative, in that
-            // order. It has no jhq unit, so a boost value cannot be shown in the unit that
+            // boost reuses pressure's base, its KilopascalsToPsi alternative and its KilopascalsToBar alternative, in that
+            // order. It has no KilopascalsToInchesOfMercury unit, so a boost value cannot be shown in the unit that
             // pressureAlt provides.
-            Unit boostBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.akzg(), ShortLabel = new TextProvider(UnitLabels.jsv) };
-            Unit boostAlt = new Unit(){ Converter = new UnitConverter(UnitConversions.jho), Name = (string)StringDecoder.akzh(), ShortLabel = new TextProvider(UnitLabels.jsx) };
-            Unit boostAlt2 = new Unit(){ Converter = new UnitConverter(UnitConversions.jhp), Name = (string)StringDecoder.akyh(), ShortLabel = new TextProvider(UnitLabels.jsy) };
+            Unit boostBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.akzg(), ShortLabel = new TextProvider(UnitLabels.jsv) };
+            Unit boostAlt = new Unit(){ Converter = new UnitConverter(UnitConversions.KilopascalsToPsi), Name = (string)StringDecoder.akzh(), ShortLabel = new TextProvider(UnitLabels.jsx) };
+            Unit boostAlt2 = new Unit(){ Converter = new UnitConverter(UnitConversions.KilopascalsToBar), Name = (string)StringDecoder.akyh(), ShortLabel = new TextProvider(UnitLabels.jsy) };
             boost = new UnitCatalog(MeasurementUnit.Boost, boostBase, boostAlt, boostAlt2);
-            // none has only the jhe converter and a decoder, with no label.
-            Unit noneBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.akzz() };
+            // none has only the Unchanged converter and a decoder, with no label.
+            Unit noneBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.akzz() };
             none = new UnitCatalog(MeasurementUnit.None, noneBase);
-            Unit rotationRateBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.alaa(), ShortLabel = new TextProvider(UnitLabels.jtz) };
+            Unit rotationRateBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.alaa(), ShortLabel = new TextProvider(UnitLabels.jtz) };
             rotationRate = new UnitCatalog(MeasurementUnit.RotationRate, rotationRateBase);
-            // This is the same unit data as timingAngle above (jhe, akzw, jty), under the Angle
+            // This is the same unit data as timingAngle above (Unchanged, akzw, jty), under the Angle
             // key.
-            Unit angleBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.akzw(), ShortLabel = new TextProvider(UnitLabels.jty) };
+            Unit angleBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.akzw(), ShortLabel = new TextProvider(UnitLabels.jty) };
             angle = new UnitCatalog(MeasurementUnit.Angle, angleBase);
             // The three resistance catalogs (Resistance, ResistancekOhms, SmallResistance) are
             // separate single-unit catalogs. None lists the others as alternatives, so converting
             // between these magnitudes is not possible through these catalogs.
-            Unit resistanceBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.alab(), ShortLabel = new TextProvider(UnitLabels.juc) };
+            Unit resistanceBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.alab(), ShortLabel = new TextProvider(UnitLabels.juc) };
             resistance = new UnitCatalog(MeasurementUnit.Resistance, resistanceBase);
-            Unit resistanceKiloOhmsBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.alac(), ShortLabel = new TextProvider(UnitLabels.jud) };
+            Unit resistanceKiloOhmsBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.alac(), ShortLabel = new TextProvider(UnitLabels.jud) };
             resistanceKiloOhms = new UnitCatalog(MeasurementUnit.ResistancekOhms, resistanceKiloOhmsBase);
-            Unit smallResistanceBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.alad(), ShortLabel = new TextProvider(UnitLabels.jue) };
+            Unit smallResistanceBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.alad(), ShortLabel = new TextProvider(UnitLabels.jue) };
             smallResistance = new UnitCatalog(MeasurementUnit.SmallResistance, smallResistanceBase);
             // ElectricCharge and ElectricChargeAh are likewise separate single-unit catalogs with
             // no conversion between them.
-            Unit electricChargeBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.akxp(), ShortLabel = new TextProvider(UnitLabels.juf) };
+            Unit electricChargeBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.akxp(), ShortLabel = new TextProvider(UnitLabels.juf) };
             electricCharge = new UnitCatalog(MeasurementUnit.ElectricCharge, electricChargeBase);
-            Unit electricChargeAmpHoursBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.akxo(), ShortLabel = new TextProvider(UnitLabels.jug) };
+            Unit electricChargeAmpHoursBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.akxo(), ShortLabel = new TextProvider(UnitLabels.jug) };
             electricChargeAmpHours = new UnitCatalog(MeasurementUnit.ElectricChargeAh, electricChargeAmpHoursBase);
-            // SmallSpeed is a single-unit catalog. It does not share speed's jhg alternative.
-            Unit smallSpeedBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.alae(), ShortLabel = new TextProvider(UnitLabels.jsa) };
+            // SmallSpeed is a single-unit catalog. It does not share speed's KilometersPerHourToMilesPerHour alternative.
+            Unit smallSpeedBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.alae(), ShortLabel = new TextProvider(UnitLabels.jsa) };
             smallSpeed = new UnitCatalog(MeasurementUnit.SmallSpeed, smallSpeedBase);
             // Frequency, FrequencykHz and FrequencyMHz are three separate single-unit catalogs,
             // and none converts to another.
-            Unit frequencyBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.alaf(), ShortLabel = new TextProvider(UnitLabels.juh) };
+            Unit frequencyBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.alaf(), ShortLabel = new TextProvider(UnitLabels.juh) };
             frequency = new UnitCatalog(MeasurementUnit.Frequency, frequencyBase);
-            // mass has one alternative converted by jip. SmallMass below is a separate single-unit
+            // mass has one alternative converted by KilogramsToPounds. SmallMass below is a separate single-unit
             // catalog.
-            Unit massBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.akxk(), ShortLabel = new TextProvider(UnitLabels.juk) };
-            Unit massAlt = new Unit(){ Converter = new UnitConverter(UnitConversions.jip), Name = (string)StringDecoder.alag(), ShortLabel = new TextProvider(UnitLabels.jul) };
+            Unit massBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.akxk(), ShortLabel = new TextProvider(UnitLabels.juk) };
+            Unit massAlt = new Unit(){ Converter = new UnitConverter(UnitConversions.KilogramsToPounds), Name = (string)StringDecoder.alag(), ShortLabel = new TextProvider(UnitLabels.jul) };
             mass = new UnitCatalog(MeasurementUnit.Mass, massBase, massAlt);
-            Unit smallMassBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.akxj(), ShortLabel = new TextProvider(UnitLabels.jum) };
+            Unit smallMassBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.akxj(), ShortLabel = new TextProvider(UnitLabels.jum) };
             smallMass = new UnitCatalog(MeasurementUnit.SmallMass, smallMassBase);
-            // electricPowerAlt (jja) and powerAlt2 (jjd) share the juo label but use different
+            // electricPowerAlt (ElectricKilowattsToHorsepower) and powerAlt2 (KilowattsToHorsepower) share the juo label but use different
             // converters and decoders.
-            Unit electricPowerBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.alah(), ShortLabel = new TextProvider(UnitLabels.jun) };
-            Unit electricPowerAlt = new Unit(){ Converter = new UnitConverter(UnitConversions.jja), Name = (string)StringDecoder.alai(), ShortLabel = new TextProvider(UnitLabels.juo) };
+            Unit electricPowerBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.alah(), ShortLabel = new TextProvider(UnitLabels.jun) };
+            Unit electricPowerAlt = new Unit(){ Converter = new UnitConverter(UnitConversions.ElectricKilowattsToHorsepower), Name = (string)StringDecoder.alai(), ShortLabel = new TextProvider(UnitLabels.juo) };
             electricPower = new UnitCatalog(MeasurementUnit.ElectricPower, electricPowerBase, electricPowerAlt);
-            // power has a base and two alternatives (jjb, jjd).
-            Unit powerBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.alaj(), ShortLabel = new TextProvider(UnitLabels.jup) };
-            Unit powerAlt = new Unit(){ Converter = new UnitConverter(UnitConversions.jjb), Name = (string)StringDecoder.alak(), ShortLabel = new TextProvider(UnitLabels.juq) };
-            Unit powerAlt2 = new Unit(){ Converter = new UnitConverter(UnitConversions.jjd), Name = (string)StringDecoder.alal(), ShortLabel = new TextProvider(UnitLabels.juo) };
+            // power has a base and two alternatives (KilowattsToMetricHorsepower, KilowattsToHorsepower).
+            Unit powerBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.alaj(), ShortLabel = new TextProvider(UnitLabels.jup) };
+            Unit powerAlt = new Unit(){ Converter = new UnitConverter(UnitConversions.KilowattsToMetricHorsepower), Name = (string)StringDecoder.alak(), ShortLabel = new TextProvider(UnitLabels.juq) };
+            Unit powerAlt2 = new Unit(){ Converter = new UnitConverter(UnitConversions.KilowattsToHorsepower), Name = (string)StringDecoder.alal(), ShortLabel = new TextProvider(UnitLabels.juo) };
             power = new UnitCatalog(MeasurementUnit.Power, powerBase, powerAlt, powerAlt2);
-            // torque has a base and two alternatives (jiv, jix).
-            Unit torqueBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.alam(), ShortLabel = new TextProvider(UnitLabels.jur) };
-            Unit torqueAlt = new Unit(){ Converter = new UnitConverter(UnitConversions.jiv), Name = (string)StringDecoder.alan(), ShortLabel = new TextProvider(UnitLabels.jus) };
-            Unit torqueAlt2 = new Unit(){ Converter = new UnitConverter(UnitConversions.jix), Name = (string)StringDecoder.alao(), ShortLabel = new TextProvider(UnitLabels.jut) };
+            // torque has a base and two alternatives (NewtonMetersToFootPounds, NewtonMetersToKilogramForceMeters).
+            Unit torqueBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.alam(), ShortLabel = new TextProvider(UnitLabels.jur) };
+            Unit torqueAlt = new Unit(){ Converter = new UnitConverter(UnitConversions.NewtonMetersToFootPounds), Name = (string)StringDecoder.alan(), ShortLabel = new TextProvider(UnitLabels.jus) };
+            Unit torqueAlt2 = new Unit(){ Converter = new UnitConverter(UnitConversions.NewtonMetersToKilogramForceMeters), Name = (string)StringDecoder.alao(), ShortLabel = new TextProvider(UnitLabels.jut) };
             torque = new UnitCatalog(MeasurementUnit.Torque, torqueBase, torqueAlt, torqueAlt2);
-            Unit smallVolumeBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.alap(), ShortLabel = new TextProvider(UnitLabels.juu) };
+            Unit smallVolumeBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.alap(), ShortLabel = new TextProvider(UnitLabels.juu) };
             smallVolume = new UnitCatalog(MeasurementUnit.SmallVolume, smallVolumeBase);
             // SmallDistance and MicroDistance are single-unit catalogs and are not linked to
             // distance.
-            Unit smallDistanceBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.alaq(), ShortLabel = new TextProvider(UnitLabels.jsf) };
+            Unit smallDistanceBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.alaq(), ShortLabel = new TextProvider(UnitLabels.jsf) };
             smallDistance = new UnitCatalog(MeasurementUnit.SmallDistance, smallDistanceBase);
-            Unit microDistanceBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.alar(), ShortLabel = new TextProvider(UnitLabels.jsg) };
+            Unit microDistanceBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.alar(), ShortLabel = new TextProvider(UnitLabels.jsg) };
             microDistance = new UnitCatalog(MeasurementUnit.MicroDistance, microDistanceBase);
-            // revsPerDistance has one alternative, converted by jiy.
-            Unit revsPerDistanceBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.alas(), ShortLabel = new TextProvider(UnitLabels.juv) };
-            Unit revsPerDistanceAlt = new Unit(){ Converter = new UnitConverter(UnitConversions.jiy), Name = (string)StringDecoder.alat(), ShortLabel = new TextProvider(UnitLabels.juw) };
+            // revsPerDistance has one alternative, converted by RevsPerKilometerToRevsPerMile.
+            Unit revsPerDistanceBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.alas(), ShortLabel = new TextProvider(UnitLabels.juv) };
+            Unit revsPerDistanceAlt = new Unit(){ Converter = new UnitConverter(UnitConversions.RevsPerKilometerToRevsPerMile), Name = (string)StringDecoder.alat(), ShortLabel = new TextProvider(UnitLabels.juw) };
             revsPerDistance = new UnitCatalog(MeasurementUnit.RevsPerDistance, revsPerDistanceBase, revsPerDistanceAlt);
-            Unit forceBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.alau(), ShortLabel = new TextProvider(UnitLabels.jux) };
+            Unit forceBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.alau(), ShortLabel = new TextProvider(UnitLabels.jux) };
             force = new UnitCatalog(MeasurementUnit.Force, forceBase);
-            Unit illuminanceBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.akxg(), ShortLabel = new TextProvider(UnitLabels.juy) };
+            Unit illuminanceBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.akxg(), ShortLabel = new TextProvider(UnitLabels.juy) };
             illuminance = new UnitCatalog(MeasurementUnit.Illuminance, illuminanceBase);
-            Unit partsPerMillionBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.akxf(), ShortLabel = new TextProvider(UnitLabels.juz) };
+            Unit partsPerMillionBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.akxf(), ShortLabel = new TextProvider(UnitLabels.juz) };
             partsPerMillion = new UnitCatalog(MeasurementUnit.PartsPerMillion, partsPerMillionBase);
             // The time catalogs (years, months, days, hours, minutes, seconds, milliseconds,
             // microseconds) are each single-unit. None converts to another.
-            Unit yearsBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.aiwq(), ShortLabel = new TextProvider(UnitLabels.jtk) };
+            Unit yearsBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.aiwq(), ShortLabel = new TextProvider(UnitLabels.jtk) };
             years = new UnitCatalog(MeasurementUnit.Years, yearsBase);
-            Unit daysBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.akya(), ShortLabel = new TextProvider(UnitLabels.jtm) };
+            Unit daysBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.akya(), ShortLabel = new TextProvider(UnitLabels.jtm) };
             days = new UnitCatalog(MeasurementUnit.Days, daysBase);
-            Unit hoursBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.akxz(), ShortLabel = new TextProvider(UnitLabels.jtn) };
+            Unit hoursBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.akxz(), ShortLabel = new TextProvider(UnitLabels.jtn) };
             hours = new UnitCatalog(MeasurementUnit.Hours, hoursBase);
-            Unit millisecondsBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.akxy(), ShortLabel = new TextProvider(UnitLabels.jto) };
+            Unit millisecondsBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.akxy(), ShortLabel = new TextProvider(UnitLabels.jto) };
             milliseconds = new UnitCatalog(MeasurementUnit.Milliseconds, millisecondsBase);
-            Unit microsecondsBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.akxx(), ShortLabel = new TextProvider(UnitLabels.jtp) };
+            Unit microsecondsBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.akxx(), ShortLabel = new TextProvider(UnitLabels.jtp) };
             microseconds = new UnitCatalog(MeasurementUnit.Microseconds, microsecondsBase);
-            Unit millivoltsBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.akyl(), ShortLabel = new TextProvider(UnitLabels.jsp) };
+            Unit millivoltsBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.akyl(), ShortLabel = new TextProvider(UnitLabels.jsp) };
             millivolts = new UnitCatalog(MeasurementUnit.Millivolts, millivoltsBase);
             // altitude and shortDistance below are built alike. Their bases share the jse label,
-            // and their alternatives share the jjf converter and the jsd label. Only the decoders
-            // differ (alav/alaw versus albe/albf). Changing jjf affects both catalogs.
-            Unit altitudeBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.alav(), ShortLabel = new TextProvider(UnitLabels.jse) };
-            Unit altitudeAlt = new Unit(){ Converter = new UnitConverter(UnitConversions.jjf), Name = (string)StringDecoder.alaw(), ShortLabel = new TextProvider(UnitLabels.jsd) };
+            // and their alternatives share the MetersToFeet converter and the jsd label. Only the decoders
+            // differ (alav/alaw versus albe/albf). Changing MetersToFeet affects both catalogs.
+            Unit altitudeBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.alav(), ShortLabel = new TextProvider(UnitLabels.jse) };
+            Unit altitudeAlt = new Unit(){ Converter = new UnitConverter(UnitConversions.MetersToFeet), Name = (string)StringDecoder.alaw(), ShortLabel = new TextProvider(UnitLabels.jsd) };
             altitude = new UnitCatalog(MeasurementUnit.Altitude, altitudeBase, altitudeAlt);
-            Unit magneticFieldBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.alax(), ShortLabel = new TextProvider(UnitLabels.jva) };
+            Unit magneticFieldBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.alax(), ShortLabel = new TextProvider(UnitLabels.jva) };
             magneticField = new UnitCatalog(MeasurementUnit.MagneticField, magneticFieldBase);
-            Unit massPerRevBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.alay(), ShortLabel = new TextProvider(UnitLabels.jvb) };
+            Unit massPerRevBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.alay(), ShortLabel = new TextProvider(UnitLabels.jvb) };
             massPerRev = new UnitCatalog(MeasurementUnit.MassPerRev, massPerRevBase);
-            Unit volumePerStrokeBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.alaz(), ShortLabel = new TextProvider(UnitLabels.jvc) };
+            Unit volumePerStrokeBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.alaz(), ShortLabel = new TextProvider(UnitLabels.jvc) };
             volumePerStroke = new UnitCatalog(MeasurementUnit.VolumePerStroke, volumePerStrokeBase);
             // LargePressure and LargePressureRate are standalone single-unit catalogs and are not
             // alternatives within pressure.
-            Unit largePressureBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.akyg(), ShortLabel = new TextProvider(UnitLabels.jtb) };
+            Unit largePressureBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.akyg(), ShortLabel = new TextProvider(UnitLabels.jtb) };
             largePressure = new UnitCatalog(MeasurementUnit.LargePressure, largePressureBase);
-            Unit largePressureRateBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.alba(), ShortLabel = new TextProvider(UnitLabels.jtc) };
+            Unit largePressureRateBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.alba(), ShortLabel = new TextProvider(UnitLabels.jtc) };
             largePressureRate = new UnitCatalog(MeasurementUnit.LargePressureRate, largePressureRateBase);
-            Unit frequencyKilohertzBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.akxm(), ShortLabel = new TextProvider(UnitLabels.jui) };
+            Unit frequencyKilohertzBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.akxm(), ShortLabel = new TextProvider(UnitLabels.jui) };
             frequencyKilohertz = new UnitCatalog(MeasurementUnit.FrequencykHz, frequencyKilohertzBase);
-            Unit frequencyMegahertzBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.akxl(), ShortLabel = new TextProvider(UnitLabels.juj) };
+            Unit frequencyMegahertzBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.akxl(), ShortLabel = new TextProvider(UnitLabels.juj) };
             frequencyMegahertz = new UnitCatalog(MeasurementUnit.FrequencyMHz, frequencyMegahertzBase);
             // EnergykWh and EnergykJ are separate single-unit catalogs with no conversion between
             // them.
-            Unit energyKilowattHoursBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.akxb(), ShortLabel = new TextProvider(UnitLabels.jvd) };
+            Unit energyKilowattHoursBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.akxb(), ShortLabel = new TextProvider(UnitLabels.jvd) };
             energyKilowattHours = new UnitCatalog(MeasurementUnit.EnergykWh, energyKilowattHoursBase);
-            Unit energyKilojoulesBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.akxa(), ShortLabel = new TextProvider(UnitLabels.jve) };
+            Unit energyKilojoulesBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.akxa(), ShortLabel = new TextProvider(UnitLabels.jve) };
             energyKilojoules = new UnitCatalog(MeasurementUnit.EnergykJ, energyKilojoulesBase);
-            Unit volumetricFlowRateBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.albb(), ShortLabel = new TextProvider(UnitLabels.jvf) };
+            Unit volumetricFlowRateBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.albb(), ShortLabel = new TextProvider(UnitLabels.jvf) };
             volumetricFlowRate = new UnitCatalog(MeasurementUnit.VolumetricFlowRate, volumetricFlowRateBase);
             // SmallFluidVolume is a single-unit catalog and is not part of fluidVolume.
-            Unit smallFluidVolumeBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.akyd(), ShortLabel = new TextProvider(UnitLabels.jtg) };
+            Unit smallFluidVolumeBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.akyd(), ShortLabel = new TextProvider(UnitLabels.jtg) };
             smallFluidVolume = new UnitCatalog(MeasurementUnit.SmallFluidVolume, smallFluidVolumeBase);
-            Unit normalAirflowBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.albc(), ShortLabel = new TextProvider(UnitLabels.jvg) };
+            Unit normalAirflowBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.albc(), ShortLabel = new TextProvider(UnitLabels.jvg) };
             normalAirflow = new UnitCatalog(MeasurementUnit.NormalAirflow, normalAirflowBase);
-            Unit irradianceBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.albd(), ShortLabel = new TextProvider(UnitLabels.jvh) };
+            Unit irradianceBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.albd(), ShortLabel = new TextProvider(UnitLabels.jvh) };
             irradiance = new UnitCatalog(MeasurementUnit.Irradiance, irradianceBase);
-            Unit ampSecondsBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.akww(), ShortLabel = new TextProvider(UnitLabels.jvi) };
+            Unit ampSecondsBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.akww(), ShortLabel = new TextProvider(UnitLabels.jvi) };
             ampSeconds = new UnitCatalog(MeasurementUnit.AmpSeconds, ampSecondsBase);
             // This is the same structure as altitude: the base has the jse label, and the
-            // alternative uses the jjf converter and the jsd label.
-            Unit shortDistanceBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.albe(), ShortLabel = new TextProvider(UnitLabels.jse) };
-            Unit shortDistanceAlt = new Unit(){ Converter = new UnitConverter(UnitConversions.jjf), Name = (string)StringDecoder.albf(), ShortLabel = new TextProvider(UnitLabels.jsd) };
+            // alternative uses the MetersToFeet converter and the jsd label.
+            Unit shortDistanceBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.albe(), ShortLabel = new TextProvider(UnitLabels.jse) };
+            Unit shortDistanceAlt = new Unit(){ Converter = new UnitConverter(UnitConversions.MetersToFeet), Name = (string)StringDecoder.albf(), ShortLabel = new TextProvider(UnitLabels.jsd) };
             shortDistance = new UnitCatalog(MeasurementUnit.ShortDistance, shortDistanceBase, shortDistanceAlt);
-            Unit decibelsBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.akwv(), ShortLabel = new TextProvider(UnitLabels.jvj) };
+            Unit decibelsBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.akwv(), ShortLabel = new TextProvider(UnitLabels.jvj) };
             decibels = new UnitCatalog(MeasurementUnit.Decibels, decibelsBase);
-            Unit decibelHertzBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.albg(), ShortLabel = new TextProvider(UnitLabels.jvk) };
+            Unit decibelHertzBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.albg(), ShortLabel = new TextProvider(UnitLabels.jvk) };
             decibelHertz = new UnitCatalog(MeasurementUnit.DecibelHertz, decibelHertzBase);
-            Unit pixelsBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.akwt(), ShortLabel = new TextProvider(UnitLabels.jvl) };
+            Unit pixelsBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.akwt(), ShortLabel = new TextProvider(UnitLabels.jvl) };
             pixels = new UnitCatalog(MeasurementUnit.Pixels, pixelsBase);
-            Unit revsPerSecondSquaredBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.albh(), ShortLabel = new TextProvider(UnitLabels.jvm) };
+            Unit revsPerSecondSquaredBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.albh(), ShortLabel = new TextProvider(UnitLabels.jvm) };
             revsPerSecondSquared = new UnitCatalog(MeasurementUnit.RevsPerSecondSquared, revsPerSecondSquaredBase);
-            // speedPerRpmAlt converts with jhg, the same converter as speedAlt.
-            Unit speedPerRpmBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.albi(), ShortLabel = new TextProvider(UnitLabels.jvn) };
-            Unit speedPerRpmAlt = new Unit(){ Converter = new UnitConverter(UnitConversions.jhg), Name = (string)StringDecoder.albj(), ShortLabel = new TextProvider(UnitLabels.jvo) };
+            // speedPerRpmAlt converts with KilometersPerHourToMilesPerHour, the same converter as speedAlt.
+            Unit speedPerRpmBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.albi(), ShortLabel = new TextProvider(UnitLabels.jvn) };
+            Unit speedPerRpmAlt = new Unit(){ Converter = new UnitConverter(UnitConversions.KilometersPerHourToMilesPerHour), Name = (string)StringDecoder.albj(), ShortLabel = new TextProvider(UnitLabels.jvo) };
             speedPerRpm = new UnitCatalog(MeasurementUnit.SpeedPerRPM, speedPerRpmBase, speedPerRpmAlt);
-            // inverseShortDistance has one alternative, converted by jjg. No other catalog here
+            // inverseShortDistance has one alternative, converted by PerMeterToPerFoot. No other catalog here
             // uses that converter.
-            Unit inverseShortDistanceBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.albk(), ShortLabel = new TextProvider(UnitLabels.jvp) };
-            Unit inverseShortDistanceAlt = new Unit(){ Converter = new UnitConverter(UnitConversions.jjg), Name = (string)StringDecoder.albl(), ShortLabel = new TextProvider(UnitLabels.jvq) };
+            Unit inverseShortDistanceBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.albk(), ShortLabel = new TextProvider(UnitLabels.jvp) };
+            Unit inverseShortDistanceAlt = new Unit(){ Converter = new UnitConverter(UnitConversions.PerMeterToPerFoot), Name = (string)StringDecoder.albl(), ShortLabel = new TextProvider(UnitLabels.jvq) };
             inverseShortDistance = new UnitCatalog(MeasurementUnit.InverseShortDistance, inverseShortDistanceBase, inverseShortDistanceAlt);
             // The energy-economy catalog has a base and two alternatives. The first alternative
-            // reuses distance's jhi converter, and the second uses jij.
-            Unit energyEconomyBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.albm(), ShortLabel = new TextProvider(UnitLabels.jvr) };
-            Unit energyEconomyAlt = new Unit(){ Converter = new UnitConverter(UnitConversions.jhi), Name = (string)StringDecoder.albn(), ShortLabel = new TextProvider(UnitLabels.jvs) };
-            Unit energyEconomyAlt2 = new Unit(){ Converter = new UnitConverter(UnitConversions.jij), Name = (string)StringDecoder.albo(), ShortLabel = new TextProvider(UnitLabels.jvt) };
+            // reuses distance's KilometersToMiles converter, and the second uses KilometersPerKilowattHourToKilowattHoursPer100Kilometers.
+            Unit energyEconomyBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.albm(), ShortLabel = new TextProvider(UnitLabels.jvr) };
+            Unit energyEconomyAlt = new Unit(){ Converter = new UnitConverter(UnitConversions.KilometersToMiles), Name = (string)StringDecoder.albn(), ShortLabel = new TextProvider(UnitLabels.jvs) };
+            Unit energyEconomyAlt2 = new Unit(){ Converter = new UnitConverter(UnitConversions.KilometersPerKilowattHourToKilowattHoursPer100Kilometers), Name = (string)StringDecoder.albo(), ShortLabel = new TextProvider(UnitLabels.jvt) };
             energyEconomyDistancePerKilowattHour = new UnitCatalog(MeasurementUnit.EnergyEconomyDistancePerkWh, energyEconomyBase, energyEconomyAlt, energyEconomyAlt2);
-            Unit magneticFluxBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.albp(), ShortLabel = new TextProvider(UnitLabels.jvu) };
+            Unit magneticFluxBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.albp(), ShortLabel = new TextProvider(UnitLabels.jvu) };
             magneticFluxMicroWebers = new UnitCatalog(MeasurementUnit.MagneticFluxMicroWebers, magneticFluxBase);
-            Unit massPerCpBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.albq(), ShortLabel = new TextProvider(UnitLabels.jvv) };
+            Unit massPerCpBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.albq(), ShortLabel = new TextProvider(UnitLabels.jvv) };
             massPerCp = new UnitCatalog(MeasurementUnit.MassPerCp, massPerCpBase);
-            Unit massPerStrokeBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.albr(), ShortLabel = new TextProvider(UnitLabels.jvw) };
+            Unit massPerStrokeBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.albr(), ShortLabel = new TextProvider(UnitLabels.jvw) };
             massPerStroke = new UnitCatalog(MeasurementUnit.MassPerStroke, massPerStrokeBase);
-            Unit positiveKineticEnergyBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.albs(), ShortLabel = new TextProvider(UnitLabels.jvx) };
+            Unit positiveKineticEnergyBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.albs(), ShortLabel = new TextProvider(UnitLabels.jvx) };
             positiveKineticEnergy = new UnitCatalog(MeasurementUnit.PositiveKineticEnergy, positiveKineticEnergyBase);
-            Unit angularAccelerationBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.albt(), ShortLabel = new TextProvider(UnitLabels.jvy) };
+            Unit angularAccelerationBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.albt(), ShortLabel = new TextProvider(UnitLabels.jvy) };
             angularAcceleration = new UnitCatalog(MeasurementUnit.AngularAcceleration, angularAccelerationBase);
-            Unit smallPressureRateBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.albu(), ShortLabel = new TextProvider(UnitLabels.jtd) };
+            Unit smallPressureRateBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.albu(), ShortLabel = new TextProvider(UnitLabels.jtd) };
             smallPressureRate = new UnitCatalog(MeasurementUnit.SmallPressureRate, smallPressureRateBase);
-            Unit monthsBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.akyb(), ShortLabel = new TextProvider(UnitLabels.jtl) };
+            Unit monthsBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.akyb(), ShortLabel = new TextProvider(UnitLabels.jtl) };
             months = new UnitCatalog(MeasurementUnit.Months, monthsBase);
-            // temperatureRate pairs its own base with an alternative that uses temperature's jhm
+            // temperatureRate pairs its own base with an alternative that uses temperature's CelsiusToFahrenheit
             // converter.
-            Unit temperatureRateBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.albv(), ShortLabel = new TextProvider(UnitLabels.jvz) };
-            Unit temperatureRateAlt = new Unit(){ Converter = new UnitConverter(UnitConversions.jhm), Name = (string)StringDecoder.albw(), ShortLabel = new TextProvider(UnitLabels.jwa) };
+            Unit temperatureRateBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.albv(), ShortLabel = new TextProvider(UnitLabels.jvz) };
+            Unit temperatureRateAlt = new Unit(){ Converter = new UnitConverter(UnitConversions.CelsiusToFahrenheit), Name = (string)StringDecoder.albw(), ShortLabel = new TextProvider(UnitLabels.jwa) };
             temperatureRate = new UnitCatalog(MeasurementUnit.TemperatureRate, temperatureRateBase, temperatureRateAlt);
-            Unit voltsPerSecondBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.albx(), ShortLabel = new TextProvider(UnitLabels.jsq) };
+            Unit voltsPerSecondBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.albx(), ShortLabel = new TextProvider(UnitLabels.jsq) };
             voltsPerSecond = new UnitCatalog(MeasurementUnit.VoltsPerSecond, voltsPerSecondBase);
             // CapacitancepF and CapacitanceuF are separate single-unit catalogs with no conversion
             // between them.
-            Unit capacitancePicofaradsBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.akwd(), ShortLabel = new TextProvider(UnitLabels.jwb) };
+            Unit capacitancePicofaradsBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.akwd(), ShortLabel = new TextProvider(UnitLabels.jwb) };
             capacitancePicofarads = new UnitCatalog(MeasurementUnit.CapacitancepF, capacitancePicofaradsBase);
-            Unit capacitanceMicrofaradsBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.alby(), ShortLabel = new TextProvider(UnitLabels.jwc) };
+            Unit capacitanceMicrofaradsBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.alby(), ShortLabel = new TextProvider(UnitLabels.jwc) };
             capacitanceMicrofarads = new UnitCatalog(MeasurementUnit.CapacitanceuF, capacitanceMicrofaradsBase);
-            Unit rpmRateBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.albz(), ShortLabel = new TextProvider(UnitLabels.jwd) };
+            Unit rpmRateBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.albz(), ShortLabel = new TextProvider(UnitLabels.jwd) };
             rpmRate = new UnitCatalog(MeasurementUnit.RPMRate, rpmRateBase);
-            // rpmPerSpeed has one alternative, converted by jhf. No other catalog here uses that
+            // rpmPerSpeed has one alternative, converted by RpmPerKilometerPerHourToRpmPerMilePerHour. No other catalog here uses that
             // converter.
-            Unit rpmPerSpeedBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.alca(), ShortLabel = new TextProvider(UnitLabels.jwe) };
-            Unit rpmPerSpeedAlt = new Unit(){ Converter = new UnitConverter(UnitConversions.jhf), Name = (string)StringDecoder.alcb(), ShortLabel = new TextProvider(UnitLabels.jwf) };
+            Unit rpmPerSpeedBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.alca(), ShortLabel = new TextProvider(UnitLabels.jwe) };
+            Unit rpmPerSpeedAlt = new Unit(){ Converter = new UnitConverter(UnitConversions.RpmPerKilometerPerHourToRpmPerMilePerHour), Name = (string)StringDecoder.alcb(), ShortLabel = new TextProvider(UnitLabels.jwf) };
             rpmPerSpeed = new UnitCatalog(MeasurementUnit.RPMPerSpeed, rpmPerSpeedBase, rpmPerSpeedAlt);
-            Unit densityBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.alcc(), ShortLabel = new TextProvider(UnitLabels.jwg) };
+            Unit densityBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.alcc(), ShortLabel = new TextProvider(UnitLabels.jwg) };
             density = new UnitCatalog(MeasurementUnit.Density, densityBase);
-            // co2Rate has one alternative, converted by jji.
-            Unit co2RateBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.alcd(), ShortLabel = new TextProvider(UnitLabels.jwh) };
-            Unit co2RateAlt = new Unit(){ Converter = new UnitConverter(UnitConversions.jji), Name = (string)StringDecoder.alce(), ShortLabel = new TextProvider(UnitLabels.jwi) };
+            // co2Rate has one alternative, converted by GramsPerKilometerToGramsPerMile.
+            Unit co2RateBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.alcd(), ShortLabel = new TextProvider(UnitLabels.jwh) };
+            Unit co2RateAlt = new Unit(){ Converter = new UnitConverter(UnitConversions.GramsPerKilometerToGramsPerMile), Name = (string)StringDecoder.alce(), ShortLabel = new TextProvider(UnitLabels.jwi) };
             co2Rate = new UnitCatalog(MeasurementUnit.CO2Rate, co2RateBase, co2RateAlt);
             // Massflow, LargeMassflow and ShortMassflow are three separate single-unit catalogs.
-            Unit massflowBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.alcf(), ShortLabel = new TextProvider(UnitLabels.jwj) };
+            Unit massflowBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.alcf(), ShortLabel = new TextProvider(UnitLabels.jwj) };
             massflow = new UnitCatalog(MeasurementUnit.Massflow, massflowBase);
-            Unit largeMassflowBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.alcg(), ShortLabel = new TextProvider(UnitLabels.jwk) };
+            Unit largeMassflowBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.alcg(), ShortLabel = new TextProvider(UnitLabels.jwk) };
             largeMassflow = new UnitCatalog(MeasurementUnit.LargeMassflow, largeMassflowBase);
-            Unit shortMassflowBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.alch(), ShortLabel = new TextProvider(UnitLabels.jwl) };
+            Unit shortMassflowBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.alch(), ShortLabel = new TextProvider(UnitLabels.jwl) };
             shortMassflow = new UnitCatalog(MeasurementUnit.ShortMassflow, shortMassflowBase);
-            Unit massConcentrationBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.alci(), ShortLabel = new TextProvider(UnitLabels.jwm) };
+            Unit massConcentrationBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.alci(), ShortLabel = new TextProvider(UnitLabels.jwm) };
             massConcentration = new UnitCatalog(MeasurementUnit.MassConcentration, massConcentrationBase);
             // The three cumulative-per-second catalogs (energy, mAh and Ah) are each single-unit
             // and are not converted into one another.
-            Unit cumulativeEnergyBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.alcj(), ShortLabel = new TextProvider(UnitLabels.jwn) };
+            Unit cumulativeEnergyBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.alcj(), ShortLabel = new TextProvider(UnitLabels.jwn) };
             cumulativeEnergyPerSecond = new UnitCatalog(MeasurementUnit.CumulativeEnergyPerSecond, cumulativeEnergyBase);
-            Unit cumulativeMilliampHoursBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.alck(), ShortLabel = new TextProvider(UnitLabels.jwo) };
+            Unit cumulativeMilliampHoursBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.alck(), ShortLabel = new TextProvider(UnitLabels.jwo) };
             cumulativeCurrentMilliampHoursPerSecond = new UnitCatalog(MeasurementUnit.CumulativeCurrentmAhPerSecond, cumulativeMilliampHoursBase);
-            Unit cumulativeAmpHoursBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.alcl(), ShortLabel = new TextProvider(UnitLabels.jwp) };
+            Unit cumulativeAmpHoursBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.alcl(), ShortLabel = new TextProvider(UnitLabels.jwp) };
             cumulativeCurrentAmpHoursPerSecond = new UnitCatalog(MeasurementUnit.CumulativeCurrentAhPerSecond, cumulativeAmpHoursBase);
             // EnergyWhPerDistance is single-unit. EnergykWhPerDistance below adds an alternative
-            // converted by jhj.
-            Unit energyWattHoursPerDistanceBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.alcm(), ShortLabel = new TextProvider(UnitLabels.jwq) };
+            // converted by PerKilometerToPerMile.
+            Unit energyWattHoursPerDistanceBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.alcm(), ShortLabel = new TextProvider(UnitLabels.jwq) };
             energyWattHoursPerDistance = new UnitCatalog(MeasurementUnit.EnergyWhPerDistance, energyWattHoursPerDistanceBase);
-            Unit energyKilowattHoursPerDistanceBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.alcn(), ShortLabel = new TextProvider(UnitLabels.jwr) };
-            Unit energyKilowattHoursPerDistanceAlt = new Unit(){ Converter = new UnitConverter(UnitConversions.jhj), Name = (string)StringDecoder.alco(), ShortLabel = new TextProvider(UnitLabels.jws) };
+            Unit energyKilowattHoursPerDistanceBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.alcn(), ShortLabel = new TextProvider(UnitLabels.jwr) };
+            Unit energyKilowattHoursPerDistanceAlt = new Unit(){ Converter = new UnitConverter(UnitConversions.PerKilometerToPerMile), Name = (string)StringDecoder.alco(), ShortLabel = new TextProvider(UnitLabels.jws) };
             energyKilowattHoursPerDistance = new UnitCatalog(MeasurementUnit.EnergykWhPerDistance, energyKilowattHoursPerDistanceBase, energyKilowattHoursPerDistanceAlt);
             // monetaryAmount is the last catalog built here. It is a single-unit catalog keyed by
             // MeasurementUnit.MonetaryAmount.
-            Unit monetaryAmountBase = new Unit(){ Converter = new UnitConverter(UnitConversions.jhe), Name = (string)StringDecoder.alcp(), ShortLabel = new TextProvider(UnitLabels.jwv) };
+            Unit monetaryAmountBase = new Unit(){ Converter = new UnitConverter(UnitConversions.Unchanged), Name = (string)StringDecoder.alcp(), ShortLabel = new TextProvider(UnitLabels.jwv) };
             monetaryAmount = new UnitCatalog(MeasurementUnit.MonetaryAmount, monetaryAmountBase);
             // Every catalog above, found by the measurement it was built for.
             catalogs = typeof(UnitCatalogs).GetFields(BindingFlags.NonPublic | BindingFlags.Static)

@@ -39,42 +39,42 @@ namespace Units
         static readonly double InchesOfWaterPerPascal=0.00401463078662;
 
         // Each converter takes a value in its catalog's base unit and returns it in its own unit.
-        internal static double jhe(double value) => value;
-        internal static double jhf(double rpmPerKilometerPerHour) => rpmPerKilometerPerHour*KilometersPerMile;
-        internal static double jhg(double kilometersPerHour) => kilometersPerHour*MilesPerKilometer;
-        internal static double jhi(double kilometers) => kilometers*MilesPerKilometer;
-        internal static double jhj(double perKilometer) => perKilometer*KilometersPerMile;
-        internal static double jhk(double kilometers) => kilometers*MilesPerKilometer*FeetPerMile;
-        internal static double jhm(double celsius) => celsius*1.8+32;
-        internal static double jho(double kilopascals) => kilopascals*PsiPerKilopascal;
-        internal static double jhp(double kilopascals) => kilopascals/100;
-        internal static double jhq(double kilopascals) => kilopascals*InchesOfMercuryPerKilopascal;
-        internal static double jhs(double pascals) => pascals*InchesOfWaterPerPascal;
-        internal static double jht(double pascals) => pascals/1000;
-        internal static double jhu(double litersPerHour) => litersPerHour/LitersPerUsGallon;
-        internal static double jhw(double litersPerHour) => litersPerHour/LitersPerImperialGallon;
-        internal static double jhy(double liters) => liters/LitersPerUsGallon;
-        internal static double jia(double liters) => liters/LitersPerImperialGallon;
+        internal static double Unchanged(double value) => value;
+        internal static double RpmPerKilometerPerHourToRpmPerMilePerHour(double rpmPerKilometerPerHour) => rpmPerKilometerPerHour*KilometersPerMile;
+        internal static double KilometersPerHourToMilesPerHour(double kilometersPerHour) => kilometersPerHour*MilesPerKilometer;
+        internal static double KilometersToMiles(double kilometers) => kilometers*MilesPerKilometer;
+        internal static double PerKilometerToPerMile(double perKilometer) => perKilometer*KilometersPerMile;
+        internal static double KilometersToFeet(double kilometers) => kilometers*MilesPerKilometer*FeetPerMile;
+        internal static double CelsiusToFahrenheit(double celsius) => celsius*1.8+32;
+        internal static double KilopascalsToPsi(double kilopascals) => kilopascals*PsiPerKilopascal;
+        internal static double KilopascalsToBar(double kilopascals) => kilopascals/100;
+        internal static double KilopascalsToInchesOfMercury(double kilopascals) => kilopascals*InchesOfMercuryPerKilopascal;
+        internal static double PascalsToInchesOfWater(double pascals) => pascals*InchesOfWaterPerPascal;
+        internal static double PascalsToKilopascals(double pascals) => pascals/1000;
+        internal static double LitersPerHourToUsGallonsPerHour(double litersPerHour) => litersPerHour/LitersPerUsGallon;
+        internal static double LitersPerHourToImperialGallonsPerHour(double litersPerHour) => litersPerHour/LitersPerImperialGallon;
+        internal static double LitersToUsGallons(double liters) => liters/LitersPerUsGallon;
+        internal static double LitersToImperialGallons(double liters) => liters/LitersPerImperialGallon;
         /// <summary>Kilometers per liter to liters per 100 km; the same rule turns them back.</summary>
-        internal static double jib(double kilometersPerLiter) => 100/kilometersPerLiter;
-        internal static double jic(double kilometersPerLiter) => kilometersPerLiter/KilometersPerLiterPerMpg;
-        internal static double jie(double kilometersPerLiter) => kilometersPerLiter*LitersPerImperialGallon/KilometersPerMile;
+        internal static double KilometersPerLiterToLitersPer100Kilometers(double kilometersPerLiter) => 100/kilometersPerLiter;
+        internal static double KilometersPerLiterToMilesPerUsGallon(double kilometersPerLiter) => kilometersPerLiter/KilometersPerLiterPerMpg;
+        internal static double KilometersPerLiterToMilesPerImperialGallon(double kilometersPerLiter) => kilometersPerLiter*LitersPerImperialGallon/KilometersPerMile;
         /// <summary>Kilometers per kWh to kWh per 100 km.</summary>
-        internal static double jij(double kilometersPerKilowattHour) => 100/kilometersPerKilowattHour;
-        internal static double jik(double gramsPerSecond) => gramsPerSecond*60/1000*PoundsPerKilogram;
-        internal static double jip(double kilograms) => kilograms*PoundsPerKilogram;
-        internal static double jis(double metersPerSecondSquared) => metersPerSecondSquared*FeetPerMeter;
+        internal static double KilometersPerKilowattHourToKilowattHoursPer100Kilometers(double kilometersPerKilowattHour) => 100/kilometersPerKilowattHour;
+        internal static double GramsPerSecondToPoundsPerMinute(double gramsPerSecond) => gramsPerSecond*60/1000*PoundsPerKilogram;
+        internal static double KilogramsToPounds(double kilograms) => kilograms*PoundsPerKilogram;
+        internal static double MetersPerSecondSquaredToFeetPerSecondSquared(double metersPerSecondSquared) => metersPerSecondSquared*FeetPerMeter;
         /// <summary>Meters per second squared to g; one g is 9.80665 m/s², as one kgf is 9.80665 N.</summary>
-        internal static double jiu(double metersPerSecondSquared) => metersPerSecondSquared*KilogramsForcePerNewton;
-        internal static double jiv(double newtonMeters) => newtonMeters*FootPoundsPerNewtonMeter;
-        internal static double jix(double newtonMeters) => newtonMeters*KilogramsForcePerNewton;
-        internal static double jiy(double revsPerKilometer) => revsPerKilometer*KilometersPerMile;
-        internal static double jja(double kilowatts) => kilowatts/KilowattsPerHorsepower;
-        internal static double jjb(double kilowatts) => kilowatts/KilowattsPerMetricHorsepower;
-        internal static double jjd(double kilowatts) => kilowatts/KilowattsPerHorsepower;
-        internal static double jjf(double meters) => meters*FeetPerMeter;
-        internal static double jjg(double perMeter) => perMeter/FeetPerMeter;
-        internal static double jji(double gramsPerKilometer) => gramsPerKilometer*KilometersPerMile;
+        internal static double MetersPerSecondSquaredToG(double metersPerSecondSquared) => metersPerSecondSquared*KilogramsForcePerNewton;
+        internal static double NewtonMetersToFootPounds(double newtonMeters) => newtonMeters*FootPoundsPerNewtonMeter;
+        internal static double NewtonMetersToKilogramForceMeters(double newtonMeters) => newtonMeters*KilogramsForcePerNewton;
+        internal static double RevsPerKilometerToRevsPerMile(double revsPerKilometer) => revsPerKilometer*KilometersPerMile;
+        internal static double ElectricKilowattsToHorsepower(double kilowatts) => kilowatts/KilowattsPerHorsepower;
+        internal static double KilowattsToMetricHorsepower(double kilowatts) => kilowatts/KilowattsPerMetricHorsepower;
+        internal static double KilowattsToHorsepower(double kilowatts) => kilowatts/KilowattsPerHorsepower;
+        internal static double MetersToFeet(double meters) => meters*FeetPerMeter;
+        internal static double PerMeterToPerFoot(double perMeter) => perMeter/FeetPerMeter;
+        internal static double GramsPerKilometerToGramsPerMile(double gramsPerKilometer) => gramsPerKilometer*KilometersPerMile;
 #pragma warning restore IDE1006 // Naming Styles
     }
 }
