@@ -21,7 +21,7 @@ namespace Obd
         private readonly TransferHandler transferHandler;
         private readonly StatusHandler statusHandler;
         private readonly NameSet names;
-        private Adapters2.StreamPipeline pipeline;
+        private Adapters.StreamPipeline pipeline;
         private readonly IFuelInfo source;
         private bool disposed;
         private System.EventHandler stateChanged;

@@ -1,5 +1,4 @@
 using Adapters;
-using Adapters2;
 using App.StringDecoding;
 using Communication;
 using DtcTables;

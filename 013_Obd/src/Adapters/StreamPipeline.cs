@@ -8,7 +8,7 @@ using Sessions;
 using System;
 using System.Threading.Tasks;
 
-namespace Adapters2
+namespace Adapters
 {
     internal abstract partial class StreamPipeline : IDisposable
     {

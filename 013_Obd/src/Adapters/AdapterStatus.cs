@@ -1,4 +1,4 @@
-namespace Adapters2
+namespace Adapters
 {
 	/// <summary>
 	/// Holds three flags, all false by default.

@@ -1,7 +1,7 @@
 using System;
 using Events;
 
-namespace Adapters2
+namespace Adapters
 {
 	internal partial class ResourceScope : ModuleCommands.IResourceHandle, IDisposable
 	{

@@ -1,4 +1,4 @@
-namespace Adapters2
+namespace Adapters
 {
     using System;
     using System.Collections.Generic;
