@@ -478,7 +478,7 @@ namespace Notifications
         event EventHandler<TimedReading> Changed2;
     }
 }
-namespace Commands2
+namespace Commands
 {
     /// <summary>
     /// The numbers follow declaration order, from Idle = 0 to Failed = 6. Code that compares phases
@@ -502,7 +502,7 @@ namespace Commands2
     }
 }
 
-namespace Commands2
+namespace Commands
 {
     /// <summary>
     /// The levels rise from Low = 0 to Max = 4. Max is the last member, so it also has the largest
@@ -522,7 +522,7 @@ namespace Commands2
     }
 }
 
-namespace Commands2
+namespace Commands
 {
     public interface IPhaseHandler
     {

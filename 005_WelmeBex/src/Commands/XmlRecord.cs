@@ -1,4 +1,4 @@
-namespace Commands2 {
+namespace Commands {
     public partial class XmlRecord : PidSource.RecordBase {
         /// <summary>
         /// Stamps the record with the local clock at construction, then fills every data part, so

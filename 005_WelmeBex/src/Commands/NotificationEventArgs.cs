@@ -1,6 +1,6 @@
 using System;
 
-namespace Commands2 {
+namespace Commands {
     public partial class NotificationEventArgs : EventArgs {
         private readonly String notes;
 

@@ -3,7 +3,7 @@ using System.IO;
 using System.Threading.Tasks;
 using App.Scanning;
 
-namespace Commands2 {
+namespace Commands {
 	/// <summary>
 	/// Loads report data from stored streams.
 	/// </summary>

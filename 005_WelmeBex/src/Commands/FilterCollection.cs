@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 
-namespace Commands2 {
+namespace Commands {
     public partial class FilterCollection {
         private readonly bool anyResultFlagged;
         private readonly bool isFound;
