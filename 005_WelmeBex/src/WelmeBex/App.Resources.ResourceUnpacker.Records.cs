@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using App.Resources;
-using App.Storage2;
+using App.Storage;
 
 namespace App.Resources {
     public partial class SearchQuery : QueryBase {

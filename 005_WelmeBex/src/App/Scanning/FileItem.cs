@@ -3,7 +3,7 @@ namespace App.Scanning
     /// <summary>
     /// A file item built on the stored paths.
     /// </summary>
-    public class FileItem : App.Storage2.StoragePaths
+    public class FileItem : App.Storage.StoragePaths
     {
         /// <summary>
         /// Creates an item for the name of the given contact details.

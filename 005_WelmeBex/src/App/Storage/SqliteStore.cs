@@ -1,7 +1,7 @@
 using App.Resources;
 using SQLite;
 using System;
-namespace App.Storage2
+namespace App.Storage
 
 {
     /// <summary>
