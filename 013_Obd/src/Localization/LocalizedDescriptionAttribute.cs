@@ -4,7 +4,7 @@ using System.Resources;
 using WelmeBex.Resources;
 using WelmeBex.Resources.General;
 
-namespace Localization2
+namespace Localization
 {
     /// <summary>
     /// Only enum fields and other fields may carry this attribute.

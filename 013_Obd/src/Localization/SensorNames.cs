@@ -1,4 +1,4 @@
-namespace Localization2
+namespace Localization
 {
     public static class SensorNames
     {
