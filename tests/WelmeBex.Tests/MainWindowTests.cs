@@ -127,8 +127,8 @@ namespace WelmeBex.Tests
                     && program.Panel("statusPanel04").Visible && program.Panel("statusPanel04").Text.Length > 0);
                 program.Run(form =>
                 {
-                    Assert.Equal(ProductEdition.Third, ((StatusIndicator)RunningProgram.Field(statusBar, "interfaceIndicator")).State);
-                    Assert.Equal(ProductEdition.Third, ((StatusIndicator)RunningProgram.Field(statusBar, "ecuIndicator")).State);
+                    Assert.Equal(IndicatorState.Connected, ((StatusIndicator)RunningProgram.Field(statusBar, "interfaceIndicator")).State);
+                    Assert.Equal(IndicatorState.Connected, ((StatusIndicator)RunningProgram.Field(statusBar, "ecuIndicator")).State);
                     Assert.True(((ToolStripMenuItem)RunningProgram.Field(form, "mnuDisconnect")).Enabled);
                     Assert.False(((ToolStripMenuItem)RunningProgram.Field(form, "mnuConnect")).Enabled);
                     Assert.Equal(chosen, form.Host().Preferences.Communications.ActiveECU);
@@ -140,7 +140,7 @@ namespace WelmeBex.Tests
 
                 // Connection > Disconnect.
                 program.Disconnect();
-                program.WaitFor(form => ((StatusIndicator)RunningProgram.Field(statusBar, "interfaceIndicator")).State == ProductEdition.First
+                program.WaitFor(form => ((StatusIndicator)RunningProgram.Field(statusBar, "interfaceIndicator")).State == IndicatorState.Off
                     && !program.Panel("statusPanel04").Visible && tab.Enabled);
                 Assert.Equal(string.Empty, program.Run(form => program.Panel("statusPanel05").Text));
             }

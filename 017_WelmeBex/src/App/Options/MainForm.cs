@@ -2810,21 +2810,21 @@ namespace App.Options {
                     if (connectionState != value) {
                         switch (value) {
                             case WelmeBex.Interfaces.ConnectionStatus.NotConnected:
-                                interfaceIndicator.State = ProductEdition.First;
-                                ecuIndicator.State = ProductEdition.First;
+                                interfaceIndicator.State = IndicatorState.Off;
+                                ecuIndicator.State = IndicatorState.Off;
                                 break;
                             case WelmeBex.Interfaces.ConnectionStatus.Connecting:
-                                interfaceIndicator.State = ProductEdition.Second;
-                                ecuIndicator.State = ProductEdition.Second;
+                                interfaceIndicator.State = IndicatorState.Connecting;
+                                ecuIndicator.State = IndicatorState.Connecting;
                                 break;
                             case WelmeBex.Interfaces.ConnectionStatus.ConnectedToInterface:
-                                interfaceIndicator.State = ProductEdition.Third;
+                                interfaceIndicator.State = IndicatorState.Connected;
                                 if (connectionState == WelmeBex.Interfaces.ConnectionStatus.ConnectedToECU)
-                                    ecuIndicator.State = ProductEdition.First;
+                                    ecuIndicator.State = IndicatorState.Off;
                                 break;
                             case WelmeBex.Interfaces.ConnectionStatus.ConnectedToECU:
-                                interfaceIndicator.State = ProductEdition.Third;
-                                ecuIndicator.State = ProductEdition.Third;
+                                interfaceIndicator.State = IndicatorState.Connected;
+                                ecuIndicator.State = IndicatorState.Connected;
                                 break;
                         }
                         connectionState = value;

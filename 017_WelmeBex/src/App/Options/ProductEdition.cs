@@ -1,12 +1,12 @@
 namespace App.Options
 {
 	/// <summary>
-	/// Three product editions, numbered 0 to 2.
+	/// State of a status bar lamp (StatusIndicator): off, connecting or connected.
 	/// </summary>
-	public enum ProductEdition
+	public enum IndicatorState
 	{
-		First = 0,
-		Second = 1,
-		Third = 2
+		Off = 0,
+		Connecting = 1,
+		Connected = 2
 	}
 }

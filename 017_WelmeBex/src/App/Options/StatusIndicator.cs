@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace App.Options
 {
 	/// <summary>
-	/// A lamp with a caption on the status bar: off (First), searching (Second) or on (Third).
+	/// A lamp with a caption on the status bar: off (Off), searching (Connecting) or on (Connected).
 	/// </summary>
 	public class StatusIndicator : Control
 	{
@@ -16,14 +16,14 @@ namespace App.Options
 
 		public string Caption { get; set; }
 
-		public ProductEdition State { get; set; }
+		public IndicatorState State { get; set; }
 
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			base.OnPaint(e);
 			int size = System.Math.Min(12, Height - 4);
 			Rectangle lamp = new Rectangle(2, (Height - size) / 2, size, size);
-			Color color = State == ProductEdition.Third ? Color.LimeGreen : State == ProductEdition.Second ? Color.Gold : Color.DarkGray;
+			Color color = State == IndicatorState.Connected ? Color.LimeGreen : State == IndicatorState.Connecting ? Color.Gold : Color.DarkGray;
 			using (Brush brush = new SolidBrush(color))
 				e.Graphics.FillEllipse(brush, lamp);
 			e.Graphics.DrawEllipse(Pens.DimGray, lamp);
