@@ -1,13 +1,15 @@
 namespace App.Options
 {
 	/// <summary>
-	/// Four-valued option; the numeric values may be stored, so keep them stable.
+	/// The user's choice in a ConnectionErrorDisplay: Cancel or Retry after a failed connect,
+	/// Reconnect or Disconnect after a communication error. The numeric values may be stored, so
+	/// keep them stable.
 	/// </summary>
-	public enum ChannelKind
+	public enum ConnectionErrorAction
 	{
-		First = 0,
-		Second = 1,
-		Third = 2,
-		Fourth = 3
+		Cancel = 0,
+		Retry = 1,
+		Reconnect = 2,
+		Disconnect = 3
 	}
 }

@@ -423,14 +423,14 @@ namespace App.Options {
                         using (var childForm = new WelmeBex.PopupDialogForm(false)) {
                             childForm.StartPosition = FormStartPosition.CenterParent;
                             childForm.Owner = this;
-                            var childControl = new WelmeBex.OBD2.Applications.ConnectionErrorDisplay(StateFlag.Second, exception.Message, ((Changes.IDetailedException)exception).GetDetails(), exception.HelpLink);
+                            var childControl = new WelmeBex.OBD2.Applications.ConnectionErrorDisplay(ConnectionErrorKind.Communication, exception.Message, ((Changes.IDetailedException)exception).GetDetails(), exception.HelpLink);
                             childForm.SetUserControl(childControl);
                             childForm.ShowDialog(this);
                             ClearErrorText();
                             // The user's choice decides between showing the progress form and
                             // starting a scan. The error text is cleared first because the dialog
                             // has already handled the error.
-                            if (childControl.ConnectionErrorDisplayAction == ChannelKind.Third)
+                            if (childControl.ConnectionErrorDisplayAction == ConnectionErrorAction.Reconnect)
                                 DocumentLoader.Instance.ShowProgressForm(this, true, false, null);
                             else
                                 await DocumentLoader.Instance.BeginScan();

@@ -1,11 +1,11 @@
 namespace App.Options
 {
 	/// <summary>
-	/// Two-valued state flag.
+	/// Kind of error a ConnectionErrorDisplay reports: a failed connect or a communication error.
 	/// </summary>
-	public enum StateFlag
+	public enum ConnectionErrorKind
 	{
-		First = 0,
-		Second = 1
+		Connect = 0,
+		Communication = 1
 	}
 }

@@ -226,7 +226,7 @@ namespace App.Updates
             {
                 try
                 {
-                    ConnectionErrorDisplay report = new ConnectionErrorDisplay(StateFlag.First, failure.Message, (failure as Changes.IDetailedException)?.GetDetails(), failure.HelpLink);
+                    ConnectionErrorDisplay report = new ConnectionErrorDisplay(ConnectionErrorKind.Connect, failure.Message, (failure as Changes.IDetailedException)?.GetDetails(), failure.HelpLink);
                     dialog.SetUserControl(report);
                     progressForm.Dispose();
                     // The handler acts only when the user closed the dialog; a programmatic close
@@ -239,7 +239,7 @@ namespace App.Updates
                             {
                                 // For this report kind a new progress dialog is opened; every
                                 // other kind stops the scan instead.
-                                if (report.ConnectionErrorDisplayAction == ChannelKind.Second)
+                                if (report.ConnectionErrorDisplayAction == ConnectionErrorAction.Retry)
                                 {
                                     this.ShowProgressForm(owner, false, false, null);
                                 }

@@ -14,17 +14,17 @@ namespace WelmeBex.OBD2.Applications
 	using WelmeBex.OBD2.Applications.Properties;
 	public partial class ConnectionErrorDisplay : UserControl, IHasDisplayOptions
 	{
-		App.Options.StateFlag errorType;
+		App.Options.ConnectionErrorKind errorType;
 		#region Init
 
-		public ConnectionErrorDisplay(App.Options.StateFlag errorType, string errorMessage, string errorResolution, string helpLink)
+		public ConnectionErrorDisplay(App.Options.ConnectionErrorKind errorType, string errorMessage, string errorResolution, string helpLink)
 		{
 			InitializeComponent();
 			this.errorType = errorType;
 			// For Connect, a fixed lead-in comes before the passed message on its own line, and
 			// the buttons keep the text applied by InitializeComponent. Any other type shows the
 			// message alone and relabels both buttons.
-			if (errorType == App.Options.StateFlag.First)
+			if (errorType == App.Options.ConnectionErrorKind.Connect)
 			{
 				this.labelErrorMessage.Text = String.Format("{0}{1}{2}",
 					Properties.Resources.ConnectionErrorMessage,
@@ -55,7 +55,7 @@ namespace WelmeBex.OBD2.Applications
 			{
 				string result = "";
 
-				if (this.errorType == App.Options.StateFlag.First)
+				if (this.errorType == App.Options.ConnectionErrorKind.Connect)
 				{
 					result = Resources.ErrorConnectingCaption;
 				}
@@ -81,13 +81,13 @@ namespace WelmeBex.OBD2.Applications
 		/// </summary>
 		private void retryBtn_Click(object sender, EventArgs e)
 		{
-			if (this.errorType == App.Options.StateFlag.First)
+			if (this.errorType == App.Options.ConnectionErrorKind.Connect)
 			{
-				this.ConnectionErrorDisplayAction = App.Options.ChannelKind.Second;
+				this.ConnectionErrorDisplayAction = App.Options.ConnectionErrorAction.Retry;
 			}
 			else
 			{
-				this.ConnectionErrorDisplayAction = App.Options.ChannelKind.Third;
+				this.ConnectionErrorDisplayAction = App.Options.ConnectionErrorAction.Reconnect;
 			}
 			PopupDialogForm.CloseDialog(this);
 		}
@@ -97,13 +97,13 @@ namespace WelmeBex.OBD2.Applications
 		/// </summary>
 		private void cancelBtn_Click(object sender, EventArgs e)
 		{
-			if (this.errorType == App.Options.StateFlag.First)
+			if (this.errorType == App.Options.ConnectionErrorKind.Connect)
 			{
-				this.ConnectionErrorDisplayAction = App.Options.ChannelKind.First;
+				this.ConnectionErrorDisplayAction = App.Options.ConnectionErrorAction.Cancel;
 			}
 			else
 			{
-				this.ConnectionErrorDisplayAction = App.Options.ChannelKind.Fourth;
+				this.ConnectionErrorDisplayAction = App.Options.ConnectionErrorAction.Disconnect;
 			}
 			PopupDialogForm.CloseDialog(this);
 		}
@@ -120,7 +120,7 @@ namespace WelmeBex.OBD2.Applications
 		/// <summary>
 		/// Holds the enum's default value until one of the two buttons is clicked.
 		/// </summary>
-		public App.Options.ChannelKind ConnectionErrorDisplayAction
+		public App.Options.ConnectionErrorAction ConnectionErrorDisplayAction
 		{
 			get;
 			private set;
