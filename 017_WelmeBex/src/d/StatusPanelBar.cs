@@ -39,7 +39,7 @@ namespace d
 			{
 				if (!panel.Visible)
 					continue;
-				if (panel.SizeScope == Scope.Second)
+				if (panel.Sizing == StatusPanelSizing.Spring)
 					springs++;
 				else
 					fixedWidth += panel.Width;
@@ -50,7 +50,7 @@ namespace d
 			{
 				if (!panel.Visible)
 					continue;
-				int width = panel.SizeScope == Scope.Second ? springWidth : panel.Width;
+				int width = panel.Sizing == StatusPanelSizing.Spring ? springWidth : panel.Width;
 				panel.SetBounds(x, area.Top, width, area.Height, BoundsSpecified.All);
 				x += width;
 			}
@@ -81,7 +81,7 @@ namespace d
 
 		public Priority Priority { get; }
 
-		public Scope SizeScope { get; set; }
+		public StatusPanelSizing Sizing { get; set; }
 
 		public override string Text
 		{

@@ -1,11 +1,12 @@
 namespace App.Common
 {
 	/// <summary>
-	/// Two-valued scope.
+	/// How a status bar panel is sized: Fixed keeps its own width; Spring panels share the width
+	/// the fixed ones leave.
 	/// </summary>
-	public enum Scope
+	public enum StatusPanelSizing
 	{
-		First = 0,
-		Second = 1
+		Fixed = 0,
+		Spring = 1
 	}
 }
