@@ -2342,7 +2342,7 @@ namespace App.Options {
 
         /// <summary>
         /// Plugins add their pages through AddPage during Initialize. If links were added and
-        /// LayoutMode is above 4, the layout is switched to Third. Any failure is shown in a
+        /// LayoutMode is above Third, the layout is switched to Third. Any failure is shown in a
         /// message box, and startup continues.
         /// </summary>
         private void LoadPages() {
@@ -2351,7 +2351,7 @@ namespace App.Options {
                 pluginCollection = new PluginCollection(global::c.PluginDescriptor.DiscoverPlugins(Application.StartupPath, pluginFolderName));
                 foreach (global::c.PluginDescriptor plugin in pluginCollection.Plugins)
                     plugin.Plugin.Initialize((WelmeBex.Plugin.IPluginHost)this);
-                if (navLinkBar.LinkCount > linkCount && (int)navLinkBar.LayoutMode > 4)
+                if (navLinkBar.LinkCount > linkCount && navLinkBar.LayoutMode > LayoutOption.Third)
                     navLinkBar.LayoutMode = LayoutOption.Third;
             }
             catch (Exception ex) {
