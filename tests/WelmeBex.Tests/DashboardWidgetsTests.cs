@@ -17,9 +17,9 @@ namespace WelmeBex.Tests
     /// </summary>
     public class DashboardWidgetsTests : HostedScreensTestBase
     {
-        private static IReportExporter NewItem(string typeName)
+        private static IDashboardItem NewItem(string typeName)
         {
-            return (IReportExporter)Activator.CreateInstance(typeof(DashboardLayout).Assembly.GetType(typeName, true));
+            return (IDashboardItem)Activator.CreateInstance(typeof(DashboardLayout).Assembly.GetType(typeName, true));
         }
 
         private static T Get<T>(object item, string property)
@@ -32,7 +32,7 @@ namespace WelmeBex.Tests
             item.GetType().GetProperty(property, Members).SetValue(item, value);
         }
 
-        private static PID ReadingOf(IReportExporter item)
+        private static PID ReadingOf(IDashboardItem item)
         {
             return ((PIDLoggableItem)item.Value).PID;
         }
@@ -43,28 +43,28 @@ namespace WelmeBex.Tests
             DashboardLayout layout = new DashboardLayout();
             layout.Size = new Size(800, 600);
             layout.AutoScale = false;
-            IReportExporter gauge = NewItem("App.Options.GaugePanel");
+            IDashboardItem gauge = NewItem("App.Options.GaugePanel");
             gauge.Value = new PIDLoggableItem(PID.SAE.VehicleSpeed);
             Set(gauge, "MaxValue", 180);
             Set(gauge, "MinValue", 20);
-            IReportExporter bar = NewItem("App.Options.PowerBarControl");
+            IDashboardItem bar = NewItem("App.Options.PowerBarControl");
             bar.Value = new PIDLoggableItem(PID.SAE.EngineCoolantTemperature);
             Set(bar, "LabelText", "Coolant");
-            IReportExporter editor = NewItem("App.Options.NumericValueEditor");
+            IDashboardItem editor = NewItem("App.Options.NumericValueEditor");
             editor.Value = new PIDLoggableItem(PID.SAE.IntakeManifoldPressure);
             Set(editor, "TypeName", 3);
-            IReportExporter linear = NewItem("App.Options.LinearGaugeControl");
+            IDashboardItem linear = NewItem("App.Options.LinearGaugeControl");
             linear.Value = new PIDLoggableItem(PID.SAE.ThrottlePosition);
-            IReportExporter readout = NewItem("App.Options.ReadoutPanel");
+            IDashboardItem readout = NewItem("App.Options.ReadoutPanel");
             readout.Value = new PIDLoggableItem(PID.SAE.EngineRPM);
-            foreach (IReportExporter item in new[] { gauge, bar, editor, linear, readout })
+            foreach (IDashboardItem item in new[] { gauge, bar, editor, linear, readout })
             {
                 layout.Add(item);
             }
             string file = Path.Combine(folder, "widgets.dash");
             layout.Save(file);
 
-            IReportExporter[] loaded = DashboardLayout.Load(file).Items;
+            IDashboardItem[] loaded = DashboardLayout.Load(file).Items;
 
             Assert.Equal(new[] { PID.SAE.VehicleSpeed, PID.SAE.EngineCoolantTemperature, PID.SAE.IntakeManifoldPressure, PID.SAE.ThrottlePosition, PID.SAE.EngineRPM },
                 loaded.Select(ReadingOf));
@@ -79,7 +79,7 @@ namespace WelmeBex.Tests
         {
             IHostContext host = NewHost(false);
             DashboardLayout layout = new DashboardLayout();
-            IReportExporter bar = NewItem("App.Options.PowerBarControl");
+            IDashboardItem bar = NewItem("App.Options.PowerBarControl");
             bar.Value = new PIDLoggableItem(PID.SAE.EngineCoolantTemperature);
             layout.Add(bar);
             using (DashboardsPage page = new DashboardsPage(host))
@@ -92,7 +92,7 @@ namespace WelmeBex.Tests
                 Assert.Contains(PID.SAE.EngineCoolantTemperature, host.PidMonitor.MonitoredPIDs);
 
                 // A widget added in the editor is polled too.
-                IReportExporter gauge = NewItem("App.Options.GaugePanel");
+                IDashboardItem gauge = NewItem("App.Options.GaugePanel");
                 gauge.Value = new PIDLoggableItem(PID.SAE.VehicleSpeed);
                 layout.Add(gauge);
                 Assert.Contains(PID.SAE.VehicleSpeed, host.PidMonitor.MonitoredPIDs);

@@ -30,9 +30,9 @@ namespace WelmeBex.Tests.Applications
             Directory.Delete(folder, true);
         }
 
-        private static IReportExporter NewItem(string typeName)
+        private static IDashboardItem NewItem(string typeName)
         {
-            return (IReportExporter)Activator.CreateInstance(typeof(DashboardLayout).Assembly.GetType(typeName, true));
+            return (IDashboardItem)Activator.CreateInstance(typeof(DashboardLayout).Assembly.GetType(typeName, true));
         }
 
         [Fact]
@@ -40,8 +40,8 @@ namespace WelmeBex.Tests.Applications
         {
             DashboardLayout layout = new DashboardLayout();
             layout.Size = new Size(640, 480);
-            IReportExporter readout = NewItem("App.Options.ReadoutPanel");
-            IReportExporter gauge = NewItem("App.Options.GaugePanel");
+            IDashboardItem readout = NewItem("App.Options.ReadoutPanel");
+            IDashboardItem gauge = NewItem("App.Options.GaugePanel");
             layout.Add(readout);
             layout.Add(gauge);
             readout.OwnerControl.Bounds = new Rectangle(10, 20, 100, 50);
@@ -72,8 +72,8 @@ namespace WelmeBex.Tests.Applications
             DashboardLayout layout = new DashboardLayout();
             layout.Size = new Size(400, 300);
             layout.AutoScale = false;
-            IReportExporter first = NewItem("App.Options.LabelControl");
-            IReportExporter second = NewItem("App.Options.LabelControl");
+            IDashboardItem first = NewItem("App.Options.LabelControl");
+            IDashboardItem second = NewItem("App.Options.LabelControl");
             layout.Add(first);
             layout.Add(second);
             first.OwnerControl.Bounds = new Rectangle(10, 10, 100, 40);
@@ -101,7 +101,7 @@ namespace WelmeBex.Tests.Applications
         [Fact]
         public void AnItemOffersItsEditingMenuOnlyWhileTheDashboardIsEdited()
         {
-            IReportExporter label = NewItem("App.Options.LabelControl");
+            IDashboardItem label = NewItem("App.Options.LabelControl");
             try
             {
                 WelmeBex.Controls.EditableControl.DesignTime = true;

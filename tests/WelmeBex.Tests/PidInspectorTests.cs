@@ -33,7 +33,7 @@ namespace WelmeBex.Tests
 
                 // A reading the program starts polling shows in the monitored list.
                 DashboardLayout layout = new DashboardLayout();
-                IReportExporter gauge = (IReportExporter)System.Activator.CreateInstance(typeof(DashboardLayout).Assembly.GetType("App.Options.GaugePanel", true));
+                IDashboardItem gauge = (IDashboardItem)System.Activator.CreateInstance(typeof(DashboardLayout).Assembly.GetType("App.Options.GaugePanel", true));
                 gauge.Value = new PIDLoggableItem(PID.SAE.VehicleSpeed);
                 layout.Add(gauge);
                 dashboards.SetDashboard(layout);

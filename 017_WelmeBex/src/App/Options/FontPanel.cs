@@ -19,7 +19,7 @@ namespace App.Options
 	/// A container that holds a sub panel and forwards its fonts.
 	/// </summary>
 	internal class FontPanel
-		: EditableControlContainer, IImageReceiver, IReportExporter, IDataConsumer, IDisposable
+		: EditableControlContainer, IImageReceiver, IDashboardItem, IDataConsumer, IDisposable
 	{
 		/// <summary>
 		/// The host that is referenced on.
@@ -80,7 +80,7 @@ namespace App.Options
 		/// Instantiates a deep copy of this control.
 		/// </summary>
 		/// <returns>A deep copy of this control</returns>
-		public IReportExporter Clone()
+		public IDashboardItem Clone()
 		{
 			var ret = new FontPanel();
 			FormSerializer.CopyState(this, ret);

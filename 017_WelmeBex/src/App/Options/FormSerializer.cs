@@ -9,14 +9,14 @@ using System.Xml;
 namespace App.Options
 {
     /// <summary>
-    /// Xml and font helpers for report exporters.
+    /// Xml and font helpers for dashboard items.
     /// </summary>
     public static class FormSerializer
     {
         /// <summary>
-        /// Copies the state of one exporter to another through xml.
+        /// Copies the state of one dashboard item to another through xml.
         /// </summary>
-        public static void CopyState(IReportExporter source, IReportExporter target)
+        public static void CopyState(IDashboardItem source, IDashboardItem target)
         {
             using (MemoryStream stream = new MemoryStream())
             {

@@ -20,7 +20,7 @@ namespace App.Options
     /// Screen element that shows a picture; its only saved state is the picture held in the
     /// color-zone face, so cloning and XML copy just that plus the size.
     /// </summary>
-    internal class GaugeControl : EditableControl, IReportExporter, IImageReceiver, IDataConsumer, IDisposable, IItemSource
+    internal class GaugeControl : EditableControl, IDashboardItem, IImageReceiver, IDataConsumer, IDisposable, IItemSource
     {
         private ColorZones _Image;
 
@@ -42,7 +42,7 @@ namespace App.Options
 
         public ColorZones Face { get { return this._Image; } }
 
-        public IReportExporter Clone()
+        public IDashboardItem Clone()
         {
             GaugeControl clone = new GaugeControl();
 
@@ -134,7 +134,7 @@ namespace App.Options
         /// The child is recorded in the item list and its control is also hosted here, so the two
         /// lists grow together.
         /// </summary>
-        public void AddChild(IReportExporter child)
+        public void AddChild(IDashboardItem child)
         {
             this._Buttonsarr.Add(new ChildItem(child));
             base.Controls.Add(child.OwnerControl);

@@ -19,7 +19,7 @@ namespace App.Options
 	internal partial class GaugePanel
 	:
 		global::WelmeBex.Controls.Gauge,
-		IReportExporter,
+		IDashboardItem,
 		IImageReceiver,
 		IDataConsumer,
 		global::System.IDisposable
@@ -116,13 +116,13 @@ namespace App.Options
 		/// Creates a copy of the control
 		/// </summary>
 		/// <returns>The copy of this control.</returns>
-		public IReportExporter Clone()
+		public IDashboardItem Clone()
 		{
 			global::System.Windows.Forms.Control ret = new GaugePanel();
-			FormSerializer.CopyState(this, ret as IReportExporter);
+			FormSerializer.CopyState(this, ret as IDashboardItem);
 			// Size is copied separately because it is not among the saved settings.
 			ret.Size = this.Size;
-			return ret as IReportExporter;
+			return ret as IDashboardItem;
 		}
 
 		/// <summary>

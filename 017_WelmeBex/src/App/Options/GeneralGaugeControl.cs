@@ -68,7 +68,7 @@ namespace App.Options
 		#endregion
 	}
 
-	internal partial class PowerBarControl : PowerBar, IReportExporter, IImageReceiver, IDataConsumer, IDisposable
+	internal partial class PowerBarControl : PowerBar, IDashboardItem, IImageReceiver, IDataConsumer, IDisposable
 	{
 		private IHostContext m_cHost;
 		private IErrorNotifier m_cErrorNotifier;
@@ -97,7 +97,7 @@ namespace App.Options
 		{
 			m_cErrorNotifier.DisplayError(ex);
 		}
-		public IReportExporter Clone()
+		public IDashboardItem Clone()
 		{
 			PowerBarControl gp = new PowerBarControl();
 

@@ -4,7 +4,7 @@ using WelmeBex.Plugin;
 namespace App.Options
 {
 	/// <summary>
-	/// Services that the host exposes to data consumers such as report exporters: the services of
+	/// Services that the host exposes to data consumers such as dashboard items: the services of
 	/// IContext that the pages share, and the ones only the main window's own controls read.
 	/// </summary>
 	public interface IHostContext : IContext

@@ -13,15 +13,15 @@ namespace App.Options
 	}
 
 	/// <summary>
-	/// An exporter held inside another one.
+	/// A dashboard item held inside another one.
 	/// </summary>
 	public class ChildItem
 	{
-		public ChildItem(IReportExporter exporter)
+		public ChildItem(IDashboardItem item)
 		{
-			Exporter = exporter;
+			Item = item;
 		}
 
-		public IReportExporter Exporter { get; private set; }
+		public IDashboardItem Item { get; private set; }
 	}
 }

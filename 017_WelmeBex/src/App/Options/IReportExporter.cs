@@ -6,10 +6,10 @@ using System.Xml;
 namespace App.Options
 {
 	/// <summary>
-	/// A report exporter stores its settings as XML with an explicit culture, so numbers round-trip
+	/// An item of a dashboard (a gauge, readout, label...). It stores its settings as XML with an explicit culture, so numbers round-trip
 	/// the same way under any culture.
 	/// </summary>
-	public interface IReportExporter : IImageReceiver, IDataConsumer, IDisposable
+	public interface IDashboardItem : IImageReceiver, IDataConsumer, IDisposable
 	{
 		void WriteReport(XmlWriter xmlWriter, CultureInfo culture);
 
@@ -24,13 +24,13 @@ namespace App.Options
 		LayoutPropertyBase View { get; }
 
 		/// <summary>
-		/// The reading the exporter shows; null for those that show none.
+		/// The reading the item shows; null for those that show none.
 		/// </summary>
 		WelmeBex.Utilities.LoggableItem Value { get; set; }
 
 		/// <summary>
-		/// Returns an independent instance of this exporter.
+		/// Returns an independent instance of this item.
 		/// </summary>
-		IReportExporter Clone();
+		IDashboardItem Clone();
 	}
 }

@@ -57,7 +57,7 @@ namespace App.Options
 	/// <summary>
 	/// Panel that hosts a trip meter and passes its fonts, host binding and images through to it.
 	/// </summary>
-	internal class TitledControlContainer : EditableControlContainer, IImageReceiver, IReportExporter, IDataConsumer, IDisposable
+	internal class TitledControlContainer : EditableControlContainer, IImageReceiver, IDashboardItem, IDataConsumer, IDisposable
 	{
 		private IHostContext		m_cHost;
 		private TitledControlProperties	m_cccp;
@@ -94,7 +94,7 @@ namespace App.Options
 			set { fText.TripTitleFont = value; } 
 		}
 
-		public IReportExporter Clone()
+		public IDashboardItem Clone()
 		{
 			TitledControlContainer ind = new TitledControlContainer();
 			

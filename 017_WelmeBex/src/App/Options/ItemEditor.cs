@@ -46,7 +46,7 @@ namespace App.Options
 		public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
 		{
 			LayoutPropertyBase view = context == null ? null : context.Instance as LayoutPropertyBase;
-			IHostContext host = view == null ? null : DashboardsPage.FindHost(view.Exporter.OwnerControl);
+			IHostContext host = view == null ? null : DashboardsPage.FindHost(view.Item.OwnerControl);
 			if (host == null || provider == null || provider.GetService(typeof(IWindowsFormsEditorService)) == null)
 			{
 				return value;

@@ -17,7 +17,7 @@ namespace App.Options
     /// Text element drawn by hand, so alignment, font and color all come from its own fields; saves
     /// text, font, alignment and color as XML.
     /// </summary>
-    internal class LabelControl : EditableControl, IReportExporter, IImageReceiver, IDataConsumer, IDisposable
+    internal class LabelControl : EditableControl, IDashboardItem, IImageReceiver, IDataConsumer, IDisposable
     {
         private ContentAlignment textAlign;
 
@@ -149,7 +149,7 @@ namespace App.Options
             Redraw();
         }
 
-        public IReportExporter Clone()
+        public IDashboardItem Clone()
         {
             LabelControl clone = new LabelControl();
 

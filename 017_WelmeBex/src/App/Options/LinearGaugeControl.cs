@@ -20,7 +20,7 @@ namespace App.Options
     /// <summary>
     /// A linear gauge showing the live value of the selected item
     /// </summary>
-    internal class LinearGaugeControl : LinearGauge, IReportExporter, IImageReceiver, IDataConsumer, IDisposable
+    internal class LinearGaugeControl : LinearGauge, IDashboardItem, IImageReceiver, IDataConsumer, IDisposable
     {
         /// <summary>
         /// Each incoming reading is scaled by this value; it stays 1 here and is not saved to XML.
@@ -79,15 +79,15 @@ namespace App.Options
 
         #endregion Supporting Displays
 
-        public IReportExporter Clone()
+        public IDashboardItem Clone()
         {
             Control clone = new LinearGaugeControl();
 
-            FormSerializer.CopyState(this, clone as IReportExporter);
+            FormSerializer.CopyState(this, clone as IDashboardItem);
 
             clone.Size = this.Size;
 
-            return clone as IReportExporter;
+            return clone as IDashboardItem;
         }
 
         /// <summary>

@@ -13,7 +13,7 @@ namespace App.Options
     /// </summary>
     public class ReadingPropertyView : LayoutPropertyBase
     {
-        public ReadingPropertyView(IReportExporter exporter) : base(exporter)
+        public ReadingPropertyView(IDashboardItem item) : base(item)
         {
         }
 
@@ -30,20 +30,20 @@ namespace App.Options
     }
 
     /// <summary>
-    /// Location and size properties of the exporter's control.
+    /// Location and size properties of the dashboard item's control.
     /// </summary>
     public class LayoutPropertyBase
     {
-        protected IReportExporter host;
+        protected IDashboardItem host;
 
         /// <summary>
-        /// The exporter whose properties these are.
+        /// The dashboard item whose properties these are.
         /// </summary>
-        internal IReportExporter Exporter => host;
+        internal IDashboardItem Item => host;
 
-        public LayoutPropertyBase(IReportExporter exporter)
+        public LayoutPropertyBase(IDashboardItem item)
         {
-            host = exporter;
+            host = item;
         }
 
         [LocalizedDisplayName("DisplayName_Location")]

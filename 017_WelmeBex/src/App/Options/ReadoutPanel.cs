@@ -16,7 +16,7 @@ namespace App.Options
 	/// <summary>
 	/// An inherited Label Control with extra properties.
 	/// </summary>
-	internal partial class ReadoutPanel : MetricLabel, IReportExporter, IImageReceiver, IDataConsumer, IDisposable
+	internal partial class ReadoutPanel : MetricLabel, IDashboardItem, IImageReceiver, IDataConsumer, IDisposable
 	{
 		/// <summary>
 		/// The host that supplies the definitions and the communications.
@@ -103,7 +103,7 @@ namespace App.Options
 		/// Instantiates a deep copy of this control.
 		/// </summary>
 		/// <returns>A deep copy of this control</returns>
-		public IReportExporter Clone()
+		public IDashboardItem Clone()
 		{
 			var ret = new ReadoutPanel();
 			// Only the saved state is copied, so the copy has no host and shows no live values

@@ -81,7 +81,7 @@ namespace App.Options
 		#endregion
 	}
 
-	internal partial class NumericValueEditor : LabelControl, IReportExporter, IImageReceiver, IDataConsumer, IDisposable
+	internal partial class NumericValueEditor : LabelControl, IDashboardItem, IImageReceiver, IDataConsumer, IDisposable
 	{
 		private IHostContext		m_cHost;
 		private IErrorNotifier		m_cErrorNotifier;
@@ -143,7 +143,7 @@ namespace App.Options
 			}
 		}
 
-		public IReportExporter Clone()
+		public IDashboardItem Clone()
 		{
 			NumericValueEditor tune = new NumericValueEditor();
 

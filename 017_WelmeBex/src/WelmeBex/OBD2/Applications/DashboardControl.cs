@@ -24,7 +24,7 @@ using Utilities = WelmeBex.Utilities;
 using WelmeBex.Common;
 using WelmeBex.Controls;
 using WelmeBex.Interfaces;
-using IDashboardItem = App.Options.IReportExporter;
+using App.Options;
 using IInitialize = App.Options.IDataConsumer;
 using DashboardCircularGauge = App.Options.GaugePanel;
 using DashboardRadialGauge = App.Options.GaugePanel;

@@ -14,7 +14,7 @@ using System.IO;
 using System.Windows.Forms;
 using WelmeBex.Controls;
 using WelmeBex.Interfaces;
-using IDashboardItem = App.Options.IReportExporter;
+using App.Options;
 
 namespace WelmeBex.OBD2.Applications
 {

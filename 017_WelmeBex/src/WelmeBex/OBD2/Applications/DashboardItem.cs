@@ -11,7 +11,7 @@ using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
-using IDashboardItem = App.Options.IReportExporter;
+using App.Options;
 
 namespace WelmeBex.OBD2.Applications {
     public static class DashboardItem {

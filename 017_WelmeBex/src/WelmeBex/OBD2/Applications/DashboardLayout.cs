@@ -1,7 +1,7 @@
 /*
  * A dashboard: a panel holding dashboard items over an optional background image, read from and
  * saved to one XML file. The items are the gauge, readout, bar, label and picture widgets
- * (App.Options, IReportExporter); each is saved as an Item element naming its class, with its
+ * (App.Options, IDashboardItem); each is saved as an Item element naming its class, with its
  * bounds, around the settings the item writes itself, and is rebuilt on load through its
  * parameterless constructor. Initialize hands the host on to every item so it starts showing
  * live values. While the editor is open (EditableControl.DesignTime) the items' own move, resize,
@@ -17,7 +17,7 @@ using System.Windows.Forms;
 using System.Xml;
 using WelmeBex.Controls;
 using WelmeBex.Interfaces;
-using IDashboardItem = App.Options.IReportExporter;
+using App.Options;
 using ImageStorageFormat = App.Options.StorageFormat;
 
 namespace WelmeBex.OBD2.Applications

@@ -4,7 +4,7 @@
  */
 using System.ComponentModel;
 using System.Drawing.Design;
-using IDashboardItem = App.Options.IReportExporter;
+using App.Options;
 using LoggableItemConverter = App.Options.ItemConverter;
 using LoggableItemEditor = App.Options.ItemEditor;
 

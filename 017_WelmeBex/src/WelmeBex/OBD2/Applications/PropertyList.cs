@@ -5,7 +5,7 @@
  */
 using System.Drawing;
 using System.Drawing.Design;
-using IDashboardItem = App.Options.IReportExporter;
+using App.Options;
 using L10NDescriptionAttribute = WelmeBex.OBD2.Applications.LocalizedDescriptionAttribute;
 
 namespace WelmeBex.OBD2.Applications
