@@ -5,16 +5,16 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 
 using App.Text;
-using ColorZones = WelmeBex.OBD2.Applications.ImageManager;
-using ColorZonePanel = WelmeBex.OBD2.Applications.ImageSetup;
+using ImageManager = WelmeBex.OBD2.Applications.ImageManager;
+using ImageSetup = WelmeBex.OBD2.Applications.ImageSetup;
 
 namespace App.Options
 {
     /// <summary>
-    /// Property-grid editor for a ColorZones value. It edits the passed object in place and hands
+    /// Property-grid editor for an ImageManager value. It edits the passed object in place and hands
     /// the same instance back, so the grid sees no new reference.
     /// </summary>
-    public class FuelDisplayEditor : UITypeEditor
+    public class ImageManagerEditor : UITypeEditor
     {
         /// <summary>
         /// Edits value of object.
@@ -26,21 +26,21 @@ namespace App.Options
         public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
         {
             // Ensure values are valid:
-            if (provider != null && provider.GetService(typeof(IWindowsFormsEditorService)) != null && value is ColorZones && value != null)
+            if (provider != null && provider.GetService(typeof(IWindowsFormsEditorService)) != null && value is ImageManager && value != null)
             {
-                // Get zones value:
-                ColorZones bu = value as ColorZones;
+                // Get image manager value:
+                ImageManager bu = value as ImageManager;
 
                 // Create form:
                 using (WelmeBex.PopupDialogForm fDialog = new WelmeBex.PopupDialogForm())
                 {
                     // Panel control:
-                    ColorZonePanel up = new ColorZonePanel();
+                    ImageSetup up = new ImageSetup();
 
                     // Apply values:
                     up.ImageLayout = bu.ImageLayout;
-                    // Only MaxValue, SourcePath and UnitType go through the dialog; any other
-                    // state on the zones object is left untouched.
+                    // Only ImageLayout, ImageFileName and ImageStorageFormat go through the dialog; any other
+                    // state on the image manager is left untouched.
                     up.ImageFileName = bu.ImageFileName;
                     up.ImageStorageFormat = bu.ImageStorageFormat;
 
@@ -73,14 +73,14 @@ namespace App.Options
     }
 
     /// <summary>
-    /// Converter that lets the property grid show a ColorZones as a single line of text. Conversion
+    /// Converter that lets the property grid show an ImageManager as a single line of text. Conversion
     /// from any other type is not offered.
     /// </summary>
-    class AlTypeConverter : TypeConverter
+    class ImageManagerConverter : TypeConverter
     {
         // Constructors
 
-        public AlTypeConverter()
+        public ImageManagerConverter()
         {
         }
 
@@ -94,7 +94,7 @@ namespace App.Options
         /// <returns></returns>
         public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
         {
-            return (sourceType == typeof(ColorZones));
+            return (sourceType == typeof(ImageManager));
         }
 
         /// <summary>
@@ -105,11 +105,11 @@ namespace App.Options
         /// <returns></returns>
         public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
         {
-            return (destinationType == typeof(ColorZones) || destinationType == typeof(string));
+            return (destinationType == typeof(ImageManager) || destinationType == typeof(string));
         }
 
         /// <summary>
-        /// Required override. Converts a variable of source type to a ColorZones object.
+        /// Required override. Converts a variable of source type to an ImageManager object.
         /// </summary>
         /// <param name="context"></param>
         /// <param name="culture"></param>
@@ -117,16 +117,16 @@ namespace App.Options
         /// <returns></returns>
         public override object ConvertFrom(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value)
         {
-            // A ColorZones is passed through as the same instance; anything else gives null.
-            if (value is ColorZones)
+            // An ImageManager is passed through as the same instance; anything else gives null.
+            if (value is ImageManager)
             {
-                return value as ColorZones;
+                return value as ImageManager;
             }
             return null;
         }
 
         /// <summary>
-        /// Converts a ColorZones object (source) to a variable of destination type.
+        /// Converts an ImageManager object (source) to a variable of destination type.
         /// </summary>
         /// <param name="context"></param>
         /// <param name="culture"></param>
@@ -136,17 +136,17 @@ namespace App.Options
         public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destinationType)
         {
             // Same-type conversion returns the value unchanged.
-            if (destinationType == typeof(ColorZones))
+            if (destinationType == typeof(ImageManager))
             {
                 return value;
             }
             else if (destinationType == typeof(string))
             {
-                // 'value' is of type ColorZones:
-                if (value is ColorZones)
+                // 'value' is of type ImageManager:
+                if (value is ImageManager)
                 {
                     // Image is null:
-                    if ((value as ColorZones).Image == null)
+                    if ((value as ImageManager).Image == null)
                     {
                         // Display no source text:
                         return StringDecoder.DecodeNoSourceText();
@@ -154,12 +154,12 @@ namespace App.Options
                     else
                     {
                         // Display file name:
-                        return System.IO.Path.GetFileName((value as ColorZones).ImageFileName);
+                        return System.IO.Path.GetFileName((value as ImageManager).ImageFileName);
                     }
                 }
                 else
                 {
-                    // Non-ColorZones input yields an empty string.
+                    // Non-ImageManager input yields an empty string.
                     return string.Empty;
                 }
             }

@@ -11,7 +11,7 @@ using System.Drawing.Drawing2D;
 using System.ComponentModel;
 using App.Text;
 using IListItem = WelmeBex.Utilities.LoggableItem;
-using ColorZones = WelmeBex.OBD2.Applications.ImageManager;
+using ImageManager = WelmeBex.OBD2.Applications.ImageManager;
 using ResourcesCustomDashboard = WelmeBex.OBD2.Applications.Properties.ResourcesCustomDashboard;
 
 namespace App.Options
@@ -22,7 +22,7 @@ namespace App.Options
     /// </summary>
     internal class GaugeControl : EditableControl, IDashboardItem, IImageReceiver, IDataConsumer, IDisposable, IItemSource
     {
-        private ColorZones _Image;
+        private ImageManager _Image;
 
         private LayoutPropertyBase _Settings;
 
@@ -37,10 +37,10 @@ namespace App.Options
             this.BackColor = Color.Transparent;
             // The face is bound to this control so it can draw onto it; it is created after
             // InitializeComponent so the size set there is already in place.
-            this._Image = new ColorZones((Control)this, true);
+            this._Image = new ImageManager((Control)this, true);
         }
 
-        public ColorZones Face { get { return this._Image; } }
+        public ImageManager Face { get { return this._Image; } }
 
         public IDashboardItem Clone()
         {

@@ -1,6 +1,6 @@
 using System.ComponentModel;
 using System.Drawing.Design;
-using ColorZones = WelmeBex.OBD2.Applications.ImageManager;
+using ImageManager = WelmeBex.OBD2.Applications.ImageManager;
 using LocalizedCategoryAttribute = WelmeBex.OBD2.Applications.LocalizedCategoryAttribute;
 using LocalizedDisplayNameAttribute = WelmeBex.OBD2.Applications.LocalizedDisplayNameAttribute;
 using LocalizedDescriptionAttribute = WelmeBex.OBD2.Applications.LocalizedDescriptionAttribute;
@@ -22,9 +22,9 @@ namespace App.Options
         }
 
         [LocalizedCategory("Category_Image"), LocalizedDisplayName("DisplayName_Image")]
-        [Editor(typeof(FuelDisplayEditor), typeof(UITypeEditor))]
-        [TypeConverter(typeof(AlTypeConverter))]
+        [Editor(typeof(ImageManagerEditor), typeof(UITypeEditor))]
+        [TypeConverter(typeof(ImageManagerConverter))]
         [LocalizedDescription("Description_Image")]
-        public ColorZones Image { get { return this.control.Face; } }
+        public ImageManager Image { get { return this.control.Face; } }
     }
 }

@@ -10,7 +10,7 @@ namespace App.Options
 	using IListItem = WelmeBex.Utilities.LoggableItem;
 	using PidItem = WelmeBex.Utilities.PIDLoggableItem;
 	using EditablePid = WelmeBex.OBD2.PID;
-	using ColorZones = WelmeBex.OBD2.Applications.ImageManager;
+	using ImageManager = WelmeBex.OBD2.Applications.ImageManager;
 	using ResourcesCustomDashboard = WelmeBex.OBD2.Applications.Properties.ResourcesCustomDashboard;
 
 	/// <summary> 
@@ -43,7 +43,7 @@ namespace App.Options
 		/// <summary>
 		/// The color zones of the gauge.
 		/// </summary>
-		private ColorZones badWiringCheckAction;
+		private ImageManager badWiringCheckAction;
 
 		/// <summary>
 		/// The editable properties shown at design time.
@@ -74,7 +74,7 @@ namespace App.Options
 			InitializeComponent();
 			// The color zones are created after layout and are tied to this gauge; Dispose
 			// releases them.
-			badWiringCheckAction = new ColorZones(this, false);
+			badWiringCheckAction = new ImageManager(this, false);
 		}
 
 		/// <summary>
@@ -162,7 +162,7 @@ namespace App.Options
 		/// <summary>
 		/// Represents the color zones of the gauge.
 		/// </summary>
-		public ColorZones Zones
+		public ImageManager Zones
 		{
 			get
 			{

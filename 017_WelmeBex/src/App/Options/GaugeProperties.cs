@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using WelmeBex.Controls;
-using ColorZones = WelmeBex.OBD2.Applications.ImageManager;
+using ImageManager = WelmeBex.OBD2.Applications.ImageManager;
 using LocalizedCategoryAttribute = WelmeBex.OBD2.Applications.LocalizedCategoryAttribute;
 using LocalizedDisplayNameAttribute = WelmeBex.OBD2.Applications.LocalizedDisplayNameAttribute;
 using LocalizedDescriptionAttribute = WelmeBex.OBD2.Applications.LocalizedDescriptionAttribute;
@@ -269,10 +269,10 @@ namespace App.Options
             }
         }
 
-        [LocalizedDisplayName("DisplayName_BackgroundImage"), Editor(typeof(FuelDisplayEditor), typeof(UITypeEditor)), LocalizedCategory("Category_Image")]
-        [TypeConverter(typeof(AlTypeConverter))]
+        [LocalizedDisplayName("DisplayName_BackgroundImage"), Editor(typeof(ImageManagerEditor), typeof(UITypeEditor)), LocalizedCategory("Category_Image")]
+        [TypeConverter(typeof(ImageManagerConverter))]
         [LocalizedDescription("Description_Image")]
-        public ColorZones BackgroundImage { get { return this.gauge.Zones; } }
+        public ImageManager BackgroundImage { get { return this.gauge.Zones; } }
 
         [LocalizedDisplayName("DisplayName_ShowTicks"), DefaultValue(true), LocalizedCategory("Category_TickMarks"), LocalizedDescription("Description_ShowTicks")]
         public bool ShowTicks

@@ -16,7 +16,6 @@ using WelmeBex.Interfaces;
 using CategoryLocalizedAttribute = WelmeBex.OBD2.Applications.LocalizedCategoryAttribute;
 using DisplayNameLocalizedAttribute = WelmeBex.OBD2.Applications.LocalizedDisplayNameAttribute;
 using DescriptionLocalizedAttribute = WelmeBex.OBD2.Applications.LocalizedDescriptionAttribute;
-using ObjectConverter = App.Options.AlTypeConverter;
 
 namespace WelmeBex.OBD2.Applications
 {
@@ -397,7 +396,7 @@ namespace WelmeBex.OBD2.Applications
     [DescriptionLocalized("Description_Image")]
     [System.ComponentModel.DisplayName("Background Image")]
     [CategoryLocalized("Category_Image")]
-    [TypeConverter(typeof(ObjectConverter))]
+    [TypeConverter(typeof(App.Options.ImageManagerConverter))]
     [Editor(typeof(ImageSetupEditor), typeof(System.Drawing.Design.UITypeEditor))]
     public ImageManager BackgroundImageManager
     {

@@ -10,7 +10,6 @@ using System.Drawing.Design;
 using WelmeBex.OBD2.Applications;
 using WelmeBex.PIDPlugin;
 using BackgroundImagePanel = App.Options.GaugeControl;
-using ImageManagerConverter = App.Options.AlTypeConverter;
 using L10NDescriptionAttribute = WelmeBex.OBD2.Applications.LocalizedDescriptionAttribute;
 
 namespace WelmeBex.OBD2.Applications
@@ -34,7 +33,7 @@ namespace WelmeBex.OBD2.Applications
       [LocalizedCategory( "Category_Image" )]
       [LocalizedDisplayName( "DisplayName_Image" )]
       [L10NDescription( "Description_Image" )]
-      [TypeConverter(typeof( ImageManagerConverter ))]
+      [TypeConverter(typeof( App.Options.ImageManagerConverter ))]
       public ImageManager BackgroundImageManager
       {
          get
