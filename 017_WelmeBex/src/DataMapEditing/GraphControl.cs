@@ -28,7 +28,6 @@ using GraphView = WelmeBex.Interfaces.Plotting.Plotter;
 using IGraphHost = WelmeBex.Utilities.IReadPIDs;
 using NameEntryControl = WelmeBex.OBD2.Applications.Logs.NameEntry;
 using PidItem = WelmeBex.Utilities.PIDLoggableItem;
-using PidSelection = System.String;
 using Series = WelmeBex.Interfaces.Plotting.GraphData;
 using SessionEventArgs = WelmeBex.Utilities.PIDFrameCompletedEventArgs;
 using SourceChangedArgs = WelmeBex.OBD2.UnitSystemChangedEventArgs;
@@ -49,7 +48,7 @@ namespace DataMapEditing
         private Workbook loadedDocument;
         private GraphSettings displaySettings;
         private bool useDefaultDocument;
-        private PidSelection pendingSelection;
+        private string pendingSelection;
         private string lastDirectory;
         private bool subscribed;
         private bool initialized;
@@ -389,9 +388,9 @@ namespace DataMapEditing
         /// Returns null when neither connected nor in test mode; the capture buttons are disabled
         /// then, so Start normally sees a selection.
         /// </summary>
-        private PidSelection GetActiveSelection()
+        private string GetActiveSelection()
         {
-            PidSelection selection = null;
+            string selection = null;
             if (host.ScanTool.Connected)
             {
                 selection = host.ScanTool.ReadVINNumber();

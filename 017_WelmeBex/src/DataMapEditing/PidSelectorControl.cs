@@ -19,7 +19,7 @@ using PidItem = WelmeBex.Utilities.PIDLoggableItem;
 using PidRecord = WelmeBex.OBD2.UserPID;
 using PluginNode = WelmeBex.OBD2.Applications.UserPIDLoggableItem;
 using ElementNode = WelmeBex.OBD2.Applications.PIDPluginLoggableItem;
-using QueriedECU = WelmeBex.OBD2.SupportedPIDs;
+using WelmeBex.OBD2;
 using UserPidsView = WelmeBex.OBD2.Applications.UserDefinedPIDList;
 
 namespace DataMapEditing
@@ -344,7 +344,7 @@ namespace DataMapEditing
                 m_TargetECUTab = null;
             }
 
-            QueriedECU targetECU = m_ScanContext.ScanTool.GetSupportedPIDsByECU().FirstOrDefault(ecu => ecu.ECU == m_ScanContext.ScanTool.ActiveECU); 
+            SupportedPIDs targetECU = m_ScanContext.ScanTool.GetSupportedPIDsByECU().FirstOrDefault(ecu => ecu.ECU == m_ScanContext.ScanTool.ActiveECU); 
 
             // A module with no current values gets no tab at all, so the tab count changes from
             // vehicle to vehicle.

@@ -1,6 +1,5 @@
 namespace App.Options
 {
-    using ProtocolChoice = WelmeBex.OBD2.ResponseWaitTime;
     using WelmeBex.OBD2;
     using WelmeBex;
     using WelmeBex.Resources;
@@ -63,13 +62,13 @@ namespace App.Options
             this.disableMode09CheckBox.Checked = this.host.Preferences.Communications.CommunicationSettings.DisableMode09;
             this.disableJ1850SafeModeCheckBox.Checked = this.host.Preferences.Communications.CommunicationSettings.DisableJ1850SafeMode;
             this.tryNonObd2ProtocolsCheckBox.Checked = this.host.Preferences.Communications.CommunicationSettings.TryNonObd2Protocols;
-            ProtocolChoice[] choices = EnumUtilities.EnumValues.GetValues<ProtocolChoice>();
+            ResponseWaitTime[] choices = EnumUtilities.EnumValues.GetValues<ResponseWaitTime>();
             // Items are added in enum order, so a combo box index maps back to the same position
             // in GetValues; SaveSettings relies on this order when it converts the index.
-            this.responseWaitTimeComboBox.Items.AddRange(choices.Select<ProtocolChoice, string>(choice => EnumResourceExtensions.GetDescription(choice)).ToArray<string>());
+            this.responseWaitTimeComboBox.Items.AddRange(choices.Select<ResponseWaitTime, string>(choice => EnumResourceExtensions.GetDescription(choice)).ToArray<string>());
             // IndexOf returns -1 when the stored value is not among the enum values, which leaves
             // the combo box with no selection rather than throwing.
-            this.responseWaitTimeComboBox.SelectedIndex = choices.ToList<ProtocolChoice>().IndexOf(this.host.Preferences.Communications.CommunicationSettings.ResponseWaitTime);
+            this.responseWaitTimeComboBox.SelectedIndex = choices.ToList<ResponseWaitTime>().IndexOf(this.host.Preferences.Communications.CommunicationSettings.ResponseWaitTime);
             this.loading = false;
         }
 
@@ -122,7 +121,7 @@ namespace App.Options
             this.host.Preferences.Communications.CommunicationSettings.TryNonObd2Protocols = this.tryNonObd2ProtocolsCheckBox.Checked;
             // SelectedIndex is -1 when nothing is selected; if TryGetValue rejects the index, the
             // stored response wait time stays as it was.
-            if (EnumUtilities.EnumValues.TryGetValue<ProtocolChoice>(this.responseWaitTimeComboBox.SelectedIndex, out ProtocolChoice choice))
+            if (EnumUtilities.EnumValues.TryGetValue<ResponseWaitTime>(this.responseWaitTimeComboBox.SelectedIndex, out ResponseWaitTime choice))
             {
                 this.host.Preferences.Communications.CommunicationSettings.ResponseWaitTime = choice;
             }

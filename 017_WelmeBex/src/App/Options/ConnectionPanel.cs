@@ -15,7 +15,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml;
 using WelmeBex.OBD2;
-using DiagnosticReport = WelmeBex.OBD2.Service09Results;
 using VehicleIdentification = WelmeBex.OBD2.VehicleInformation;
 using CalibrationRecord = WelmeBex.OBD2.ECUValueString;
 using CounterGroups = WelmeBex.OBD2.InPerformanceTrackingCounters;
@@ -52,7 +51,7 @@ namespace App.Options
 
 		private bool isConnected;
 
-		private DiagnosticReport report;
+		private Service09Results report;
 
 		private ScanTool session;
 
@@ -162,7 +161,7 @@ namespace App.Options
 			}
 		}
 
-		private DiagnosticReport CurrentReport
+		private Service09Results CurrentReport
 		{
 			get
 			{
@@ -505,7 +504,7 @@ namespace App.Options
 		/// <param name="fileName">Full path to the file.</param>
 		private void SaveReportXml(string fileName)
 		{
-			DiagnosticReport mode09Info = this.CurrentReport;
+			Service09Results mode09Info = this.CurrentReport;
 			if (mode09Info != null)
 			{
 				// FileMode.Create replaces an existing file. Nothing is written when there is no
@@ -539,7 +538,7 @@ namespace App.Options
 		/// <param name="fileName">Full Path to the export file.</param>
 		private void ExportReportText(string fileName)
 		{
-			DiagnosticReport mode09Info = this.CurrentReport;
+			Service09Results mode09Info = this.CurrentReport;
 			if (mode09Info != null)
 			{
 				// FileMode.Create replaces an existing file. Nothing is written when there is no
@@ -566,9 +565,9 @@ namespace App.Options
 		/// Loads the Mode 09 Info data from an XML file.
 		/// </summary>
 		/// <param name="fileName">Full path to import file.</param>
-		private DiagnosticReport LoadReportXml(string fileName)
+		private Service09Results LoadReportXml(string fileName)
 		{
-			DiagnosticReport result = null;
+			Service09Results result = null;
 			using (FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
 			{
 				XmlDocument xmlDocument = new XmlDocument();
@@ -581,7 +580,7 @@ namespace App.Options
 				if (xmlElement != null)
 				{
 					CultureInfo cultureInfo = WelmeBex.Core.Xml.XmlHelper.ReadCultureInfoAttribute(xmlElement);
-					result = DiagnosticReport.FromXml(xmlElement, cultureInfo);
+					result = Service09Results.FromXml(xmlElement, cultureInfo);
 				}
 			}
 			return result;
@@ -1228,7 +1227,7 @@ namespace App.Options
 			this.isReadingData = true;
 			try
 			{
-				this.CurrentReport = await Task.Run(new Func<DiagnosticReport>(this.session.ReadService09Results));
+				this.CurrentReport = await Task.Run(new Func<Service09Results>(this.session.ReadService09Results));
 				this.selectedIndex = this.sessionId;
 				await TaskRunner.RunOnUiThread(new Func<Task>(this.ReloadAsync));
 			}
@@ -1244,7 +1243,7 @@ namespace App.Options
 		/// </summary>
 		private Task ReloadAsync()
 		{
-			DiagnosticReport mode09Info = this.CurrentReport;
+			Service09Results mode09Info = this.CurrentReport;
 			if (mode09Info != null)
 			{
 				this.FillDetails(mode09Info.VehicleInformation);

@@ -22,7 +22,6 @@ using PidRecord = WelmeBex.OBD2.UserPID;
 using ViewSettings = WelmeBex.OBD2.Applications.DataGridConfiguration;
 using SettingsForm = WelmeBex.OBD2.Applications.DataGridConfigurationDisplay;
 using DataChangedArgs = WelmeBex.Utilities.PIDResponseEventArgs;
-using DoubleBufferedGrid = System.Windows.Forms.DataGridView;
 
 namespace App.Options
 {
@@ -61,7 +60,7 @@ namespace App.Options
         private ToolStripButton _mnuConfigurePIDDisplay;
         private SaveFileDialog _saveFileDialog;
         private OpenFileDialog _openFileDialog;
-        private DoubleBufferedGrid dgPIDs;
+        private DataGridView dgPIDs;
         private BindingSource _dgView;
         private DataGridViewTextBoxColumn PIDColumn;
         private DataGridViewTextBoxColumn LabelColumn;
@@ -801,7 +800,7 @@ namespace App.Options
             _mnuConfigurePIDDisplay = new ToolStripButton();
             _saveFileDialog = new SaveFileDialog();
             _openFileDialog = new OpenFileDialog();
-            dgPIDs = new DoubleBufferedGrid();
+            dgPIDs = new DataGridView();
             _dgView = new BindingSource(_components);
             PIDColumn = new DataGridViewTextBoxColumn();
             LabelColumn = new DataGridViewTextBoxColumn();

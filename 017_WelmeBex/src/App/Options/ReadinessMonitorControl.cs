@@ -21,7 +21,6 @@ using WelmeBex;
 using ReadinessValue = WelmeBex.OBD2.ReadinessStandard;
 using VehicleOption = WelmeBex.OBD2.ReadinessStandard;
 using MonitorItem = WelmeBex.OBD2.Metadata.TestStatus;
-using PDFSpace = App.Options.LineWithLineNumber;
 using VehicleSourceSelector = WelmeBex.OBD2.Applications.EditEmissionsStandardSelector;
 using EmissionsConstantsEditorSelectorOption = WelmeBex.OBD2.Applications.EmissionsConstantsEditorSelectorOption;
 
@@ -342,9 +341,9 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
         if (Path.GetExtension(filePath).ToLower().Equals(StringDecoder.DecodeText665()))
         {
             ReadinessReport pDFDoc = new ReadinessReport(Strings.MonitorStatusReportText);
-            pDFDoc.Add(new PDFSpace());
-            pDFDoc.Add(new PDFSpace(string.Format((string)StringDecoder.DecodeText562(), Strings.DateText, DateTime.Now)));
-            pDFDoc.Add(new PDFSpace());
+            pDFDoc.Add(new LineWithLineNumber());
+            pDFDoc.Add(new LineWithLineNumber(string.Format((string)StringDecoder.DecodeText562(), Strings.DateText, DateTime.Now)));
+            pDFDoc.Add(new LineWithLineNumber());
             pDFDoc.AddRange(ReportBuilder.BuildMonitorStatus(tis, etd));
             streamWriter.Write(pDFDoc.ToStr(false));
         }

@@ -6,8 +6,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using DataLoadPanel2 = WelmeBex.OBD2.Applications.OxygenSensors;
-using VehicleSettingsPanel = WelmeBex.OBD2.Applications.OnBoardMonitoring;
+using WelmeBex.OBD2.Applications;
 
 namespace App.Options
 {
@@ -24,10 +23,10 @@ namespace App.Options
         private System.Windows.Forms.TabPage _monitoringTestPage;
         private ReadinessMonitorControl readinessMonitorTestControl;
         private System.Windows.Forms.TabPage _oxygenSensorTestPage;
-        private DataLoadPanel2 readinessOxygenSensorTestControl;
+        private OxygenSensors readinessOxygenSensorTestControl;
         private ImageList _imageList;
         private System.Windows.Forms.TabPage _tabPageObd;
-        private VehicleSettingsPanel readinessTestControl;
+        private OnBoardMonitoring readinessTestControl;
         private System.Windows.Forms.TabPage _tabPageMisc;
         private ConnectionPanel vehicleInformationControl;
 
@@ -149,9 +148,9 @@ namespace App.Options
             _monitoringTestPage = new System.Windows.Forms.TabPage();
             readinessMonitorTestControl = new ReadinessMonitorControl();
             _oxygenSensorTestPage = new System.Windows.Forms.TabPage();
-            readinessOxygenSensorTestControl = new DataLoadPanel2();
+            readinessOxygenSensorTestControl = new OxygenSensors();
             _tabPageObd = new System.Windows.Forms.TabPage();
-            readinessTestControl = new VehicleSettingsPanel();
+            readinessTestControl = new OnBoardMonitoring();
             _tabPageMisc = new System.Windows.Forms.TabPage();
             vehicleInformationControl = new ConnectionPanel();
             _imageList = new ImageList(components);

@@ -8,7 +8,7 @@ using WelmeBex.Controls;
 using WelmeBex.OBD2.Applications.Properties;
 using System.ComponentModel;
 using System.Drawing;
-using LoggableItemLabel = App.Options.NumericValueEditor;
+using App.Options;
 
 namespace WelmeBex.OBD2.Applications
 {
@@ -17,9 +17,9 @@ namespace WelmeBex.OBD2.Applications
         /// <summary>
         /// Same label object the base list receives, kept typed for label-specific members.
         /// </summary>
-        private LoggableItemLabel _ll;
+        private NumericValueEditor _ll;
 
-        internal CustomPIDLabelPropertyList(LoggableItemLabel ll)
+        internal CustomPIDLabelPropertyList(NumericValueEditor ll)
             : base(ll)
         {
             this._ll = ll;
