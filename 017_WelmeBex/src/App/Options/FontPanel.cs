@@ -13,7 +13,7 @@ namespace App.Options
 	using LocalizedDescriptionAttribute = WelmeBex.OBD2.Applications.LocalizedDescriptionAttribute;
 	using WelmeBex.Controls;
 	using ResourcesCustomDashboard = WelmeBex.OBD2.Applications.Properties.ResourcesCustomDashboard;
-	using SubPanel = WelmeBex.OBD2.Applications.FuelEfficiencyDisplay;
+	using WelmeBex.OBD2.Applications;
 
 	/// <summary>
 	/// A container that holds a sub panel and forwards its fonts.
@@ -39,7 +39,7 @@ namespace App.Options
 		/// <summary>
 		/// The panel being displayed inside the container.
 		/// </summary>
-		private SubPanel dataLabel = new SubPanel();
+		private FuelEfficiencyDisplay dataLabel = new FuelEfficiencyDisplay();
 
 		/// <summary>
 		/// Initializes a new instance of the FontPanel class.

@@ -1,6 +1,6 @@
 using System.Drawing;
 using WelmeBex.Resources;
-using MonitorItem = WelmeBex.OBD2.Metadata.TestStatus;
+using WelmeBex.OBD2.Metadata;
 
 namespace App.Options
 {
@@ -12,9 +12,9 @@ namespace App.Options
         /// </summary>
         private readonly string _name;
 
-        private readonly MonitorItem value_;
+        private readonly TestStatus value_;
 
-        public MonitorStatusView(MonitorItem value) { value_ = value; _name = value_.Name; }
+        public MonitorStatusView(TestStatus value) { value_ = value; _name = value_.Name; }
 
         /// <summary>
         /// Builds a placeholder row with no monitor item. The flags then read false, Status and

@@ -18,10 +18,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml;
 using WelmeBex;
-using ReadinessValue = WelmeBex.OBD2.ReadinessStandard;
-using VehicleOption = WelmeBex.OBD2.ReadinessStandard;
-using MonitorItem = WelmeBex.OBD2.Metadata.TestStatus;
-using VehicleSourceSelector = WelmeBex.OBD2.Applications.EditEmissionsStandardSelector;
+using WelmeBex.OBD2.Metadata;
 using EmissionsConstantsEditorSelectorOption = WelmeBex.OBD2.Applications.EmissionsConstantsEditorSelectorOption;
 
 namespace App.Options;
@@ -325,7 +322,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
         exportButton.Enabled = false;
     }
 
-    private void WriteTextReport(string filePath, ReadinessValue etd)
+    private void WriteTextReport(string filePath, ReadinessStandard etd)
     {
         MonitorStatus? tis = monitorStatus;
         // Reports are refused when nothing is loaded or the status is unavailable; the exception
@@ -362,7 +359,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
             foreach (ModuleReadiness item in tis)
             {
                 streamWriter.WriteLine(item.GetTitle(num));
-                foreach (MonitorItem item2 in item.GetMonitors().GetTests())
+                foreach (TestStatus item2 in item.GetMonitors().GetTests())
                 {
                     MonitorStatusView view = new MonitorStatusView(item2);
                     streamWriter.WriteLine(string.Format((string)StringDecoder.DecodeText669(), view.Name, view.Continuous, ToYesNoText(view.IsAvailable), ToYesNoText(view.IsComplete)));
@@ -488,7 +485,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
         }
     }
 
-    private Task<ReadinessValue> GetMonitorStatusAsync()
+    private Task<ReadinessStandard> GetMonitorStatusAsync()
     {
         return SigningKeyStore.GetReadinessAsync(SelectedVehicleId);
     }
@@ -538,7 +535,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
         }
     }
 
-    private string? SelectedVehicleId => (vehicleSelector.SelectedItem as VehicleOption)?.Name;
+    private string? SelectedVehicleId => (vehicleSelector.SelectedItem as ReadinessStandard)?.Name;
 
     private bool CanAutoUpdate => true;
 
@@ -1157,7 +1154,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
             foreach (ModuleReadiness module in status)
             {
                 readinessBindingSource.Add(new MonitorStatusView(module.GetTitle(index)));
-                foreach (MonitorItem item in module.GetMonitors().GetTests())
+                foreach (TestStatus item in module.GetMonitors().GetTests())
                 {
                     readinessBindingSource.Add(new MonitorStatusView(item));
                 }
@@ -1173,7 +1170,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
         UpdateMilBackColor();
         storedCodesLabel.Text = FormatTroubleCodeCount(status);
 
-        ReadinessValue value = await GetMonitorStatusAsync();
+        ReadinessStandard value = await GetMonitorStatusAsync();
         ReadinessResult? result;
         // The result from TryEvaluate is stored whether or not the vehicle is judged ready.
         if (status.TryEvaluate(value, out result))
@@ -1201,10 +1198,10 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
             if (!SyncClient.IsValid.Current.Http)
                 return;
 
-            ReadinessValue info = await GetMonitorStatusAsync();
+            ReadinessStandard info = await GetMonitorStatusAsync();
             using (WelmeBex.PopupDialogForm dlg = new WelmeBex.PopupDialogForm())
             {
-                VehicleSourceSelector selector = new VehicleSourceSelector();
+                WelmeBex.OBD2.Applications.EditEmissionsStandardSelector selector = new WelmeBex.OBD2.Applications.EditEmissionsStandardSelector();
                 selector.SelectedStandard = info;
                 dlg.SetUserControl(selector);
 
@@ -1234,7 +1231,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
                     }
                     else
                     {
-                        editor.Options = new ReadinessValue((string)StringDecoder.DecodeText257(),
+                        editor.Options = new ReadinessStandard((string)StringDecoder.DecodeText257(),
                             string.Empty,
                             (string)StringDecoder.DecodeText097(),
                             false,
@@ -1281,7 +1278,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
                 dlg.Filter = (string)StringDecoder.DecodeReportFilter();
                 if (dlg.ShowDialog(this) == DialogResult.OK && !String.IsNullOrEmpty(dlg.FileName))
                 {
-                    ReadinessValue info = await GetMonitorStatusAsync();
+                    ReadinessStandard info = await GetMonitorStatusAsync();
                     WriteTextReport(dlg.FileName, info);
                 }
             }
@@ -1316,7 +1313,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
 
             vehicleSelector.Items.Clear();
 
-            foreach (VehicleOption testinfo in await SigningKeyStore.GetVehiclesAsync())
+            foreach (ReadinessStandard testinfo in await SigningKeyStore.GetVehiclesAsync())
             {
                 int index = vehicleSelector.Items.Add(testinfo);
                 if (string.Equals(testinfo.Name, lastid))

@@ -16,8 +16,7 @@ using Markers;
 using Marshalling;
 using WelmeBex.OBD2;
 using WelmeBex.Utilities.Html;
-using CodeDetailsPanel = WelmeBex.OBD2.Applications.TroubleCodeInformation;
-using ConfirmationDialog = WelmeBex.Controls.DisclaimerDisplay;
+using WelmeBex.Controls;
 using TroubleCodeStatus = Readiness.TroubleCodeStatus;
 
 namespace App.Options
@@ -180,7 +179,7 @@ namespace App.Options
         /// </summary>
         private PidListView codesListView;
         private ImageList statusImages;
-        private CodeDetailsPanel messagePanel;
+        private WelmeBex.OBD2.Applications.TroubleCodeInformation messagePanel;
         private Label detailsLabel;
         private ToolStripButton openButton;
         private ToolStripButton exportButton;
@@ -995,7 +994,7 @@ namespace App.Options
             this.contentPanel = new Panel();
             this.codesLayout = new TableLayoutPanel();
             this.detailsLabel = new Label();
-            this.messagePanel = new CodeDetailsPanel();
+            this.messagePanel = new WelmeBex.OBD2.Applications.TroubleCodeInformation();
             this.codesLabel = new Label();
             this.codesListView = new PidListView();
             this.statusImages = new ImageList(this.components);
@@ -1286,7 +1285,7 @@ namespace App.Options
 
 
         private async Task ConfirmClearCodesAsync() {
-            ConfirmationDialog confirmation = new ConfirmationDialog();
+            DisclaimerDisplay confirmation = new DisclaimerDisplay();
             confirmation.WarningMessage = WelmeBex.Resources.General.Strings.FunctionsAffectingVehicleOperationWarning;
             confirmation.ShowDisplayNextTimeCheckBox = true;
             using (WelmeBex.PopupDialogForm warningForm = new WelmeBex.PopupDialogForm(false)) {

@@ -1,11 +1,11 @@
 /*
- * Exposes the fonts of a CustomFuelEfficiencyDisplay as localized Appearance properties. Each
+ * Exposes the fonts of a FontPanel as localized Appearance properties. Each
  * property reads and writes straight through to the display, so no font is stored here.
  */
 using System.Drawing;
 using System.Windows.Forms;
 using WelmeBex.OBD2;
-using CustomFuelEfficiencyDisplay = App.Options.FontPanel;
+using App.Options;
 
 namespace WelmeBex.OBD2.Applications
 {
@@ -15,9 +15,9 @@ namespace WelmeBex.OBD2.Applications
         /// The display whose fonts these properties edit; it is the same plugin object passed to
         /// the base PropertyList.
         /// </summary>
-        CustomFuelEfficiencyDisplay customDisplay;
+        FontPanel customDisplay;
 
-        internal CustomFuelEfficiencyDisplayPropertyList(CustomFuelEfficiencyDisplay plugin)
+        internal CustomFuelEfficiencyDisplayPropertyList(FontPanel plugin)
             : base(plugin)
         {
             this.customDisplay = plugin;

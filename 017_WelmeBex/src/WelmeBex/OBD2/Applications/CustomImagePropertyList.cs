@@ -1,5 +1,5 @@
 /*
- * Adds the background image manager of a BackgroundImagePanel to the layout properties, edited
+ * Adds the background image manager of a GaugeControl to the layout properties, edited
  * through ImageSetupEditor and displayed via ImageManagerConverter. The property has no setter, so
  * the grid can never assign a new manager; any change must go through the returned instance.
  */
@@ -9,7 +9,7 @@ using System.Drawing;
 using System.Drawing.Design;
 using WelmeBex.OBD2.Applications;
 using WelmeBex.PIDPlugin;
-using BackgroundImagePanel = App.Options.GaugeControl;
+using App.Options;
 using L10NDescriptionAttribute = WelmeBex.OBD2.Applications.LocalizedDescriptionAttribute;
 
 namespace WelmeBex.OBD2.Applications
@@ -20,9 +20,9 @@ namespace WelmeBex.OBD2.Applications
       /// Keeps the panel's own type, because the base class holds the item only as an
       /// IDashboardItem.
       /// </summary>
-      private BackgroundImagePanel _myDbItem;
+      private GaugeControl _myDbItem;
 
-      internal CustomImagePropertyList(BackgroundImagePanel dashboardItem)
+      internal CustomImagePropertyList(GaugeControl dashboardItem)
          : base(dashboardItem)
       {
          _myDbItem = dashboardItem;

@@ -1,9 +1,9 @@
 /*
- * Lets a property grid edit a CustomLabel's text, font, alignment and colour, forwarding each
+ * Lets a property grid edit a LabelControl's text, font, alignment and colour, forwarding each
  * property to the label held in m_ParentLabel.
  */
 using System.Drawing;
-using CustomLabel = App.Options.LabelControl;
+using App.Options;
 using CategoryLocalizedAttribute = WelmeBex.OBD2.Applications.LocalizedCategoryAttribute;
 using DisplayNameLocalizedAttribute = WelmeBex.OBD2.Applications.LocalizedDisplayNameAttribute;
 using DescriptionLocalizedAttribute = WelmeBex.OBD2.Applications.LocalizedDescriptionAttribute;
@@ -12,9 +12,9 @@ namespace WelmeBex.OBD2.Applications
 {
   public class CustomLabelPropertyList : PropertyList
   {
-    private CustomLabel m_ParentLabel;
+    private LabelControl m_ParentLabel;
 
-    internal CustomLabelPropertyList(CustomLabel ParentLabel) : base(ParentLabel)
+    internal CustomLabelPropertyList(LabelControl ParentLabel) : base(ParentLabel)
     {
       m_ParentLabel = ParentLabel;
     }

@@ -13,7 +13,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
-using ListViewItemSpacing = App.Options.LayoutOption;
+using App.Options;
 
 namespace WelmeBex.OBD2.Applications
 {
@@ -186,11 +186,11 @@ namespace WelmeBex.OBD2.Applications
 		/// <summary>
 		/// Gets or sets ItemSpacing. Has default value of ListView 
 		/// </summary>
-		public ListViewItemSpacing ItemSpacing
+		public LayoutOption ItemSpacing
 		{
-			// The stored pixel count is cast to and from ListViewItemSpacing, so the enum's
+			// The stored pixel count is cast to and from LayoutOption, so the enum's
 			// numeric values are the spacing in pixels.
-			get { return (ListViewItemSpacing)_listViewItemSpacing; }
+			get { return (LayoutOption)_listViewItemSpacing; }
 			set
 			{
 				// The list is restacked only when the value actually changes.

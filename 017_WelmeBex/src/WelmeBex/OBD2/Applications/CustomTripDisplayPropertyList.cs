@@ -1,12 +1,12 @@
 /*
- * Gives the properties list for a CustomTripDisplay two font settings under the localized
+ * Gives the properties list for a TitledControlContainer two font settings under the localized
  * Appearance category. Both getters and setters go straight through to the display rather than
  * keeping a copy.
  */
 using System.Drawing;
 using System.Windows.Forms;
 using WelmeBex.OBD2;
-using CustomTripDisplay = App.Options.TitledControlContainer;
+using App.Options;
 
 namespace WelmeBex.OBD2.Applications
 {
@@ -15,9 +15,9 @@ namespace WelmeBex.OBD2.Applications
         /// <summary>
         /// The edited display, which is also the plugin passed to the base PropertyList.
         /// </summary>
-        CustomTripDisplay customDisplay;
+        TitledControlContainer customDisplay;
 
-        internal CustomTripDisplayPropertyList(CustomTripDisplay plugin)
+        internal CustomTripDisplayPropertyList(TitledControlContainer plugin)
             : base(plugin)
         {
             this.customDisplay = plugin;

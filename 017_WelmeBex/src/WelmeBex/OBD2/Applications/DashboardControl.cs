@@ -25,7 +25,6 @@ using WelmeBex.Common;
 using WelmeBex.Controls;
 using WelmeBex.Interfaces;
 using App.Options;
-using IInitialize = App.Options.IDataConsumer;
 using DashboardCircularGauge = App.Options.GaugePanel;
 using DashboardRadialGauge = App.Options.GaugePanel;
 using DashboardDigitalDisplay = App.Options.ReadoutPanel;
@@ -44,7 +43,7 @@ namespace WelmeBex.OBD2.Applications
     /// Holds a dashboard item together with the geometry to give its control; the geometry fields
     /// and the control's own bounds are kept apart until ApplySizeLocation joins them.
     /// </summary>
-    public class DashboardControl : IInitialize
+    public class DashboardControl : IDataConsumer
     {
         #region Member Variables ==================================================
         /// <summary>
@@ -264,7 +263,7 @@ namespace WelmeBex.OBD2.Applications
             return result;
         }
         #endregion
-        #region IInitialize Members ===============================================
+        #region IDataConsumer Members ===============================================
 
         /// <summary>
         /// The null check covers wrappers built around an unknown type tag.
