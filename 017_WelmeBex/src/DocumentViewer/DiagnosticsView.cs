@@ -21,7 +21,7 @@ using WelmeBex.Utilities.Html;
 using WelmeBex.Utilities.VehicleManagement;
 using WelmeBex.Interfaces.OBD2;
 using Strings = WelmeBex.Resources.General.Strings;
-using VehicleCheckResult = WelmeBex.Utilities.OBD2.DiagnosticReport;
+using WelmeBex.Utilities.OBD2;
 
 namespace DocumentViewer
 {
@@ -47,7 +47,7 @@ namespace DocumentViewer
         private readonly AnimationTimer progress;
         private string lastDirectory;
         private static string tempFilePath;
-        private VehicleCheckResult currentDocument;
+        private DiagnosticReport currentDocument;
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.ToolStripContainer toolStripContainer;
@@ -82,7 +82,7 @@ namespace DocumentViewer
             }
         }
 
-        private VehicleCheckResult CurrentDocument
+        private DiagnosticReport CurrentDocument
         {
             get
             {
@@ -390,7 +390,7 @@ namespace DocumentViewer
             return default(T);
         }
 
-        private System.Threading.Tasks.Task SetDocumentAsync(VehicleCheckResult document, bool storable)
+        private System.Threading.Tasks.Task SetDocumentAsync(DiagnosticReport document, bool storable)
         {
             // canStore is set before CurrentDocument, because the setter queues
             // RefreshButtonStates, which reads canStore to decide whether the store button is
@@ -415,7 +415,7 @@ namespace DocumentViewer
 
         private void WriteDocumentTo(string fileName)
         {
-            VehicleCheckResult document = CurrentDocument;
+            DiagnosticReport document = CurrentDocument;
             // With no document shown, nothing is written, and the chosen file is neither created
             // nor truncated.
             if (document != null)
@@ -482,7 +482,7 @@ namespace DocumentViewer
         private void UpdateButtonStates()
         {
             bool hasSelection = context.VehicleManagement.ActiveVehicle != null;
-            VehicleCheckResult document = CurrentDocument;
+            DiagnosticReport document = CurrentDocument;
 
             // Storing is offered only for a document that may be stored and whose vehicle id
             // matches the selected vehicle, so a report is never written into another vehicle's
@@ -603,7 +603,7 @@ namespace DocumentViewer
             try
             {
                 this.context.ErrorNotifier.ClearError();
-                VehicleCheckResult document = this.CurrentDocument;
+                DiagnosticReport document = this.CurrentDocument;
                 // With no document there is nothing to store, so no success or failure message is
                 // shown.
                 if (document == null)
@@ -663,7 +663,7 @@ namespace DocumentViewer
         /// resulting document to the load context; on failure the document stays null.
         /// </summary>
         private async Task ReloadAsync() {
-            VehicleCheckResult document = null;
+            DiagnosticReport document = null;
 
             try {
                 try {
@@ -748,7 +748,7 @@ namespace DocumentViewer
                     // The version is kept in a field; the document names the vehicle it was read
                     // from.
                     lastVersion = sessionVersion;
-                    document = new VehicleCheckResult(context.ScanTool.GetFingerPrint().Value,
+                    document = new DiagnosticReport(context.ScanTool.GetFingerPrint().Value,
                         monitorStatus,
                         troubleCodes,
                         freezeFrame,
@@ -785,7 +785,7 @@ namespace DocumentViewer
         /// <summary>
         /// Leaves the reading state and shows the document read, if any.
         /// </summary>
-        private async Task CompleteLoadAsync(VehicleCheckResult document) {
+        private async Task CompleteLoadAsync(DiagnosticReport document) {
             progress.Running = false;
             SetStatusText(null);
             refreshButton.Enabled = context.ScanTool.Connected;
@@ -801,7 +801,7 @@ namespace DocumentViewer
         /// </summary>
         private async Task<Boolean> TryStoreAsync(Object request, String tag) {
             // The request is cast to a report here, so a request of another type makes this throw.
-            VehicleCheckResult document = (VehicleCheckResult)request;
+            DiagnosticReport document = (DiagnosticReport)request;
 
             // The vehicle the report was read from is looked up on a worker thread.
             var batch = await Task.Run<Vehicle>(() => VehicleDatabase.Load(document.VehicleFingerPrint));
@@ -844,7 +844,7 @@ namespace DocumentViewer
                                 // A stream that cannot be read is skipped silently, leaving the
                                 // current document unchanged.
                                 if (stream.CanRead) {
-                                    var document = await Task.Run(() => VehicleCheckResult.Load(stream));
+                                    var document = await Task.Run(() => DiagnosticReport.Load(stream));
                                     await SetDocumentAsync(document, false);
                                 }
                             }
@@ -936,7 +936,7 @@ namespace DocumentViewer
         /// Builds the HTML report for the given document and shows it in the embedded browser by
         /// writing it to a temporary file and navigating there.
         /// </summary>
-        private async Task StoreDocumentAsync(VehicleCheckResult document) {
+        private async Task StoreDocumentAsync(DiagnosticReport document) {
             var readiness = await Task.Run(() => Array.Find(EmissionsReadiness.ReadinessStandards,
                 standard => standard.Name == context.Preferences.Configuration.ReadinessStandard));
             var report = HTMLGenerator.Generate(document,
@@ -957,11 +957,11 @@ namespace DocumentViewer
             browser.Navigate(path);
         }
 
-        private async Task<VehicleCheckResult> ReadDocumentAsync(String path) {
+        private async Task<DiagnosticReport> ReadDocumentAsync(String path) {
             // The stream stays open until loading finishes, because the await runs inside the
             // using block.
             using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read)) {
-                return await Task.Run(() => VehicleCheckResult.Load(stream));
+                return await Task.Run(() => DiagnosticReport.Load(stream));
             }
         }
     }

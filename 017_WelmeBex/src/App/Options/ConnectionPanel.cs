@@ -15,10 +15,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml;
 using WelmeBex.OBD2;
-using VehicleIdentification = WelmeBex.OBD2.VehicleInformation;
-using CalibrationRecord = WelmeBex.OBD2.ECUValueString;
-using CounterGroups = WelmeBex.OBD2.InPerformanceTrackingCounters;
-using CounterRecord = WelmeBex.OBD2.InPerformanceTrackingCounter;
 
 namespace App.Options
 {
@@ -288,7 +284,7 @@ namespace App.Options
 		/// Updates the vehicle information grid with the specified data.
 		/// </summary>
 		/// <param name="viData"> Vehicle Information data.</param>
-		private void FillDetails(VehicleIdentification viData)
+		private void FillDetails(VehicleInformation viData)
 		{
 			try
 			{
@@ -304,7 +300,7 @@ namespace App.Options
 				// The VIN row is always first, followed by calibration IDs, then verification
 				// numbers.
 				this.ecuDetailBindingSource.Add(new DetailRow(Strings.VehicleIdentificationNumberText, viData.VehicleIdentificationNumber));
-				foreach (CalibrationRecord calibrationData in viData.CalibrationIds)
+				foreach (ECUValueString calibrationData in viData.CalibrationIds)
 				{
 					string description;
 					// With no ECU name the plain caption is used. Otherwise the caption and ECU
@@ -319,7 +315,7 @@ namespace App.Options
 					}
 					this.ecuDetailBindingSource.Add(new DetailRow(description, calibrationData.Value));
 				}
-				foreach (CalibrationRecord calibrationData2 in viData.CalibrationVerificationNumbers)
+				foreach (ECUValueString calibrationData2 in viData.CalibrationVerificationNumbers)
 				{
 					string description2;
 					if (string.IsNullOrEmpty(calibrationData2.ECU))
@@ -350,7 +346,7 @@ namespace App.Options
 		/// Updates the performance tracking counter grid with the specified data.
 		/// </summary>
 		/// <param name="ecuData"> Performance Tracking Data.</param>
-		private void FillCounters(CounterGroups ecuData)
+		private void FillCounters(InPerformanceTrackingCounters ecuData)
 		{
 			try
 			{
@@ -362,10 +358,10 @@ namespace App.Options
 				{
 					// Rows are added ECU by ECU in the order the counters were read; each ECU's
 					// counters are numbered from 1.
-					foreach (IGrouping<string, CounterRecord> grouping in ecuData.GroupBy(counter => counter.ECU))
+					foreach (IGrouping<string, InPerformanceTrackingCounter> grouping in ecuData.GroupBy(counter => counter.ECU))
 					{
 						int trackingCounter = 1;
-						foreach (CounterRecord performanceTrackingCounter in grouping)
+						foreach (InPerformanceTrackingCounter performanceTrackingCounter in grouping)
 						{
 							this.countersBindingSource.Add(new CounterRow
 							{
@@ -393,7 +389,7 @@ namespace App.Options
 		/// Updates the info type grid with the specified data.
 		/// </summary>
 		/// <param name="viData"> Vehicle Information data.</param>
-		private void FillInfoTypes(VehicleIdentification viData)
+		private void FillInfoTypes(VehicleInformation viData)
 		{
 			try
 			{

@@ -11,14 +11,8 @@ using App.Text;
 using DeviceListResources;
 using WelmeBex.Interfaces;
 using WelmeBex.OBD2;
-using UserDefinedPID = WelmeBex.OBD2.AdvancedUserPID;
-using PidRecord = WelmeBex.OBD2.AdvancedUserPID;
-using PriorityLevel = WelmeBex.OBD2.UpdatePriority;
-using EquationParser = WelmeBex.OBD2.OBDFormula;
-using UnitPair = WelmeBex.OBD2.Units;
 using ValueRange = App.Caching.ValueRange;
 using UniqueId = App.Caching.UniqueId;
-using ButtonEnabledHasChangedEventArgs = WelmeBex.SetButtonStateEventArgs;
 
 namespace App.Options
 {
@@ -35,8 +29,8 @@ namespace App.Options
         /// <summary>
         /// The PID being edited, or null for a new one.
         /// </summary>
-        private UserDefinedPID m_originalUPDEPid;
-        private List<PriorityLevel> m_priorityLevels;
+        private AdvancedUserPID m_originalUPDEPid;
+        private List<UpdatePriority> m_priorityLevels;
         /// <summary>
         /// Marks the controls that hold an invalid entry; the host's button is enabled only while
         /// none is marked.
@@ -62,10 +56,10 @@ namespace App.Options
             // The combo items below are added in this list's order, so priorityBox.SelectedIndex
             // doubles as an index into m_priorityLevels, both in LoadEntry and in CurrentPid. Keep
             // the two in step if either is reordered or filtered.
-            m_priorityLevels = new List<PriorityLevel>((PriorityLevel[])Enum.GetValues(typeof(PriorityLevel)));
+            m_priorityLevels = new List<UpdatePriority>((UpdatePriority[])Enum.GetValues(typeof(UpdatePriority)));
 
             priorityBox.BeginUpdate();
-            foreach (PriorityLevel priority in m_priorityLevels)
+            foreach (UpdatePriority priority in m_priorityLevels)
             {
                 priorityBox.Items.Add(priority.GetDescription());
             }
@@ -87,8 +81,8 @@ namespace App.Options
         /// Sets up the control - to be called before adding it to a form
         /// </summary>
         /// <param name="host">The parent host</param>
-        /// <param name="existingPid">An existing UserDefinedPID, or null to create a new one</param>
-        internal void LoadEntry(IHostContext host, UserDefinedPID existingPid)
+        /// <param name="existingPid">An existing AdvancedUserPID, or null to create a new one</param>
+        internal void LoadEntry(IHostContext host, AdvancedUserPID existingPid)
         {
             this.host = host;
 
@@ -198,7 +192,7 @@ namespace App.Options
                 m_btnEnabler.SetError(sender);
                 if (oldEnabled != ButtonEnabled)
                 {
-                    RaiseEntryChanged(new ButtonEnabledHasChangedEventArgs(ButtonEnabled));
+                    RaiseEntryChanged(new SetButtonStateEventArgs(ButtonEnabled));
                 }
             }
             catch (Exception e)
@@ -215,7 +209,7 @@ namespace App.Options
             m_btnEnabler.ClearError(sender);
             if (oldEnabled != ButtonEnabled)
             {
-                RaiseEntryChanged(new ButtonEnabledHasChangedEventArgs(ButtonEnabled));
+                RaiseEntryChanged(new SetButtonStateEventArgs(ButtonEnabled));
             }
         }
 
@@ -336,9 +330,9 @@ namespace App.Options
             {
                 // Parse first, so that a syntax error is reported with the parser's own message
                 // before the whole PID is built.
-                EquationParser.Parse(equationBox.Text);
+                OBDFormula.Parse(equationBox.Text);
                 if (doEnabled)
-                    _ = (UserDefinedPID)CurrentPid;
+                    _ = (AdvancedUserPID)CurrentPid;
                 ClearControlError(equationBox);
             }
             catch (Exception ex)
@@ -353,7 +347,7 @@ namespace App.Options
         {
             try
             {
-                if (!UserDefinedPID.IsValidOBDHeader(obdModuleBox.Text))
+                if (!AdvancedUserPID.IsValidOBDHeader(obdModuleBox.Text))
                 {
                     ReportControlError(obdModuleBox);
                 }
@@ -389,7 +383,7 @@ namespace App.Options
                     return false;
                 }
                 if (doEnabled)
-                    _ = (UserDefinedPID)CurrentPid;
+                    _ = (AdvancedUserPID)CurrentPid;
                 ClearControlError(obdModeBox);
             }
             catch (Exception ex)
@@ -421,7 +415,7 @@ namespace App.Options
                     return false;
                 }
                 if (doEnabled)
-                    _ = (UserDefinedPID)CurrentPid;
+                    _ = (AdvancedUserPID)CurrentPid;
                 ClearControlError(pidNumberBox);
             }
             catch (Exception ex)
@@ -510,7 +504,7 @@ namespace App.Options
                             PID pid = ((WelmeBex.Utilities.PIDLoggableItem)items[0]).PID;
                             if (pid is SAEPID)
                                 equationBox.Text += pid.Name;
-                            else if (pid is UserDefinedPID)
+                            else if (pid is AdvancedUserPID)
                                 equationBox.Text += pid.Name;
                         }
                     }
@@ -547,11 +541,11 @@ namespace App.Options
         /// Gets the PID built from the current entries - if an entry
         /// can't be parsed, an exception is thrown
         /// </summary>
-        public PidRecord CurrentPid
+        public AdvancedUserPID CurrentPid
         {
-            // A new UserDefinedPID is built on every read, with a fresh id from
+            // A new AdvancedUserPID is built on every read, with a fresh id from
             // UniqueId.CreateId. Callers should read it once and keep the result. double.Parse
-            // throws on empty or non-numeric text in the number boxes, and EquationParser.Parse
+            // throws on empty or non-numeric text in the number boxes, and OBDFormula.Parse
             // throws on a bad equation.
             get
             {
@@ -567,12 +561,12 @@ namespace App.Options
                     dataOffset = 0;
                 }
 
-                UserDefinedPID pid = new UserDefinedPID(pidBox.Text, nameBox.Text, engineBox.Text, manufacturerBox.Text,
-                    UserPIDManager.GetNextAvailableUserPIDNumber(), new UnitPair(metricUnitBox.Text, englishUnitBox.Text),
+                AdvancedUserPID pid = new AdvancedUserPID(pidBox.Text, nameBox.Text, engineBox.Text, manufacturerBox.Text,
+                    UserPIDManager.GetNextAvailableUserPIDNumber(), new WelmeBex.OBD2.Units(metricUnitBox.Text, englishUnitBox.Text),
                     new ValueRange(double.Parse(minValueBox.Text), double.Parse(maxValueBox.Text)),
                     double.Parse(scaleFactorBox.Text), double.Parse(offsetBox.Text),
                     obdModuleBox.Text, obdModeBox.Text, pidNumberBox.Text,
-                    EquationParser.Parse(equationBox.Text), dataOffset, notesBox.Text, UniqueId.CreateId(), m_priorityLevels[priorityBox.SelectedIndex]);
+                    OBDFormula.Parse(equationBox.Text), dataOffset, notesBox.Text, UniqueId.CreateId(), m_priorityLevels[priorityBox.SelectedIndex]);
 
                 return pid;
             }
@@ -584,9 +578,9 @@ namespace App.Options
         /// </summary>
         public bool ButtonEnabled => (!m_btnEnabler.HasErrors);
 
-        public event EventHandler<ButtonEnabledHasChangedEventArgs> SetButtonState;
+        public event EventHandler<SetButtonStateEventArgs> SetButtonState;
 
-        private void RaiseEntryChanged(ButtonEnabledHasChangedEventArgs e)
+        private void RaiseEntryChanged(SetButtonStateEventArgs e)
         {
             // The sender is always this panel, and the argument carries the new enabled state.
             SetButtonState?.Invoke(this, e);
@@ -600,7 +594,7 @@ namespace App.Options
         {
             try
             {
-                UserDefinedPID pid = CurrentPid;
+                AdvancedUserPID pid = CurrentPid;
                 // Disabled so a second test cannot start before this one ends.
                 testButton.Enabled = false;
                 try

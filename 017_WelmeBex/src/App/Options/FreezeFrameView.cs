@@ -16,7 +16,6 @@ using WelmeBex.OBD2;
 using WelmeBex.Resources;
 using WelmeBex.Utilities.Html;
 using Strings=WelmeBex.Resources.General.Strings;
-using FreezeFrameData = WelmeBex.OBD2.FreezeFrame;
 
 namespace App.Options
 {
@@ -91,7 +90,7 @@ namespace App.Options
 		private IErrorNotifier errorReporter;
 		private IHostContext context;
 		private ScanTool vehicleProvider;
-		private FreezeFrameData _freezeFrameData;
+		private FreezeFrame _freezeFrameData;
 		/// <summary>
 		/// Raised on each disconnect, so the next connection (perhaps to another vehicle) counts
 		/// as a changed state.
@@ -136,7 +135,7 @@ namespace App.Options
 			}
 		}
 
-		private FreezeFrameData FreezeFrame
+		private FreezeFrame FreezeFrame
 		{
 			get
 			{
@@ -247,7 +246,7 @@ namespace App.Options
 
 		private void SaveFreezeFrameText(string fileName)
 		{
-			FreezeFrameData ffd = this._freezeFrameData;
+			FreezeFrame ffd = this._freezeFrameData;
 			// Throws instead of writing an empty report. OnSaveClick catches the exception and
 			// shows it through the error notifier.
 			if(ffd == null || ffd.Data.Count == 0)
@@ -315,7 +314,7 @@ namespace App.Options
 
 		private void SaveFreezeFrameXml(string fileName)
 		{
-			FreezeFrameData ffd = this.FreezeFrame;
+			FreezeFrame ffd = this.FreezeFrame;
 			// Null data writes nothing and creates no file, and the user gets no message.
 			if(ffd != null)
 			{
@@ -339,9 +338,9 @@ namespace App.Options
 			}
 		}
 
-		private FreezeFrameData LoadFreezeFrameXml(string fileName)
+		private FreezeFrame LoadFreezeFrameXml(string fileName)
 		{
-			FreezeFrameData ffd = null;
+			FreezeFrame ffd = null;
 			
 			using(FileStream stream = new FileStream(
 				fileName, FileMode.Open, FileAccess.Read))
@@ -354,7 +353,7 @@ namespace App.Options
 				if(docElement != null)
 				{
 					CultureInfo culture = WelmeBex.Core.Xml.XmlHelper.ReadCultureInfoAttribute(docElement);
-					ffd = FreezeFrameData.FromXml(
+					ffd = FreezeFrame.FromXml(
 						docElement, 
 						culture);
 				}
@@ -362,7 +361,7 @@ namespace App.Options
 			return ffd;
 		}
 
-		private bool HasFreezeFrameCodes(FreezeFrameData ffd)
+		private bool HasFreezeFrameCodes(FreezeFrame ffd)
 		{
 			return (ffd != null && ffd.Data.Count > 0);
 		}
@@ -383,7 +382,7 @@ namespace App.Options
 			return frame.Where(response => !ReferenceEquals(response.PID, PID.SAE.FreezeFrameDTC)).GroupBy(response => response.ECU);
 		}
 
-		private void PopulateFreezeFrameGrid(FreezeFrameData ffd)
+		private void PopulateFreezeFrameGrid(FreezeFrame ffd)
 		{
 			try
 			{
@@ -850,7 +849,7 @@ namespace App.Options
 			this.rowBindingSource.Clear();
 		}
 
-		private FreezeFrameData ReadFreezeFrame()
+		private FreezeFrame ReadFreezeFrame()
 		{
 			return
 				this.vehicleProvider.ReadFreezeFrame();
@@ -900,14 +899,14 @@ namespace App.Options
             isBusy = true;
             try
             {
-                FreezeFrameData data;
+                FreezeFrame data;
                 await TaskRunner.RunOnUiThread(BeginReadingData);
                 // Cleared before reading so a failed read leaves no earlier frame for FinishLoad
                 // to use.
                 data = null;
                 try
                 {
-                    data = await Task.Run<FreezeFrameData>(ReadFreezeFrame);
+                    data = await Task.Run<FreezeFrame>(ReadFreezeFrame);
                     lastKnownState = sessionVersion;
                     // A frame without freeze-frame codes counts as no frame; FreezeFrame and the
                     // grid get null.
@@ -932,7 +931,7 @@ namespace App.Options
         /// <summary>
         /// Leaves the reading state; without a frame the status says that none is available.
         /// </summary>
-        private void FinishLoad(FreezeFrameData data)
+        private void FinishLoad(FreezeFrame data)
         {
             this.loadingState.Running = false;
             SetStatusText(data == null ? Strings.NoFreezeFrameDataAvailableText : null);

@@ -16,7 +16,7 @@ using WelmeBex.Controls;
 using WelmeBex.OBD2;
 using WelmeBex.Interfaces;
 using UniqueId = App.Caching.UniqueId;
-using Bounds = App.Caching.ValueRange;
+using App.Caching;
 using WelmeBex.Resources;
 
 namespace WelmeBex.OBD2.Applications
@@ -154,7 +154,7 @@ namespace WelmeBex.OBD2.Applications
                 return new AdvancedUserPID(txtName.Text, txtDescription.Text, txtCategory.Text, txbManufacturer.Text,
                     UserPIDManager.GetNextAvailableUserPIDNumber(),
                     new Units(txtMetricUnits.Text, txtEnglishUnits.Text),
-                    new Bounds(double.Parse(txtMinimum.Text), double.Parse(txtMaximum.Text)),
+                    new ValueRange(double.Parse(txtMinimum.Text), double.Parse(txtMaximum.Text)),
                     double.Parse(txtScaleFactor.Text), double.Parse(txtOffset.Text),
                     txbOBD2Header.Text, txtOBD2Mode.Text, txtPIDNumber.Text,
                     OBDFormula.Parse(tbFormula.Text),

@@ -5,8 +5,6 @@
 using System.ComponentModel;
 using System.Drawing.Design;
 using App.Options;
-using LoggableItemConverter = App.Options.ItemConverter;
-using LoggableItemEditor = App.Options.ItemEditor;
 
 namespace WelmeBex.OBD2.Applications
 {
@@ -27,8 +25,8 @@ namespace WelmeBex.OBD2.Applications
         /// property appears as Item under the OBD-II category with a localized description looked
         /// up by Description_PID.
         /// </summary>
-        [TypeConverter(typeof(LoggableItemConverter))]
-        [Editor(typeof(LoggableItemEditor), typeof(UITypeEditor))]
+        [TypeConverter(typeof(ItemConverter))]
+        [Editor(typeof(ItemEditor), typeof(UITypeEditor))]
         [DisplayName("Item")]
         [LocalizedDescription("Description_PID")]
         [Category("OBD-II")]

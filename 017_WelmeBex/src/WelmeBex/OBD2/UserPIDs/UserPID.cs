@@ -5,7 +5,7 @@ using System.Globalization;
 using System.Linq;
 using System.Xml;
 using WelmeBex.Resources.General;
-using Bounds = App.Caching.ValueRange;
+using App.Caching;
 using UniqueId = App.Caching.UniqueId;
 
 namespace WelmeBex.OBD2
@@ -136,7 +136,7 @@ namespace WelmeBex.OBD2
                     priority = UpdatePriority.Normal;
                 }
                 pid = new AdvancedUserPID(text("Name"), text("Description"), text("Category"), text("Manufacturer"), pidNumber, units,
-                    new Bounds(number("Minimum"), number("Maximum")), number("ScaleFactor"), number("Offset"),
+                    new ValueRange(number("Minimum"), number("Maximum")), number("ScaleFactor"), number("Offset"),
                     text("Header"), text("Mode"), text("PIDNumber"), OBDFormula.Parse(text("Formula")),
                     (int)number("ReceiveDataOffset"), text("Notes"), uniqueId, priority);
             }
@@ -161,7 +161,7 @@ namespace WelmeBex.OBD2
     public class AdvancedUserPID : UserPID
     {
         public AdvancedUserPID(string name, string description, string category, string manufacturer, int number, Units units,
-            Bounds bounds, double scaleFactor, double offset, string header, string mode, string pidNumber,
+            ValueRange bounds, double scaleFactor, double offset, string header, string mode, string pidNumber,
             OBDFormula formula, int receiveDataOffset, string notes, UniqueId uniqueId, UpdatePriority updatePriority)
             : base(name, description, CleanHex(mode), CleanHex(pidNumber), CleanHex(header), units,
                    bounds == null ? 0 : bounds.Minimum, bounds == null ? 0 : bounds.Maximum, scaleFactor, offset, uniqueId)
