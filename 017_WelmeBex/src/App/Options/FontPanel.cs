@@ -7,7 +7,7 @@ namespace App.Options
 	using System.Windows.Forms;
 	using System.Xml;
 	using App.Text;
-	using IListItem = WelmeBex.Utilities.LoggableItem;
+	using WelmeBex.Utilities;
 	using LocalizedCategoryAttribute = WelmeBex.OBD2.Applications.LocalizedCategoryAttribute;
 	using LocalizedDisplayNameAttribute = WelmeBex.OBD2.Applications.LocalizedDisplayNameAttribute;
 	using LocalizedDescriptionAttribute = WelmeBex.OBD2.Applications.LocalizedDescriptionAttribute;
@@ -115,7 +115,7 @@ namespace App.Options
 		/// <summary>
 		/// Represents the PID being displayed
 		/// </summary>
-		public virtual IListItem Value
+		public virtual LoggableItem Value
 		{
 			// The container has no pid of its own: a set is ignored and a get always returns null.
 			set { }

@@ -10,7 +10,7 @@ using System.Drawing.Design;
 using System.Drawing.Drawing2D;
 using System.ComponentModel;
 using App.Text;
-using IListItem = WelmeBex.Utilities.LoggableItem;
+using WelmeBex.Utilities;
 using ImageManager = WelmeBex.OBD2.Applications.ImageManager;
 using ResourcesCustomDashboard = WelmeBex.OBD2.Applications.Properties.ResourcesCustomDashboard;
 
@@ -61,7 +61,7 @@ namespace App.Options
 
         public virtual string Description { get { return this.Title; } }
 
-        public virtual IListItem Value
+        public virtual LoggableItem Value
         {
             get
             {

@@ -7,9 +7,8 @@ namespace App.Options
 	using System.Windows.Forms;
 	using System.Xml;
 	using App.Text;
-	using IListItem = WelmeBex.Utilities.LoggableItem;
-	using PidItem = WelmeBex.Utilities.PIDLoggableItem;
-	using EditablePid = WelmeBex.OBD2.PID;
+	using WelmeBex.Utilities;
+	using WelmeBex.OBD2;
 	using ImageManager = WelmeBex.OBD2.Applications.ImageManager;
 	using ResourcesCustomDashboard = WelmeBex.OBD2.Applications.Properties.ResourcesCustomDashboard;
 
@@ -38,7 +37,7 @@ namespace App.Options
 		/// <summary>
 		/// The reading the gauge shows.
 		/// </summary>
-		private IListItem pidDefinition;
+		private LoggableItem pidDefinition;
 
 		/// <summary>
 		/// The color zones of the gauge.
@@ -70,7 +69,7 @@ namespace App.Options
 		public GaugePanel(bool designTime) : base(designTime)
 		{
 			// Starts from the default pid so the gauge has a definition before a layout is read.
-			pidDefinition = new PidItem(EditablePid.SAE.EngineRPM);
+			pidDefinition = new PIDLoggableItem(PID.SAE.EngineRPM);
 			InitializeComponent();
 			// The color zones are created after layout and are tied to this gauge; Dispose
 			// releases them.
@@ -136,7 +135,7 @@ namespace App.Options
 		/// <summary>
 		/// Represents the PID being displayed.
 		/// </summary>
-		public IListItem Value
+		public LoggableItem Value
 		{
 			set
 			{
@@ -180,7 +179,7 @@ namespace App.Options
 		{
 			try
 			{
-				var pidItem = pidDefinition as PidItem;
+				var pidItem = pidDefinition as PIDLoggableItem;
 				if (pidItem != null)
 				{
 					WelmeBex.OBD2.GenericPIDResponse t = e.PIDResponse;
@@ -293,7 +292,7 @@ namespace App.Options
 			writer.WriteStartElement((string)StringDecoder.DatabaseElement());
 			// The pid definition is written first, and ReadReport restores it after all other
 			// settings.
-			IListItem.SaveItem(pidDefinition, writer, cultureToUse);
+			LoggableItem.SaveItem(pidDefinition, writer, cultureToUse);
 			writer.WriteEndElement();
 
 			writer.WriteStartElement((string)StringDecoder.MinElement());
@@ -460,20 +459,20 @@ namespace App.Options
 			// A stored editable pid takes priority; a computed value is not looked for here.
 			if (thisNode[(string)StringDecoder.DecodeText111()] != null)
 			{
-				Value = new PidItem(EditablePid.FromXml(thisNode[(string)StringDecoder.DecodeText111()], cultureToUse));
+				Value = new PIDLoggableItem(PID.FromXml(thisNode[(string)StringDecoder.DecodeText111()], cultureToUse));
 			}
 			else
 			{
 				// Setting Value refreshes the name and the requests when the host is already
 				// known.
-				Value = IListItem.LoadItem(thisNode[(string)StringDecoder.DatabaseElement()], cultureToUse);
+				Value = LoggableItem.LoadItem(thisNode[(string)StringDecoder.DatabaseElement()], cultureToUse);
 			}
 
 			// Falls back to the default pid so the gauge never holds a null definition.
 			if (Value == null)
 			{
 				// Make sure there is a valid PID
-				Value = new PidItem(EditablePid.SAE.EngineRPM);
+				Value = new PIDLoggableItem(PID.SAE.EngineRPM);
 			}
 		}
 

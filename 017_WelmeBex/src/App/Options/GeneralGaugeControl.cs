@@ -5,9 +5,8 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Globalization;
 using WelmeBex.Controls;
-using IListItem = WelmeBex.Utilities.LoggableItem;
-using PidItem = WelmeBex.Utilities.PIDLoggableItem;
-using EditablePid = WelmeBex.OBD2.PID;
+using WelmeBex.Utilities;
+using WelmeBex.OBD2;
 using LocalizedCategoryAttribute = WelmeBex.OBD2.Applications.LocalizedCategoryAttribute;
 using LocalizedDisplayNameAttribute = WelmeBex.OBD2.Applications.LocalizedDisplayNameAttribute;
 using LocalizedDescriptionAttribute = WelmeBex.OBD2.Applications.LocalizedDescriptionAttribute;
@@ -73,14 +72,14 @@ namespace App.Options
 		private IHostContext m_cHost;
 		private IErrorNotifier m_cErrorNotifier;
 		private PowerBarProperties m_cProperties;
-		private IListItem m_pDescr;
+		private LoggableItem m_pDescr;
 		private IContainer components;
 
 		public PowerBarControl()
 		{
 			// Starts with the default reading so Description and WriteReport have a selection before
 			// any is loaded.
-			m_pDescr = new PidItem(EditablePid.SAE.EngineRPM);
+			m_pDescr = new PIDLoggableItem(PID.SAE.EngineRPM);
 
 			// This call is required by the Windows.Forms Designer.
 			InitializeComponent();
@@ -106,7 +105,7 @@ namespace App.Options
 
 			return gp;
 		}
-		public IListItem Value
+		public LoggableItem Value
 		{
 			get { return m_pDescr; }
 			set 
@@ -125,7 +124,7 @@ namespace App.Options
 		{
 			try
 			{
-				PidItem item = m_pDescr as PidItem;
+				PIDLoggableItem item = m_pDescr as PIDLoggableItem;
 				if (item != null)
 				{
 					WelmeBex.OBD2.GenericPIDResponse change = e.PIDResponse;
@@ -186,7 +185,7 @@ namespace App.Options
 		public void WriteReport(System.Xml.XmlWriter wsr, CultureInfo ci)
 		{
 			wsr.WriteStartElement((string)StringDecoder.PidParameterElement());
-			IListItem.SaveItem(m_pDescr, wsr, ci);
+			LoggableItem.SaveItem(m_pDescr, wsr, ci);
 			wsr.WriteEndElement();
 
 			wsr.WriteStartElement((string)StringDecoder.MinimumElement()); 
@@ -218,17 +217,17 @@ namespace App.Options
 			// An element from the older format takes priority over the current reading element.
 			if (node[(string)StringDecoder.DecodeText111()] != null)
 			{	// For legacy compatibility
-				Value = new PidItem(EditablePid.FromXml(node[(string)StringDecoder.DecodeText111()], ci));
+				Value = new PIDLoggableItem(PID.FromXml(node[(string)StringDecoder.DecodeText111()], ci));
 			}
 			else
 			{
-				Value = IListItem.LoadItem(node[(string)StringDecoder.PidParameterElement()], ci);
+				Value = LoggableItem.LoadItem(node[(string)StringDecoder.PidParameterElement()], ci);
 			}
 			// A missing or unreadable reading falls back to the default reading, so Value is never
 			// left null.
 			if (Value == null)
 			{
-				Value = new PidItem(EditablePid.SAE.EngineRPM);
+				Value = new PIDLoggableItem(PID.SAE.EngineRPM);
 			}
 		}
 

@@ -5,7 +5,7 @@ using System.Globalization;
 using System.Windows.Forms;
 using System.ComponentModel;
 using WelmeBex.Controls;
-using IListItem = WelmeBex.Utilities.LoggableItem;
+using WelmeBex.Utilities;
 using LocalizedCategoryAttribute = WelmeBex.OBD2.Applications.LocalizedCategoryAttribute;
 using LocalizedDisplayNameAttribute = WelmeBex.OBD2.Applications.LocalizedDisplayNameAttribute;
 using LocalizedDescriptionAttribute = WelmeBex.OBD2.Applications.LocalizedDescriptionAttribute;
@@ -110,7 +110,7 @@ namespace App.Options
 		/// <summary>
 		/// Always reports no reading and ignores assignment; the panel has no reading of its own.
 		/// </summary>
-		public virtual IListItem Value 
+		public virtual LoggableItem Value 
 		{
 			get { return null; }
 			set { }

@@ -8,7 +8,7 @@ using System.Globalization;
 using WelmeBex.Resources.General;
 using System.Drawing.Design;
 using App.Text;
-using IListItem = WelmeBex.Utilities.LoggableItem;
+using WelmeBex.Utilities;
 using ResourcesCustomDashboard = WelmeBex.OBD2.Applications.Properties.ResourcesCustomDashboard;
 
 namespace App.Options
@@ -199,7 +199,7 @@ namespace App.Options
 
         public virtual string Description { get { return string.Format((string)StringDecoder.dup(), this.Title, this.Text); } }
 
-        public virtual IListItem Value
+        public virtual LoggableItem Value
         {
             get
             {

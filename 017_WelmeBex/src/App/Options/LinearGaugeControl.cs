@@ -8,9 +8,8 @@ using System.Globalization;
 using WelmeBex.Controls;
 using WelmeBex.Resources.General;
 using Changes;
-using IListItem = WelmeBex.Utilities.LoggableItem;
-using PidItem = WelmeBex.Utilities.PIDLoggableItem;
-using EditablePid = WelmeBex.OBD2.PID;
+using WelmeBex.Utilities;
+using WelmeBex.OBD2;
 using ResourcesCustomDashboard = WelmeBex.OBD2.Applications.Properties.ResourcesCustomDashboard;
 using System.IO;
 using App.Text;
@@ -35,7 +34,7 @@ namespace App.Options
         /// Starts with a default item; ReadReport falls back to the same item when none can be
         /// read.
         /// </summary>
-        private IListItem intakeSensor = new PidItem(EditablePid.SAE.EngineRPM);
+        private LoggableItem intakeSensor = new PIDLoggableItem(PID.SAE.EngineRPM);
 
         private System.ComponentModel.IContainer components = null;
 
@@ -93,7 +92,7 @@ namespace App.Options
         /// <summary>
         /// the item whose value is shown
         /// </summary>
-        public IListItem Value
+        public LoggableItem Value
         {
             get { return this.intakeSensor; }
             // When the item changes, the name is rebuilt and the host is told, but only after
@@ -128,7 +127,7 @@ namespace App.Options
         {
             try
             {
-                PidItem item = this.intakeSensor as PidItem;
+                PIDLoggableItem item = this.intakeSensor as PIDLoggableItem;
 
                 if ((object)item != null)
                 {
@@ -200,7 +199,7 @@ namespace App.Options
             // The item is written first, inside its own element; ReadReport looks it up by name,
             // so the order does not matter when loading.
             writer.WriteStartElement((string)StringDecoder.ewp());
-            IListItem.SaveItem(this.intakeSensor, writer, ci);
+            LoggableItem.SaveItem(this.intakeSensor, writer, ci);
             writer.WriteEndElement();
             writer.WriteStartElement((string)StringDecoder.ebm());
             // Numbers are written with the given culture and read back with the same one in
@@ -268,13 +267,13 @@ namespace App.Options
             // The newer item element takes priority; otherwise the item element written by
             // WriteReport is used.
             if (xDoc[(string)StringDecoder.DecodeText111()] != null)
-                this.Value = new PidItem(EditablePid.FromXml(xDoc[(string)StringDecoder.DecodeText111()], ci));
+                this.Value = new PIDLoggableItem(PID.FromXml(xDoc[(string)StringDecoder.DecodeText111()], ci));
             else
-                this.Value = IListItem.LoadItem(xDoc[(string)StringDecoder.ewp()], ci);
+                this.Value = LoggableItem.LoadItem(xDoc[(string)StringDecoder.ewp()], ci);
 
             // If no item could be read, the default item is used, so Value is never left null.
             if ((object)this.Value == null)
-                this.Value = new PidItem(EditablePid.SAE.EngineRPM);
+                this.Value = new PIDLoggableItem(PID.SAE.EngineRPM);
         }
 
         public Control OwnerControl { get { return this; } }

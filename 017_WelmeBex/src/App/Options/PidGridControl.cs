@@ -15,19 +15,16 @@ using System.Xml;
 using WelmeBex.OBD2;
 using WelmeBex.OBD2.Plugins;
 using WelmeBex.Utilities;
-using EditablePid = WelmeBex.OBD2.PID;
-using PidEntry = WelmeBex.OBD2.Applications.DataGridMeasurement;
+using DataGridMeasurement = WelmeBex.OBD2.Applications.DataGridMeasurement;
+using DataGridConfiguration = WelmeBex.OBD2.Applications.DataGridConfiguration;
+using DataGridConfigurationDisplay = WelmeBex.OBD2.Applications.DataGridConfigurationDisplay;
 using PIDMeasurement = WelmeBex.OBD2.Applications.PIDMeasurement;
-using PidRecord = WelmeBex.OBD2.UserPID;
-using ViewSettings = WelmeBex.OBD2.Applications.DataGridConfiguration;
-using SettingsForm = WelmeBex.OBD2.Applications.DataGridConfigurationDisplay;
-using DataChangedArgs = WelmeBex.Utilities.PIDResponseEventArgs;
 
 namespace App.Options
 {
     public class PidGridControl : UserControl, IImageReceiver, IReadPIDs, WelmeBex.Resources.IApplyResources
     {
-        private delegate int SorterCallback(PidEntry p1, PidEntry p2);
+        private delegate int SorterCallback(DataGridMeasurement p1, DataGridMeasurement p2);
 
         private enum SortMethod
         {
@@ -43,9 +40,9 @@ namespace App.Options
         private static readonly string DataExtension = (string)StringDecoder.eqa();
         private static readonly string DataFileFilter = string.Format((string)StringDecoder.eqb(), DataExtension);
 
-        private readonly Dictionary<EditablePid, PIDMeasurement> _ascendingLookup;
+        private readonly Dictionary<PID, PIDMeasurement> _ascendingLookup;
         private readonly RefreshLimiter _syncTimer;
-        private ViewSettings _viewSettings;
+        private DataGridConfiguration _viewSettings;
         private IHostContext _host;
         private SortMethod _sortMethod;
         private bool _isAscending;
@@ -75,7 +72,7 @@ namespace App.Options
 
         public PidGridControl()
         {
-            _ascendingLookup = new Dictionary<EditablePid, PIDMeasurement>();
+            _ascendingLookup = new Dictionary<PID, PIDMeasurement>();
             // The argument 100 sets how often the throttle in UpsertResponse lets a grid refresh
             // through.
             _syncTimer = new RefreshLimiter(100);
@@ -107,7 +104,7 @@ namespace App.Options
             LoadViewSettings();
 
             _host.ScanTool.ConnectionStatusChanged += async (sender, e) => await OnDeviceChanged(sender, e);
-            _host.PidMonitor.NewPIDResponseArrived += new EventHandler<DataChangedArgs>(OnDataChanged);
+            _host.PidMonitor.NewPIDResponseArrived += new EventHandler<PIDResponseEventArgs>(OnDataChanged);
             _host.PidMonitor.Playback.RecordedPlaybackChanged += new EventHandler<RecordedDataPlayBackEventArgs>(OnDataCleared);
 
             // Setup loading and saving data menus to default path
@@ -137,7 +134,7 @@ namespace App.Options
             _mnuConfigurePIDDisplay.Text = Strings.ConfigureText;
         }
 
-        public EditablePid[] RequiredPIDs
+        public PID[] RequiredPIDs
         {
             get
             {
@@ -154,7 +151,7 @@ namespace App.Options
 
                     if (_host.ScanTool.Connected)
                     {
-                        List<EditablePid> items = new List<EditablePid>();
+                        List<PID> items = new List<PID>();
 
                         if (_viewSettings.SimpleConfigurationSettings.AllSupportedSAEPIDs)
                         {
@@ -167,14 +164,14 @@ namespace App.Options
 
                         if (_viewSettings.SimpleConfigurationSettings.CustomPIDs)
                         {
-                            items.AddRange(EditablePid.Custom.All);
+                            items.AddRange(PID.Custom.All);
                         }
 
                         if (_viewSettings.SimpleConfigurationSettings.UserDefinedPIDs)
                         {
                             // Only this group is checked for duplicates; the other groups are
                             // appended as they come, so one PID can appear more than once.
-                            foreach (PidRecord record in UserPIDManager.GetPIDs())
+                            foreach (UserPID record in UserPIDManager.GetPIDs())
                             {
                                 if (!items.Contains(record))
                                 {
@@ -240,7 +237,7 @@ namespace App.Options
         {
             get
             {
-                return Path.Combine(_host.ApplicationDataDirectory, string.Format((string)StringDecoder.eqi(), ViewSettings.FileExtension));
+                return Path.Combine(_host.ApplicationDataDirectory, string.Format((string)StringDecoder.eqi(), DataGridConfiguration.FileExtension));
             }
         }
 
@@ -282,15 +279,15 @@ namespace App.Options
         /// </summary>
         private void ConstrainToAvailablePIDs()
         {
-            List<PidEntry> remove = new List<PidEntry>();
+            List<DataGridMeasurement> remove = new List<DataGridMeasurement>();
 
             // Entries to drop are collected first and removed afterwards, because removing from
             // the BindingSource while enumerating it would invalidate the enumeration.
-            foreach (PidEntry p in _dgView)
+            foreach (DataGridMeasurement p in _dgView)
             {
                 if (p is PIDMeasurement pid)
                 {
-                    EditablePid pd = pid.PIDResponse.PID;
+                    PID pd = pid.PIDResponse.PID;
                     if (!_viewSettings.Contains(pd))
                     {
                         remove.Add(p);
@@ -310,7 +307,7 @@ namespace App.Options
                 _dgView.SuspendBinding();
                 try
                 {
-                    foreach (PidEntry p in remove)
+                    foreach (DataGridMeasurement p in remove)
                     {
                         _dgView.Remove(p);
                     }
@@ -349,7 +346,7 @@ namespace App.Options
                 writer.WriteAttributeString((string)StringDecoder.DecodeText242(), c.Name);
                 writer.WriteAttributeString((string)StringDecoder.DecodeText243(), _dataFileVersion.ToString());
 
-                foreach (PidEntry p in _dgView)
+                foreach (DataGridMeasurement p in _dgView)
                 {
                     writer.WriteStartElement((string)StringDecoder.eql());
                     p.ToXml(writer, c);
@@ -402,7 +399,7 @@ namespace App.Options
                         {
                             // Entries the factory returns null for are skipped, so the loaded row
                             // count can be lower than the number of nodes in the file.
-                            PidEntry pid = PidEntry.FromXml(p, c, _host.ScanTool);
+                            DataGridMeasurement pid = DataGridMeasurement.FromXml(p, c, _host.ScanTool);
                             if (pid != null)
                             {
                                 _dgView.Add(pid);
@@ -427,7 +424,7 @@ namespace App.Options
                 string xmlFileName = SettingsFileName;
                 if (File.Exists(xmlFileName))
                 {
-                    _viewSettings = ViewSettings.Load(xmlFileName);
+                    _viewSettings = DataGridConfiguration.Load(xmlFileName);
                 }
             }
             catch { }
@@ -436,7 +433,7 @@ namespace App.Options
             // never null after this call.
             if (_viewSettings == null)
             {
-                _viewSettings = new ViewSettings();
+                _viewSettings = new DataGridConfiguration();
             }
         }
 
@@ -451,7 +448,7 @@ namespace App.Options
             _ascendingLookup.Clear();
         }
 
-        private void UpsertResponse(DataChangedArgs e)
+        private void UpsertResponse(PIDResponseEventArgs e)
         {
             try
             {
@@ -506,8 +503,8 @@ namespace App.Options
                     // swapped.
                     case SortMethod.Name:
                         {
-                            SorterCallback c1 = PidEntry.CompareByName;
-                            SorterCallback c2 = PidEntry.CompareByDescription;
+                            SorterCallback c1 = DataGridMeasurement.CompareByName;
+                            SorterCallback c2 = DataGridMeasurement.CompareByDescription;
 
                             PerformGeneralSort(c1, c2);
                         }
@@ -515,8 +512,8 @@ namespace App.Options
 
                     case SortMethod.Description:
                         {
-                            SorterCallback c1 = PidEntry.CompareByDescription;
-                            SorterCallback c2 = PidEntry.CompareByName;
+                            SorterCallback c1 = DataGridMeasurement.CompareByDescription;
+                            SorterCallback c2 = DataGridMeasurement.CompareByName;
 
                             PerformGeneralSort(c1, c2);
 
@@ -544,8 +541,8 @@ namespace App.Options
             {
                 for (int i2 = i1 + 1; i2 < n; i2++)
                 {
-                    PidEntry p1 = (PidEntry)_dgView.List[i1];
-                    PidEntry p2 = (PidEntry)_dgView.List[i2];
+                    DataGridMeasurement p1 = (DataGridMeasurement)_dgView.List[i1];
+                    DataGridMeasurement p2 = (DataGridMeasurement)_dgView.List[i2];
 
                     int comp = c1(p1, p2);
 
@@ -614,7 +611,7 @@ namespace App.Options
             }
         }
 
-        private void OnDataChanged(object sender, DataChangedArgs e)
+        private void OnDataChanged(object sender, PIDResponseEventArgs e)
         {
             try
             {
@@ -753,7 +750,7 @@ namespace App.Options
             {
                 using (var warningForm = new WelmeBex.PopupDialogForm())
                 {
-                    var settingsForm = new SettingsForm();
+                    var settingsForm = new DataGridConfigurationDisplay();
                     settingsForm.Initialize(_host, _viewSettings.Clone());
                     warningForm.SetUserControl(settingsForm);
                     if (warningForm.ShowDialog(this) == DialogResult.OK)
@@ -908,7 +905,7 @@ namespace App.Options
             //
             // _dgView
             //
-            _dgView.DataSource = typeof(PidEntry);
+            _dgView.DataSource = typeof(DataGridMeasurement);
             //
             // PIDColumn
             //

@@ -7,9 +7,8 @@ namespace App.Options
 	using System.Windows.Forms;
 	using System.Xml;
 	using App.Text;
-	using IListItem = WelmeBex.Utilities.LoggableItem;
-	using PidItem = WelmeBex.Utilities.PIDLoggableItem;
-	using EditablePid = WelmeBex.OBD2.PID;
+	using WelmeBex.Utilities;
+	using WelmeBex.OBD2;
 	using ResourcesCustomDashboard = WelmeBex.OBD2.Applications.Properties.ResourcesCustomDashboard;
 	using WelmeBex.Resources.General;
 
@@ -36,7 +35,7 @@ namespace App.Options
 		/// <summary>
 		/// The reading the control shows.
 		/// </summary>
-		private IListItem pidDefinition;
+		private LoggableItem pidDefinition;
 
 		/// <summary>
 		/// The editable properties shown at design time.
@@ -58,14 +57,14 @@ namespace App.Options
 			pidName = string.Empty;
 			// Starts from the default pid so Value, DescriptionText and WriteReport have a
 			// definition before any layout is read.
-			pidDefinition = new PidItem(EditablePid.SAE.EngineRPM);
+			pidDefinition = new PIDLoggableItem(PID.SAE.EngineRPM);
 			InitializeComponent();
 		}
 
 		/// <summary>
 		/// Gets or sets the pid definition the control will be related to.
 		/// </summary>
-		public IListItem Value
+		public LoggableItem Value
 		{
 			get
 			{
@@ -183,7 +182,7 @@ namespace App.Options
 			{
 				// Only plain pid items take live values; a computed value is skipped here and
 				// never gets a NumericValue from this handler.
-				var pidItem = pidDefinition as PidItem;
+				var pidItem = pidDefinition as PIDLoggableItem;
 				if (pidItem != null)
 				{
 					WelmeBex.OBD2.GenericPIDResponse t = e.PIDResponse;
@@ -287,7 +286,7 @@ namespace App.Options
 			writer.WriteStartElement((string)StringDecoder.DatabaseElement());
 			// The pid definition is written first, inside its own element, and is read back after
 			// all other settings.
-			IListItem.SaveItem(pidDefinition, writer, cultureToUse);
+			LoggableItem.SaveItem(pidDefinition, writer, cultureToUse);
 			writer.WriteEndElement();
 
 			writer.WriteStartElement((string)StringDecoder.NameElement());
@@ -353,17 +352,17 @@ namespace App.Options
 			{
 				// A stored editable pid takes priority over a computed value and over the database
 				// element.
-				Value = new PidItem(EditablePid.FromXml(thisNode[(string)StringDecoder.DecodeText111()], cultureToUse));
+				Value = new PIDLoggableItem(PID.FromXml(thisNode[(string)StringDecoder.DecodeText111()], cultureToUse));
 			}
 			else
 			{
 				if (thisNode[(string)StringDecoder.ComputedElement()] != null)
 				{
-					Value = IListItem.LoadItem(thisNode[(string)StringDecoder.ComputedElement()], cultureToUse);
+					Value = LoggableItem.LoadItem(thisNode[(string)StringDecoder.ComputedElement()], cultureToUse);
 				}
 				else
 				{
-					Value = IListItem.LoadItem(thisNode[(string)StringDecoder.DatabaseElement()], cultureToUse);
+					Value = LoggableItem.LoadItem(thisNode[(string)StringDecoder.DatabaseElement()], cultureToUse);
 				}
 			}
 
@@ -372,7 +371,7 @@ namespace App.Options
 			if (Value == null)
 			{
 				// Make sure there is a valid PID
-				Value = new PidItem(EditablePid.SAE.EngineRPM);
+				Value = new PIDLoggableItem(PID.SAE.EngineRPM);
 			}
 		}
 

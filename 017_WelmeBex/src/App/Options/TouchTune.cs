@@ -5,8 +5,7 @@ using System.Xml;
 using System.Windows.Forms;
 using System.Globalization;
 using WelmeBex.Controls;
-using IListItem = WelmeBex.Utilities.LoggableItem;
-using PidItem = WelmeBex.Utilities.PIDLoggableItem;
+using WelmeBex.Utilities;
 using LocalizedCategoryAttribute = WelmeBex.OBD2.Applications.LocalizedCategoryAttribute;
 using LocalizedDisplayNameAttribute = WelmeBex.OBD2.Applications.LocalizedDisplayNameAttribute;
 using LocalizedDescriptionAttribute = WelmeBex.OBD2.Applications.LocalizedDescriptionAttribute;
@@ -88,7 +87,7 @@ namespace App.Options
 
 		private bool				m_bDisplayValueOnly;
 		private int					m_iNumDecimals;
-		private IListItem			m_wPrm = new PidItem(WelmeBex.OBD2.PID.SAE.EngineRPM);
+		private LoggableItem			m_wPrm = new PIDLoggableItem(WelmeBex.OBD2.PID.SAE.EngineRPM);
 		private LayoutPropertyBase	m_cProperties;
 		private IContainer			components;
 
@@ -115,7 +114,7 @@ namespace App.Options
 			{
 				// Only updates for the bound reading are handled; any other selection type ignores
 				// all updates.
-				if (m_wPrm is PidItem && ((PidItem)m_wPrm).PID.Equals(e.PIDResponse.PID))
+				if (m_wPrm is PIDLoggableItem && ((PIDLoggableItem)m_wPrm).PID.Equals(e.PIDResponse.PID))
 				{
 					// The text update is passed to the task runner, and errors raised there are
 					// reported separately because the outer catch cannot see them.
@@ -169,7 +168,7 @@ namespace App.Options
 			}
 		}
 
-		public override IListItem Value 
+		public override LoggableItem Value 
 		{
 			get { return m_wPrm; }
 			set 
@@ -211,7 +210,7 @@ namespace App.Options
 			base.WriteReport(wsr, ci);
 
 			wsr.WriteStartElement((string)StringDecoder.PidParameterElement());
-			IListItem.SaveItem(m_wPrm, wsr, ci);
+			LoggableItem.SaveItem(m_wPrm, wsr, ci);
 			wsr.WriteEndElement();
 
 			wsr.WriteStartElement((string)StringDecoder.DisplayValueOnlyElement());
@@ -239,7 +238,7 @@ namespace App.Options
 					m_iNumDecimals = int.Parse(cn.InnerText, ci);
 			}
 			if (node[(string)StringDecoder.PidParameterElement()] != null)
-				Value = IListItem.LoadItem(node[(string)StringDecoder.PidParameterElement()], ci);
+				Value = LoggableItem.LoadItem(node[(string)StringDecoder.PidParameterElement()], ci);
 		}
 
 		#endregion
