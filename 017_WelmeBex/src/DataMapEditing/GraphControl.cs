@@ -14,38 +14,26 @@ using EnumUtilities;
 using Markers;
 using Marshalling;
 using WelmeBex.Resources;
-using AcquisitionMode = WelmeBex.Graphing.CollectionType;
-using BatchMarkers = WelmeBex.Utilities.VehicleManagement.VehicleDatabaseCategory;
-using ChangeEventArgs = WelmeBex.OBD2.ConnectionStatusChangedEventArgs;
-using CurveInfo = WelmeBex.OBD2.Applications.Logs.GraphItem;
-using CurveSet = WelmeBex.OBD2.Applications.Logs.GraphConfiguration;
-using CurveValue = WelmeBex.Interfaces.Plotting.GraphData;
-using DataChangedArgs = WelmeBex.Utilities.PIDResponseEventArgs;
-using EditablePid = WelmeBex.OBD2.PID;
+using WelmeBex.Graphing;
+using WelmeBex.Utilities.VehicleManagement;
+using WelmeBex.OBD2;
+using WelmeBex.OBD2.Applications.Logs;
+using WelmeBex.Interfaces.Plotting;
+using WelmeBex.Utilities;
 using GraphSettings = WelmeBex.Interfaces.Plotting.GraphSettings;
-using GraphSettingsControl = WelmeBex.OBD2.Applications.Logs.GraphConfigurationDisplay;
-using GraphView = WelmeBex.Interfaces.Plotting.Plotter;
-using IGraphHost = WelmeBex.Utilities.IReadPIDs;
-using NameEntryControl = WelmeBex.OBD2.Applications.Logs.NameEntry;
-using PidItem = WelmeBex.Utilities.PIDLoggableItem;
-using Series = WelmeBex.Interfaces.Plotting.GraphData;
-using SessionEventArgs = WelmeBex.Utilities.PIDFrameCompletedEventArgs;
-using SourceChangedArgs = WelmeBex.OBD2.UnitSystemChangedEventArgs;
-using StoredItemBrowser = WelmeBex.Interfaces.OBD2.StoredVehicleDataItemSelector;
-using TestModeEventArgs = WelmeBex.Utilities.RecordedDataPlayBackEventArgs;
+using WelmeBex.Interfaces.OBD2;
 using VehicleDatabase = WelmeBex.Utilities.VehicleManagement.VehicleDatabase;
-using Workbook = WelmeBex.OBD2.Applications.Logs.GraphCollection;
 
 namespace DataMapEditing
 {
-    public class GraphControl : UserControl, IGraphHost, IImageReceiver, IApplyResources
+    public class GraphControl : UserControl, IReadPIDs, IImageReceiver, IApplyResources
     {
         private static readonly string GroupExtension;
 
         private IHostContext host;
-        private GraphView graphView;
-        private Workbook workingDocument;
-        private Workbook loadedDocument;
+        private Plotter graphView;
+        private GraphCollection workingDocument;
+        private GraphCollection loadedDocument;
         private GraphSettings displaySettings;
         private bool useDefaultDocument;
         private string pendingSelection;
@@ -85,7 +73,7 @@ namespace DataMapEditing
             ApplyResourceStrings();
         }
 
-        private string CurveSetPath => Path.Combine(host.ApplicationDataDirectory, string.Format((string)StringDecoder.DecodeAt74400Len44(), CurveSet.FileExtension));
+        private string CurveSetPath => Path.Combine(host.ApplicationDataDirectory, string.Format((string)StringDecoder.DecodeAt74400Len44(), GraphConfiguration.FileExtension));
 
         private string DisplaySettingsPath => Path.Combine(host.ApplicationDataDirectory, string.Format((string)StringDecoder.DecodeAt73388Len34(), GraphSettings.FileExtension));
 
@@ -99,7 +87,7 @@ namespace DataMapEditing
             }
         }
 
-        private Workbook ActiveWorkbook
+        private GraphCollection ActiveWorkbook
         {
             get
             {
@@ -130,7 +118,7 @@ namespace DataMapEditing
                 // below can marshal to the UI thread before the control is shown.
                 this.CreateHandle();
 
-                CurveSet curves = null;
+                GraphConfiguration curves = null;
                 // A missing or unreadable curve file falls back to a single battery voltage curve
                 // in red; the error is swallowed so startup still succeeds.
                 try
@@ -139,7 +127,7 @@ namespace DataMapEditing
 
                     if (File.Exists(path))
                     {
-                        curves = GraphItemExtensions.PrepareGraphNumbers(CurveSet.Load(path));
+                        curves = GraphItemExtensions.PrepareGraphNumbers(GraphConfiguration.Load(path));
                     }
                 }
                 catch
@@ -148,11 +136,11 @@ namespace DataMapEditing
 
                 if (curves == null)
                 {
-                    curves = new CurveSet();
-                    curves.AddItem(new CurveInfo(new PidItem(EditablePid.SAE.ControlModuleVoltage), Color.Red));
+                    curves = new GraphConfiguration();
+                    curves.AddItem(new GraphItem(new PIDLoggableItem(PID.SAE.ControlModuleVoltage), Color.Red));
                 }
 
-                workingDocument = new Workbook(curves, host.ScanTool);
+                workingDocument = new GraphCollection(curves, host.ScanTool);
 
                 workingDocument.CollectionStateChanged += OnCollectionTypeChanged;
 
@@ -250,7 +238,7 @@ namespace DataMapEditing
         {
             switch (workingDocument.CollectionType)
             {
-                case AcquisitionMode.None:
+                case CollectionType.None:
                     // In idle, capture needs either a live vehicle connection or test mode.
                     singleButton.Enabled = (host.ScanTool.Connected || host.PidMonitor.Playback.IsPlaybackActive);
                     continuousButton.Enabled = singleButton.Enabled;
@@ -264,8 +252,8 @@ namespace DataMapEditing
                     restoreButton.Enabled = saveButton.Enabled;
                     panButton.Enabled = saveButton.Enabled;
                     break;
-                case AcquisitionMode.Single:
-                case AcquisitionMode.Continuous:
+                case CollectionType.Single:
+                case CollectionType.Continuous:
                     singleButton.Enabled = false;
                     continuousButton.Enabled = false;
                     stopButton.Enabled = true;
@@ -287,13 +275,13 @@ namespace DataMapEditing
             toolStrip.Refresh();
         }
 
-        private void DisplayData(Workbook workbook)
+        private void DisplayData(GraphCollection workbook)
         {
             var graphCount = workbook.NumberOfGraphs;
 
             toolStripContainer.ContentPanel.Controls.Clear();
 
-            graphView = new GraphView(graphCount);
+            graphView = new Plotter(graphCount);
             graphView.Initialize(host.ErrorNotifier);
             graphView.Margin = new Padding(0);
             graphView.BackColor = toolStripContainer.ContentPanel.BackColor;
@@ -308,7 +296,7 @@ namespace DataMapEditing
             graphView.BeginUpdate();
             try
             {
-                foreach (KeyValuePair<CurveInfo, Series> pair in workbook.GetPlottedData())
+                foreach (KeyValuePair<GraphItem, GraphData> pair in workbook.GetPlottedData())
                 {
                     var series = pair.Value;
                     var curve = pair.Key;
@@ -339,7 +327,7 @@ namespace DataMapEditing
             graphView.ZoomToolEnabled = zoomButton.Checked;
         }
 
-        private void ShowWorkbook(Workbook workbook)
+        private void ShowWorkbook(GraphCollection workbook)
         {
             DisplayData(workbook);
 
@@ -355,7 +343,7 @@ namespace DataMapEditing
             UpdateStorageButtons();
         }
 
-        private async Task<bool> StoreToCloudAsync(Workbook workbook, string name)
+        private async Task<bool> StoreToCloudAsync(GraphCollection workbook, string name)
         {
             var batch = host.VehicleManagement.ActiveVehicle;
             if (batch == null)
@@ -366,7 +354,7 @@ namespace DataMapEditing
             using (var stream = new MemoryStream())
             {
                 workbook.WriteGraphCollection(stream);
-                VehicleDatabase.StoreData(batch, BatchMarkers.Graph, name, stream);
+                VehicleDatabase.StoreData(batch, VehicleDatabaseCategory.Graph, name, stream);
             }
             return true;
         }
@@ -376,7 +364,7 @@ namespace DataMapEditing
             bool hasBatch = host.VehicleManagement.ActiveVehicle != null;
             // A null working document counts as idle, since this can run before Attach has built
             // it.
-            bool isIdle = (workingDocument == null) || (workingDocument.CollectionType == AcquisitionMode.None);
+            bool isIdle = (workingDocument == null) || (workingDocument.CollectionType == CollectionType.None);
 
             // Storing needs an account batch, the working document on screen, captured data in it,
             // and no capture running; loading needs only a batch and an idle state.
@@ -435,7 +423,7 @@ namespace DataMapEditing
             var path = CurveSetPath;
             if (File.Exists(path))
             {
-                var curves = GraphItemExtensions.PrepareGraphNumbers(CurveSet.Load(path));
+                var curves = GraphItemExtensions.PrepareGraphNumbers(GraphConfiguration.Load(path));
                 if (curves != null)
                 {
                     workingDocument.UpdateConfiguration(curves, host.ScanTool);
@@ -453,7 +441,7 @@ namespace DataMapEditing
         /// Connection events can arrive off the UI thread, so button changes are marshalled; losing
         /// the connection stops any capture.
         /// </summary>
-        private void OnConnectionChanged(object sender, ChangeEventArgs e)
+        private void OnConnectionChanged(object sender, ConnectionStatusChangedEventArgs e)
         {
             TaskRunner.RunOnUiThread(() =>
             {
@@ -477,7 +465,7 @@ namespace DataMapEditing
         /// Runs on the event thread and only marks a replot; the view is redrawn at the next
         /// capture preparation.
         /// </summary>
-        private void OnUnitSystemChanged(object sender, SourceChangedArgs e)
+        private void OnUnitSystemChanged(object sender, UnitSystemChangedEventArgs e)
         {
             try
             {
@@ -489,7 +477,7 @@ namespace DataMapEditing
             }
         }
 
-        private void OnDataReceived(object sender, DataChangedArgs e)
+        private void OnDataReceived(object sender, PIDResponseEventArgs e)
         {
             try
             {
@@ -499,7 +487,7 @@ namespace DataMapEditing
                 var response = e.PIDResponse as WelmeBex.OBD2.PIDResponse;
                 if ((workingDocument.IsCollecting) && (response != null))
                 {
-                    CurveInfo curve;
+                    GraphItem curve;
                     var series = workingDocument.GetGraphData(response.PID, response.Time, out curve);
                     if (series != null)
                     {
@@ -518,7 +506,7 @@ namespace DataMapEditing
             }
         }
 
-        private async void OnConfigurationChanged(object sender, SessionEventArgs e)
+        private async void OnConfigurationChanged(object sender, PIDFrameCompletedEventArgs e)
         {
             try
             {
@@ -552,7 +540,7 @@ namespace DataMapEditing
             }
         }
 
-        private void OnTestModeChanged(object sender, TestModeEventArgs e)
+        private void OnTestModeChanged(object sender, RecordedDataPlayBackEventArgs e)
         {
             TaskRunner.RunOnUiThread(() =>
             {
@@ -636,7 +624,7 @@ namespace DataMapEditing
                     {
                         // An opened file replaces any previously loaded document and is shown in
                         // place of the working one.
-                        loadedDocument = Workbook.ReadGraphCollection(dialog.FileName);
+                        loadedDocument = GraphCollection.ReadGraphCollection(dialog.FileName);
 
                         ShowWorkbook(loadedDocument);
                         lastDirectory = Path.GetDirectoryName(dialog.FileName);
@@ -654,7 +642,7 @@ namespace DataMapEditing
             try
             {
                 PrepareCapture();
-                workingDocument.StartCollecting(AcquisitionMode.Single, host.ScanTool.UnitSystem, GetActiveSelection());
+                workingDocument.StartCollecting(CollectionType.Single, host.ScanTool.UnitSystem, GetActiveSelection());
             }
             catch (Exception ex)
             {
@@ -667,7 +655,7 @@ namespace DataMapEditing
             try
             {
                 PrepareCapture();
-                workingDocument.StartCollecting(AcquisitionMode.Continuous, host.ScanTool.UnitSystem, GetActiveSelection());
+                workingDocument.StartCollecting(CollectionType.Continuous, host.ScanTool.UnitSystem, GetActiveSelection());
             }
             catch (Exception ex)
             {
@@ -693,7 +681,7 @@ namespace DataMapEditing
             {
                 using (var form = new WelmeBex.PopupDialogForm())
                 {
-                    var settingsControl = new GraphSettingsControl();
+                    var settingsControl = new GraphConfigurationDisplay();
                     // The dialog edits clones, so cancelling leaves the live curve set and display
                     // settings unchanged.
                     settingsControl.SetControlData(host, workingDocument.Configuration.Clone(), displaySettings.Clone());
@@ -814,7 +802,7 @@ namespace DataMapEditing
                 {
                     using (var form = new WelmeBex.PopupDialogForm())
                     {
-                        var nameControl = new NameEntryControl();
+                        var nameControl = new NameEntry();
                         nameControl.NameText = (string)StringDecoder.DecodeDefaultStoreName();
                         form.SetUserControl(nameControl);
 
@@ -850,11 +838,11 @@ namespace DataMapEditing
 
                 if (batch != null)
                 {
-                    var items = VehicleDatabase.ListData(batch, BatchMarkers.Graph);
+                    var items = VehicleDatabase.ListData(batch, VehicleDatabaseCategory.Graph);
 
                     using (var form = new WelmeBex.PopupDialogForm())
                     {
-                        var browser = new StoredItemBrowser();
+                        var browser = new StoredVehicleDataItemSelector();
                         browser.Initialize(host.ErrorNotifier, batch, items, ImageResources.Bitmap078);
                         form.SetUserControl(browser);
 
@@ -865,7 +853,7 @@ namespace DataMapEditing
                                 // An unreadable stream is skipped with no message.
                                 if (stream.CanRead)
                                 {
-                                    loadedDocument = Workbook.ReadGraphCollection(stream);
+                                    loadedDocument = GraphCollection.ReadGraphCollection(stream);
                                     ShowWorkbook(loadedDocument);
                                 }
                             }
@@ -913,11 +901,11 @@ namespace DataMapEditing
         /// <summary>
         /// Null while idle, so callers see plotted PIDs only during a capture.
         /// </summary>
-        public EditablePid[] RequiredPIDs
+        public PID[] RequiredPIDs
         {
             get
             {
-                if (workingDocument.CollectionType == AcquisitionMode.None)
+                if (workingDocument.CollectionType == CollectionType.None)
                 {
                     return null;
                 }
@@ -1164,10 +1152,10 @@ namespace DataMapEditing
 
         private void AddEnabledCurves()
         {
-            foreach (KeyValuePair<CurveInfo, CurveValue> pair in workingDocument.GetPlottedData())
+            foreach (KeyValuePair<GraphItem, GraphData> pair in workingDocument.GetPlottedData())
             {
                 var curve = pair.Key;
-                var series = pair.Value as Series;
+                var series = pair.Value as GraphData;
                 if ((curve.Enabled) && (series != null))
                 {
                     graphView.PlotData(series, (int)curve.GraphNumber);
@@ -1199,7 +1187,7 @@ namespace DataMapEditing
         private void RefreshAfterModeChange()
         {
             UpdateCaptureButtons();
-            if (workingDocument.CollectionType == AcquisitionMode.None)
+            if (workingDocument.CollectionType == CollectionType.None)
             {
                 graphView.RefreshPlot();
             }

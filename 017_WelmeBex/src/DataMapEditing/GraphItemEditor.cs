@@ -7,10 +7,8 @@ using Client;
 using WelmeBex.Interfaces.Plotting;
 using WelmeBex.Resources;
 using WelmeBex.Resources.General;
-using IListItem = WelmeBex.Utilities.LoggableItem;
-using PidItem = WelmeBex.Utilities.PIDLoggableItem;
-using CurveInfo = WelmeBex.OBD2.Applications.Logs.GraphItem;
-using CurveInfoCollection = WelmeBex.OBD2.Applications.Logs.GraphConfiguration;
+using WelmeBex.Utilities;
+using WelmeBex.OBD2.Applications.Logs;
 #pragma warning disable 1591
 
 namespace DataMapEditing
@@ -18,19 +16,19 @@ namespace DataMapEditing
     internal class GraphItemAdapter
     {
         /// <summary>
-        /// Exposes a CurveInfo's item, graph number, color and enabled flag. Enabled is written
-        /// straight through to the wrapped CurveInfo.
+        /// Exposes a GraphItem's item, graph number, color and enabled flag. Enabled is written
+        /// straight through to the wrapped GraphItem.
         /// </summary>
-        public GraphItemAdapter(CurveInfo graphItem)
+        public GraphItemAdapter(GraphItem graphItem)
         {
             GraphItem = graphItem;
         }
-        internal CurveInfo GraphItem
+        internal GraphItem GraphItem
         {
             get;
             private set;
         }
-        public IListItem Item
+        public LoggableItem Item
         {
             get
             {
@@ -79,7 +77,7 @@ namespace DataMapEditing
 
     internal static class GraphItemExtensions
     {
-        internal static CurveInfoCollection PrepareGraphNumbers(this CurveInfoCollection items)
+        internal static GraphConfiguration PrepareGraphNumbers(this GraphConfiguration items)
         {
             // When SyncClient.IsValid.Current.Http is set, the list is returned as is, with no
             // trimming and no renumbering.
@@ -103,7 +101,7 @@ namespace DataMapEditing
         /// Two items may share a graph number. The third and later items with that number move to
         /// new numbers above the current highest. Returns true if any number changed.
         /// </summary>
-        internal static bool RenumberDuplicates(this CurveInfoCollection items)
+        internal static bool RenumberDuplicates(this GraphConfiguration items)
         {
             if (SyncClient.IsValid.Current.Http)
             {
@@ -156,7 +154,7 @@ namespace DataMapEditing
     {
         private IHostContext host;
 
-        private CurveInfo graphItem;
+        private GraphItem graphItem;
 
         private int graphNumber;
         private float scaleFactor;
@@ -177,13 +175,13 @@ namespace DataMapEditing
         /// field or reverts the text. The fields are then set straight from the item, so they hold
         /// the item's values even if a handler rejected the text.
         /// </summary>
-        internal void LoadItem(IHostContext host, CurveInfo item)
+        internal void LoadItem(IHostContext host, GraphItem item)
         {
             this.host = host;
             graphItem = item;
 
             bool hasDefaultRange = false;
-            if (graphItem.Item is PidItem pidItem)
+            if (graphItem.Item is PIDLoggableItem pidItem)
             {
                 hasDefaultRange = pidItem.PID.IsNumeric;
             }
@@ -392,7 +390,7 @@ namespace DataMapEditing
         {
             try
             {
-                if (graphItem.Item is PidItem pidItem)
+                if (graphItem.Item is PIDLoggableItem pidItem)
                 {
                     // The range is the PID's own, converted to the current unit system. The values
                     // are rounded before they are shown.

@@ -13,14 +13,11 @@ using App.Text;
 using Client;
 using Marshalling;
 using WelmeBex.OBD2.Plugins;
-using EditablePid = WelmeBex.OBD2.PID;
-using IListItem = WelmeBex.Utilities.LoggableItem;
-using PidItem = WelmeBex.Utilities.PIDLoggableItem;
-using PidRecord = WelmeBex.OBD2.UserPID;
-using PluginNode = WelmeBex.OBD2.Applications.UserPIDLoggableItem;
-using ElementNode = WelmeBex.OBD2.Applications.PIDPluginLoggableItem;
+using WelmeBex.Utilities;
+using UserPIDLoggableItem = WelmeBex.OBD2.Applications.UserPIDLoggableItem;
+using PIDPluginLoggableItem = WelmeBex.OBD2.Applications.PIDPluginLoggableItem;
+using UserDefinedPIDList = WelmeBex.OBD2.Applications.UserDefinedPIDList;
 using WelmeBex.OBD2;
-using UserPidsView = WelmeBex.OBD2.Applications.UserDefinedPIDList;
 
 namespace DataMapEditing
 {
@@ -36,7 +33,7 @@ namespace DataMapEditing
 
         private PluginTabPage m_TargetECUTab;
 
-        private HashSet<EditablePid> ValidMIDs;
+        private HashSet<PID> ValidMIDs;
 
         #endregion
 
@@ -185,9 +182,9 @@ namespace DataMapEditing
             }
         }
 
-        private void SetValidMids(EditablePid[] pidList)
+        private void SetValidMids(PID[] pidList)
         {
-            this.ValidMIDs = new HashSet<EditablePid>(pidList);
+            this.ValidMIDs = new HashSet<PID>(pidList);
         }
 
         private void BuildListOfValidMids()
@@ -196,17 +193,17 @@ namespace DataMapEditing
             try
             {
                 listValidMids.Clear();
-                IEnumerable<EditablePid> pidsToAdd;
+                IEnumerable<PID> pidsToAdd;
                 if (m_IsObd1Vehicle)
                 {
                     // The program carries no OBD-I definitions, so an OBD-I vehicle lists none.
-                    pidsToAdd = new EditablePid[0];
+                    pidsToAdd = new PID[0];
                 }
                 else
                 {
                     pidsToAdd = m_ScanContext.ScanTool.GetNumericPIDs();
                 }
-                foreach (EditablePid pid in pidsToAdd)
+                foreach (PID pid in pidsToAdd)
                 {
                     //If a filter is configured and the PID is NOT present in the filter, do not show it
                     if (ValidMIDs == null || !m_ValidateInSAE || ValidMIDs.Contains(pid))
@@ -215,7 +212,7 @@ namespace DataMapEditing
                         // are left out even when the filter is off or no supported set is known;
                         // the fuel tab lists them.
                         if (!pid.IsCalculated)
-                            listValidMids.AddItem(new PidItem(pid));
+                            listValidMids.AddItem(new PIDLoggableItem(pid));
                     }
                 }
             }
@@ -233,9 +230,9 @@ namespace DataMapEditing
             try
             {
                 sel_PIDs.Clear();
-                foreach (EditablePid pid in EditablePid.Custom.All)
+                foreach (PID pid in PID.Custom.All)
                 {
-                    sel_PIDs.AddItem(new PidItem(pid));
+                    sel_PIDs.AddItem(new PIDLoggableItem(pid));
                 }
             }
             finally
@@ -248,9 +245,9 @@ namespace DataMapEditing
             {
                 availableAdapterPIDsBox.Clear();
                 // The program reads no values from the adapter itself, so this list stays empty.
-                foreach (EditablePid pid in new EditablePid[0])
+                foreach (PID pid in new PID[0])
                 {
-                    availableAdapterPIDsBox.AddItem(new PidItem(pid));
+                    availableAdapterPIDsBox.AddItem(new PIDLoggableItem(pid));
                 }
             }
             finally
@@ -264,9 +261,9 @@ namespace DataMapEditing
                 systemPIDs.Clear();
 
                 // Nor does it keep values of its own system, so this list stays empty too.
-                foreach (EditablePid pid in new EditablePid[0])
+                foreach (PID pid in new PID[0])
                 {
-                    systemPIDs.AddItem(new PidItem(pid));
+                    systemPIDs.AddItem(new PIDLoggableItem(pid));
                 }
             }
             finally
@@ -309,7 +306,7 @@ namespace DataMapEditing
                         fuelPIDs.Clear();
                         foreach (PIDPluginDescriptor plugin in PIDPluginManager.Plugins)
                         {
-                            fuelPIDs.AddItem(new ElementNode(plugin));
+                            fuelPIDs.AddItem(new PIDPluginLoggableItem(plugin));
                         }
                     }
                     finally
@@ -373,7 +370,7 @@ namespace DataMapEditing
         /// tab reads sel_PIDs, the calculated tab reads availablePIDsBox and the plugin tab reads
         /// fuelPIDs.
         /// </summary>
-        internal IListItem[] GetSelectedItems()
+        internal LoggableItem[] GetSelectedItems()
         {
             #region Get the tab that we're displaying
 
@@ -397,10 +394,10 @@ namespace DataMapEditing
                 // The user tab yields at most one entry, built from the current command.
                 if (availableUserPIDsControl.SelectedItem == null)
                 {
-                    return new IListItem[0];
+                    return new LoggableItem[0];
                 }
-                var retArr = new IListItem[1];
-                retArr[0] = new PluginNode(availableUserPIDsControl.SelectedItem);
+                var retArr = new LoggableItem[1];
+                retArr[0] = new UserPIDLoggableItem(availableUserPIDsControl.SelectedItem);
                 return retArr;
             }
             else if (tabControl.SelectedTab == pluginTab)
@@ -426,14 +423,14 @@ namespace DataMapEditing
                 else
                 {
                     // A tab this control does not know gives an empty array, never null.
-                    return new IListItem[0];
+                    return new LoggableItem[0];
                 }
             }
             #endregion
 
             //Copy the items of the list back; return it
-            List<IListItem> selectedItems = new List<IListItem>(listBoxToReturn.SelectedItems.Count);
-            foreach (IListItem wrapper in listBoxToReturn.SelectedItems)
+            List<LoggableItem> selectedItems = new List<LoggableItem>(listBoxToReturn.SelectedItems.Count);
+            foreach (LoggableItem wrapper in listBoxToReturn.SelectedItems)
             {
                 selectedItems.Add(wrapper);
             }
@@ -444,7 +441,7 @@ namespace DataMapEditing
         /// Same tab mapping as GetSelectedItems, but it returns every entry in the chosen list
         /// instead of only the selected ones.
         /// </summary>
-        internal IListItem[] GetAllItems()
+        internal LoggableItem[] GetAllItems()
         {
             #region Get the tab that we're displaying
             SearchableListBox listBoxToReturn;
@@ -460,11 +457,11 @@ namespace DataMapEditing
             }
             else if (tabControl.SelectedTab == userTab)
             {
-                PidRecord[] UserPIDs = WelmeBex.OBD2.UserPIDManager.GetPIDs();
-                List<IListItem> Holders = new List<IListItem>();
-                foreach(PidRecord Pid in UserPIDs)
+                UserPID[] UserPIDs = WelmeBex.OBD2.UserPIDManager.GetPIDs();
+                List<LoggableItem> Holders = new List<LoggableItem>();
+                foreach(UserPID Pid in UserPIDs)
                 {
-                    Holders.Add(new PluginNode(Pid));
+                    Holders.Add(new UserPIDLoggableItem(Pid));
                 }
                 return Holders.ToArray();
             }
@@ -494,14 +491,14 @@ namespace DataMapEditing
                 }
                 else
                 {
-                    return new IListItem[0];
+                    return new LoggableItem[0];
                 }
             }
             #endregion
 
             //Copy the items of the list back; return it
-            List<IListItem> returnedArr = new List<IListItem>(listBoxToReturn.UnderlyingListBox.Items.Count);
-            foreach (IListItem wrapper in listBoxToReturn.UnderlyingListBox.Items)
+            List<LoggableItem> returnedArr = new List<LoggableItem>(listBoxToReturn.UnderlyingListBox.Items.Count);
+            foreach (LoggableItem wrapper in listBoxToReturn.UnderlyingListBox.Items)
             {
                 returnedArr.Add(wrapper);
             }
@@ -538,21 +535,21 @@ namespace DataMapEditing
         }
 
         /// <summary>
-        /// One handler serves every list. Items that are neither IListItem nor PidRecord are
+        /// One handler serves every list. Items that are neither LoggableItem nor UserPID are
         /// ignored, so no event is raised for them.
         /// </summary>
         private void listValidMids_PIDSelected(object sender, ListBoxItemEventArgs e)
         {
             try
             {
-                IListItem convertedItem = null;
-                if(e.Item is IListItem)
+                LoggableItem convertedItem = null;
+                if(e.Item is LoggableItem)
                 {
-                    convertedItem = (IListItem)e.Item;
+                    convertedItem = (LoggableItem)e.Item;
                 }
-                else if(e.Item is PidRecord)
+                else if(e.Item is UserPID)
                 {
-                    convertedItem = new PluginNode((PidRecord)e.Item);
+                    convertedItem = new UserPIDLoggableItem((UserPID)e.Item);
                 }
                 if (convertedItem != null)
                     OnItemSelected(new SelectedItemEventArgs(convertedItem));
@@ -657,7 +654,7 @@ namespace DataMapEditing
         private System.Windows.Forms.TabPage userTab;
         private System.Windows.Forms.TabPage pluginTab;
         private WelmeBex.Controls.Common.SearchableListBox fuelPIDs;
-        private UserPidsView availableUserPIDsControl;
+        private UserDefinedPIDList availableUserPIDsControl;
         private System.Windows.Forms.TabPage calculatedSaeTab;
         private WelmeBex.Controls.Common.SearchableListBox availablePIDsBox;
         private System.Windows.Forms.TabPage systemTab;
@@ -673,7 +670,7 @@ namespace DataMapEditing
             this.adapterTab = new System.Windows.Forms.TabPage();
             this.availableAdapterPIDsBox = new WelmeBex.Controls.Common.SearchableListBox();
             this.userTab = new System.Windows.Forms.TabPage();
-            this.availableUserPIDsControl = new UserPidsView();
+            this.availableUserPIDsControl = new UserDefinedPIDList();
             this.calculatedSaeTab = new System.Windows.Forms.TabPage();
             this.availablePIDsBox = new WelmeBex.Controls.Common.SearchableListBox();
             this.pluginTab = new System.Windows.Forms.TabPage();
@@ -862,11 +859,11 @@ namespace DataMapEditing
     /// </summary>
     public class SelectedItemEventArgs : EventArgs
     {
-        public SelectedItemEventArgs(IListItem item)
+        public SelectedItemEventArgs(LoggableItem item)
         {
             Item = item;
         }
 
-        public IListItem Item { get; private set; }
+        public LoggableItem Item { get; private set; }
     }
 }

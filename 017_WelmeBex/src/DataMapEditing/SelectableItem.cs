@@ -1,5 +1,4 @@
-using IListItem = WelmeBex.Utilities.LoggableItem;
-using PidItem = WelmeBex.Utilities.PIDLoggableItem;
+using WelmeBex.Utilities;
 
 namespace DataMapEditing
 {
@@ -9,12 +8,12 @@ namespace DataMapEditing
         /// Wraps a list item with a selection flag and the display name and descriptive name
         /// taken from it at construction.
         /// </summary>
-        public SelectableItem(IListItem pid)
+        public SelectableItem(LoggableItem pid)
         {
             Item = pid;
-            // The constructor accepts any IListItem but casts it to PidItem, so any other item
+            // The constructor accepts any LoggableItem but casts it to PIDLoggableItem, so any other item
             // type throws InvalidCastException here.
-            PidItem pid_ = (PidItem)pid;
+            PIDLoggableItem pid_ = (PIDLoggableItem)pid;
             Name = pid_.Name;
             Description = pid.DescriptiveName;
 
@@ -22,7 +21,7 @@ namespace DataMapEditing
 
         public bool Selected { get; set; }
 
-        public IListItem Item { get; private set; }
+        public LoggableItem Item { get; private set; }
 
         public string Name { get; private set; }
 
