@@ -9,8 +9,6 @@ using App.Text;
 using System.Globalization;
 using Bluetooth.Addressing;
 using Marshalling;
-using Device = Bluetooth.Addressing.DeviceEntry;
-using Connection = Bluetooth.Addressing.ConnectionLink;
 
 namespace DeviceList
 {
@@ -36,12 +34,12 @@ namespace DeviceList
         /// <summary>
         /// the device chosen for the transport, read from the preferences on first use
         /// </summary>
-        private Connection SelectedConnection;
+        private ConnectionLink SelectedConnection;
 
         /// <summary>
         /// stands for no chosen device
         /// </summary>
-        private static readonly Connection EmptyConnection = new Connection(new Device(string.Empty, new DeviceAddress(0UL), false));
+        private static readonly ConnectionLink EmptyConnection = new ConnectionLink(new DeviceEntry(string.Empty, new DeviceAddress(0UL), false));
 
         #endregion
 
@@ -70,14 +68,14 @@ namespace DeviceList
         {
             this.SetupMethods = SetupMethods;
 
-            Connection CurrentAddress = CurrentConnection;
+            ConnectionLink CurrentAddress = CurrentConnection;
 
             // if a device is already selected
             if (!CurrentAddress.Entry.Address.Equals(EmptyConnection.Entry.Address))
             {
                 // A device already chosen is shown on its own without a scan; a scan then only
                 // happens through Refresh.
-                Set_Up(new Device[] { CurrentAddress.Entry });
+                Set_Up(new DeviceEntry[] { CurrentAddress.Entry });
             }
             else
             {
@@ -122,7 +120,7 @@ namespace DeviceList
         /// <summary>
         /// display the discovered devices in the data grid
         /// </summary>
-        private void Set_Up(Device[] DiscoveredBluetooth)
+        private void Set_Up(DeviceEntry[] DiscoveredBluetooth)
         {
             // Runs on the UI thread because the scan result arrives from the thread pool and the
             // grid and binding source may only be touched there.
@@ -141,9 +139,9 @@ namespace DeviceList
                         AvailableDevices.Clear();
 
                         // Add the items
-                        foreach (Device CurrentAddressMethod in DiscoveredBluetooth)
+                        foreach (DeviceEntry CurrentAddressMethod in DiscoveredBluetooth)
                         {
-                            Device TempAddressMethod = CurrentAddressMethod;
+                            DeviceEntry TempAddressMethod = CurrentAddressMethod;
 
                             // determine if the device is currently selected
                             bool Selected = CurrentAddressMethod.Address.Equals(CurrentConnection.Entry.Address);
@@ -166,7 +164,7 @@ namespace DeviceList
                                 Selected = true;
 
                                 // select the device
-                                CurrentConnection = new Connection(TempAddressMethod);
+                                CurrentConnection = new ConnectionLink(TempAddressMethod);
                             }
 
                             // add the item
@@ -221,7 +219,7 @@ namespace DeviceList
         /// the device chosen for the transport; the preferences keep its address (the paired
         /// device), its name and pairing state come from the last search
         /// </summary>
-        private Connection CurrentConnection
+        private ConnectionLink CurrentConnection
         {
             get
             {
@@ -229,7 +227,7 @@ namespace DeviceList
                 {
                     ulong Address;
                     SelectedConnection = ulong.TryParse(SetupMethods.DataSource.ScanSettings.Identity.GetAddress(), NumberStyles.None, CultureInfo.InvariantCulture, out Address)
-                        ? new Connection(new Device(string.Empty, new DeviceAddress(Address), false))
+                        ? new ConnectionLink(new DeviceEntry(string.Empty, new DeviceAddress(Address), false))
                         : EmptyConnection;
                 }
 
@@ -324,7 +322,7 @@ namespace DeviceList
                     {
                         // The connection is replaced before the check marks change, so a failure
                         // in the cast or the constructor leaves every row's mark as it was.
-                        CurrentConnection = new Connection(((DeviceRow)AvailableDevices[e.RowIndex]).Record);
+                        CurrentConnection = new ConnectionLink(((DeviceRow)AvailableDevices[e.RowIndex]).Record);
 
                         // Check or uncheck everything else now
                         for (int Index = 0; Index < AvailableDevicesDataGridView.Rows.Count; Index++)
@@ -450,7 +448,7 @@ namespace DeviceList
         /// default constructor
         /// </summary>
         /// <param name="Method">the device to pass in</param>
-        public DeviceRow(Device Method)
+        public DeviceRow(DeviceEntry Method)
         {
             Record = Method;
             Selected = false;
@@ -463,7 +461,7 @@ namespace DeviceList
         /// <summary>
         /// the device of this row
         /// </summary>
-        public Device Record { get; private set; }
+        public DeviceEntry Record { get; private set; }
 
         /// <summary>
         /// device name
