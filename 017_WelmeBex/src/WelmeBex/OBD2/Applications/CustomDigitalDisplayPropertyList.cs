@@ -10,9 +10,6 @@ using System.Drawing;
 using System.ComponentModel;
 using WelmeBex.Controls;
 using WelmeBex.OBD2.Applications.Properties;
-using CategoryLocalizedAttribute = WelmeBex.OBD2.Applications.LocalizedCategoryAttribute;
-using DisplayNameLocalizedAttribute = WelmeBex.OBD2.Applications.LocalizedDisplayNameAttribute;
-using DescriptionLocalizedAttribute = WelmeBex.OBD2.Applications.LocalizedDescriptionAttribute;
 
 namespace WelmeBex.OBD2.Applications
 {
@@ -31,9 +28,9 @@ namespace WelmeBex.OBD2.Applications
 
     #region Appearance
 
-    [DisplayNameLocalized("DisplayName_DisplayName")]
-    [DescriptionLocalized("Description_DisplayName")]
-    [CategoryLocalized("Category_Appearance")]
+    [LocalizedDisplayName("DisplayName_DisplayName")]
+    [LocalizedDescription("Description_DisplayName")]
+    [LocalizedCategory("Category_Appearance")]
     public string DisplayName
     {
       get
@@ -48,9 +45,9 @@ namespace WelmeBex.OBD2.Applications
       }
     }
 
-    [DisplayNameLocalized("DisplayName_Font")]
-    [DescriptionLocalized("Description_Font")]
-    [CategoryLocalized("Category_Appearance")]
+    [LocalizedDisplayName("DisplayName_Font")]
+    [LocalizedDescription("Description_Font")]
+    [LocalizedCategory("Category_Appearance")]
     public Font Font
     {
       get
@@ -64,9 +61,9 @@ namespace WelmeBex.OBD2.Applications
       }
     }
 
-    [DisplayNameLocalized("DisplayName_TitleFont")]
-    [DescriptionLocalized("Description_Font")]
-    [CategoryLocalized("Category_Appearance")]
+    [LocalizedDisplayName("DisplayName_TitleFont")]
+    [LocalizedDescription("Description_Font")]
+    [LocalizedCategory("Category_Appearance")]
     public Font TitleFont
     {
       get
@@ -80,9 +77,9 @@ namespace WelmeBex.OBD2.Applications
       }
     }
 
-    [DisplayNameLocalized("DisplayName_BorderWidth")]
-    [DescriptionLocalized("Description_BorderWidth")]
-    [CategoryLocalized("Category_Appearance")]
+    [LocalizedDisplayName("DisplayName_BorderWidth")]
+    [LocalizedDescription("Description_BorderWidth")]
+    [LocalizedCategory("Category_Appearance")]
     public int BorderWidth
     {
       get
@@ -102,9 +99,9 @@ namespace WelmeBex.OBD2.Applications
     #endregion
 
     #region Data
-    [DisplayNameLocalized("DisplayName_NumberOfDecimalsDisplay")]
-    [DescriptionLocalized("Description_NumberOfDecimalsDisplay")]
-    [CategoryLocalized("Category_Data")]
+    [LocalizedDisplayName("DisplayName_NumberOfDecimalsDisplay")]
+    [LocalizedDescription("Description_NumberOfDecimalsDisplay")]
+    [LocalizedCategory("Category_Data")]
     public int NumberOfDecimalsDisplay
     {
       get

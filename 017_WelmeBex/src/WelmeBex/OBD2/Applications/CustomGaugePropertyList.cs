@@ -13,9 +13,6 @@ using System.Drawing;
 using System.ComponentModel;
 using WelmeBex.Controls;
 using WelmeBex.Interfaces;
-using CategoryLocalizedAttribute = WelmeBex.OBD2.Applications.LocalizedCategoryAttribute;
-using DisplayNameLocalizedAttribute = WelmeBex.OBD2.Applications.LocalizedDisplayNameAttribute;
-using DescriptionLocalizedAttribute = WelmeBex.OBD2.Applications.LocalizedDescriptionAttribute;
 
 namespace WelmeBex.OBD2.Applications
 {
@@ -39,9 +36,9 @@ namespace WelmeBex.OBD2.Applications
 
     #region Data Category
 
-    [DisplayNameLocalized("DisplayName_Min")]
-    [DescriptionLocalized("Description_Min")]
-    [CategoryLocalized("Category_Data")]
+    [LocalizedDisplayName("DisplayName_Min")]
+    [LocalizedDescription("Description_Min")]
+    [LocalizedCategory("Category_Data")]
     public int Min
     {
       get
@@ -61,9 +58,9 @@ namespace WelmeBex.OBD2.Applications
       }
     }
 
-    [DisplayNameLocalized("DisplayName_Max")]
-    [DescriptionLocalized("Description_Max")]
-    [CategoryLocalized("Category_Data")]
+    [LocalizedDisplayName("DisplayName_Max")]
+    [LocalizedDescription("Description_Max")]
+    [LocalizedCategory("Category_Data")]
     public int Max
     {
       get
@@ -82,10 +79,10 @@ namespace WelmeBex.OBD2.Applications
       }
     }
 
-    [DisplayNameLocalized("DisplayName_RedLineStartValue")]
-    [DescriptionLocalized("Description_RedLineStartValue")]
+    [LocalizedDisplayName("DisplayName_RedLineStartValue")]
+    [LocalizedDescription("Description_RedLineStartValue")]
     [DefaultValue(0)]
-    [CategoryLocalized("Category_Data")]
+    [LocalizedCategory("Category_Data")]
     public float RedLineStartValue
     {
       get
@@ -99,9 +96,9 @@ namespace WelmeBex.OBD2.Applications
       }
     }
 
-    [DisplayNameLocalized("DisplayName_DisplayMultiplier")]
-    [DescriptionLocalized("Description_DisplayMultiplier")]
-    [CategoryLocalized("Category_Data")]
+    [LocalizedDisplayName("DisplayName_DisplayMultiplier")]
+    [LocalizedDescription("Description_DisplayMultiplier")]
+    [LocalizedCategory("Category_Data")]
     public double DisplayMultiplier
     {
       get
@@ -121,9 +118,9 @@ namespace WelmeBex.OBD2.Applications
       }
     }
 
-    [DisplayNameLocalized("DisplayName_NumberOfDecimalsDisplay")]
-    [DescriptionLocalized("Description_NumberOfDecimalsDisplay")]
-    [CategoryLocalized("Category_Data")]
+    [LocalizedDisplayName("DisplayName_NumberOfDecimalsDisplay")]
+    [LocalizedDescription("Description_NumberOfDecimalsDisplay")]
+    [LocalizedCategory("Category_Data")]
     public int NumberOfDecimalsDisplay
     {
       get
@@ -141,9 +138,9 @@ namespace WelmeBex.OBD2.Applications
       }
     }
 
-    [DisplayNameLocalized("DisplayName_ShowValue")]
-    [DescriptionLocalized("Description_ShowValue")]
-    [DefaultValue(true), CategoryLocalized("Category_Data")]
+    [LocalizedDisplayName("DisplayName_ShowValue")]
+    [LocalizedDescription("Description_ShowValue")]
+    [DefaultValue(true), LocalizedCategory("Category_Data")]
     public bool ShowValue
     {
       get
@@ -156,9 +153,9 @@ namespace WelmeBex.OBD2.Applications
       }
     }
 
-    [DisplayNameLocalized("DisplayName_ShowUnits")]
-    [DescriptionLocalized("Description_ShowUnits")]
-    [DefaultValue(false), CategoryLocalized("Category_Data")]
+    [LocalizedDisplayName("DisplayName_ShowUnits")]
+    [LocalizedDescription("Description_ShowUnits")]
+    [DefaultValue(false), LocalizedCategory("Category_Data")]
     public bool ShowUnits
     {
       get
@@ -177,9 +174,9 @@ namespace WelmeBex.OBD2.Applications
 
     #region TickMarks Category
 
-    [DisplayNameLocalized("DisplayName_NumberOfMajorTicks")]
-    [DescriptionLocalized("Description_NumberOfMajorTicks")]
-    [CategoryLocalized("Category_TickMarks")]
+    [LocalizedDisplayName("DisplayName_NumberOfMajorTicks")]
+    [LocalizedDescription("Description_NumberOfMajorTicks")]
+    [LocalizedCategory("Category_TickMarks")]
     public int NumberOfMajorTicks
     {
       get { return m_ParentGauge.NumberOfTicks; }
@@ -195,9 +192,9 @@ namespace WelmeBex.OBD2.Applications
       }
     }
 
-    [DisplayNameLocalized("DisplayName_NumberOfMinorTicks")]
-    [DescriptionLocalized("Description_NumberOfMinorTicks")]
-    [CategoryLocalized("Category_TickMarks")]
+    [LocalizedDisplayName("DisplayName_NumberOfMinorTicks")]
+    [LocalizedDescription("Description_NumberOfMinorTicks")]
+    [LocalizedCategory("Category_TickMarks")]
     public int NumberOfMinorTicks
     {
       get { return m_ParentGauge.NumberOfMinorTicks; }
@@ -212,9 +209,9 @@ namespace WelmeBex.OBD2.Applications
       }
     }
 
-    [DisplayNameLocalized("DisplayName_TickLength")]
-    [DescriptionLocalized("Description_TickLength")]
-    [CategoryLocalized("Category_TickMarks")]
+    [LocalizedDisplayName("DisplayName_TickLength")]
+    [LocalizedDescription("Description_TickLength")]
+    [LocalizedCategory("Category_TickMarks")]
     public int TickLength
     {
       get { return m_ParentGauge.TickLength; }
@@ -232,9 +229,9 @@ namespace WelmeBex.OBD2.Applications
 
     #region Appearance
 
-    [DisplayNameLocalized("DisplayName_Font")]
-    [DescriptionLocalized("Description_Font")]
-    [CategoryLocalized("Category_Appearance")]
+    [LocalizedDisplayName("DisplayName_Font")]
+    [LocalizedDescription("Description_Font")]
+    [LocalizedCategory("Category_Appearance")]
     public Font Font
     {
       get
@@ -249,9 +246,9 @@ namespace WelmeBex.OBD2.Applications
       }
     }
 
-    [DisplayNameLocalized("DisplayName_NumberFont")]
-    [DescriptionLocalized("Description_Font")]
-    [CategoryLocalized("Category_Appearance")]
+    [LocalizedDisplayName("DisplayName_NumberFont")]
+    [LocalizedDescription("Description_Font")]
+    [LocalizedCategory("Category_Appearance")]
     public Font NumberFont
     {
       get
@@ -270,9 +267,9 @@ namespace WelmeBex.OBD2.Applications
     /// SweepAngle and StartAngle are grouped under Category_Needle, although they are declared
     /// inside the Appearance region. Both accept any float without a check.
     /// </summary>
-    [DisplayNameLocalized("DisplayName_SweepAngle")]
-    [DescriptionLocalized("Description_SweepAngle")]
-    [CategoryLocalized("Category_Needle")]
+    [LocalizedDisplayName("DisplayName_SweepAngle")]
+    [LocalizedDescription("Description_SweepAngle")]
+    [LocalizedCategory("Category_Needle")]
     public float SweepAngle
     {
       get
@@ -285,9 +282,9 @@ namespace WelmeBex.OBD2.Applications
       }
     }
 
-    [DisplayNameLocalized("DisplayName_StartAngle")]
-    [DescriptionLocalized("Description_StartAngle")]
-    [CategoryLocalized("Category_Needle")]
+    [LocalizedDisplayName("DisplayName_StartAngle")]
+    [LocalizedDescription("Description_StartAngle")]
+    [LocalizedCategory("Category_Needle")]
     public float StartAngle
     {
       get
@@ -300,9 +297,9 @@ namespace WelmeBex.OBD2.Applications
       }
     }
 
-    [DisplayNameLocalized("DisplayName_DisplayName")]
-    [DescriptionLocalized("Description_DisplayName")]
-    [CategoryLocalized("Category_Appearance")]
+    [LocalizedDisplayName("DisplayName_DisplayName")]
+    [LocalizedDescription("Description_DisplayName")]
+    [LocalizedCategory("Category_Appearance")]
     public string DisplayName
     {
       get
@@ -316,10 +313,10 @@ namespace WelmeBex.OBD2.Applications
       }
     }
 
-    [DisplayNameLocalized("DisplayName_Preset")]
-    [DescriptionLocalized("Description_Preset")]
+    [LocalizedDisplayName("DisplayName_Preset")]
+    [LocalizedDescription("Description_Preset")]
     [FileFilter("Gauge Preset Files (*.rgp)|*.rgp")]
-    [CategoryLocalized("Category_Appearance")]
+    [LocalizedCategory("Category_Appearance")]
     public EditableFileInfo Preset
     {
       get
@@ -336,9 +333,9 @@ namespace WelmeBex.OBD2.Applications
       }
     }
 
-    [DisplayNameLocalized("DisplayName_ShowDigitalDisplay")]
-    [DescriptionLocalized("Description_ShowDigitalDisplay")]
-    [DefaultValue(true), CategoryLocalized("Category_Appearance")]
+    [LocalizedDisplayName("DisplayName_ShowDigitalDisplay")]
+    [LocalizedDescription("Description_ShowDigitalDisplay")]
+    [DefaultValue(true), LocalizedCategory("Category_Appearance")]
     public bool ShowDigitalDisplay
     {
       get { return m_ParentGauge.ShowValue; }
@@ -348,10 +345,10 @@ namespace WelmeBex.OBD2.Applications
       }
     }
 
-    [DisplayNameLocalized("DisplayName_RefreshInterval")]
-    [DescriptionLocalized("Description_RefreshInterval")]
+    [LocalizedDisplayName("DisplayName_RefreshInterval")]
+    [LocalizedDescription("Description_RefreshInterval")]
     [DefaultValue(150)]
-    [CategoryLocalized("Category_Appearance")]
+    [LocalizedCategory("Category_Appearance")]
     public int RefreshInterval
     {
       get { return m_ParentGauge.RefreshInterval; }
@@ -367,9 +364,9 @@ namespace WelmeBex.OBD2.Applications
       }
     }
 
-    [DisplayNameLocalized("DisplayName_BorderWidth")]
-    [DescriptionLocalized("Description_BorderWidth")]
-    [CategoryLocalized("Category_Appearance")]
+    [LocalizedDisplayName("DisplayName_BorderWidth")]
+    [LocalizedDescription("Description_BorderWidth")]
+    [LocalizedCategory("Category_Appearance")]
     public int BorderWidth
     {
       get
@@ -392,10 +389,10 @@ namespace WelmeBex.OBD2.Applications
     /// Getter only: the grid cannot replace the ImageManager, so any edit made through
     /// ImageSetupEditor has to change the returned instance in place.
     /// </summary>
-    [DisplayNameLocalized("DisplayName_BackgroundImage")]
-    [DescriptionLocalized("Description_Image")]
+    [LocalizedDisplayName("DisplayName_BackgroundImage")]
+    [LocalizedDescription("Description_Image")]
     [System.ComponentModel.DisplayName("Background Image")]
-    [CategoryLocalized("Category_Image")]
+    [LocalizedCategory("Category_Image")]
     [TypeConverter(typeof(App.Options.ImageManagerConverter))]
     [Editor(typeof(ImageSetupEditor), typeof(System.Drawing.Design.UITypeEditor))]
     public ImageManager BackgroundImageManager
@@ -406,9 +403,9 @@ namespace WelmeBex.OBD2.Applications
       }
     }
 
-    [DisplayNameLocalized("DisplayName_ShowTicks")]
-    [DescriptionLocalized("Description_ShowTicks")]
-    [DefaultValue(true), CategoryLocalized("Category_TickMarks")]
+    [LocalizedDisplayName("DisplayName_ShowTicks")]
+    [LocalizedDescription("Description_ShowTicks")]
+    [DefaultValue(true), LocalizedCategory("Category_TickMarks")]
     public bool ShowTicks
     {
       get { return m_ParentGauge.ShowTicks; }
@@ -419,9 +416,9 @@ namespace WelmeBex.OBD2.Applications
     }
 
 
-    [DisplayNameLocalized("DisplayName_Square")]
-    [DescriptionLocalized("Description_Square")]
-    [DefaultValue(true), CategoryLocalized("Category_Appearance")]
+    [LocalizedDisplayName("DisplayName_Square")]
+    [LocalizedDescription("Description_Square")]
+    [DefaultValue(true), LocalizedCategory("Category_Appearance")]
     public bool Square
     {
       get { return m_ParentGauge.Square; }

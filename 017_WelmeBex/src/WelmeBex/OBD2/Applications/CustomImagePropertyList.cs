@@ -10,7 +10,6 @@ using System.Drawing.Design;
 using WelmeBex.OBD2.Applications;
 using WelmeBex.PIDPlugin;
 using App.Options;
-using L10NDescriptionAttribute = WelmeBex.OBD2.Applications.LocalizedDescriptionAttribute;
 
 namespace WelmeBex.OBD2.Applications
 {
@@ -32,7 +31,7 @@ namespace WelmeBex.OBD2.Applications
       [DisplayName ("Image" )]
       [LocalizedCategory( "Category_Image" )]
       [LocalizedDisplayName( "DisplayName_Image" )]
-      [L10NDescription( "Description_Image" )]
+      [LocalizedDescription( "Description_Image" )]
       [TypeConverter(typeof( App.Options.ImageManagerConverter ))]
       public ImageManager BackgroundImageManager
       {

@@ -4,9 +4,6 @@
  */
 using System.Drawing;
 using App.Options;
-using CategoryLocalizedAttribute = WelmeBex.OBD2.Applications.LocalizedCategoryAttribute;
-using DisplayNameLocalizedAttribute = WelmeBex.OBD2.Applications.LocalizedDisplayNameAttribute;
-using DescriptionLocalizedAttribute = WelmeBex.OBD2.Applications.LocalizedDescriptionAttribute;
 
 namespace WelmeBex.OBD2.Applications
 {
@@ -21,9 +18,9 @@ namespace WelmeBex.OBD2.Applications
 
     #region Appearance
 
-    [DisplayNameLocalized("DisplayName_Text")]
-    [DescriptionLocalized("Description_Text")]
-    [CategoryLocalized("Category_Appearance")]
+    [LocalizedDisplayName("DisplayName_Text")]
+    [LocalizedDescription("Description_Text")]
+    [LocalizedCategory("Category_Appearance")]
     public string Text
     {
       get
@@ -37,9 +34,9 @@ namespace WelmeBex.OBD2.Applications
       }
     }
 
-    [DisplayNameLocalized("DisplayName_Font")]
-    [DescriptionLocalized("Description_Font")]
-    [CategoryLocalized("Category_Appearance")]
+    [LocalizedDisplayName("DisplayName_Font")]
+    [LocalizedDescription("Description_Font")]
+    [LocalizedCategory("Category_Appearance")]
     public Font Font
     {
       get
@@ -57,9 +54,9 @@ namespace WelmeBex.OBD2.Applications
       }
     }
 
-    [DisplayNameLocalized("DisplayName_TextAlign")]
-    [DescriptionLocalized("Description_TextAlign")]
-    [CategoryLocalized("Category_Appearance")]
+    [LocalizedDisplayName("DisplayName_TextAlign")]
+    [LocalizedDescription("Description_TextAlign")]
+    [LocalizedCategory("Category_Appearance")]
     public ContentAlignment TextAlign
     {
       get
@@ -72,9 +69,9 @@ namespace WelmeBex.OBD2.Applications
       }
     }
 
-    [DisplayNameLocalized("DisplayName_TextColor")]
-    [DescriptionLocalized("Description_TextColor")]
-    [CategoryLocalized("Category_Appearance")]
+    [LocalizedDisplayName("DisplayName_TextColor")]
+    [LocalizedDescription("Description_TextColor")]
+    [LocalizedCategory("Category_Appearance")]
     public Color TextColor
     {
       get

@@ -6,7 +6,6 @@
 using System.Drawing;
 using System.Drawing.Design;
 using App.Options;
-using L10NDescriptionAttribute = WelmeBex.OBD2.Applications.LocalizedDescriptionAttribute;
 
 namespace WelmeBex.OBD2.Applications
 {
@@ -24,7 +23,7 @@ namespace WelmeBex.OBD2.Applications
       }
 
       [LocalizedCategory( "Category_Layout")]
-      [L10NDescription( "Description_Location" )]
+      [LocalizedDescription( "Description_Location" )]
       [LocalizedDisplayName( "DisplayName_Location" )]
       public Point Location
       {
@@ -40,7 +39,7 @@ namespace WelmeBex.OBD2.Applications
 
       [LocalizedCategory( "Category_Layout")]
       [LocalizedDisplayName( "DisplayName_Size" )]
-      [L10NDescription( "Description_Size" )]
+      [LocalizedDescription( "Description_Size" )]
       public Size Size
       {
          get
