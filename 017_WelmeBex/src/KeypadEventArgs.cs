@@ -1,6 +1,5 @@
 /*
- * Event data carrying one Key, fixed at construction; the Key property reads it back through
- * KeyAccessor.
+ * Event data carrying one Key, fixed at construction.
  */
 using System;
 using WelmeBex.Controls;
@@ -12,18 +11,11 @@ public class KeypadEventArgs : EventArgs
 	{
 		get
 		{
-			return KeypadEventArgs.KeyAccessor.GetKey(this);
+			return this.key;
 		}
 	}
 	public KeypadEventArgs(Key key)
 	{
 		this.key = key;
-	}
-	internal sealed class KeyAccessor
-	{
-		internal static Key GetKey(KeypadEventArgs e)
-		{
-			return e.key;
-		}
 	}
 }
