@@ -380,8 +380,7 @@ namespace WelmeBex.Controls
 			{
 				// The whole Keys value, including any modifier bits, is sent unchanged as the
 				// WM_KEYDOWN wParam with an lParam of 0.
-				int iAscii = (int)keys;
-				WinApi.SendMessageA(m_hExtWnd, (int)WinApi.Ex.WmKeydown.WM_KEYDOWN, iAscii, 0);
+				WinApi.SendMessageA(m_hExtWnd, WinApi.Constants.WindowMessages.WM_KEYDOWN, (int)keys, 0);
 			}
 		}
 

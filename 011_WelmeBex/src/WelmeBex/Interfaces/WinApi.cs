@@ -209,9 +209,9 @@ namespace WelmeBex.Interfaces
 		/// Named Win32 constants; WS_CAPTION here equals WS_BORDER | WS_DLGFRAME (8388608 + 4194304
 		/// = 12582912).
 		/// </summary>
-		internal static class Ex
+		internal static class Constants
 		{
-			public static class WmKeydown
+			public static class WindowMessages
 			{
 				public const int WM_KEYDOWN = 256;
 			}
@@ -230,7 +230,7 @@ namespace WelmeBex.Interfaces
 				public const int GWL_STYLE = -16;
 			}
 
-			public static class WsfWindowStyle
+			public static class WindowStyles
 			{
 				public const int WS_CHILD = 1073741824;
 
@@ -288,9 +288,9 @@ namespace WelmeBex.Interfaces
 				{
 					// -12845057 is the complement of WS_CAPTION | WS_THICKFRAME (12582912 + 262144
 					// = 12845056), so the AND clears both and keeps every other style bit.
-					int windowLongA = WinApi.Relay.GetWindowLongA(windowHandle, -16);
+					int windowLongA = WinApi.Relay.GetWindowLongA(windowHandle, WinApi.Constants.GetWindowLongCmds.GWL_STYLE);
 					int num = windowLongA & -12845057;
-					WinApi.Relay.SetWindowLongA(windowHandle, -16, num);
+					WinApi.Relay.SetWindowLongA(windowHandle, WinApi.Constants.GetWindowLongCmds.GWL_STYLE, num);
 					// Redraws the non-client area so the dropped caption shows without waiting for
 					// another repaint.
 					WinApi.Relay.DrawMenuBar(windowHandle);
@@ -298,11 +298,11 @@ namespace WelmeBex.Interfaces
 
 				internal static void RestoreCaption(IntPtr windowHandle)
 				{
-					int windowLongA = WinApi.Relay.GetWindowLongA(windowHandle, -16);
+					int windowLongA = WinApi.Relay.GetWindowLongA(windowHandle, WinApi.Constants.GetWindowLongCmds.GWL_STYLE);
 					// Sets both bits back unconditionally, so a window that never had a thick
 					// frame gains one here.
 					int num = windowLongA | 12845056;
-					WinApi.Relay.SetWindowLongA(windowHandle, -16, num);
+					WinApi.Relay.SetWindowLongA(windowHandle, WinApi.Constants.GetWindowLongCmds.GWL_STYLE, num);
 					WinApi.Relay.DrawMenuBar(windowHandle);
 				}
 			}
@@ -504,13 +504,12 @@ namespace WelmeBex.Interfaces
 
 			internal static void SetWindowVisible(IntPtr windowHandle, bool visible)
 			{
-				// Command 1 is SW_SHOW and 0 is SW_HIDE.
 				if (visible)
 				{
-					WinApi.ShowWindow(windowHandle, 1);
+					WinApi.ShowWindow(windowHandle, WinApi.Constants.ShowWindowCmds.SW_SHOW);
 					return;
 				}
-				WinApi.ShowWindow(windowHandle, 0);
+				WinApi.ShowWindow(windowHandle, WinApi.Constants.ShowWindowCmds.SW_HIDE);
 			}
 		}
 	}
