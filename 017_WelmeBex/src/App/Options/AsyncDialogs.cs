@@ -15,14 +15,9 @@ namespace App.Options
 		{
 			return TaskRunner.RunOnUiThread<bool>(delegate()
 			{
-				bool flag = true;
 				// The warning text takes the app title as its first format argument.
 				string text = string.Format(Strings.ClearTroubleCodesEngineRunningWarning, MainForm.AppTitle);
-				if (MessageBox.Show(control, text, Strings.ClearTroubleCodesCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
-				{
-					flag = false;
-				}
-				return flag;
+				return MessageBox.Show(control, text, Strings.ClearTroubleCodesCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != DialogResult.No;
 			});
 		}
 

@@ -59,11 +59,9 @@ namespace App.Text
 			// one per part.
 			object format = StringDecoder.fio();
 			object[] array = new object[2];
-			T0 t = this.first;
 			// Null parts are passed as null, which string.Format renders as empty text.
-			array[0] = ((t != null) ? t.ToString() : null);
-			T1 t2 = this.second;
-			array[1] = ((t2 != null) ? t2.ToString() : null);
+			array[0] = this.first?.ToString();
+			array[1] = this.second?.ToString();
 			// A null provider means the current culture's formatting applies.
 			return string.Format(null, (string)format, array);
 		}
@@ -123,10 +121,8 @@ namespace App.Text
 		{
 			object format = StringDecoder.fin();
 			object[] array = new object[2];
-			T0 t = this.first;
-			array[0] = ((t != null) ? t.ToString() : null);
-			T1 t2 = this.second;
-			array[1] = ((t2 != null) ? t2.ToString() : null);
+			array[0] = this.first?.ToString();
+			array[1] = this.second?.ToString();
 			return string.Format(null, (string)format, array);
 		}
 
