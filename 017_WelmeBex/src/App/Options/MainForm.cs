@@ -938,18 +938,18 @@ namespace App.Options {
                 base.OnClosing(e);
                 return;
             }
-            bool flag = true;
+            bool closeAllowed = true;
             // Closing through CloseMainForm sets isAppAutomaticallyClosing and skips this prompt.
             if (host.Preferences.General.PromptOnExit && !isAppAutomaticallyClosing) {
                 using (var childForm = new WelmeBex.PopupDialogForm(true)) {
                     WelmeBex.Controls.DisclaimerDisplay closeFormPrompt = new WelmeBex.Controls.DisclaimerDisplay { WarningMessage = Strings.ConfirmExitText, ShowDisplayNextTimeCheckBox = true };
                     childForm.SetUserControl(closeFormPrompt);
                     if (childForm.ShowDialog(this) == DialogResult.Cancel)
-                        flag = false;
+                        closeAllowed = false;
                     host.Preferences.General.PromptOnExit = closeFormPrompt.DisplayNextTime;
                 }
             }
-            if (!flag) {
+            if (!closeAllowed) {
                 e.Cancel = true;
                 navLinkBar.SelectLink(preferences.SensorSettings.Title);
                 return;
