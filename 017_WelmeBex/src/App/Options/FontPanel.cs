@@ -84,7 +84,7 @@ namespace App.Options
 		{
 			var ret = new FontPanel();
 			FormSerializer.CopyState(this, ret);
-			// Size is copied separately because WriteReport saves only the two fonts.
+			// Size is copied separately because WriteSettings saves only the two fonts.
 			ret.Size = Size;
 			return ret;
 		}
@@ -156,7 +156,7 @@ namespace App.Options
 		/// </summary>
 		/// <param name="writer">An XMLTextWriter to write to.</param>
 		/// <param name="cultureToUse">The culture info for cross language data exchange.</param>
-		public void WriteReport(XmlWriter writer, CultureInfo cultureToUse)
+		public void WriteSettings(XmlWriter writer, CultureInfo cultureToUse)
 		{
 			// Only the two fonts are saved; the content and the sub panel's other settings are not
 			// written.
@@ -174,7 +174,7 @@ namespace App.Options
 		/// </summary>
 		/// <param name="thisNode">An XML Node.</param>
 		/// <param name="cultureToUse">The culture info to restore with.</param>
-		public void ReadReport(XmlNode thisNode, CultureInfo cultureToUse)
+		public void ReadSettings(XmlNode thisNode, CultureInfo cultureToUse)
 		{
 			// Any element other than the two fonts is ignored, so reading a readout panel's node
 			// applies only its fonts.

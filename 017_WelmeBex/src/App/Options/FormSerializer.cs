@@ -24,13 +24,13 @@ namespace App.Options
                 XmlWriter writer = new XmlTextWriter(stream, Encoding.UTF8);
                 writer.WriteStartDocument();
                 writer.WriteStartElement((string)StringDecoder.fgh());
-                source.WriteReport(writer, culture);
+                source.WriteSettings(writer, culture);
                 writer.WriteEndElement();
                 writer.Flush();
                 stream.Seek(0L, SeekOrigin.Begin);
                 XmlDocument document = new XmlDocument();
                 document.Load(stream);
-                target.ReadReport(document[(string)StringDecoder.fgh()], culture);
+                target.ReadSettings(document[(string)StringDecoder.fgh()], culture);
             }
         }
 

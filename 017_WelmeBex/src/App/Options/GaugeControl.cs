@@ -79,9 +79,9 @@ namespace App.Options
         /// <summary>
         /// Function to write XML from current control info.
         /// </summary>
-        public virtual void WriteReport(XmlWriter writer, CultureInfo ci)
+        public virtual void WriteSettings(XmlWriter writer, CultureInfo ci)
         {
-            // The face writes its own content inside this wrapper element; ReadReport looks for
+            // The face writes its own content inside this wrapper element; ReadSettings looks for
             // the same element name, so the two must stay matched.
             writer.WriteStartElement((string)StringDecoder.exf());
             _Image.ToXml(writer, ci);
@@ -91,7 +91,7 @@ namespace App.Options
         /// <summary>
         /// Function to read from XML.
         /// </summary>
-        public virtual void ReadReport(XmlNode xDoc, CultureInfo ci)
+        public virtual void ReadSettings(XmlNode xDoc, CultureInfo ci)
         {
             // Only direct children are scanned and unknown elements are ignored; if the wrapper
             // appears twice, the last one read wins.

@@ -287,10 +287,10 @@ namespace App.Options
 		/// </summary>
 		/// <param name="writer">An XMLTextWriter to write to.</param>
 		/// <param name="cultureToUse">The culture info for cross language data exchange.</param>
-		public void WriteReport(XmlWriter writer, CultureInfo cultureToUse)
+		public void WriteSettings(XmlWriter writer, CultureInfo cultureToUse)
 		{
 			writer.WriteStartElement((string)StringDecoder.DatabaseElement());
-			// The pid definition is written first, and ReadReport restores it after all other
+			// The pid definition is written first, and ReadSettings restores it after all other
 			// settings.
 			LoggableItem.SaveItem(pidDefinition, writer, cultureToUse);
 			writer.WriteEndElement();
@@ -364,7 +364,7 @@ namespace App.Options
 		/// </summary>
 		/// <param name="thisNode">An XML Node.</param>
 		/// <param name="cultureToUse">The culture info to restore with.</param>
-		public void ReadReport(XmlNode thisNode, CultureInfo cultureToUse)
+		public void ReadSettings(XmlNode thisNode, CultureInfo cultureToUse)
 		{
 			// Unknown elements are ignored, and the database element is restored after this loop.
 			foreach (XmlNode theNode in thisNode)

@@ -77,7 +77,7 @@ namespace App.Options
 
 		public PowerBarControl()
 		{
-			// Starts with the default reading so Description and WriteReport have a selection before
+			// Starts with the default reading so Description and WriteSettings have a selection before
 			// any is loaded.
 			m_pDescr = new PIDLoggableItem(PID.SAE.EngineRPM);
 
@@ -182,7 +182,7 @@ namespace App.Options
 
 		#region Serialize
 
-		public void WriteReport(System.Xml.XmlWriter wsr, CultureInfo ci)
+		public void WriteSettings(System.Xml.XmlWriter wsr, CultureInfo ci)
 		{
 			wsr.WriteStartElement((string)StringDecoder.PidParameterElement());
 			LoggableItem.SaveItem(m_pDescr, wsr, ci);
@@ -200,7 +200,7 @@ namespace App.Options
 			wsr.WriteString(base.LabelText); 
 			wsr.WriteEndElement();			
 		}
-		public void ReadReport(System.Xml.XmlNode node, CultureInfo ci)
+		public void ReadSettings(System.Xml.XmlNode node, CultureInfo ci)
 		{
 			foreach(XmlNode cn in node)
 			{

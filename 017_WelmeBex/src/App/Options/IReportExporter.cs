@@ -11,9 +11,9 @@ namespace App.Options
 	/// </summary>
 	public interface IDashboardItem : IImageReceiver, IDataConsumer, IDisposable
 	{
-		void WriteReport(XmlWriter xmlWriter, CultureInfo culture);
+		void WriteSettings(XmlWriter xmlWriter, CultureInfo culture);
 
-		void ReadReport(XmlNode xmlSettings, CultureInfo culture);
+		void ReadSettings(XmlNode xmlSettings, CultureInfo culture);
 
 		Control OwnerControl { get; }
 

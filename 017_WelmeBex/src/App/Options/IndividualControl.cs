@@ -132,9 +132,9 @@ namespace App.Options
 		#region Composite serialization
 
 		/// <summary>
-		/// Only the two fonts are saved; ReadReport reads back the same two elements.
+		/// Only the two fonts are saved; ReadSettings reads back the same two elements.
 		/// </summary>
-		public void WriteReport(XmlWriter wsr, CultureInfo ci)
+		public void WriteSettings(XmlWriter wsr, CultureInfo ci)
 		{
 			wsr.WriteStartElement((string)StringDecoder.FontElement());
 			wsr.WriteString(FormSerializer.FontToString(Font, ci));
@@ -144,7 +144,7 @@ namespace App.Options
 			wsr.WriteString(FormSerializer.FontToString(TitleFont, ci));
 			wsr.WriteEndElement();
 		}
-		public void ReadReport(XmlNode node, CultureInfo ci)
+		public void ReadSettings(XmlNode node, CultureInfo ci)
 		{
 			// Unknown elements are skipped, and an element that is not there keeps the current
 			// font.

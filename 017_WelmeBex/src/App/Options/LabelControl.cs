@@ -217,7 +217,7 @@ namespace App.Options
         /// <summary>
         /// Function to write XML from current control info.
         /// </summary>
-        public virtual void WriteReport(XmlWriter writer, CultureInfo ci)
+        public virtual void WriteSettings(XmlWriter writer, CultureInfo ci)
         {
             writer.WriteStartElement((string)StringDecoder.exa());
             writer.WriteString(this.Text);
@@ -239,7 +239,7 @@ namespace App.Options
         /// <summary>
         /// Function to read from XML.
         /// </summary>
-        public virtual void ReadReport(XmlNode xDoc, CultureInfo ci)
+        public virtual void ReadSettings(XmlNode xDoc, CultureInfo ci)
         {
             // Elements may come in any order and unknown ones are skipped; a bad alignment name
             // makes Enum.Parse throw.

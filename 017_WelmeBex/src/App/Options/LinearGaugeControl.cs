@@ -31,7 +31,7 @@ namespace App.Options
         private LayoutPropertyBase descriptor;
 
         /// <summary>
-        /// Starts with a default item; ReadReport falls back to the same item when none can be
+        /// Starts with a default item; ReadSettings falls back to the same item when none can be
         /// read.
         /// </summary>
         private LoggableItem intakeSensor = new PIDLoggableItem(PID.SAE.EngineRPM);
@@ -194,16 +194,16 @@ namespace App.Options
             ((System.ComponentModel.Component)this).Dispose();
         }
 
-        public void WriteReport(XmlWriter writer, CultureInfo ci)
+        public void WriteSettings(XmlWriter writer, CultureInfo ci)
         {
-            // The item is written first, inside its own element; ReadReport looks it up by name,
+            // The item is written first, inside its own element; ReadSettings looks it up by name,
             // so the order does not matter when loading.
             writer.WriteStartElement((string)StringDecoder.ewp());
             LoggableItem.SaveItem(this.intakeSensor, writer, ci);
             writer.WriteEndElement();
             writer.WriteStartElement((string)StringDecoder.ebm());
             // Numbers are written with the given culture and read back with the same one in
-            // ReadReport.
+            // ReadSettings.
             writer.WriteString(base.MinValue.ToString(ci));
             writer.WriteEndElement();
             writer.WriteStartElement((string)StringDecoder.ebn());
@@ -235,7 +235,7 @@ namespace App.Options
             writer.WriteEndElement();
         }
 
-        public void ReadReport(XmlNode xDoc, CultureInfo ci)
+        public void ReadSettings(XmlNode xDoc, CultureInfo ci)
         {
             // The item element is skipped here and read after the loop from the whole node.
             foreach (XmlNode xmlNode1 in xDoc)
@@ -265,7 +265,7 @@ namespace App.Options
             }
 
             // The newer item element takes priority; otherwise the item element written by
-            // WriteReport is used.
+            // WriteSettings is used.
             if (xDoc[(string)StringDecoder.DecodeText111()] != null)
                 this.Value = new PIDLoggableItem(PID.FromXml(xDoc[(string)StringDecoder.DecodeText111()], ci));
             else

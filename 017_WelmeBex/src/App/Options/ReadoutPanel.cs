@@ -55,7 +55,7 @@ namespace App.Options
 			// An empty name makes UpdateNameDisplay show the display text alone, without the pair
 			// format.
 			pidName = string.Empty;
-			// Starts from the default pid so Value, DescriptionText and WriteReport have a
+			// Starts from the default pid so Value, DescriptionText and WriteSettings have a
 			// definition before any layout is read.
 			pidDefinition = new PIDLoggableItem(PID.SAE.EngineRPM);
 			InitializeComponent();
@@ -108,7 +108,7 @@ namespace App.Options
 			// Only the saved state is copied, so the copy has no host and shows no live values
 			// until Consume is called on it.
 			FormSerializer.CopyState(this, ret);
-			// Size is set separately because it is not among the values WriteReport saves.
+			// Size is set separately because it is not among the values WriteSettings saves.
 			ret.Size = Size;
 			return ret;
 		}
@@ -129,7 +129,7 @@ namespace App.Options
 		private void UpdateNameDisplay(string displayText)
 		{
 			// A computed value replaces any user-set name with the text for its kind, and that
-			// replacement stays in pidName, so it is saved by WriteReport.
+			// replacement stays in pidName, so it is saved by WriteSettings.
 			var computed = pidDefinition as WelmeBex.Utilities.FuelLoggableItem;
 			if (computed != null)
 			{
@@ -281,7 +281,7 @@ namespace App.Options
 		/// </summary>
 		/// <param name="writer">An XmlTextWriter to write to.</param>
 		/// <param name="cultureToUse">The culture info for cross language data exchange.</param>
-		public void WriteReport(XmlWriter writer, CultureInfo cultureToUse)
+		public void WriteSettings(XmlWriter writer, CultureInfo cultureToUse)
 		{
 			writer.WriteStartElement((string)StringDecoder.DatabaseElement());
 			// The pid definition is written first, inside its own element, and is read back after
@@ -294,7 +294,7 @@ namespace App.Options
 			writer.WriteEndElement();
 
 			writer.WriteStartElement((string)StringDecoder.DecimalsElement());
-			// Numbers are written in the given culture; ReadReport must parse them with the same
+			// Numbers are written in the given culture; ReadSettings must parse them with the same
 			// culture.
 			writer.WriteString(DecimalPlaces.ToString(cultureToUse));
 			writer.WriteEndElement();
@@ -317,7 +317,7 @@ namespace App.Options
 		/// </summary>
 		/// <param name="thisNode">An XML Node.</param>
 		/// <param name="cultureToUse">The culture info to restore with.</param>
-		public void ReadReport(XmlNode thisNode, CultureInfo cultureToUse)
+		public void ReadSettings(XmlNode thisNode, CultureInfo cultureToUse)
 		{
 			// Unknown elements are ignored, and the database element is skipped in this loop and
 			// read after it.

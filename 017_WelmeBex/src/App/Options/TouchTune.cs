@@ -205,9 +205,9 @@ namespace App.Options
 
 		#region Serialize
 
-		public override void WriteReport(XmlWriter wsr, CultureInfo ci)
+		public override void WriteSettings(XmlWriter wsr, CultureInfo ci)
 		{
-			base.WriteReport(wsr, ci);
+			base.WriteSettings(wsr, ci);
 
 			wsr.WriteStartElement((string)StringDecoder.PidParameterElement());
 			LoggableItem.SaveItem(m_wPrm, wsr, ci);
@@ -224,12 +224,12 @@ namespace App.Options
 		}
 
 		/// <summary>
-		/// Reads back what WriteReport wrote: the label's own settings, then the reading, the
+		/// Reads back what WriteSettings wrote: the label's own settings, then the reading, the
 		/// display-value-only flag and the decimals.
 		/// </summary>
-		public override void ReadReport(XmlNode node, CultureInfo ci)
+		public override void ReadSettings(XmlNode node, CultureInfo ci)
 		{
-			base.ReadReport(node, ci);
+			base.ReadSettings(node, ci);
 			foreach (XmlNode cn in node)
 			{
 				if (cn.Name == (string)StringDecoder.DisplayValueOnlyElement())

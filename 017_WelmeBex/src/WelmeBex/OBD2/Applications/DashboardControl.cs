@@ -180,7 +180,7 @@ namespace WelmeBex.OBD2.Applications
             {
                 case Strings.DStringCircularReading:
                     dashboardItem = new DashboardCircularGauge();
-                    dashboardItem.ReadReport(childNode, cultureInfo);
+                    dashboardItem.ReadSettings(childNode, cultureInfo);
                     break;
 
                 // Two tags load as a digital display, but DashboardItemToType always saves
@@ -189,42 +189,42 @@ namespace WelmeBex.OBD2.Applications
                 case Strings.DStringDigitalDisplay:
                 case Strings.DStringDisplay:
                     dashboardItem = new DashboardDigitalDisplay();
-                    dashboardItem.ReadReport(childNode, cultureInfo);
+                    dashboardItem.ReadSettings(childNode, cultureInfo);
                     break;
 
                 case Strings.DStringIndicator:
                     dashboardItem = new DashboardIndicator();
-                    dashboardItem.ReadReport(childNode, cultureInfo);
+                    dashboardItem.ReadSettings(childNode, cultureInfo);
                     break;
 
                 case Strings.DStringNamedBar:
                     dashboardItem = new DashboardNamedBar();
-                    dashboardItem.ReadReport(childNode, cultureInfo);
+                    dashboardItem.ReadSettings(childNode, cultureInfo);
                     break;
 
                 case Strings.DStringRadialGuage:
                     dashboardItem = new DashboardRadialGauge();
-                    dashboardItem.ReadReport(childNode, cultureInfo);
+                    dashboardItem.ReadSettings(childNode, cultureInfo);
                     break;
 
                 case Strings.DStringStrip:
                     dashboardItem = new DashboardStrip();
-                    dashboardItem.ReadReport(childNode, cultureInfo);
+                    dashboardItem.ReadSettings(childNode, cultureInfo);
                     break;
 
                 case Strings.DStringThermometer:
                     dashboardItem = new DashboardThermometer();
-                    dashboardItem.ReadReport(childNode, cultureInfo);
+                    dashboardItem.ReadSettings(childNode, cultureInfo);
                     break;
 
                 case Strings.DStringVerticalBar:
                     dashboardItem = new DashboardVerticalBar();
-                    dashboardItem.ReadReport(childNode, cultureInfo);
+                    dashboardItem.ReadSettings(childNode, cultureInfo);
                     break;
 
                 case Strings.DStringCombo:
                     dashboardItem = new DashboardCombo();
-                    dashboardItem.ReadReport(childNode, cultureInfo);
+                    dashboardItem.ReadSettings(childNode, cultureInfo);
                     break;
 
                 default:

@@ -18,7 +18,7 @@ namespace WelmeBex.OBD2.Applications {
         public static void XmlClone(IDashboardItem oldItem, IDashboardItem newItem) {
             using (System.IO.MemoryStream ms = new System.IO.MemoryStream()) {
                 // The same invariant culture is used for writing and for reading, so numbers that
-                // WriteReport formats are parsed back the same way by ReadReport.
+                // WriteSettings formats are parsed back the same way by ReadSettings.
                 CultureInfo xmlCI = CultureInfo.InvariantCulture;
 
                 XmlWriter xw = new XmlTextWriter(ms, Encoding.UTF8);
@@ -26,7 +26,7 @@ namespace WelmeBex.OBD2.Applications {
                 xw.WriteStartDocument();
                 xw.WriteStartElement(XmlSectionTags.Item);
                 
-                oldItem.WriteReport(xw, xmlCI);
+                oldItem.WriteSettings(xw, xmlCI);
 
                 xw.WriteEndElement();
                 // Flush moves the buffered output into the stream before it is rewound; without
@@ -38,8 +38,8 @@ namespace WelmeBex.OBD2.Applications {
                 XmlDocument xdoc = new XmlDocument();
                 xdoc.XmlResolver = null;
                 xdoc.Load(ms);
-                // ReadReport receives the Item root element that wraps everything WriteReport wrote.
-                newItem.ReadReport(xdoc[XmlSectionTags.Item], xmlCI);
+                // ReadSettings receives the Item root element that wraps everything WriteSettings wrote.
+                newItem.ReadSettings(xdoc[XmlSectionTags.Item], xmlCI);
             }
         }
 

@@ -243,7 +243,7 @@ namespace WelmeBex.OBD2.Applications
                         continue;
                     }
                     IDashboardItem item = (IDashboardItem)Activator.CreateInstance(type);
-                    item.ReadReport(node, cultureInfo);
+                    item.ReadSettings(node, cultureInfo);
                     item.OwnerControl.Bounds = new Rectangle(
                         ReadInt(node, XmlSectionTags.X, 0), ReadInt(node, XmlSectionTags.Y, 0),
                         ReadInt(node, XmlSectionTags.Width, item.OwnerControl.Width), ReadInt(node, XmlSectionTags.Height, item.OwnerControl.Height));
@@ -286,7 +286,7 @@ namespace WelmeBex.OBD2.Applications
                     writer.WriteAttributeString(XmlSectionTags.Y, control.Top.ToString(cultureInfo));
                     writer.WriteAttributeString(XmlSectionTags.Width, control.Width.ToString(cultureInfo));
                     writer.WriteAttributeString(XmlSectionTags.Height, control.Height.ToString(cultureInfo));
-                    item.WriteReport(writer, cultureInfo);
+                    item.WriteSettings(writer, cultureInfo);
                     writer.WriteEndElement();
                 }
                 writer.WriteEndElement();
