@@ -1211,10 +1211,10 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
                 }
 
                 EmissionsConstantsEditorSelectorOption option = selector.SelectedOption;
-                ValueSource source = option == EmissionsConstantsEditorSelectorOption.EditExisting ? ValueSource.First : option == EmissionsConstantsEditorSelectorOption.RemoveExisting ? ValueSource.Second : ValueSource.Third;
-                // Second removes the current standard and saves the rest without opening the
+                EmissionsStandardAction action = option == EmissionsConstantsEditorSelectorOption.EditExisting ? EmissionsStandardAction.EditExisting : option == EmissionsConstantsEditorSelectorOption.RemoveExisting ? EmissionsStandardAction.RemoveExisting : EmissionsStandardAction.CreateNew;
+                // RemoveExisting removes the current standard and saves the rest without opening the
                 // editor.
-                if (source == ValueSource.Second)
+                if (action == EmissionsStandardAction.RemoveExisting)
                 {
                     SigningKeyStore.RemoveVehicle(info);
                     SigningKeyStore.Save(DefaultFilePath);
@@ -1223,9 +1223,9 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
                 else
                 {
                     MonitorOptionsPanel editor = new MonitorOptionsPanel();
-                    // First edits the current vehicle; any other source starts the editor from
+                    // EditExisting edits the current vehicle; any other action starts the editor from
                     // a new default value.
-                    if (source == ValueSource.First)
+                    if (action == EmissionsStandardAction.EditExisting)
                     {
                         editor.Options = info;
                     }

@@ -1,12 +1,13 @@
 namespace App.Options
 {
 	/// <summary>
-	/// Three-valued value source.
+	/// What the readiness page does with the emissions standard chosen in the selector: edit it,
+	/// remove it, or create a new one.
 	/// </summary>
-	internal enum ValueSource
+	internal enum EmissionsStandardAction
 	{
-		First = 0,
-		Second = 1,
-		Third = 2
+		EditExisting = 0,
+		RemoveExisting = 1,
+		CreateNew = 2
 	}
 }
