@@ -654,7 +654,7 @@ namespace WelmeBex.Tests
             program.Run(form =>
             {
                 TestPlugin plugin = new TestPlugin();
-                ConstructorInfo descriptor = RunningProgram.Program.GetType("c.PluginDescriptor", true).GetConstructors(RunningProgram.Members)[0];
+                ConstructorInfo descriptor = RunningProgram.Program.GetType("App.Options.PluginDescriptor", true).GetConstructors(RunningProgram.Members)[0];
                 object found = descriptor.Invoke(new object[] { typeof(TestPlugin).Assembly.Location, typeof(TestPlugin).FullName, plugin });
                 PluginCollection plugins = (PluginCollection)RunningProgram.Field(form, "pluginCollection");
                 ((IList)RunningProgram.Field(plugins, "Plugins")).Add(found);

@@ -2348,8 +2348,8 @@ namespace App.Options {
         private void LoadPages() {
             try {
                 int linkCount = navLinkBar.LinkCount;
-                pluginCollection = new PluginCollection(global::c.PluginDescriptor.DiscoverPlugins(Application.StartupPath, pluginFolderName));
-                foreach (global::c.PluginDescriptor plugin in pluginCollection.Plugins)
+                pluginCollection = new PluginCollection(PluginDescriptor.DiscoverPlugins(Application.StartupPath, pluginFolderName));
+                foreach (PluginDescriptor plugin in pluginCollection.Plugins)
                     plugin.Plugin.Initialize((WelmeBex.Plugin.IPluginHost)this);
                 if (navLinkBar.LinkCount > linkCount && navLinkBar.LayoutMode > LayoutOption.Third)
                     navLinkBar.LayoutMode = LayoutOption.Third;

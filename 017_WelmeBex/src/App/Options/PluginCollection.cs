@@ -7,11 +7,11 @@ namespace App.Options
 	/// </summary>
 	public class PluginCollection
 	{
-		internal PluginCollection(List<global::c.PluginDescriptor> plugins)
+		internal PluginCollection(List<PluginDescriptor> plugins)
 		{
 			Plugins = plugins;
 		}
 
-		internal List<global::c.PluginDescriptor> Plugins { get; private set; }
+		internal List<PluginDescriptor> Plugins { get; private set; }
 	}
 }

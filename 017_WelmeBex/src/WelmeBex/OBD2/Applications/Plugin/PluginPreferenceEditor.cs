@@ -46,7 +46,7 @@ namespace WelmeBex.OBD2.Applications.Plugin
                 m_primaryLayout.Controls.Clear();
                 m_primaryLayout.RowStyles.Clear();
                 m_rows.Clear();
-                List<c.PluginDescriptor> descriptors = plugins != null ? plugins.Plugins : null;
+                List<App.Options.PluginDescriptor> descriptors = plugins != null ? plugins.Plugins : null;
                 int count = descriptors != null ? descriptors.Count : 0;
                 m_primaryLayout.RowCount = count + 1;
                 m_primaryLayout.AutoScroll = true;
@@ -68,7 +68,7 @@ namespace WelmeBex.OBD2.Applications.Plugin
                 log.ScrollBars = ScrollBars.Both;
                 log.WordWrap = false;
                 log.Dock = DockStyle.Fill;
-                log.Lines = c.PluginDescriptor.Errors.ToArray();
+                log.Lines = App.Options.PluginDescriptor.Errors.ToArray();
                 m_secondaryLayout.Controls.Clear();
                 m_secondaryLayout.Controls.Add(log, 0, 0);
             }

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 
-namespace c
+namespace App.Options
 {
     /// <summary>
     /// Describes a plugin type found in an assembly.
