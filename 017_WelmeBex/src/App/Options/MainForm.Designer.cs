@@ -44,18 +44,18 @@ namespace App.Options {
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator16;
         private System.Windows.Forms.ToolStripMenuItem mnuCheckForUpdates;
         private System.Windows.Forms.ToolStripContainer tscTopContainer;
-        private global::d.StatusPanelBar sbLabelBar;
-        private global::d.StatusPanel statusPanel01;
-        private global::d.StatusPanel statusPanel02;
-        private global::d.StatusPanel statusPanel03;
-        private global::d.StatusPanel statusPanel04;
-        private global::d.StatusPanel statusPanel05;
-        private global::d.StatusPanel statusPanel06;
-        private global::d.StatusPanel statusPanel07;
-        private global::d.StatusPanel statusPanel08;
-        private global::d.StatusPanel statusPanel09;
-        private global::d.StatusPanel statusPanel10;
-        private global::d.StatusPanel statusPanel11;
-        private global::d.StatusPanel statusPanel12;
+        private global::App.Common.StatusPanelBar sbLabelBar;
+        private global::App.Common.StatusPanel statusPanel01;
+        private global::App.Common.StatusPanel statusPanel02;
+        private global::App.Common.StatusPanel statusPanel03;
+        private global::App.Common.StatusPanel statusPanel04;
+        private global::App.Common.StatusPanel statusPanel05;
+        private global::App.Common.StatusPanel statusPanel06;
+        private global::App.Common.StatusPanel statusPanel07;
+        private global::App.Common.StatusPanel statusPanel08;
+        private global::App.Common.StatusPanel statusPanel09;
+        private global::App.Common.StatusPanel statusPanel10;
+        private global::App.Common.StatusPanel statusPanel11;
+        private global::App.Common.StatusPanel statusPanel12;
     }
 }

@@ -72,7 +72,7 @@ namespace App.Options {
                 InitializeComponent();
                 pageControls = new Dictionary<string, Control>();
                 pageMenuItems = new Dictionary<string, ToolStripMenuItem>();
-                statusBar = new StatusBarController(sbLabelBar, new Dictionary<string, global::d.StatusPanel> {
+                statusBar = new StatusBarController(sbLabelBar, new Dictionary<string, global::App.Common.StatusPanel> {
                     { StatusBarController.StatusBarNames.Interface, statusPanel01 },
                     { StatusBarController.StatusBarNames.Ecu, statusPanel02 },
                     { StatusBarController.StatusBarNames.Rate, statusPanel03 },
@@ -1848,18 +1848,18 @@ namespace App.Options {
 
         private void InitializeComponent() {
             components = new System.ComponentModel.Container();
-            statusPanel01 = new global::d.StatusPanel(App.Common.Priority.Second);
-            statusPanel02 = new global::d.StatusPanel(App.Common.Priority.Second);
-            statusPanel03 = new global::d.StatusPanel(App.Common.Priority.First);
-            statusPanel04 = new global::d.StatusPanel(App.Common.Priority.Second);
-            statusPanel05 = new global::d.StatusPanel(App.Common.Priority.First);
-            statusPanel06 = new global::d.StatusPanel(App.Common.Priority.First);
-            statusPanel07 = new global::d.StatusPanel(App.Common.Priority.First);
-            statusPanel08 = new global::d.StatusPanel(App.Common.Priority.First);
-            statusPanel09 = new global::d.StatusPanel(App.Common.Priority.First);
-            statusPanel10 = new global::d.StatusPanel(App.Common.Priority.Fourth);
-            statusPanel11 = new global::d.StatusPanel(App.Common.Priority.Third);
-            statusPanel12 = new global::d.StatusPanel(App.Common.Priority.Second);
+            statusPanel01 = new global::App.Common.StatusPanel(App.Common.Priority.Second);
+            statusPanel02 = new global::App.Common.StatusPanel(App.Common.Priority.Second);
+            statusPanel03 = new global::App.Common.StatusPanel(App.Common.Priority.First);
+            statusPanel04 = new global::App.Common.StatusPanel(App.Common.Priority.Second);
+            statusPanel05 = new global::App.Common.StatusPanel(App.Common.Priority.First);
+            statusPanel06 = new global::App.Common.StatusPanel(App.Common.Priority.First);
+            statusPanel07 = new global::App.Common.StatusPanel(App.Common.Priority.First);
+            statusPanel08 = new global::App.Common.StatusPanel(App.Common.Priority.First);
+            statusPanel09 = new global::App.Common.StatusPanel(App.Common.Priority.First);
+            statusPanel10 = new global::App.Common.StatusPanel(App.Common.Priority.Fourth);
+            statusPanel11 = new global::App.Common.StatusPanel(App.Common.Priority.Third);
+            statusPanel12 = new global::App.Common.StatusPanel(App.Common.Priority.Second);
             tlpMainContent = new System.Windows.Forms.TableLayoutPanel();
             pnlPageContainer = new System.Windows.Forms.Panel();
             navLinkBar = new NavigationBar();
@@ -1901,7 +1901,7 @@ namespace App.Options {
             toolStripSeparator16 = new System.Windows.Forms.ToolStripSeparator();
             mnuCheckForUpdates = new System.Windows.Forms.ToolStripMenuItem();
             tscTopContainer = new System.Windows.Forms.ToolStripContainer();
-            sbLabelBar = new global::d.StatusPanelBar();
+            sbLabelBar = new global::App.Common.StatusPanelBar();
             mnuSkinEditor = new System.Windows.Forms.ToolStripMenuItem();
             mnuCustomize = new System.Windows.Forms.ToolStripMenuItem();
             tlpMainContent.SuspendLayout();
@@ -2257,7 +2257,7 @@ namespace App.Options {
             statusPanel10.Sizing = App.Common.StatusPanelSizing.Fixed;
             statusPanel11.Width = 40;
             statusPanel12.Width = 40;
-            sbLabelBar.AddPanels(new global::d.StatusPanel[] { statusPanel01, statusPanel02, statusPanel03, statusPanel04, statusPanel05, statusPanel07, statusPanel08, statusPanel09, statusPanel06, statusPanel10, statusPanel11, statusPanel12 });
+            sbLabelBar.AddPanels(new global::App.Common.StatusPanel[] { statusPanel01, statusPanel02, statusPanel03, statusPanel04, statusPanel05, statusPanel07, statusPanel08, statusPanel09, statusPanel06, statusPanel10, statusPanel11, statusPanel12 });
             sbLabelBar.Size = new System.Drawing.Size(763, 23);
             sbLabelBar.TabIndex = 1;
             // 
@@ -2754,8 +2754,8 @@ namespace App.Options {
         }
 
         internal class StatusBarController {
-            private readonly global::d.StatusPanelBar bar;
-            private readonly Dictionary<string, global::d.StatusPanel> panels;
+            private readonly global::App.Common.StatusPanelBar bar;
+            private readonly Dictionary<string, global::App.Common.StatusPanel> panels;
             private readonly StatusIndicator interfaceIndicator;
             private readonly StatusIndicator ecuIndicator;
             private readonly UserControl notificationIcon;
@@ -2767,7 +2767,7 @@ namespace App.Options {
             private bool debugLogging;
             private bool voltageVisible;
 
-            public StatusBarController(global::d.StatusPanelBar bar, Dictionary<string, global::d.StatusPanel> panels) {
+            public StatusBarController(global::App.Common.StatusPanelBar bar, Dictionary<string, global::App.Common.StatusPanel> panels) {
                 interfaceIndicator = new StatusIndicator();
                 ecuIndicator = new StatusIndicator();
                 this.bar = bar;

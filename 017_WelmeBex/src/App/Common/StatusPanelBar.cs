@@ -1,8 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
-using App.Common;
 
-namespace d
+namespace App.Common
 {
 	/// <summary>
 	/// The main window's status bar: a row of panels laid out left to right in the order they were
