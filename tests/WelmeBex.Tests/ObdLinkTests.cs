@@ -106,7 +106,7 @@ namespace WelmeBex.Tests
         private static object NewLink(string typeName)
         {
             Assembly engine = typeof(IpEndpoint).Assembly;
-            object events = Activator.CreateInstance(engine.GetType("Events.EventSource"), Members, null, new object[] { new LogLevel2.Session() }, null);
+            object events = Activator.CreateInstance(engine.GetType("Events.EventSource"), Members, null, new object[] { new SessionLogging.Session() }, null);
             return Activator.CreateInstance(engine.GetType(typeName), events);
         }
 

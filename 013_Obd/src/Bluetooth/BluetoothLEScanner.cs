@@ -9,7 +9,7 @@ namespace Bluetooth
 	{
 		private bool scanning;
 
-		internal BluetoothLEScanner(LogLevel2.Session session)
+		internal BluetoothLEScanner(SessionLogging.Session session)
 		{
 			this.session = session;
 		}
@@ -44,7 +44,7 @@ namespace Bluetooth
 				{
 					foreach (DeviceIdentity device in result.Devices)
 					{
-						session.Log(string.Format((string)StringDecoder.agta(), device.Name, device.Address, device.SignalStrength, device.IsConnectable), LogLevel2.LogLevel.Info);
+						session.Log(string.Format((string)StringDecoder.agta(), device.Name, device.Address, device.SignalStrength, device.IsConnectable), SessionLogging.LogLevel.Info);
 					}
 				}
 				return result;

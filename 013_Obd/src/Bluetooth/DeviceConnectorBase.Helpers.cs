@@ -24,7 +24,7 @@ namespace Bluetooth
 
             if (_paired == null || _paired.Count == 0)
             {
-                Context.Log((string)StringDecoder.BluetoothDeviceSearch_NoKnownSupportedDevicesFound(), LogLevel2.LogLevel.Debug);
+                Context.Log((string)StringDecoder.BluetoothDeviceSearch_NoKnownSupportedDevicesFound(), SessionLogging.LogLevel.Debug);
                 // For a first-time connection the message names the requested device; otherwise a
                 // generic not-found code is used.
                 throw new CodedConnectionException(_bluetoothFilters.IsFirstTimeConnecting ? _bluetoothFilters.Describe() + (string)StringDecoder.SelectedDeviceNotFound() : ErrorCodes.BluetoothDeviceSearch_NoCompatibleDevicesFound, ErrorSource, ConnectionType.BluetoothLE, ConnectionError.BluetoothLENoCompatibleDevicesFound);
@@ -38,12 +38,12 @@ namespace Bluetooth
                 return _knownDevice;
 
             // Unknown devices are listed in the log with their id so a wrong pick can be traced.
-            Context.Log((string)StringDecoder.BluetoothDeviceSearch_NoKnownSupportedDevicesFoundTryUnknown(), LogLevel2.LogLevel.Debug);
+            Context.Log((string)StringDecoder.BluetoothDeviceSearch_NoKnownSupportedDevicesFoundTryUnknown(), SessionLogging.LogLevel.Debug);
             var _unknownDevice = _paired.Where(d => d.IsKnownDevice == false).OrderByDescending(d => d.ConnectionProbability).Select(d => ConfigureBluetoothDevice(d, connection)).ToList();
 
             foreach (var dev in _unknownDevice)
             {
-                Context.Log((string)StringDecoder.FoundPossibleBluetoothDevice() + dev.AdapterName + (string)StringDecoder.WithId() + dev.FirmwareVersion, LogLevel2.LogLevel.Debug);
+                Context.Log((string)StringDecoder.FoundPossibleBluetoothDevice() + dev.AdapterName + (string)StringDecoder.WithId() + dev.FirmwareVersion, SessionLogging.LogLevel.Debug);
             }
 
             return _unknownDevice;

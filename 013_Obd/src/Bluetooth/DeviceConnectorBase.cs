@@ -129,20 +129,20 @@ namespace Bluetooth
             await PrepareBluetoothDevice(_bleAdapterController).ConfigureAwait(false);
             await EnsureBluetoothLESupportedAsync(_bleAdapterController).ConfigureAwait(false);
 
-            Context.Log(_bluetoothFilters.ToLogString(), LogLevel2.LogLevel.Debug);
+            Context.Log(_bluetoothFilters.ToLogString(), SessionLogging.LogLevel.Debug);
 
             var _specified = await FindDeviceAsync(_bluetoothFilters.DeviceAddress, _bleAdapterController).ConfigureAwait(false);
 
             if (_specified != null)
             {
                 _bluetoothLEDevice = _specified;
-                Context.Log((string)StringDecoder.ConnectingToSelectedDevice() + _specified.AdapterName, LogLevel2.LogLevel.Debug);
+                Context.Log((string)StringDecoder.ConnectingToSelectedDevice() + _specified.AdapterName, SessionLogging.LogLevel.Debug);
 
                 // The chosen device gets 5000 ms, shorter than the 8000 ms each paired candidate
                 // gets.
                 if (await WaitForConnectedAsync(5000, cancellationToken).ConfigureAwait(false))
                 {
-                    Context.Log((string)StringDecoder.ConnectedToSelectedDevice(), LogLevel2.LogLevel.Debug);
+                    Context.Log((string)StringDecoder.ConnectedToSelectedDevice(), SessionLogging.LogLevel.Debug);
                     Context.SetStatus((string)StringDecoder.DiscoveringServices());
 
                     if (await _bluetoothLEDevice.InitializeAsync().ConfigureAwait(false))
@@ -152,7 +152,7 @@ namespace Bluetooth
                     }
                     else
                     {
-                        Context.Log((string)StringDecoder.SelectedDeviceServicesDoNotMatch(), LogLevel2.LogLevel.Debug);
+                        Context.Log((string)StringDecoder.SelectedDeviceServicesDoNotMatch(), SessionLogging.LogLevel.Debug);
                         // On failure the selected device is reset and released, so the check below
                         // falls through to the paired-device search.
                         _bluetoothLEDevice.Reset();
@@ -163,7 +163,7 @@ namespace Bluetooth
                 }
                 else
                 {
-                    Context.Log((string)StringDecoder.SelectedDeviceConnectionTimedOut(), LogLevel2.LogLevel.Debug);
+                    Context.Log((string)StringDecoder.SelectedDeviceConnectionTimedOut(), SessionLogging.LogLevel.Debug);
                     _bluetoothLEDevice.Dispose();
                     _bluetoothLEDevice = null;
                     CompleteScan();
@@ -174,7 +174,7 @@ namespace Bluetooth
             // offered the wrong services.
             if (_bluetoothLEDevice == null || _bluetoothLEDevice.State != ConnectionState.Connected)
             {
-                Context.Log((string)StringDecoder.SearchingForDevices(), LogLevel2.LogLevel.Debug);
+                Context.Log((string)StringDecoder.SearchingForDevices(), SessionLogging.LogLevel.Debug);
 
                 var _candidates = await GetPossibleConnectionsAsync(_bleAdapterController, cancellationToken).ConfigureAwait(false);
 
@@ -191,7 +191,7 @@ namespace Bluetooth
                     _servicesMatched = false;
 
                     _bluetoothLEDevice = _candidate;
-                    Context.Log((string)StringDecoder.TryingDevice() + _candidate.AdapterName, LogLevel2.LogLevel.Debug);
+                    Context.Log((string)StringDecoder.TryingDevice() + _candidate.AdapterName, SessionLogging.LogLevel.Debug);
 
                     if (await WaitForConnectedAsync(8000, cancellationToken).ConfigureAwait(false))
                     {
@@ -203,7 +203,7 @@ namespace Bluetooth
                         _bluetoothFilters.DeviceName = _bluetoothLEDevice.AdapterName;
                         ConnectedDeviceName = _bluetoothLEDevice.AdapterName;
 
-                        Context.Log((string)StringDecoder.ConnectedToDevice(), LogLevel2.LogLevel.Debug);
+                        Context.Log((string)StringDecoder.ConnectedToDevice(), SessionLogging.LogLevel.Debug);
                         Context.SetStatus((string)StringDecoder.DiscoveringServices());
 
                         _servicesMatched = await _bluetoothLEDevice.InitializeAsync().ConfigureAwait(false);
@@ -276,7 +276,7 @@ namespace Bluetooth
                 throw new InvalidOperationException((string)StringDecoder.ConnectionNotCreated());
             }
 
-            Context.Log(string.Format((string)StringDecoder.ConnectionStateFormat(), _device.AdapterName, _device.State), LogLevel2.LogLevel.Debug);
+            Context.Log(string.Format((string)StringDecoder.ConnectionStateFormat(), _device.AdapterName, _device.State), SessionLogging.LogLevel.Debug);
 
             if (_device.State == ConnectionState.Connected)
             {

@@ -9,7 +9,7 @@ namespace Bluetooth
 		/// </summary>
 		private IAdapterSession adapterSession;
 
-		public DeviceFinder(LogLevel2.Session session)
+		public DeviceFinder(SessionLogging.Session session)
 		{
 			this.session = session;
 		}

@@ -38,7 +38,7 @@ namespace Bluetooth
                 var dev = await BluetoothDevice.FromIdAsync(deviceId).ConfigureAwait(false);
                 if (dev != null)
                 {
-                    this.Context.Log("Connected to device " + dev.Name, LogLevel2.LogLevel.Info);
+                    this.Context.Log("Connected to device " + dev.Name, SessionLogging.LogLevel.Info);
                     return new GattDeviceConnection(dev, this.Context);
                 }
             }

@@ -113,7 +113,7 @@ namespace Bluetooth
                             if (c.Uuid.Value.ToString().Equals(mapping.ReadCharacteristicUuid, StringComparison.OrdinalIgnoreCase))
                             {
                                 this._readCharacteristic = c;
-                                this._logger.Log($"Read characteristic properties: {c.Properties}", LogLevel2.LogLevel.Info);
+                                this._logger.Log($"Read characteristic properties: {c.Properties}", SessionLogging.LogLevel.Info);
                                 mappingCheck.ReadFound = true;
                                 mappingCheck.Mapping.ReadServiceUuid = serviceUuid;
                                 mappingCheck.Mapping.ReadCharacteristicUuid = mapping.ReadCharacteristicUuid;
@@ -127,7 +127,7 @@ namespace Bluetooth
                                 }
                                 catch (Exception ex)
                                 {
-                                    this._logger.Log("GattCharacteristicStartNotificationException thrown, Message = " + ex.Message, LogLevel2.LogLevel.Info);
+                                    this._logger.Log("GattCharacteristicStartNotificationException thrown, Message = " + ex.Message, SessionLogging.LogLevel.Info);
                                     throw new Exception("Couldn't subscribe to GattCharacteristicEventHandler");
                                 }
                             }
@@ -144,7 +144,7 @@ namespace Bluetooth
                             if (c.Uuid.Value.ToString().Equals(mapping.WriteCharacteristicUuid, StringComparison.OrdinalIgnoreCase))
                             {
                                 this._writeCharacteristic = c;
-                                this._logger.Log($"Write characteristic properties: {c.Properties}", LogLevel2.LogLevel.Info);
+                                this._logger.Log($"Write characteristic properties: {c.Properties}", SessionLogging.LogLevel.Info);
                                 mappingCheck.WriteFound = true;
                                 mappingCheck.Mapping.WriteServiceUuid = serviceUuid;
                                 mappingCheck.Mapping.WriteCharacteristicUuid = mapping.WriteCharacteristicUuid;

@@ -6,14 +6,14 @@ namespace Events
     {
         private EventHandler<MessageEventArgs> messageReceived;
 
-        internal EventSource(LogLevel2.Session owner)
+        internal EventSource(SessionLogging.Session owner)
         {
             session = owner;
         }
 
-        private readonly LogLevel2.Session session;
+        private readonly SessionLogging.Session session;
 
-        internal void Log(string message, LogLevel2.LogLevel level)
+        internal void Log(string message, SessionLogging.LogLevel level)
         {
             this.session.Log(message, level);
         }

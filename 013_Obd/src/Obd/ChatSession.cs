@@ -34,7 +34,7 @@ namespace Obd
         private ReconnectHandler reconnectHandler;
         private bool initialized;
 
-        public ChatSession(IFuelInfo source, LogLevel2.Session session)
+        public ChatSession(IFuelInfo source, SessionLogging.Session session)
             : this(source, session, new System.Func<ChatSession, VehicleSession>(CreateVehicleSession))
         {
         }
@@ -43,7 +43,7 @@ namespace Obd
         /// Builds the session with a supplied factory for the VehicleSession. The factory is called
         /// with this instance before the handler components below exist, so it must not touch them.
         /// </summary>
-        protected ChatSession(IFuelInfo source, LogLevel2.Session session, System.Func<ChatSession, VehicleSession> sessionFactory)
+        protected ChatSession(IFuelInfo source, SessionLogging.Session session, System.Func<ChatSession, VehicleSession> sessionFactory)
         {
             address = new EcuAddress(System.Convert.ToUInt16(16));
             names = new NameSet();

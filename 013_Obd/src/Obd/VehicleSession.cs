@@ -76,7 +76,7 @@ namespace Obd
 
 						if (Error == null)
 						{
-							Session.Host.Logger.Log((string)StringDecoder.OpenedMessage(), LogLevel2.LogLevel.Info);
+							Session.Host.Logger.Log((string)StringDecoder.OpenedMessage(), SessionLogging.LogLevel.Info);
 							bool refresh = Options != null && Options.Refresh;
 							Session.RefreshCommands(Commands, Silent, refresh, Policy);
 						}
@@ -84,7 +84,7 @@ namespace Obd
 						{
 							var licenseCheck = new LicenseCheckContext();
 							licenseCheck.Context = this;
-							Session.Host.Logger.Log((string)StringDecoder.ChannelGroupPrefix() + Error.Name + (string)StringDecoder.ChannelGroupSuffix(), LogLevel2.LogLevel.Info);
+							Session.Host.Logger.Log((string)StringDecoder.ChannelGroupPrefix() + Error.Name + (string)StringDecoder.ChannelGroupSuffix(), SessionLogging.LogLevel.Info);
 							licenseCheck.License = Error.Vehicle.License;
 							if (licenseCheck.License != null)
 							{

@@ -13,7 +13,7 @@ namespace Readiness
         private readonly ScanSession scanSession;
 
         /// <summary>Initializes a new instance of the <see cref="ScanScope" /> class.</summary>
-        internal ScanScope(IFuelInfo adapter, LogLevel2.Session session)
+        internal ScanScope(IFuelInfo adapter, SessionLogging.Session session)
         {
             // The wrapped session gets the same adapter and session as this scope, so both talk
             // through one connection.

@@ -25,7 +25,7 @@ namespace Readiness
         private const string ElKey = "el";
 
         /// <summary>Initializes a new instance of the <see cref="ScanSession" /> class.</summary>
-        internal ScanSession(IFuelInfo adapter, LogLevel2.Session session)
+        internal ScanSession(IFuelInfo adapter, SessionLogging.Session session)
         {
             this.adapter = adapter;
             jyn = session;

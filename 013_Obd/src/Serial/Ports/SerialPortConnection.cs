@@ -129,7 +129,7 @@ namespace Serial.Ports
 
         private void SerialPort_ErrorReceived(object sender, SerialErrorReceivedEventArgs e)
         {
-            this.Context.Log("Serial port error: " + e.EventType, LogLevel2.LogLevel.Debug);
+            this.Context.Log("Serial port error: " + e.EventType, SessionLogging.LogLevel.Debug);
         }
 
         /// <summary>

@@ -510,7 +510,7 @@ namespace WelmeBex.OBD2
                 throw new InvalidOperationException(WelmeBex.Resources.General.Strings.YouMustDisconnectBeforeConnectingNewAdapterText);
             }
             Adapters.StatusMessageHandler handler = (status, isDebug) => log(status, isDebug);
-            Events.EventSource events = new Events.EventSource(new LogLevel2.Session());
+            Events.EventSource events = new Events.EventSource(new SessionLogging.Session());
 
             using (Serial.Ports.SerialPortConnection serial = new Serial.Ports.SerialPortConnection(events))
             {

@@ -347,7 +347,7 @@ namespace WelmeBex.OBD2
 
         private static DeviceConnection CreateLink(ConnectionSettings settings)
         {
-            Events.EventSource events = new Events.EventSource(new LogLevel2.Session());
+            Events.EventSource events = new Events.EventSource(new SessionLogging.Session());
             CommSettings serial = settings as CommSettings;
             if (serial != null)
             {

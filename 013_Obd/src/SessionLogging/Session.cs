@@ -1,7 +1,7 @@
 using System;
 using System.Diagnostics;
 
-namespace LogLevel2
+namespace SessionLogging
 {
     /// <summary>
     /// How much a logged message matters.
