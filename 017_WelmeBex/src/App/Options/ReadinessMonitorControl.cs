@@ -287,7 +287,7 @@ public partial class ReadinessMonitorControl : UserControl, IImageReceiver, Welm
             }
             else
             {
-                infoIconBox.Image = compression ? WelmeBex.Resources.Images.I.diesel : WelmeBex.Resources.Images.I.petrol;
+                infoIconBox.Image = compression ? WelmeBex.Resources.Images.FuelTypeImages.Diesel : WelmeBex.Resources.Images.FuelTypeImages.Petrol;
             }
         });
         // These run on the caller's thread while the icon task is still pending; the task is

@@ -5,14 +5,14 @@
  */
 namespace WelmeBex.Resources.Images
 {
-	internal static class I
+	internal static class FuelTypeImages
 	{
-		internal static System.Drawing.Bitmap diesel
+		internal static System.Drawing.Bitmap Diesel
 		{
 			get { return (System.Drawing.Bitmap)DeviceListResources.ImageResources.ResourceManager.GetObject("diesel"); }
 		}
 
-		internal static System.Drawing.Bitmap petrol
+		internal static System.Drawing.Bitmap Petrol
 		{
 			get { return (System.Drawing.Bitmap)DeviceListResources.ImageResources.ResourceManager.GetObject("petrol"); }
 		}
