@@ -3,5 +3,5 @@ using System.Threading.Tasks;
 namespace Core
 {
     // Event handler delegate for generic parameters
-    public delegate Task AsyncEventHandler2<T>(object sender, T e);
+    public delegate Task AsyncEventHandler<T>(object sender, T e);
 }

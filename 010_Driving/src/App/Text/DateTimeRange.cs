@@ -6,7 +6,7 @@ namespace App.Text
     /// Preset ranges followed by All and Custom; Custom stands for a range the caller supplies
     /// rather than one of the presets.
     /// </summary>
-    public enum DateRange2
+    public enum DateRange
     {
         [GeneralResourcefulDescription("TodayText")]
         Today,

@@ -4,7 +4,7 @@ namespace ObdStringKeys
 	/// Each constant is a lookup key, so its value must match the key used where the text is
 	/// stored; renaming the constant is harmless, changing the string is not.
 	/// </summary>
-	internal static class ObdStringKeys2
+	internal static class KeyStringNames
 	{
 		/// <summary>
 		/// The values keep their own spelling and case, so "LeantoRich" and "LeanToRich" are two
