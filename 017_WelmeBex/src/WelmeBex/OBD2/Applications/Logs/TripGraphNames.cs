@@ -3,7 +3,7 @@ namespace WelmeBex.OBD2.Applications.Logs
     /// <summary>
     /// Element and attribute names of the trip graph settings file (TripGraphSettings).
     /// </summary>
-    internal static class TripLogPlugin
+    internal static class TripGraphNames
     {
         public const string TripGraph = "TripGraph";
         public const string Culture = "Culture";

@@ -119,9 +119,9 @@ namespace WelmeBex.OBD2.Applications.Logs
                 writer.Namespaces = false;
                 writer.WriteStartDocument();
                 CultureInfo cultureInfo = CultureInfo.InvariantCulture;
-                writer.WriteStartElement(TripLogPlugin.TripGraph);
-                writer.WriteAttributeString(TripLogPlugin.Culture, cultureInfo.Name);
-                writer.WriteAttributeString(TripLogPlugin.FileVersion, GraphFileVersion);
+                writer.WriteStartElement(TripGraphNames.TripGraph);
+                writer.WriteAttributeString(TripGraphNames.Culture, cultureInfo.Name);
+                writer.WriteAttributeString(TripGraphNames.FileVersion, GraphFileVersion);
                 ToXml(writer, cultureInfo);
                 writer.WriteEndElement();
                 // Closing the writer flushes its buffered XML into the stream before the using
@@ -143,10 +143,10 @@ namespace WelmeBex.OBD2.Applications.Logs
                 // With no resolver, external DTDs and entities named in the file are not fetched.
                 document.XmlResolver = null;
                 document.Load(fileStream);
-                XmlNode rootNode = XmlHelper.GetNodeByName(TripLogPlugin.TripGraph, document.ChildNodes);
+                XmlNode rootNode = XmlHelper.GetNodeByName(TripGraphNames.TripGraph, document.ChildNodes);
                 if (rootNode != null)
                 {
-                    CultureInfo culture = CultureInfo.GetCultureInfo(rootNode.Attributes[TripLogPlugin.Culture].Value);
+                    CultureInfo culture = CultureInfo.GetCultureInfo(rootNode.Attributes[TripGraphNames.Culture].Value);
                     logSettings = FromXml(rootNode, culture);
                 }
             }
@@ -171,11 +171,11 @@ namespace WelmeBex.OBD2.Applications.Logs
             // method.
             TripGraphSettings tripGraphSettings  = new TripGraphSettings();
 
-            tripGraphSettings.graphColor1 = Utility.StringToColor(node[TripLogPlugin.DataColor].InnerText);
-            tripGraphSettings.graphColor2 = Utility.StringToColor(node[TripLogPlugin.DataColor2].InnerText);
+            tripGraphSettings.graphColor1 = Utility.StringToColor(node[TripGraphNames.DataColor].InnerText);
+            tripGraphSettings.graphColor2 = Utility.StringToColor(node[TripGraphNames.DataColor2].InnerText);
             tripGraphSettings.BackgroundColor = Utility.StringToColor(node[OBD2Plugin.ExceedingLimitColor].InnerText);
-            tripGraphSettings.graphButtonSelectedColor = Utility.StringToColor(node[TripLogPlugin.ButtonColor].InnerText);
-            ((BarGraphSettings)tripGraphSettings).FromXml(node[TripLogPlugin.Values], cultureInfo);
+            tripGraphSettings.graphButtonSelectedColor = Utility.StringToColor(node[TripGraphNames.ButtonColor].InnerText);
+            ((BarGraphSettings)tripGraphSettings).FromXml(node[TripGraphNames.Values], cultureInfo);
             return tripGraphSettings;
         }
 
@@ -185,11 +185,11 @@ namespace WelmeBex.OBD2.Applications.Logs
         /// </summary>
         public void ToXml(XmlWriter writer, CultureInfo cultureInfo)
         {
-            writer.WriteStartElement(TripLogPlugin.DataColor);
+            writer.WriteStartElement(TripGraphNames.DataColor);
             writer.WriteString(Utility.ColorToString(graphColor1));
             writer.WriteEndElement();
 
-            writer.WriteStartElement(TripLogPlugin.DataColor2);
+            writer.WriteStartElement(TripGraphNames.DataColor2);
             writer.WriteString(Utility.ColorToString(graphColor2));
             writer.WriteEndElement();
 
@@ -197,11 +197,11 @@ namespace WelmeBex.OBD2.Applications.Logs
             writer.WriteString(Utility.ColorToString(graphColor3));
             writer.WriteEndElement();
 
-            writer.WriteStartElement(TripLogPlugin.ButtonColor);
+            writer.WriteStartElement(TripGraphNames.ButtonColor);
             writer.WriteString(Utility.ColorToString(graphButtonSelectedColor));
             writer.WriteEndElement();
 
-            writer.WriteStartElement(TripLogPlugin.Values);
+            writer.WriteStartElement(TripGraphNames.Values);
             base.ToXml(writer, cultureInfo);
             writer.WriteEndElement();
         }
