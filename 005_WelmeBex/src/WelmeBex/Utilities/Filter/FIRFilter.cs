@@ -97,14 +97,14 @@ namespace WelmeBex.Utilities.Filter
 		
 		public double AddSample(double value)
 		{
-			double equaizationFactor = 1;
+			double equalizationFactor = 1;
 			
 			lock (m_lock)
 			{						
 				// NaN and infinite samples are dropped without touching the window, and the
 				// current sum is returned.
 				if (Double.IsNaN(value) || Double.IsInfinity(value))
-					return m_sum * equaizationFactor;
+					return m_sum * equalizationFactor;
 								
 				double lastValue = 0;
 				
@@ -121,11 +121,11 @@ namespace WelmeBex.Utilities.Filter
 				// 8 queues 2 and gives 2 × 4/1 = 8; next sample 4 queues 1, sum 3, giving 3 × 4/2
 				// = 6, the mean of 8 and 4.
 				if (m_equalizeOutput && m_queue.Count < m_numberOfTaps)
-					equaizationFactor = (double)m_numberOfTaps / m_queue.Count;
+					equalizationFactor = (double)m_numberOfTaps / m_queue.Count;
 			
 				m_sum += (value - lastValue);
 				
-				return m_sum * equaizationFactor;
+				return m_sum * equalizationFactor;
 			}
 		}
 		
