@@ -8,8 +8,8 @@ namespace WelmeBex.Graphing.Style
     public class DefaultLightGraphColors : IGraphColors
     {
         /// <summary>
-        /// Backgrounds and text all use DefaultAxisTextColor here, so text and background come out
-        /// the same colour in this scheme.
+        /// Backgrounds use DefaultAxisTextColor here, and text takes DefaultBackgroundColor, so the
+        /// dark scheme's colours are swapped in this scheme.
         /// </summary>
         public Color BackgroundColor => (Color) WelmeBex.Core.Colors.DefaultAxisTextColor;
 
@@ -21,9 +21,9 @@ namespace WelmeBex.Graphing.Style
 
         public Color GridLineColor => (Color) WelmeBex.Core.Colors.DefaultGridLineColor;
 
-        public Color LegendTextColor => (Color) WelmeBex.Core.Colors.DefaultAxisTextColor;
+        public Color LegendTextColor => (Color) WelmeBex.Core.Colors.DefaultBackgroundColor;
 
-        public Color AxisTextColor => (Color) WelmeBex.Core.Colors.DefaultAxisTextColor;
+        public Color AxisTextColor => (Color) WelmeBex.Core.Colors.DefaultBackgroundColor;
 
         /// <summary>
         /// Axis lines share the grid line colour in this scheme.
