@@ -462,7 +462,7 @@ namespace WelmeBex.Controls
             int quotient = (int)((_MaximumValue - _MinimumValue) / _MajorTickDistance);
             double dRemainder = _MajorTickDistance * quotient;
             double dStart = 0.5 * (_MaximumValue - _MinimumValue - dRemainder);
-            if (dStart + dRemainder < _MaximumValue)
+            if (_MinimumValue + dStart + dRemainder + _MajorTickDistance <= _MaximumValue)
                 quotient += 2;
             else
                 quotient += 1;

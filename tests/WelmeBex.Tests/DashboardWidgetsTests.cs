@@ -75,6 +75,17 @@ namespace WelmeBex.Tests
         }
 
         [Fact]
+        public void TheLinearGaugesMajorTicksStayOnItsScale()
+        {
+            IDashboardItem linear = NewItem("App.Options.LinearGaugeControl");
+            Set(linear, "MinValue", 0.0);
+            Set(linear, "DistanceBetweenMajorTicks", 7.0);
+
+            // Two whole steps of 7 fit in 0..15, centred with half a unit spare at each end.
+            Assert.Equal(new[] { 0.5, 7.5, 14.5 }, (double[])typeof(WelmeBex.Controls.LinearGauge).GetField("_MajorTicks", Members).GetValue(linear));
+        }
+
+        [Fact]
         public void TheDashboardsPageHasTheMonitorPollItsWidgetsReadingsWhileItIsShown()
         {
             IHostContext host = NewHost(false);
