@@ -65,9 +65,9 @@ namespace WelmeBex.Controls
             set
             {
                 // This only selects an item if value.Name is in the list. An unnamed color's Name
-                // is its hex ARGB text, so the selection is left empty and the custom entry takes
+                // is its hex ARGB text, so the selection is cleared and the custom entry takes
                 // the value instead.
-                this.SelectedItem = value.Name;
+                this.SelectedIndex = this.Items.IndexOf(value.Name);
                 if (SelectedItem == null)
                 {
                     this.customColor.Color = value;
