@@ -221,6 +221,16 @@ namespace WelmeBex.Tests
         }
 
         [Fact]
+        public void ValueTextShowsTheNewestSampleToTwoDecimals()
+        {
+            GraphData data = new GraphData(new PlotLabel("Time", "s"));
+            data.Add(new DateTime(2024, 5, 1), 12.346f);
+            data.YPlotLabel = new PlotLabel("Fuel economy", "mpg");
+
+            Assert.StartsWith(12.35.ToString() + " mpg", data.TextObject.Text);
+        }
+
+        [Fact]
         public void DataMapCellsKeepTheirStandardDeviationThroughAFile()
         {
             Table3D table = new Table3D(new LinearScale(0, 10, 11), new LinearScale(0, 10, 11));

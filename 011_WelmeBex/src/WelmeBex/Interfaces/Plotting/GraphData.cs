@@ -481,11 +481,11 @@ namespace WelmeBex.Interfaces.Plotting
             // Find times 100 value
             double scaledValue100 = (double)((int)(scaledValue * 100d)) / 100.0d;
             // The cast truncates toward zero: a display value of 12.346 gives scaledValue100 12.34
-            // and a rounded value of 12.35, so val is 0.01.
-            val = Math.Abs( scaledValue100 - Math.Round(scaledValue, 2, MidpointRounding.AwayFromZero));
-            // Continuing the example, the base is 12.34 - 0.01 = 12.33; with YScaleFactor 2 and
-            // YOffset 0 the bound is 12.33 - 24.66 = -12.33.
-            double minBound = ( scaledValue100 - val ) - ( scaledValue100 - val ) * YScaleFactor + YOffset;
+            // and a rounded value of 12.35, so val is -0.01.
+            val = scaledValue100 - Math.Round(scaledValue, 2, MidpointRounding.AwayFromZero);
+            // Continuing the example, the base is 12.34 + 0.01 = 12.35; with YScaleFactor 2 and
+            // YOffset 0 the bound is 24.7.
+            double minBound = ( scaledValue100 - val ) * YScaleFactor + YOffset;
 
             // The first line is the bound, converted again, with up to two decimals and the
             // display unit; after a blank line comes a warning when the raw value lies outside the
