@@ -253,6 +253,13 @@ namespace WelmeBex.Tests
             Assert.Equal(5, cell.GetValue(StatisticalValue.Mean), 6);
             // 2, 4, 6 and 8 have a sample standard deviation of the square root of 20/3.
             Assert.Equal(Math.Sqrt(20.0 / 3), cell.GetValue(StatisticalValue.StandardDeviation), 6);
+
+            // A file saved before the running mean and squared deviations were written still loads.
+            foreach (XmlNode node in document.SelectNodes("//Mean | //M2"))
+                node.ParentNode.RemoveChild(node);
+            PointZ older = Table3D.FromXml(document.DocumentElement, CultureInfo.InvariantCulture).GetPoint(5, 5);
+            Assert.Equal(3, older.NumberOfPoints);
+            Assert.Equal(4, older.GetValue(StatisticalValue.Mean), 6);
         }
 
         [Fact]

@@ -363,14 +363,23 @@ namespace WelmeBex.Interfaces.Plotting
         {
             PointZ newZpoint = new PointZ();
             // Each field is read by its element name, so the order of the child elements does not
-            // matter, but a missing element throws NullReferenceException.
+            // matter, but a missing element throws NullReferenceException. Mean and M2 are the
+            // exception: files saved before they were written lack them, so the mean is then taken
+            // from the sum and the squared deviations start again from 0.
             newZpoint.m_n = int.Parse(node["NumberOfPoints"].InnerText, cultureInfo);
             newZpoint.Value = double.Parse(node["Value"].InnerText, cultureInfo);
             newZpoint.m_min = double.Parse(node["Min"].InnerText, cultureInfo);
             newZpoint.m_max = double.Parse(node["Max"].InnerText, cultureInfo);
             newZpoint.totalSum = double.Parse(node["TotalSum"].InnerText, cultureInfo);
-            newZpoint.m_mean = double.Parse(node["Mean"].InnerText, cultureInfo);
-            newZpoint.m_m2 = double.Parse(node["M2"].InnerText, cultureInfo);
+            if (node["Mean"] == null)
+            {
+                newZpoint.m_mean = newZpoint.totalSum / newZpoint.m_n;
+            }
+            else
+            {
+                newZpoint.m_mean = double.Parse(node["Mean"].InnerText, cultureInfo);
+                newZpoint.m_m2 = double.Parse(node["M2"].InnerText, cultureInfo);
+            }
             return newZpoint;
         }
 
