@@ -1315,6 +1315,10 @@ namespace App.Settings.Views
                 if (this.moduleComboBox.Items.Count > 0)
                     this.moduleComboBox.SelectedIndex = 0;
             }
+            catch (Exception e)
+            {
+                this.HandleError(e);
+            }
             finally
             {
                 this.SetStatusText(null);
