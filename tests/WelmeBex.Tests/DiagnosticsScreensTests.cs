@@ -356,6 +356,23 @@ namespace WelmeBex.Tests.Applications
         }
 
         [Fact]
+        public void AClearOfTheCodesThatFailsShowsTheErrorAndLeavesTheBusyState()
+        {
+            using (CarScreens car = new CarScreens(folder))
+            {
+                // No adapter is connected, so the confirmed clear fails.
+                TroubleCodeControl control = car.Show(new TroubleCodeControl());
+                control.BindSession(car.Context);
+                Dialogs.Run(() => Click(control, "OnClearClicked"));
+                CarScreens.WaitFor(() => car.Errors.Count > 0);
+                object busy = Field<object>(control, "busyIndicator");
+                Assert.False((bool)busy.GetType().GetProperty("Running", Private).GetValue(busy));
+                Assert.True(Field<ToolStripButton>(control, "clearButton").Enabled);
+                Assert.True(Field<ToolStripButton>(control, "refreshButton").Enabled);
+            }
+        }
+
+        [Fact]
         public void TroubleCodesAreSavedOpenedAgainAndExported()
         {
             using (CarScreens car = new CarScreens(folder))

@@ -935,14 +935,20 @@ namespace App.Options
                 this.SetStatusImage(null);
                 this.busyIndicator.Running = true;
                 // The busy animation and status text cover the whole confirm-and-clear call.
-                var res = await AsyncDialogs.ClearTroubleCodesAsync(this, this.vehicleSession);
-
-                // The buttons are re-enabled whether or not the clear succeeded. Only a successful
-                // clear leads to a reload.
-                this.busyIndicator.Running = false;
-                this.SetStatusMessage(null);
-                this.refreshButton.Enabled = true;
-                this.clearButton.Enabled = true;
+                bool res;
+                try
+                {
+                    res = await AsyncDialogs.ClearTroubleCodesAsync(this, this.vehicleSession);
+                }
+                finally
+                {
+                    // The buttons are re-enabled whether or not the clear succeeded, even when it
+                    // throws. Only a successful clear leads to a reload.
+                    this.busyIndicator.Running = false;
+                    this.SetStatusMessage(null);
+                    this.refreshButton.Enabled = true;
+                    this.clearButton.Enabled = true;
+                } // finally
                 if (res)
                 {
                     // Read the trouble codes.
