@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using App.Options;
 using WelmeBex.OBD2;
@@ -105,6 +106,26 @@ namespace WelmeBex.Tests
                 Assert.DoesNotContain(PID.SAE.VehicleSpeed, host.PidMonitor.MonitoredPIDs);
                 Assert.Empty(errors);
             }
+        }
+
+        [Fact]
+        public void AReadoutDisposedWithItsParentTakesNoMoreValues()
+        {
+            IHostContext host = NewHost(false);
+            IDashboardItem readout = NewItem("App.Options.ReadoutPanel");
+            readout.Value = new PIDLoggableItem(PID.SAE.EngineRPM);
+            readout.Consume(host);
+            Panel parent = new Panel();
+            parent.Controls.Add(readout.OwnerControl);
+            FieldInfo value = typeof(MetricLabel).GetField("numericValue", Members);
+            host.PidMonitor.DispatchPIDResponse(new GenericPIDResponse(PID.SAE.EngineRPM, 800, DateTime.Now));
+            Assert.Equal(800, (double)value.GetValue(readout), 3);
+
+            // The parent disposes its controls through Control.Dispose.
+            parent.Dispose();
+            host.PidMonitor.DispatchPIDResponse(new GenericPIDResponse(PID.SAE.EngineRPM, 3000, DateTime.Now));
+            Assert.Equal(800, (double)value.GetValue(readout), 3);
+            Assert.Empty(errors);
         }
     }
 }

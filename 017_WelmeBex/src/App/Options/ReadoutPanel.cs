@@ -269,10 +269,7 @@ namespace App.Options
 		/// </summary>
 		public void Dispose()
 		{
-			// Unsubscribes from both host events so the disposed control stops receiving values;
-			// this throws if Consume was never called.
-			_parent.ScanTool.UnitSystemChanged -= Definitions_SourceChanged;
-			_parent.PidMonitor.NewPIDResponseArrived -= OBDLink_NewValue;
+			// The host events are left in Dispose(bool), which every dispose reaches.
 			base.Dispose();
 		}
 
@@ -423,6 +420,14 @@ namespace App.Options
 			if (disposing && components != null)
 			{
 				components.Dispose();
+			}
+
+			// Unsubscribes from both host events so the disposed control stops receiving values,
+			// also when a parent disposes it; nothing was subscribed before Consume.
+			if (disposing && _parent != null)
+			{
+				_parent.ScanTool.UnitSystemChanged -= Definitions_SourceChanged;
+				_parent.PidMonitor.NewPIDResponseArrived -= OBDLink_NewValue;
 			}
 
 			base.Dispose(disposing);
