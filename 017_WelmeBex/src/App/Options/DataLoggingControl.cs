@@ -122,6 +122,15 @@ namespace App.Options
 		{
 			if( disposing && !( components is null ) )
 				components.Dispose();
+			// The handlers Attach added to the player, the connection, the custom items and the
+			// user pids are removed, so those sources no longer hold the disposed control.
+			if( disposing && !( context is null ) )
+			{
+				playback.GetPlayer().RemoveStateChangedHandler( Player_StateChanged );
+				device.GetConnection().RemoveConnectionChangedHandler( Connection_Changed );
+				context.CustomItems.RemoveChangedHandler( CustomItems_Changed );
+				PidHelper.RemoveUserPidsChangedHandler( UserPids_Changed );
+			}
 			base.Dispose( disposing );
 		}
 
