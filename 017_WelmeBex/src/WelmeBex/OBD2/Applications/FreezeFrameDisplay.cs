@@ -358,7 +358,7 @@ namespace WelmeBex.OBD2.Applications
                     // This is the export button's handler, and it writes a report through
                     // ExportFreezeFrameReport, whose extension check picks HTML or text.
                     fileDialog.FileName = ApplicationResources.FreezeFrameName;
-                    fileDialog.Filter = ApplicationResources.XMLFileFilter;
+                    fileDialog.Filter = ApplicationResources.HTMLFileFilter;
                     if (fileDialog.ShowDialog(this) == DialogResult.OK)
                     {
                         if (!string.IsNullOrEmpty(fileDialog.FileName))
