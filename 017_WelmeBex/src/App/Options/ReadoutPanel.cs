@@ -269,7 +269,10 @@ namespace App.Options
 		/// </summary>
 		public void Dispose()
 		{
-			// The host events are left in Dispose(bool), which every dispose reaches.
+			// Unsubscribes from both host events so the disposed control stops receiving values;
+			// this throws if Consume was never called.
+			_parent.ScanTool.UnitSystemChanged -= Definitions_SourceChanged;
+			_parent.PidMonitor.NewPIDResponseArrived -= OBDLink_NewValue;
 			base.Dispose();
 		}
 
