@@ -75,8 +75,8 @@ namespace WelmeBex.Debug
             if (File.Exists( this.databasePath ) == false)
             {
                 this.sqlConnection = new SQLiteConnection( this.databasePath, SQLiteOpenFlags.ReadWrite | SQLiteOpenFlags.Create );
-                this.sqlConnection.SetSQLCipher3Compatibility();
                 this.sqlConnection.SetPassword( Password );
+                this.sqlConnection.SetSQLCipher3Compatibility();
                 // sqlite-net keeps each entry type in a table of its own name, so every type is
                 // mapped here.
                 this.sqlConnection.CreateTables( DebuggingManager.CreateFlags, DebuggingManager.EntryTypes );
@@ -88,8 +88,8 @@ namespace WelmeBex.Debug
                 if (this.sqlConnection == null)
                 {
                     this.sqlConnection = new SQLiteConnection( this.databasePath, SQLiteOpenFlags.ReadWrite | SQLiteOpenFlags.Create );
-                    this.sqlConnection.SetSQLCipher3Compatibility();
                     this.sqlConnection.SetPassword( Password );
+                    this.sqlConnection.SetSQLCipher3Compatibility();
                     this.sqlConnection.CreateTables( DebuggingManager.CreateFlags, DebuggingManager.EntryTypes );
                 }
             }

@@ -17,7 +17,7 @@ namespace WelmeBex.SqlCipher.SQLite.Extensions
         /// format. Changing any of them makes existing files unreadable.
         /// </summary>
         static readonly string PragmaSQLCipher3PageSize = "PRAGMA cipher_page_size = 1024";
-        static readonly string PragmaSQLCipher3KDFIterations = "PRAGMA kdf_iter = 4000";
+        static readonly string PragmaSQLCipher3KDFIterations = "PRAGMA kdf_iter = 64000";
         static readonly string PragmaSQLCipher3HMACAlgorithm = "PRAGMA cipher_hmac_algorithm = HMAC_SHA1";
         static readonly string PragmaSQLCipher3KDFAlgorithm = "PRAGMA cipher_kdf_algorithm = PBKDF2_HMAC_SHA1";
         static readonly string PragmaSQLCipherDisableMemorySecurity = "PRAGMA cipher_memory_security = 0";
