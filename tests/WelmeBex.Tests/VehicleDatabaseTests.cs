@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using WelmeBex.Utilities.VehicleManagement;
 using WelmeBex.Utilities.VehicleManagement.Repository;
 using Xunit;
@@ -75,6 +76,15 @@ namespace WelmeBex.Tests
             Assert.False(first.IsActive());
             Assert.True(second.IsActive());
             Assert.Single(VehicleDatabase.GetAllVehicles().Where(v => v.IsActive()));
+
+            // Storing with overwrite makes the vehicle the active one in the same way.
+            Vehicle third = new Vehicle();
+            third.General.VIN = "5YJSA1E26HF000337";
+            typeof(VehicleDatabase).GetMethod("Store", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { third, true });
+            Assert.False(second.IsActive());
+            Assert.True(third.IsActive());
+            Assert.Single(VehicleDatabase.GetAllVehicles().Where(v => v.IsActive()));
+            VehicleDatabase.SetActiveVehicle(first);
         }
 
         [Fact]

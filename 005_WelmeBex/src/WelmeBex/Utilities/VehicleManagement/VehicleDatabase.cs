@@ -191,14 +191,13 @@ namespace WelmeBex.Utilities.VehicleManagement
             if (vehicle == null)
                 throw new ArgumentNullException(nameof(vehicle));
 
-            // The first write is always an insert. With overwrite set, a second write updates the
-            // same record so that it is stored as active.
+            // The first write is always an insert. With overwrite set, the vehicle is then made the
+            // active one, which clears any other active vehicle first.
             storeToDatabase(vehicle);
 
             if (overwrite)
             {
-                vehicle.StatusFlags |= VehicleStatus.Active;
-                storeToDatabase(vehicle, vehicleIsKnownToExist: true);
+                SetActiveVehicle(vehicle);
             }
         }
 
