@@ -71,5 +71,15 @@ namespace WelmeBex.Tests
             Assert.Equal(DateTime.Today, average.StartTime);
             Assert.Equal(0, new TripStatisticsGroup(TimeFrame.Day, DateTime.Today).GetAverageStatistics().Distance);
         }
+
+        [Fact]
+        public void FuelCostIsNamedAsACostAndNotAsFuelEconomy()
+        {
+            NameUnits economy = TripStatistics.GetNameUnits(TripDisplayItem.FuelEconomy, UnitSystem.English);
+            NameUnits cost = TripStatistics.GetNameUnits(TripDisplayItem.FuelCost, UnitSystem.English);
+
+            Assert.NotEqual(economy.Name, cost.Name);
+            Assert.NotEqual(economy.UnitName, cost.UnitName);
+        }
     }
 }

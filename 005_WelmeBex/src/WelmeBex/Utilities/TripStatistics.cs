@@ -504,6 +504,11 @@ namespace WelmeBex.Utilities
                     units = ResourcesUnits.SecondsShort;
                     name = Resources.IdleTimeText;
                     break;
+                case TripDisplayItem.FuelCost:
+                    // A cost is an amount of money, which has no unit name here.
+                    units = string.Empty;
+                    name = Resources.FuelDisplayType_FuelCost;
+                    break;
                 // Unknown items are labelled as total fuel economy, consistent with the fallback
                 // value from GetDisplayItemValue.
                 default:
