@@ -67,6 +67,11 @@ namespace App.Scanning
 
         public void Dispose()
         {
+            // The handlers and the registration made in the constructor are taken back, so the
+            // repository and the vehicle source no longer hold the disposed session.
+            this.repository.GetAwaiterHolder().RemoveHandler(new SampleHandler<CompletionFlag>(ApiOnConnectionStateChanged));
+            this.vehicleSource.PrimaryState.GroupedRequestsOff -= DataOnGroupedRequestsOff;
+            this.repository.Unregister(this);
             cache.Dispose();
         }
 
