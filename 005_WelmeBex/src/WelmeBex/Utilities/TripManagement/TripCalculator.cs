@@ -226,7 +226,7 @@ namespace WelmeBex.Utilities.TripManagement
         [MethodImpl (MethodImplOptions.NoInlining)]
         private void FuelCalculator_NewDistanceIncrementArrived(object sender, FuelCalculatorEventArgs e)
         {
-            recordPIDValue(PID.FuelMethod_DistanceIncrement, EnglishValue.Create(e.Value, UnitOfMeasure.Kilometers.ToUnit()));
+            recordPIDValue(PID.FuelMethod_DistanceIncrement, EnglishValue.Create(e.Value, UnitOfMeasure.Miles.ToUnit()));
             Trip.Events.Last().Latitude = locationProvider.CurrentKnownLocation.Latitude;
             Trip.Events.Last().Longitude = locationProvider.CurrentKnownLocation.Longitude;
         }
@@ -234,7 +234,7 @@ namespace WelmeBex.Utilities.TripManagement
         [MethodImpl (MethodImplOptions.NoInlining)]
         private void FuelCalculator_NewFuelIncrementArrived(object sender, FuelCalculatorEventArgs e)
         {
-            recordPIDValue(PID.FuelMethod_FuelIncrement, EnglishValue.Create(e.Value, UnitOfMeasure.Liters.ToUnit()));
+            recordPIDValue(PID.FuelMethod_FuelIncrement, EnglishValue.Create(e.Value, UnitOfMeasure.Gallons.ToUnit()));
             Trip.Events.Last().Latitude = locationProvider.CurrentKnownLocation.Latitude;
             Trip.Events.Last().Longitude = locationProvider.CurrentKnownLocation.Longitude;
         }
