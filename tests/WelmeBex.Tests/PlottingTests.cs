@@ -228,6 +228,10 @@ namespace WelmeBex.Tests
             data.YPlotLabel = new PlotLabel("Fuel economy", "mpg");
 
             Assert.StartsWith(12.35.ToString() + " mpg", data.TextObject.Text);
+
+            // A live sample rewrites the text as it comes.
+            data.Add(new DateTime(2024, 5, 1, 0, 0, 1), 20f);
+            Assert.StartsWith("20 mpg", data.TextObject.Text);
         }
 
         [Fact]

@@ -3,10 +3,10 @@
  * needed to scale the Y axis and label the latest value. Add turns each timestamp into an offset
  * from StartTime and inserts the point in X order under SyncLock, which XMax, LastX and ToXml also
  * take, so a sampling thread and a drawing thread can share the list. Setting the Y label, scale
- * factor or offset recomputes the AxisScaling from the label's scale range. Setting the Y label
- * also rewrites the ValueTextObj text from the newest sample. XMin and XMax derive the visible
- * window from TimeWindow and SlidingTimeWindow, and ToXml and FromXml round-trip labels, color,
- * window and points.
+ * factor or offset recomputes the AxisScaling from the label's scale range. Setting the Y label or
+ * adding a sample rewrites the ValueTextObj text from the newest sample. XMin and XMax derive the
+ * visible window from TimeWindow and SlidingTimeWindow, and ToXml and FromXml round-trip labels,
+ * color, window and points.
  */
 using System;
 using System.Xml;
@@ -438,6 +438,9 @@ namespace WelmeBex.Interfaces.Plotting
                     mPoints.Add(x, dataPoint);
                 else
                     mPoints.Insert(index, x, dataPoint);
+
+                // The value text follows the newest sample.
+                ResetScreenAlignedBounds(mPoints[mPoints.Count - 1].Y);
             }
         }
 
