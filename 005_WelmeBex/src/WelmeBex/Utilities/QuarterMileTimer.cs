@@ -29,11 +29,11 @@ namespace WelmeBex.Utilities
         private void initDistanceThresholds()
         {
             distanceThresholds = new Dictionary<QuarterMileDistance, PerformanceThreshold>();
-            distanceThresholds[QuarterMileDistance.SixtyFoot] = new PerformanceThreshold(SixyFeetinMiles, false);
-            distanceThresholds[QuarterMileDistance.ThreeHundodThirtyFoot] = new PerformanceThreshold(ThreeHundedThirtyFeetInMiles, false);
-            distanceThresholds[QuarterMileDistance.Eighth] = new PerformanceThreshold(EighthMile, false);
-            distanceThresholds[QuarterMileDistance.Thousand] = new PerformanceThreshold(ThousandFeetInMiles, false);
-            distanceThresholds[QuarterMileDistance.Quarter] = new PerformanceThreshold(QuarterMile, true);
+            distanceThresholds[QuarterMileDistance.SixtyFeet] = new PerformanceThreshold(SixyFeetinMiles, false);
+            distanceThresholds[QuarterMileDistance.ThreeHundredThirtyFeet] = new PerformanceThreshold(ThreeHundedThirtyFeetInMiles, false);
+            distanceThresholds[QuarterMileDistance.OneEigthMile] = new PerformanceThreshold(EighthMile, false);
+            distanceThresholds[QuarterMileDistance.ThousandFeet] = new PerformanceThreshold(ThousandFeetInMiles, false);
+            distanceThresholds[QuarterMileDistance.QuarterMile] = new PerformanceThreshold(QuarterMile, true);
 
             initDistanceResults();
 
@@ -107,7 +107,7 @@ namespace WelmeBex.Utilities
 
                     //Raise Event
                     QuarterMileDistanceThresholdReachedEventArgs e = new QuarterMileDistanceThresholdReachedEventArgs(
-                        kvp.Key, kvp.Value.Threshold, totalTimeMs, currentSpeed);
+                        totalTimeMs, kvp.Value.Threshold, currentSpeed, kvp.Key);
 
                     StoreDistanceResult(kvp.Value.Threshold, kvp.Value.ElapsedMilliseconds);
 
