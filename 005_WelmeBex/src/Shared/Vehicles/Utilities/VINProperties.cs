@@ -25,7 +25,7 @@ namespace Shared.Vehicles.Utilities
 		}
 
 		/// <summary>
-		/// The properties are write-only; the values sit in the private fields below.
+		/// The decoded values are write-only; they sit in the private fields below.
 		/// </summary>
 		public string Vin
 		{
@@ -57,6 +57,22 @@ namespace Shared.Vehicles.Utilities
 			set { hasEnhancedDiagnostics = value; }
 		}
 
+		/// <summary>
+		/// The model code's regex and the VIN index of its repeated option character, read back by
+		/// the option decoding.
+		/// </summary>
+		public string RegexString
+		{
+			get { return regexString; }
+			set { regexString = value; }
+		}
+
+		public int RepeatedCharacterIndex
+		{
+			get { return repeatedCharacterIndex; }
+			set { repeatedCharacterIndex = value; }
+		}
+
 		#region Fields
 
 		private string vin;
@@ -65,6 +81,8 @@ namespace Shared.Vehicles.Utilities
 		private string model;
 		private string option;
 		private bool hasEnhancedDiagnostics;
+		private string regexString;
+		private int repeatedCharacterIndex;
 
 		#endregion
 	}
