@@ -223,6 +223,8 @@ namespace WelmeBex.Interfaces
 				public const int SW_SHOW = 1;
 
 				public const int SW_MAXIMIZE = 3;
+
+				public const int SW_MINIMIZE = 6;
 			}
 
 			public static class GetWindowLongCmds
@@ -468,17 +470,14 @@ namespace WelmeBex.Interfaces
 
 			internal static void MaximizeWindow(IntPtr windowHandle)
 			{
-				// Only ORs WS_MAXIMIZE (16777216) into the style. It calls no ShowWindow or
-				// resize, so the window's size stays as it was; MinimizeWindow does the same with
-				// WS_MINIMIZE.
-				int windowLong = WinApi.GetWindowLong(windowHandle, -16);
-				WinApi.SetWindowLong(windowHandle, -16, windowLong | 16777216);
+				// ShowWindow resizes the window and sets WS_MAXIMIZE itself; MinimizeWindow does the
+				// same with SW_MINIMIZE, which also clears WS_MAXIMIZE.
+				WinApi.ShowWindow(windowHandle, WinApi.Constants.ShowWindowCmds.SW_MAXIMIZE);
 			}
 
 			internal static void MinimizeWindow(IntPtr windowHandle)
 			{
-				int windowLong = WinApi.GetWindowLong(windowHandle, -16);
-				WinApi.SetWindowLong(windowHandle, -16, windowLong | 536870912);
+				WinApi.ShowWindow(windowHandle, WinApi.Constants.ShowWindowCmds.SW_MINIMIZE);
 			}
 
 			internal static void SetWinFullScreen(IntPtr hwnd)
