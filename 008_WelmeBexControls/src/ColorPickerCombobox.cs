@@ -54,13 +54,13 @@ namespace WelmeBex.Controls
         {
             get
             {
-                // This is a reference comparison: only the custom entry skips the name lookup.
+                // This is a reference comparison: only the custom entry and no selection skip the name lookup.
                 if (this.SelectedItem == this.customColor)
                 {
                     return this.customColor.Color;
                 }
 
-                return Color.FromName(this.SelectedItem?.ToString());
+                return this.SelectedItem == null ? Color.Empty : Color.FromName(this.SelectedItem.ToString());
             }
             set
             {

@@ -221,6 +221,15 @@ namespace WelmeBex.Tests
         }
 
         [Fact]
+        public void ThePlotColorPickerGivesNoColorUntilOneIsChosen()
+        {
+            using (WelmeBex.Controls.ColorPickerComboBox picker = new WelmeBex.Controls.ColorPickerComboBox())
+            {
+                Assert.Equal(Color.Empty, picker.Color);
+            }
+        }
+
+        [Fact]
         public void ValueTextShowsTheNewestSampleToTwoDecimals()
         {
             GraphData data = new GraphData(new PlotLabel("Time", "s"));
