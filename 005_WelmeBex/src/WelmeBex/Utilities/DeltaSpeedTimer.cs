@@ -142,10 +142,7 @@ namespace WelmeBex.Utilities
                 Status = PerformanceTimerStatus.Idle;
                 OnPerformanceTimerStatusUpdated(new PerformanceTimerStatusEventArgs(Status));
 
-                //Reset Default speed thresholds and reset all performance measurements to 0
-                startSpeedThreshold = DefaultStartingSpeed;
-                stopSpeedThreshold = DefaultStoppingSpeed;
-
+                //Keep the configured speed thresholds and reset all performance measurements to 0
                 //Reset SpeedThresholds
                 foreach (PerformanceThreshold pt in speedThresholds)
                     pt.Reset();
