@@ -87,7 +87,7 @@ namespace WelmeBex.Utilities.Logging
 
 						debugFile.WriteGeneralInformation(applicationName, applicationVersion, libraryVersion, Platform);
 
-						lock (statusMessages)
+						lock (statusMessageSyncLock)
 						{
 							debugFile.WriteStatusMessages(statusMessages);
 						}
