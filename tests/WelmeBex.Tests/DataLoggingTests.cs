@@ -79,7 +79,7 @@ namespace WelmeBex.Tests
 
             // Disabled from the start, as with the preference off: nothing to close, nothing lost.
             logger.IsFileLoggingEnabled = false;
-            logger.AddStatusMessage(new StatusMessage(StatusMessageType.Message, "not logged"));
+            logger.AddStatusMessage(new StatusMessage(StatusMessageType.Message, "added while off"));
 
             logger.IsFileLoggingEnabled = true;
             messageLog.AddDebugException(new InvalidOperationException("boom"));
@@ -95,6 +95,37 @@ namespace WelmeBex.Tests
             Assert.True(raw.Length > 1024);
             Assert.DoesNotContain("SQLite format", raw);
             Assert.DoesNotContain("boom", raw);
+            logger.Shutdown();
+        }
+
+        [Fact]
+        public void StatusMessagesAddedWhileTheDebugFileIsClosedAreWrittenWhenItOpens()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "welmebex-u005-debug-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            var logger = new DebugLogger(new MessageLog(), folder, "WelmeBex", "1.0", "1.0");
+            // The status messages in the open debug file, read through the logger's own connection.
+            Func<string[]> logged = () =>
+            {
+                const System.Reflection.BindingFlags Private = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                object file = typeof(DebugLogger).GetField("debugFile", Private).GetValue(logger);
+                object database = file.GetType().GetField("database", Private).GetValue(file);
+                lock (file)
+                    return ((SQLite.SQLiteConnection)database.GetType().GetField("sqlConnection", Private).GetValue(database))
+                        .Table<WelmeBex.Debug.MessageEntry>().ToList().Select(entry => entry.Message).ToArray();
+            };
+
+            logger.AddStatusMessage(new StatusMessage(StatusMessageType.Message, "before"));
+            Thread.Sleep(300);
+            logger.IsFileLoggingEnabled = true;
+            Assert.Contains("before", logged());
+
+            logger.IsFileLoggingEnabled = false;
+            logger.AddStatusMessage(new StatusMessage(StatusMessageType.Message, "while off"));
+            logger.IsFileLoggingEnabled = true;
+            Thread.Sleep(300);
+            Assert.Single(logged(), "while off");
+            logger.IsFileLoggingEnabled = false;
             logger.Shutdown();
         }
     }

@@ -73,8 +73,8 @@ namespace WelmeBex.Utilities.Logging
 				{
 					lock(debugFile)
 					{
-						// A thread stopped by disabling is started again with fresh resources
-						// before the new file is opened.
+						// A thread stopped by disabling is started again with fresh resources (the
+						// status messages gathered meanwhile are kept) before the new file is opened.
 						if (debugThread == null)
 						{
 							createDebugResources();
@@ -90,6 +90,7 @@ namespace WelmeBex.Utilities.Logging
 						lock (statusMessageSyncLock)
 						{
 							debugFile.WriteStatusMessages(statusMessages);
+							statusMessages.Clear();
 						}
 
 						debugFile.WriteLicenseFeatures(CollectLicenseFeatures());
@@ -117,8 +118,8 @@ namespace WelmeBex.Utilities.Logging
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void createDebugResources()
 		{
-			this.statusMessages = new List<StatusMessage>();
-			this.statusMessageSyncLock = new object();
+			this.statusMessages = this.statusMessages ?? new List<StatusMessage>();
+			this.statusMessageSyncLock = this.statusMessageSyncLock ?? new object();
 			this.debugMessages = new Queue<DebugMessage>();
 			this.debugMessageSyncLock = new object();
 			this.debugFile = new EncryptedDebugFile(Path.Combine(debugDirectory, applicationName));
@@ -162,16 +163,16 @@ namespace WelmeBex.Utilities.Logging
 			{
 				List<StatusMessage> statusMessageTempList;
 
-				lock (statusMessageSyncLock)
-				{
-					statusMessageTempList = new List<StatusMessage>(statusMessages);
-					statusMessages.Clear();
-				}
-
 				lock (debugFile)
 				{
 					if (debugFile.IsOpen)
 					{
+						lock (statusMessageSyncLock)
+						{
+							statusMessageTempList = new List<StatusMessage>(statusMessages);
+							statusMessages.Clear();
+						}
+
 						if (statusMessageTempList.Count > 0)
 						{
 							debugFile.WriteStatusMessages(statusMessageTempList);
