@@ -126,6 +126,23 @@ namespace WelmeBex.Tests
             Thread.Sleep(300);
             Assert.Single(logged(), "while off");
             logger.IsFileLoggingEnabled = false;
+
+            // Enabling while another thread adds status messages writes the kept ones undisturbed.
+            for (int i = 0; i < 100; i++)
+                logger.AddStatusMessage(new StatusMessage(StatusMessageType.Message, "earlier"));
+            bool stop = false;
+            var adder = new Thread(() => { while (!Volatile.Read(ref stop)) logger.AddStatusMessage(new StatusMessage(StatusMessageType.Message, "meanwhile")); });
+            adder.Start();
+            try
+            {
+                logger.IsFileLoggingEnabled = true;
+            }
+            finally
+            {
+                Volatile.Write(ref stop, true);
+                adder.Join();
+            }
+            logger.IsFileLoggingEnabled = false;
             logger.Shutdown();
         }
     }
