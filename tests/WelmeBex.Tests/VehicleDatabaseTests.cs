@@ -129,5 +129,18 @@ namespace WelmeBex.Tests
 
             Assert.NotEqual("edited but not stored", vehicle.General.Notes);
         }
+
+        [Fact]
+        public void RescannedModulesKeepTheOnesStoredBefore()
+        {
+            Vehicle vehicle = StoreNew("1G1ZT53826F109149");
+            var engine = new WelmeBex.OBD2.Enhanced.EnhancedModule { Address = 0x7E0, Protocol = 6, Name = "Engine" };
+            var transmission = new WelmeBex.OBD2.Enhanced.EnhancedModule { Address = 0x7E1, Protocol = 6, Name = "Transmission" };
+
+            VehicleDatabase.SaveScannedEnhancedModules(vehicle, new[] { engine });
+            VehicleDatabase.SaveScannedEnhancedModules(vehicle, new[] { engine, transmission });
+
+            Assert.Equal(new[] { 0x7E0, 0x7E1 }, VehicleDatabase.Repository.Items<VehicleEnhancedModule>(vehicle.Id).Select(m => m.Address).OrderBy(a => a));
+        }
     }
 }

@@ -458,6 +458,12 @@ namespace WelmeBex.Utilities.VehicleManagement
 
             CheckInitialized();
 
+            // A full scan replaces everything previously scanned, so it is removed before the
+            // duplicate filter reads what is stored. When scannedForPids is false, the new modules
+            // are added to what is already stored.
+            if (scannedForPids)
+                Repository.RemoveScannedModulesAndParameters(vehicle);
+
             var existingModulesFilter = new DuplicateEnhancedModuleFilter(
                 VehicleDatabase.Repository.Items<VehicleEnhancedModule>(vehicle.VehicleId));
 
@@ -474,11 +480,6 @@ namespace WelmeBex.Utilities.VehicleManagement
                 m.ShortNameAfterResponseParsing = m.ShortNameAfterResponseParsing.Replace(',', '_'); // add this extra replacement b/c we're inserting the modules outside of the virtual machine interface (which does the rest of the replacements)
                 m.VehicleId = vehicle.VehicleId;
             });
-
-            // A full scan replaces everything previously scanned. When scannedForPids is false,
-            // the new modules are added to what is already stored.
-            if (scannedForPids)
-                Repository.RemoveScannedModulesAndParameters(vehicle);
 
             Repository.Insert(allModules);
         }
