@@ -142,5 +142,21 @@ namespace WelmeBex.Tests
 
             Assert.Equal(new[] { 0x7E0, 0x7E1 }, VehicleDatabase.Repository.Items<VehicleEnhancedModule>(vehicle.Id).Select(m => m.Address).OrderBy(a => a));
         }
+
+        [Fact]
+        public void RescannedPidsKeepTheOnesStoredBefore()
+        {
+            // Its enhanced rows are stored under its id.
+            var vehicle = new WelmeBex.OBD2.Enhanced.Toyota.ToyotaVehicle { VehicleId = Guid.NewGuid().ToString() };
+            var rpm = new WelmeBex.OBD2.Enhanced.EnhancedPID { ModuleAddress = 0x7E0, Protocol = 6, PhysicalHeader = "7E0", DataIdentifier = "0C", BytesToReturn = 2 };
+            VehicleDatabase.SaveSupportedEnhancedPids(vehicle, new[] { rpm });
+            VehicleDatabase.SaveScannedEnhancedModules(vehicle, new[] { new WelmeBex.OBD2.Enhanced.EnhancedModule { Address = 0x7E0, Protocol = 6 } }, false);
+            vehicle.LoadSupportedProtocols();
+            vehicle.SetSupportedEnhancedDiagnosticsInformation();
+
+            VehicleDatabase.SaveSupportedEnhancedPids(vehicle, new[] { rpm });
+
+            Assert.Single(VehicleDatabase.Repository.GetEnhancedPids(vehicle));
+        }
     }
 }

@@ -433,9 +433,9 @@ namespace WelmeBex.Utilities.VehicleManagement
             // stored.
             Repository.RemoveScannedModulesAndParameters(vehicle);
 
-            // The duplicate filter is built from the vehicle's in-memory EnhancedPids, not from
-            // the rows just removed from the repository.
-            var existingPidFilter = new DuplicateEnhancedPIDFilter(vehicle.EnhancedPids);
+            // The duplicate filter is built from what is still stored after the removal, not from
+            // the vehicle's in-memory EnhancedPids, which may hold the rows just removed.
+            var existingPidFilter = new DuplicateEnhancedPIDFilter(Repository.GetEnhancedPids(vehicle));
             var allPids = supportedPids
                 .Where(p => !existingPidFilter.IsDuplicate(p))
                 .Select(p => p.ToVehicleEnhancedPid())
