@@ -433,9 +433,9 @@ namespace WelmeBex.Utilities.VehicleManagement
             // stored.
             Repository.RemoveScannedModulesAndParameters(vehicle);
 
-            // The duplicate filter is built from the vehicle's in-memory EnhancedPids, not from
-            // the rows just removed from the repository.
-            var existingPidFilter = new DuplicateEnhancedPIDFilter(vehicle.EnhancedPids);
+            // The duplicate filter is built from what is still stored after the removal, not from
+            // the vehicle's in-memory EnhancedPids, which may hold the rows just removed.
+            var existingPidFilter = new DuplicateEnhancedPIDFilter(Repository.GetEnhancedPids(vehicle));
             var allPids = supportedPids
                 .Where(p => !existingPidFilter.IsDuplicate(p))
                 .Select(p => p.ToVehicleEnhancedPid())
@@ -458,6 +458,12 @@ namespace WelmeBex.Utilities.VehicleManagement
 
             CheckInitialized();
 
+            // A full scan replaces everything previously scanned, so it is removed before the
+            // duplicate filter reads what is stored. When scannedForPids is false, the new modules
+            // are added to what is already stored.
+            if (scannedForPids)
+                Repository.RemoveScannedModulesAndParameters(vehicle);
+
             var existingModulesFilter = new DuplicateEnhancedModuleFilter(
                 VehicleDatabase.Repository.Items<VehicleEnhancedModule>(vehicle.VehicleId));
 
@@ -474,11 +480,6 @@ namespace WelmeBex.Utilities.VehicleManagement
                 m.ShortNameAfterResponseParsing = m.ShortNameAfterResponseParsing.Replace(',', '_'); // add this extra replacement b/c we're inserting the modules outside of the virtual machine interface (which does the rest of the replacements)
                 m.VehicleId = vehicle.VehicleId;
             });
-
-            // A full scan replaces everything previously scanned. When scannedForPids is false,
-            // the new modules are added to what is already stored.
-            if (scannedForPids)
-                Repository.RemoveScannedModulesAndParameters(vehicle);
 
             Repository.Insert(allModules);
         }
