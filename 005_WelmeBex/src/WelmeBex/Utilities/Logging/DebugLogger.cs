@@ -74,7 +74,8 @@ namespace WelmeBex.Utilities.Logging
 					lock(debugFile)
 					{
 						// A thread stopped by disabling is started again with fresh resources (the
-						// status messages gathered meanwhile are kept) before the new file is opened.
+						// status messages gathered meanwhile, and the debug file locked here, are kept)
+						// before the file is opened again.
 						if (debugThread == null)
 						{
 							createDebugResources();
@@ -122,7 +123,7 @@ namespace WelmeBex.Utilities.Logging
 			this.statusMessageSyncLock = this.statusMessageSyncLock ?? new object();
 			this.debugMessages = new Queue<DebugMessage>();
 			this.debugMessageSyncLock = new object();
-			this.debugFile = new EncryptedDebugFile(Path.Combine(debugDirectory, applicationName));
+			this.debugFile = this.debugFile ?? new EncryptedDebugFile(Path.Combine(debugDirectory, applicationName));
 			this.shutdownRequested = false;
 
 			debugThread = new Thread(statusThreadRun);
